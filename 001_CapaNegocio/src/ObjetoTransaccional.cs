@@ -1,0 +1,27 @@
+#region Uses
+
+using System.Data.SqlClient;
+
+#endregion
+
+namespace Capa_Negocio
+{
+    /// <summary>
+    /// Base for classes that run their SQL inside a caller's transaction. The caller assigns TRANS
+    /// before calling any query method.
+    /// </summary>
+    public class ObjetoTransaccional
+    {
+        #region Consulta Transaccional
+
+        private SqlTransaction _Trans;
+
+        public SqlTransaction TRANS
+        {
+            get { return _Trans; }
+            set { _Trans = value; }
+        }
+
+        #endregion
+    }
+}

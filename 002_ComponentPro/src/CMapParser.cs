@@ -1,0 +1,371 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ComponentPro.Drawing;
+internal class CMapParser
+{
+    private readonly c_B8B cmapObject;
+    private readonly c_G0B reader;
+    private readonly c_HHE tokenizer;
+
+    private c_W9B cmap;
+
+    public CMapParser(c_G0B reader, c_B8B cmapObject)
+    {
+        this.reader = reader;
+        this.cmapObject = cmapObject;
+        tokenizer = new c_HHE(Reader.c_HAB(this.cmapObject.c_F5B));
+    }
+
+    public c_HHE Tokenizer
+    {
+        get
+        {
+            return tokenizer;
+        }
+    }
+
+    public c_G0B Reader
+    {
+        get
+        {
+            return reader;
+        }
+    }
+
+    public c_W9B Parse()
+    {
+        cmap = new c_W9B();
+        while (true)
+        {
+            var operands = ReadOperands(c_WOB.c_BRB);
+            if (Tokenizer.c_HJE == c_WOB.c_GZA)
+            {
+                break;
+            }
+            ExecuteOperator(Tokenizer.c_JSB, operands);
+        }
+
+        if (cmapObject.c_WSD != null)
+        {
+            var usedCMapParser = new CMapParser(Reader, cmapObject.c_WSD);
+            cmap.c_WSD = usedCMapParser.Parse();
+        }
+
+        return cmap;
+    }
+
+    private object[] ReadOperands(c_WOB terminator)
+    {
+        var stack = new Stack<object>();
+        c_WOB token;
+        while ((token = Tokenizer.c_ESB()) != terminator)
+        {
+            switch (token)
+            {
+                case c_WOB.c_EOB:
+                    stack.Push(ReadArray());
+                    continue;
+                case c_WOB.c_BPB:
+                    stack.Push(ReadBoolean());
+                    continue;
+                case c_WOB.c_DRB:
+                    stack.Push(ReadReal());
+                    continue;
+                case c_WOB.c_XOB:
+                    stack.Push(ReadDictionary());
+                    continue;
+                case c_WOB.c_ERB:
+                    stack.Push(ReadHexString());
+                    continue;
+                case c_WOB.c_CRB:
+                    stack.Push(ReadInteger());
+                    continue;
+                case c_WOB.c_YA:
+                    stack.Push(ReadName());
+                    continue;
+                case c_WOB.c_PNB:
+                    stack.Push(null);
+                    continue;
+                case c_WOB.c_GZA:
+                    return new object[0];
+            }
+        }
+
+        if (stack.Count == 0)
+        {
+            return null;
+        }
+
+        int index = stack.Count - 1;
+        var result = new object[index + 1];
+
+        while (index >= 0)
+        {
+            result[index] = stack.Pop();
+            index--;
+        }
+
+        return result;
+    }
+
+    private void ParseCodeSpaceRanges(int count)
+    {
+        while (count-- > 0)
+        {
+            c_AJD low = ReadCharCode();
+            c_AJD high = ReadCharCode();
+            cmap.c_THE(low, high);
+        }
+    }
+
+    private void ParseBfChars(int count)
+    {
+        while (count-- > 0)
+        {
+            c_AJD code = ReadCharCode();
+            c_WOB tokenType = Tokenizer.c_ESB();
+            if (tokenType == c_WOB.c_ERB)
+            {
+                c_L2B destination = ReadHexString();
+                cmap.c_UHE(code, destination.c_V8D());
+            }
+            else if (tokenType == c_WOB.c_CRB)
+            {
+                cmap.c_UHE(code, c_TJD.c_COD(ReadInteger()) + "");
+            }
+        }
+        Tokenizer.c_ESB();
+    }
+
+    private void ParseBfRanges(int count)
+    {
+        while (count-- > 0)
+        {
+            c_AJD low = ReadCharCode();
+            c_AJD high = ReadCharCode();
+            c_WOB tokenType = Tokenizer.c_ESB();
+            if (tokenType == c_WOB.c_ERB)
+            {
+                c_L2B destination = ReadHexString();
+                AddBfRange(low, high, destination);
+            }
+            else if (tokenType == c_WOB.c_CRB)
+            {
+                AddBfRange(low, high, ReadInteger());
+            }
+            else if (tokenType == c_WOB.c_EOB)
+            {
+                c_R1B destinations = ReadArray();
+                AddBfRange(low, high, destinations);
+            }
+        }
+        Tokenizer.c_ESB();
+    }
+
+    private void ParseCidChars(int count)
+    {
+        while (count-- > 0)
+        {
+            c_AJD code = ReadCharCode();
+            c_WOB tokenType = Tokenizer.c_ESB();
+            if (tokenType == c_WOB.c_CRB)
+            {
+                cmap.c_WHE(code, ReadInteger());
+            }
+        }
+        Tokenizer.c_ESB();
+    }
+
+    private void ParseCidRanges(int count)
+    {
+        while (count-- > 0)
+        {
+            c_AJD low = ReadCharCode();
+            c_AJD high = ReadCharCode();
+            c_WOB tokenType = Tokenizer.c_ESB();
+            if (tokenType == c_WOB.c_CRB)
+            {
+                AddCidRange(low, high, ReadInteger());
+            }
+        }
+        Tokenizer.c_ESB();
+    }
+
+    private void ParseNotDefChars(int count)
+    {
+        while (count-- > 0)
+        {
+            c_AJD code = ReadCharCode();
+            c_WOB tokenType = Tokenizer.c_ESB();
+            if (tokenType == c_WOB.c_CRB)
+            {
+                cmap.c_YHE(code, code, ReadInteger());
+            }
+        }
+        Tokenizer.c_ESB();
+    }
+
+    private void ParseNotDefRanges(int count)
+    {
+        while (count-- > 0)
+        {
+            c_AJD low = ReadCharCode();
+            c_AJD high = ReadCharCode();
+            c_WOB tokenType = Tokenizer.c_ESB();
+            if (tokenType == c_WOB.c_CRB)
+            {
+                cmap.c_YHE(low, high, ReadInteger());
+            }
+        }
+        Tokenizer.c_ESB();
+    }
+
+    private void AddCidRange(c_AJD low, c_AJD high, int cid)
+    {
+        var c = low;
+        while (c < high)
+        {
+            cmap.c_WHE(c, cid);
+            c++;
+            cid++;
+        }
+
+        cmap.c_WHE(high, cid++);
+    }
+
+    private void AddBfRange(c_AJD low, c_AJD high, int destination)
+    {
+        var c = low;
+        while (c < high)
+        {
+            cmap.c_UHE(c, c_TJD.c_COD(destination) + "");
+            c++;
+            destination++;
+        }
+
+        cmap.c_UHE(high, c_TJD.c_COD(destination++) + "");
+    }
+
+    private void AddBfRange(c_AJD low, c_AJD high, c_L2B destination)
+    {
+        for (var c = low; c < high; c++)
+        {
+            cmap.c_UHE(c, destination.c_V8D());
+            destination.c_W8D();
+        }
+
+        cmap.c_UHE(high, destination.c_V8D());
+    }
+
+    private void AddBfRange(c_AJD low, c_AJD high, c_R1B destinations)
+    {
+        var c = 0;
+        for (var d = low; d < high; d++)
+        {
+            var item = destinations.c_U3B<c_L2B>(c++);
+            cmap.c_UHE(d, item.c_V8D());
+        }
+
+        var lastItem = destinations.c_U3B<c_L2B>(c++);
+        cmap.c_UHE(high, lastItem.c_V8D());
+    }
+
+    private void ExecuteOperator(string operatorName, object[] operands)
+    {
+        int count = operands.Length;
+
+        switch (operatorName)
+        {
+            case "begincodespacerange":
+                ParseCodeSpaceRanges((int)operands[count - 1]);
+                return;
+            case "beginbfchar":
+                ParseBfChars((int)operands[count - 1]);
+                return;
+            case "beginbfrange":
+                ParseBfRanges((int)operands[count - 1]);
+                return;
+            case "begincidchar":
+                ParseCidChars((int)operands[count - 1]);
+                return;
+            case "begincidrange":
+                ParseCidRanges((int)operands[count - 1]);
+                return;
+            case "beginnotdefchar,":
+                ParseNotDefChars((int)operands[count - 1]);
+                return;
+            case "beginnotdefrange,":
+                ParseNotDefRanges((int)operands[count - 1]);
+                return;
+        }
+    }
+
+    private bool ReadBoolean()
+    {
+        return Tokenizer.c_JSB == "true";
+    }
+
+    private int ReadInteger()
+    {
+        int value;
+        Int32.TryParse(Tokenizer.c_JSB, out value);
+        return value;
+    }
+
+    private double ReadReal()
+    {
+        double value;
+        Double.TryParse(Tokenizer.c_JSB, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture.NumberFormat, out value);
+        return value;
+    }
+
+    private c_L2B ReadHexString()
+    {
+        if (Tokenizer.c_HJE == c_WOB.c_ERB)
+        {
+            return new c_L2B(Reader, Tokenizer.c_KJE);
+        }
+        return null;
+    }
+
+    private c_K3B ReadName()
+    {
+        if (Tokenizer.c_HJE == c_WOB.c_YA)
+        {
+            return new c_K3B(Reader, Tokenizer.c_JSB);
+        }
+        return null;
+    }
+
+    private c_R1B ReadArray()
+    {
+        if (Tokenizer.c_HJE == c_WOB.c_EOB)
+        {
+            var array = new c_R1B(Reader);
+            var items = ReadOperands(c_WOB.c_FOB);
+            array.c_T8A((IEnumerable<object>)items);
+            return array;
+        }
+        return null;
+    }
+
+    private c_R2B ReadDictionary()
+    {
+        if (Tokenizer.c_HJE == c_WOB.c_XOB)
+        {
+            var dictionary = new c_R2B(Reader);
+
+            var items = ReadOperands(c_WOB.c_YOB);
+            dictionary.c_T8A(items);
+            return dictionary;
+        }
+        return null;
+    }
+
+    private c_AJD ReadCharCode()
+    {
+        Tokenizer.c_ESB();
+        return new c_AJD(Tokenizer.c_KJE);
+    }
+}

@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using ComponentPro.Documents;
+using ComponentPro.Documents.Annotations;
+using ComponentPro.Drawing;
+
+namespace ComponentPro.Documents.FormatProviders
+{
+    public class PdfFormatProvider
+    {
+
+        private readonly Dictionary<c_P5D, PdfViewPage> pageMap;
+
+        private readonly Stream sourceStream;
+
+        private readonly FormatProviderSettings providerSettings;
+
+        private c_G0B reader;
+        private c_P5D[] pdfPages;
+        private PdfViewPage[] viewPages;
+        private PdfViewDocument document;
+
+        public PdfFormatProvider(Stream stream, FormatProviderSettings settings)
+        {
+            sourceStream = stream;
+            sourceStream.Seek(0, System.IO.SeekOrigin.Begin);
+            providerSettings = settings;
+            document = null;
+            pageMap = new Dictionary<c_P5D, PdfViewPage>();
+        }
+
+        public PdfViewDocument Import()
+        {
+            if (document != null)
+            {
+                return document;
+            }
+            try
+            {
+                reader = new c_G0B(this, sourceStream);
+                document = new PdfViewDocument(this);
+                document.Pages = new ComponentPro.Documents.Collections.PagesCollection(GetPages(document));
+                return document;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        internal c_UK GetResource(c_AK command)
+        {
+            if (command.c_KBE != null)
+            {
+                return GetResource(command.c_JBE, (c_WF)command.c_KBE);
+            }
+
+            return GetResource(command.c_JBE);
+        }
+
+        #region PdfFormatProvider related
+
+        internal PdfViewPage GetViewPage(c_P5D page)
+        {
+            return pageMap[page];
+        }
+
+        internal void LoadPageContent(PdfViewPage page)
+        {
+            if (page.c_QU == null)
+            {
+                var pdfPage = GetPdfPage(page);
+                var drawForm = new c_UJ();
+                drawForm.c_YM = c_PR.c_VWB(page.c_TKD);
+                drawForm.c_QU = CreateDrawingManager(pdfPage);
+                var transform = c_PJ.c_JM;
+                transform.c_KK(-page.c_TKD.X, -page.c_TKD.Y);
+                drawForm.c_KM = transform;
+                page.c_QU = new c_OJ();
+                page.c_QU.c_J9D(drawForm);
+                page.c_WND();
+            }
+        }
+
+        internal void LoadPageAnnotations(PdfViewPage page)
+        {
+            if (page.c_NA == null)
+            {
+                var pdfPage = GetPdfPage(page);
+                page.c_NA = CreateAnnotationList(pdfPage);
+                page.c_WND();
+            }
+        }
+
+        internal byte[] ExportDocument(PdfViewDocument document)
+        {
+            return null;
+        }
+
+        #endregion
+
+        private c_WGE CreateAnnotationList(c_P5D pdfPage)
+        {
+            c_WGE annotations = new c_WGE();
+
+            if (pdfPage.c_W6D != null)
+            {
+                for (int i = 0; i < pdfPage.c_W6D.c_CB; i++)
+                {
+                    var annotation = pdfPage.c_W6D.c_U3B<c_SPD>(i, (c_Q7B)c_V1B.c_VQD);
+                    if (annotation != null)
+                    {
+                        var result = InterpreterUtil.CreateAnnotation(annotation, this);
+                        if (result != null)
+                        {
+                            annotations.Add(result);
+                        }
+                    }
+                }
+            }
+
+            return annotations;
+        }
+
+        private c_OJ CreateDrawingManager(c_P5D pdfPage)
+        {
+            var commands = new c_OJ();
+            if (pdfPage.c_J4D != null)
+            {
+                var interpreter = new c_T4B(reader, pdfPage.c_J4D.c_FS, pdfPage.c_YM, pdfPage.c_Q4B);
+                foreach (c_F4D command in interpreter.c_U4B())
+                {
+                    InterpreterUtil.FixCommand(command);
+                    commands.Add((c_QJ)command);
+                }
+            }
+            return commands;
+        }
+
+        private IList<PdfViewPage> GetPages(PdfViewDocument viewDocument)
+        {
+            if (viewPages == null)
+            {
+                int pageNo = 0;
+                var pages = reader.c_RGE();
+                if (pages == null)
+                {
+                    return new List<PdfViewPage>();
+                }
+
+                int count = pages.Count;
+                viewPages = new PdfViewPage[count];
+                pdfPages = new c_P5D[count];
+                PdfViewPage viewPage;
+                foreach (c_P5D pdfPage in pages)
+                {
+                    pageNo++;
+                    viewPage = InterpreterUtil.CreatePdfViewPage(viewDocument, pdfPage);
+                    viewPage.PageNo = pageNo;
+                    pdfPages[pageNo - 1] = pdfPage;
+                    viewPages[pageNo - 1] = viewPage;
+                    pageMap[pdfPage] = viewPage;
+
+                    if (providerSettings.ReadingMode == ReadingMode.SinglePage)
+                    {
+                        LoadPageContent(viewPage);
+                    }
+                }
+            }
+            return viewPages;
+        }
+
+        private c_P5D GetPdfPage(PdfViewPage page)
+        {
+            return pdfPages[page.PageNo - 1];
+        }
+
+        private c_UK GetResource(c_ZND name)
+        {
+            return reader.c_LF.c_TK(name);
+        }
+
+        private c_UK GetResource(c_ZND name, c_WF style)
+        {
+            return reader.c_LF.c_SGE(name, style);
+        }
+    }
+}

@@ -1,0 +1,53 @@
+namespace ComponentPro.Pdf.Recognition
+{
+    class c_MGA : c_YBA
+    {
+        ushort[] components;
+        public c_MGA(c_W1 font) : base(font) { }
+        public ushort c_PGA { get; private set; }
+        public int c_G7 { get { return components.Length; } }
+        /// <summary>
+        /// Checks the stored components against glyphs from start on; running past the end is a
+        /// mismatch, and zero components always match.
+        /// </summary>
+        public bool c_NGA(c_PDA glyphs, int start)
+        {
+            for (int i = 0; i < components.Length; i++)
+            {
+                if ((i + start >= glyphs.c_CB)
+                    || (components[i] != glyphs[i + start].c_WS))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+        public override void c_Z4(c_A2 reader)
+        {
+            c_PGA = reader.c_C5();
+            // The stored count includes the first glyph, which is matched elsewhere, so 3 means
+            // two components; a stored 0 wraps to 65535.
+            ushort count = (ushort)(reader.c_C5() - 1);
+            components = new ushort[count];
+            for (int i = 0; i < count; i++)
+            {
+                components[i] = reader.c_C5();
+            }
+        }
+        override internal void c_O3(c_N3 writer)
+        {
+            writer.c_V3(c_PGA);
+            // Adds back the first glyph so the written count keeps the same meaning as the table.
+            writer.c_V3((ushort)(components.Length + 1));
+            for (int i = 0; i < components.Length; i++)
+            {
+                writer.c_V3(components[i]);
+            }
+        }
+        override internal void c_L9(c_A2 reader)
+        {
+            // The compact form has the same layout as the table, so the table reader is reused.
+            c_Z4(reader);
+        }
+    }
+}

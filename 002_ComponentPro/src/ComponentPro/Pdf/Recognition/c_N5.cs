@@ -1,0 +1,75 @@
+using ComponentPro.Drawing;
+using ComponentPro.IO;
+using ComponentPro.Text;
+namespace ComponentPro.Pdf.Recognition
+{
+    class c_N5 : c_Z5
+    {
+        c_QFA[] longMetrics;
+        short[] leftSideBearings;
+        public c_N5(c_W1 font) : base(font) { }
+        internal override uint c_D7 { get { return c_X2.c_XFA; } }
+        /// <summary>
+        /// Glyphs past the long metric array reuse the last entry's value, e.g. with 3 entries
+        /// glyph 7 gets entry 2's value; an empty array throws.
+        /// </summary>
+        public ushort c_F3(int glyphIndex)
+        {
+            if (glyphIndex < longMetrics.Length)
+            {
+                return longMetrics[glyphIndex].c_TFA;
+            }
+            return longMetrics[longMetrics.Length - 1].c_TFA;
+        }
+        /// <summary>
+        /// Past the long metrics, the value comes from the trailing short array, offset by the long
+        /// metric count.
+        /// </summary>
+        public short c_UFA(int glyphIndex)
+        {
+            if (glyphIndex < longMetrics.Length)
+            {
+                return longMetrics[glyphIndex].c_VFA;
+            }
+            return leftSideBearings[glyphIndex - longMetrics.Length];
+        }
+        public override void c_Z4(c_A2 reader)
+        {
+            // Depends on c_K7.c_G9 and c_K7.c_E8 already being known; c_E8 below c_G9 makes a
+            // negative array size and throws.
+            longMetrics = new c_QFA[c_K7.c_G9];
+            for (int i = 0; i < longMetrics.Length; i++)
+            {
+                c_QFA metric = new c_QFA();
+                metric.c_Z4(reader);
+                longMetrics[i] = metric;
+            }
+            leftSideBearings = new short[c_K7.c_E8 - c_K7.c_G9];
+            for (int i = 0; i < leftSideBearings.Length; i++)
+            {
+                leftSideBearings[i] = reader.c_B5();
+            }
+        }
+        /// <summary>
+        /// Only the long metrics are written, so after c_L9 the trailing short array stays null and
+        /// c_UFA fails for glyphs past it.
+        /// </summary>
+        override internal void c_O3(c_N3 writer)
+        {
+            for (int i = 0; i < longMetrics.Length; i++)
+            {
+                longMetrics[i].c_O3(writer);
+            }
+        }
+        override internal void c_L9(c_A2 reader)
+        {
+            longMetrics = new c_QFA[c_K7.c_G9];
+            for (int i = 0; i < c_K7.c_G9; i++)
+            {
+                c_QFA metric = new c_QFA();
+                metric.c_Z4(reader);
+                longMetrics[i] = metric;
+            }
+        }
+    }
+}

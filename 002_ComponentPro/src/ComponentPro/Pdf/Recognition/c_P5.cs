@@ -1,0 +1,122 @@
+using ComponentPro.Drawing;
+using ComponentPro.IO;
+namespace ComponentPro.Pdf.Recognition
+{
+    class c_P5 : c_Z5
+    {
+        ushort scriptListOffset;
+        ushort featureListOffset;
+        ushort lookupListOffset;
+        c_REA scriptList;
+        c_SEA lookupList;
+        c_TCA featureList;
+        /// <summary>
+        /// Script, feature and lookup lists are read lazily from the stored offsets; only the
+        /// header is parsed up front.
+        /// </summary>
+        public c_P5(c_W1 font) : base(font) { }
+        internal override uint c_D7 { get { return c_X2.c_FFA; } }
+        void LoadTable<T>(T table, ushort offset) where T : c_YBA
+        {
+            // A zero offset means the list is absent, so the table keeps its defaults and is never
+            // positioned or parsed.
+            if (offset == 0)
+            {
+                return;
+            }
+            // Sub-list offsets are relative to this table's start, e.g. start 1000 plus offset 10
+            // reads at 1010.
+            long position = c_L6 + offset;
+            table.c_L6 = position;
+            // The reader position is saved and restored around the seek so the caller's read
+            // position is unchanged.
+            c_E7.c_T2();
+            c_E7.c_A6(position, System.IO.SeekOrigin.Begin);
+            table.c_Z4(c_E7);
+            c_E7.c_V2();
+        }
+        void LoadScriptList()
+        {
+            scriptList = new c_REA(c_K7);
+            LoadTable(scriptList, this.scriptListOffset);
+        }
+        void LoadFeatureList()
+        {
+            featureList = new c_TCA(c_K7);
+            LoadTable(featureList, this.featureListOffset);
+        }
+        void LoadLookupList()
+        {
+            lookupList = new c_SEA(c_K7);
+            LoadTable(lookupList, this.lookupListOffset);
+        }
+        public c_O8 c_P8(uint tag)
+        {
+            if (scriptList == null)
+            {
+                LoadScriptList();
+            }
+            return scriptList.c_P8(tag);
+        }
+        public c_Q8 c_R8(ushort index)
+        {
+            if (featureList == null)
+            {
+                LoadFeatureList();
+            }
+            return featureList.c_R8(index);
+        }
+        public c_S8 c_T8(ushort index)
+        {
+            if (lookupList == null)
+            {
+                LoadLookupList();
+            }
+            return lookupList.c_T8(index);
+        }
+        public override void c_Z4(c_A2 reader)
+        {
+            // The first field is read and discarded; only the three list offsets are kept.
+            reader.c_W2();
+            scriptListOffset = reader.c_C5();
+            featureListOffset = reader.c_C5();
+            lookupListOffset = reader.c_C5();
+        }
+        override internal void c_O3(c_N3 writer)
+        {
+            // Writing always reloads all three lists from the source stream, replacing any already
+            // held.
+            LoadScriptList();
+            LoadFeatureList();
+            LoadLookupList();
+            if ((scriptList == null) || (featureList == null) || (lookupList == null))
+            {
+                // A zero flag byte tells c_L9 that no list data follows.
+                writer.c_O3(0);
+                return;
+            }
+            {
+                // The lists follow the flag byte in script, feature, lookup order, which c_L9
+                // reads back in the same order.
+                writer.c_O3(1);
+                scriptList.c_O3(writer);
+                featureList.c_O3(writer);
+                lookupList.c_O3(writer);
+            }
+        }
+        internal override void c_L9(c_A2 reader)
+        {
+            // Any nonzero flag means all three lists follow.
+            byte hasTables = reader.c_Z4();
+            if (hasTables > 0)
+            {
+                scriptList = new c_REA(c_K7);
+                featureList = new c_TCA(c_K7);
+                lookupList = new c_SEA(c_K7);
+                scriptList.c_L9(reader);
+                featureList.c_L9(reader);
+                lookupList.c_L9(reader);
+            }
+        }
+    }
+}

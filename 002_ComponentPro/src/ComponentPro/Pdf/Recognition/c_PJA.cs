@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.IO;
+using ComponentPro.Text;
+namespace ComponentPro.Pdf.Recognition
+{
+    class c_PJA : c_V5
+    {
+        ushort storageOffset;
+        c_UJA[] records;
+        Dictionary<c_UJA, string> nameCache;
+        string familyName;
+        public c_PJA(c_W1 font) : base(font) { }
+        public override string c_K1
+        {
+            get
+            {
+                if (familyName == null)
+                {
+                    // Reads name id 1 in language 1033 on the first access; if none decodes, it
+                    // stays null and is searched again next time.
+                    familyName = ReadName(c_E7, 1033, 1);
+                }
+                return familyName;
+            }
+        }
+        string ReadName(c_A2 reader, ushort languageId, ushort nameId)
+        {
+            // Only platform 3 records are used; the first whose encoding is known wins.
+            IEnumerable<c_UJA> matches = FindRecords(3, languageId, nameId);
+            foreach (c_UJA record in matches)
+            {
+                Encoding encoding = c_N4.c_W4(record.c_CKA);
+                if (encoding != null)
+                {
+                    return ReadName(reader, record, encoding);
+                }
+            }
+            return null;
+        }
+        string ReadName(c_A2 reader, c_UJA record, Encoding encoding)
+        {
+            string name;
+            // Decoded strings are cached per record, so each string is read from the stream only
+            // once.
+            if (!nameCache.TryGetValue(record, out name))
+            {
+                reader.c_T2();
+                // String data lies at table start plus storage offset plus the record's offset.
+                long position = c_L6 + storageOffset + record.c_L6;
+                reader.c_A6(position, System.IO.SeekOrigin.Begin);
+                byte[] bytes = new byte[record.c_G7];
+                reader.c_Z4(bytes, (int)record.c_G7);
+                reader.c_V2();
+                name = encoding.GetString(bytes, 0, bytes.Length);
+                nameCache[record] = name;
+            }
+            return name;
+        }
+        IEnumerable<c_UJA> FindRecords(int platformId, ushort languageId, ushort nameId)
+        {
+            return from r in records
+                   where r.PlatformID == platformId
+                       && r.LanguageID == languageId
+                       && r.NameID == nameId
+                   select r;
+        }
+        internal override string c_RJA(ushort languageId, ushort nameId)
+        {
+            return ReadName(c_E7, languageId, nameId);
+        }
+        /// <summary>
+        /// The string storage is not read here; strings are read on demand by offset.
+        /// </summary>
+        public override void c_Z4(c_A2 reader)
+        {
+            ushort count = reader.c_C5();
+            storageOffset = reader.c_C5();
+            records = new c_UJA[count];
+            nameCache = new Dictionary<c_UJA, string>();
+            for (int i = 0; i < count; i++)
+            {
+                records[i] = new c_UJA();
+                records[i].c_Z4(reader);
+            }
+        }
+    }
+}

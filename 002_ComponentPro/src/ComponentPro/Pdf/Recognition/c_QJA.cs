@@ -1,0 +1,18 @@
+namespace ComponentPro.Pdf.Recognition
+{
+    class c_QJA : c_V5
+    {
+        public c_QJA(c_W1 font) : base(font) { }
+        /// <summary>
+        /// This format has no name data, so every name is empty.
+        /// </summary>
+        public override string c_K1 { get { return ""; } }
+        internal override string c_RJA(ushort languageId, ushort nameId)
+        {
+            return "";
+        }
+        public override void c_Z4(c_A2 reader)
+        {
+        }
+    }
+}

@@ -1,0 +1,89 @@
+namespace ComponentPro.Pdf.Recognition
+{
+    class c_SEA : c_YBA
+    {
+        ushort[] lookupOffsets;
+        c_S8[] lookups;
+        public c_SEA(c_W1 font) : base(font) { }
+        /// <summary>
+        /// An unsupported lookup returns null before the saved position is restored with c_V2,
+        /// leaving the reader moved.
+        /// </summary>
+        c_S8 ReadLookup(c_A2 reader, ushort offset)
+        {
+            reader.c_T2();
+            long position = c_L6 + offset;
+            reader.c_A6(position, System.IO.SeekOrigin.Begin);
+            ushort lookupType = reader.c_C5();
+            if (!c_S8.c_WHA(lookupType))
+            {
+                return null;
+            }
+            c_S8 lookup = new c_S8(c_K7, lookupType);
+            lookup.c_L6 = position;
+            lookup.c_Z4(reader);
+            reader.c_V2();
+            return lookup;
+        }
+        /// <summary>
+        /// Lookups are parsed lazily and kept, so an index reads at most once unless the result was
+        /// null.
+        /// </summary>
+        public c_S8 c_T8(ushort index)
+        {
+            if (lookups[index] == null && lookupOffsets != null)
+            {
+                lookups[index] = ReadLookup(c_E7, lookupOffsets[index]);
+            }
+            return lookups[index];
+        }
+        /// <summary>
+        /// The offsets and an equal-sized slot array are made together so c_T8 can index both.
+        /// </summary>
+        public override void c_Z4(c_A2 reader)
+        {
+            ushort count = reader.c_C5();
+            lookupOffsets = new ushort[count];
+            lookups = new c_S8[count];
+            for (int i = 0; i < count; i++)
+            {
+                lookupOffsets[i] = reader.c_C5();
+            }
+        }
+        override internal void c_O3(c_N3 writer)
+        {
+            writer.c_V3((ushort)lookupOffsets.Length);
+            for (ushort i = 0; i < lookupOffsets.Length; i++)
+            {
+                c_S8 lookup = c_T8(i);
+                if (lookup == null)
+                {
+                    // A marker type is written instead of a lookup so the index stays aligned on
+                    // read-back.
+                    writer.c_V3(c_X2.c_EJA);
+                }
+                else
+                {
+                    lookup.c_O3(writer);
+                }
+            }
+        }
+        override internal void c_L9(c_A2 reader)
+        {
+            ushort count = reader.c_C5();
+            lookups = new c_S8[count];
+            for (int i = 0; i < count; i++)
+            {
+                ushort lookupType = reader.c_C5();
+                // Marked entries stay null, keeping later lookup indices in place.
+                if (lookupType == c_X2.c_EJA)
+                {
+                    continue;
+                }
+                c_S8 lookup = new c_S8(c_K7, lookupType);
+                lookup.c_L9(reader);
+                lookups[i] = lookup;
+            }
+        }
+    }
+}

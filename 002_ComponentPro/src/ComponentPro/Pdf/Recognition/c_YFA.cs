@@ -1,0 +1,117 @@
+using System.Linq;
+using System.Collections.Generic;
+using System;
+namespace ComponentPro.Pdf.Recognition
+{
+    class c_YFA : c_YBA
+    {
+        ushort requiredFeatureIndex;
+        ushort[] featureIndices;
+        List<c_K0<c_LCA, c_S8>> lookups;
+        public c_YFA(c_W1 font) : base(font) { }
+        /// <summary>
+        /// Built once on first use; later changes to feature indices are not reflected.
+        /// </summary>
+        IList<c_K0<c_LCA, c_S8>> Lookups
+        {
+            get
+            {
+                if (lookups == null)
+                {
+                    IList<c_K0<c_LCA, ushort>> lookupIndices = GetLookupIndices();
+                    lookups = new List<c_K0<c_LCA, c_S8>>(lookupIndices.Count);
+                    foreach (c_K0<c_LCA, ushort> pair in lookupIndices)
+                    {
+                        // A lookup whose type is unsupported comes back null here and is kept as a
+                        // null entry.
+                        lookups.Add(new c_K0<c_LCA, c_S8>(pair.c_P0, c_K7.c_T8(pair.c_Q0)));
+                    }
+                }
+                return lookups;
+            }
+        }
+        /// <summary>
+        /// Sorting by lookup index makes lookups run in list order, not feature order.
+        /// </summary>
+        int CompareByLookupIndex(c_K0<c_LCA, ushort> x, c_K0<c_LCA, ushort> y)
+        {
+            return x.c_Q0.CompareTo(y.c_Q0);
+        }
+        IEnumerable<c_Q8> GetFeatures()
+        {
+            List<c_Q8> features = new List<c_Q8>(featureIndices.Length);
+            for (int index = 0; index < featureIndices.Length; index++)
+            {
+                c_Q8 feature = c_K7.c_R8(featureIndices[index]);
+                if (feature != null)
+                {
+                    features.Add(feature);
+                }
+            }
+            // 0xFFFF marks no required feature; otherwise it is appended after the optional ones.
+            if (requiredFeatureIndex != 0xFFFF)
+            {
+                // Unlike the loop above, a null result here is added without a check.
+                features.Add(c_K7.c_R8(requiredFeatureIndex));
+            }
+            return features;
+        }
+        IList<c_K0<c_LCA, ushort>> GetLookupIndices()
+        {
+            List<c_K0<c_LCA, ushort>> result = new List<c_K0<c_LCA, ushort>>();
+            foreach (c_Q8 feature in GetFeatures())
+            {
+                foreach (ushort lookupIndex in feature.c_SCA)
+                {
+                    result.Add(new c_K0<c_LCA, ushort>(feature.c_PCA, lookupIndex));
+                }
+            }
+            result.Sort(CompareByLookupIndex);
+            return result;
+        }
+        /// <summary>
+        /// Each lookup gets the previous lookup's output, so the order set by the sort changes the
+        /// final glyphs.
+        /// </summary>
+        public c_PDA c_QDA(c_PDA glyphs)
+        {
+            c_PDA result = glyphs;
+            foreach (c_K0<c_LCA, c_S8> pair in Lookups)
+            {
+                result = pair.c_P0.c_GEA(pair.c_Q0, result);
+            }
+            return result;
+        }
+        public override void c_Z4(c_A2 reader)
+        {
+            // The leading field is skipped here and not written by c_O3, so c_L9 must not read it.
+            reader.c_C5();
+            requiredFeatureIndex = reader.c_C5();
+            ushort count = reader.c_C5();
+            featureIndices = new ushort[count];
+            for (int i = 0; i < count; i++)
+            {
+                featureIndices[i] = reader.c_C5();
+            }
+        }
+        override internal void c_O3(c_N3 writer)
+        {
+            writer.c_V3(requiredFeatureIndex);
+            writer.c_V3((ushort)featureIndices.Length);
+            for (int i = 0; i < featureIndices.Length; i++)
+            {
+                writer.c_V3(featureIndices[i]);
+            }
+        }
+        override internal void c_L9(c_A2 reader)
+        {
+            requiredFeatureIndex = reader.c_C5();
+            ushort count = reader.c_C5();
+            featureIndices = new ushort[count];
+            for (int i = 0; i < count; i++)
+            {
+                featureIndices[i] = reader.c_C5();
+            }
+        }
+    }
+}

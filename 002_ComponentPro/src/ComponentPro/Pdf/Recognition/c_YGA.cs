@@ -1,0 +1,117 @@
+namespace ComponentPro.Pdf.Recognition
+{
+    class c_YGA : c_ZGA
+    {
+        ushort coverageOffset;
+        ushort[] ligatureSetOffsets;
+        c_RGA[] ligatureSets;
+        c_XBA coverage;
+        public c_YGA(c_W1 font) : base(font) { }
+        public c_XBA c_GHA
+        {
+            get
+            {
+                if (coverage == null)
+                {
+                    // Depends on c_L6 already being set, which happens after parsing, so access
+                    // must wait until then.
+                    coverage = c_AHA(c_E7, coverageOffset);
+                }
+                return coverage;
+            }
+        }
+        public c_RGA[] c_MHA
+        {
+            get
+            {
+                if (ligatureSets == null)
+                {
+                    ligatureSets = new c_RGA[ligatureSetOffsets.Length];
+                    for (int i = 0; i < ligatureSets.Length; i++)
+                    {
+                        ligatureSets[i] = ReadLigatureSet(c_E7, ligatureSetOffsets[i]);
+                    }
+                }
+                return ligatureSets;
+            }
+        }
+        c_RGA ReadLigatureSet(c_A2 reader, ushort offset)
+        {
+            reader.c_T2();
+            long position = c_L6 + offset;
+            reader.c_A6(position, System.IO.SeekOrigin.Begin);
+            c_RGA ligatureSet = new c_RGA(c_K7);
+            ligatureSet.c_Z4(reader);
+            // The set's start is set after parsing and before its ligatures are loaded lazily from
+            // it.
+            ligatureSet.c_L6 = position;
+            reader.c_V2();
+            return ligatureSet;
+        }
+        /// <summary>
+        /// Builds a new sequence; a glyph with no coverage or no matching ligature is copied
+        /// unchanged.
+        /// </summary>
+        public override c_PDA c_QDA(c_PDA glyphs)
+        {
+            c_PDA result = new c_PDA(glyphs.c_CB);
+            for (int i = 0; i < glyphs.c_CB; i++)
+            {
+                int coverageIndex = c_GHA.c_ECA(glyphs[i].c_WS);
+                if (coverageIndex < 0)
+                {
+                    result.c_VDA(glyphs[i]);
+                    continue;
+                }
+                c_MGA ligature = c_MHA[coverageIndex].c_VGA(glyphs, i);
+                if (ligature != null)
+                {
+                    result.c_VDA(ligature.c_PGA);
+                    i += ligature.c_G7;
+                    continue;
+                }
+                result.c_VDA(glyphs[i]);
+            }
+            return result;
+        }
+        public override void c_Z4(c_A2 reader)
+        {
+            // The format field was already consumed by the factory for some types; here it is read
+            // and ignored.
+            reader.c_C5();
+            coverageOffset = reader.c_C5();
+            ushort count = reader.c_C5();
+            ligatureSetOffsets = new ushort[count];
+            for (int i = 0; i < count; i++)
+            {
+                ligatureSetOffsets[i] = reader.c_C5();
+            }
+        }
+        override internal void c_O3(c_N3 writer)
+        {
+            c_GHA.c_O3(writer);
+            // Writes the offset count, assumed equal to the loaded set count since both come from
+            // the same array.
+            writer.c_V3((ushort)ligatureSetOffsets.Length);
+            foreach (c_RGA ligatureSet in c_MHA)
+            {
+                ligatureSet.c_O3(writer);
+            }
+        }
+        /// <summary>
+        /// The coverage is read inline and followed by its sets, matching c_O3.
+        /// </summary>
+        override internal void c_L9(c_A2 reader)
+        {
+            coverage = c_XBA.c_DCA(c_K7, reader);
+            ushort count = reader.c_C5();
+            ligatureSets = new c_RGA[count];
+            for (int i = 0; i < count; i++)
+            {
+                c_RGA ligatureSet = new c_RGA(c_K7);
+                ligatureSet.c_L9(reader);
+                ligatureSets[i] = ligatureSet;
+            }
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using ComponentPro.Compatibility;
+using ComponentPro.Drawing;
+using ComponentPro.IO;
+using ComponentPro.PdfInspector.Operators;
+using ComponentPro.PdfInspector;
+using ComponentPro.Integration;
+
+namespace ComponentPro.PdfInspector
+{
+  internal class ByteEncodingSubtable : CharacterMapSubtable
+  {
+    private const int EntryCount = 256;
+    private byte[] glyphIds;
+
+    public override ushort FirstCode
+    {
+      get
+      {
+        throw new NotSupportedException();
+      }
+    }
+
+    public override ushort GetGlyphId(ushort code)
+    {
+      if ((int) code >= 0 && (int) code < this.glyphIds.Length)
+        return (ushort) this.glyphIds[(int) code];
+      return 0;
+    }
+
+    public override void Read(c_A2 reader)
+    {
+      int length = (int) reader.c_C5();
+      int language = (int) reader.c_C5();
+      this.glyphIds = new byte[256];
+      for (int index = 0; index < 256; ++index)
+        this.glyphIds[index] = reader.c_Z4();
+    }
+
+    public override void Write(c_N3 writer)
+    {
+      writer.c_V3((ushort) 0);
+      for (int index = 0; index < 256; ++index)
+        writer.c_O3(this.glyphIds[index]);
+    }
+
+    public override void ReadCompact(c_A2 reader)
+    {
+      this.glyphIds = new byte[256];
+      for (int index = 0; index < 256; ++index)
+        this.glyphIds[index] = reader.c_Z4();
+    }
+  }
+}

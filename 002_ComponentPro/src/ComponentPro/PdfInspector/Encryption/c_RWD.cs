@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ComponentPro.PdfInspector.Encryption
+{
+  // part of algorithm 3.2 (step 3.1)
+  class c_RWD : c_XRD
+  {
+    /// <summary>
+    /// Each field binds one entry of the encryption dictionary; c_WHD marks R, O, U and P as
+    /// required.
+    /// </summary>
+    private readonly c_X1B<c_S4B> revision;
+    private readonly c_X1B<c_L2B> ownerKey;
+    private readonly c_X1B<c_L2B> userKey;
+    private readonly c_X1B<c_R4B> permissions;
+    private byte[] encryptionKey;
+
+    public c_RWD(c_G0B document)
+      : base(document)
+    {
+      revision = c_T1B<c_S4B>(new c_S1B { c_YA = "R", c_WHD = true }, c_V1B.c_B5B);
+      ownerKey = c_T1B<c_L2B>(new c_S1B { c_YA = "O", c_WHD = true });
+      userKey = c_T1B<c_L2B>(new c_S1B { c_YA = "U", c_WHD = true });
+      permissions = c_T1B<c_R4B>(new c_S1B { c_YA = "P", c_WHD = true });
+    }
+
+    public c_S4B c_SYD
+    {
+      get { return revision.c_SNA(); }
+      set { revision.c_WAB(value); }
+    }
+
+    public c_L2B c_TYD
+    {
+      get { return ownerKey.c_SNA(); }
+      set { ownerKey.c_WAB(value); }
+    }
+
+    public c_L2B c_FZD
+    {
+      get { return userKey.c_SNA(); }
+      set { userKey.c_WAB(value); }
+    }
+
+    public c_R4B c_UYD
+    {
+      get { return permissions.c_SNA(); }
+      set { permissions.c_WAB(value); }
+    }
+
+    /// <summary>
+    /// The key is derived only on the first call, so later calls ignore both ids and password. Only
+    /// the first element of ids feeds the hash.
+    /// </summary>
+    public override void c_UB(c_R1B ids, string password)
+    {
+      // decryption key is same for all
+      if (encryptionKey == null)
+      {
+        // algorithm 3.2
+        byte[] ID = (ids == null ? null : ids.c_U3B<c_L2B>(0).c_YQB);
+        encryptionKey = ComputeKey(null, ID, c_G7.c_YQB,
+          (int)c_SYD.c_YQB, c_TYD.c_YQB, c_UYD.c_YQB, false);
+      }
+    }
+
+    /// <summary>
+    /// Both directions share Crypt, because the stream cipher applied here is its own inverse.
+    /// </summary>
+    public override byte[] c_DXD(int objectNumber, int generationNumber, byte[] data)
+    {
+      return Crypt(objectNumber, generationNumber, data);
+    }
+
+    public override byte[] c_GXD(int objectNumber, int generationNumber, byte[] data)
+    {
+      return Crypt(objectNumber, generationNumber, data);
+    }
+
+    /// <summary>
+    /// Each step appends to one buffer that is hashed once, so the steps must run in this order.
+    /// keyLength is in bits: 128 gives a 16-byte key. Revision 2 always yields 5 bytes.
+    /// </summary>
+    private static byte[] ComputeKey(byte[] password, byte[] documentId, int keyLength, int revisionNumber,
+      byte[] ownerEntry, int permissionFlags, bool appendMetadataFlag)
+    {
+      List<byte> key = new List<byte>();
+
+      // 3.2 step 1
+      byte[] pad = c_XRD.c_ZWD(password);
+      key.AddRange(pad);
+
+      // 3.2 step 2
+      key.AddRange(ownerEntry);
+
+      // 3.2 step 3
+      byte[] p = new byte[4];
+      c_TJD.c_F4(permissionFlags, p);
+      key.AddRange(p);
+
+      // 3.2 step 4
+      if (documentId != null) { key.AddRange(documentId); }
+
+      // 3.2 step 5
+      if (revisionNumber >= 5)
+      {
+        if (appendMetadataFlag)
+        {
+          byte[] f = new byte[4];
+          for (int i = 0; i < 4; i++) { f[i] = 0xff; }
+          key.AddRange(p);
+        }
+      }
+
+      // 3.2 step 6
+      byte[] key2 = c_LXD.c_NXD(key.ToArray());
+
+      // 3.2 step 7
+      int n = (revisionNumber == 2 ? 5 : keyLength / 8);
+      // Revision 3 and later hash the digest 50 more times before it is truncated.
+      byte[] key3 = new byte[n];
+      if (revisionNumber >= 3)
+      {
+        for (int i = 0; i < 50; i++) { key2 = c_LXD.c_NXD(key2); }
+      }
+      // Array.Copy throws if the requested length exceeds the digest length.
+      Array.Copy(key2, key3, key3.Length);
+
+      return key3;
+    }
+
+    /// <summary>
+    /// c_UB must run first; until it does, encryptionKey is null and this throws.
+    /// </summary>
+    private byte[] Crypt(int objectNumber, int generationNumber, byte[] data)
+    {
+      // Five extra bytes hold the object number (3) and the generation number (2). A 5-byte key
+      // gives a 10-byte buffer.
+      byte[] k = new byte[encryptionKey.Length + 5];
+      Array.Copy(encryptionKey, k, encryptionKey.Length);
+
+      // algorithm 3.1
+      // append the object and generation numbers to the key, hash it
+      // and use the first n + 5 bytes, at most 16
+
+      byte[] p1 = new byte[3];
+      // Only 3 and 2 bytes are reserved, so the byte layout depends on c_F4.
+      c_TJD.c_F4(objectNumber, p1);
+      byte[] p2 = new byte[2];
+      c_TJD.c_F4(generationNumber, p2);
+      Array.Copy(p1, 0, k, encryptionKey.Length, p1.Length);
+      Array.Copy(p2, 0, k, encryptionKey.Length + p1.Length, p2.Length);
+      k = c_LXD.c_NXD(k);
+
+      // A 5-byte key gives 10 bytes; a 16-byte key gives 21, capped at 16.
+      int n = Math.Min(16, encryptionKey.Length + 5);
+      byte[] key = new byte[n];
+      Array.Copy(k, key, n);
+
+      c_EYD c = new c_EYD();
+      c.c_FYD(key);
+
+      // The output always has the same length as the input.
+      var r = new byte[data.Length];
+      c.c_JYD(data, r);
+
+      return r;
+    }
+  }
+}

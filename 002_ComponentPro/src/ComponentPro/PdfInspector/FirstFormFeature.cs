@@ -1,0 +1,32 @@
+using ComponentPro.Compatibility;
+using ComponentPro.Drawing;
+using ComponentPro.IO;
+using ComponentPro.PdfInspector.Operators;
+using ComponentPro.PdfInspector;
+
+namespace ComponentPro.PdfInspector
+{
+  internal class FirstFormFeature : FontFeature
+  {
+    public override uint Tag
+    {
+      get
+      {
+        return c_X2.c_YDA;
+      }
+    }
+
+    public override FontFeature.FeatureScope Scope
+    {
+      get
+      {
+        return FontFeature.FeatureScope.EachGlyph;
+      }
+    }
+
+    public override bool AppliesTo(c_RDA glyph)
+    {
+      return glyph.c_NEA == c_KEA.c_OEA;
+    }
+  }
+}

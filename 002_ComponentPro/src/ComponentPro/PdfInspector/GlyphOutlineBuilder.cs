@@ -1,0 +1,112 @@
+using ComponentPro.Compatibility;
+using ComponentPro.Drawing;
+using ComponentPro.IO;
+using ComponentPro.PdfInspector.Operators;
+using ComponentPro.PdfInspector;
+using ComponentPro.Integration;
+
+namespace ComponentPro.PdfInspector
+{
+  internal class GlyphOutlineBuilder
+  {
+    internal const double PointsPerInch = 72.0;
+    private const double Resolution = 72.0;
+    private readonly c_W1 font;
+
+    public GlyphOutlineBuilder(c_W1 font)
+    {
+      this.font = font;
+    }
+
+    public void SetAdvanceWidth(c_A3 glyph, double fontSize)
+    {
+      glyph.c_H4 = this.ToPoints((int) this.font.c_U7.c_F3(glyph.c_WS), fontSize);
+    }
+
+    public double ToPoints(int units, double fontSize)
+    {
+      return this.ToPoints((double) units, fontSize);
+    }
+
+    public double ToPoints(double units, double fontSize)
+    {
+      return units * 72.0 * fontSize / (72.0 * this.font.c_W6.c_CAA);
+    }
+
+    public ComponentPro.Drawing.Point ToOutlinePoint(ComponentPro.Drawing.Point point, double fontSize)
+    {
+      double x = this.ToPoints(point.X, fontSize);
+      double y = this.ToPoints(point.Y, fontSize);
+      return new ComponentPro.Drawing.Point(x, -y);
+    }
+
+    public ComponentPro.Drawing.Point ToPoint(ComponentPro.Drawing.Point point, double fontSize)
+    {
+      double x = this.ToPoints(point.X, fontSize);
+      double y = this.ToPoints(point.Y, fontSize);
+      return new ComponentPro.Drawing.Point(x, y);
+    }
+
+    public void BuildOutline(c_A3 glyph, double fontSize)
+    {
+      switch (this.font.c_YS)
+      {
+        case c_J6.c_K6:
+          this.BuildCompactOutline(glyph, fontSize);
+          break;
+        case c_J6.c_Y2:
+          this.BuildGlyphOutline(glyph, fontSize);
+          break;
+      }
+    }
+
+    private static ComponentPro.Drawing.Point MidPoint(ComponentPro.Drawing.Point first, ComponentPro.Drawing.Point second)
+    {
+      return new ComponentPro.Drawing.Point((first.X + second.X) / 2.0, (first.Y + second.Y) / 2.0);
+    }
+
+    private static c_SR CreateLineSegment(ComponentPro.Drawing.Point point)
+    {
+      return new c_SR() { c_SS = point };
+    }
+
+    private static c_UR CreateCurveSegment(ComponentPro.Drawing.Point control, ComponentPro.Drawing.Point end)
+    {
+      return new c_UR() { c_OS = control, c_PS = end };
+    }
+
+    private c_QR BuildFigure(c_S9[] points, double fontSize)
+    {
+      c_QR figure = new c_QR();
+      figure.c_GH = this.ToOutlinePoint(points[0].c_SS, fontSize);
+      for (int index = 1; index < points.Length; ++index)
+      {
+        if (points[index].c_FAA)
+          figure.c_MS.Add(GlyphOutlineBuilder.CreateLineSegment(this.ToOutlinePoint(points[index].c_SS, fontSize)));
+        else if (points[(index + 1) % points.Length].c_FAA)
+        {
+          figure.c_MS.Add(GlyphOutlineBuilder.CreateCurveSegment(this.ToOutlinePoint(points[index].c_SS, fontSize), this.ToOutlinePoint(points[(index + 1) % points.Length].c_SS, fontSize)));
+          ++index;
+        }
+        else
+          figure.c_MS.Add(GlyphOutlineBuilder.CreateCurveSegment(this.ToOutlinePoint(points[index].c_SS, fontSize), this.ToOutlinePoint(GlyphOutlineBuilder.MidPoint(points[index].c_SS, points[(index + 1) % points.Length].c_SS), fontSize)));
+      }
+      figure.c_TS = true;
+      figure.c_UM = true;
+      return figure;
+    }
+
+    private void BuildCompactOutline(c_A3 glyph, double fontSize)
+    {
+      this.font.c_G8.c_G3(glyph, fontSize);
+    }
+
+    private void BuildGlyphOutline(c_A3 glyph, double fontSize)
+    {
+      glyph.c_YS = new c_G4();
+      c_M5 glyphData = this.font.c_N7(glyph.c_WS);
+      foreach (c_S9[] contour in glyphData.c_JAA)
+        glyph.c_YS.Add(this.BuildFigure(contour, fontSize));
+    }
+  }
+}

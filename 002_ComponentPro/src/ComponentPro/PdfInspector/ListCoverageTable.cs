@@ -1,0 +1,31 @@
+using ComponentPro.Compatibility;
+using ComponentPro.Drawing;
+using ComponentPro.IO;
+using ComponentPro.PdfInspector.Operators;
+using ComponentPro.PdfInspector;
+using ComponentPro.Integration;
+
+namespace ComponentPro.PdfInspector
+{
+  internal class ListCoverageTable : CoverageTable
+  {
+    public ListCoverageTable(c_W1 font)
+      : base(font)
+    {
+    }
+
+    public override void Read(c_A2 reader)
+    {
+    }
+
+    public override int GetCoverageIndex(ushort glyphId)
+    {
+      return -1;
+    }
+
+    internal override void Write(c_N3 writer)
+    {
+      writer.c_V3((ushort) 1);
+    }
+  }
+}

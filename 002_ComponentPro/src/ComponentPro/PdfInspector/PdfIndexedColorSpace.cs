@@ -1,0 +1,102 @@
+using System;
+using ComponentPro.Documents.Content;
+using ComponentPro.Documents.Filters;
+
+namespace ComponentPro.PdfInspector
+{
+    internal class PdfIndexedColorSpace : c_Y2B
+    {
+        public PdfIndexedColorSpace(c_G0B document)
+            : base(document)
+        {
+        }
+
+        public c_Y2B BaseColorSpace { get; set; }
+        public int HighValue { get; set; }
+        public c_J2B Lookup { get; set; }
+
+        public override c_VF c_C4B
+        {
+            get { return BaseColorSpace.c_C4B; }
+        }
+
+        public override ComponentPro.Documents.Filters.ColorSpace c_FM
+        {
+            get { return ComponentPro.Documents.Filters.ColorSpace.Indexed; }
+        }
+
+        public override int c_EHB
+        {
+            get { return 1; }
+        }
+
+        /// <summary>
+        /// Clamps the index to 0..HighValue and returns c_WF.c_BH when the base or lookup is
+        /// missing. Each lookup entry spans c_EHB bytes of the base space, so index 3 with a
+        /// three-component base reads from byte 9.
+        /// </summary>
+        public c_WF GetColor(int index)
+        {
+            if (BaseColorSpace == null || Lookup == null)
+                return c_WF.c_BH;
+            if (index < 0)
+                index = 0;
+            if (index > HighValue)
+                index = HighValue;
+            var colorSpace = ResolveBaseColorSpace();
+            return colorSpace.c_M0B(Lookup.c_FS, index * colorSpace.c_EHB);
+        }
+
+        /// <summary>
+        /// Array element 1 is the base, 2 the high value and 3 the lookup; element 0 is not read
+        /// here.
+        /// </summary>
+        public void Load(c_R1B array)
+        {
+            BaseColorSpace = array.c_U3B<c_Y2B>(1, (c_Q7B) c_V1B.c_Z3B);
+            int highValue;
+            array.c_V2B(2, out highValue);
+            HighValue = highValue;
+            Lookup = array.c_U3B<c_J2B>(3, (c_Q7B) c_V1B.c_ORD);
+            c_B4B = true;
+        }
+
+        /// <summary>
+        /// Only the last component is used, as the palette index.
+        /// </summary>
+        public override c_WF c_M0B(object[] components)
+        {
+            int index;
+            c_N0B.c_UOD(components[components.Length - 1], out index);
+            return GetColor(index);
+        }
+
+        public override c_WF c_M0B(byte[] data, int offset)
+        {
+            throw new NotSupportedException("This method is not supported.");
+        }
+
+        public override c_WF[] c_ZJB(c_ATD source, byte[] bytes)
+        {
+            return c_Y2B.c_WUD(source, this, bytes);
+        }
+
+        public override c_VF c_L3B(c_J3B context, object[] components)
+        {
+            return new c_XF(c_M0B(components));
+        }
+
+        /// <summary>
+        /// When the base is a c_KTD, the space in its c_GUD.c_SOA sets the stride and decodes the
+        /// lookup bytes.
+        /// </summary>
+        private c_Y2B ResolveBaseColorSpace()
+        {
+            var colorSpace = BaseColorSpace;
+            var iccColorSpace = colorSpace as c_KTD;
+            if (iccColorSpace != null)
+                colorSpace = iccColorSpace.c_GUD.c_SOA;
+            return colorSpace;
+        }
+    }
+}

@@ -1,0 +1,220 @@
+using ComponentPro.Drawing;
+
+using CoreDocuments = ComponentPro.Documents;
+
+namespace ComponentPro.PdfInspector
+{
+    class TextLineBuilder
+    {
+        internal const double MaxCharGap = 1;
+
+        private readonly c_NFG    _context;
+
+        private c_DD  _result;
+        private c_COE _currentLine;
+        private c_MJG _currentWord;
+        private c_GK  _currentChar;
+        
+        private int        _charIndex;
+
+        public TextLineBuilder(c_NFG context)
+        {
+            this._context = context;
+        }
+
+        public c_DD Build(CoreDocuments.PdfViewPage page)
+        {
+            page.c_YT();
+            BeginPage(page);
+
+            var chars = page.c_QU.c_BFG();
+            
+            foreach (var glyph in chars)
+            {
+                // Must be set before the tests, because EndWord reads it to decide the word's
+                // break.
+                _currentChar = glyph; 
+                
+                if (IsNewLine(glyph))         StartLine();
+                else if (IsPunctuationBoundary(glyph) || IsWordBreak(glyph))  StartWord();
+
+                AddChar(glyph);
+            }
+
+            return Finish();
+        }
+
+        private bool IsPrintable(string text)
+        {
+            return !c_Z1B.c_MOD(text);
+        }
+
+        /// <summary>
+        /// Falls back to the current line's last word, then the previous line's last word, so gaps
+        /// are measured across boundaries. Returns null when nothing earlier exists.
+        /// </summary>
+        private c_PH GetLastChar()
+        {
+            if (_currentWord.c_O0)
+            {
+                if (_currentLine.c_O0)
+                {
+                    var lastLine = _result.c_NMG;
+                    return (lastLine == null) ? null : lastLine.c_LHG.c_VLG;
+                }
+                else
+                {
+                    return _currentLine.c_LHG.c_VLG;
+                }
+            }
+            else
+            {
+                return _currentWord.c_VLG;
+            }
+        }
+
+        private bool IsWordBreak(c_GK glyph)
+        {
+            // Characters that fail IsPrintable always break a word, and AddChar then drops them.
+            if (c_Z1B.c_MOD(glyph.ToUnicode)) return true;
+
+            var lastChar = GetLastChar();
+            if (lastChar == null || lastChar.c_FK == null) return false;
+
+            var dist = glyph.c_ULA.Left - lastChar.c_ULA.Right;
+            dist -= lastChar.c_FK.c_QOD;
+
+            // Example: previous Right 100, c_QOD 0.5, next Left 102 gives dist 1.5, which is above
+            // MaxCharGap, so a new word starts.
+            if (dist > MaxCharGap)                return true;
+            // A step back of more than half the previous glyph's width also splits the word.
+            if (dist < -lastChar.c_ULA.Width/2)  return true;
+
+            return false;
+        }
+
+        private bool IsPunctuation(string text)
+        {
+            if (string.IsNullOrEmpty(text) || text.Length > 1) 
+                return false;
+            return char.IsPunctuation(text[0]);
+        }
+
+        private bool IsPunctuationBoundary(c_GK glyph)
+        {
+            var lastChar = GetLastChar();
+            if (lastChar == null || lastChar.c_FK == null) return false;
+
+            // A boundary exists only when exactly one side is punctuation, so runs of punctuation
+            // stay together. Multi-character text never counts as punctuation.
+            return IsPunctuation(glyph.ToUnicode) ^ IsPunctuation(lastChar.c_FK.ToUnicode);
+        }
+
+        private bool IsNewLine(c_GK glyph)
+        {
+            var lastChar = GetLastChar();
+            
+            if (lastChar == null) return false;                 
+            // A glyph stays on the current line only when one glyph's vertical extent lies wholly
+            // inside the other's. Partial overlap or no overlap starts a new line.
+            if (lastChar.c_ULA.Top >= glyph.c_ULA.Top && lastChar.c_ULA.Bottom <= glyph.c_ULA.Bottom) return false; 
+            if (glyph.c_ULA.Top >= lastChar.c_ULA.Top && glyph.c_ULA.Bottom <= lastChar.c_ULA.Bottom) return false; 
+            
+            return true;
+        }
+                
+        private void AddChar(c_GK glyph)
+        {
+            if (!IsPrintable(glyph.ToUnicode)) return;
+
+            _currentWord.c_NLG(_charIndex++);
+
+            _currentWord.c_OLG(new c_PH(glyph));
+        }
+
+        private void StartWord()
+        {
+            if (_currentWord != null)
+            {
+                if (_currentWord.c_O0) return;
+                EndWord();
+            }
+
+            _currentWord = new c_MJG();
+        }
+
+        private void EndWord()
+        {
+            EndWord(false);
+        }
+
+        private void EndWord(bool endOfLine)
+        {
+            if (!_currentWord.c_O0)
+            {
+                if (endOfLine)
+                {
+                    // Every closed word takes one extra index after its characters.
+                    _currentWord.c_NLG(_charIndex++);
+                    
+                    _currentWord.c_VJG(false);
+                }
+                else if (IsWordBreak(_currentChar))
+                {
+                    _currentWord.c_NLG(_charIndex++);
+
+                    _currentWord.c_VJG(true);
+                }
+                else
+                {
+                    _currentWord.c_VJG(false);
+                }
+
+                _currentLine.c_UJG(_currentWord);
+                _currentWord = null;
+            }
+        }
+
+        private void StartLine()
+        {
+            if (_currentLine != null) EndLine();
+
+            StartWord();
+            _currentLine = new c_COE();
+        }
+
+        private void EndLine()
+        {
+            EndWord(true);
+
+            if (!_currentLine.c_O0)
+            {
+                _currentLine.c_VJG();
+                _result.c_EMG(_currentLine);
+                _currentLine = null;
+            }
+        }
+
+        private void BeginPage(CoreDocuments.PdfViewPage page)
+        {
+            _result = new c_DD(_context, page);
+            StartLine();
+            _charIndex = 0;
+        }
+
+        private c_DD Finish()
+        {
+            EndLine();
+            _result.c_VJG();
+
+            // Clears all state so the builder can be reused for another page.
+            _currentLine = null;
+            _currentWord = null;
+
+            var result = _result;
+            _result = null;
+
+            return result;
+        }
+    }
+}

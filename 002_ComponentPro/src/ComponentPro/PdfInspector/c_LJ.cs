@@ -1,0 +1,199 @@
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace ComponentPro.PdfInspector
+{
+  /// <summary>
+  /// Base class for PDF font types.
+  /// </summary>
+  abstract class c_LJ : c_K2B
+  {
+    /// <summary>
+    /// This value is passed to every glyph lookup made through c_K7.
+    /// </summary>
+    public const int c_XK = 100;
+
+    #region Font type strings
+
+    private const string Type0Subtype = "Type0";
+    private const string Type1Subtype = "Type1";
+    private const string Type3Subtype = "Type3";
+    private const string TrueTypeSubtype = "TrueType";
+    private const string MMType1Subtype = "MMType1";
+
+    #endregion
+
+    private readonly c_X1B<c_B8B> toUnicode;
+    private readonly Dictionary<c_AJD, c_G4> glyphCache;
+
+    private c_W9B toUnicodeMap;
+
+    protected abstract c_R2 c_K7 { get; }
+
+    public c_LJ(c_G0B document)
+      : base(document)
+    {
+      toUnicode = c_T1B<c_B8B>(new c_S1B { c_YA = "ToUnicode" },
+        c_V1B.c_PQD);
+      glyphCache = new Dictionary<c_AJD, c_G4>();
+    }
+
+    public c_B8B c_GBC
+    {
+      get { return toUnicode.c_SNA(); }
+      set { toUnicode.c_WAB(value); }
+    }
+
+    protected c_Q9B c_SJD
+    {
+      get { return c_D2B.c_SJD; }
+    }
+
+    protected c_W9B c_Z1D
+    {
+      get
+      {
+        if (toUnicodeMap == null)
+        {
+          toUnicodeMap = c_SJD.c_FBC(this);
+        }
+
+        return toUnicodeMap;
+      }
+    }
+
+    public static c_LJ c_Z8B(c_G0B document, c_R2B dictionary)
+    {
+      c_LJ f;
+      c_K3B st = dictionary.c_U3B<c_K3B>("Subtype");
+      switch (st.c_YQB)
+      {
+        case Type0Subtype: f = new c_V9B(document); break;
+        case Type1Subtype: f = new c_K1D(document); break;
+        case Type3Subtype: f = new c_M1D(document); break;
+        case MMType1Subtype: f = new c_L1D(document); break;
+        case TrueTypeSubtype: f = new c_N1D(document); break;
+        // An unknown Subtype gives null, not an exception.
+        default: return null;
+      }
+
+      // The dictionary is loaded only after the concrete subclass exists, so subclass entries are
+      // bound.
+      f.c_T8A(dictionary);
+      return f;
+    }
+
+    public virtual double c_S1D(c_GK character)
+    {
+      if (c_K7 != null)
+      {
+        c_K7.c_F3(character);
+      }
+      else
+      {
+        // Without a font program, every character gets width 1.
+        character.c_H4 = 1;
+      }
+
+      return character.c_H4;
+    }
+
+    public virtual IList<c_GK> c_Y1D(c_N0D state, c_L2B text)
+    {
+      List<c_GK> dd = new List<c_GK>();
+      foreach (c_GK d in c_GJD(text))
+      {
+        c_OK(state, d);
+        dd.Add(d);
+      }
+
+      return dd;
+    }
+
+    protected virtual IEnumerable<c_GK> c_GJD(c_L2B text)
+    {
+      if (text != null && text.c_YQB != null)
+      {
+        if (c_Z1D != null)
+        {
+          // use ToUnicode cmap
+          foreach (c_K0<string, c_AJD> x in c_Z1D.c_GBC(text.c_YQB))
+          {
+            // One cmap entry may map a multi-byte code to a string of several characters.
+            yield return new c_GK { c_KJD = x.c_Q0, ToUnicode = x.c_P0 };
+          }
+        }
+        else
+        {
+          // no ToUnicode cmap; use 1:1 char mapping
+          foreach (byte c in text.c_YQB)
+          {
+            // Each byte maps to the char of the same value: 0x41 becomes "A".
+            yield return new c_GK { c_KJD = new c_AJD(c), ToUnicode = ((char)c).ToString() };
+          }
+        }
+      }
+    }
+
+    protected void c_G3(c_GK character)
+    {
+      if (c_K7 != null)
+      {
+        c_G4 glyph;
+        // The cache is keyed by character code, so the first glyph looked up for a code is reused
+        // for the life of the font.
+        if (glyphCache.TryGetValue(character.c_KJD, out glyph))
+        {
+          character.c_YS = glyph;
+        }
+        else
+        {
+          c_K7.c_G3(character, c_XK);
+          glyphCache[character.c_KJD] = character.c_YS;
+        }
+      }
+    }
+
+    protected virtual void c_OK(c_N0D state, c_GK character)
+    {
+      character.c_VS = c_F5B.c_XVD;
+      character.c_XK = state.c_A2D.c_XK;
+      character.c_QOD = state.c_A2D.c_QOD;
+      // Word spacing applies only when c_B2D is set on the character; otherwise it is 0.
+      character.c_ROD = (character.c_B2D ? state.c_A2D.c_ROD : 0);
+      character.c_C2D = state.c_A2D.c_C2D;
+      character.c_VM = state.c_D2D.c_O1D();
+      character.c_SM = state.c_D2D.c_P1D();
+      character.c_SOD = state.c_A2D.c_SOD;
+      c_GZD m = state.c_A2D.c_E2D;
+      // Two flags are derived from the render mode, and the two sets of modes overlap.
+      character.c_UM = (m == c_GZD.c_VM || m == c_GZD.c_JZD ||
+        m == c_GZD.c_HZD || m == c_GZD.c_MZD);
+      character.c_RM = (m == c_GZD.c_HZD || m == c_GZD.c_MZD ||
+        m == c_GZD.c_SM || m == c_GZD.c_KZD);
+      character.c_TM = state.c_D2D.c_A0D;
+      character.c_KM = state.c_Q1D(this is c_M1D);
+
+      // Glyph lookup runs before the width calculation, and the state is advanced last, after the
+      // width is known.
+      c_G3(character);
+      SetUnicode(character);
+
+      character.c_AT = c_S1D(character);
+
+      state.c_T1D(character);
+    }
+
+    private void SetUnicode(c_GK character)
+    {
+      if (c_Z1D == null)
+      {
+        character.ToUnicode = ((char)character.c_KJD.c_JJD).ToString();
+      }
+      else
+      {
+        character.ToUnicode = c_Z1D.c_GBC(character.c_KJD);
+      }
+    }
+  }
+}

@@ -1,0 +1,123 @@
+using System.Collections.Generic;
+
+namespace ComponentPro.PdfInspector
+{
+  class c_U9B : c_K2B, c_W0D
+  {
+    private readonly c_X1B<c_K3B> baseEncoding;
+    private readonly c_Y1B<c_R1B> differences;
+    private c_X0D encoding;
+    private string[] names;
+    private bool namesResolved;
+
+    public c_U9B(c_G0B document)
+      : base(document)
+    {
+      namesResolved = false;
+      baseEncoding = c_T1B<c_K3B>(new c_S1B { c_YA = "BaseEncoding" });
+      differences = c_W1B<c_R1B>(new c_S1B { c_YA = "Differences" });
+    }
+
+    public c_X0D c_J1D
+    {
+      get { return encoding; }
+    }
+
+    public c_K3B c_H1D
+    {
+      get { return baseEncoding.c_SNA(); }
+      set { baseEncoding.c_WAB(value); }
+    }
+
+    public c_R1B c_G1D
+    {
+      get { return differences.c_SNA(); }
+      set { differences.c_WAB(value); }
+    }
+
+    /// <summary>
+    /// Any byte value 0-255 indexes names; names are resolved lazily on the first use.
+    /// </summary>
+    public string c_F1D(byte code)
+    {
+      ResolveNames();
+      return names[code];
+    }
+
+    public IEnumerable<c_K0<char, c_AJD>> c_Z6B(byte[] data)
+    {
+      if (data != null)
+      {
+        ResolveNames();
+
+        foreach (byte b in data)
+        {
+          yield return new c_K0<char, c_AJD>(
+            c_Y0D.c_Z0D(names[b]), new c_AJD(b));
+        }
+      }
+    }
+
+    /// <summary>
+    /// A bare encoding name replaces names directly. Differences are still applied later by
+    /// ResolveNames.
+    /// </summary>
+    public void c_T8A(c_K3B name)
+    {
+      encoding = c_X0D.c_O0A(name.c_YQB);
+      names = encoding.c_A1D();
+      c_B4B = true;
+    }
+
+    public override void c_T8A(c_N2B obj)
+    {
+      c_K3B n = obj.c_YQB as c_K3B;
+      if (n != null) { c_T8A(n); }
+
+      base.c_T8A(obj);
+    }
+
+    private void ApplyDifferences()
+    {
+      if (c_G1D == null) { return; }
+
+      int cc = 0;
+      for (int i = 0; i < c_G1D.c_CB; i++)
+      {
+        c_N2B n = c_G1D[i];
+        // A number sets the code for the names that follow. The cast to byte wraps it, so 257
+        // becomes 1.
+        if (n is c_R4B) { cc = (byte)((c_R4B)n).c_YQB; }
+        else if (n is c_K3B)
+        {
+          // Names past code 255 are dropped, but the counter still advances.
+          if (cc < 256)
+          {
+            c_K3B k = (c_K3B)n;
+            names[cc] = k.c_YQB;
+          }
+          cc++;
+        }
+      }
+
+      // Resolution happens once, so later edits to Differences are not seen.
+      namesResolved = true;
+    }
+
+    private void ResolveNames()
+    {
+      if (namesResolved) { return; }
+
+      if (c_H1D != null)
+      {
+        c_X0D e = c_X0D.c_O0A(c_H1D.c_YQB);
+        names = e.c_A1D();
+      }
+
+      // With neither a BaseEncoding nor a named encoding, c_X0D.c_V2A supplies the names.
+      if (names == null) { names = c_X0D.c_V2A.c_A1D(); }
+
+      ApplyDifferences();
+    }
+  }
+}

@@ -1,0 +1,248 @@
+using System;
+using System.Drawing;
+
+namespace ComponentPro.PdfInspector
+{
+  class c_V0D : c_K2B
+  {
+    private readonly c_X1B<c_K3B> fontName;
+    private readonly c_Y1B<c_F2D> fontFile;
+    private readonly c_Y1B<c_F2D> fontFile2;
+    private readonly c_Y1B<c_F2D> fontFile3;
+    private readonly c_X1B<c_L2B> fontFamily;
+    private readonly c_X1B<c_S4B> fontWeight;
+    private readonly c_X1B<c_R4B> flags;
+    private readonly c_Y1B<c_R1B> fontBBox;
+    private readonly c_X1B<c_S4B> italicAngle;
+    private readonly c_X1B<c_R4B> missingWidth;
+    private readonly c_X1B<c_S4B> ascent;
+    private readonly c_X1B<c_S4B> descent;
+
+    public c_V0D(c_G0B document)
+      : base(document)
+    {
+      fontName = c_T1B<c_K3B>(new c_S1B { c_YA = "FontName" });
+      fontFamily = c_T1B<c_L2B>(new c_S1B { c_YA = "FontFamily" }, c_V1B.c_URD);
+      fontWeight = c_T1B<c_S4B>(new c_S1B { c_YA = "FontWeight" }, c_V1B.c_B5B);
+      // Flags, FontBBox, Ascent and Descent are marked required.
+      flags = c_T1B<c_R4B>(new c_S1B { c_YA = "Flags", c_WHD = true });
+      fontBBox = c_W1B<c_R1B>(new c_S1B { c_YA = "FontBBox", c_WHD = true });
+      italicAngle = c_T1B<c_S4B>(new c_S1B { c_YA = "ItalicAngle" }, c_V1B.c_B5B);
+      // A missing MissingWidth reads as 0 instead of null.
+      missingWidth = c_T1B<c_R4B>(new c_S1B { c_YA = "MissingWidth" }, new c_R4B(document, 0));
+      fontFile = c_W1B<c_F2D>(new c_S1B { c_YA = "FontFile" });
+      fontFile2 = c_W1B<c_F2D>(new c_S1B { c_YA = "FontFile2" });
+      fontFile3 = c_W1B<c_F2D>(new c_S1B { c_YA = "FontFile3" });
+      ascent = c_T1B<c_S4B>(new c_S1B { c_YA = "Ascent", c_WHD = true }, c_V1B.c_B5B);
+      descent = c_T1B<c_S4B>(new c_S1B { c_YA = "Descent", c_WHD = true }, c_V1B.c_B5B);
+    }
+
+    /// <summary>
+    /// Gets a flag specifying whether the font contains a symbolic character
+    /// set.
+    /// </summary>
+    public bool c_T2D
+    {
+      // Flag positions are 1-based; IsFlagSet subtracts one, so 3 tests the third bit.
+      get { return IsFlagSet(3); }
+    }
+
+    public bool c_U2D
+    {
+      get { return IsFlagSet(6); }
+    }
+
+    public c_K3B c_S2D
+    {
+      get { return fontName.c_SNA(); }
+      set { fontName.c_WAB(value); }
+    }
+
+    public c_S4B c_OBC
+    {
+      get { return ascent.c_SNA(); }
+      set { ascent.c_WAB(value); }
+    }
+
+    public c_S4B c_PBC
+    {
+      get { return descent.c_SNA(); }
+      set { descent.c_WAB(value); }
+    }
+
+    public c_L2B c_K1
+    {
+      get { return fontFamily.c_SNA(); }
+      set { fontFamily.c_WAB(value); }
+    }
+
+    public c_S4B c_O2D
+    {
+      get { return fontWeight.c_SNA(); }
+      set { fontWeight.c_WAB(value); }
+    }
+
+    public c_R4B c_KFA
+    {
+      get { return flags.c_SNA(); }
+      set { flags.c_WAB(value); }
+    }
+
+    public c_R1B c_V2D
+    {
+      get { return fontBBox.c_SNA(); }
+      set { fontBBox.c_WAB(value); }
+    }
+
+    public c_S4B c_G9A
+    {
+      get { return italicAngle.c_SNA(); }
+      set { italicAngle.c_WAB(value); }
+    }
+
+    public c_R4B c_W2D
+    {
+      get { return missingWidth.c_SNA(); }
+      set { missingWidth.c_WAB(value); }
+    }
+
+    public c_F2D c_X2D
+    {
+      get { return fontFile.c_SNA(); }
+      set { fontFile.c_WAB(value); }
+    }
+
+    public c_F2D c_R2D
+    {
+      get { return fontFile2.c_SNA(); }
+      set { fontFile2.c_WAB(value); }
+    }
+
+    public c_F2D c_P2D
+    {
+      get { return fontFile3.c_SNA(); }
+      set { fontFile3.c_WAB(value); }
+    }
+
+    /// <summary>
+    /// bit must be at least 1; passing 0 wraps the byte to 255.
+    /// </summary>
+    private bool IsFlagSet(byte bit)
+    {
+      bit--;
+      return c_N0B.c_M9(c_KFA.c_YQB, bit);
+    }
+
+    /// <summary>
+    /// With no FontFamily this returns false, leaving family empty and style Regular. FontWeight
+    /// resets the style parsed from the name: 700 or more gives Bold. A non-zero ItalicAngle sets
+    /// Italic, and zero clears it.
+    /// </summary>
+    public bool c_YBC(out string family, out FontStyle style)
+    {
+      family = string.Empty;
+      style = FontStyle.Regular;
+
+      if (c_K1 == null) { return false; }
+
+      c_Q9B.c_YBC(c_K1.ToString(), out family, out style);
+
+      if (c_O2D != null)
+      {
+        style = FontStyle.Regular;
+
+        int w;
+        c_N0B.c_UOD(c_O2D, out w);
+        if (w >= 700) { style |= FontStyle.Bold; }
+      }
+
+      if (c_G9A != null)
+      {
+        style &= ~FontStyle.Italic;
+        if (c_G9A.c_YQB != 0) { style |= FontStyle.Italic; }
+      }
+
+      return true;
+    }
+
+    /// <summary>
+    /// Gets this instance's font program.
+    /// </summary>
+    public c_X5 c_DJD()
+    {
+      // Any parse failure is swallowed, and the method returns null.
+      try
+      {
+        if (c_P2D != null)
+        {
+          byte[] hk = c_D2B.c_HAB(c_P2D.c_F5B);
+
+          // Only CFF subtypes, and OpenType whose c_YS equals c_J6.c_K6, yield a program; every
+          // other subtype yields null.
+          if (c_P2D.c_RMD.c_YQB == "CIDFontType0C" ||
+            c_P2D.c_RMD.c_YQB == "Type1C")
+          {
+            c_D6 f = new c_D6(hk);
+            return f.c_K7;
+          }
+          else if (c_P2D.c_RMD.c_YQB == "OpenType")
+          {
+            c_Y1 t = new c_Y1(new c_A2(hk));
+            if (t.c_YS == c_J6.c_K6) { return t.c_G8; }
+          }
+        }
+      }
+      catch (Exception) { }
+
+      return null;
+    }
+
+    /// <summary>
+    /// Gets this instance's sfnt program.
+    /// </summary>
+    public c_Y1 c_X1()
+    {
+      // Order of preference: FontFile2, then an OpenType FontFile3, then an installed font by
+      // family and style, then by FontName.
+      try
+      {
+        if (c_R2D != null)
+        {
+          byte[] hk = c_D2B.c_HAB(c_R2D.c_F5B);
+          return new c_Y1(new c_A2(hk));
+        }
+        else if (c_P2D != null && c_P2D.c_RMD.c_YQB == "OpenType")
+        {
+          byte[] hk = c_D2B.c_HAB(c_P2D.c_F5B);
+          return new c_Y1(new c_A2(hk));
+        }
+        else
+        {
+          string familyName;
+          FontStyle fontStyle;
+          // c_YBC also rewrites the style from FontWeight and ItalicAngle before the lookup.
+          if (c_YBC(out familyName, out fontStyle))
+          {
+            return c_D2B.c_SJD.c_ZBC(familyName, fontStyle);
+          }
+          else if (c_S2D != null)
+          {
+            return c_D2B.c_SJD.c_ZBC(c_S2D.c_YQB);
+          }
+        }
+      }
+      catch (Exception) { }
+
+      return null;
+    }
+  }
+
+  [c_D0B(c_R0B = "FontDescriptor")]
+  class c_L0D : c_V0D
+  {
+    public c_L0D(c_G0B document)
+      : base(document)
+    {
+    }
+  }
+}

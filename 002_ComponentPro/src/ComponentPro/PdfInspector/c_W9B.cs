@@ -1,0 +1,275 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+
+namespace ComponentPro.PdfInspector
+{
+	internal class c_W9B
+	{
+		/// <summary>
+		/// Codes are tried from one to four bytes long.
+		/// </summary>
+		private const int MaxCodeLength = 4;
+
+		private Dictionary<c_AJD, c_AJD> cidMap;
+		private Dictionary<c_AJD, string> unicodeMap;
+		private List<c_K0<c_AJD, c_K0<c_AJD, c_AJD>>> cidRanges;
+		private List<c_K0<c_AJD, c_AJD>> codespaceRanges;
+		private bool isIdentity;
+
+		public static c_W9B c_JM
+		{
+			get;
+			private set;
+		}
+
+		static c_W9B()
+		{
+			// The shared identity map has no tables; every path checks isIdentity before touching
+			// them.
+			c_JM = new c_W9B(true);
+		}
+
+		public c_W9B()
+		{
+			this.codespaceRanges = new List<c_K0<c_AJD, c_AJD>>();
+			this.unicodeMap = new Dictionary<c_AJD, string>();
+			this.cidMap = new Dictionary<c_AJD, c_AJD>();
+			this.cidRanges = new List<c_K0<c_AJD, c_K0<c_AJD, c_AJD>>>();
+		}
+
+		private c_W9B(bool identity)
+		{
+			this.isIdentity = identity;
+		}
+
+		// Fallback map used for codes that lie in its codespace
+		public c_W9B c_WSD
+		{
+			get;
+			set;
+		}
+
+		private c_AJD ReadCode(byte[] bytes, int offset, int length)
+		{
+			var code = new byte[length];
+			for (var i = 0; i < length; i++)
+			{
+				code[i] = bytes[offset + i];
+			}
+			return new c_AJD(code);
+		}
+
+		private bool IsInCodespace(c_AJD code)
+		{
+			foreach (var range in this.codespaceRanges)
+			{
+
+				// A code matches a range only if it has the same byte length as the range start,
+				// so 0x41 and 0x0041 are different codes.
+				if (code.c_NNE == range.c_P0.c_NNE && range.c_P0 <= code && code <= range.c_Q0)
+					return true;
+			}
+			return false;
+		}
+
+		private c_AJD LookupCidRange(c_AJD code)
+		{
+			foreach (var range in this.cidRanges)
+			{
+				// Ranges are checked in the order they were added and the first hit wins. The CID
+				// of the range start is returned as is, with no offset added for the code's place
+				// in the range.
+				if (range.c_P0 <= code && code <= range.c_Q0.c_P0)
+					return range.c_Q0.c_Q0;
+			}
+
+			return new c_AJD();
+		}
+
+		private c_K0<String, c_AJD> DecodeAt(byte[] bytes, int offset, int length, bool checkCodespace = true)
+		{
+			if (offset + length > bytes.Length)
+				return new c_K0<String, c_AJD>();
+
+			var code = ReadCode(bytes, offset, length);
+			// Callers in this class pass false, so the codespace is not checked at this level.
+			var inCodespace = (checkCodespace) ? IsInCodespace(code) : true;
+
+			string text;
+			if (inCodespace && this.unicodeMap.TryGetValue(code, out text))
+			{
+				return new c_K0<String, c_AJD>(text, code);
+			}
+
+			// The fallback map is used only when the code lies in its own codespace.
+			if (this.c_WSD != null && this.c_WSD.IsInCodespace(code))
+				return this.c_WSD.DecodeAt(bytes, offset, length, checkCodespace);
+
+			return new c_K0<String, c_AJD>();
+		}
+
+		private c_AJD MapAt(byte[] bytes, int offset, int length, bool checkCodespace = true)
+		{
+			if (offset + length > bytes.Length)
+				return new c_AJD();
+
+			var code = ReadCode(bytes, offset, length);
+			var inCodespace = (checkCodespace) ? IsInCodespace(code) : true;
+
+			c_AJD cid;
+			if (inCodespace && this.cidMap.TryGetValue(code, out cid))
+			{
+				return cid;
+			}
+
+			if (this.c_WSD != null && this.c_WSD.IsInCodespace(code))
+				return this.c_WSD.MapAt(bytes, offset, length, checkCodespace);
+
+			return LookupCidRange(code);
+		}
+
+		private IList<c_AJD> EncodeIdentity(byte[] bytes)
+		{
+			var codes = new List<c_AJD>();
+			for (int i = 0; i < bytes.Length; i += 2)
+			{
+				var pair = new byte[2];
+				// With an odd byte count the last byte is padded with a leading zero, so 3 bytes A
+				// B C give codes AB and 00C.
+				if (i + 1 >= bytes.Length)
+				{
+					pair[0] = 0x00;
+					pair[1] = bytes[i];
+				}
+				else
+				{
+					pair[0] = bytes[i];
+					pair[1] = bytes[i + 1];
+				}
+
+				var bytePair = new c_AJD(pair);
+				codes.Add(bytePair);
+			}
+
+			return codes;
+		}
+
+		private IEnumerable<c_K0<String, c_AJD>> DecodeUnicode(byte[] bytes)
+		{
+			var text = Encoding.BigEndianUnicode.GetString(bytes, 0, bytes.Length);
+			for (var i = 0; i < text.Length; i++)
+			{
+				yield return new c_K0<String, c_AJD>(text[i].ToString(), new c_AJD((UInt16)text[i]));
+			}
+		}
+
+		internal void c_UHE(c_AJD code, String text)
+		{
+			this.unicodeMap[code] = text;
+		}
+
+		internal void c_WHE(c_AJD code, int cid)
+		{
+			this.cidMap[code] = new c_AJD(cid);
+		}
+
+		internal void c_YHE(c_AJD start, c_AJD end, int cid)
+		{
+			this.cidRanges.Add(new c_K0<c_AJD, c_K0<c_AJD, c_AJD>>(start, new c_K0<c_AJD, c_AJD>(end, new c_AJD(cid))));
+		}
+
+		internal void c_THE(c_AJD start, c_AJD end)
+		{
+			this.codespaceRanges.Add(new c_K0<c_AJD, c_AJD>(start, end));
+		}
+
+		private IEnumerable<c_K0<String, c_AJD>> DecodeMapped(byte[] bytes)
+		{
+			var offset = 0;
+			while (offset < bytes.Length)
+			{
+				var found = false;
+				for (int length = 1; length <= MaxCodeLength; length++)
+				{
+					var result = DecodeAt(bytes, offset, length, false);
+					if (!result.c_O0())
+					{
+						yield return result;
+						offset += length;
+						found = true;
+						break;
+					}
+				}
+
+				// A byte no code length can decode is skipped, so bad input loses characters but
+				// never stalls the loop.
+				if (!found)
+				{
+					offset++;
+				}
+			}
+		}
+
+		public IList<c_AJD> c_S3D(byte[] bytes)
+		{
+			if (this.isIdentity)
+				return EncodeIdentity(bytes);
+
+			var offset = 0;
+			var codes = new List<c_AJD>();
+			while (offset < bytes.Length)
+			{
+				var found = false;
+				for (int i = 1; i <= MaxCodeLength; i++)
+				{
+					var result = MapAt(bytes, offset, i, false);
+					// An empty c_AJD means no mapping; the shortest code length that maps is
+					// taken.
+					if (!result.c_O0)
+					{
+						codes.Add(result);
+						offset += i;
+						found = true;
+						break;
+					}
+				}
+
+				if (!found)
+				{
+					offset++;
+				}
+			}
+
+			return codes;
+		}
+
+		public IEnumerable<c_K0<String, c_AJD>> c_GBC(byte[] bytes)
+		{
+			if (this.isIdentity)
+				return DecodeUnicode(bytes);
+
+			return DecodeMapped(bytes);
+		}
+
+		public String c_GBC(c_AJD code)
+		{
+			if (isIdentity)
+			{
+				var s = DecodeUnicode(code.c_N3D).FirstOrDefault();
+				// An empty code gives no characters, and the default result then means null.
+				if (s.c_O0())
+					return null;
+
+				return s.c_P0;
+			}
+			else
+			{
+				string s;
+				this.unicodeMap.TryGetValue(code, out s);
+				return s;
+			}
+		}
+	}
+}

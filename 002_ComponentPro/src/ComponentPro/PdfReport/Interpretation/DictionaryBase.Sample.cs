@@ -1,0 +1,3 @@
+namespace ComponentPro.PdfReport.Interpretation
+{
+}

@@ -1,0 +1,1237 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using ComponentPro.Drawing;
+
+namespace ComponentPro.Xps
+{
+    internal class SubstitutionRule : c_YBA
+    {
+        private ushort[] inputGlyphs;
+
+        private SubstitutionLookupRecord[] substitutions;
+
+        public SubstitutionRule(c_W1 font)
+            : base(font)
+        {
+            
+        }
+
+        public bool Matches(c_PDA glyphs, int index)
+        {
+            for (int iIndex = 0; iIndex < inputGlyphs.Length; iIndex++)
+            {
+                if (glyphs[index + iIndex + 1].c_WS != inputGlyphs[iIndex])
+                    return false;
+            }
+            return true;
+        }
+
+        public override void c_Z4(c_A2 reader)
+        {
+            ushort glyphCount = reader.c_C5();
+            ushort substCount = reader.c_C5();
+
+            // input glyph ID array
+            inputGlyphs = new ushort[glyphCount];
+            for (int iIndex = 0; iIndex < glyphCount; iIndex++)
+                inputGlyphs[iIndex] = reader.c_C5();       
+
+            // substitution array
+            substitutions = new SubstitutionLookupRecord[substCount];
+            for (int iIndex = 0; iIndex < substCount; iIndex++)
+            {
+                substitutions[iIndex] = new SubstitutionLookupRecord(c_K7);
+                substitutions[iIndex].c_Z4(reader);
+            }
+        }
+    }
+
+    internal class SubstitutionRuleSet : c_YBA
+    {
+        private ushort[] ruleOffsets;
+
+        private SubstitutionRule[] rules;
+        public SubstitutionRuleSet(c_W1 font)
+            : base(font)
+        {
+        }
+
+        public SubstitutionRule[] Rules
+        {
+            get
+            {
+                if (null == rules)
+                {
+                    rules = new SubstitutionRule[ruleOffsets.Length];
+                    for (int iIndex = 0; iIndex < rules.Length; iIndex++)
+                    {
+                        rules[iIndex] = ReadRule(c_E7, ruleOffsets[iIndex]);
+
+                    }
+                }
+                return rules;
+            }
+        }
+
+        private SubstitutionRule ReadRule(c_A2 reader, ushort offset)
+        {
+            reader.c_T2();
+
+            long lOffset = c_L6 + offset;
+            reader.c_A6(lOffset, System.IO.SeekOrigin.Begin);
+            SubstitutionRule parser = new SubstitutionRule(c_K7);
+            parser.c_Z4(reader);
+            parser.c_L6 = lOffset;
+
+            reader.c_V2();
+            return parser;
+        }
+
+        public override void c_Z4(c_A2 reader)
+        {
+            ushort coverageCount = reader.c_C5();
+            ruleOffsets = new ushort[coverageCount];
+            for (int iIndex = 0; iIndex < coverageCount; iIndex++)
+                ruleOffsets[iIndex] = reader.c_C5();
+        }
+    }
+
+
+    internal class FontCollectionHeader
+    {
+        private readonly FontCollectionReader collection;
+        
+        private uint[] fontOffsets;
+
+        private c_W1[] fonts;
+
+        private static c_Y1 ReadFont(c_A2 reader, uint offset)
+        {
+            
+            reader.c_T2();
+
+            reader.c_A6(offset, System.IO.SeekOrigin.Begin);
+
+            c_Y1 parser = new c_Y1(reader);
+
+            reader.c_V2();
+            return parser;
+        }
+
+        public FontCollectionHeader(FontCollectionReader collection)
+        {
+            this.collection = collection;
+        }
+
+        protected c_A2 c_E7
+        {
+            get
+            {
+                return collection.Reader;
+            }
+        }
+
+        public c_W1[] Fonts
+        {
+            get
+            {
+                if (null == fonts)
+                {
+                    fonts = new c_W1[fontOffsets.Length];
+                    for (int iIndex = 0; iIndex < fontOffsets.Length; iIndex++)
+                        fonts[iIndex] = ReadFont(c_E7, fontOffsets[iIndex]);
+                }
+                return fonts;
+            }
+        }
+
+        public void Read(c_A2 reader)
+        {
+            reader.c_U2();
+            reader.c_W2();
+
+            uint numTables = reader.c_U2();
+            fontOffsets = new uint[numTables];
+            for (int iIndex = 0; iIndex < numTables; iIndex++)
+                fontOffsets[iIndex] = reader.c_U2();
+        }
+    }
+
+    internal class Glyph : c_Z5
+    {
+        private readonly ushort glyphIndex;
+
+        public static Glyph Create(c_W1 font, ushort glyphIndex)
+        {
+            short numberOfContours = font.c_E7.c_B5();
+            Glyph parser;
+            if (numberOfContours == 0)
+            {
+                parser = new Glyph(font, glyphIndex);
+            }
+            else if (numberOfContours > 0)
+            {
+                parser = new SimpleGlyph(font, glyphIndex);
+            }
+            else
+            {
+                parser = new CompositeGlyph(font, glyphIndex);
+            }
+            parser.ContourCount = numberOfContours;
+            parser.Bounds = new Rect(new Point(font.c_E7.c_B5(), font.c_E7.c_B5()), new Point(font.c_E7.c_B5(), font.c_E7.c_B5()));
+            parser.c_Z4(font.c_E7);
+            return parser;
+        }
+
+
+        public Glyph(c_W1 font, ushort glyphIndex) : base(font)
+        {
+            this.glyphIndex = glyphIndex;
+            this.Bounds = Rect.Empty;
+        }
+        internal virtual IEnumerable<c_S9[]> Contours
+        {
+            get { return Enumerable.Empty<c_S9[]>(); }
+        }
+
+        internal override uint c_D7
+        {
+            get { return c_X2.c_R7; }
+        }
+
+        /// <summary>
+        /// If this value is non-negative, the glyph is a simple one, else it is a complex one.
+        /// </summary>
+        internal short ContourCount { get; set; }
+
+        public ushort GlyphIndex
+        {
+            get { return glyphIndex; }
+        }
+        public Rect Bounds { get; set; }
+
+        public override void c_Z4(c_A2 reader)
+        {
+            //Do nothing.
+        }
+    }
+
+    internal class CompositeGlyph : Glyph
+    {
+        private List<c_S9[]> contours;
+
+        private static c_S9 TransformPoint(c_PJ transform, c_S9 point)
+        {
+            return new c_S9(point.c_KFA) { c_SS = transform.c_FZ(point.c_SS) };
+        }
+
+        public CompositeGlyph(c_W1 font, ushort glyphIndex)
+            : base(font, glyphIndex)
+        {
+
+        }
+
+        internal override IEnumerable<c_S9[]> Contours
+        {
+            get { return contours; }
+        }
+
+
+        private void AddComponent(c_MLA component)
+        {
+            Glyph parser = c_K7.c_N7(component.c_QLA);
+            if (parser == null)
+                return;
+
+            foreach (c_S9[] contour in parser.Contours)
+            {
+                var result = new c_S9[contour.Length];
+                for (int iPoint = 0; iPoint < contour.Length; iPoint++)
+                {
+                    result[iPoint] = TransformPoint(component.c_FZ, contour[iPoint]);
+                }
+                contours.Add(result);
+            }
+        }
+
+        public override void c_Z4(c_A2 reader)
+        {
+            contours = new List<c_S9[]>();
+
+            c_MLA component = null;
+            do
+            {
+                component = new c_MLA();
+                component.c_Z4(reader);
+
+                AddComponent(component);
+            }
+            while (component.c_NLA(5));
+        }
+    }
+
+    internal class LocationTable : c_Z5
+    {
+        private uint[] offsets;
+
+        public LocationTable(c_Y1 font)
+            : base(font)
+        {
+
+        }
+
+        internal override uint c_D7
+        {
+            get { return c_X2.c_XLA; }
+        }
+
+        public long GetOffset(ushort index)
+        {
+            if (offsets == null || index >= offsets.Length || (index < offsets.Length - 1 && offsets[index + 1] == offsets[index]))
+                return -1;
+
+            return offsets[index];
+        }
+
+        public override void c_Z4(c_A2 reader)
+        {
+            offsets = new uint[c_K7.c_E8 + 1];
+            for (int iIndex = 0; iIndex < offsets.Length; iIndex++)
+            {
+                if (c_K7.c_W6.c_LFA == 0)
+                {
+                    // Short format. Offsets are divided by 2
+                    offsets[iIndex] = (uint)(reader.c_C5() * 2);  
+                }
+                else
+                    offsets[iIndex] = reader.c_U2();
+            }
+        }
+    }
+
+    internal class SimpleGlyph : Glyph
+    {
+        private List<c_S9[]> contours;
+
+        private static bool IsXShort(byte[] flags, int index)
+        {
+            return c_K9.c_M9(flags[index], 1);
+        }
+
+        private static bool IsYShort(byte[] flags, int index)
+        {
+            return c_K9.c_M9(flags[index], 2);
+        }
+
+        private static bool IsRepeat(byte[] flags, int index)
+        {
+            return c_K9.c_M9(flags[index], 3);
+        }
+
+        private static bool IsXSame(byte[] flags, int index)
+        {
+            return c_K9.c_M9(flags[index], 4);
+        }
+
+        private static bool IsYSame(byte[] flags, int index)
+        {
+            return c_K9.c_M9(flags[index], 5);
+        }
+
+        public SimpleGlyph(c_W1 font, ushort glyphIndex)
+            : base(font, glyphIndex)
+        {
+
+        }
+
+        internal override IEnumerable<c_S9[]> Contours
+        {
+            get
+            {
+                return contours;
+            }
+        }
+
+        public override void c_Z4(c_A2 reader)
+        {
+            // End points of each contour. 
+            ushort[] contourEnds = new ushort[ContourCount];
+            int iIndex;
+            for (iIndex = 0; iIndex < ContourCount; iIndex++)
+            {
+                contourEnds[iIndex] = reader.c_C5();
+                if (iIndex > 0 && contourEnds[iIndex] <= contourEnds[iIndex - 1])
+                    throw new System.IO.InvalidDataException("Contour end points are not in increasing order.");
+            }
+
+            // Count the number of points
+            int numCoordinates = contourEnds[ContourCount - 1] + 1;
+
+            // Hints
+            ushort hintLength = reader.c_C5();
+            byte[] hint = new byte[hintLength];
+            for (iIndex = 0; iIndex < hintLength; iIndex++)
+                hint[iIndex] = reader.c_Z4();
+
+            // Flags
+            byte[] flag = new byte[numCoordinates];
+            for (iIndex = 0; iIndex < numCoordinates; iIndex++)
+            {
+                flag[iIndex] = reader.c_Z4();
+
+                // Repeat flags
+                if (IsRepeat(flag, iIndex))
+                {
+                    // Number of times the flag is repeated
+                    byte currentFlag = flag[iIndex];
+                    byte repeatCount = reader.c_Z4();
+
+                    if (iIndex + repeatCount >= numCoordinates)
+                        throw new System.IO.InvalidDataException("Flag repeat count exceeds the number of points.");
+
+                    for (int jIndex = 0; jIndex < repeatCount; jIndex++)
+                    {
+                        flag[++iIndex] = currentFlag;
+                    }
+                }
+            }
+
+            // X coordinates
+            int[] xCoordinates = new int[numCoordinates];
+            for (iIndex = 0; iIndex < numCoordinates; iIndex++)
+            {
+                if (iIndex > 0)
+                    xCoordinates[iIndex] = xCoordinates[iIndex - 1];
+
+                if (IsXShort(flag, iIndex))
+                {
+                    // x-coordinate is a 8-bit unsigned integer
+                    int x = reader.c_Z4();
+
+                    // If bit 4 is not set, the x-coordinate is a negative number, else positive number.
+                    if (!IsXSame(flag, iIndex))
+                        x = -x;
+
+                    xCoordinates[iIndex] += x;
+                }
+                else if (!IsXSame(flag, iIndex))
+                {
+                    // x-coodinate is a 16-bit signed value
+                    xCoordinates[iIndex] += reader.c_B5();
+                }
+            }
+
+            // Y coordinates
+            int[] yCoordinates = new int[numCoordinates];
+            for (iIndex = 0; iIndex < numCoordinates; iIndex++)
+            {
+                if (iIndex > 0)
+                    yCoordinates[iIndex] = yCoordinates[iIndex - 1];
+
+                if (IsYShort(flag, iIndex))
+                {
+                    // y-coordinate is a 8-bit unsigned integer
+                    int y = reader.c_Z4();
+
+                    // If bit 5 is not set, the y-coordinate is a negative number, else positive number.
+                    if (!IsYSame(flag, iIndex))
+                        y = -y;
+
+                    yCoordinates[iIndex] += y;
+                }
+                else if (!IsYSame(flag, iIndex))
+                {
+                    // y-coodinate is a 16-bit signed value
+                    yCoordinates[iIndex] += reader.c_B5();
+                }
+            }
+
+            // Organize into contours
+            contours = new List<c_S9[]>();
+            int contourIndex = 0;
+            int contourPointIndex = 0;
+            c_S9[] currentContour = new c_S9[contourEnds[0] + 1];
+            contours.Add(currentContour);
+            for (int iIndex1 = 0; iIndex1 < numCoordinates; iIndex1++)
+            {
+                currentContour[contourPointIndex++] = new c_S9(xCoordinates[iIndex1], yCoordinates[iIndex1], flag[iIndex1]);
+
+                if (iIndex1 == contourEnds[contourIndex])
+                {
+                    if (contourIndex == contourEnds.Length - 1)
+                        break;
+
+                    contourIndex++;
+                    currentContour = new c_S9[contourEnds[contourIndex] - contourEnds[contourIndex - 1]];
+                    contours.Add(currentContour);
+                    contourPointIndex = 0;
+                }
+            }
+        }
+    }
+
+    internal abstract class KerningSubtable : c_YBA
+    {
+        public abstract short GetKerning(ushort leftGlyph, ushort rightGlyph);
+        
+        internal static KerningSubtable ReadSubtable(c_W1 font, c_A2 reader)
+        {
+            long lCurrent = reader.c_SA;
+            reader.c_C5(); // subtableSize
+            ushort offset = reader.c_C5();
+            ushort tableFormat = reader.c_C5();
+
+            byte high = System.BitConverter.GetBytes(tableFormat)[1]; 
+            KerningSubtable parser;
+            switch (high)
+            {
+                case 0:
+                    parser = new KerningPairSubtable(font);
+                    break;
+                default:
+                    reader.c_A6(lCurrent + offset, System.IO.SeekOrigin.Begin);
+                    return null;
+            }
+            parser.Coverage = tableFormat;
+            parser.c_Z4(reader);
+            return parser;
+        }
+
+        internal static KerningSubtable LoadSubtable(c_W1 font, c_A2 reader)
+        {
+            ushort tableFormat = reader.c_C5();
+
+            byte high = System.BitConverter.GetBytes(tableFormat)[1]; 
+            KerningSubtable parser;
+            switch (high)
+            {
+                case 0:
+                    parser = new KerningPairSubtable(font);
+                    break;
+                default:
+                    return null;
+            }
+            parser.Coverage = tableFormat;
+            parser.c_L9(reader);
+            return parser;
+        }
+
+        public KerningSubtable(c_W1 font)
+            : base(font)
+        {
+
+        }
+        public ushort Coverage { get; private set; }
+
+        public bool IsHorizontal
+        {
+            get { return HasFlag(0); }
+        }
+
+        public bool IsMinimum
+        {
+            get { return HasFlag(1); }
+        }
+
+        public bool IsCrossStream
+        {
+            get { return HasFlag(2); }
+        }
+
+        public bool IsOverride
+        {
+            get { return HasFlag(3); }
+        }
+
+
+        private bool HasFlag(byte bit)
+        {
+            return c_K9.c_M9(Coverage, bit);
+        }
+
+
+        internal override void c_O3(c_N3 writer)
+        {
+            writer.c_V3(Coverage);
+        }
+    }
+
+
+    internal class KerningPairSubtable : KerningSubtable
+    {
+        /// <summary>
+        /// Maps from a pair of glyph event key to a kerning distance.
+        /// Outer glyph identifier -> inner glyph identifier -> kerning distance
+        /// </summary>
+        private Dictionary<ushort, Dictionary<ushort, short>> kerningPairs;
+
+        public KerningPairSubtable(c_W1 font)
+            : base(font)
+        {
+        }
+
+        public override short GetKerning(ushort leftGlyph, ushort rightGlyph)
+        {
+            Dictionary<ushort, short> dicTemp;
+            if (!kerningPairs.TryGetValue(leftGlyph, out dicTemp))
+                return 0;
+
+            short kerningDistance;
+            if (!dicTemp.TryGetValue(rightGlyph, out kerningDistance))
+                return 0;
+
+            return kerningDistance;
+        }
+
+
+        public override void c_Z4(c_A2 reader)
+        {
+            ushort pairCount = reader.c_C5();
+            kerningPairs = new Dictionary<ushort, Dictionary<ushort, short>>();
+
+            ushort searchRange = reader.c_C5();
+            ushort entrySelector = reader.c_C5();
+            ushort rangeShift = reader.c_C5();
+
+            for (int iIndex = 0; iIndex < pairCount; iIndex++)
+            {
+                ushort leftGlyphEventKey = reader.c_C5();
+                ushort rightGlyphEventKey = reader.c_C5();
+                short kernDistance = reader.c_B5();
+
+                Dictionary<ushort, short> dicTemp;
+                if (!kerningPairs.TryGetValue(leftGlyphEventKey, out dicTemp))
+                {
+                    dicTemp = new Dictionary<ushort, short>();
+                    kerningPairs[leftGlyphEventKey] = dicTemp;
+                }
+                dicTemp[rightGlyphEventKey] = kernDistance;
+            }
+        }
+
+        internal override void c_O3(c_N3 writer)
+        {
+            base.c_O3(writer);
+            writer.c_V3((ushort)kerningPairs.Count);
+            foreach (ushort leftGlyph in kerningPairs.Keys)
+            {
+                var dicTemp = kerningPairs[leftGlyph];
+                writer.c_V3(leftGlyph);
+                writer.c_V3((ushort)dicTemp.Count);
+                foreach (ushort key in dicTemp.Keys)
+                {
+                    writer.c_V3(key);
+                    writer.c_X3(dicTemp[key]);
+                }
+            }
+        }
+
+        internal override void c_L9(c_A2 reader)
+        {
+            ushort pairCount = reader.c_C5();
+            kerningPairs = new Dictionary<ushort, Dictionary<ushort, short>>();
+
+            for (int iIndex = 0; iIndex < pairCount; iIndex++)
+            {
+                ushort leftGlyphEventKey = reader.c_C5();
+                ushort rightGlyphEventCount = reader.c_C5();
+                var dicTemp = new Dictionary<ushort, short>(rightGlyphEventCount);
+                for (int jIndex = 0; jIndex < rightGlyphEventCount; jIndex++)
+                {
+                    ushort rightGlyphEventKey = reader.c_C5();
+                    dicTemp[rightGlyphEventKey] = reader.c_B5();
+                }
+
+                kerningPairs[leftGlyphEventKey] = dicTemp;
+            }
+        }
+    }
+
+    internal class KerningTable : c_Z5
+    {
+        private List<KerningSubtable> subtables;
+
+        public KerningTable(c_W1 font)
+            : base(font)
+        {
+
+        }
+
+        internal override uint c_D7
+        {
+            get { return c_X2.c_NOA; }
+        }
+
+        public KerningAdjustment GetKerning(ushort leftGlyph, ushort rightGlyph)
+        {
+            double leftSideLeftCol = 0, leftSideRightCol = 0;
+            double rightSideLeftCol = 0, rightSideRightCol = 0;
+
+            double? leftSideLeftColMin = null, leftSideRightColMin = null;
+            double? rightSideLeftColMin = null, rightSideRightColMin = null;
+
+            foreach (var table in subtables)
+            {
+                var kerningValue = table.GetKerning(leftGlyph, rightGlyph);
+                if (table.IsHorizontal)
+                {
+                    if (table.IsMinimum)
+                    {
+                        // min
+                        if (table.IsCrossStream)
+                        {
+                            leftSideRightColMin = kerningValue;
+                        }
+                        else
+                        {
+                            leftSideLeftColMin = kerningValue;
+                        }
+                    }
+                    else
+                    {
+                        if (table.IsCrossStream)
+                        {
+                            if (table.IsOverride) // override
+                            {
+                                leftSideRightCol = kerningValue;
+                            }
+                            else
+                            {
+                                leftSideRightCol += kerningValue;
+                            }
+                        }
+                        else
+                        {
+                            if (table.IsOverride) // override
+                            {
+                                leftSideLeftCol = kerningValue;
+                            }
+                            else
+                            {
+                                leftSideLeftCol += kerningValue;
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    if (table.IsMinimum)
+                    {
+                        // min
+                        if (table.IsCrossStream)
+                        {
+                            rightSideRightColMin = kerningValue;
+                        }
+                        else
+                        {
+                            rightSideLeftColMin = kerningValue;
+                        }
+                    }
+                    else
+                    {
+                        if (table.IsCrossStream)
+                        {
+                            if (table.IsOverride) // override
+                            {
+                                rightSideRightCol = kerningValue;
+                            }
+                            else
+                            {
+                                rightSideRightCol += kerningValue;
+                            }
+                        }
+                        else
+                        {
+                            if (table.IsOverride) // override
+                            {
+                                rightSideLeftCol = kerningValue;
+                            }
+                            else
+                            {
+                                rightSideLeftCol += kerningValue;
+                            }                            
+                        }
+                    }
+                }
+            }
+
+            if (leftSideLeftColMin != null && leftSideLeftColMin > leftSideLeftCol)
+            {
+                leftSideLeftCol = (float)leftSideLeftColMin;
+            }
+            if (leftSideRightColMin != null && leftSideRightColMin > leftSideRightCol)
+            {
+                leftSideRightCol = (float)leftSideRightColMin;
+            }
+
+            if (rightSideLeftColMin != null && rightSideLeftColMin > rightSideLeftCol)
+            {
+                rightSideLeftCol = (float)rightSideLeftColMin;
+            }
+            if (rightSideRightColMin != null && rightSideRightColMin > rightSideRightCol)
+            {
+                rightSideRightCol = (float)rightSideRightColMin;
+            }
+
+            return new KerningAdjustment()
+            {
+                Horizontal = new Point(leftSideLeftCol, leftSideRightCol),
+                Vertical = new Point(rightSideLeftCol, rightSideRightCol)
+            };
+        }
+
+        public override void c_Z4(c_A2 reader)
+        {
+            reader.c_C5(); // version
+            ushort numTable = reader.c_C5(); // number of subtable
+
+            subtables = new List<KerningSubtable>(numTable);
+            for (int iIndex = 0; iIndex < numTable; iIndex++)
+            {
+                KerningSubtable parser = KerningSubtable.ReadSubtable(c_K7, reader);
+                if (parser != null)
+                    subtables.Add(parser);
+            }
+        }
+
+        internal override void c_O3(c_N3 writer)
+        {
+            if (null == subtables)
+            {
+                writer.c_V3(0);
+                return;
+            }
+            writer.c_V3((ushort)subtables.Count);
+            for (int iIndex = 0; iIndex < subtables.Count; iIndex++)
+                subtables[iIndex].c_O3(writer);
+        }
+
+        internal override void c_L9(c_A2 reader)
+        {
+            ushort numTable = reader.c_C5();
+            if (numTable > 0)
+            {
+                subtables = new List<KerningSubtable>(numTable);
+                for (int iIndex = 0; iIndex < numTable; iIndex++)
+                {
+                    subtables.Add(KerningSubtable.LoadSubtable(c_K7, reader));
+                }
+            }    
+        }
+
+    }
+    internal class KerningAdjustment
+    {
+        public Point Horizontal { get; set; }
+        public Point Vertical { get; set; }
+    }
+
+    internal class EncodingRecord
+    {
+        public ushort PlatformId { get; set; }
+        public ushort EncodingId { get; set; }
+        public uint Offset { get; set; }
+        public void Read(c_A2 reader)
+        {
+            PlatformId = reader.c_C5();
+            EncodingId = reader.c_C5();
+            Offset = reader.c_U2();
+        }
+    }
+
+    internal class ScriptRecord
+    {
+        public uint Tag { get; private set; }
+        public ushort Offset { get; private set; }
+
+        public void Read(c_A2 reader)
+        {
+            Tag = reader.c_U2();
+            Offset = reader.c_C5();
+        }
+
+        public override string ToString()
+        {
+            return c_X2.c_NCA(Tag);
+        }
+    }
+
+    internal class ValuePair
+    {
+        public uint First { get; private set; }
+        public uint Second { get; private set; }
+
+        public void Read(c_A2 reader)
+        {
+            First = reader.c_U2();
+            Second = reader.c_U2();
+        }
+    }
+
+    internal class HorizontalMetric
+    {
+        public ushort AdvanceWidth { get; private set; }
+        public short LeftSideBearing { get; private set; }
+
+        public void Read(c_A2 reader)
+        {
+            AdvanceWidth = reader.c_C5();
+            LeftSideBearing = reader.c_B5();
+        }
+
+        public void Write(c_N3 writer)
+        {
+            writer.c_V3(AdvanceWidth);
+            writer.c_X3(LeftSideBearing);
+        }
+    }
+
+    internal class NameRecord
+    {
+        public ushort PlatformID { get; private set; }
+        public ushort EncodingID { get; private set; }
+        public ushort LanguageID { get; private set; }
+        public ushort NameID { get; private set; }
+        public ushort Length { get; private set; }
+        public ushort Offset { get; private set; }
+
+        public override bool Equals(object obj)
+        {
+            var o = obj as NameRecord;
+            if (o == null)
+                return false;
+
+            return this.EncodingID == o.EncodingID
+                && this.LanguageID == o.LanguageID
+                && this.Length == o.Length
+                && this.NameID == o.NameID
+                && this.PlatformID == o.PlatformID;
+        }
+
+        public override int GetHashCode()
+        {
+            int hash = 17;
+            hash = hash * 23 + PlatformID.GetHashCode();
+            hash = hash * 23 + EncodingID.GetHashCode();
+            hash = hash * 23 + LanguageID.GetHashCode();
+            hash = hash * 23 + NameID.GetHashCode();
+            hash = hash * 23 + Length.GetHashCode();
+            return hash;
+        }
+
+        public void Read(c_A2 reader)
+        {
+            PlatformID = reader.c_C5();
+            EncodingID = reader.c_C5();
+            LanguageID = reader.c_C5();
+            NameID = reader.c_C5();
+            Length = reader.c_C5();
+            Offset = reader.c_C5();
+        }
+    }
+
+    internal class RangeRecord
+    {
+        public ushort Start { get; private set; }
+        public ushort End { get; private set; }
+        public ushort StartCoverageIndex { get; private set; }
+
+        public int GetCoverageIndex(ushort glyphIndex)
+        {
+            return StartCoverageIndex + glyphIndex - Start;
+        }
+
+        public void Read(c_A2 reader)
+        {
+            Start = reader.c_C5();
+            End = reader.c_C5();
+            StartCoverageIndex = reader.c_C5();
+        }
+
+        internal void Write(c_N3 writer)
+        {
+            writer.c_V3(Start);
+            writer.c_V3(End);
+            writer.c_V3(StartCoverageIndex);
+        }
+    }
+
+    internal class FeatureRecord
+    {
+        public uint Tag { get; private set; }
+        public ushort Offset { get; private set; }
+
+        public void Read(c_A2 reader)
+        {
+            Tag = reader.c_U2();
+            Offset = reader.c_C5();
+        }
+
+        public override string ToString()
+        {
+            return c_X2.c_NCA(Tag);
+        }
+    }
+
+    internal class MappingSegment
+    {
+        private ushort startCode;
+        private ushort endCode;
+        private short delta;
+
+        private ushort[] glyphIds;
+
+        internal MappingSegment()
+        {
+            
+        }
+        public MappingSegment(ushort startCode, ushort endCode, short delta)
+        {
+            this.startCode = startCode;
+            this.endCode = endCode;
+            this.delta = delta;
+        }
+        public MappingSegment(ushort startCode, ushort endCode, short delta, ushort[] glyphIds)
+            : this(startCode, endCode, delta)
+        {
+            this.glyphIds = glyphIds;
+        }
+
+        public bool IsBeforeEnd(ushort code)
+        {
+            return endCode >= code;
+        }
+        public ushort GetGlyphIndex(ushort code)
+        {
+            if (code < startCode || code > endCode)
+                return 0;
+
+            if (glyphIds != null)
+            {
+                int index = code - startCode;
+                if (index >= glyphIds.Length || glyphIds[index] == 0)
+                    return 0;
+
+                return (ushort)(glyphIds[index] + delta);
+            }
+
+            return (ushort)(code + delta);
+        }
+
+        public void Write(c_N3 writer)
+        {
+            writer.c_V3(startCode);
+            writer.c_V3(endCode);
+            writer.c_X3(delta);
+            if (glyphIds != null)
+            {
+                writer.c_V3((ushort)glyphIds.Length);
+                for (int iIndex = 0; iIndex < glyphIds.Length; iIndex++)
+                    writer.c_V3(glyphIds[iIndex]);
+            }
+            else
+            {
+                writer.c_V3(0);
+            }
+        }
+
+        public void Load(c_A2 reader)
+        {
+            startCode = reader.c_C5();
+            endCode = reader.c_C5();
+            delta = reader.c_B5();
+            ushort count = reader.c_C5();
+            if (count > 0)
+            {
+                glyphIds = new ushort[count];
+                for (int iIndex = 0; iIndex < count; iIndex++)
+                    glyphIds[iIndex] = reader.c_C5();
+            }
+        }
+
+        public override int GetHashCode()
+        {
+            int hash = 17;
+            hash = hash * 23 + startCode.GetHashCode();
+            hash = hash * 23 + endCode.GetHashCode();
+            return hash;
+        }
+
+        public override bool Equals(object obj)
+        {
+            var o = obj as MappingSegment;
+            if (o == null)
+                return false;
+
+            return this.startCode == o.startCode
+                && this.endCode == o.endCode;
+        }
+    }
+
+    internal class GlyphIdArray
+    {
+        public ushort[] GlyphIds { get; private set; }
+
+        public void Read(c_A2 reader)
+        {
+            ushort numGlyphs = reader.c_C5();
+            GlyphIds = new ushort[numGlyphs];
+            for (int iIndex = 0; iIndex < numGlyphs; iIndex++)
+                GlyphIds[iIndex] = reader.c_C5();
+        }
+
+        internal void Write(c_N3 writer)
+        {
+            writer.c_V3((ushort)GlyphIds.Length);
+            for (int iIndex = 0; iIndex < GlyphIds.Length; iIndex++)
+                writer.c_V3(GlyphIds[iIndex]);
+        }
+
+        internal void Load(c_A2 reader)
+        {
+            Read(reader);
+        }
+
+
+    }
+
+    internal class SubstitutionLookupRecord : c_YBA
+    {
+        private ushort lookupIndex;
+        private c_S8 lookup;
+        public SubstitutionLookupRecord(c_W1 font)
+            : base(font)
+        {
+        }
+
+        public ushort SequenceIndex { get; private set; }
+
+        public c_S8 Lookup
+        {
+            get
+            {
+                if (lookup == null)
+                    lookup = c_K7.c_T8(lookupIndex);
+
+                return lookup;
+            }
+        }
+
+        public override void c_Z4(c_A2 reader)
+        {
+            SequenceIndex = reader.c_C5();
+            lookupIndex = reader.c_C5();
+        }
+    }
+
+
+    internal class TableRecord
+    {
+
+        public uint Tag { get; set; }
+
+        public uint Checksum { get; set; }
+
+        public uint Offset { get; set; }
+
+        public uint Length { get; set; }
+
+        public void Read(c_A2 reader)
+        {
+            Tag = reader.c_U2();
+            Checksum = reader.c_U2();
+            Offset = reader.c_U2();
+            Length = reader.c_U2();
+        }
+
+        public override string ToString()
+        {
+            return c_X2.c_NCA(Tag);
+        }
+
+    }
+
+    internal class FontCollectionReader
+    {
+        private readonly c_A2 reader;
+
+        private FontCollectionHeader header;
+
+        public FontCollectionReader(c_A2 reader)
+        {
+            this.reader = reader;
+        }
+
+        internal c_A2 Reader
+        {
+            get { return reader; }
+        }
+
+        public IEnumerable<c_W1> Fonts
+        {
+            get { return header.Fonts; }
+        }
+
+        public void Load()
+        {
+            header = new FontCollectionHeader(this);
+            header.Read(Reader);
+        }
+
+
+    }
+
+    internal class FontFallback
+    {
+        private static List<FontFallback> mappings;
+        private static void Initialize()
+        {
+            mappings = new List<FontFallback>();
+            mappings.Add(
+                new FontFallback(
+                    new c_JPA[]
+                    {
+                        new c_JPA(0x0000, 0x024F),
+                        new c_JPA(0x0400, 0x052F),
+                    },
+                    new string[]
+                    {
+                        "Times New Roman",
+                    }));
+        }
+
+        internal static FontFallback Find(char character)
+        {
+            foreach (FontFallback map in mappings)
+            {
+                if (map.Contains(character))
+                    return map;
+            }
+            return null;
+        }
+        static FontFallback()
+        {
+            Initialize();
+        }
+        public FontFallback(c_JPA[] ranges, string[] fontNames)
+        {
+            this.Ranges = ranges;
+            this.FontNames = fontNames;
+        }
+
+        public c_JPA[] Ranges { get; private set; }
+        public string[] FontNames { get; private set; }
+
+        public bool Contains(char character)
+        {
+            foreach (c_JPA range in Ranges)
+            {
+                if (range.c_MPA(character))
+                    return true;
+            }
+            return false;
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+
+using ComponentPro.Documents.Filters;
+
+/// <summary>
+/// Represents the DCT filter.
+/// </summary>
+internal class DctFilter : IPdfFilter {
+	// Encoding not supported.
+	public byte[] Encode(PdfObject encodedObject, byte[] inputData) {
+		throw new NotSupportedException("DCT encoding is not supported.");
+	}
+
+	// Decode the specified data.
+	public byte[] Decode(PdfObject decodedObject, byte[] inputData, DecodeParameters parms) {
+		// Remove the decode array if set.
+		if (decodedObject.c_C3B.c_XKD("Decode")) {
+			// The stream dictionary itself is changed so that it describes the decoded 8-bit
+			// samples rather than the JPEG data.
+			decodedObject.c_C3B.c_Q8D("Decode");
+		}
+		// Update the BitsPerComponent key.
+		decodedObject.c_C3B["BitsPerComponent"] = new c_R4B(
+			decodedObject.c_C3B.c_D2B, 8);
+		// Decode the JPEG data.
+		c_FEB decoder = new c_FEB(inputData);
+		c_XEB image = decoder.c_BEB();
+		// Return the uncompressed data.
+		return image.c_AKB();
+	}
+
+	// Gets the Name.
+	public string Name {
+		get {
+			return "DCTDecode";
+		}
+	}
+}

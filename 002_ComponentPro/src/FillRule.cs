@@ -1,0 +1,8 @@
+/// <summary>
+/// NonZero is zero, so it is the default for an unset value.
+/// </summary>
+internal enum FillRule
+{
+  NonZero,
+  EvenOdd,
+}

@@ -1,0 +1,195 @@
+using System;
+using ComponentPro.Documents.FormatProviders;
+using ComponentPro.Drawing;
+static class InterpreterUtil
+{
+
+    public static void FixCommand(c_F4D command)
+    {
+        c_AK beginText = command as c_AK;
+        if (beginText != null)
+        {
+            FixBeginText(beginText);
+            return;
+        }
+
+        c_UJ drawForm = command as c_UJ;
+        if (drawForm != null)
+        {
+            FixDrawForm(drawForm);
+            return;
+        }
+
+        c_DK drawString = command as c_DK;
+        if (drawString != null)
+        {
+            var dsc = command as c_DK;
+            foreach (var lsc in dsc.c_DCE)
+            {
+                FixDrawStringLine(lsc);
+            }
+        }
+    }
+
+    public static ComponentPro.Documents.PdfViewPage CreatePdfViewPage(ComponentPro.Documents.PdfViewDocument document, c_P5D page)
+    {
+        var viewPage = new ComponentPro.Documents.PdfViewPage(document);
+        viewPage.c_TKD = page.c_TKD.c_K0B();
+
+        var rotation = page.c_SZ == null ? 0 : page.c_SZ.c_YQB % 360;
+        SetPageTransform(viewPage, viewPage.c_TKD.Width, viewPage.c_TKD.Height, rotation);
+        return viewPage;
+    }
+
+    public static ComponentPro.Documents.Annotations.Annotation CreateAnnotation(c_SPD annotation, ComponentPro.Documents.FormatProviders.PdfFormatProvider provider)
+    {
+        ComponentPro.Documents.Annotations.Annotation result = null;
+        if (annotation is c_DSD)
+        {
+            result = CreateLink(annotation as c_DSD, provider);
+        }
+
+        if (result != null)
+        {
+            result.c_FSD = annotation.c_FSD.c_K0B();
+        }
+
+        return result;
+    }
+
+    private static void FixBeginText(c_AK command)
+    {
+        c_PJ matrix = command.c_KM;
+        matrix.c_JK(1, -1, 0, 1);
+        command.c_KM = matrix;
+    }
+
+    private static void FixDrawForm(c_UJ form)
+    {
+        foreach (c_F4D child in form.c_QU)
+        {
+            FixCommand(child);
+        }
+    }
+
+    private static void FixDrawStringLine(c_GK line)
+    {
+        c_PJ matrix = line.c_KM;
+        matrix.c_KK(0, -line.c_OBC / 1000d);
+        line.c_KM = matrix;
+    }
+
+    private static void SetPageTransform(ComponentPro.Documents.PdfViewPage page, double pageWidth, double pageHeight, int rotation)
+    {
+        // all rotations here are int; so only % can be used
+
+        if (rotation % 90 != 0)
+        {
+            rotation = 0;
+        }
+        else if (rotation < 0)
+        {
+            rotation += 360;
+        }
+
+        double width = 0;
+        double height = 0;
+
+        var m = c_PJ.c_JM;
+
+        switch (rotation)
+        {
+            case 0:
+                width = pageWidth * 1.3333333333333333; // 4d/3
+                height = pageHeight * 1.3333333333333333; // 4d/3
+                m.c_KK(0, height);
+                break;
+            case 90:
+                width = pageHeight * 1.3333333333333333;
+                height = pageWidth * 1.3333333333333333;
+                m.c_SZ(90, 0, 0);
+                break;
+            case 180:
+                width = pageWidth * 1.3333333333333333;
+                height = pageHeight * 1.3333333333333333;
+                m.c_SZ(180, 0, 0);
+                m.c_KK(width, 0);
+                break;
+            case 270:
+                width = pageHeight * 1.3333333333333333;
+                height = pageWidth * 1.3333333333333333;
+                m.c_SZ(270, 0, 0);
+                m.c_KK(width, height);
+                break;
+        }
+
+        m.c_JK(1.3333333333333333, -1.3333333333333333, 0, 0);
+        page.c_U6B = new Size(pageWidth, pageHeight);
+        page.c_KM = m;
+        page.c_ULA = c_N0B.c_CXB(new Rect(new Point(0, 0), page.c_U6B), page.c_KM);
+    }
+
+    private static ComponentPro.Documents.Actions.UriAction CreateUriAction(c_ZRD action)
+    {
+        ComponentPro.Documents.Actions.UriAction result = new ComponentPro.Documents.Actions.UriAction();
+        try
+        {
+            result.Uri = new Uri(action.c_ASD.ToString(), UriKind.RelativeOrAbsolute);
+        }
+        catch
+        {
+        }
+        return result;
+    }
+
+    private static ComponentPro.Documents.Actions.GoToAction CreateGoToAction(c_RHD action, ComponentPro.Documents.FormatProviders.PdfFormatProvider provider)
+    {
+        ComponentPro.Documents.Actions.GoToAction result = new ComponentPro.Documents.Actions.GoToAction();
+        result.Destination = CreateDestination(action.c_VHD, provider);
+        return result;
+    }
+
+    private static ComponentPro.Documents.Actions.Action CreateAction(c_SHD action, ComponentPro.Documents.FormatProviders.PdfFormatProvider provider)
+    {
+        var uriAction = action as c_ZRD;
+        if (uriAction != null)
+        {
+            return CreateUriAction(uriAction);
+        }
+
+        var goToAction = action as c_RHD;
+        if (goToAction != null)
+        {
+            return CreateGoToAction(goToAction, provider);
+        }
+
+        return null;
+    }
+
+    private static ComponentPro.Documents.Navigation.Destination CreateDestination(c_THD destination, ComponentPro.Documents.FormatProviders.PdfFormatProvider provider)
+    {
+        var result = new ComponentPro.Documents.Navigation.Destination();
+        result.Page = provider.GetViewPage(destination.c_MB);
+        result.c_FM = (c_KGE)destination.c_FM;
+        result.c_K6D = destination.c_K6D;
+        result.c_M6D = destination.c_M6D;
+        result.c_L6D = destination.c_L6D;
+        result.c_N6D = destination.c_N6D;
+        result.c_O6D = destination.c_O6D;
+        return result;
+    }
+
+    private static ComponentPro.Documents.Annotations.Link CreateLink(c_DSD annotation, ComponentPro.Documents.FormatProviders.PdfFormatProvider provider)
+    {
+        var link = new ComponentPro.Documents.Annotations.Link();
+        if (annotation.c_SSD != null)
+        {
+            link.Action = CreateAction(annotation.c_SSD, provider);
+        }
+        else if (annotation.c_VHD != null)
+        {
+            link.Destination = CreateDestination(annotation.c_VHD, provider);
+        }
+        return link;
+    }
+}

@@ -1,0 +1,6 @@
+internal class NoOpOperator : c_CSB {
+    /// <summary>
+    /// Accepted and ignored, leaving the stack unchanged.
+    /// </summary>
+    public override void c_SXA (c_QAB interpreter) {}
+}

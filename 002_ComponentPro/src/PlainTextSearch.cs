@@ -1,0 +1,212 @@
+using System.Collections.Generic;
+using System.Linq;
+
+using ComponentPro.Documents;
+
+internal static class PlainTextSearch
+{
+    /// <summary>
+    /// Builds the KMP prefix table: pi[q] is the length of the longest proper prefix of pattern
+    /// that is also a suffix of pattern[0..q]. For "abab" it is {0, 0, 1, 2}. The pattern must be
+    /// non-empty, because pi[0] on an empty array throws.
+    /// </summary>
+    private static int[] ComputePrefixFunction(string pattern)
+    {
+        int[] pi = new int[pattern.Length];
+        pi[0] = 0;
+
+        int k = 0;
+        int q = 1;
+
+        while (q < pattern.Length)
+        {
+            // Falls back to shorter borders until the next character extends one or k reaches 0.
+            while (k > 0 && pattern[k] != pattern[q])
+            {
+                k = pi[k - 1];
+            }
+
+            if (pattern[k] == pattern[q])
+            {
+                k++;
+            }
+
+            pi[q] = k;
+            q++;
+        }
+
+        return pi;
+    }
+
+    /// <summary>
+    /// Results are grouped by search string, not by position. With stopAtFirst, the first string
+    /// that matches anywhere wins, even if a later string matches earlier in the text. An
+    /// out-of-range startIndex returns an empty list.
+    /// </summary>
+    private static IList<SearchResult> SearchPage(c_DD page,
+        string[] searchTexts, int startIndex, bool caseSensitive, bool wholeWordsOnly, bool stopAtFirst)
+    {
+        string text = page.c_BOE(TextSearchOptions.c_DGG);
+        // startIndex arrives as a page-text offset. It is shifted here into the separator-joined
+        // text that is searched.
+        startIndex += TextSearcher.ToSearchTextOffset(startIndex, page, TextSearchOptions.c_DGG);
+
+        List<SearchResult> list = new List<SearchResult>();
+
+        if (startIndex < 0 || startIndex >= text.Length)
+        {
+            return list;
+        }
+
+        if (!caseSensitive)
+        {
+            text = text.ToLower();
+        }
+
+        for (int i = 0; i < searchTexts.Length; i++)
+        {
+            string text2;
+            if (!caseSensitive)
+            {
+                text2 = searchTexts[i].ToLower();
+            }
+            else
+            {
+                text2 = searchTexts[i];
+            }
+
+            int[] pi = ComputePrefixFunction(text2);
+
+            int k = 0;
+            int q = startIndex;
+            while (q < text.Length)
+            {
+                while (k > 0 && text2[k] != text[q])
+                {
+                    k = pi[k - 1];
+                }
+
+                if (text2[k] == text[q])
+                {
+                    k++;
+                }
+
+                // q is the index of the match's last character.
+                if (k == text2.Length)
+                {
+                    bool flag = true;
+
+                    if (wholeWordsOnly)
+                    {
+                        // Text edges count as word boundaries. A match at the end has no following
+                        // character, and one starting at 0 skips the preceding-character check.
+                        if (q < text.Length - 1 && !c_UCC.c_ZCC(text[q + 1]))
+                        {
+                            flag = false;
+                        }
+
+                        if (q - text2.Length >= 0
+                            && !c_UCC.c_ZCC(text[q - text2.Length]))
+                        {
+                            flag = false;
+                        }
+                    }
+
+                    if (flag)
+                    {
+                        // Converts back to a page-text offset for TextPosition.
+                        int matchStart = q - text2.Length + 1;
+                        matchStart -= TextSearcher.ToPageTextOffset(matchStart, page, TextSearchOptions.c_DGG);
+
+                        TextPosition start = new TextPosition(page, matchStart);
+                        TextPosition end = new TextPosition(page, matchStart + text2.Length);
+
+                        list.Add(new SearchResult(start, end, i));
+
+                        if (stopAtFirst)
+                        {
+                            return list;
+                        }
+                    }
+
+                    // Keeps scanning from the border, so matches may overlap: "aa" in "aaa" is
+                    // found at 0 and 1.
+                    k = pi[k - 1];
+                }
+
+                q++;
+            }
+        }
+
+        return list;
+    }
+
+    public static IList<SearchResult> FindAll(c_NFG document, string[] searchTexts, bool caseSensitive,
+                                            bool wholeWordsOnly)
+    {
+        List<SearchResult> list = new List<SearchResult>();
+        for (int i = 0; i < document.c_JGG; i++)
+        {
+            list.AddRange(SearchPage(document.c_CD(i), searchTexts, 0, caseSensitive, wholeWordsOnly, false));
+        }
+
+        return list;
+    }
+
+    /// <summary>
+    /// Starts at the position's index on its page, then searches each later page from 0.
+    /// </summary>
+    public static SearchResult FindNext(c_NFG document, TextPosition position, string[] searchTexts,
+                                     bool caseSensitive, bool wholeWordsOnly)
+    {
+        int pageIndex = document.c_WCD(position.c_TV);
+        int index = position.Index;
+
+        for (int i = pageIndex; i < document.c_JGG; i++)
+        {
+            IList<SearchResult> list = SearchPage(document.c_CD(i), searchTexts, index,
+                caseSensitive, wholeWordsOnly, true);
+
+            if (list.Count > 0)
+            {
+                return list[0];
+            }
+
+            index = 0;
+        }
+
+        return SearchResult.NotFound;
+    }
+
+    public static SearchResult FindPrevious(c_NFG document, TextPosition position,
+        string[] searchTexts, bool caseSensitive, bool wholeWordsOnly)
+    {
+        IList<SearchResult> results = new List<SearchResult>();
+
+        int pageIndex = document.c_WCD(position.c_TV);
+        results = SearchPage(document.c_CD(pageIndex), searchTexts, 0, caseSensitive, wholeWordsOnly, false);
+
+        // LastOrDefault gives null when no match on this page ends at or before position.
+        SearchResult found =
+        Enumerable.LastOrDefault(
+            results, delegate(SearchResult r) { return r.Range.EndPosition <= position; });
+
+        if (found != null)
+        {
+            return found;
+        }
+
+        for (int i = pageIndex - 1; i >= 0; i--)
+        {
+            IList<SearchResult> list = SearchPage(document.c_CD(i), searchTexts, 0,
+                caseSensitive, wholeWordsOnly, false);
+
+            if (list.Count > 0)
+            {
+                return list[list.Count - 1];
+            }
+        }
+
+        return SearchResult.NotFound;
+    }
+}

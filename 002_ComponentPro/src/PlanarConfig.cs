@@ -1,0 +1,8 @@
+/// <summary>
+/// No member is zero, so a default-initialized value matches neither name.
+/// </summary>
+internal enum PlanarConfig
+{
+  Contiguous = 1,
+  Separate = 2,
+}

@@ -1,0 +1,26 @@
+internal class ReadDataOperator : c_CSB {
+    public static bool Matches(string token){
+        return token == c_XPB || token == c_FVB;
+    }
+
+    public override void c_SXA(c_QAB interpreter) {
+        interpreter.c_E7.c_Z4();
+
+        // The stack depth is saved here so the number of items the inline parse consumed can be
+        // worked out afterwards.
+        int previousPos = interpreter.c_J5A.c_HYA();
+
+        c_FRB inlineImageParser = new c_FRB(interpreter.c_E7);
+        interpreter.c_E7.c_RRB(inlineImageParser);
+        inlineImageParser.c_UB();
+
+        // Pushes the saved depth minus the parser's count, so with 5 saved and 2 reported the
+        // value 3 goes on the stack.
+        interpreter.c_J5A.c_RYA((object)(previousPos - inlineImageParser.c_HRB));
+        interpreter.c_NSB(interpreter.c_XPB);
+
+        // Restores the reader that was swapped in before the parse, so later tokens come from the
+        // same source as before.
+        interpreter.c_E7.c_TRB();
+    }
+}

@@ -1,0 +1,201 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+using ComponentPro.Documents;
+
+#region RegexTextSearch
+
+internal static class RegexTextSearch
+{
+    /// <summary>
+    /// Wraps the pattern in a capturing group and requires a separator or a text edge on each side.
+    /// For "ab" with separator S this gives "S(ab)S|^(ab)S|S(ab)$|^(ab)$". The separator is part of
+    /// the match, so the wrapper group, not group 0, holds the word.
+    /// </summary>
+    private static string BuildWholeWordPattern(string pattern)
+    {
+        string separator = c_UCC.c_ADC();
+        pattern = "(" + pattern + ")";
+
+        return separator + pattern + separator + "|^" + pattern + separator + "|" +
+               separator + pattern + "$|^" + pattern + "$";
+    }
+
+    /// <summary>
+    /// Groups in the user pattern open after the wrapper's parenthesis, so the wrapper is the first
+    /// successful group. Returns 0, the whole match, when no group succeeded.
+    /// </summary>
+    private static int GetMatchedGroupIndex(Match match)
+    {
+        for (int i = 1; i < match.Groups.Count; i++)
+        {
+            if (match.Groups[i].Success)
+            {
+                return i;
+            }
+        }
+
+        return 0;
+    }
+
+    /// <summary>
+    /// Results are grouped by search string, then by position within the page.
+    /// </summary>
+    private static IList<SearchResult> FindAll(c_DD page,
+        string[] searchTexts, bool caseSensitive, bool wholeWordsOnly)
+    {
+        string text = page.c_BOE(TextSearchOptions.c_DGG);
+        RegexOptions regexOptions = caseSensitive ? RegexOptions.None : RegexOptions.IgnoreCase;
+
+        if (wholeWordsOnly)
+        {
+            string[] array = new string[searchTexts.Length];
+            for (int i = 0; i < searchTexts.Length; i++)
+            {
+                array[i] = BuildWholeWordPattern(searchTexts[i]);
+            }
+
+            searchTexts = array;
+        }
+
+        List<SearchResult> list = new List<SearchResult>();
+
+        for (int i = 0; i < searchTexts.Length; i++)
+        {
+            string text2 = searchTexts[i];
+
+            MatchCollection matches = Regex.Matches(text, text2, regexOptions);
+
+            foreach (Match match in matches)
+            {
+                int groupIndex = RegexTextSearch.GetMatchedGroupIndex(match);
+                // Regex indices are offsets into the separator-joined text. They are converted
+                // back to page-text offsets.
+                int matchStart = match.Groups[groupIndex].Index -
+                    TextSearcher.ToPageTextOffset(match.Groups[groupIndex].Index,
+                        page, TextSearchOptions.c_DGG);
+
+                TextPosition start = new TextPosition(page, matchStart);
+                TextPosition end = new TextPosition(page,
+                                                      matchStart + match.Groups[groupIndex].Length);
+                list.Add(new SearchResult(start, end, i));
+            }
+        }
+
+        return list;
+    }
+
+    /// <summary>
+    /// startIndex must not exceed the search text length, or Substring throws. Match indices are
+    /// relative to the substring. The offset correction is therefore looked up at startIndex +
+    /// Index, and startIndex is added back when the positions are built.
+    /// </summary>
+    private static SearchResult FindInPage(c_DD page, string pattern,
+                                      int startIndex, bool caseSensitive,
+                                      bool wholeWordsOnly, int searchTextIndex)
+    {
+        startIndex += TextSearcher.ToSearchTextOffset(startIndex, page, TextSearchOptions.c_DGG);
+
+        string text = page.c_BOE(TextSearchOptions.c_DGG).Substring(startIndex);
+
+        RegexOptions regexOptions = caseSensitive ? RegexOptions.None : RegexOptions.IgnoreCase;
+
+        if (wholeWordsOnly)
+        {
+            pattern = BuildWholeWordPattern(pattern);
+        }
+
+        Match match = Regex.Match(text, pattern, regexOptions);
+        if (match.Success)
+        {
+            int groupIndex = RegexTextSearch.GetMatchedGroupIndex(match);
+            int matchStart = match.Groups[groupIndex].Index -
+                TextSearcher.ToPageTextOffset(startIndex + match.Groups[groupIndex].Index,
+                    page, TextSearchOptions.c_DGG);
+            TextPosition end = new TextPosition(page,
+                                                  startIndex + matchStart + match.Groups[groupIndex].Length);
+            TextPosition start = new TextPosition(page, startIndex + matchStart);
+
+            return new SearchResult(start, end, searchTextIndex);
+        }
+
+        return SearchResult.NotFound;
+    }
+
+    public static IList<SearchResult> FindAll(c_NFG document, string[] searchTexts, bool caseSensitive,
+                                            bool wholeWordsOnly)
+    {
+        List<SearchResult> list = new List<SearchResult>();
+        for (int i = 0; i < document.c_JGG; i++)
+        {
+            list.AddRange(FindAll(document.c_CD(i), searchTexts, caseSensitive, wholeWordsOnly));
+        }
+
+        return list;
+    }
+
+    /// <summary>
+    /// Each search string is tried through all remaining pages before the next string is tried. A
+    /// hit for an earlier string is returned even if a later string matches sooner.
+    /// </summary>
+    public static SearchResult FindNext(c_NFG document, TextPosition position,
+                                     string[] searchTexts, bool caseSensitive, bool wholeWordsOnly)
+    {
+        int pageIndex = document.c_WCD(position.c_TV);
+        int index = position.Index;
+
+        for (int i = 0; i < searchTexts.Length; i++)
+        {
+            string pattern = searchTexts[i];
+
+            for (int k = pageIndex; k < document.c_JGG; k++)
+            {
+                SearchResult result =
+                    RegexTextSearch.FindInPage(document.c_CD(k), pattern, index, caseSensitive, wholeWordsOnly, i);
+
+                // Compared by reference to the shared NotFound instance.
+                if (result != SearchResult.NotFound)
+                {
+                    return result;
+                }
+
+                index = 0;
+            }
+        }
+
+        return SearchResult.NotFound;
+    }
+
+    public static SearchResult FindPrevious(c_NFG document, TextPosition position, string[] searchTexts,
+        bool caseSensitive, bool wholeWordsOnly)
+    {
+        IList<SearchResult> results;
+
+        int pageIndex = document.c_WCD(position.c_TV);
+        results = RegexTextSearch.FindAll(document.c_CD(pageIndex), searchTexts, caseSensitive, wholeWordsOnly);
+
+        SearchResult found =
+        Enumerable.LastOrDefault(
+            results, delegate(SearchResult r) { return r.Range.EndPosition <= position; });
+
+        if (found != null)
+        {
+            return found;
+        }
+
+        for (int i = pageIndex - 1; i >= 0; i--)
+        {
+            results = RegexTextSearch.FindAll(document.c_CD(i), searchTexts, caseSensitive, wholeWordsOnly);
+
+            if (results.Count > 0)
+            {
+                return Enumerable.Last(results);
+            }
+        }
+
+        return SearchResult.NotFound;
+    }
+}
+
+#endregion

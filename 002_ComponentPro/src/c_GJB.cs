@@ -1,0 +1,89 @@
+using System;
+
+ static class c_GJB
+    {
+        private static readonly float[,] cosineTable;
+        private static readonly float[,] transposedTable;
+
+        static c_GJB()
+        {
+            // prepare 8-point IDCT coefficients
+            cosineTable = BuildCosineTable();
+            transposedTable = Transpose(cosineTable);
+        }
+
+        // 2D Inverse DCT
+        // A.3.5
+        public static c_EEB c_NJB(c_EEB coefficients) 
+        {
+	        // 2D InverseDCT
+            // Dequantized data size are 8x8
+            c_EEB result = new c_EEB();
+
+            float sum;
+            float[] temp = new float[64];
+    	
+            int index = 0;
+            for (int row = 0; row < 8; row++) 
+            {
+                for (int column = 0; column < 8; column++) 
+                {
+                    sum = 0.0f;
+                    for (int k = 0; k < 8; k++) 
+		            {
+                        sum += coefficients[row * 8 + k] * cosineTable[k, column];
+		            }
+                    temp[index++] = sum;
+                }
+    	    }
+    	
+    	    for (int row = 0; row < 8; row++) 
+    	    {
+    		    for (int column = 0; column < 8; column++) 
+    		    {
+                    sum = 128.0f;
+    		        for (int k = 0; k < 8; k++) 
+    		        {
+                        sum += transposedTable[row, k] * temp[k * 8 + column];
+    		        }
+    		        result[row, column] = (int)Clamp(sum);
+    	        }
+    	    }
+    	
+	        return result;
+        }
+
+        // cheap rounding
+        private static byte Clamp(float value) 
+        {
+            if (value < 0) 
+                return 0;
+            if (value > 255)
+                return 255;
+
+            return (byte)(value + 0.5);
+        }
+
+        // Equation A-11
+        private static float[,] BuildCosineTable()
+        {
+            float[,] table = new float[8, 8];
+
+            for (int u = 0; u < 8; u++)
+                for (int x = 0; x < 8; x++)
+                    table[u, x] = (u == 0 ? (float)(1.0 / Math.Sqrt(2.0)) : (float)1.0) *
+                                         (float)Math.Cos((2 * x + 1) * u * Math.PI / 16.0) * 0.5f;
+            return table;
+        }
+
+        // transpose
+        private static float[,] Transpose(float[,] source)
+        {
+            float[,] transposed = new float[8, 8];
+            for (int row = 0; row < 8; row++)
+                for (int column = 0; column < 8; column++)
+                    transposed[column, row] = source[row, column];
+
+            return transposed;
+        }
+    }

@@ -1,0 +1,6 @@
+internal class c_HNB
+{
+	public c_HNB()
+	{
+	}
+}

@@ -1,0 +1,6 @@
+internal class c_LNB
+{
+    public c_LNB()
+    {
+    }
+}

@@ -1,0 +1,102 @@
+internal class c_MLA
+{
+    internal const int c_JBB = 0;
+
+    internal const int c_KBB = 1;
+
+    internal const int c_MBB = 2;
+
+    internal const int c_LBB = 3;
+
+    internal const int c_SLA = 5;
+
+    internal const int c_NBB = 6;
+
+    internal const int c_OBB = 7;
+
+    internal const int c_PBB = 8;
+
+    internal const int c_QBB = 9;
+
+    internal const int c_RBB = 10;
+
+    public ushort c_KFA
+    {
+        get; private set;
+    }
+
+    public ushort c_QLA
+    {
+        get; private set;
+    }
+
+    public c_PJ c_FZ
+    {
+        get; private set;
+    }
+
+    internal bool c_NLA(byte bit)
+    {
+        return c_K9.c_M9(c_KFA, bit);
+    }
+
+    /// <summary>
+    /// c_NLA(0) picks c_B5/c_C5 over c_D5 for the two arguments. Only when c_NLA(1) is set are they
+    /// kept as offsets; otherwise they are read and discarded and the offsets stay 0.
+    /// </summary>
+    public void c_Z4(c_A2 reader)
+    {
+        c_KFA = reader.c_C5();
+        c_QLA = reader.c_C5();
+        int offsetX = 0;
+        int offsetY = 0;
+        if (c_NLA(0))
+        {
+            if (c_NLA(1))
+            {
+                offsetX = reader.c_B5();
+                offsetY = reader.c_B5();
+            }
+            else
+            {
+                reader.c_C5();
+                reader.c_C5();
+            }
+        }
+        else if (c_NLA(1))
+        {
+            offsetX = reader.c_D5();
+            offsetY = reader.c_D5();
+        }
+        else
+        {
+            reader.c_D5();
+            reader.c_D5();
+        }
+
+        float scaleX = 1f;
+        float scale01 = 0f;
+        float scale10 = 0f;
+        float scaleY = 1f;
+        // Scale flags are checked in the order 3, 6, 7 and the first match wins. With none set,
+        // the matrix keeps unit scale and no skew.
+        if (c_NLA(3))
+        {
+            scaleX = scaleY = reader.c_H5();
+        }
+        else if (c_NLA(6))
+        {
+            scaleX = reader.c_H5();
+            scaleY = reader.c_H5();
+        }
+        else if (c_NLA(7))
+        {
+            scaleX = reader.c_H5();
+            scale01 = reader.c_H5();
+            scale10 = reader.c_H5();
+            scaleY = reader.c_H5();
+        }
+
+        c_FZ = new c_PJ(scaleX, scale01, scale10, scaleY, offsetX, offsetY);
+    }
+}

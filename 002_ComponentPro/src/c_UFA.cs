@@ -1,0 +1,492 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+
+    internal class c_EEB
+    {
+        private readonly Int32[] values;
+
+        public Int32 this[Int32 index]
+        {
+            get { return values[index]; }
+            set { values[index] = value; }
+        }
+
+        public Int32 this[Int32 row, Int32 column]
+        {
+            get { return values[IndexOf(row, column)]; }
+            set { values[IndexOf(row, column)] = value; }
+        }
+
+        public c_EEB()
+        {
+            values = new Int32[64];
+        }
+
+        public c_EEB(Byte[,] block)
+        {
+            this.values = new Int32[64];
+            var rows = block.GetLength(0);
+            var columns = block.GetLength(1);
+            Int32 index = 0;
+            for (Int32 row = 0; row < rows; row++)
+            {
+                for (Int32 column = 0; column < columns; column++)
+                {
+                    this.values[index++] = block[row, column];
+                }
+            }
+        }
+
+        private static Int32 IndexOf(Int32 row, Int32 column)
+        {
+            return (row * 8) + column;
+        }
+
+        public Single[] c_X2A()
+        {
+            return values.Select(value => (Single) value).ToArray();
+        }
+
+        public override String ToString()
+        {
+            var builder = new StringBuilder();
+            for (Int32 index = 0; index < values.Length; index++)
+            {
+                builder.Append(values[index] + " ");
+            }
+
+            return builder.ToString();
+        }
+    }
+
+    internal abstract class c_VHB
+    {
+        public abstract void c_Z4(c_ZDB reader);
+    }
+
+    // B.2.2
+    internal class c_HGB : c_VHB
+    {
+        private UInt16 height;
+        private UInt16 width;
+
+        public Int32 c_CHB
+        {
+            get { return componentCount; }
+        }
+
+        public Int32 c_DJ
+        {
+            get { return height; }
+        }
+
+        public Int32 c_AT
+        {
+            get { return width; }
+        }
+
+        private Dictionary<Int32, c_DGB> components;
+
+        public c_DGB c_CGB(Int32 id)
+        {
+            return components[id];
+        }
+
+        private Byte componentCount;
+
+        public override void c_Z4(c_ZDB reader)
+        {
+            reader.c_WHB();
+            reader.c_CJB();
+            height = reader.c_WHB();
+            width = reader.c_WHB();
+            componentCount = reader.c_CJB();
+            components = new Dictionary<Int32, c_DGB>(componentCount);
+
+            for (Int32 index = 0; index < componentCount; index++)
+            {
+                var id = reader.c_CJB();
+                var horizontalSampling = reader.c_BJB();
+                var verticalSampling = reader.c_BJB();
+                var quantizationTableId = reader.c_CJB();
+                components[id] = new c_DGB(id, horizontalSampling, verticalSampling, quantizationTableId);
+            }
+        }
+    }
+
+    // B.2.4.1
+    // B.2.4.2
+    internal class c_AEB : c_VHB
+    {
+        public const Int32 c_UMB = 2;
+
+        // max code length
+        private const Int32 MaxCodeLength = 16;
+
+        private Byte[] codeSizes;
+        private Int16[] codes;
+        private Byte[] counts;
+        private Int16[] symbols;
+        private Int16[] minCodes;
+        private Int16[] maxCodes;
+        private Int16[] symbolOffsets;
+
+        public Byte c_RGB { get; private set; }
+
+        public c_JFB c_TGB { get; private set; }
+
+        public c_AEB()
+        {
+        }
+
+        // B.3
+        public Boolean c_BEB(c_ZDB reader, out Int32 value)
+        {
+            Int32 length = 0;
+            value = 0;
+            Int32 bit;
+            if (reader.c_CEB(1, out bit))
+            {
+                Int16 code = (Int16) bit;
+                while (code > maxCodes[length])
+                {
+                    length++;
+                    code <<= 1;
+                    if (!reader.c_CEB(1, out bit))
+                        return false;
+                    code |= (Int16) bit;
+                }
+                value = symbols[code + symbolOffsets[length]];
+
+                if (value < 0)
+                    value = 256 + value;
+
+                return true;
+            }
+
+            return false;
+        }
+
+        public c_AEB c_M4()
+        {
+            return new c_AEB
+                       {
+                           codeSizes = (Byte[]) this.codeSizes.Clone(),
+                           codes = (Int16[]) this.codes.Clone(),
+                           counts = (Byte[]) this.counts.Clone(),
+                           symbols = (Int16[]) this.symbols.Clone(),
+                           minCodes = (Int16[]) this.minCodes.Clone(),
+                           maxCodes = (Int16[]) this.maxCodes.Clone(),
+                           symbolOffsets = (Int16[]) this.symbolOffsets.Clone()
+                       };
+        }
+
+        // generate size table
+        private void BuildSizeTable()
+        {
+            var sizes = new List<Byte>();
+            for (Int32 length = 0; length < counts.Length; length++)
+            {
+                for (Int32 index = 0; index < counts[length]; index++)
+                {
+                    sizes.Add((Byte) (length + 1));
+                }
+            }
+
+            sizes.Add(0);
+            codeSizes = sizes.ToArray();
+        }
+
+        // generate code table
+        private void BuildCodeTable()
+        {
+            Int16 index = 0;
+            Int16 code = 0;
+            Int16 size = codeSizes[0];
+            var codeList = new List<Int16>();
+            var limit = codeSizes.Length - 1;
+            Int16 step = 0;
+
+            while (step < limit)
+            {
+                while (codeSizes[index] == size)
+                {
+                    codeList.Add(code);
+                    code++;
+                    index++;
+                }
+
+                code <<= 1;
+                size++;
+                step++;
+            }
+            codes = codeList.ToArray();
+        }
+
+        // build huffman table
+        private void BuildLookupTables()
+        {
+            minCodes = new Int16[MaxCodeLength];
+            maxCodes = new Int16[MaxCodeLength];
+            symbolOffsets = new Int16[MaxCodeLength];
+            Int32 index;
+            for (index = 0; index < minCodes.Length; index++)
+                minCodes[index] = -1;
+            for (index = 0; index < maxCodes.Length; index++)
+                maxCodes[index] = -1;
+
+            Int16 offset = 0;
+            for (Int32 length = 0; length < MaxCodeLength; length++)
+            {
+                if (counts[length] != 0)
+                    symbolOffsets[length] = offset;
+
+                for (Int32 item = 0; item < counts[length]; item++)
+                {
+                    if (codes[item + offset] < minCodes[length] || minCodes[length] == -1)
+                        minCodes[length] = codes[item + offset];
+
+                    if (codes[item + offset] > maxCodes[length])
+                        maxCodes[length] = codes[item + offset];
+                }
+
+                if (minCodes[length] != -1)
+                    symbolOffsets[length] = (Int16) (symbolOffsets[length] - minCodes[length]);
+
+                offset += counts[length];
+            }
+        }
+
+        private void BuildTables()
+        {
+            BuildSizeTable();
+            BuildCodeTable();
+            BuildLookupTables();
+        }
+
+        public override void c_Z4(c_ZDB reader)
+        {
+            //DHT
+            c_TGB = (c_JFB)reader.c_BJB();//Tc
+            c_RGB = reader.c_BJB();//Th
+
+            counts = new Byte[MaxCodeLength];
+            Int32 total = 0;
+            for (Int32 length = 0; length < counts.Length; length++)
+            {
+                counts[length] = reader.c_CJB();
+                total += counts[length];
+            }
+
+            symbols = new Int16[total];
+
+            for (Int32 index = 0; index < symbols.Length; index++)
+                symbols[index] = reader.c_CJB();
+
+            BuildTables();
+        }
+    }
+
+    // B.2.6
+    // B.2.4.1
+    internal class c_GEB
+    {
+        private readonly Byte id;
+        private readonly Byte quantizationTableId;
+        private readonly c_AEB dcTable;
+        private readonly c_AEB acTable;
+        private readonly List<c_EEB> blocks;
+
+        public Int32 c_VEB
+        {
+            get { return previousDc; }
+        }
+
+        public Int32 c_JHB
+        {
+            get { return quantizationTableId; }
+        }
+
+        private readonly Byte horizontalSampling;
+        public Byte VSampleFactor
+        {
+            get { return verticalSampling; }
+        }
+
+        private readonly Byte verticalSampling;
+        public Byte HSampleFactor
+        {
+            get { return horizontalSampling; }
+        }
+
+        public Byte c_CNB
+        {
+            get { return id; }
+        }
+
+        private Int32 previousDc;
+
+        public c_AEB c_TEB
+        {
+            get
+            {
+                return acTable;
+            }
+        }
+
+        public c_AEB c_UEB
+        {
+            get
+            {
+                return dcTable;
+            }
+        }
+
+        public c_GEB(Byte id, Byte horizontalSampling, Byte verticalSampling, c_AEB dcTable, c_AEB acTable, Byte quantizationTableId)
+        {
+            this.id = id;
+            this.horizontalSampling = horizontalSampling;
+            this.verticalSampling = verticalSampling;
+            this.dcTable = dcTable;
+            this.acTable = acTable;
+            this.quantizationTableId = quantizationTableId;
+            previousDc = 0;
+            blocks = new List<c_EEB>();
+        }
+
+        // copy block to img 
+        private static void CopyBlock(Int32[,] image, c_EEB block,
+                                         Int32 width, Int32 height,
+                                         Int32 left, Int32 top,
+                                         Int32 blockWidth, Int32 blockHeight,
+                                         Int32 scaleX, Int32 scaleY)
+        {
+            var rows = blockHeight;
+            if (top + rows > height)
+                rows = height - top;
+            var columns = blockWidth;
+            if (left + columns > width)
+                columns = width - left;
+
+            // no scaling
+            if (scaleY == 1 && scaleX == 1)
+            {
+                for (var row = 0; row < rows; row++)
+                {
+                    for (var column = 0; column < columns; column++)
+                    {
+                        image[row + top, column + left] = block[row, column];
+                    }
+                }
+                return;
+            }
+
+            // full scaling in both dimensions
+            if (scaleX == 2 && scaleY == 2 &&
+                columns == blockWidth && rows == blockHeight)
+            {
+                for (var row = 0; row < 8; row++)
+                {
+                    var targetRow = row * 2 + top;
+                    for (var column = 0; column < 8; column++)
+                    {
+                        var value = (Byte)block[row, column];
+                        var targetColumn = column * 2 + left;
+                        image[targetRow, targetColumn] = value;
+                        image[targetRow, targetColumn + 1] = value;
+                        image[targetRow + 1, targetColumn] = value;
+                        image[targetRow + 1, targetColumn + 1] = value;
+                    }
+                }
+                return;
+            }
+
+            // partial scaling 
+            for (Int32 row = 0; row < rows; row++)
+            {
+                Int32 sourceRow = row / scaleY;
+                for (Int32 column = 0; column < columns; column++) 
+                {
+                    Int32 sourceColumn = column / scaleX;
+                    image[row + top, column + left] = block[sourceRow, sourceColumn];
+                }
+            }
+        }
+
+        public void c_XFB(c_WEB table)
+        {
+            foreach (var block in blocks)
+            {
+                for (Int32 index = 0; index < 64; index++)
+                    block[index] *= table[index];
+            }
+        }
+
+        public void c_YFB()
+        {
+            for (Int32 index = 0; index < blocks.Count; index++)
+            {
+                var block = c_ELB.c_FLB(blocks[index]);
+                blocks[index] = c_GJB.c_NJB(block);
+            }
+        }
+
+        public Int32[,] c_HFB(c_OFB scan, Int32 width, Int32 height)
+        {
+            var image = new Int32[height, width];
+            Int32 blockIndex = 0;
+            var previousRowHeight = 0;
+            var left = 0;
+            Int32 top = 0;
+            Int32 unitHeight = 0;
+            var scaleX = scan.c_YLB / HSampleFactor;
+            var scaleY = scan.c_ZLB / VSampleFactor;
+
+            var blockWidth = 8 * scaleX;
+            var blockHeight = 8 * scaleY;
+            while (blockIndex < blocks.Count)
+            {
+                Int32 unitWidth = 0;
+                Int32 rowStep = 0;
+                if (left >= width)
+                {
+                    left = 0;
+                    top += previousRowHeight;
+                }
+                for (Int32 v = 0; v < VSampleFactor; v++)
+                {
+                    unitWidth = 0;
+                    for (Int32 h = 0; h < HSampleFactor; h++)
+                    {
+                        var block = blocks[blockIndex++];
+                        CopyBlock(image, block, width, height, left, top, blockWidth, blockHeight, scaleX, scaleY);
+                        unitWidth += blockWidth;
+                        left += blockWidth;
+                        rowStep = blockHeight;
+                    }
+                    top += rowStep;
+                    left -= unitWidth;
+                    unitHeight += rowStep;
+                }
+                top -= unitHeight;
+                previousRowHeight = unitHeight;
+                unitHeight = 0;
+                left += unitWidth;
+            }
+            return image;
+        }
+
+        public void c_WFB(c_EEB block)
+        {
+            blocks.Add(block);
+            previousDc = block[0];
+        }
+
+        public void c_VFB()
+        {
+            previousDc = 0;
+        }
+
+    }

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+
+internal class c_V9A
+{
+    private const int SegmentCount = 4;
+
+    private const int DataSegmentCount = 3;
+
+    private byte[] data;
+
+    private c_W9A[] segments;
+
+    private long position;
+
+    /// <summary>
+    /// Locates three headers back to back, each followed by the data length it declares; the last 2
+    /// bytes of the input are counted as a fourth header.
+    /// </summary>
+    public void c_Y9A()
+    {
+        long offset = 0L;
+        segments = new c_W9A[4];
+        for (int i = 0; i < 3; i++)
+        {
+            // c_Z4 on the segment reads from this position, so it must be set before each header
+            // is parsed.
+            position = offset;
+            var segment = new c_W9A(offset);
+            segment.c_Z4(this);
+            segments[i] = segment;
+            // The next header starts after this header and its data, e.g. a 6-byte header with
+            // length 100 at offset 0 puts the next one at 106.
+            offset += segment.c_EAB + segment.c_FAB;
+        }
+
+        segments[3] = new c_W9A(data.Length - 2, 2);
+    }
+
+    public uint c_GAB()
+    {
+        byte[] array = new byte[4];
+        ReadBytes(array, array.Length);
+        // BitConverter reads the four bytes in the platform's byte order.
+        return BitConverter.ToUInt32(array, 0);
+    }
+
+    public byte c_Z4()
+    {
+        byte[] buffer = data;
+        long current;
+        position = (current = position) + 1;
+        return buffer[current];
+    }
+
+    /// <summary>
+    /// Returns a new array holding every byte outside the four header ranges, in their original
+    /// order.
+    /// </summary>
+    public byte[] c_HAB(byte[] data)
+    {
+        this.data = data;
+        c_Y9A();
+        var list = new List<byte>(this.data.Length);
+        for (int i = 0; i < this.data.Length; i++)
+        {
+            if (!IsInSegmentHeader(i))
+            {
+                list.Add(this.data[i]);
+            }
+        }
+
+        return list.ToArray();
+    }
+
+    private bool ReadBytes(byte[] buffer, int count)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            try
+            {
+                buffer[i] = c_Z4();
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
+        }
+
+        return true;
+    }
+
+    private bool IsInSegmentHeader(long index)
+    {
+        var array = segments;
+        foreach (c_W9A segment in array)
+        {
+            if (segment.c_AAB(index))
+            {
+                return true;
+            }
+        }
+
+        return false;
+    }
+}

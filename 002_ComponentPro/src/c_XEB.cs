@@ -1,0 +1,203 @@
+using System;
+
+internal class c_XEB
+{
+    public int c_AT
+    {
+        get { return width; }
+    }
+
+    private readonly int width;
+
+    public int c_DJ
+    {
+        get { return this.height; }
+    }
+
+    private readonly int height;
+
+    public c_ADB c_LGB
+    {
+        get { return this.colorSpace; }
+    }
+
+    private readonly c_ADB colorSpace;
+    private readonly int[][,] planes;
+
+    public c_XEB(int width, int height, c_ADB colorSpace, int[][,] planes)
+    {
+        this.width = width;
+        this.height = height;
+        this.colorSpace = colorSpace;
+        this.planes = planes;
+    }
+
+    public int[] c_ZJB(c_ADB colorSpace)
+    {
+        c_ADB space = colorSpace;
+        switch (space)
+        { 
+            case c_ADB.c_DDB:
+                return this.ToGrayPixels();
+            case c_ADB.c_EDB:
+                return this.ToRgbPixels();
+            case c_ADB.c_FDB:
+                return this.ToCmykPixels();
+            default:
+            throw new NotSupportedException("Color space is not supported.");
+        }
+    }
+
+    public byte[] c_AKB()
+    {
+        c_ADB space = this.c_LGB;
+
+        switch (space)
+        {
+            case c_ADB.c_BDB:
+                return this.ToRgbBytes();
+            case c_ADB.c_CDB:
+                return this.ToCmykBytes();
+            case c_ADB.c_BZ:
+                return this.ToRawBytes();
+            case c_ADB.c_UBB:
+                switch (this.planes.Length)
+                {
+                    case 1:
+                        return this.ToRawBytes();
+                    case 3:
+                        return this.ToRgbBytes();
+                    case 4:
+                        return this.ToCmykBytes();
+                    default:
+                        throw new NotSupportedException("Color space is not supported.");
+                }
+            default:
+                throw new NotSupportedException("Color space is not supported.");
+        }
+    }
+
+    private int[] ToGrayPixels()
+    {
+        int[] result = new int[this.width * this.height];
+        int index = 0;
+
+        for (int y = 0; y < this.height; y++)
+        {
+            for (int x = 0; x < this.width; x++)
+            {
+                result[index++] = c_WF.c_FCB(
+                    (byte)this.planes[0][y, x]).c_WCB();
+            }
+        }
+
+        return result;
+    }
+
+    private int[] ToCmykPixels()
+    {
+        int[] result = new int[this.width * this.height];
+        int index = 0;
+
+        for (int y = 0; y < this.height; y++)
+            for (int x = 0; x < this.width; x++)
+            {
+                byte channel0 = (byte)this.planes[0][y, x];
+                byte channel1 = (byte)this.planes[1][y, x];
+                byte channel2 = (byte)this.planes[2][y, x];
+                byte channel3 = (byte)this.planes[3][y, x];
+
+                c_PDB.c_QDB(ref channel0, ref channel1, ref channel2, ref channel3);
+
+                result[index++] = c_WF.c_GCB(channel0, channel1, channel2, channel3).c_WCB();
+            }
+
+        return result;
+    }
+
+    private int[] ToRgbPixels()
+    {
+        int[] result = new int[this.width * this.height];
+        int index = 0;
+
+        for (int y = 0; y < this.height; y++)
+            for (int x = 0; x < this.width; x++)
+            {
+                byte channel0 = (byte)this.planes[0][y, x];
+                byte channel1 = (byte)this.planes[1][y, x];
+                byte channel2 = (byte)this.planes[2][y, x];
+
+                c_GDB.c_HDB(ref channel0, ref channel1, ref channel2);
+                result[index++] = c_WF.c_DCB((byte)0xFF, channel0, channel1, channel2).c_WCB();
+            }
+        return result;
+    }
+
+    private byte[] ToRawBytes()
+    {
+        byte[] result = new byte[this.width * this.height * this.planes.Length];
+        int index = 0;
+
+        for (int y = 0; y < this.height; y++)
+        {
+            for (int x = 0; x < this.width; x++)
+            {
+                for (int plane = 0; plane < this.planes.Length; plane++)
+                {
+                    result[index++] = (byte)this.planes[plane][y, x];
+                }
+            }
+        }
+        return result;
+    }
+
+    private byte[] ToCmykBytes()
+    {
+        byte[] result = new byte[this.width * this.height * 4];
+        int index = 0;
+
+        for (int y = 0; y < this.height; y++)
+        {
+            for (int x = 0; x < this.width; x++)
+            {
+                byte channel0 = (byte)this.planes[0][y, x];
+                byte channel1 = (byte)this.planes[1][y, x];
+                byte channel2 = (byte)this.planes[2][y, x];
+                byte channel3 = (byte)this.planes[3][y, x];
+
+                c_PDB.c_QDB(ref channel0, ref channel1, ref channel2, ref channel3);
+
+                result[index++] = channel0;
+                result[index++] = channel1;
+                result[index++] = channel2;
+                result[index++] = channel3;
+            }
+        }
+
+        return result;
+    }
+
+    private byte[] ToRgbBytes()
+    {
+        byte[] result = new byte[this.width * this.height * 3];
+        int index = 0;
+
+        for (int y = 0; y < this.height; y++)
+        {
+            for (int x = 0; x < this.width; x++)
+            {
+                byte channel0 = (byte)this.planes[0][y, x];
+                byte channel1 = (byte)this.planes[1][y, x];
+                byte channel2 = (byte)this.planes[2][y, x];
+
+                c_GDB.c_HDB(ref channel0, ref channel1, ref channel2);
+
+                result[index++] = channel0;
+                result[index++] = channel1;
+                result[index++] = channel2;
+            }
+        }
+
+        return result;
+    }
+}

@@ -1,0 +1,154 @@
+using ComponentPro.Drawing;
+
+
+internal abstract class Type2Operator {
+    public abstract void Execute(Type2CharStringInterpreter interpreter);
+
+
+
+
+    internal static ComponentPro.Drawing.Point MoveBy(Type2CharStringInterpreter interpreter, int dx, int dy) {
+        interpreter.CurrentPoint = new ComponentPro.Drawing.Point(interpreter.CurrentPoint.X + dx, interpreter.CurrentPoint.Y + dy);
+        return new ComponentPro.Drawing.Point(interpreter.CurrentPoint.X, interpreter.CurrentPoint.Y);
+    }
+
+    internal static void LineToHorizontal(Type2CharStringInterpreter interpreter, int dx) {
+        LineTo(interpreter, dx, 0);
+    }
+
+    internal static void LineToVertical(Type2CharStringInterpreter interpreter, int dy) {
+        LineTo(interpreter, 0, dy);
+    }
+
+    internal static void LineTo(Type2CharStringInterpreter interpreter, int dx, int dy) {
+        c_SR segment = new c_SR();
+        segment.c_SS = MoveBy(interpreter, dx, dy);
+        interpreter.CurrentPath.c_MS.Add(segment);
+    }
+
+    internal static void CurveTo(Type2CharStringInterpreter interpreter, int dx1, int dy1, int dx2, int dy2, int dx3, int dy3) {
+        c_TR curve = new c_TR();
+        curve.c_OS = MoveBy(interpreter, dx1, dy1);
+        curve.c_PS = MoveBy(interpreter, dx2, dy2);
+        curve.c_QS = MoveBy(interpreter, dx3, dy3);
+        interpreter.CurrentPath.c_MS.Add((c_RR)curve);
+    }
+
+    internal static void MoveTo(Type2CharStringInterpreter interpreter, int dx, int dy) {
+        interpreter.CurrentPath = new c_QR();
+        interpreter.CurrentPath.c_TS = true;
+        interpreter.CurrentPath.c_UM = true;
+
+        interpreter.CurrentPath.c_GH = MoveBy(interpreter, dx, dy);
+        interpreter.Paths.Add(interpreter.CurrentPath);
+    }
+
+    internal static void ReadWidth(Type2CharStringInterpreter interpreter, int argumentCount) {
+        if (interpreter.Width.HasValue) {
+            return;
+        }
+
+        if (interpreter.Stack.c_CB == argumentCount + 1) {
+            interpreter.Width = interpreter.Stack.c_Q5A();
+        }
+        else {
+            interpreter.Width = 0;
+        }
+    }
+}
+
+
+
+internal class CallGlobalSubroutineOperator : Type2Operator {
+    public override void Execute(Type2CharStringInterpreter interpreter) {
+        interpreter.CallGlobalSubroutine(interpreter.Stack.c_HYA());
+    }
+}
+
+internal class CallOtherSubroutineOperator : Type2Operator {
+    public override void Execute(Type2CharStringInterpreter interpreter) {
+        int subroutineIndex = interpreter.Stack.c_HYA();
+        int argumentCount = interpreter.Stack.c_HYA();
+        switch (subroutineIndex) {
+            case 0:
+                interpreter.PostScriptStack.c_RYA(interpreter.Stack.c_O5A());
+                interpreter.PostScriptStack.c_RYA(interpreter.Stack.c_O5A());
+                break;
+            case 3:
+                interpreter.PostScriptStack.c_RYA(3);
+                break;
+            default:
+                for (int i = 0; i < argumentCount; i++) {
+                    interpreter.PostScriptStack.c_RYA(interpreter.Stack.c_O5A());
+                }
+                break;
+        }
+
+        interpreter.Stack.c_XG();
+    }
+}
+
+internal class CallSubroutineOperator : Type2Operator {
+    public override void Execute(Type2CharStringInterpreter interpreter) {
+        interpreter.CallSubroutine(interpreter.Stack.c_HYA());
+    }
+}
+
+internal class ClosePathOperator : Type2Operator {
+    public override void Execute(Type2CharStringInterpreter interpreter) {
+        interpreter.CurrentPath.c_TS = true;
+    }
+}
+
+internal class DivideOperator : Type2Operator {
+    public override void Execute(Type2CharStringInterpreter interpreter) {
+        double divisor, dividend;
+        divisor = interpreter.Stack.c_JYA();
+        dividend = interpreter.Stack.c_Q5A();
+        interpreter.Stack.c_RYA(dividend / divisor);
+    }
+}
+
+internal class EndCharOperator : Type2Operator {
+    public override void Execute(Type2CharStringInterpreter interpreter) {
+        if (interpreter.Stack.c_CB >= 4) {
+            int accentCode, baseCode, dy, dx;
+            accentCode = interpreter.Stack.c_HYA();
+            baseCode = interpreter.Stack.c_HYA();
+            dy = interpreter.Stack.c_HYA();
+            dx = interpreter.Stack.c_HYA();
+
+            string accentName = c_T5A.c_V2A[accentCode];
+            string baseName = c_T5A.c_V2A[baseCode];
+            interpreter.ComposeAccentedGlyph(accentName, baseName, dx, dy);
+        }
+
+        ReadWidth(interpreter, 0);
+        interpreter.Stack.c_XG();
+    }
+}
+
+internal class FlexOperator : Type2Operator {
+    public override void Execute(Type2CharStringInterpreter interpreter) {
+        int dx1, dy1, dx2, dy2, dx3, dy3;
+        dx1 = interpreter.Stack.c_Q5A();
+        dy1 = interpreter.Stack.c_Q5A();
+        dx2 = interpreter.Stack.c_Q5A();
+        dy2 = interpreter.Stack.c_Q5A();
+        dx3 = interpreter.Stack.c_Q5A();
+        dy3 = interpreter.Stack.c_Q5A();
+
+        int dx4, dy4, dx5, dy5, dx6, dy6;
+        dx4 = interpreter.Stack.c_Q5A();
+        dy4 = interpreter.Stack.c_Q5A();
+        dx5 = interpreter.Stack.c_Q5A();
+        dy5 = interpreter.Stack.c_Q5A();
+        dx6 = interpreter.Stack.c_Q5A();
+        dy6 = interpreter.Stack.c_Q5A();
+
+        interpreter.Stack.c_XG();
+
+        CurveTo(interpreter, dx1, dy1, dx2, dy2, dx3, dy3);
+        CurveTo(interpreter, dx4, dy4, dx5, dy5, dx6, dy6);
+    }
+}

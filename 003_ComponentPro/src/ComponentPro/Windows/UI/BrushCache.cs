@@ -1,0 +1,120 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+
+namespace ComponentPro.Windows.UI
+{
+    /// <summary>
+    /// Holds one GDI+ brush per source brush, so repeated renders reuse it. Entries stay until
+    /// Clear.
+    /// </summary>
+    internal class BrushCache
+    {
+        private static Brush TransparentBrush
+        {
+            // Returns a new brush on every access, so each fallback is a separate object.
+            get
+            {
+                return new SolidBrush(Color.Transparent);
+            }
+        }
+
+        public static Color ToColor(c_WF color)
+        {
+            // Arguments go to FromArgb in alpha, red, green, blue order. Each must lie in 0..255,
+            // or FromArgb throws.
+            return Color.FromArgb((int)color.c_OG, (int)color.c_PG, (int)color.c_QG, (int)color.c_RG);
+        }
+
+        public static Brush CreateSolidBrush(c_XF solidBrush)
+        {
+            var color = solidBrush.c_NG;
+            return new SolidBrush(Color.FromArgb((int)color.c_OG, (int)color.c_PG, (int)color.c_QG, (int)color.c_RG));
+        }
+
+        public Brush GetBrush(c_VF brush, c_YF context)
+        {
+            Brush result;
+            // A brush is built once per key; later calls return the cached one whatever context is
+            // passed.
+            if (!brushes.TryGetValue(brush, out result))
+            {
+                result = CreateBrush(brush, context);
+                brushes[brush] = result;
+            }
+
+            return result;
+        }
+
+        public void Clear()
+        {
+            // Drops the cached brushes without disposing them.
+            brushes.Clear();
+        }
+
+        private static Brush CreateBrush(c_VF brush, c_YF context)
+        {
+            var solidBrush = brush as c_XF;
+            if (solidBrush != null)
+            {
+                return CreateSolidBrush(solidBrush);
+            }
+
+            var tileBrush = brush as c_BG;
+            if (tileBrush != null)
+            {
+                return CreateTileBrush(tileBrush, context);
+            }
+
+            var gradientBrush = brush as c_DG;
+            if (gradientBrush != null)
+            {
+                return CreateGradientBrush(gradientBrush, context);
+            }
+
+            // Brush types that are not recognised render as fully transparent.
+            return TransparentBrush;
+        }
+
+        private static Brush CreateGradientBrush(c_DG gradientBrush, c_YF context)
+        {
+            var linearGradient = gradientBrush as c_FG;
+            if (linearGradient != null)
+            {
+                return CreateLinearGradientBrush(linearGradient);
+            }
+
+            var radialGradient = gradientBrush as c_HG;
+            if (radialGradient != null)
+            {
+                return CreateRadialGradientBrush(radialGradient, context);
+            }
+
+            return TransparentBrush;
+        }
+
+        private static Brush CreateTileBrush(c_BG tileBrush, c_YF context)
+        {
+            return Brushes.Transparent;
+        }
+
+        private static Brush CreateRadialGradientBrush(c_HG radialGradient, c_YF context)
+        {
+            return Brushes.Transparent;
+        }
+
+        private static Brush CreateLinearGradientBrush(c_FG linearGradient)
+        {
+            // The gradient runs between the two points from the first colour to the second.
+            var brush = new LinearGradientBrush((Point)linearGradient.c_GH, (Point)linearGradient.c_HH, ToColor(linearGradient.c_JH), ToColor(linearGradient.c_KH));
+            return brush;
+        }
+
+        private readonly Dictionary<c_VF, Brush> brushes;
+
+        public BrushCache()
+        {
+            brushes = new Dictionary<c_VF, Brush>();
+        }
+    }
+}

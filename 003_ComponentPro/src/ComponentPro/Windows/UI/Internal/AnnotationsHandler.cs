@@ -1,0 +1,162 @@
+namespace ComponentPro.Windows.UI.Internal
+{
+	using System;
+	using System.Windows.Forms;
+	using ComponentPro.Drawing;
+	using ComponentPro.Documents;
+	using ComponentPro.Documents.Annotations;
+	using ComponentPro.Windows.UI;
+
+	/// <summary>
+	/// Raises pressed, clicked and released events for the annotation under the pointer, and gives
+	/// a press that turns into a move to the annotation service.
+	/// </summary>
+	class AnnotationsHandler : InteractionHandler
+	{
+		public AnnotationsHandler(InteractionRouter router, c_F viewer, c_G annotationsService) : base(router, viewer)
+		{
+			annotationsInteractionService = annotationsService;
+		}
+
+		/// <summary>
+		/// Point must already be in content coordinates; false when no page is there, the page has
+		/// no annotation layer, or nothing is hit.
+		/// </summary>
+		internal static bool TryGetAnnotationAt(c_F viewer, Point point, out PdfViewPage page, out Annotation annotation)
+		{
+			page = null;
+			annotation = null;
+
+			System.Drawing.Point location;
+			if(!viewer.GetLocationFromViewPoint((System.Drawing.Point) point, out page, out location))
+				return false;
+
+			if(page == null || page.c_NA == null)
+				return false;
+			
+			annotation = page.c_NA.c_J((Point) location);
+			return (annotation != null);
+		}
+
+		internal event EventHandler<AnnotationEventArgs> AnnotationPressed;
+		internal event EventHandler<AnnotationEventArgs> AnnotationClicked;
+		internal event EventHandler<AnnotationEventArgs> AnnotationReleased;
+
+		public override string c_YA { get { return InteractionHandlerNames.Annotations; } }
+
+		private bool TryGetAnnotation(Point point, out PdfViewPage page, out Annotation annotation)
+		{
+			return TryGetAnnotationAt(Viewer, ToContentPoint(point), out page, out annotation);
+		}
+
+		private bool HasAnnotationAt(Point point)
+		{
+			PdfViewPage page;
+			Annotation annotation;
+
+			return TryGetAnnotation(point, out page, out annotation);
+		}
+
+		private void OnAnnotationPressed(PdfViewPage page, Annotation annotation)
+		{
+			if (AnnotationPressed != null)
+			{
+				AnnotationPressed(this, new AnnotationEventArgs { Page = page, Annotation = annotation });
+			}
+		}
+
+		private void OnAnnotationClicked(PdfViewPage page, Annotation annotation)
+		{
+			if (AnnotationClicked != null)
+			{
+				AnnotationClicked(this, new AnnotationEventArgs { Page = page, Annotation = annotation });
+			}
+		}
+
+		private void OnAnnotationReleased(PdfViewPage page, Annotation annotation)
+		{
+			if (AnnotationReleased != null)
+			{
+				AnnotationReleased(this, new AnnotationEventArgs { Page = page, Annotation = annotation });
+			}
+		}
+
+		internal void ResetState()
+		{
+			page = null;
+			annotation = null;
+			eventSource = null;
+		}
+
+		#region Events
+
+		public override Cursor c_PA(Point point) { return Cursors.Hand; }
+		public override bool c_QA(Point point) { return HasAnnotationAt(point); }
+
+		/// <summary>
+		/// Keeps the page, annotation and down event, because the up or move that follows carries
+		/// no location of its own.
+		/// </summary>
+		public override void c_Z(PointerDownEventArgs e)
+		{
+			if (!TryGetAnnotation(e.Location, out page, out annotation)) return;
+
+			BeginCapture();
+			Viewer.HideCaret();
+			eventSource = e;
+
+			OnAnnotationPressed(page, annotation);
+
+			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Clicked is raised before Released; state is cleared afterwards so an event handler still
+		/// sees the press.
+		/// </summary>
+		public override void c_UA(InteractionEventArgs e)
+		{
+			if (!IsCaptured) return;
+
+			EndCapture();
+			OnAnnotationClicked(page, annotation);
+			OnAnnotationReleased(page, annotation);
+
+			e.Handled = true;
+
+			ResetState();
+		}
+
+		/// <summary>
+		/// Any move while captured ends the click: capture passes to the router only, Released is
+		/// raised, and the saved down event goes to the annotation service so it can handle the
+		/// press as its own.
+		/// </summary>
+		public override void c_WA(PointerMoveEventArgs e)
+		{
+			if (!IsCaptured) return;
+
+			IsCaptured = false;
+			Router.ClearCapturedHandler();
+			OnAnnotationReleased(page, annotation);
+
+			if (annotationsInteractionService != null)
+			{
+				annotationsInteractionService.c_Z(eventSource);
+			}
+
+			ResetState();
+		}
+
+		#endregion Events
+
+		#region fields
+
+		private readonly c_G annotationsInteractionService;
+
+		private PointerDownEventArgs eventSource;
+		private PdfViewPage page;
+		private Annotation annotation;
+		#endregion
+	}
+}

@@ -1,0 +1,196 @@
+namespace ComponentPro.Windows.UI.Internal
+{
+	using System.Windows.Forms;
+	using ComponentPro.Drawing;
+	using ComponentPro.Documents;
+	using ComponentPro.Windows.UI;
+
+	/// <summary>
+	/// Sends pointer events to the captured handler when there is one, otherwise to the stacked
+	/// handlers from top to bottom until one sets Handled.
+	/// </summary>
+	class InteractionRouter
+	{
+		private c_F viewer;
+		private readonly InteractionHandlerStack handlers;
+		private c_NB capturedHandler;
+
+		internal InteractionRouter(c_F viewer)
+		{
+			handlers = new InteractionHandlerStack();
+
+			this.viewer = viewer;
+			InitializeHandlers(this.viewer);
+		}
+
+		private void InitializeHandlers(c_F viewer)
+		{
+			var AnnotationsInteractionService = new c_G(this, viewer);
+
+			// Pushed in reverse priority: the stack yields the annotations handler first, then the
+			// service, and pan last.
+			handlers.Push(new PanHandler(this, viewer));
+			handlers.Push(AnnotationsInteractionService);
+			handlers.Push(new AnnotationsHandler(this, viewer, AnnotationsInteractionService));
+		}
+
+		/// <summary>
+		/// The first handler, top first, that claims the point; null when none do.
+		/// </summary>
+		private c_NB FindHandler(Point location)
+		{
+			foreach (c_NB item in handlers)
+			{
+				if (item.c_QA(location))
+				{
+					return item;
+				}
+			}
+			return null;
+		}
+
+		private void HandleButton(c_ZA button)
+		{
+		}
+
+		internal c_NB GetHandler(string name)
+		{
+			return handlers.FindByName(name);
+		}
+
+		internal void SetDocument(PdfViewDocument document)
+		{
+			foreach (c_NB item in handlers)
+			{
+				if (item is InteractionHandler)
+					((InteractionHandler) item).SetDocument(document);
+			}
+		}
+
+		#region Events
+
+		internal void SetCapturedHandler(c_NB handler)
+		{
+			capturedHandler = handler;
+		}
+
+		internal void ClearCapturedHandler()
+		{
+			capturedHandler = null;
+		}
+
+		internal Cursor GetCursor(Point location)
+		{
+			// While a handler holds capture it sets the cursor whatever lies under the pointer.
+			if (capturedHandler != null) return capturedHandler.c_PA(location);
+
+			c_NB item = FindHandler(location);
+			if (item != null)
+				return item.c_PA(location);
+
+			return Cursors.Arrow;
+		}
+
+		internal void OnMouseDown(bool isShiftDown, bool isControlDown, Point location, c_ZA button)
+		{
+			var e = new PointerDownEventArgs { IsShiftDown = isShiftDown, IsControlDown = isControlDown, Location = location, Handled = false, Button = button };
+			if (button == c_ZA.c_FB)
+			{
+				HandleButton(button);
+			}
+
+			if (capturedHandler != null)
+			{
+				capturedHandler.c_Z(e);
+				return;
+			}
+
+			foreach (c_NB item in handlers)
+			{
+				item.c_Z(e);
+				if (e.Handled) return;
+			}
+		}
+
+		internal void OnMouseClick(bool isShiftDown, bool isControlDown, Point location, int clickCount, c_ZA button)
+		{
+			var e = new PointerClickEventArgs { IsShiftDown = isShiftDown, IsControlDown = isControlDown, Location = location, ClickCount = clickCount, Button = button, Handled = false };
+
+			if (capturedHandler != null)
+			{
+				capturedHandler.c_OB(e);
+				return;
+			}
+
+			foreach (c_NB item in handlers)
+			{
+				item.c_OB(e);
+				if (e.Handled) return;
+			}
+		}
+
+		internal void OnMouseUp(c_ZA button)
+		{
+			var e = new InteractionEventArgs { Handled = false, Button = button };
+
+			if (button == c_ZA.c_GB)
+			{
+				HandleButton(button);
+			}
+
+			if (capturedHandler != null)
+			{
+				capturedHandler.c_UA(e);
+				return;
+			}
+
+			foreach (c_NB item in handlers)
+			{
+				item.c_UA(e);
+				if (e.Handled) return;
+			}
+		}
+
+		internal void OnMouseMove(Point location)
+		{
+			var e = new PointerMoveEventArgs { Location = location, Handled = false };
+
+			// The captured handler gets the move, and then the stack gets it too.
+			if (capturedHandler != null)
+			{
+				capturedHandler.c_WA(e);
+			}
+
+			foreach (c_NB item in handlers)
+			{
+				item.c_WA(e);
+				if (e.Handled) return;
+			}
+		}
+
+		internal void OnCaptureLost()
+		{
+			var e = new InteractionEventArgs { Handled = false };
+			if (capturedHandler != null)
+			{
+				capturedHandler.c_PB(e);
+				return;
+			}
+
+			foreach (c_NB item in handlers)
+			{
+				item.c_PB(e);
+				if (e.Handled) return;
+			}
+		}
+
+		#endregion Events
+
+		internal void ResetAnnotationsHandler()
+		{
+			// Returns null when no handler has this name.
+			var item = handlers.FindByName(InteractionHandlerNames.Annotations);
+			item.ResetState();
+		}
+	}
+}

@@ -1,0 +1,263 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using ComponentPro.Windows.UI;
+
+namespace ComponentPro.Windows.UI
+{
+    /// <summary>
+    /// Draws a page's vector elements, clip paths and images with GDI+, keeping the transform state
+    /// in step with nested elements.
+    /// </summary>
+    internal class PageContentRenderer
+    {
+        /// <summary>
+        /// Factor applied in both directions of every rich span's transform.
+        /// </summary>
+        private const double SpanScale = 0.01;
+
+        private readonly BrushCache brushCache;
+        /// <summary>
+        /// Viewer element.
+        /// </summary>
+        private ComponentPro.Windows.UI.PdfViewerElement viewer;
+
+        private c_NJ transformState;
+
+        public PageContentRenderer(ComponentPro.Windows.UI.PdfViewerElement viewer)
+        {
+            this.viewer = viewer;
+            transformState = new c_NJ();
+            brushCache = new BrushCache();
+        }
+
+        /// <summary>
+        /// Contains the transformation parameters.
+        /// </summary>
+        public c_NJ TransformState
+        {
+            get
+            {
+                return transformState;
+            }
+        }
+
+        /// <summary>
+        /// Provides helper methods for calculating transformation and geometry.
+        /// </summary>
+        private c_LK GeometryHelper
+        {
+            get
+            {
+                return viewer.c_PM;
+            }
+        }
+
+        public void Render(c_OJ elements, Graphics graphics, c_PJ transform)
+        {
+            if (transformState != null)
+            {
+                transformState.c_XG();
+            }
+            // Each render starts from a new transform state built from the given transform.
+            transformState = new c_NJ(transform);
+
+            foreach (var element in elements)
+            {
+                RenderElement(element, graphics);
+            }
+        }
+
+        private void RenderElement(c_QJ element, Graphics graphics)
+        {
+            // Element kinds with no case here are skipped.
+            switch (element.c_FM)
+            {
+                case c_SJ.COL_RICH_SPAN:
+                    RenderRichSpan(element as c_GK, graphics);
+                    break;
+
+                case c_SJ.COL_PATH_C:
+                    RenderContainer(element as c_UJ, graphics);
+                    break;
+
+                case c_SJ.COL_CLIP_PATH:
+                    RenderShape(element as c_XJ, graphics);
+                    break;
+
+                case c_SJ.COL_IMAGE:
+                    RenderImage(element as c_AK, graphics);
+                    break;
+
+                case c_SJ.COL_GROUP:
+                    RenderGroup(element as c_DK, graphics);
+                    break;
+            }
+        }
+
+        private void RenderRichSpan(c_GK span, Graphics graphics)
+        {
+            c_PJ spanTransform = c_PJ.c_JM;
+            spanTransform.c_JK(SpanScale, SpanScale, 0, 0);
+            spanTransform.c_KK(0, 1);
+            // Matched by c_RK at the end of the method, and the graphics transform is restored, so
+            // sibling elements render with the parent state.
+            transformState.c_MK(spanTransform * span.c_KM);
+            Matrix oldTransform = graphics.Transform;
+            // The combined transform is multiplied onto a clone, so the caller's matrix can be put
+            // back unchanged.
+            Matrix newTransform = oldTransform.Clone();
+            newTransform.Multiply(c_LK.c_NK(transformState.c_NM));
+            graphics.Transform = newTransform;
+            GraphicsPath path = GeometryHelper.c_OK(span);
+            var oldSmoothingMode = graphics.SmoothingMode;
+            graphics.SmoothingMode = SmoothingMode.AntiAlias;
+            var context = new c_YF();
+
+            // The stroke is drawn before the fill, so the fill covers the inner half of the
+            // centred stroke.
+            if (span.c_RM)
+            {
+                StrokePath(path, brushCache.GetBrush(span.c_SM, context), PenAlignment.Center, (float)span.c_TM, graphics);
+            }
+
+            if (span.c_UM)
+            {
+                FillPath(brushCache.GetBrush(span.c_VM, context), path, graphics);
+            }
+
+            graphics.SmoothingMode = oldSmoothingMode;
+            graphics.Transform = oldTransform;
+            transformState.c_RK();
+        }
+
+        private void RenderContainer(c_UJ container, Graphics graphics)
+        {
+            // Matched by c_RK after the children have rendered.
+            transformState.c_MK(container.c_KM);
+            var oldClip = graphics.Clip;
+
+            if (container.c_YM != null)
+            {
+                // Intersects with any clip already in effect, so nested containers only narrow it.
+                // The clip geometry is built with the combined transform rather than through
+                // graphics.Transform.
+                graphics.SetClip(GeometryHelper.c_SK(container.c_YM, container.c_YM.c_KM * transformState.c_NM), CombineMode.Intersect);
+            }
+
+            foreach (var child in container.c_AL)
+            {
+                RenderElement(child, graphics);
+            }
+
+            if (container.c_YM != null)
+            {
+                // The earlier clip region is restored only when this container set one.
+                graphics.Clip = oldClip;
+            }
+
+            transformState.c_RK();
+        }
+
+        private void RenderShape(c_XJ shape, Graphics graphics)
+        {
+            transformState.c_MK(shape.c_KM);
+            Matrix oldTransform = graphics.Transform;
+            Matrix newTransform = oldTransform.Clone();
+            newTransform.Multiply(c_LK.c_NK(transformState.c_NM));
+            graphics.Transform = newTransform;
+            var context = new c_YF();
+            GraphicsPath path = GeometryHelper.c_SK(shape);
+
+            // Stroke and fill are drawn only when the matching brush is set; the fill goes over
+            // the stroke.
+            if (shape.c_SM != null)
+            {
+                StrokePath(path, brushCache.GetBrush(shape.c_SM, context), PenAlignment.Center, (float)shape.c_TM, graphics);
+            }
+
+            if (shape.c_VM != null)
+            {
+                FillPath(brushCache.GetBrush(shape.c_VM, context), path, graphics);
+            }
+
+            transformState.c_RK();
+            graphics.Transform = oldTransform;
+        }
+
+        private void RenderGroup(c_DK group, Graphics graphics)
+        {
+            // Groups add no transform or clip of their own.
+            foreach (var child in group.c_AL)
+            {
+                RenderElement(child, graphics);
+            }
+        }
+
+        private void RenderImage(c_AK image, Graphics graphics)
+        {
+            var imageData = viewer.Document.c_EL.c_TK(image);
+
+            // Images without decoded data are skipped.
+            if (imageData == null || imageData.c_FL == null)
+            {
+                return;
+            }
+
+            var bitmap = GeometryHelper.c_VK(imageData);
+            Matrix oldTransform = graphics.Transform;
+            transformState.c_MK(image.c_KM);
+            Matrix newTransform = oldTransform.Clone();
+            newTransform.Multiply(c_LK.c_NK(transformState.c_NM));
+            graphics.Transform = newTransform;
+            // Drawn into a 1x1 unit square; the element transform alone sets the image's size and
+            // placement.
+            graphics.DrawImage(bitmap, new Rectangle(0, 0, 1, 1));
+            graphics.Transform = oldTransform;
+            // The bitmap is created for this draw and disposed right after it.
+            bitmap.Dispose();
+            transformState.c_RK();
+        }
+
+        private static void StrokePath(GraphicsPath path, Brush brush, PenAlignment alignment, float width, Graphics graphics)
+        {
+            StrokePath(path, brush, alignment, width, null, DashStyle.Solid, graphics);
+        }
+
+        /// <summary>
+        /// penBrush, when given, replaces the brush the pen was created with.
+        /// </summary>
+        private static void StrokePath(GraphicsPath path, Brush brush, PenAlignment alignment, float width, Brush penBrush, DashStyle dashStyle, Graphics graphics)
+        {
+            var oldSmoothingMode = graphics.SmoothingMode;
+            graphics.SmoothingMode = SmoothingMode.AntiAlias;
+
+            // The pen is disposed after drawing; the brush belongs to the cache and is not
+            // disposed.
+            using (var pen = new Pen(brush))
+            {
+                pen.Width = width;
+                pen.Alignment = alignment;
+                pen.DashStyle = dashStyle;
+
+                if (penBrush != null)
+                {
+                    pen.Brush = penBrush;
+                }
+
+                graphics.DrawPath(pen, path);
+            }
+
+            graphics.SmoothingMode = oldSmoothingMode;
+        }
+
+        private static void FillPath(Brush brush, GraphicsPath path, Graphics graphics)
+        {
+            var oldSmoothingMode = graphics.SmoothingMode;
+            // Anti-aliasing is turned on only for this fill, then the previous mode is restored.
+            graphics.SmoothingMode = SmoothingMode.AntiAlias;
+            graphics.FillPath(brush, path);
+            graphics.SmoothingMode = oldSmoothingMode;
+        }
+    }
+}

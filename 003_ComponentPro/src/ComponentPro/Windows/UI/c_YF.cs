@@ -1,0 +1,23 @@
+using ComponentPro.Drawing;
+
+namespace ComponentPro.Windows.UI
+{
+    /// <summary>
+    /// Context passed when brushes are created; it holds only bounds.
+    /// </summary>
+    internal class c_YF
+    {
+        /// <summary>
+        /// Bounds of the resource.
+        /// </summary>
+        public Rect Bounds
+        {
+            get;
+            set;
+        }
+
+        public c_YF()
+        {
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace Capa_Presentacion.Modulos.Comercial.Tarifas
+{
+    partial class Frm_TarifaTipoServicio_Grid
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Text = "Frm_TarifaTipoServicio_Grid";
+        }
+    }
+}

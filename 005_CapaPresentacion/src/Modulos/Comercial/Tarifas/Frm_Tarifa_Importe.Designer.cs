@@ -1,0 +1,247 @@
+namespace Capa_Presentacion.Modulos.Comercial.Tarifas
+{
+    partial class Frm_Tarifa_Importe
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Frm_Tarifa_Importe));
+            this.pictureEdit1 = new DevExpress.XtraEditors.PictureEdit();
+            this.BtCancelar = new DevExpress.XtraEditors.SimpleButton();
+            this.BtAceptar = new DevExpress.XtraEditors.SimpleButton();
+            this.BtCalc = new DevExpress.XtraEditors.SimpleButton();
+            this.labelControl22 = new DevExpress.XtraEditors.LabelControl();
+            this.CmbIVA = new DevExpress.XtraEditors.ImageComboBoxEdit();
+            this.TxtImporte = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.TxtConcepto = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.ImgListTotal = new DevExpress.Utils.ImageCollection(this.components);
+            this.CboBienServicio = new DevExpress.XtraEditors.ImageComboBoxEdit();
+            this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureEdit1.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CmbIVA.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.TxtImporte.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.TxtConcepto.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ImgListTotal)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CboBienServicio.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // pictureEdit1
+            // 
+            this.pictureEdit1.EditValue = resources.GetObject("pictureEdit1.EditValue");
+            this.pictureEdit1.Location = new System.Drawing.Point(3, 12);
+            this.pictureEdit1.Name = "pictureEdit1";
+            this.pictureEdit1.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.pictureEdit1.Properties.Appearance.Options.UseBackColor = true;
+            this.pictureEdit1.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.pictureEdit1.Size = new System.Drawing.Size(57, 47);
+            this.pictureEdit1.TabIndex = 677;
+            // 
+            // BtCancelar
+            // 
+            this.BtCancelar.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(76)))), ((int)(((byte)(60)))));
+            this.BtCancelar.Appearance.ForeColor = System.Drawing.Color.White;
+            this.BtCancelar.Appearance.Options.UseBackColor = true;
+            this.BtCancelar.Appearance.Options.UseForeColor = true;
+            this.BtCancelar.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("BtCancelar.ImageOptions.Image")));
+            this.BtCancelar.Location = new System.Drawing.Point(452, 75);
+            this.BtCancelar.LookAndFeel.SkinName = "DevExpress Dark Style";
+            this.BtCancelar.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.UltraFlat;
+            this.BtCancelar.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.BtCancelar.Margin = new System.Windows.Forms.Padding(1);
+            this.BtCancelar.Name = "BtCancelar";
+            this.BtCancelar.Size = new System.Drawing.Size(100, 24);
+            this.BtCancelar.TabIndex = 4;
+            this.BtCancelar.Tag = "tCancelar";
+            this.BtCancelar.Text = "tCancelar";
+            this.BtCancelar.Click += new System.EventHandler(this.BtCancelar_Click);
+            // 
+            // BtAceptar
+            // 
+            this.BtAceptar.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(148)))), ((int)(((byte)(187)))), ((int)(((byte)(29)))));
+            this.BtAceptar.Appearance.ForeColor = System.Drawing.Color.White;
+            this.BtAceptar.Appearance.Options.UseBackColor = true;
+            this.BtAceptar.Appearance.Options.UseForeColor = true;
+            this.BtAceptar.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("BtAceptar.ImageOptions.Image")));
+            this.BtAceptar.Location = new System.Drawing.Point(554, 75);
+            this.BtAceptar.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.UltraFlat;
+            this.BtAceptar.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.BtAceptar.Margin = new System.Windows.Forms.Padding(1);
+            this.BtAceptar.Name = "BtAceptar";
+            this.BtAceptar.Size = new System.Drawing.Size(100, 24);
+            this.BtAceptar.TabIndex = 3;
+            this.BtAceptar.Tag = "tAceptar";
+            this.BtAceptar.Text = "tAceptar";
+            this.BtAceptar.Click += new System.EventHandler(this.BtAceptar_Click);
+            // 
+            // BtCalc
+            // 
+            this.BtCalc.Appearance.BackColor = System.Drawing.Color.White;
+            this.BtCalc.Appearance.Options.UseBackColor = true;
+            this.BtCalc.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("BtCalc.ImageOptions.Image")));
+            this.BtCalc.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.BtCalc.Location = new System.Drawing.Point(458, 31);
+            this.BtCalc.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.UltraFlat;
+            this.BtCalc.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.BtCalc.Name = "BtCalc";
+            this.BtCalc.Size = new System.Drawing.Size(20, 20);
+            this.BtCalc.TabIndex = 672;
+            this.BtCalc.Click += new System.EventHandler(this.BtCalc_Click);
+            // 
+            // labelControl22
+            // 
+            this.labelControl22.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Horizontal;
+            this.labelControl22.Location = new System.Drawing.Point(490, 12);
+            this.labelControl22.Name = "labelControl22";
+            this.labelControl22.Size = new System.Drawing.Size(21, 13);
+            this.labelControl22.TabIndex = 671;
+            this.labelControl22.Tag = "tIVA";
+            this.labelControl22.Text = "tIVA";
+            // 
+            // CmbIVA
+            // 
+            this.CmbIVA.Location = new System.Drawing.Point(490, 31);
+            this.CmbIVA.Name = "CmbIVA";
+            this.CmbIVA.Properties.Appearance.BackColor = System.Drawing.Color.LemonChiffon;
+            this.CmbIVA.Properties.Appearance.Options.UseBackColor = true;
+            this.CmbIVA.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.CmbIVA.Size = new System.Drawing.Size(164, 20);
+            this.CmbIVA.TabIndex = 2;
+            // 
+            // TxtImporte
+            // 
+            this.TxtImporte.Location = new System.Drawing.Point(352, 31);
+            this.TxtImporte.Name = "TxtImporte";
+            this.TxtImporte.Size = new System.Drawing.Size(100, 20);
+            this.TxtImporte.TabIndex = 1;
+            // 
+            // labelControl2
+            // 
+            this.labelControl2.Location = new System.Drawing.Point(352, 12);
+            this.labelControl2.Name = "labelControl2";
+            this.labelControl2.Size = new System.Drawing.Size(42, 13);
+            this.labelControl2.TabIndex = 668;
+            this.labelControl2.Tag = "tImporte";
+            this.labelControl2.Text = "tImporte";
+            // 
+            // TxtConcepto
+            // 
+            this.TxtConcepto.Location = new System.Drawing.Point(68, 31);
+            this.TxtConcepto.Name = "TxtConcepto";
+            this.TxtConcepto.Size = new System.Drawing.Size(278, 20);
+            this.TxtConcepto.TabIndex = 0;
+            // 
+            // labelControl1
+            // 
+            this.labelControl1.Location = new System.Drawing.Point(68, 12);
+            this.labelControl1.Name = "labelControl1";
+            this.labelControl1.Size = new System.Drawing.Size(50, 13);
+            this.labelControl1.TabIndex = 666;
+            this.labelControl1.Tag = "tConcepto";
+            this.labelControl1.Text = "tConcepto";
+            // 
+            // ImgListTotal
+            // 
+            this.ImgListTotal.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("ImgListTotal.ImageStream")));
+            this.ImgListTotal.Images.SetKeyName(0, "bullet_go.png");
+            // 
+            // CboBienServicio
+            // 
+            this.CboBienServicio.Location = new System.Drawing.Point(68, 79);
+            this.CboBienServicio.Name = "CboBienServicio";
+            this.CboBienServicio.Properties.Appearance.BackColor = System.Drawing.Color.LemonChiffon;
+            this.CboBienServicio.Properties.Appearance.Options.UseBackColor = true;
+            this.CboBienServicio.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.CboBienServicio.Size = new System.Drawing.Size(164, 20);
+            this.CboBienServicio.TabIndex = 678;
+            this.CboBienServicio.Visible = false;
+            // 
+            // labelControl3
+            // 
+            this.labelControl3.Location = new System.Drawing.Point(68, 60);
+            this.labelControl3.Name = "labelControl3";
+            this.labelControl3.Size = new System.Drawing.Size(24, 13);
+            this.labelControl3.TabIndex = 679;
+            this.labelControl3.Tag = "tTipo";
+            this.labelControl3.Text = "tTipo";
+            this.labelControl3.Visible = false;
+            // 
+            // Frm_Tarifa_Importe
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(662, 108);
+            this.Controls.Add(this.labelControl3);
+            this.Controls.Add(this.CboBienServicio);
+            this.Controls.Add(this.pictureEdit1);
+            this.Controls.Add(this.BtCancelar);
+            this.Controls.Add(this.BtAceptar);
+            this.Controls.Add(this.BtCalc);
+            this.Controls.Add(this.labelControl22);
+            this.Controls.Add(this.CmbIVA);
+            this.Controls.Add(this.TxtImporte);
+            this.Controls.Add(this.labelControl2);
+            this.Controls.Add(this.TxtConcepto);
+            this.Controls.Add(this.labelControl1);
+            this.MaximizeBox = false;
+            this.Name = "Frm_Tarifa_Importe";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Tag = "tTarifaImporte";
+            this.Text = "tTarifaImporte";
+            this.Load += new System.EventHandler(this.Frm_Tarifa_Importe_Load);
+            this.Shown += new System.EventHandler(this.Frm_Tarifa_Importe_Shown);
+            ((System.ComponentModel.ISupportInitialize)(this.pictureEdit1.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CmbIVA.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.TxtImporte.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.TxtConcepto.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ImgListTotal)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CboBienServicio.Properties)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.PictureEdit pictureEdit1;
+        private DevExpress.XtraEditors.SimpleButton BtCancelar;
+        private DevExpress.XtraEditors.SimpleButton BtAceptar;
+        private DevExpress.XtraEditors.SimpleButton BtCalc;
+        private DevExpress.XtraEditors.LabelControl labelControl22;
+        private DevExpress.XtraEditors.ImageComboBoxEdit CmbIVA;
+        private DevExpress.XtraEditors.TextEdit TxtImporte;
+        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraEditors.TextEdit TxtConcepto;
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.Utils.ImageCollection ImgListTotal;
+        private DevExpress.XtraEditors.ImageComboBoxEdit CboBienServicio;
+        private DevExpress.XtraEditors.LabelControl labelControl3;
+    }
+}

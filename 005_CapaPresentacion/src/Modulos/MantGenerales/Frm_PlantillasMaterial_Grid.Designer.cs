@@ -1,0 +1,28 @@
+namespace Capa_Presentacion.Modulos.MantGenerales
+{
+    partial class Frm_PlantillasMaterial_Grid
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(800, 450);
+            this.Text = "Frm_PlantillasMaterial";
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,23 @@
+namespace Capa_Presentacion.Modulos.MantGenerales
+{
+    partial class Frm_ServicioEstado_Grid
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Text = "Frm_ServicioEstado_Grid";
+        }
+    }
+}

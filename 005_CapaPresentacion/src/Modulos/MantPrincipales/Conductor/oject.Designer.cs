@@ -1,0 +1,9 @@
+namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
+{
+    internal class oject
+    {
+        public oject()
+        {
+        }
+    }
+}

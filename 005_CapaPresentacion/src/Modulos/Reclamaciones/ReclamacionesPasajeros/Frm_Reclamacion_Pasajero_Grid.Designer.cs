@@ -1,0 +1,49 @@
+namespace Capa_Presentacion.Modulos.Reclamaciones.ReclamacionesPasajeros
+{
+    partial class Frm_Reclamacion_Pasajero_Grid
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // Frm_Reclamacion_Pasajero_Grid
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(800, 450);
+            this.Name = "Frm_Reclamacion_Pasajero_Grid";
+            this.Tag = "tReclamacionPasajero";
+            this.Text = "tReclamacionPasajero";
+            this.TopMost = true;
+            this.Load += new System.EventHandler(this.Frm_Reclamacion_Pasajero_Grid_Load);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

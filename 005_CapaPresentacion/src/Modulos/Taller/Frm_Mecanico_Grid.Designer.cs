@@ -1,0 +1,28 @@
+namespace Capa_Presentacion.Modulos.Taller
+{
+    partial class Frm_Mecanico_Grid
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Text = "Frm_Mecanico_Grid";
+            this.Load += new System.EventHandler(this.Frm_Mecanico_Grid_Load);
+        }
+
+        #endregion
+    }
+}
