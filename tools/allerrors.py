@@ -1,0 +1,42 @@
+#!/usr/bin/env python3
+"""Compiles every .cs file of a project, the left-out ones too, against the project's
+resolved references, into a scratch folder, and prints the compiler's errors. It leaves the
+project's own bin/ and obj/ alone, so it can run beside builds of the same tree.
+
+  tools/allerrors.py PROJECT.csproj [FILE_OR_FOLDER ...] > errors.txt
+"""
+import glob, json, os, subprocess, sys, tempfile
+
+proj = os.path.abspath(sys.argv[1])
+pdir = os.path.dirname(proj)
+only = [os.path.abspath(p) for p in sys.argv[2:]]
+out = subprocess.run(["dotnet", "msbuild", proj, "-nologo", "-t:ResolveReferences",
+                      "-getItem:ReferencePath", "-getProperty:AllowUnsafeBlocks",
+                      "-getProperty:DefineConstants"],
+                     stdout=subprocess.PIPE, text=True, check=True).stdout
+data = json.loads(out)
+refs = [i["Identity"] for i in data["Items"]["ReferencePath"]]
+files = [f for f in glob.glob(os.path.join(pdir, "**", "*"), recursive=True)
+         if f.lower().endswith(".cs") and "/obj/" not in f and "/bin/" not in f]
+if only:
+    files = [f for f in files if any(f == o or f.startswith(o + "/") for o in only)]
+sdk = subprocess.run(["dotnet", "--list-sdks"], stdout=subprocess.PIPE, text=True).stdout
+sdk = sdk.strip().splitlines()[-1]
+csc = os.path.join(sdk.split("[")[1].rstrip("]"), sdk.split()[0], "Roslyn", "bincore", "csc.dll")
+tmp = tempfile.mkdtemp(prefix="allerrors.")
+rsp = os.path.join(tmp, "csc.rsp")
+with open(rsp, "w") as fh:
+    fh.write("/nostdlib+ /target:library /langversion:latest /nowarn:CS0618,CS0168,CS0219\n")
+    fh.write("/utf8output /out:%s\n" % os.path.join(tmp, "out.dll"))
+    if data["Properties"]["AllowUnsafeBlocks"] == "true":
+        fh.write("/unsafe+\n")
+    if data["Properties"]["DefineConstants"]:
+        fh.write('/define:"%s"\n' % data["Properties"]["DefineConstants"])
+    for r in refs:
+        fh.write('/reference:"%s"\n' % r)
+    for f in files:
+        fh.write('"%s"\n' % f)
+res = subprocess.run(["dotnet", "exec", csc, "/noconfig", "@" + rsp], stdout=subprocess.PIPE, text=True)
+errors = [l for l in res.stdout.splitlines() if "error CS" in l]
+print("\n".join(errors))
+print("%d errors in %d files" % (len(errors), len({e.split("(")[0] for e in errors})), file=sys.stderr)
