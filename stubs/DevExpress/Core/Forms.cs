@@ -1,0 +1,326 @@
+// Stand-in for the DevExpress WinForms library (DevExpress.XtraEditors): forms, labels, buttons, panels, message box.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum ImageLocation { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight, AboveText, BelowText }
+    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+    public enum SplitFixedPanel { None, Panel1, Panel2 }
+    public enum GroupStyle { Default, Light, Title, Card }
+
+    public class ImageOptions
+    {
+        public Image Image { get; set; }
+        public ImageLocation Location { get; set; }
+        public object ImageList { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public Image SvgImage { get; set; }
+        public Size SvgImageSize { get; set; }
+        public Size ImageToTextIndent { get; set; }
+        public HorzAlignment ImageAlignment { get; set; }
+        internal Image Current => Image ?? ImageCollection.GetImageListImage(ImageList, ImageIndex);
+    }
+
+    internal static class Look
+    {
+        // keeps a control's colours and alignment in step with an appearance object
+        public static void Bind(AppearanceObject a, Control c, Action<ContentAlignment> align)
+        {
+            a.Changed += (s, e) =>
+            {
+                a.ApplyTo(c);
+                if (align != null && a.HasAlignment) align(a.TextOptions.ToContentAlignment());
+            };
+        }
+        public static ContentAlignment ToAlignment(ImageLocation l)
+        {
+            switch (l)
+            {
+                case ImageLocation.TopLeft: return ContentAlignment.TopLeft;
+                case ImageLocation.TopCenter: case ImageLocation.AboveText: return ContentAlignment.TopCenter;
+                case ImageLocation.TopRight: return ContentAlignment.TopRight;
+                case ImageLocation.MiddleRight: return ContentAlignment.MiddleRight;
+                case ImageLocation.BottomLeft: return ContentAlignment.BottomLeft;
+                case ImageLocation.BottomCenter: case ImageLocation.BelowText: return ContentAlignment.BottomCenter;
+                case ImageLocation.BottomRight: return ContentAlignment.BottomRight;
+                case ImageLocation.MiddleCenter: return ContentAlignment.MiddleCenter;
+                default: return ContentAlignment.MiddleLeft;
+            }
+        }
+    }
+
+    public class XtraForm : Form
+    {
+        public XtraForm() { Look.Bind(Appearance, this, null); }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public FormIconOptions IconOptions { get; } = new FormIconOptions();
+        public bool AllowFormSkin { get; set; }
+        public DefaultBoolean FormBorderEffect { get; set; }
+        public bool ShowMdiChildCaptionInParentTitle { get; set; }
+        public string HtmlText { get => Text; set => Text = value; }
+        public Color ActiveGlowColor { get; set; }
+        public Color InactiveGlowColor { get; set; }
+    }
+
+    public class FormIconOptions
+    {
+        public Icon Icon { get; set; }
+        public Image Image { get; set; }
+        public bool ShowIcon { get; set; } = true;
+    }
+
+    public class XtraUserControl : UserControl
+    {
+        public XtraUserControl() { Look.Bind(Appearance, this, null); }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    // members every DevExpress control adds to a Windows Forms control
+    public abstract class BaseControl : Control
+    {
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public ToolTipIconType ToolTipIconType { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+    }
+
+    public class BaseStyleControl : BaseControl
+    {
+        public BaseStyleControl() { Look.Bind(Appearance, this, null); }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public class LabelControl : Label
+    {
+        LabelAutoSizeMode mode;
+        public LabelControl()
+        {
+            AutoSize = true; BackColor = Color.Transparent;
+            Look.Bind(Appearance, this, a => TextAlign = a);
+        }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public ImageOptions ImageOptions { get; } = new ImageOptions();
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get => mode;
+            set { mode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+        }
+        public LabelLineOrientation LineOrientation { get; set; }
+        public LabelLineStyle LineStyle { get; set; }
+        public bool LineVisible { get; set; }
+        public Color LineColor { get; set; }
+        public bool AllowHtmlString { get; set; }
+        public bool ShowLineShadow { get; set; }
+        public ContentAlignment ImageAlignToText { get; set; }
+        public string ToolTip { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public Padding IndentPadding { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get => 0; set { base.BorderStyle = value == DevExpress.XtraEditors.Controls.BorderStyles.NoBorder || value == DevExpress.XtraEditors.Controls.BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
+        public event HyperlinkClickEventHandler HyperlinkClick;
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (AllowHtmlString && HyperlinkClick != null)
+            {
+                var m = System.Text.RegularExpressions.Regex.Match(Text ?? "", "<href=([^>]*)>(.*?)</href>", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                if (m.Success) HyperlinkClick(this, new HyperlinkClickEventArgs { Link = m.Groups[1].Value.Trim('"'), Text = m.Groups[2].Value });
+            }
+        }
+        // shows text without the markup tags it may carry
+        public override string Text
+        {
+            get => base.Text;
+            set => base.Text = value;
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            var img = ImageOptions.Current;
+            if (img != null) e.Graphics.DrawImage(img, 0, (Height - img.Height) / 2, img.Width, img.Height);
+            if (!AllowHtmlString) { base.OnPaint(e); return; }
+            var plain = System.Text.RegularExpressions.Regex.Replace(Text ?? "", "<[^>]*>", "");
+            TextRenderer.DrawText(e.Graphics, plain, Font, ClientRectangle, ForeColor, TextFormatFlags.WordBreak);
+        }
+    }
+    public enum LabelLineOrientation { Default, Horizontal, Vertical }
+    public enum LabelLineStyle { Default, Solid, Dash, Dot }
+
+    public class HyperlinkClickEventArgs : EventArgs
+    {
+        public string Link { get; set; }
+        public string Text { get; set; }
+        public MouseEventArgs MouseArgs { get; set; }
+    }
+    public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
+
+    public class SimpleButtonImageOptions : ImageOptions { }
+
+    public class SimpleButton : Button
+    {
+        public SimpleButton()
+        {
+            Look.Bind(Appearance, this, a => TextAlign = a);
+        }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
+        public new Image Image { get => base.Image; set { base.Image = value; ImageOptions.Image = value; } }
+        public ImageLocation ImageLocation { get => ImageOptions.Location; set { ImageOptions.Location = value; ImageAlign = Look.ToAlignment(value); } }
+        public new object ImageList { get => ImageOptions.ImageList; set { ImageOptions.ImageList = value; RefreshImage(); } }
+        public new int ImageIndex { get => ImageOptions.ImageIndex; set { ImageOptions.ImageIndex = value; RefreshImage(); } }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
+        public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
+        public bool AllowHtmlDraw { get; set; }
+        public bool AutoWidthInLayoutControl { get; set; }
+        public BorderStyles ButtonStyle { get; set; }
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public PaintStyles PaintStyle { get; set; }
+        public bool ShowFocusRectangle { get; set; }
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+        void RefreshImage() { var i = ImageOptions.Current; if (i != null) base.Image = i; }
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (base.Image == null && ImageOptions.Current != null) base.Image = ImageOptions.Current;
+            if (ImageOptions.Location != ImageLocation.Default) ImageAlign = Look.ToAlignment(ImageOptions.Location);
+            if (base.Image != null && !string.IsNullOrEmpty(Text) && ImageOptions.Location != ImageLocation.MiddleCenter) TextImageRelation = ImageOptions.Location == ImageLocation.TopCenter || ImageOptions.Location == ImageLocation.AboveText ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
+            if (!string.IsNullOrEmpty(ToolTip) || SuperTip != null) (ToolTipController ?? DevExpress.Utils.ToolTipController.DefaultController).SetToolTip(this, ToolTip ?? SuperTip.ToString());
+        }
+    }
+    public enum PaintStyles { Default, Light }
+
+    public class DropDownButton : SimpleButton
+    {
+        public object DropDownControl { get; set; }
+        public bool ActAsDropDown { get; set; }
+        public DevExpress.XtraEditors.DropDownArrowStyle DropDownArrowStyle { get; set; }
+        public event EventHandler ArrowButtonClick;
+        public event EventHandler ShowDropDownControl;
+        public ContextMenuStrip Menu { get; set; }
+        public void ShowDropDown()
+        {
+            ShowDropDownControl?.Invoke(this, EventArgs.Empty);
+            if (DropDownControl is IDropDownShow d) d.ShowPopup(this, PointToScreen(new Point(0, Height)));
+            else if (DropDownControl is ContextMenuStrip cm) cm.Show(this, new Point(0, Height));
+        }
+        protected override void OnClick(EventArgs e)
+        {
+            if (ActAsDropDown || (DropDownControl != null && DropDownArrowStyle != DropDownArrowStyle.SplitButton && ClickOnArrow())) { ArrowButtonClick?.Invoke(this, EventArgs.Empty); ShowDropDown(); return; }
+            base.OnClick(e);
+        }
+        bool ClickOnArrow() { return PointToClient(Cursor.Position).X > Width - 16; }
+    }
+    public enum DropDownArrowStyle { Default, SplitButton, Show, Hide }
+
+    // a popup a DropDownButton can open (popup menus of the bars part)
+    public interface IDropDownShow { void ShowPopup(Control owner, Point screenPoint); }
+
+    public class PanelControl : Panel
+    {
+        public PanelControl() { Look.Bind(Appearance, this, null); }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public new BorderStyles BorderStyle
+        {
+            get => border;
+            set { border = value; base.BorderStyle = value == DevExpress.XtraEditors.Controls.BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+        BorderStyles border;
+        public ContentImageOptions ContentImageOptions { get; } = new ContentImageOptions();
+        public Image ContentImage { get => BackgroundImage; set => BackgroundImage = value; }
+        public ContentAlignment ContentImageAlignment { get; set; }
+        public string ToolTip { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+    }
+    public class ContentImageOptions
+    {
+        public Image Image { get; set; }
+        public ContentAlignment Alignment { get; set; }
+        public ImageLayout SizeMode { get; set; }
+    }
+
+    public class GroupControl : GroupBox
+    {
+        public GroupControl() { Look.Bind(Appearance, this, null); }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public bool ShowCaption { get; set; } = true;
+        public Locations CaptionLocation { get; set; }
+        public GroupStyle GroupStyle { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public ImageOptions CaptionImageOptions { get; } = new ImageOptions();
+        public Image CaptionImage { get => CaptionImageOptions.Image; set => CaptionImageOptions.Image = value; }
+        public DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection();
+        public override string Text { get => base.Text; set => base.Text = value; }
+    }
+    public enum Locations { Default, Top, Bottom, Left, Right }
+
+    public static class XtraMessageBox
+    {
+        public static bool AllowHtmlText { get; set; }
+        public static bool AllowCustomLookAndFeel { get; set; }
+        public static DefaultBoolean SmartTextWrap { get; set; }
+        static string Plain(string s) { return AllowHtmlText && s != null ? System.Text.RegularExpressions.Regex.Replace(s, "<[^>]*>", "") : s; }
+        public static DialogResult Show(string text) { return MessageBox.Show(Plain(text)); }
+        public static DialogResult Show(string text, string caption) { return MessageBox.Show(Plain(text), caption); }
+        public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, Plain(text)); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, Plain(text), caption); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(Plain(text), caption, buttons); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, Plain(text), caption, buttons); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(Plain(text), caption, buttons, icon); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, Plain(text), caption, buttons, icon); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton def) { return MessageBox.Show(Plain(text), caption, buttons, icon, def); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton def) { return MessageBox.Show(owner, Plain(text), caption, buttons, icon, def); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text) { return MessageBox.Show(Plain(text)); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption) { return MessageBox.Show(Plain(text), caption); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(Plain(text), caption, buttons, icon); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, Plain(text), caption, buttons, icon); }
+        public static DialogResult Show(XtraMessageBoxArgs args) { return MessageBox.Show(args.Owner, Plain(args.Text), args.Caption, args.Buttons.Length > 2 ? MessageBoxButtons.YesNoCancel : args.Buttons.Length == 2 ? MessageBoxButtons.YesNo : MessageBoxButtons.OK); }
+    }
+
+    public class XtraMessageBoxArgs
+    {
+        public XtraMessageBoxArgs() { }
+        public XtraMessageBoxArgs(IWin32Window owner, string text, string caption) { Owner = owner; Text = text; Caption = caption; }
+        public IWin32Window Owner { get; set; }
+        public string Text { get; set; }
+        public string Caption { get; set; }
+        public DialogResult[] Buttons { get; set; } = new[] { DialogResult.OK };
+        public Icon Icon { get; set; }
+        public int DefaultButtonIndex { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
+        public int AutoCloseOptions { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.ButtonsPanelControl
+{
+    public class ButtonCollection : System.Collections.ObjectModel.Collection<object>
+    {
+        public void AddRange(object[] buttons) { foreach (var b in buttons) Add(b); }
+    }
+}
