@@ -1,0 +1,517 @@
+// Stands in for SQL Server: runs T-SQL batches (parsed by ScriptDom) statement by statement on SQLite,
+// keeping variables, control flow, transactions, stored procedures and functions as SQL Server does.
+using Microsoft.Data.Sqlite;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
+using SQLitePCL;
+
+namespace SqlServerStandIn;
+
+public interface IResultSink { void Result(IList<Column> cols, List<object[]> rows); void Count(long? n); void Info(string msg); }
+public sealed class Param { public string Name; public bool Output; public SqlType Type; public byte[] TypeInfo; public object Value; }
+public sealed class Var { public object Value; public SqlType Type; }
+
+public sealed class Frame
+{
+    public readonly Dictionary<string, Var> Vars = new(StringComparer.OrdinalIgnoreCase);
+    public int? Return;
+}
+
+public sealed partial class Engine : IDisposable
+{
+    public string Database; SqliteConnection conn;
+    public long? TransactionId; public bool LastEndWasCommit; int tranCount; static long txCounter;
+    public long? LastIdentity; public long RowCount; public SqlError LastError; bool noCount;
+    readonly Dictionary<string, List<(string name, string type)>> columnCache = new(StringComparer.OrdinalIgnoreCase);
+    IResultSink sink;
+
+    public Engine(string db, bool create = false) { Open(db, create || db.Equals("master", StringComparison.OrdinalIgnoreCase)); }
+
+    public static string FileOf(string db) => Path.Combine(Program.DataDir, db.ToLowerInvariant() + ".db");
+
+    void Open(string db, bool create)
+    {
+        string file = FileOf(db);
+        if (!create && !File.Exists(file)) throw new SqlError($"Cannot open database \"{db}\" requested by the login. The login failed.", 4060, 11);
+        conn?.Dispose();
+        conn = new SqliteConnection($"Data Source={file};Pooling=False");
+        conn.Open();
+        Database = db; columnCache.Clear();
+        Functions.Register(conn, this);
+        foreach (var sql in new[] { "PRAGMA journal_mode=WAL", "PRAGMA foreign_keys=ON", "PRAGMA busy_timeout=30000",
+            "CREATE TABLE IF NOT EXISTS __procs(name TEXT PRIMARY KEY COLLATE NOCASE, kind TEXT, body TEXT)",
+            "CREATE TABLE IF NOT EXISTS __identity(tbl TEXT PRIMARY KEY COLLATE NOCASE, col TEXT)" })
+            Exec(sql, null);
+        foreach (var row in Exec("SELECT name, body FROM __procs WHERE kind = 'F'", null).rows)
+            Functions.RegisterUdf(conn, this, (string)row[0], (string)row[1]);
+    }
+
+    public void Dispose() { try { if (TransactionId != null) Exec("ROLLBACK", null); } catch { } conn?.Dispose(); }
+
+    /// <summary>Pooled connection handed to a new user: open transactions are rolled back, settings reset.</summary>
+    public void Reset()
+    {
+        if (TransactionId != null) { Exec("ROLLBACK", null); TransactionId = null; tranCount = 0; LastEndWasCommit = false; }
+        noCount = false;
+    }
+
+    /// <summary>Attaches another served database for three-part names; returns its alias.</summary>
+    public string Attach(string db)
+    {
+        if (db.Equals("tempdb", StringComparison.OrdinalIgnoreCase)) return "temp";
+        string alias = db.ToLowerInvariant();
+        var rows = Exec("PRAGMA database_list", null).rows;
+        if (rows.Any(r => alias.Equals(r[1] as string, StringComparison.OrdinalIgnoreCase))) return alias;
+        if (!File.Exists(FileOf(db))) throw new SqlError($"Database '{db}' does not exist. Make sure that the name is entered correctly.", 911);
+        Exec($"ATTACH DATABASE '{FileOf(db).Replace("'", "''")}' AS [{alias}]", null);
+        return alias;
+    }
+
+    // ---------------------------------------------------------------- running batches
+
+    public void Run(string text, IResultSink s, Frame frame = null)
+    {
+        var prev = sink; sink = s ?? new NullSink();
+        try
+        {
+            var parser = new TSql160Parser(true);
+            var script = parser.Parse(new StringReader(text), out var errors) as TSqlScript;
+            if (errors.Count > 0)
+                throw new SqlError($"Incorrect syntax near line {errors[0].Line}: {errors[0].Message}", 102, 15);
+            foreach (var batch in script.Batches)
+                ExecList(batch.Statements, frame ?? new Frame());
+        }
+        finally { sink = prev; }
+    }
+
+    sealed class NullSink : IResultSink
+    {
+        public void Result(IList<Column> c, List<object[]> r) { }
+        public void Count(long? n) { }
+        public void Info(string m) => Console.WriteLine(m);
+    }
+
+    enum Flow { Next, Break, Continue, Return }
+
+    Flow ExecList(IEnumerable<TSqlStatement> list, Frame f)
+    {
+        foreach (var st in list)
+        {
+            var flow = Exec(st, f);
+            if (flow != Flow.Next) return flow;
+        }
+        return Flow.Next;
+    }
+
+    Flow Exec(TSqlStatement st, Frame f)
+    {
+        var tr = new Translator(this, f);
+        switch (st)
+        {
+            case BeginEndBlockStatement b: return ExecList(b.StatementList.Statements, f);
+            case IfStatement i:
+                if (Truth(i.Predicate, f)) return Exec(i.ThenStatement, f);
+                return i.ElseStatement != null ? Exec(i.ElseStatement, f) : Flow.Next;
+            case WhileStatement wh:
+                for (int n = 0; Truth(wh.Predicate, f); n++)
+                {
+                    if (n > 1_000_000) throw new SqlError("WHILE loop ran too long.");
+                    var fl = Exec(wh.Statement, f);
+                    if (fl == Flow.Break) break;
+                    if (fl == Flow.Return) return fl;
+                }
+                return Flow.Next;
+            case BreakStatement: return Flow.Break;
+            case ContinueStatement: return Flow.Continue;
+            case ReturnStatement r:
+                f.Return = r.Expression == null ? 0 : (int)TdsWriter.ToLong(Eval(r.Expression, f) ?? 0L);
+                return Flow.Return;
+            case TryCatchStatement tc:
+                try { return ExecList(tc.TryStatements.Statements, f); }
+                catch (SqlError e) { LastError = e; return ExecList(tc.CatchStatements.Statements, f); }
+            case DeclareVariableStatement d:
+                foreach (var v in d.Declarations)
+                {
+                    var t = SqlType.Parse(Translator.TypeText(v.DataType)) ?? SqlType.Of("nvarchar", -1);
+                    f.Vars[v.VariableName.Value] = new Var { Type = t, Value = v.Value == null ? null : Functions.Convert(t, Eval(v.Value, f), null) };
+                }
+                return Flow.Next;
+            case DeclareTableVariableStatement dt:
+                Exec(tr.CreateTable("[" + dt.Body.VariableName.Value.ToUpperInvariant() + "]", dt.Body.Definition, true), f);
+                return Flow.Next;
+            case SetVariableStatement sv:
+                {
+                    var v = Variable(f, sv.Variable.Name);
+                    object val = Eval(sv.Expression, f);
+                    if (sv.AssignmentKind != AssignmentKind.Equals) val = Functions.Arith(sv.AssignmentKind, v.Value, val);
+                    v.Value = Functions.Convert(v.Type, val, null);
+                    return Flow.Next;
+                }
+            case PredicateSetStatement ps:
+                if ((ps.Options & SetOptions.NoCount) != 0) noCount = ps.IsOn;
+                return Flow.Next;
+            case SetIdentityInsertStatement: case SetTransactionIsolationLevelStatement: case SetCommandStatement:
+            case SetRowCountStatement: return Flow.Next;
+            case PrintStatement p: sink.Info(TdsWriter.Text(Eval(p.Expression, f))); return Flow.Next;
+            case RaiseErrorStatement re:
+                {
+                    string msg = TdsWriter.Text(Eval(re.FirstParameter, f));
+                    var args = re.OptionalParameters.Select(a => Eval(a, f)).ToArray();
+                    msg = Functions.Printf(msg, args);
+                    int sev = (int)TdsWriter.ToLong(Eval(re.SecondParameter, f));
+                    if (sev <= 10) { sink.Info(msg); return Flow.Next; }
+                    throw new SqlError(msg, 50000, (byte)Math.Min(sev, 16));
+                }
+            case ThrowStatement th:
+                if (th.Message == null) throw LastError ?? new SqlError("THROW without a caught error.");
+                throw new SqlError(TdsWriter.Text(Eval(th.Message, f)), (int)TdsWriter.ToLong(Eval(th.ErrorNumber, f)));
+            case BeginTransactionStatement:
+                if (tranCount++ == 0) { Exec("BEGIN", f); TransactionId = Interlocked.Increment(ref txCounter); }
+                return Flow.Next;
+            case CommitTransactionStatement:
+                if (tranCount == 0) throw new SqlError("The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.", 3902);
+                if (--tranCount == 0) { Exec("COMMIT", f); TransactionId = null; LastEndWasCommit = true; }
+                return Flow.Next;
+            case RollbackTransactionStatement:
+                if (tranCount == 0) throw new SqlError("The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.", 3903);
+                tranCount = 0; Exec("ROLLBACK", f); TransactionId = null; LastEndWasCommit = false;
+                return Flow.Next;
+            case UseStatement u: Open(u.DatabaseName.Value, false); return Flow.Next;
+            case CreateDatabaseStatement cd:
+                using (var c = new SqliteConnection($"Data Source={FileOf(cd.DatabaseName.Value)};Pooling=False")) c.Open();
+                return Flow.Next;
+            case DropDatabaseStatement: return Flow.Next;
+            case ProcedureStatementBody pb when pb is CreateProcedureStatement or AlterProcedureStatement or CreateOrAlterProcedureStatement:
+                SaveModule(pb.ProcedureReference.Name.BaseIdentifier.Value, "P", st);
+                return Flow.Next;
+            case FunctionStatementBody fb when fb is CreateFunctionStatement or AlterFunctionStatement or CreateOrAlterFunctionStatement:
+                SaveModule(fb.Name.BaseIdentifier.Value, "F", st);
+                Functions.RegisterUdf(conn, this, fb.Name.BaseIdentifier.Value, Translator.Text(st));
+                return Flow.Next;
+            case DropProcedureStatement dp:
+                foreach (var o in dp.Objects) Exec("DELETE FROM __procs WHERE name = @N", Frame1("@N", o.BaseIdentifier.Value));
+                return Flow.Next;
+            case DropFunctionStatement df:
+                foreach (var o in df.Objects) Exec("DELETE FROM __procs WHERE name = @N", Frame1("@N", o.BaseIdentifier.Value));
+                return Flow.Next;
+            case ExecuteStatement es: ExecStatement(es, f); return Flow.Next;
+            case CreateTableStatement ct:
+                {
+                    string name = tr.TableName(ct.SchemaObjectName);
+                    Exec(tr.CreateTable(name, ct.Definition, ct.SchemaObjectName.BaseIdentifier.Value.StartsWith('#')), f);
+                    columnCache.Clear(); return Flow.Next;
+                }
+            case AlterTableAddTableElementStatement at:
+                foreach (var col in at.Definition.ColumnDefinitions)
+                    Exec($"ALTER TABLE {tr.TableName(at.SchemaObjectName)} ADD COLUMN {tr.ColumnDef(col, null, true)}", f);
+                columnCache.Clear(); return Flow.Next;
+            case AlterTableDropTableElementStatement ad:
+                foreach (var el in ad.AlterTableDropTableElements.Where(e => e.TableElementType == TableElementType.Column))
+                    Exec($"ALTER TABLE {tr.TableName(ad.SchemaObjectName)} DROP COLUMN [{el.Name.Value}]", f);
+                columnCache.Clear(); return Flow.Next;
+            case AlterTableStatement: return Flow.Next; // constraints added later are not enforced
+            case CreateIndexStatement ci:
+                {
+                    string table = ci.OnName.BaseIdentifier.Value;
+                    Exec($"CREATE {(ci.Unique ? "UNIQUE " : "")}INDEX IF NOT EXISTS [{table}_{ci.Name.Value}] ON {tr.TableName(ci.OnName)} ({string.Join(", ", ci.Columns.Select(c => "[" + c.Column.MultiPartIdentifier.Identifiers.Last().Value + "]" + (c.SortOrder == SortOrder.Descending ? " DESC" : "")))})", f);
+                    return Flow.Next;
+                }
+            case DropIndexStatement: case CreateStatisticsStatement: case UpdateStatisticsStatement: case CreateTypeStatement: case CreateTriggerStatement: case CreateSchemaStatement: case GrantStatement: case DenyStatement:
+                return Flow.Next;
+            case DropTableStatement dtb:
+                foreach (var o in dtb.Objects)
+                {
+                    Exec($"DROP TABLE {(dtb.IsIfExists ? "IF EXISTS " : "")}{tr.TableName(o)}", f);
+                    Exec("DELETE FROM __identity WHERE tbl = @N", Frame1("@N", o.BaseIdentifier.Value));
+                }
+                columnCache.Clear(); return Flow.Next;
+            case ViewStatementBody vb:
+                {
+                    string name = tr.TableName(vb.SchemaObjectName);
+                    if (vb is not CreateViewStatement) Exec($"DROP VIEW IF EXISTS {name}", f);
+                    Exec($"CREATE VIEW {name} AS {tr.Emit(vb.SelectStatement)}", f);
+                    columnCache.Clear(); return Flow.Next;
+                }
+            case DropViewStatement dv:
+                foreach (var o in dv.Objects) Exec($"DROP VIEW {(dv.IsIfExists ? "IF EXISTS " : "")}{tr.TableName(o)}", f);
+                return Flow.Next;
+            case TruncateTableStatement tt: Exec($"DELETE FROM {tr.TableName(tt.TableName)}", f); return Flow.Next;
+            case SelectStatement sel: Select(sel, f, tr); return Flow.Next;
+            case InsertStatement or UpdateStatement or DeleteStatement or MergeStatement:
+                {
+                    var sql = tr.Emit(st);
+                    var r = Exec(sql, f, st is DeleteStatement ? "DELETE" : st is UpdateStatement ? "UPDATE" : "INSERT");
+                    RowCount = r.changes;
+                    if (st is InsertStatement ins && ins.InsertSpecification.Target is NamedTableReference nt)
+                    {
+                        string col = IdentityColumn(nt.SchemaObject);
+                        if (col != null && r.changes > 0)
+                            LastIdentity = TdsWriter.ToLong(Exec($"SELECT [{col}] FROM {tr.TableName(nt.SchemaObject)} WHERE rowid = last_insert_rowid()", f).rows[0][0]);
+                    }
+                    sink.Count(noCount ? null : r.changes);
+                    return Flow.Next;
+                }
+            default:
+                throw new SqlError($"The statement {st.GetType().Name.Replace("Statement", "").ToUpperInvariant()} is not supported by this server.", 40000);
+        }
+    }
+
+    static Frame Frame1(string name, object v) { var f = new Frame(); f.Vars[name] = new Var { Value = v }; return f; }
+
+    Var Variable(Frame f, string name) => f.Vars.TryGetValue(name, out var v) ? v : throw new SqlError($"Must declare the scalar variable \"{name}\".", 137, 15);
+
+    void SaveModule(string name, string kind, TSqlStatement st)
+    {
+        var f = Frame1("@N", name); f.Vars["@K"] = new Var { Value = kind }; f.Vars["@B"] = new Var { Value = Translator.Text(st) };
+        Exec("INSERT OR REPLACE INTO __procs(name, kind, body) VALUES (@N, @K, @B)", f);
+    }
+
+    public string IdentityColumn(SchemaObjectName so)
+    {
+        var rows = Exec("SELECT col FROM __identity WHERE tbl = @N", Frame1("@N", so.BaseIdentifier.Value)).rows;
+        return rows.Count > 0 ? (string)rows[0][0] : null;
+    }
+
+    /// <summary>Declared columns of a table (name, T-SQL type), read from SQLite.</summary>
+    public List<(string name, string type)> Columns(string table)
+    {
+        if (columnCache.TryGetValue(table, out var c)) return c;
+        c = Exec("SELECT name, type FROM pragma_table_info(@T)", Frame1("@T", table)).rows.Select(r => ((string)r[0], (string)r[1])).ToList();
+        return columnCache[table] = c;
+    }
+
+    bool Truth(BooleanExpression b, Frame f) => TdsWriter.ToLong(Eval("SELECT CASE WHEN " + new Translator(this, f).Emit(b) + " THEN 1 ELSE 0 END", f) ?? 0L) == 1;
+    public object Eval(ScalarExpression e, Frame f) => Eval("SELECT " + new Translator(this, f).Emit(e), f);
+    object Eval(string sql, Frame f) { var r = Exec(sql, f); return r.rows.Count > 0 ? r.rows[0][0] : null; }
+
+    void Select(SelectStatement sel, Frame f, Translator tr)
+    {
+        var spec = Translator.FirstSpec(sel.QueryExpression);
+        if (sel.Into != null)
+        {
+            bool temp = sel.Into.BaseIdentifier.Value.StartsWith('#');
+            var r0 = Exec($"CREATE {(temp ? "TEMP " : "")}TABLE {tr.TableName(sel.Into)} AS {tr.Emit(sel.QueryExpression)}", f);
+            RowCount = TdsWriter.ToLong(Eval($"SELECT COUNT(*) FROM {tr.TableName(sel.Into)}", f));
+            sink.Count(noCount ? null : RowCount); return;
+        }
+        string sql = tr.Emit(sel);
+        var r = Exec(sql, f);
+        RowCount = r.rows.Count;
+        if (spec != null && spec.SelectElements.Count > 0 && spec.SelectElements.All(e => e is SelectSetVariable))
+        {
+            if (r.rows.Count == 0) return;
+            var last = r.rows[^1];
+            for (int i = 0; i < spec.SelectElements.Count; i++)
+            {
+                var sv = (SelectSetVariable)spec.SelectElements[i]; var v = Variable(f, sv.Variable.Name);
+                var val = sv.AssignmentKind == AssignmentKind.Equals ? last[i] : Functions.Arith(sv.AssignmentKind, v.Value, last[i]);
+                v.Value = Functions.Convert(v.Type, val, null);
+            }
+            return;
+        }
+        var cols = new List<Column>();
+        bool mapped = spec != null && spec.SelectElements.All(e => e is SelectScalarExpression) && spec.SelectElements.Count == r.names.Length;
+        for (int i = 0; i < r.names.Length; i++)
+        {
+            var el = mapped ? (SelectScalarExpression)spec.SelectElements[i] : null;
+            string name = r.names[i];
+            if (el != null && el.ColumnName == null && el.Expression is not ColumnReferenceExpression) name = "";
+            var t = SqlType.Parse(r.decl[i]) ?? (el != null ? tr.Infer(el.Expression, spec) : null) ?? FromValues(r.rows, i);
+            cols.Add(new Column { Name = name, Type = t });
+        }
+        sink.Result(cols, r.rows);
+    }
+
+    static SqlType FromValues(List<object[]> rows, int i)
+    {
+        bool anyDouble = false, anyLong = false, anyText = false, allDates = true, anyBlob = false; long max = 0;
+        foreach (var row in rows)
+            switch (row[i])
+            {
+                case long l: anyLong = true; max = Math.Max(max, Math.Abs(l)); break;
+                case double: anyDouble = true; break;
+                case string s: anyText = true; allDates &= Canon.LooksLikeDate(s); break;
+                case byte[]: anyBlob = true; break;
+            }
+        if (anyBlob) return SqlType.Of("varbinary", -1);
+        if (anyText) return allDates && !anyLong && !anyDouble ? SqlType.Of("datetime") : SqlType.Of("nvarchar", -1);
+        if (anyDouble) return SqlType.Of("float");
+        if (anyLong) return SqlType.Of(max > int.MaxValue ? "bigint" : "int");
+        return SqlType.Of("int");
+    }
+
+    // ---------------------------------------------------------------- procedures
+
+    void ExecStatement(ExecuteStatement es, Frame f)
+    {
+        var spec = es.ExecuteSpecification;
+        if (spec.ExecutableEntity is ExecutableStringList sl)
+        {
+            string text = string.Concat(sl.Strings.Select(s => TdsWriter.Text(Eval(s, f))));
+            Run(text, sink, new Frame());
+            return;
+        }
+        var pr = (ExecutableProcedureReference)spec.ExecutableEntity;
+        string name = pr.ProcedureReference.ProcedureReference?.Name.BaseIdentifier.Value
+            ?? TdsWriter.Text(Variable(f, pr.ProcedureReference.ProcedureVariable.Name).Value);
+        var args = pr.Parameters.Select(p => new Param
+        {
+            Name = p.Variable?.Name ?? "",
+            Output = p.IsOutput,
+            Value = p.ParameterValue is ColumnReferenceExpression c && c.ColumnType == ColumnType.Regular && c.MultiPartIdentifier.Count == 1
+                ? c.MultiPartIdentifier.Identifiers[0].Value : p.ParameterValue is DefaultLiteral ? DefaultMarker : Eval(p.ParameterValue, f)
+        }).ToList();
+        int ret = CallRpc(name, args, sink);
+        for (int i = 0; i < args.Count; i++)
+            if (args[i].Output && pr.Parameters[i].ParameterValue is VariableReference vr) Variable(f, vr.Name).Value = args[i].Value;
+        if (spec.Variable != null) Variable(f, spec.Variable.Name).Value = (long)ret;
+    }
+    static readonly object DefaultMarker = new();
+
+    /// <summary>Runs sp_executesql or a stored procedure; output parameter values are written back into args.</summary>
+    public int CallRpc(string proc, List<Param> args, IResultSink s)
+    {
+        var prev = sink; sink = s;
+        try
+        {
+            string name = proc.Split('.').Last().Trim('[', ']');
+            var frame = new Frame();
+            if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
+            {
+                foreach (var a in args.Skip(2))
+                    frame.Vars[a.Name.StartsWith('@') ? a.Name : "@" + a.Name] = new Var { Value = a.Value, Type = a.Type ?? SqlType.Of("nvarchar", -1) };
+                Run(TdsWriter.Text(args[0].Value), s, frame);
+                foreach (var a in args.Skip(2).Where(a => a.Output)) a.Value = frame.Vars[a.Name.StartsWith('@') ? a.Name : "@" + a.Name].Value;
+                return 0;
+            }
+            var rows = Exec("SELECT body FROM __procs WHERE name = @N AND kind = 'P'", Frame1("@N", name)).rows;
+            if (rows.Count == 0) throw new SqlError($"Could not find stored procedure '{proc}'.", 2812);
+            var def = (ProcedureStatementBody)Translator.ParseOne((string)rows[0][0]);
+            for (int i = 0; i < def.Parameters.Count; i++)
+            {
+                var p = def.Parameters[i]; string pname = p.VariableName.Value;
+                var t = SqlType.Parse(Translator.TypeText(p.DataType)) ?? SqlType.Of("nvarchar", -1);
+                var arg = args.FirstOrDefault(a => a.Name.Length > 0 && string.Equals(a.Name.StartsWith('@') ? a.Name : "@" + a.Name, pname, StringComparison.OrdinalIgnoreCase))
+                          ?? (i < args.Count && args[i].Name.Length == 0 ? args[i] : null);
+                object v = arg != null && arg.Value != DefaultMarker ? arg.Value : p.Value != null ? Eval(p.Value, frame) : null;
+                if (arg == null && p.Value == null && p.Modifier != ParameterModifier.Output)
+                    throw new SqlError($"Procedure or function '{name}' expects parameter '{pname}', which was not supplied.", 201);
+                frame.Vars[pname] = new Var { Type = t, Value = Functions.Convert(t, v, null) };
+            }
+            var saveNoCount = noCount;
+            try { ExecList(def.StatementList?.Statements ?? new List<TSqlStatement>(), frame); }
+            finally { noCount = saveNoCount; }
+            foreach (var a in args.Where(a => a.Output))
+            {
+                string key = a.Name.StartsWith('@') ? a.Name : "@" + a.Name;
+                if (a.Name.Length == 0) { int idx = args.IndexOf(a); key = idx < def.Parameters.Count ? def.Parameters[idx].VariableName.Value : key; }
+                if (frame.Vars.TryGetValue(key, out var v)) a.Value = a.Type != null ? Functions.Convert(a.Type, v.Value, null) : v.Value;
+            }
+            return frame.Return ?? 0;
+        }
+        finally { sink = prev; }
+    }
+
+    /// <summary>Scalar user function body, run when SQLite calls it.</summary>
+    public object CallUdf(FunctionStatementBody def, object[] args)
+    {
+        var frame = new Frame();
+        for (int i = 0; i < def.Parameters.Count; i++)
+        {
+            var t = SqlType.Parse(Translator.TypeText(def.Parameters[i].DataType)) ?? SqlType.Of("nvarchar", -1);
+            frame.Vars[def.Parameters[i].VariableName.Value] = new Var { Type = t, Value = Functions.Convert(t, i < args.Length ? args[i] : null, null) };
+        }
+        if (def.ReturnType is SelectFunctionReturnType sr) return Eval("SELECT (" + new Translator(this, frame).Emit(sr.SelectStatement) + ")", frame);
+        var prev = sink; sink = new NullSink(); object result = null;
+        try
+        {
+            foreach (var st in def.StatementList.Statements)
+            {
+                if (st is ReturnStatement rs) { result = rs.Expression == null ? null : Eval(rs.Expression, frame); break; }
+                if (ExecList(new[] { st }, frame) == Flow.Return) break;
+            }
+        }
+        finally { sink = prev; }
+        var rt = def.ReturnType is ScalarFunctionReturnType srt ? SqlType.Parse(Translator.TypeText(srt.DataType)) : null;
+        return rt != null ? Functions.Convert(rt, result, null) : result;
+    }
+
+    // ---------------------------------------------------------------- SQLite
+
+    /// <summary>Runs one SQLite statement with the frame's variables bound; returns its rows and change count.</summary>
+    public (string[] names, string[] decl, List<object[]> rows, long changes) Exec(string sql, Frame f, string verb = null)
+    {
+        var db = conn.Handle;
+        int rc = raw.sqlite3_prepare_v2(db, sql, out sqlite3_stmt stmt, out string tail);
+        if (rc != raw.SQLITE_OK) throw Error(rc, sql, verb);
+        if (!string.IsNullOrWhiteSpace(tail)) { using (stmt) Step(stmt, sql, f, verb); return Exec(tail, f, verb); }
+        using (stmt) return Step(stmt, sql, f, verb);
+    }
+
+    (string[] names, string[] decl, List<object[]> rows, long changes) Step(sqlite3_stmt stmt, string sql, Frame f, string verb)
+    {
+        var db = conn.Handle; int rc;
+        
+        {
+            int np = raw.sqlite3_bind_parameter_count(stmt);
+            for (int i = 1; i <= np; i++)
+            {
+                string pn = raw.sqlite3_bind_parameter_name(stmt, i).utf8_to_string();
+                if (f == null || !f.Vars.TryGetValue(pn, out var v)) throw new SqlError($"Must declare the scalar variable \"{pn}\".", 137, 15);
+                switch (v.Value)
+                {
+                    case null: raw.sqlite3_bind_null(stmt, i); break;
+                    case long l: raw.sqlite3_bind_int64(stmt, i, l); break;
+                    case double d: raw.sqlite3_bind_double(stmt, i, d); break;
+                    case byte[] b: raw.sqlite3_bind_blob(stmt, i, b); break;
+                    case bool bo: raw.sqlite3_bind_int64(stmt, i, bo ? 1 : 0); break;
+                    default: raw.sqlite3_bind_text(stmt, i, TdsWriter.Text(v.Value)); break;
+                }
+            }
+            int n = raw.sqlite3_column_count(stmt);
+            var names = new string[n]; var decl = new string[n];
+            for (int i = 0; i < n; i++) { names[i] = raw.sqlite3_column_name(stmt, i).utf8_to_string(); decl[i] = raw.sqlite3_column_decltype(stmt, i).utf8_to_string(); }
+            var rows = new List<object[]>();
+            while ((rc = raw.sqlite3_step(stmt)) == raw.SQLITE_ROW)
+            {
+                var row = new object[n];
+                for (int i = 0; i < n; i++)
+                    row[i] = raw.sqlite3_column_type(stmt, i) switch
+                    {
+                        raw.SQLITE_INTEGER => raw.sqlite3_column_int64(stmt, i),
+                        raw.SQLITE_FLOAT => raw.sqlite3_column_double(stmt, i),
+                        raw.SQLITE_TEXT => raw.sqlite3_column_text(stmt, i).utf8_to_string(),
+                        raw.SQLITE_BLOB => raw.sqlite3_column_blob(stmt, i).ToArray(),
+                        _ => null
+                    };
+                rows.Add(row);
+            }
+            if (rc != raw.SQLITE_DONE) throw Error(rc, sql, verb);
+            return (names, decl, rows, n == 0 ? raw.sqlite3_changes(db) : rows.Count);
+        }
+    }
+
+    SqlError Error(int rc, string sql, string verb)
+    {
+        string msg = raw.sqlite3_errmsg(conn.Handle).utf8_to_string(); int ext = raw.sqlite3_extended_errcode(conn.Handle);
+        if (Functions.Pending != null) { var p = Functions.Pending; Functions.Pending = null; return p; }
+        var m = System.Text.RegularExpressions.Regex.Match(msg, @"^(?:UNIQUE|PRIMARY KEY) constraint failed: (\w+)\.");
+        if (m.Success)
+        {
+            bool pk = ext == 1555 || msg.StartsWith("PRIMARY");
+            return new SqlError($"Violation of {(pk ? "PRIMARY KEY" : "UNIQUE KEY")} constraint '{(pk ? "PK_" : "UQ_")}{m.Groups[1].Value}'. Cannot insert duplicate key in object 'dbo.{m.Groups[1].Value}'.", pk ? 2627 : 2601, 14);
+        }
+        if (ext == 787 || msg.Contains("FOREIGN KEY"))
+            return verb == "DELETE"
+                ? new SqlError("The DELETE statement conflicted with the REFERENCE constraint. The statement has been terminated.", 547)
+                : new SqlError($"The {verb ?? "INSERT"} statement conflicted with the FOREIGN KEY constraint. The statement has been terminated.", 547);
+        if ((m = System.Text.RegularExpressions.Regex.Match(msg, @"^NOT NULL constraint failed: (\w+)\.(\w+)")).Success)
+            return new SqlError($"Cannot insert the value NULL into column '{m.Groups[2].Value}', table '{Database}.dbo.{m.Groups[1].Value}'; column does not allow nulls. {verb ?? "INSERT"} fails.", 515);
+        if ((m = System.Text.RegularExpressions.Regex.Match(msg, @"^no such table: (?:\w+\.)?(.+)$")).Success)
+            return new SqlError($"Invalid object name '{m.Groups[1].Value}'.", 208);
+        if ((m = System.Text.RegularExpressions.Regex.Match(msg, @"^no such column: (.+)$")).Success)
+            return new SqlError($"Invalid column name '{m.Groups[1].Value.Split('.').Last()}'.", 207);
+        if ((m = System.Text.RegularExpressions.Regex.Match(msg, @"^table (\S+) already exists")).Success)
+            return new SqlError($"There is already an object named '{m.Groups[1].Value.Trim('"', '[', ']')}' in the database.", 2714);
+        return new SqlError(msg + " [" + sql + "]", 50000);
+    }
+}

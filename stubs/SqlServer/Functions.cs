@@ -1,0 +1,235 @@
+// Stands in for SQL Server: T-SQL built-in functions that SQLite lacks (dates, CONVERT styles, LEN, + …),
+// registered on each SQLite connection, and scalar user functions created with CREATE FUNCTION.
+using System.Globalization;
+using Microsoft.Data.Sqlite;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
+
+namespace SqlServerStandIn;
+
+public static class Functions
+{
+    [ThreadStatic] public static SqlError Pending;
+    static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
+
+    static object Guard(Func<object> f)
+    {
+        try { return f(); }
+        catch (SqlError e) { Pending = e; throw; }
+    }
+
+    public static void Register(SqliteConnection c, Engine e)
+    {
+        void F(string name, int n, Func<object[], object> fn)
+        {
+            if (n < 0) c.CreateFunction<object>(name, a => Guard(() => fn(a)) ?? DBNull.Value, false);
+            else c.CreateFunction(name, (object[] a) => Guard(() => fn(a)) ?? DBNull.Value, false);
+        }
+        c.CreateFunction("getdate", () => Canon.DateTime(DateTime.Now), false);
+        c.CreateFunction("getutcdate", () => Canon.DateTime(DateTime.UtcNow), false);
+        c.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);
+        c.CreateFunction("scope_identity", () => (object)e.LastIdentity ?? DBNull.Value, false);
+        c.CreateFunction("trowcount", () => e.RowCount, false);
+        c.CreateFunction("ttrancount", () => e.TransactionId == null ? 0L : 1L, false);
+        c.CreateFunction("db_name", () => e.Database, false);
+        c.CreateFunction("error_message", () => (object)e.LastError?.Message ?? DBNull.Value, false);
+        c.CreateFunction("error_number", () => (object)(long?)e.LastError?.Number ?? DBNull.Value, false);
+        c.CreateFunction("suser_sname", () => "sa", false);
+        c.CreateFunction("host_name", () => "localhost", false);
+        F("tadd", -1, a => Add(N(a[0]), N(a[1])));
+        F("tconvert", -1, a => Convert(SqlType.Parse((string)a[0]) ?? throw new SqlError($"Type {a[0]} is not a defined system type.", 243), N(a[1]), N(a[2]) is long s ? (int)s : null));
+        F("tdt", -1, a => Convert(SqlType.Of("datetime"), N(a[0]), null));
+        F("tdate", -1, a => Convert(SqlType.Of("date"), N(a[0]), null));
+        F("ttime", -1, a => Convert(SqlType.Of("time"), N(a[0]), null));
+        F("tguid", -1, a => N(a[0]) is string g ? g.ToUpperInvariant() : N(a[0]));
+        F("tlen", -1, a => N(a[0]) == null ? null : (long)TdsWriter.Text(a[0]).TrimEnd(' ').Length);
+        F("tright", -1, a => N(a[0]) == null ? null : TdsWriter.Text(a[0]) is var s && (int)TdsWriter.ToLong(a[1]) is var n && n < s.Length ? s[^Math.Max(n, 0)..] : TdsWriter.Text(a[0]));
+        F("tcharindex", -1, a => N(a[0]) == null || N(a[1]) == null ? null : (long)(TdsWriter.Text(a[1]).IndexOf(TdsWriter.Text(a[0]), Math.Max(0, (int)TdsWriter.ToLong(a[2]) - 1), StringComparison.OrdinalIgnoreCase) + 1));
+        F("year", 1, a => N(a[0]) == null ? null : (long)Canon.ToDate(a[0]).Year);
+        F("month", 1, a => N(a[0]) == null ? null : (long)Canon.ToDate(a[0]).Month);
+        F("day", 1, a => N(a[0]) == null ? null : (long)Canon.ToDate(a[0]).Day);
+        F("dateadd", -1, a => N(a[1]) == null || N(a[2]) == null ? null : Canon.DateTime(DateAdd((string)a[0], TdsWriter.ToDouble(a[1]), Canon.ToDate(a[2]))));
+        F("datediff", -1, a => N(a[1]) == null || N(a[2]) == null ? null : DateDiff((string)a[0], Canon.ToDate(a[1]), Canon.ToDate(a[2])));
+        F("datepart", -1, a => N(a[1]) == null ? null : DatePart((string)a[0], Canon.ToDate(a[1])));
+        F("datename", -1, a => N(a[1]) == null ? null : ((string)a[0] is "month" or "mm" or "m" ? Canon.ToDate(a[1]).ToString("MMMM", Inv) : (string)a[0] is "weekday" or "dw" ? Canon.ToDate(a[1]).DayOfWeek.ToString() : TdsWriter.Text(DatePart((string)a[0], Canon.ToDate(a[1])))));
+        F("concat", -1, a => string.Concat(a.Select(x => N(x) == null ? "" : TdsWriter.Text(x))));
+        F("space", 1, a => N(a[0]) == null ? null : new string(' ', (int)TdsWriter.ToLong(a[0])));
+        F("replicate", 2, a => N(a[0]) == null ? null : string.Concat(Enumerable.Repeat(TdsWriter.Text(a[0]), (int)TdsWriter.ToLong(a[1]))));
+        F("stuff", 4, a => N(a[0]) == null ? null : Stuff(TdsWriter.Text(a[0]), (int)TdsWriter.ToLong(a[1]), (int)TdsWriter.ToLong(a[2]), N(a[3]) == null ? "" : TdsWriter.Text(a[3])));
+        F("floor", 1, a => N(a[0]) == null ? null : a[0] is long ? a[0] : Math.Floor(TdsWriter.ToDouble(a[0])));
+        F("ceiling", 1, a => N(a[0]) == null ? null : a[0] is long ? a[0] : Math.Ceiling(TdsWriter.ToDouble(a[0])));
+        F("round", 3, a => N(a[0]) == null ? null : TdsWriter.ToLong(a[2]) != 0
+            ? (double)(Math.Truncate(TdsWriter.ToDecimal(a[0]) * Pow10(a[1])) / Pow10(a[1])) : (double)Math.Round(TdsWriter.ToDecimal(a[0]), (int)TdsWriter.ToLong(a[1]), MidpointRounding.AwayFromZero));
+        F("round", 2, a => N(a[0]) == null ? null : a[0] is long && TdsWriter.ToLong(a[1]) >= 0 ? a[0] : (double)Math.Round(TdsWriter.ToDecimal(a[0]), (int)TdsWriter.ToLong(a[1]), MidpointRounding.AwayFromZero));
+        F("format", -1, a => N(a[0]) == null ? null : Format(a[0], TdsWriter.Text(a[1]), a.Length > 2 ? TdsWriter.Text(a[2]) : "es-ES"));
+        F("isnumeric", 1, a => N(a[0]) is long or double || (N(a[0]) is string s && double.TryParse(s, NumberStyles.Float, Inv, out _)) ? 1L : 0L);
+        F("object_id", -1, a => ObjectId(e, TdsWriter.Text(a[0])));
+        F("db_id", 1, a => File.Exists(Engine.FileOf(TdsWriter.Text(a[0]))) ? 1L : null);
+        F("ident_current", 1, a => e.LastIdentity);
+        F("eomonth", 1, a => N(a[0]) == null ? null : Canon.Date(new DateTime(Canon.ToDate(a[0]).Year, Canon.ToDate(a[0]).Month, 1).AddMonths(1).AddDays(-1)));
+        F("datefromparts", 3, a => Canon.Date(new DateTime((int)TdsWriter.ToLong(a[0]), (int)TdsWriter.ToLong(a[1]), (int)TdsWriter.ToLong(a[2]))));
+    }
+
+    static decimal Pow10(object n) => (decimal)Math.Pow(10, TdsWriter.ToLong(n));
+    static object N(object v) => v is DBNull ? null : v;
+    static string Stuff(string s, int start, int len, string ins) => start < 1 || start > s.Length ? null : s.Remove(start - 1, Math.Min(len, s.Length - start + 1)).Insert(start - 1, ins);
+
+    static object ObjectId(Engine e, string name)
+    {
+        name = name.Split('.').Last().Trim('[', ']');
+        string schema = name.StartsWith('#') ? "temp" : "main";
+        var f = new Frame(); f.Vars["@N"] = new Var { Value = name };
+        var rows = e.Exec($"SELECT rowid FROM {schema}.sqlite_master WHERE name = @N COLLATE NOCASE UNION ALL SELECT rowid + 100000 FROM __procs WHERE name = @N", f).rows;
+        return rows.Count > 0 ? rows[0][0] : null;
+    }
+
+    public static void RegisterUdf(SqliteConnection c, Engine e, string name, string body)
+    {
+        var def = (FunctionStatementBody)Translator.ParseOne(body);
+        c.CreateFunction<object>(name, a => Guard(() => e.CallUdf(def, a.Select(N).ToArray())) ?? DBNull.Value, false);
+    }
+
+    /// <summary>T-SQL '+': numbers add, strings join, a date plus a number adds days.</summary>
+    public static object Add(object a, object b)
+    {
+        if (a == null || b == null) return null;
+        if (a is string sa && b is string sb) return sa + sb;
+        if (a is string da && Canon.LooksLikeDate(da) && b is long or double) return Canon.DateTime(Canon.ToDate(da).AddDays(TdsWriter.ToDouble(b)));
+        if (a is string || b is string)
+        {
+            try { a = Num(a); b = Num(b); }
+            catch (FormatException) { return TdsWriter.Text(a) + TdsWriter.Text(b); }
+        }
+        if (a is long la && b is long lb) return la + lb;
+        return TdsWriter.ToDouble(a) + TdsWriter.ToDouble(b);
+    }
+    static object Num(object v) => v is string s ? (long.TryParse(s.Trim(), NumberStyles.Integer, Inv, out var l) ? l : double.Parse(s.Trim(), Inv)) : v;
+
+    public static object Arith(AssignmentKind k, object a, object b)
+    {
+        if (k == AssignmentKind.AddEquals) return Add(a, b);
+        if (a == null || b == null) return null;
+        if (a is long x && b is long y)
+            return k switch { AssignmentKind.SubtractEquals => x - y, AssignmentKind.MultiplyEquals => x * y, AssignmentKind.DivideEquals => x / y, _ => x % y };
+        double p = TdsWriter.ToDouble(a), q = TdsWriter.ToDouble(b);
+        return k switch { AssignmentKind.SubtractEquals => p - q, AssignmentKind.MultiplyEquals => p * q, AssignmentKind.DivideEquals => p / q, _ => p % q };
+    }
+
+    public static string Printf(string msg, object[] args)
+    {
+        int i = 0;
+        return System.Text.RegularExpressions.Regex.Replace(msg, @"%[-+ 0#]*\d*(?:\.\d+)?[disuxXo]", m => i < args.Length ? TdsWriter.Text(args[i++]) : m.Value);
+    }
+
+    /// <summary>CAST/CONVERT to a type, with the CONVERT styles the program uses for dates.</summary>
+    public static object Convert(SqlType t, object v, int? style)
+    {
+        if (v == null || v is DBNull || t == null) return v is DBNull ? null : v;
+        try
+        {
+            switch (t.Name)
+            {
+                case "int": case "bigint": case "smallint": case "tinyint":
+                    return v is string s0 && s0.Trim().Length == 0 ? 0L : v is double d0 ? (long)Math.Truncate(d0) : TdsWriter.ToLong(v);
+                case "bit": return v is string sb ? (sb.Equals("true", StringComparison.OrdinalIgnoreCase) ? 1L : sb.Equals("false", StringComparison.OrdinalIgnoreCase) ? 0L : TdsWriter.ToLong(sb) != 0 ? 1L : 0L) : TdsWriter.ToDouble(v) != 0 ? 1L : 0L;
+                case "decimal": return (double)Math.Round(TdsWriter.ToDecimal(v), t.Scale, MidpointRounding.AwayFromZero);
+                case "money": return (double)Math.Round(TdsWriter.ToDecimal(v), 4, MidpointRounding.AwayFromZero);
+                case "float": return TdsWriter.ToDouble(v);
+                case "datetime": return Canon.DateTime(ParseDate(v, style));
+                case "date": return Canon.Date(ParseDate(v, style));
+                case "time": return Canon.Time(ParseDate(v, style).TimeOfDay);
+                case "uniqueidentifier": return Guid.Parse(TdsWriter.Text(v)).ToString().ToUpperInvariant();
+                case "varbinary": return v is byte[] ? v : System.Text.Encoding.Unicode.GetBytes(TdsWriter.Text(v));
+                default:
+                    {
+                        string s = v is string str && style != null && Canon.TryDate(str, out var dt) && dt != default ? DateStyle(dt, style.Value) : TdsWriter.Text(v);
+                        return t.Length > 0 && s.Length > t.Length ? s[..t.Length] : s;
+                    }
+            }
+        }
+        catch (Exception ex) when (ex is not SqlError)
+        {
+            throw new SqlError($"Conversion failed when converting the value '{TdsWriter.Text(v)}' to data type {t.Name}.", 245);
+        }
+    }
+
+    static DateTime ParseDate(object v, int? style)
+    {
+        if (v is string s && style != null)
+        {
+            string fmt = (style % 100) switch { 3 => "dd/MM/yyyy", 1 => "MM/dd/yyyy", 4 => "dd.MM.yyyy", 5 => "dd-MM-yyyy", 12 => "yyyyMMdd", _ => null };
+            if (fmt != null && DateTime.TryParseExact(s.Trim().Split(' ')[0], fmt, Inv, DateTimeStyles.None, out var d)) return d;
+        }
+        return Canon.ToDate(v);
+    }
+
+    static string DateStyle(DateTime d, int style) => style switch
+    {
+        101 => d.ToString("MM/dd/yyyy", Inv), 1 => d.ToString("MM/dd/yy", Inv),
+        103 => d.ToString("dd/MM/yyyy", Inv), 3 => d.ToString("dd/MM/yy", Inv),
+        104 => d.ToString("dd.MM.yyyy", Inv), 105 => d.ToString("dd-MM-yyyy", Inv),
+        108 or 8 => d.ToString("HH:mm:ss", Inv), 112 => d.ToString("yyyyMMdd", Inv),
+        114 => d.ToString("HH:mm:ss:fff", Inv), 120 or 20 => d.ToString("yyyy-MM-dd HH:mm:ss", Inv),
+        121 or 21 => d.ToString("yyyy-MM-dd HH:mm:ss.fff", Inv), 126 => d.ToString("yyyy-MM-ddTHH:mm:ss.fff", Inv),
+        23 => d.ToString("yyyy-MM-dd", Inv),
+        _ => d.ToString("MMM d yyyy h:mmtt", Inv)
+    };
+
+    static string Format(object v, string fmt, string culture)
+    {
+        var ci = CultureInfo.GetCultureInfo(culture);
+        if (v is string s && Canon.LooksLikeDate(s)) return Canon.ToDate(s).ToString(fmt, ci);
+        if (v is long l) return l.ToString(fmt, ci);
+        return TdsWriter.ToDecimal(v).ToString(fmt, ci);
+    }
+
+    static DateTime DateAdd(string part, double n, DateTime d)
+    {
+        int i = (int)n;
+        return part switch
+        {
+            "year" or "yy" or "yyyy" => d.AddYears(i),
+            "quarter" or "qq" or "q" => d.AddMonths(3 * i),
+            "month" or "mm" or "m" => d.AddMonths(i),
+            "week" or "wk" or "ww" => d.AddDays(7 * i),
+            "hour" or "hh" => d.AddHours(i),
+            "minute" or "mi" or "n" => d.AddMinutes(i),
+            "second" or "ss" or "s" => d.AddSeconds(i),
+            "millisecond" or "ms" => d.AddMilliseconds(i),
+            _ => d.AddDays(i)
+        };
+    }
+
+    static long DateDiff(string part, DateTime a, DateTime b)
+    {
+        long Floor(double x) => (long)Math.Floor(x);
+        return part switch
+        {
+            "year" or "yy" or "yyyy" => b.Year - a.Year,
+            "quarter" or "qq" or "q" => (b.Year - a.Year) * 4 + (b.Month - 1) / 3 - (a.Month - 1) / 3,
+            "month" or "mm" or "m" => (b.Year - a.Year) * 12 + b.Month - a.Month,
+            "week" or "wk" or "ww" => Floor(((b.Date.AddDays(-(int)b.DayOfWeek)) - a.Date.AddDays(-(int)a.DayOfWeek)).TotalDays / 7),
+            "hour" or "hh" => Floor((Trunc(b, TimeSpan.TicksPerHour) - Trunc(a, TimeSpan.TicksPerHour)).TotalHours),
+            "minute" or "mi" or "n" => Floor((Trunc(b, TimeSpan.TicksPerMinute) - Trunc(a, TimeSpan.TicksPerMinute)).TotalMinutes),
+            "second" or "ss" or "s" => Floor((Trunc(b, TimeSpan.TicksPerSecond) - Trunc(a, TimeSpan.TicksPerSecond)).TotalSeconds),
+            "millisecond" or "ms" => Floor((b - a).TotalMilliseconds),
+            _ => (b.Date - a.Date).Days
+        };
+    }
+    static DateTime Trunc(DateTime d, long unit) => new(d.Ticks - d.Ticks % unit);
+
+    static long DatePart(string part, DateTime d) => part switch
+    {
+        "year" or "yy" or "yyyy" => d.Year,
+        "quarter" or "qq" or "q" => (d.Month - 1) / 3 + 1,
+        "month" or "mm" or "m" => d.Month,
+        "dayofyear" or "dy" or "y" => d.DayOfYear,
+        "week" or "wk" or "ww" => (d.DayOfYear + (int)new DateTime(d.Year, 1, 1).DayOfWeek - 1) / 7 + 1,
+        "iso_week" or "isowk" or "isoww" => ISOWeek.GetWeekOfYear(d),
+        "weekday" or "dw" => (int)d.DayOfWeek + 1,
+        "hour" or "hh" => d.Hour,
+        "minute" or "mi" or "n" => d.Minute,
+        "second" or "ss" or "s" => d.Second,
+        "millisecond" or "ms" => d.Millisecond,
+        _ => d.Day
+    };
+}

@@ -1,0 +1,384 @@
+// Stands in for SQL Server: turns parsed T-SQL (ScriptDom) into SQLite SQL, statement by statement.
+// Unchanged fragments keep their own tokens; what SQLite lacks is rewritten from the tree.
+using System.Collections.Concurrent;
+using System.Reflection;
+using System.Text;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
+
+namespace SqlServerStandIn;
+
+public sealed class Translator
+{
+    readonly Engine e; readonly Frame frame;
+    readonly Dictionary<TSqlFragment, string> wrap = new();
+    public Translator(Engine engine, Frame f) { e = engine; frame = f; }
+
+    public static string Text(TSqlFragment f)
+    {
+        var sb = new StringBuilder();
+        for (int i = f.FirstTokenIndex; i <= f.LastTokenIndex; i++) sb.Append(f.ScriptTokenStream[i].Text);
+        return sb.ToString();
+    }
+
+    public static TSqlStatement ParseOne(string text)
+    {
+        var script = (TSqlScript)new TSql160Parser(true).Parse(new StringReader(text), out var errors);
+        if (errors.Count > 0) throw new SqlError("Incorrect syntax: " + errors[0].Message, 102, 15);
+        return script.Batches[0].Statements[0];
+    }
+
+    public static QuerySpecification FirstSpec(QueryExpression q) => q switch
+    {
+        QuerySpecification s => s,
+        BinaryQueryExpression b => FirstSpec(b.FirstQueryExpression),
+        QueryParenthesisExpression p => FirstSpec(p.QueryExpression),
+        _ => null
+    };
+
+    /// <summary>T-SQL type as SQLite keeps it in a declaration: VARCHAR(50), DECIMAL(18,2), NVARCHAR(-1) for MAX.</summary>
+    public static string TypeText(DataTypeReference dt)
+    {
+        if (dt == null) return null;
+        string name = dt.Name.BaseIdentifier.Value.ToUpperInvariant();
+        if (dt is ParameterizedDataTypeReference p && p.Parameters.Count > 0)
+            name += "(" + string.Join(",", p.Parameters.Select(x => x is MaxLiteral ? "-1" : x.Value)) + ")";
+        return name;
+    }
+
+    static readonly ConcurrentDictionary<Type, PropertyInfo[]> props = new();
+    static IEnumerable<TSqlFragment> Kids(TSqlFragment f)
+    {
+        var ps = props.GetOrAdd(f.GetType(), t => t.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p =>
+            p.GetIndexParameters().Length == 0 && (typeof(TSqlFragment).IsAssignableFrom(p.PropertyType) ||
+            (p.PropertyType.IsGenericType && p.PropertyType.GetGenericArguments()[0].IsSubclassOf(typeof(TSqlFragment))))).ToArray());
+        foreach (var p in ps)
+        {
+            var v = p.GetValue(f);
+            if (v is TSqlFragment c) yield return c;
+            else if (v is System.Collections.IEnumerable list) foreach (var x in list) if (x is TSqlFragment k) yield return k;
+        }
+    }
+
+    string Default(TSqlFragment f, TSqlFragment skip = null)
+    {
+        if (f.FirstTokenIndex < 0) return "";
+        var sb = new StringBuilder(); int i = f.FirstTokenIndex;
+        foreach (var k in Kids(f).Where(k => k.FirstTokenIndex >= 0).OrderBy(k => k.FirstTokenIndex))
+        {
+            if (k.FirstTokenIndex < i || k.LastTokenIndex > f.LastTokenIndex) continue;
+            while (i < k.FirstTokenIndex) sb.Append(Tok(f, i++));
+            if (k != skip) sb.Append(Emit(k));
+            i = k.LastTokenIndex + 1;
+        }
+        while (i <= f.LastTokenIndex) sb.Append(Tok(f, i++));
+        return sb.ToString();
+    }
+
+    static string Tok(TSqlFragment f, int i)
+    {
+        var t = f.ScriptTokenStream[i];
+        switch (t.TokenType)
+        {
+            case TSqlTokenType.SingleLineComment: case TSqlTokenType.MultilineComment: return " ";
+            case TSqlTokenType.Variable: return t.Text.ToUpperInvariant();
+            case TSqlTokenType.UnicodeStringLiteral: return t.Text.Substring(1);
+            case TSqlTokenType.Identifier:
+                if (t.Text.StartsWith('#')) return "[" + t.Text + "]";
+                if (System.Text.RegularExpressions.Regex.IsMatch(t.Text, "_C[IS]_A[IS]", System.Text.RegularExpressions.RegexOptions.IgnoreCase)) return "NOCASE";
+                return t.Text;
+            default: return t.Text;
+        }
+    }
+
+    public string TableName(SchemaObjectName so)
+    {
+        string name = so.BaseIdentifier.Value, db = so.DatabaseIdentifier?.Value;
+        if (db != null && !db.Equals(e.Database, StringComparison.OrdinalIgnoreCase)) return "[" + e.Attach(db) + "].[" + name + "]";
+        return "[" + name + "]";
+    }
+
+    public string Emit(TSqlFragment f)
+    {
+        if (wrap.TryGetValue(f, out var fn)) { wrap.Remove(f); var inner = Emit(f); return fn + "(" + inner + ")"; }
+        switch (f)
+        {
+            case SchemaObjectName so: return TableName(so);
+            case NamedTableReference nt: return TableName(nt.SchemaObject) + (nt.Alias != null ? " AS [" + nt.Alias.Value + "]" : "");
+            case ColumnReferenceExpression c when c.MultiPartIdentifier?.Count > 2:
+                return string.Join(".", c.MultiPartIdentifier.Identifiers.TakeLast(2).Select(x => "[" + x.Value + "]"));
+            case SelectScalarExpression sse when sse.ColumnName != null:
+                return Emit(sse.Expression) + " AS [" + sse.ColumnName.Value + "]";
+            case SelectSetVariable sv: return Emit(sv.Expression);
+            case QuerySpecification qs when qs.TopRowFilter != null:
+                return Default(qs, qs.TopRowFilter) + " LIMIT " + Emit(qs.TopRowFilter.Expression);
+            case OffsetClause oc: return " LIMIT " + Emit(oc.FetchExpression) + " OFFSET " + Emit(oc.OffsetExpression);
+            case BinaryExpression be when be.BinaryExpressionType == BinaryExpressionType.Add:
+                return "tadd(" + Emit(be.FirstExpression) + ", " + Emit(be.SecondExpression) + ")";
+            case CastCall cc: return $"tconvert('{TypeText(cc.DataType)}', {Emit(cc.Parameter)}, NULL)";
+            case TryCastCall tc: return $"tconvert('{TypeText(tc.DataType)}', {Emit(tc.Parameter)}, NULL)";
+            case ConvertCall cv: return $"tconvert('{TypeText(cv.DataType)}', {Emit(cv.Parameter)}, {(cv.Style != null ? Emit(cv.Style) : "NULL")})";
+            case TryConvertCall tv: return $"tconvert('{TypeText(tv.DataType)}', {Emit(tv.Parameter)}, {(tv.Style != null ? Emit(tv.Style) : "NULL")})";
+            case LeftFunctionCall l: return $"substr({Emit(l.Parameters[0])}, 1, {Emit(l.Parameters[1])})";
+            case RightFunctionCall r: return $"tright({Emit(r.Parameters[0])}, {Emit(r.Parameters[1])})";
+            case ParameterlessCall pc: return pc.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp ? "getdate()" : "'dbo'";
+            case GlobalVariableExpression g:
+                return g.Name.ToUpperInvariant() switch
+                {
+                    "@@IDENTITY" => "scope_identity()", "@@ROWCOUNT" => "trowcount()", "@@TRANCOUNT" => "ttrancount()",
+                    "@@ERROR" => "0", "@@SERVERNAME" => "'localhost'", "@@VERSION" => "'Microsoft SQL Server stand-in'", "@@SPID" => "51",
+                    _ => throw new SqlError($"Global variable {g.Name} is not supported.")
+                };
+            case FunctionCall fc: return Func(fc);
+            case InsertSpecification ins: return Insert(ins);
+            case UpdateSpecification up: return Update(up);
+            case DeleteSpecification ds when ds.FromClause != null && ds.Target is NamedTableReference dt:
+                return Delete(ds, dt);
+            case DataTypeReference dr: return TypeText(dr);
+            default: return Default(f);
+        }
+    }
+
+    string Func(FunctionCall fc)
+    {
+        string name = fc.FunctionName.Value.ToUpperInvariant();
+        var ps = fc.Parameters;
+        string Arg(int i) => Emit(ps[i]);
+        string Part(int i) => "'" + Text(ps[i]).Trim().Trim('\'', '[', ']').ToLowerInvariant() + "'";
+        switch (name)
+        {
+            case "ISNULL": return $"ifnull({Arg(0)}, {Arg(1)})";
+            case "GETDATE": case "SYSDATETIME": case "CURRENT_TIMESTAMP": return "getdate()";
+            case "GETUTCDATE": case "SYSUTCDATETIME": return "getutcdate()";
+            case "DATEADD": return $"dateadd({Part(0)}, {Arg(1)}, {Arg(2)})";
+            case "DATEDIFF": return $"datediff({Part(0)}, {Arg(1)}, {Arg(2)})";
+            case "DATEPART": return $"datepart({Part(0)}, {Arg(1)})";
+            case "DATENAME": return $"datename({Part(0)}, {Arg(1)})";
+            case "LEN": return $"tlen({Arg(0)})";
+            case "DATALENGTH": return $"length({Arg(0)})";
+            case "STRING_AGG": return $"group_concat({Arg(0)}, {Arg(1)})";
+            case "CHARINDEX": return ps.Count > 2 ? $"tcharindex({Arg(0)}, {Arg(1)}, {Arg(2)})" : $"tcharindex({Arg(0)}, {Arg(1)}, 1)";
+            case "SUBSTRING": return $"substr({Arg(0)}, {Arg(1)}, {Arg(2)})";
+            case "COUNT_BIG": return Default(fc).Substring(0, 0) + "count(" + (fc.Parameters.Count == 1 && fc.Parameters[0] is ColumnReferenceExpression { ColumnType: Microsoft.SqlServer.TransactSql.ScriptDom.ColumnType.Wildcard } ? "*" : Arg(0)) + ")";
+        }
+        // Other built-ins (COUNT, SUM, MAX, ROUND, UPPER, REPLACE, CONCAT, ROW_NUMBER …) and user functions
+        // keep their own text, without the dbo. prefix.
+        if (fc.CallTarget != null)
+        {
+            var sb = new StringBuilder(); int start = fc.FunctionName.FirstTokenIndex;
+            var copy = Default(fc);
+            string target = Text(fc.CallTarget);
+            int at = copy.IndexOf(target, StringComparison.Ordinal);
+            return at >= 0 ? copy.Remove(at, target.Length) : copy;
+        }
+        return Default(fc);
+    }
+
+    /// <summary>Values written to date, time and uniqueidentifier columns are put in the canonical text form.</summary>
+    static string Normalizer(string type)
+    {
+        var t = SqlType.Parse(type);
+        return t?.Name switch { "datetime" => "tdt", "date" => "tdate", "time" => "ttime", "uniqueidentifier" => "tguid", _ => null };
+    }
+
+    string Insert(InsertSpecification ins)
+    {
+        if (ins.Target is NamedTableReference nt && ins.InsertSource is not ExecuteInsertSource)
+        {
+            var cols = e.Columns(nt.SchemaObject.BaseIdentifier.Value);
+            var targets = ins.Columns.Count > 0 ? ins.Columns.Select(c => c.MultiPartIdentifier.Identifiers.Last().Value).ToList() : cols.Select(c => c.name).ToList();
+            string Norm(int i) => i < targets.Count ? Normalizer(cols.FirstOrDefault(c => c.name.Equals(targets[i], StringComparison.OrdinalIgnoreCase)).type) : null;
+            if (ins.InsertSource is ValuesInsertSource vs)
+                foreach (var row in vs.RowValues)
+                    for (int i = 0; i < row.ColumnValues.Count; i++) if (Norm(i) is string n) wrap[row.ColumnValues[i]] = n;
+            if (ins.InsertSource is SelectInsertSource ss && FirstSpec(ss.Select) is QuerySpecification q)
+                for (int i = 0; i < q.SelectElements.Count; i++)
+                    if (Norm(i) is string n && q.SelectElements[i] is SelectScalarExpression se) wrap[se.Expression] = n;
+        }
+        if (ins.InsertSource is ExecuteInsertSource) throw new SqlError("INSERT … EXEC is not supported by this server.");
+        return Default(ins);
+    }
+
+    string Update(UpdateSpecification up)
+    {
+        string table = null;
+        if (up.Target is NamedTableReference nt) table = nt.SchemaObject.BaseIdentifier.Value;
+        // UPDATE alias SET … FROM T alias JOIN …: the target is the table the alias names.
+        NamedTableReference aliased = null;
+        if (up.FromClause != null && table != null)
+            aliased = Tables(up.FromClause).FirstOrDefault(t => t.Alias?.Value.Equals(table, StringComparison.OrdinalIgnoreCase) == true
+                || (t.Alias == null && t.SchemaObject.BaseIdentifier.Value.Equals(table, StringComparison.OrdinalIgnoreCase)));
+        if (aliased != null) table = aliased.SchemaObject.BaseIdentifier.Value;
+        if (table != null)
+        {
+            var cols = e.Columns(table);
+            foreach (var sc in up.SetClauses.OfType<AssignmentSetClause>())
+                if (sc.Column != null && Normalizer(cols.FirstOrDefault(c => c.name.Equals(sc.Column.MultiPartIdentifier.Identifiers.Last().Value, StringComparison.OrdinalIgnoreCase)).type) is string n)
+                    wrap[sc.NewValue] = n;
+        }
+        if (aliased == null) return Default(up);
+        // SQLite: UPDATE T AS a SET col = … FROM (the other tables) WHERE (join conditions) AND (where).
+        var sets = string.Join(", ", up.SetClauses.OfType<AssignmentSetClause>().Select(sc =>
+            "[" + sc.Column.MultiPartIdentifier.Identifiers.Last().Value + "] = " + Emit(sc.NewValue)));
+        var (from, cond) = FromWithout(up.FromClause, aliased);
+        string where = string.Join(" AND ", new[] { cond, up.WhereClause != null ? "(" + Emit(up.WhereClause.SearchCondition) + ")" : null }.Where(x => x != null));
+        return $"UPDATE {TableName(aliased.SchemaObject)} AS [{aliased.Alias?.Value ?? aliased.SchemaObject.BaseIdentifier.Value}] SET {sets}"
+            + (from != null ? " FROM " + from : "") + (where.Length > 0 ? " WHERE " + where : "");
+    }
+
+    string Delete(DeleteSpecification ds, NamedTableReference target)
+    {
+        string name = target.SchemaObject.BaseIdentifier.Value;
+        var t = Tables(ds.FromClause).FirstOrDefault(x => x.Alias?.Value.Equals(name, StringComparison.OrdinalIgnoreCase) == true
+            || x.SchemaObject.BaseIdentifier.Value.Equals(name, StringComparison.OrdinalIgnoreCase));
+        if (t == null) return Default(ds);
+        string alias = t.Alias?.Value ?? t.SchemaObject.BaseIdentifier.Value;
+        string from = string.Join(", ", ds.FromClause.TableReferences.Select(Emit));
+        string where = ds.WhereClause != null ? " WHERE " + Emit(ds.WhereClause.SearchCondition) : "";
+        return $"DELETE FROM {TableName(t.SchemaObject)} WHERE rowid IN (SELECT [{alias}].rowid FROM {from}{where})";
+    }
+
+    static IEnumerable<NamedTableReference> Tables(FromClause fc)
+    {
+        IEnumerable<NamedTableReference> Walk(TableReference r) => r switch
+        {
+            NamedTableReference n => new[] { n },
+            JoinTableReference j => Walk(j.FirstTableReference).Concat(Walk(j.SecondTableReference)),
+            JoinParenthesisTableReference p => Walk(p.Join),
+            _ => Array.Empty<NamedTableReference>()
+        };
+        return fc.TableReferences.SelectMany(Walk);
+    }
+
+    /// <summary>The FROM clause with one table taken out (its join conditions go to WHERE).</summary>
+    (string from, string cond) FromWithout(FromClause fc, NamedTableReference target)
+    {
+        var froms = new List<string>(); var conds = new List<string>();
+        void Walk(TableReference r)
+        {
+            switch (r)
+            {
+                case NamedTableReference n when n == target: break;
+                case QualifiedJoin q when q.QualifiedJoinType == QualifiedJoinType.Inner:
+                    Walk(q.FirstTableReference); Walk(q.SecondTableReference); conds.Add("(" + Emit(q.SearchCondition) + ")"); break;
+                case QualifiedJoin q when q.FirstTableReference == target:
+                    froms.Add(Emit(q.SecondTableReference)); conds.Add("(" + Emit(q.SearchCondition) + ")"); break;
+                default: froms.Add(Emit(r)); break;
+            }
+        }
+        foreach (var r in fc.TableReferences) Walk(r);
+        return (froms.Count > 0 ? string.Join(", ", froms) : null, conds.Count > 0 ? string.Join(" AND ", conds) : null);
+    }
+
+    // ---------------------------------------------------------------- DDL
+
+    public string ColumnDef(ColumnDefinition c, List<string> identity, bool alter = false)
+    {
+        var sb = new StringBuilder("[" + c.ColumnIdentifier.Value + "]");
+        if (c.ComputedColumnExpression != null) return sb + " AS (" + Emit(c.ComputedColumnExpression) + ")";
+        string type = TypeText(c.DataType);
+        sb.Append(' ').Append(type);
+        bool isId = c.IdentityOptions != null;
+        if (isId && identity != null) identity.Add(c.ColumnIdentifier.Value);
+        foreach (var k in c.Constraints)
+            switch (k)
+            {
+                case NullableConstraintDefinition n when !n.Nullable && !isId && !(alter && c.DefaultConstraint == null): sb.Append(" NOT NULL"); break;
+                case UniqueConstraintDefinition u: sb.Append(u.IsPrimaryKey ? " PRIMARY KEY" : " UNIQUE"); break;
+                case ForeignKeyConstraintDefinition fk:
+                    sb.Append($" REFERENCES {TableName(fk.ReferenceTableName)}({string.Join(", ", fk.ReferencedTableColumns.Select(x => "[" + x.Value + "]"))})");
+                    if (fk.DeleteAction == DeleteUpdateAction.Cascade) sb.Append(" ON DELETE CASCADE");
+                    break;
+            }
+        if (c.DefaultConstraint != null) sb.Append(" DEFAULT (" + Emit(c.DefaultConstraint.Expression) + ")");
+        var st = SqlType.Parse(type);
+        if (st?.Name == "nvarchar") sb.Append(" COLLATE NOCASE");
+        return sb.ToString();
+    }
+
+    public string CreateTable(string name, TableDefinition def, bool temp)
+    {
+        var parts = new List<string>(); var identity = new List<string>();
+        foreach (var c in def.ColumnDefinitions) parts.Add(ColumnDef(c, identity));
+        foreach (var k in def.TableConstraints)
+            switch (k)
+            {
+                case UniqueConstraintDefinition u:
+                    parts.Add((u.IsPrimaryKey ? "PRIMARY KEY (" : "UNIQUE (") + string.Join(", ", u.Columns.Select(x => "[" + x.Column.MultiPartIdentifier.Identifiers.Last().Value + "]")) + ")");
+                    break;
+                case ForeignKeyConstraintDefinition fk:
+                    parts.Add($"FOREIGN KEY ({string.Join(", ", fk.Columns.Select(x => "[" + x.Value + "]"))}) REFERENCES {TableName(fk.ReferenceTableName)}({string.Join(", ", fk.ReferencedTableColumns.Select(x => "[" + x.Value + "]"))})"
+                        + (fk.DeleteAction == DeleteUpdateAction.Cascade ? " ON DELETE CASCADE" : ""));
+                    break;
+            }
+        var sql = $"CREATE {(temp ? "TEMP " : "")}TABLE {name} ({string.Join(", ", parts)})";
+        if (identity.Count > 0)
+        {
+            var id = def.ColumnDefinitions.First(c => c.IdentityOptions != null);
+            string seed = id.IdentityOptions.IdentitySeed != null ? Emit(id.IdentityOptions.IdentitySeed) : "1";
+            string inc = id.IdentityOptions.IdentityIncrement != null ? Emit(id.IdentityOptions.IdentityIncrement) : "1";
+            string col = "[" + identity[0] + "]", bare = name.Trim('[', ']').Split("].[").Last();
+            // IDENTITY: a row inserted without the column gets the next number (seed, then max + increment).
+            sql += $"; CREATE {(temp ? "TEMP " : "")}TRIGGER [__identity_{bare}] AFTER INSERT ON {name} WHEN NEW.{col} IS NULL BEGIN " +
+                   $"UPDATE {name} SET {col} = (SELECT IFNULL(MAX({col}) + ({inc}), {seed}) FROM {name}) WHERE rowid = NEW.rowid; END" +
+                   $"; INSERT OR REPLACE INTO __identity(tbl, col) VALUES ('{bare.Replace("'", "''")}', '{identity[0]}')";
+        }
+        return sql;
+    }
+
+    // ---------------------------------------------------------------- result column types
+
+    /// <summary>SQL Server type of a select expression, when the tree tells it.</summary>
+    public SqlType Infer(ScalarExpression x, QuerySpecification q)
+    {
+        switch (x)
+        {
+            case ParenthesisExpression p: return Infer(p.Expression, q);
+            case CastCall c: return SqlType.Parse(TypeText(c.DataType));
+            case ConvertCall c: return SqlType.Parse(TypeText(c.DataType));
+            case TryConvertCall c: return SqlType.Parse(TypeText(c.DataType));
+            case TryCastCall c: return SqlType.Parse(TypeText(c.DataType));
+            case ParameterlessCall: return SqlType.Of("datetime");
+            case IntegerLiteral: return SqlType.Of("int");
+            case StringLiteral: return SqlType.Of("nvarchar", 4000);
+            case VariableReference v: return frame.Vars.TryGetValue(v.Name, out var var) ? var.Type : null;
+            case ColumnReferenceExpression cr: return ColumnType(cr, q);
+            case CoalesceExpression co: return co.Expressions.Select(y => Infer(y, q)).FirstOrDefault(t => t != null);
+            case SearchedCaseExpression sc: return sc.WhenClauses.Select(w => Infer(w.ThenExpression, q)).FirstOrDefault(t => t != null);
+            case FunctionCall fc:
+                switch (fc.FunctionName.Value.ToUpperInvariant())
+                {
+                    case "GETDATE": case "GETUTCDATE": case "SYSDATETIME": case "DATEADD": return SqlType.Of("datetime");
+                    case "COUNT": case "LEN": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "CHARINDEX": case "ROW_NUMBER": return SqlType.Of("int");
+                    case "COUNT_BIG": return SqlType.Of("bigint");
+                    case "NEWID": return SqlType.Of("uniqueidentifier");
+                    case "ISNULL": case "MAX": case "MIN": case "ROUND": case "ABS":
+                        return fc.Parameters.Count > 0 ? Infer(fc.Parameters[0], q) : null;
+                    case "SUM": case "AVG":
+                        {
+                            var t = fc.Parameters.Count > 0 ? Infer(fc.Parameters[0], q) : null;
+                            if (t == null) return null;
+                            if (t.Name is "tinyint" or "smallint" or "bit") return SqlType.Of("int");
+                            if (t.Name == "decimal") return SqlType.Of("decimal", 0, 38, t.Scale);
+                            return t;
+                        }
+                }
+                return null;
+        }
+        return null;
+    }
+
+    SqlType ColumnType(ColumnReferenceExpression cr, QuerySpecification q)
+    {
+        if (q?.FromClause == null || cr.MultiPartIdentifier == null) return null;
+        var ids = cr.MultiPartIdentifier.Identifiers; string col = ids.Last().Value;
+        string qual = ids.Count > 1 ? ids[ids.Count - 2].Value : null;
+        foreach (var t in Tables(q.FromClause))
+        {
+            if (qual != null && !qual.Equals(t.Alias?.Value ?? t.SchemaObject.BaseIdentifier.Value, StringComparison.OrdinalIgnoreCase)) continue;
+            if (t.SchemaObject.DatabaseIdentifier != null) continue;
+            var c = e.Columns(t.SchemaObject.BaseIdentifier.Value).FirstOrDefault(c => c.name.Equals(col, StringComparison.OrdinalIgnoreCase));
+            if (c.name != null) return SqlType.Parse(c.type);
+        }
+        return null;
+    }
+}
