@@ -1,0 +1,36 @@
+// Stand-in for the DevExpress WinForms/Office library: namespaces that the screens import but
+// take no type from. Each holds one internal marker so that its using directive compiles.
+namespace DevExpress.Docs { class Marker { } }
+namespace DevExpress.Export { class Marker { } }
+namespace DevExpress.XtraExport { class Marker { } }
+namespace DevExpress.Office.Utils { class Marker { } }
+namespace DevExpress.Office.History { class Marker { } }
+namespace DevExpress.Pdf.Native { class Marker { } }
+namespace DevExpress.Pdf.Native.BouncyCastle.Utilities { class Marker { } }
+namespace DevExpress.Pdf.Localization { class Marker { } }
+namespace DevExpress.Printing.Preview { class Marker { } }
+namespace DevExpress.XtraPrintingLinks { class Marker { } }
+namespace DevExpress.XtraPrinting.Localization { class Marker { } }
+namespace DevExpress.XtraPrinting.Export { class Marker { } }
+namespace DevExpress.XtraPrinting.BarCode { class Marker { } }
+namespace DevExpress.Spreadsheet.Export { class Marker { } }
+namespace DevExpress.Spreadsheet.Functions { class Marker { } }
+namespace DevExpress.XtraSpreadsheet.Commands { class Marker { } }
+namespace DevExpress.XtraSpreadsheet.Menu { class Marker { } }
+namespace DevExpress.XtraSpreadsheet.Services { class Marker { } }
+namespace DevExpress.XtraSpreadsheet.Model { class Marker { } }
+namespace DevExpress.XtraSpreadsheet.Forms { class Marker { } }
+namespace DevExpress.XtraSpreadsheet.Export { class Marker { } }
+namespace DevExpress.XtraSpreadsheet.Export.Rendering { class Marker { } }
+namespace DevExpress.XtraRichEdit.Utils { class Marker { } }
+namespace DevExpress.XtraRichEdit.Model { class Marker { } }
+namespace DevExpress.XtraRichEdit.Services { class Marker { } }
+namespace DevExpress.XtraRichEdit.Layout { class Marker { } }
+namespace DevExpress.XtraRichEdit.Layout.Engine { class Marker { } }
+namespace DevExpress.XtraRichEdit.Helpers { class Marker { } }
+namespace DevExpress.XtraRichEdit.Commands { class Marker { } }
+namespace DevExpress.XtraRichEdit.API.Layout { class Marker { } }
+namespace DevExpress.XtraPdfViewer.Native { class Marker { } }
+namespace DevExpress.XtraPdfViewer.Forms { class Marker { } }
+namespace DevExpress.XtraPdfViewer.Commands { class Marker { } }
+namespace DevExpress.XtraPdfViewer.Bars { class Marker { } }
