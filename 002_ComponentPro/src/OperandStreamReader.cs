@@ -10,7 +10,7 @@ internal class OperandStreamReader : ByteReader
 
 	public object ReadOperand()
 	{
-		byte first = this.Peek(0);
+		byte first = this.PeekByte(0);
 		OperandReader reader = this.readers.FindReader(first);
 		return reader.Read(this);
 	}

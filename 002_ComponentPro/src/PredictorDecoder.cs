@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ComponentPro.Pdf.Decoders;
 static class PredictorDecoder
 {
 

@@ -1,4 +1,3 @@
-using ComponentPro.Compression;
 
 namespace ComponentPro.Pdf.Decoders
 {

@@ -1,6 +1,7 @@
 namespace ComponentPro.Pdf.Inspector
 {
     using ComponentPro.Drawing;
+    using ComponentPro.Documents;
     using System;
     using System.Collections.Generic;
     using System.Linq;

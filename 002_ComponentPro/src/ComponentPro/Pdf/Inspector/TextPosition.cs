@@ -1,15 +1,20 @@
-namespace ComponentPro.Pdf.Inspector
+namespace ComponentPro.Documents
 {
     using ComponentPro.Drawing;
 
     /// <summary>
     /// A character index on a line; TextLine sets Location when it closes.
     /// </summary>
-    internal class TextPosition
+    public class TextPosition
     {
         public TextPosition(int index)
         {
             Index = index;
+        }
+
+        public TextPosition(TextPosition other) : this(other.Index)
+        {
+            Location = other.Location;
         }
 
         public int Index { get; private set; }

@@ -1,0 +1,67 @@
+using System;
+
+/// <summary>
+/// Written from its callers (ICharacterDecoder, c_W9B, which calls it c_AJD): a character code of
+/// one to four bytes. Codes compare by their big-endian value; equal codes also have the same
+/// length. The parameterless value is the empty code.
+/// </summary>
+internal struct CharacterCode : IEquatable<CharacterCode>
+{
+	private readonly byte[] bytes;
+
+	public CharacterCode(byte[] bytes)
+	{
+		this.bytes = bytes;
+	}
+
+	/// <summary>A two-byte code.</summary>
+	public CharacterCode(int code)
+		: this(new byte[] { (byte)(code >> 8), (byte)code })
+	{
+	}
+
+	/// <summary>The number of bytes.</summary>
+	public int c_NNE { get { return bytes == null ? 0 : bytes.Length; } }
+
+	/// <summary>The bytes.</summary>
+	public byte[] c_N3D { get { return bytes ?? new byte[0]; } }
+
+	/// <summary>True for the empty code.</summary>
+	public bool c_O0 { get { return c_NNE == 0; } }
+
+	private long Value
+	{
+		get
+		{
+			long value = 0;
+			foreach (byte b in c_N3D)
+				value = (value << 8) | b;
+			return value;
+		}
+	}
+
+	public bool Equals(CharacterCode other)
+	{
+		return c_NNE == other.c_NNE && Value == other.Value;
+	}
+
+	public override bool Equals(object obj)
+	{
+		return obj is CharacterCode && Equals((CharacterCode)obj);
+	}
+
+	public override int GetHashCode()
+	{
+		return (int)Value ^ (c_NNE << 28);
+	}
+
+	public static bool operator <=(CharacterCode left, CharacterCode right)
+	{
+		return left.Value <= right.Value;
+	}
+
+	public static bool operator >=(CharacterCode left, CharacterCode right)
+	{
+		return left.Value >= right.Value;
+	}
+}

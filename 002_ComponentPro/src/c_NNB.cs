@@ -1,0 +1,15 @@
+/// <summary>
+/// Written from its callers (PostScriptLexer, c_LAB) and implementers (c_LME, c_MAB): a byte
+/// source that can be read one byte at a time and looked ahead into.
+/// </summary>
+internal interface c_NNB
+{
+	/// <summary>True at the end of the data.</summary>
+	bool c_GZA { get; }
+
+	/// <summary>Returns the current byte and moves past it.</summary>
+	byte c_Z4();
+
+	/// <summary>Returns the byte at the given distance ahead without moving.</summary>
+	byte c_OYA(int offset = 0);
+}
