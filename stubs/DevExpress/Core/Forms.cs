@@ -68,6 +68,7 @@ namespace DevExpress.XtraEditors
         public string HtmlText { get => Text; set => Text = value; }
         public Color ActiveGlowColor { get; set; }
         public Color InactiveGlowColor { get; set; }
+        protected virtual DevExpress.Skins.XtraForm.FormPainter CreateFormBorderPainter() { return new DevExpress.Skins.XtraForm.FormPainter(this, null); }
     }
 
     public class FormIconOptions

@@ -76,8 +76,8 @@ namespace DevExpress.Utils
             TextOptions.Assign(s.TextOptions); OnChanged();
         }
         public object Clone() { return new AppearanceObject(this); }
-        public void DrawString(GraphicsCache cache, string text, Rectangle bounds) { cache.DrawString(text, Font, ForeColor, bounds); }
-        public void DrawBackground(GraphicsCache cache, Rectangle bounds) { if (back != Color.Empty) cache.FillRectangle(back, bounds); }
+        public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, Rectangle bounds) { cache.DrawString(text, Font, ForeColor, bounds); }
+        public void DrawBackground(DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds) { if (back != Color.Empty) cache.FillRectangle(back, bounds); }
         public SizeF CalcTextSize(Graphics g, string text, int width) { return g.MeasureString(text, Font, width); }
         protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
         public void Dispose() { }
@@ -300,6 +300,10 @@ namespace DevExpress.Utils
         public override string ToString() { return Key == Keys.None ? "" : new KeysConverter().ConvertToString(Key); }
     }
 
+}
+
+namespace DevExpress.Utils.Drawing
+{
     public class GraphicsCache : IDisposable
     {
         public GraphicsCache(Graphics g) { Graphics = g; }
@@ -317,6 +321,10 @@ namespace DevExpress.Utils
         public void Dispose() { }
     }
 
+}
+
+namespace DevExpress.Utils
+{
     public static class ResourceImageHelper
     {
         public static Image CreateImageFromResources(string name, System.Reflection.Assembly asm)
