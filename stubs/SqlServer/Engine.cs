@@ -13,7 +13,7 @@ public sealed class Var { public object Value; public SqlType Type; }
 public sealed class Frame
 {
     public readonly Dictionary<string, Var> Vars = new(StringComparer.OrdinalIgnoreCase);
-    public int? Return;
+    public int? Return; public object ReturnValue;
 }
 
 public sealed partial class Engine : IDisposable
@@ -123,7 +123,8 @@ public sealed partial class Engine : IDisposable
             case BreakStatement: return Flow.Break;
             case ContinueStatement: return Flow.Continue;
             case ReturnStatement r:
-                f.Return = r.Expression == null ? 0 : (int)TdsWriter.ToLong(Eval(r.Expression, f) ?? 0L);
+                f.ReturnValue = r.Expression == null ? null : Eval(r.Expression, f);
+                f.Return = f.ReturnValue is long or double ? (int)TdsWriter.ToLong(f.ReturnValue) : 0;
                 return Flow.Return;
             case TryCatchStatement tc:
                 try { return ExecList(tc.TryStatements.Statements, f); }
@@ -255,6 +256,14 @@ public sealed partial class Engine : IDisposable
         }
     }
 
+    /// <summary>Column names of a query, without running it.</summary>
+    public string[] QueryColumns(string sql)
+    {
+        int rc = raw.sqlite3_prepare_v2(conn.Handle, sql, out sqlite3_stmt stmt, out string tail);
+        if (rc != raw.SQLITE_OK) throw Error(rc, sql, null);
+        using (stmt) return Enumerable.Range(0, raw.sqlite3_column_count(stmt)).Select(i => raw.sqlite3_column_name(stmt, i).utf8_to_string()).ToArray();
+    }
+
     static Frame Frame1(string name, object v) { var f = new Frame(); f.Vars[name] = new Var { Value = v }; return f; }
 
     Var Variable(Frame f, string name) => f.Vars.TryGetValue(name, out var v) ? v : throw new SqlError($"Must declare the scalar variable \"{name}\".", 137, 15);
@@ -289,7 +298,8 @@ public sealed partial class Engine : IDisposable
         if (sel.Into != null)
         {
             bool temp = sel.Into.BaseIdentifier.Value.StartsWith('#');
-            var r0 = Exec($"CREATE {(temp ? "TEMP " : "")}TABLE {tr.TableName(sel.Into)} AS {tr.Emit(sel.QueryExpression)}", f);
+            string q = System.Text.RegularExpressions.Regex.Replace(tr.Emit(sel.QueryExpression), @"\bINTO\s+" + System.Text.RegularExpressions.Regex.Escape(tr.TableName(sel.Into)), "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            Exec($"CREATE {(temp ? "TEMP " : "")}TABLE {tr.TableName(sel.Into)} AS {q}", f);
             RowCount = TdsWriter.ToLong(Eval($"SELECT COUNT(*) FROM {tr.TableName(sel.Into)}", f));
             sink.Count(noCount ? null : RowCount); return;
         }
@@ -334,7 +344,7 @@ public sealed partial class Engine : IDisposable
             }
         if (anyBlob) return SqlType.Of("varbinary", -1);
         if (anyText) return allDates && !anyLong && !anyDouble ? SqlType.Of("datetime") : SqlType.Of("nvarchar", -1);
-        if (anyDouble) return SqlType.Of("float");
+        if (anyDouble) return SqlType.Of("decimal", 0, 38, (byte)Math.Clamp(rows.Max(r => r[i] is double d ? ((decimal)d).Scale : 0), 2, 6));
         if (anyLong) return SqlType.Of(max > int.MaxValue ? "bigint" : "int");
         return SqlType.Of("int");
     }
@@ -421,16 +431,10 @@ public sealed partial class Engine : IDisposable
             frame.Vars[def.Parameters[i].VariableName.Value] = new Var { Type = t, Value = Functions.Convert(t, i < args.Length ? args[i] : null, null) };
         }
         if (def.ReturnType is SelectFunctionReturnType sr) return Eval("SELECT (" + new Translator(this, frame).Emit(sr.SelectStatement) + ")", frame);
-        var prev = sink; sink = new NullSink(); object result = null;
-        try
-        {
-            foreach (var st in def.StatementList.Statements)
-            {
-                if (st is ReturnStatement rs) { result = rs.Expression == null ? null : Eval(rs.Expression, frame); break; }
-                if (ExecList(new[] { st }, frame) == Flow.Return) break;
-            }
-        }
+        var prev = sink; sink = new NullSink();
+        try { ExecList(def.StatementList.Statements, frame); }
         finally { sink = prev; }
+        object result = frame.ReturnValue;
         var rt = def.ReturnType is ScalarFunctionReturnType srt ? SqlType.Parse(Translator.TypeText(srt.DataType)) : null;
         return rt != null ? Functions.Convert(rt, result, null) : result;
     }

@@ -21,8 +21,7 @@ public static class Functions
     {
         void F(string name, int n, Func<object[], object> fn)
         {
-            if (n < 0) c.CreateFunction<object>(name, a => Guard(() => fn(a)) ?? DBNull.Value, false);
-            else c.CreateFunction(name, (object[] a) => Guard(() => fn(a)) ?? DBNull.Value, false);
+            c.CreateFunction<object>(name, a => Guard(() => fn(a)) ?? DBNull.Value, false);
         }
         c.CreateFunction("getdate", () => Canon.DateTime(DateTime.Now), false);
         c.CreateFunction("getutcdate", () => Canon.DateTime(DateTime.UtcNow), false);
@@ -57,9 +56,9 @@ public static class Functions
         F("stuff", 4, a => N(a[0]) == null ? null : Stuff(TdsWriter.Text(a[0]), (int)TdsWriter.ToLong(a[1]), (int)TdsWriter.ToLong(a[2]), N(a[3]) == null ? "" : TdsWriter.Text(a[3])));
         F("floor", 1, a => N(a[0]) == null ? null : a[0] is long ? a[0] : Math.Floor(TdsWriter.ToDouble(a[0])));
         F("ceiling", 1, a => N(a[0]) == null ? null : a[0] is long ? a[0] : Math.Ceiling(TdsWriter.ToDouble(a[0])));
-        F("round", 3, a => N(a[0]) == null ? null : TdsWriter.ToLong(a[2]) != 0
-            ? (double)(Math.Truncate(TdsWriter.ToDecimal(a[0]) * Pow10(a[1])) / Pow10(a[1])) : (double)Math.Round(TdsWriter.ToDecimal(a[0]), (int)TdsWriter.ToLong(a[1]), MidpointRounding.AwayFromZero));
-        F("round", 2, a => N(a[0]) == null ? null : a[0] is long && TdsWriter.ToLong(a[1]) >= 0 ? a[0] : (double)Math.Round(TdsWriter.ToDecimal(a[0]), (int)TdsWriter.ToLong(a[1]), MidpointRounding.AwayFromZero));
+        F("round", -1, a => N(a[0]) == null ? null : a.Length > 2 && TdsWriter.ToLong(a[2]) != 0
+            ? (double)(Math.Truncate(TdsWriter.ToDecimal(a[0]) * Pow10(a[1])) / Pow10(a[1]))
+            : a[0] is long && TdsWriter.ToLong(a.Length > 1 ? a[1] : 0L) >= 0 ? a[0] : (double)Math.Round(TdsWriter.ToDecimal(a[0]), (int)TdsWriter.ToLong(a.Length > 1 ? a[1] : 0L), MidpointRounding.AwayFromZero));
         F("format", -1, a => N(a[0]) == null ? null : Format(a[0], TdsWriter.Text(a[1]), a.Length > 2 ? TdsWriter.Text(a[2]) : "es-ES"));
         F("isnumeric", 1, a => N(a[0]) is long or double || (N(a[0]) is string s && double.TryParse(s, NumberStyles.Float, Inv, out _)) ? 1L : 0L);
         F("object_id", -1, a => ObjectId(e, TdsWriter.Text(a[0])));

@@ -19,7 +19,7 @@ public sealed class SqlType
         if (string.IsNullOrWhiteSpace(decl)) return null;
         var m = System.Text.RegularExpressions.Regex.Match(decl.Trim(), @"^([A-Za-z0-9_]+)\s*(?:\(\s*(-?\w+)\s*(?:,\s*(\d+))?\s*\))?");
         if (!m.Success) return null;
-        var t = new SqlType { Name = m.Groups[1].Value.ToLowerInvariant() };
+        var t = new SqlType { Name = m.Groups[1].Value.ToLowerInvariant().Replace("real_", "") };
         string a = m.Groups[2].Value;
         int n = a.Equals("max", StringComparison.OrdinalIgnoreCase) ? -1 : int.TryParse(a, out var v) ? v : 0;
         switch (t.Name)

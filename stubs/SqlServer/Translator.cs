@@ -134,6 +134,7 @@ public sealed class Translator
             case DeleteSpecification ds when ds.FromClause != null && ds.Target is NamedTableReference dt:
                 return Delete(ds, dt);
             case DataTypeReference dr: return TypeText(dr);
+            case PivotedTableReference pv: return Pivot(pv);
             default: return Default(f);
         }
     }
@@ -164,11 +165,9 @@ public sealed class Translator
         // keep their own text, without the dbo. prefix.
         if (fc.CallTarget != null)
         {
-            var sb = new StringBuilder(); int start = fc.FunctionName.FirstTokenIndex;
             var copy = Default(fc);
-            string target = Text(fc.CallTarget);
-            int at = copy.IndexOf(target, StringComparison.Ordinal);
-            return at >= 0 ? copy.Remove(at, target.Length) : copy;
+            int at = copy.IndexOf(fc.FunctionName.Value + "(", StringComparison.OrdinalIgnoreCase);
+            return at >= 0 ? copy.Substring(at) : copy;
         }
         return Default(fc);
     }
@@ -237,6 +236,24 @@ public sealed class Translator
         return $"DELETE FROM {TableName(t.SchemaObject)} WHERE rowid IN (SELECT [{alias}].rowid FROM {from}{where})";
     }
 
+    /// <summary>PIVOT as a grouped query with one aggregate over CASE per IN column.</summary>
+    string Pivot(PivotedTableReference pv)
+    {
+        string src = Emit(pv.TableReference);
+        string valueCol = pv.ValueColumns[0].MultiPartIdentifier.Identifiers.Last().Value;
+        string pivotCol = pv.PivotColumn.MultiPartIdentifier.Identifiers.Last().Value;
+        var inner = pv.TableReference is QueryDerivedTable qd ? Emit(qd.QueryExpression) : "SELECT * FROM " + src;
+        var groups = e.QueryColumns(inner).Where(c => !c.Equals(valueCol, StringComparison.OrdinalIgnoreCase) && !c.Equals(pivotCol, StringComparison.OrdinalIgnoreCase))
+            .Select(c => "[" + c + "]").ToList();
+        string agg = pv.AggregateFunctionIdentifier.Identifiers.Last().Value;
+        var cols = pv.InColumns.Select(c =>
+        {
+            string v = c.Value, lit = double.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _) ? v : "'" + v.Replace("'", "''") + "'";
+            return $"{agg}(CASE WHEN [{pivotCol}] = {lit} THEN [{valueCol}] END) AS [{v}]";
+        });
+        return $"(SELECT {string.Join(", ", groups.Concat(cols))} FROM ({inner}) AS [__pivot]{(groups.Count > 0 ? " GROUP BY " + string.Join(", ", groups) : "")}) AS [{pv.Alias.Value}]";
+    }
+
     static IEnumerable<NamedTableReference> Tables(FromClause fc)
     {
         IEnumerable<NamedTableReference> Walk(TableReference r) => r switch
@@ -276,7 +293,8 @@ public sealed class Translator
         var sb = new StringBuilder("[" + c.ColumnIdentifier.Value + "]");
         if (c.ComputedColumnExpression != null) return sb + " AS (" + Emit(c.ComputedColumnExpression) + ")";
         string type = TypeText(c.DataType);
-        sb.Append(' ').Append(type);
+        // decimal and money keep REAL affinity in SQLite, so whole amounts stay numbers with a fraction
+        sb.Append(' ').Append(SqlType.Parse(type)?.Name is "decimal" or "money" ? "REAL_" + type : type);
         bool isId = c.IdentityOptions != null;
         if (isId && identity != null) identity.Add(c.ColumnIdentifier.Value);
         foreach (var k in c.Constraints)
