@@ -289,6 +289,17 @@ namespace DevExpress.Utils
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
     public enum ToolTipIconSize { Small, Large }
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
+
+    public class DXMouseEventArgs : MouseEventArgs
+    {
+        public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
+        public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta, bool handled) : this(buttons, clicks, x, y, delta) { Handled = handled; }
+        public bool Handled { get; set; }
+        public bool IsHMouseWheel { get; set; }
+        public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e) { return e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta); }
+        public static DXMouseEventArgs GetMouseArgs(Control control, EventArgs e) { if (e is MouseEventArgs m) return GetMouseArgs(m); var p = control.PointToClient(Control.MousePosition); return new DXMouseEventArgs(Control.MouseButtons, 1, p.X, p.Y, 0); }
+    }
 
     public class KeyShortcut
     {
