@@ -9,6 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using DevExpress.Spreadsheet;
+using DevExpress.Utils.Menu;
 
 namespace DevExpress.XtraSpreadsheet
 {
@@ -38,6 +39,14 @@ namespace DevExpress.XtraSpreadsheet
         public ScrollbarOptions VerticalScrollbar { get; } = new ScrollbarOptions();
         public TabSelectorOptions TabSelector { get; } = new TabSelectorOptions();
     }
+
+    public class PopupMenuShowingEventArgs : EventArgs
+    {
+        public PopupMenuShowingEventArgs(DXPopupMenu menu) { Menu = menu; }
+        public DXPopupMenu Menu { get; }
+    }
+
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 
     public class SpreadsheetControl : UserControl
     {
@@ -73,7 +82,17 @@ namespace DevExpress.XtraSpreadsheet
             grid.Scroll += (s, e) => ActiveWorksheet.TopRow = Math.Max(0, grid.FirstDisplayedScrollingRowIndex);
             grid.CellClick += (s, e) => OnClick(e);
             grid.CellDoubleClick += (s, e) => OnDoubleClick(e);
+            grid.CellMouseUp += (s, e) =>
+            {
+                if (e.Button != MouseButtons.Right) return;
+                if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !grid[e.ColumnIndex, e.RowIndex].Selected) grid.CurrentCell = grid[e.ColumnIndex, e.RowIndex];
+                var menu = new DXPopupMenu();
+                PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs(menu));
+                if (menu.Items.Count > 0) menu.ShowPopup(grid, grid.PointToClient(Cursor.Position));
+            };
         }
+
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
 
         IXLWorksheet Xl => ActiveWorksheet.Xl;
         public SpreadsheetControlOptions Options { get; } = new SpreadsheetControlOptions();
