@@ -23,6 +23,9 @@ public static class Functions
         {
             c.CreateFunction<object>(name, a => Guard(() => fn(a)) ?? DBNull.Value, false);
         }
+        // SQL Server's default collation: case-insensitive (also for ñ, á …), trailing spaces ignored.
+        c.CreateCollation("NOCASE", (x, y) => string.Compare(x.TrimEnd(' '), y.TrimEnd(' '), CultureInfo.InvariantCulture, CompareOptions.IgnoreCase));
+        F("like", -1, a => N(a[0]) == null || N(a[1]) == null ? null : Like(TdsWriter.Text(a[0]), TdsWriter.Text(a[1]), a.Length > 2 ? N(a[2]) as string : null) ? 1L : 0L);
         c.CreateFunction("getdate", () => Canon.DateTime(DateTime.Now), false);
         c.CreateFunction("getutcdate", () => Canon.DateTime(DateTime.UtcNow), false);
         c.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);
@@ -67,6 +70,32 @@ public static class Functions
         F("eomonth", 1, a => N(a[0]) == null ? null : Canon.Date(new DateTime(Canon.ToDate(a[0]).Year, Canon.ToDate(a[0]).Month, 1).AddMonths(1).AddDays(-1)));
         F("datefromparts", 3, a => Canon.Date(new DateTime((int)TdsWriter.ToLong(a[0]), (int)TdsWriter.ToLong(a[1]), (int)TdsWriter.ToLong(a[2]))));
     }
+
+    static readonly System.Collections.Concurrent.ConcurrentDictionary<(string, string), System.Text.RegularExpressions.Regex> likes = new();
+    /// <summary>T-SQL LIKE (%, _, [set], [^set]), case- and accent-insensitive.</summary>
+    static bool Like(string pattern, string value, string escape)
+    {
+        var re = likes.GetOrAdd((pattern, escape), k =>
+        {
+            var sb = new System.Text.StringBuilder("^");
+            for (int i = 0; i < pattern.Length; i++)
+            {
+                char ch = pattern[i];
+                if (escape != null && escape.Length > 0 && ch == escape[0] && i + 1 < pattern.Length) { sb.Append(System.Text.RegularExpressions.Regex.Escape(pattern[++i].ToString())); continue; }
+                if (ch == '%') sb.Append(".*");
+                else if (ch == '_') sb.Append('.');
+                else if (ch == '[' && pattern.IndexOf(']', i + 1) is int end && end > i)
+                {
+                    string set = pattern.Substring(i + 1, end - i - 1); i = end;
+                    sb.Append('[').Append(set.StartsWith('^') ? "^" + System.Text.RegularExpressions.Regex.Escape(Fold(set[1..])) : System.Text.RegularExpressions.Regex.Escape(Fold(set)).Replace("\\-", "-")).Append(']');
+                }
+                else sb.Append(System.Text.RegularExpressions.Regex.Escape(Fold(ch.ToString())));
+            }
+            return new System.Text.RegularExpressions.Regex(sb.Append('$').ToString(), System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.CultureInvariant);
+        });
+        return re.IsMatch(Fold(value));
+    }
+    static string Fold(string s) => new string(s.Normalize(System.Text.NormalizationForm.FormD).Where(ch => CharUnicodeInfo.GetUnicodeCategory(ch) != UnicodeCategory.NonSpacingMark).ToArray());
 
     static decimal Pow10(object n) => (decimal)Math.Pow(10, TdsWriter.ToLong(n));
     static object N(object v) => v is DBNull ? null : v;
