@@ -71,7 +71,7 @@ namespace Capa_Negocio
                         
             // The returned value is passed back unchanged; callers use it as the result of the
             // statement.
-            iResultadoDB = Capa_Datos.InterfaceSQL.EjecutarComandoSQL(sSQL, aParams, Globals.sqlConnAuth, true, null);
+            iResultadoDB = InterfaceSQL.EjecutarComandoSQL(sSQL, aParams, Globals.sqlConnAuth, true, null);
             return iResultadoDB;
         }
 
@@ -93,7 +93,7 @@ namespace Capa_Negocio
             aParams.Add("COD_IDIOMA", System.Data.SqlDbType.VarChar, COD_IDIOMA);
             aParams.Add("URL", System.Data.SqlDbType.VarChar, URL);
                                     
-            iResultadoDB = Capa_Datos.InterfaceSQL.EjecutarComandoSQL(sSQL, aParams, Globals.sqlConnAuth, true, null);
+            iResultadoDB = InterfaceSQL.EjecutarComandoSQL(sSQL, aParams, Globals.sqlConnAuth, true, null);
             return iResultadoDB;
         }
 
@@ -111,7 +111,7 @@ namespace Capa_Negocio
             aParams.Add("COD_AYUDA", System.Data.SqlDbType.VarChar, COD_AYUDA);
             aParams.Add("COD_IDIOMA", System.Data.SqlDbType.VarChar, COD_IDIOMA);
                                     
-            iResultadoDB = Capa_Datos.InterfaceSQL.EjecutarComandoSQL(sSQL, aParams, Globals.sqlConnAuth, true, null);
+            iResultadoDB = InterfaceSQL.EjecutarComandoSQL(sSQL, aParams, Globals.sqlConnAuth, true, null);
             return iResultadoDB;
         }
 

@@ -1,5 +1,4 @@
 #region Librerías
-using Capa_Datos;
 using System;
 using System.ComponentModel.Design.Serialization;
 using System.Data;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 
-using Capa_Datos;
 #endregion
 
 namespace Capa_Negocio

@@ -38,7 +38,7 @@ namespace Capa_Negocio
 
             try
             {
-                oDataTable = Capa_Datos.InterfaceSQL.EjecutarConsultaSQL("SELECT * FROM AYUDA_ONLINE",
+                oDataTable = InterfaceSQL.EjecutarConsultaSQL("SELECT * FROM AYUDA_ONLINE",
                                                                         oParamsProc, null, Globals.sqlConnAuth, true);
             }
             catch (Exception ex)
@@ -64,7 +64,7 @@ namespace Capa_Negocio
                 oParamsProc.Add("COD_AYUDA", SqlDbType.VarChar, COD_AYUDA);
                 oParamsProc.Add("COD_IDIOMA", SqlDbType.VarChar, COD_IDIOMA);
 
-                oDataTable = Capa_Datos.InterfaceSQL.EjecutarConsultaSQL("SELECT * FROM AYUDA_ONLINE WHERE COD_AYUDA=@COD_AYUDA AND COD_IDIOMA=@COD_IDIOMA;",
+                oDataTable = InterfaceSQL.EjecutarConsultaSQL("SELECT * FROM AYUDA_ONLINE WHERE COD_AYUDA=@COD_AYUDA AND COD_IDIOMA=@COD_IDIOMA;",
                                             oParamsProc, null, Globals.sqlConnAuth, true);
             }
             catch (Exception ex)
@@ -133,7 +133,7 @@ namespace Capa_Negocio
             DataTable oDataTable;
             try
             {
-                oDataTable = Capa_Datos.InterfaceSQL.EjecutarConsultaSQL(sSQL, oParamsProc, null, Globals.sqlConnAuth, true);
+                oDataTable = InterfaceSQL.EjecutarConsultaSQL(sSQL, oParamsProc, null, Globals.sqlConnAuth, true);
             }
             catch (Exception ex)
             {

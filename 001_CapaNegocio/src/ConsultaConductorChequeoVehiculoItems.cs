@@ -1,7 +1,6 @@
 #region Librerías
 using System;
 using System.Collections.Generic;
-using Capa_Datos;
 using System.Data.SqlClient;
 using System.Data;
 #endregion

@@ -1,6 +1,5 @@
 #region Librerías
 using System;
-using Capa_Datos;
 using System.Data.SqlClient;
 using System.Data;
 #endregion

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.Sql;
-using Capa_Datos;
 
 namespace Capa_Negocio
 {

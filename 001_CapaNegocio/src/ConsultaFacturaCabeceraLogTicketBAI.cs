@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using Capa_Datos;
 
 namespace Capa_Negocio
 {
@@ -46,7 +45,7 @@ namespace Capa_Negocio
 			Pars.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
 			try
             {
-				dt = Capa_Datos.InterfaceSQL.EjecutarConsultaSQL("SELECT * FROM FACTURA_CABECERA_LOG_TICKETBAI WHERE ID_COMPANY=@ID_COMPANY", Pars, TRANS);
+				dt = InterfaceSQL.EjecutarConsultaSQL("SELECT * FROM FACTURA_CABECERA_LOG_TICKETBAI WHERE ID_COMPANY=@ID_COMPANY", Pars, TRANS);
 
 			}
             catch (Exception e)
@@ -75,7 +74,7 @@ namespace Capa_Negocio
 				Pars.Add("COD_EMPRESA", SqlDbType.Int, COD_EMPRESA);
 				Pars.Add("SERIE", SqlDbType.VarChar, SERIE);
 				Pars.Add("FECHA_HORA", SqlDbType.DateTime, FECHA_HORA);
-                dt = Capa_Datos.InterfaceSQL.EjecutarConsultaSQL("SELECT * FROM FACTURA_CABECERA_LOG_TICKETBAI WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@COD_FACTURA AND COD_EMPRESA=@COD_EMPRESA AND SERIE=@SERIE AND FECHA_HORA=@FECHA_HORA;", Pars, TRANS);
+                dt = InterfaceSQL.EjecutarConsultaSQL("SELECT * FROM FACTURA_CABECERA_LOG_TICKETBAI WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@COD_FACTURA AND COD_EMPRESA=@COD_EMPRESA AND SERIE=@SERIE AND FECHA_HORA=@FECHA_HORA;", Pars, TRANS);
 
             }
             catch (Exception e)
@@ -139,7 +138,7 @@ namespace Capa_Negocio
 
 			try
 			{
-				dt = Capa_Datos.InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars,TRANS);
+				dt = InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars,TRANS);
 				
 			}
 			catch (Exception e)
@@ -172,7 +171,7 @@ namespace Capa_Negocio
 			
 			try
             {
-                dt = Capa_Datos.InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars,TRANS);
+                dt = InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars,TRANS);
 
             }
             catch (Exception e)
@@ -213,7 +212,7 @@ namespace Capa_Negocio
 			Pars.Add("COD_FACTURA", SqlDbType.NVarChar, CodFactura);
 			Pars.Add("COD_EMPRESA", SqlDbType.Int, CodEmpresa);
 			Pars.Add("SERIE", SqlDbType.NVarChar, Serie);
-			DataTable DataTableFichaAnterior = Capa_Datos.InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars);
+			DataTable DataTableFichaAnterior = InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars);
 			FacturaCabeceraLogTicketBAI FichaFacturaAnterior = new FacturaCabeceraLogTicketBAI();
 			// Filled only when exactly one log row exists for that invoice. With none, or with
 			// several submissions logged, the constructor defaults are returned, so those cases

@@ -2,7 +2,6 @@ using DevExpress.XtraEditors.Filtering.Templates;
 using System;
 using System.Runtime.Remoting.Contexts;
 using System.Data;
-using Capa_Datos;
 using System.Data.SqlClient;
 
 

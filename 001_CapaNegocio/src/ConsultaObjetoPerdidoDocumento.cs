@@ -2,7 +2,6 @@ using System;
 using System.Text.RegularExpressions;
 using System.Data;
 using System.Data.SqlClient;
-using Capa_Datos;
 using System.Windows.Forms;
 
 namespace Capa_Negocio

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Capa_Datos;
 using System.Data;
 
 

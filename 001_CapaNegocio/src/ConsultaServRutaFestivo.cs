@@ -1,4 +1,3 @@
-using Capa_Datos;
 using System;
 using System.Collections.Generic;
 using System.Data;

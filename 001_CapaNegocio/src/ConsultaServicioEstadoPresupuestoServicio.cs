@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using Capa_Datos;
 using System.Data.SqlClient;
 using System.Drawing;
 

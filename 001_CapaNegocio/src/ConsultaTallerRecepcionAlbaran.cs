@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Capa_Datos;
 
 namespace Capa_Negocio
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using Capa_Datos;
 
 
 namespace Capa_Negocio
@@ -52,7 +51,7 @@ namespace Capa_Negocio
             try
             {
                 Pars.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
-                dt = Capa_Datos.InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars,TRANS);
+                dt = InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars,TRANS);
 
             }
             catch (Exception e)
@@ -95,7 +94,7 @@ namespace Capa_Negocio
                     + "ORDER BY TTS.COD_TARIFA_TIPO_SERVICIO DESC, TS.DESCRIPCION ASC "
                     ;
 
-                dt = Capa_Datos.InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars, TRANS);
+                dt = InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars, TRANS);
 
             }
             catch (Exception e)
@@ -118,7 +117,7 @@ namespace Capa_Negocio
                 Pars.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
                 Pars.Add("COD_TARIFA_TIPO_SERVICIO", SqlDbType.Int, COD_TARIFA_TIPO_SERVICIO);
                 Pars.Add("COD_TARIFA_SERVICIO", SqlDbType.Int, COD_TARIFA_SERVICIO);
-                dt = Capa_Datos.InterfaceSQL.EjecutarConsultaSQL("SELECT * FROM TARIFA_SERVICIO WHERE ID_COMPANY=@ID_COMPANY AND COD_TARIFA_TIPO_SERVICIO=@COD_TARIFA_TIPO_SERVICIO AND COD_TARIFA_SERVICIO=@COD_TARIFA_SERVICIO;", Pars, TRANS);
+                dt = InterfaceSQL.EjecutarConsultaSQL("SELECT * FROM TARIFA_SERVICIO WHERE ID_COMPANY=@ID_COMPANY AND COD_TARIFA_TIPO_SERVICIO=@COD_TARIFA_TIPO_SERVICIO AND COD_TARIFA_SERVICIO=@COD_TARIFA_SERVICIO;", Pars, TRANS);
 
             }
             catch (Exception e)
@@ -184,7 +183,7 @@ namespace Capa_Negocio
 
             try
             {
-                dt = Capa_Datos.InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars,TRANS);
+                dt = InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars,TRANS);
 
             }
             catch (Exception e)
@@ -215,7 +214,7 @@ namespace Capa_Negocio
 
             try
             {
-                dt = Capa_Datos.InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars,TRANS);
+                dt = InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars,TRANS);
 
             }
             catch (Exception e)
@@ -253,7 +252,7 @@ namespace Capa_Negocio
 
             try
             {
-                dt = Capa_Datos.InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars,TRANS);
+                dt = InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars,TRANS);
 
             }
             catch (Exception e)

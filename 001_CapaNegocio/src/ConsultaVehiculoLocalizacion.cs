@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Security.Cryptography;
-using Capa_Datos;
 
 namespace Capa_Negocio
 {

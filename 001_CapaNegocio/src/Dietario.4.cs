@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Capa_Datos;
 using Capa_Gestfactu_Objetos;
 using Capa_Negocio.GlobalsCls;
 using System.Linq;

@@ -1,5 +1,4 @@
 using System;
-using Capa_Datos.Data;
 using System.Data;
 
 

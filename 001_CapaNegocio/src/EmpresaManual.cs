@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Capa_Datos;
 using System.Windows.Forms;
 
 namespace Capa_Negocio

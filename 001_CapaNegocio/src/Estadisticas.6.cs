@@ -1,4 +1,3 @@
-using Capa_Datos;
 using CsvHelper;
 using CsvHelper.Configuration;
 using Microsoft.WindowsAzure.Storage;

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Capa_Datos;
 
 namespace Capa_Negocio
 {
@@ -148,7 +147,7 @@ namespace Capa_Negocio
             Pars.Add("SIGNATURE_VALUE", SqlDbType.VarChar, SIGNATURE_VALUE);
             Pars.Add("URL_BATUZ", SqlDbType.VarChar, URL_BATUZ);
 
-            Ret = Capa_Datos.InterfaceSQL.EjecutarComandoSQL(Consulta, Pars,TRANS);
+            Ret = InterfaceSQL.EjecutarComandoSQL(Consulta, Pars,TRANS);
 
             // Reads back the newest FECHA_HORA for this invoice and stores it, so that Update and
             // Delete can find the row by its full key.
@@ -193,7 +192,7 @@ namespace Capa_Negocio
 			Pars.Add("SIGNATURE_VALUE", SqlDbType.VarChar, SIGNATURE_VALUE);
 			Pars.Add("URL_BATUZ", SqlDbType.VarChar, URL_BATUZ);
 
-			Ret = Capa_Datos.InterfaceSQL.EjecutarComandoSQL(Consulta, Pars,TRANS);
+			Ret = InterfaceSQL.EjecutarComandoSQL(Consulta, Pars,TRANS);
 
             return Ret;
         }
@@ -217,7 +216,7 @@ namespace Capa_Negocio
 			Pars.Add("FECHA_HORA", SqlDbType.DateTime, FECHA_HORA);
 
 
-			Ret = Capa_Datos.InterfaceSQL.EjecutarComandoSQL(Consulta, Pars,TRANS);
+			Ret = InterfaceSQL.EjecutarComandoSQL(Consulta, Pars,TRANS);
 
             return Ret;
         }

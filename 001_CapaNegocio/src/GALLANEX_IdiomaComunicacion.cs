@@ -1,5 +1,4 @@
 using System;
-using Capa_Datos;
 using System.Data;
 using System.Data.SqlClient;
 

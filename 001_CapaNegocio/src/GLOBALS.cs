@@ -291,7 +291,7 @@ namespace Capa_Negocio
 
 
             listaTraduccionesENG = new Dictionary<string, string>();
-            AyudaALaTraduccion = new ConsultaModulosAcceso().TieneAcceso(Modulos.MODULO.DEMO_STEVEN_DESARROLLO_AYUDA_TRADUCCION, ID_COMPANY);
+            AyudaALaTraduccion = new ConsultaModulosAcceso().TieneAcceso(Modulos.MODULO.DEMO_BELVODEX_DESARROLLO_AYUDA_TRADUCCION, ID_COMPANY);
             if (AyudaALaTraduccion)
             {
                 ConsultaGallanexTraducciones gallanexTraducciones = new ConsultaGallanexTraducciones();

@@ -219,7 +219,7 @@ namespace Capa_Negocio
         /// <param name="p_params">Parámetros del procedimiento</param>
         public static int EjecutarComandoSQL(string p_Procedimiento, ListaParamsProc p_params)
         {
-            return EjecutarComandoSQL(p_Procedimiento, p_params, null);
+            return EjecutarComandoSQL(p_Procedimiento, p_params, (SqlTransaction)null);
         }
         /// <summary>
         /// Ejecuta un procedimiento
@@ -229,6 +229,14 @@ namespace Capa_Negocio
         public static int EjecutarComandoSQL(string p_Procedimiento, ListaParamsProc p_params, SqlTransaction p_Transaccion)
         {
             return EjecutarComandoSQL(p_Procedimiento, p_params, null, true, p_Transaccion);
+        }
+        public static int EjecutarComandoSQL(string p_Procedimiento, ListaParamsProc p_params, SqlConnection conn)
+        {
+            return EjecutarComandoSQL(p_Procedimiento, p_params, conn, true, null);
+        }
+        public static int EjecutarComandoSQL(string p_Procedimiento, ListaParamsProc p_params, SqlConnection conn, bool RegistrarErrores)
+        {
+            return EjecutarComandoSQL(p_Procedimiento, p_params, conn, RegistrarErrores, null);
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using Capa_Datos;
 using CapaEntidad;
 using System;
 using System.Data;

@@ -1,5 +1,3 @@
-using Capa_Datos;
-using Globales;
 using System;
 using System.Data;
 

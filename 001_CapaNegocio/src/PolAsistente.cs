@@ -248,7 +248,7 @@ namespace Capa_Negocio
                         
             // Unlike AyudaOnline, this call uses the overload without a connection argument, so
             // the connection comes from the data layer's default.
-            iResultadoDB = Capa_Datos.InterfaceSQL.EjecutarComandoSQL(sSQL, aParams);
+            iResultadoDB = InterfaceSQL.EjecutarComandoSQL(sSQL, aParams);
             return iResultadoDB;
         }
 
@@ -323,7 +323,7 @@ namespace Capa_Negocio
             else aParams.Add("COD_EMPRESA", SqlDbType.Int, COD_EMPRESA);
             aParams.Add("NOTAS", SqlDbType.NVarChar, NOTAS);
                                     
-            iResultadoDB = Capa_Datos.InterfaceSQL.EjecutarComandoSQL(sSQL, aParams);
+            iResultadoDB = InterfaceSQL.EjecutarComandoSQL(sSQL, aParams);
             return iResultadoDB;
         }
 
@@ -344,7 +344,7 @@ namespace Capa_Negocio
             aParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             aParams.Add("COD_ASISTENTE", SqlDbType.Int, COD_ASISTENTE);
                                     
-            iResultadoDB = Capa_Datos.InterfaceSQL.EjecutarComandoSQL(sSQL, aParams);
+            iResultadoDB = InterfaceSQL.EjecutarComandoSQL(sSQL, aParams);
             return iResultadoDB;
         }
 
@@ -482,26 +482,26 @@ namespace Capa_Negocio
             List<SqlParameter> aParamsSQL = new List<SqlParameter>();
             List<SqlParameter> aParamsSQLout = new List<SqlParameter>();
 
-            Capa_Datos.InterfaceSQL.AnadirParametro(aParamsSQL, "@ID_COMPANY", System.Data.SqlDbType.Int, null, Globals.ID_COMPANY);
-            Capa_Datos.InterfaceSQL.AnadirParametro(aParamsSQL, "@COD_ASISTENTE_OLD", System.Data.SqlDbType.Int, null, COD_ASISTENTE);
-            Capa_Datos.InterfaceSQL.AnadirParametro(aParamsSQL, "@COD_ASISTENTE_NEW", System.Data.SqlDbType.Int, null, cod_asistente_new);
+            InterfaceSQL.AnadirParametro(aParamsSQL, "@ID_COMPANY", System.Data.SqlDbType.Int, null, Globals.ID_COMPANY);
+            InterfaceSQL.AnadirParametro(aParamsSQL, "@COD_ASISTENTE_OLD", System.Data.SqlDbType.Int, null, COD_ASISTENTE);
+            InterfaceSQL.AnadirParametro(aParamsSQL, "@COD_ASISTENTE_NEW", System.Data.SqlDbType.Int, null, cod_asistente_new);
             // The return flag must stay the last parameter, because both the Output direction and
             // the result read below use the last index.
-            Capa_Datos.InterfaceSQL.AnadirParametro(aParamsSQL, "@VARIABLE_RETORNO", System.Data.SqlDbType.Bit, null, 0);
+            InterfaceSQL.AnadirParametro(aParamsSQL, "@VARIABLE_RETORNO", System.Data.SqlDbType.Bit, null, 0);
             aParamsSQL[aParamsSQL.Count - 1].Direction = System.Data.ParameterDirection.Output;
 
             // The transaction is opened before the call so that all of the procedure's changes can
             // be committed or rolled back together.
-            SqlTransaction txsql = Capa_Datos.InterfaceSQL.AbrirTransaccion();
+            SqlTransaction txsql = InterfaceSQL.AbrirTransaccion();
 
-            aParamsSQLout = Capa_Datos.InterfaceSQL.LlamarStoredProcedure("STORED_POL_ASISTENTE_CAMBIAR_CODIGO", aParamsSQL, Globals.sqlConn, txsql);
+            aParamsSQLout = InterfaceSQL.LlamarStoredProcedure("STORED_POL_ASISTENTE_CAMBIAR_CODIGO", aParamsSQL, Globals.sqlConn, txsql);
             // The output bit decides the outcome: false rolls everything back, true commits.
             bool res = Convert.ToBoolean(aParamsSQLout[aParamsSQLout.Count - 1].Value);
 
             // If the procedure call throws, neither branch runs and the transaction is not closed
             // here.
-            if (!res) Capa_Datos.InterfaceSQL.RollbackTransaccion(txsql);
-            else Capa_Datos.InterfaceSQL.CommitTransaccion(txsql);
+            if (!res) InterfaceSQL.RollbackTransaccion(txsql);
+            else InterfaceSQL.CommitTransaccion(txsql);
 
             return res;
         }

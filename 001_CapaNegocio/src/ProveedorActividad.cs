@@ -1,4 +1,3 @@
-using Capa_Datos;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Capa_Datos;
 using System.Data.SqlClient;
 
 namespace Capa_Negocio

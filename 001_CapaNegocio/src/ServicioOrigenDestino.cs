@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Capa_Datos;
 
 namespace Capa_Negocio
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
 
-using Capa_Datos;
 
 using System.Net.Mail;
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
-using Capa_Datos;
 
 
 using System.Net.Mail;

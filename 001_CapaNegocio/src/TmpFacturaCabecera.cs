@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Capa_Datos;
 
 namespace Capa_Negocio
 {
@@ -77,7 +76,7 @@ namespace Capa_Negocio
 			// year 1.
 			if (FECHA_OPERACION == DateTime.MinValue) Pars.Add("FECHA_OPERACION", SqlDbType.DateTime, DBNull.Value); else Pars.Add("FECHA_OPERACION", SqlDbType.DateTime, FECHA_OPERACION);
 
-			Ret = Capa_Datos.InterfaceSQL.EjecutarComandoSQL(Consulta, Pars);
+			Ret = InterfaceSQL.EjecutarComandoSQL(Consulta, Pars);
 
             return Ret;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using Capa_Datos.Utilidades;
 
 namespace Capa_Negocio.Administracion
 {
@@ -27,7 +26,7 @@ namespace Capa_Negocio.Administracion
             DataTable lDatos;
 
             // Llenado de parámetros
-            ListaParamsProc pProcedimiento = new Capa_Datos.Utilidades.ListaParamsProc();
+            ListaParamsProc pProcedimiento = new ListaParamsProc();
 
             // One row per company, with its Driver expiry and a comma-separated list of its
             // modules. A company with more than one access row for module 32 would appear once per
@@ -124,7 +123,7 @@ namespace Capa_Negocio.Administracion
             System.Data.DataTable lDatos;
 
             // Llenado de parámetros
-            ListaParamsProc lstPar = new Capa_Datos.Utilidades.ListaParamsProc();
+            ListaParamsProc lstPar = new ListaParamsProc();
 
             string sConsulta = @"SELECT * FROM AUTH WHERE ID_COMPANY = @ID_COMPANY;";
 
@@ -270,7 +269,7 @@ namespace Capa_Negocio.Administracion
             DataTable lDatos;
 
             // Llenado de parámetros
-            ListaParamsProc lstPar = new Capa_Datos.Utilidades.ListaParamsProc();
+            ListaParamsProc lstPar = new ListaParamsProc();
 
             string sConsulta = @"SELECT ID_COMPANY FROM AUTH WHERE ID_COMPANY = @ID_COMPANY;";
 
@@ -296,7 +295,7 @@ namespace Capa_Negocio.Administracion
             DataTable lDatos;
 
             // Llenado de parámetros
-            ListaParamsProc lstPar = new Capa_Datos.Utilidades.ListaParamsProc();
+            ListaParamsProc lstPar = new ListaParamsProc();
 
             string sConsulta = @"SELECT ID_COMPANY FROM AUTH WHERE COD_EMPRESA = @COD_EMPRESA;";
 

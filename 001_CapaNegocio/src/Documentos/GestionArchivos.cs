@@ -1,4 +1,3 @@
-using Capa_Datos;
 using Capa_Negocio.Administracion;
 using Microsoft.WindowsAzure.Storage;
 using Microsoft.WindowsAzure.Storage.Blob;

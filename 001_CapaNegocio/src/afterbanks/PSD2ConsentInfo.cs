@@ -1,4 +1,3 @@
-using Capa_Datos;
 using Newtonsoft.Json;
 using RestSharp;
 using System;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Newtonsoft.Json;
-using Capa_Datos;
 using System.Globalization;
 using System.Security.Cryptography;
 

@@ -1,4 +1,3 @@
-using Capa_Datos;
 
 namespace Capa_Negocio.b2brouter
 {
