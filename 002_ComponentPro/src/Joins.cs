@@ -1,6 +1,7 @@
 // Names some callers use for classes that other files of this part hold under another name.
 global using c_PJ = TransformMatrix;
 global using c_AJD = CharacterCode;
+global using OutlineSegment = PathSegment;
 
 /// <summary>
 /// The name c_W9B and c_U9B use for Pair, with the member names they call.
