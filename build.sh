@@ -7,9 +7,26 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build Solucion.sln -nologo -v q -clp:NoSummary -c Debug
 
+# SQL Server stand-in (stubs/SqlServer) in the background on 127.0.0.1:${SQLSERVER_PORT:-1433}, on fresh
+# database files loaded from database/*.sql (in name order) when present; stopped when this script ends.
+sqlserver_start() {
+  local port="${SQLSERVER_PORT:-1433}" data="${TMPDIR:-/tmp}/sqlserver-standin.$$" log=stubs/SqlServer/bin/sqlserver.log args=()
+  for f in database/*.sql; do [ -e "$f" ] && args+=(--load "$f"); done
+  dotnet stubs/SqlServer/bin/Debug/SqlServerStandIn.dll --port "$port" --data "$data" --fresh ${args[@]+"${args[@]}"} > "$log" 2>&1 &
+  local pid=$!
+  trap "kill $pid 2>/dev/null; rm -rf '$data'" EXIT
+  for _ in $(seq 150); do
+    (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && return 0
+    kill -0 $pid 2>/dev/null || break
+    sleep 0.2
+  done
+  echo "SQL Server stand-in did not start ($log):" >&2; tail -5 "$log" >&2
+}
+
 case "${1:-}" in
 test)
   runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
+  sqlserver_start
   set +e
   mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/bin/results.xml | tee tests/bin/results.txt
   rc=${PIPESTATUS[0]}
