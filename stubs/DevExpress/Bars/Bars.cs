@@ -317,7 +317,8 @@ namespace DevExpress.XtraBars
         protected override void InsertItem(int index, BarItem item) { base.InsertItem(index, item); added(item); }
     }
 
-    public class BarManager : Component, ISupportInitialize
+    /// <summary>Holds the items of a form's bars; editors open their context menus through it.</summary>
+    public class BarManager : Component, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {
         public BarManager() { Items = new BarItems(i => i.Manager = this); }
         public BarManager(IContainer container) : this() { container?.Add(this); }
@@ -329,6 +330,7 @@ namespace DevExpress.XtraBars
         public object LargeImages { get; set; }
         public event ItemClickEventHandler ItemClick;
         internal void RaiseItemClick(ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
+        public void ShowPopupMenu(DevExpress.Utils.Menu.DXPopupMenu menu, Control control, Point pos) => menu.ShowPopup(control, pos);
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -155,7 +155,7 @@ namespace DevExpress.XtraBars.Ribbon
                 if (minimized == value) return;
                 if (value) fullHeight = Height;
                 minimized = value;
-                Height = value ? tabs.ItemSize.Height + 6 : fullHeight;
+                Height = value ? Font.Height + 12 : fullHeight;
                 MinimizedChanged?.Invoke(this, EventArgs.Empty);
             }
         }

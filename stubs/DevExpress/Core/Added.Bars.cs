@@ -1,6 +1,6 @@
-// Stand-in for the DevExpress WinForms library (DevExpress.Utils): base types the bars, ribbon and
-// gallery stand-in needs from the core part.
-namespace DevExpress.Utils
+// Stand-in for the DevExpress WinForms library (DevExpress.XtraBars.Docking2010): the button style
+// that core's flyout/peek-form buttons take, kept here since core cannot see the bars part.
+namespace DevExpress.XtraBars.Docking2010
 {
-    public enum Locations { Default, Top, Bottom, Left, Right }
+    public enum ButtonStyle { PushButton, CheckButton }
 }
