@@ -34,3 +34,4 @@ namespace DevExpress.XtraPdfViewer.Native { class Marker { } }
 namespace DevExpress.XtraPdfViewer.Forms { class Marker { } }
 namespace DevExpress.XtraPdfViewer.Commands { class Marker { } }
 namespace DevExpress.XtraPdfViewer.Bars { class Marker { } }
+namespace DevExpress.ClipboardSource.SpreadsheetML { class Marker { } }
