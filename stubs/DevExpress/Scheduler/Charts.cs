@@ -141,7 +141,7 @@ namespace DevExpress.XtraCharts
         public ValueDataMemberCollection ValueDataMembers { get; } = new ValueDataMemberCollection();
         public ScaleType ArgumentScaleType { get; set; }
         public ScaleType ValueScaleType { get; set; }
-        public DefaultBoolean LabelsVisibility { get; set; }
+        public DefaultBoolean LabelsVisibility { get; set; } = DefaultBoolean.Default;
         public string LegendTextPattern { get; set; }
         public SortingMode SeriesPointsSorting { get; set; }
         public SeriesPointKey SeriesPointsSortingKey { get; set; }
@@ -390,6 +390,30 @@ namespace DevExpress.XtraCharts
             }
         }
 
+        // Fills a pattern such as "{A}: {V:N2} ({VP:p0})" for a point.
+        internal static string Text(string pattern, Series s, SeriesPoint p, double total)
+        {
+            double v = p.Values.FirstOrDefault();
+            return System.Text.RegularExpressions.Regex.Replace(pattern ?? "{V}", @"\{(VP|A|V|S)(?::([^}]*))?\}", m =>
+            {
+                string f = m.Groups[2].Success ? m.Groups[2].Value : null;
+                switch (m.Groups[1].Value.ToUpperInvariant())
+                {
+                    case "A": return p.Argument;
+                    case "S": return s.Name;
+                    case "VP": double vp = total == 0 ? 0 : v / total; return f == null ? vp.ToString("P0") : vp.ToString(f);
+                    default: return f == null ? v.ToString() : v.ToString(f);
+                }
+            }, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+        }
+        void Label(Graphics g, Series s, SeriesPoint p, double total, PointF at)
+        {
+            if (s.View.IsPie ? s.LabelsVisibility == DefaultBoolean.False : s.LabelsVisibility != DefaultBoolean.True) return;
+            string t = Text(s.Label?.TextPattern ?? s.Label?.PointOptions.Pattern, s, p, total);
+            SizeF z = g.MeasureString(t, Font);
+            g.DrawString(t, Font, Brushes.Black, at.X - z.Width / 2, at.Y - z.Height - 1);
+        }
+
         void DrawPie(Graphics g, Series s, RectangleF area, List<Tuple<string, Color>> legend)
         {
             List<SeriesPoint> pts = s.Sorted().ToList();
@@ -402,6 +426,8 @@ namespace DevExpress.XtraCharts
                 DrawOptions o = Options(s, pts[i], i);
                 float sweep = total == 0 ? 0 : (float)(360 * Math.Abs(pts[i].Values.FirstOrDefault()) / total);
                 using (var b = new SolidBrush(o.Color)) if (sweep > 0) g.FillPie(b, r.X, r.Y, r.Width, r.Height, start, sweep);
+                double mid = (start + sweep / 2) * Math.PI / 180;
+                Label(g, s, pts[i], total, new PointF(r.X + d / 2 + (float)Math.Cos(mid) * d * 0.4f, r.Y + d / 2 + (float)Math.Sin(mid) * d * 0.4f + Font.Height / 2));
                 start += sweep;
                 legend.Add(Tuple.Create(pts[i].Argument, o.Color));
             }
@@ -429,7 +455,7 @@ namespace DevExpress.XtraCharts
             {
                 double v = min + (max - min) * i / 4;
                 g.DrawLine(Pens.Gainsboro, plot.Left, Y(v), plot.Right, Y(v));
-                string txt = yPattern != null && yPattern.StartsWith("{V:") ? v.ToString(yPattern.Substring(3, yPattern.IndexOf('}') - 3)) : v.ToString("N0");
+                string txt = Text(yPattern ?? "{V:N0}", null, new SeriesPoint("", v), 0);
                 g.DrawString(txt, Font, Brushes.DimGray, area.X, Y(v) - Font.Height / 2);
             }
             g.DrawLine(Pens.Gray, plot.Left, Y(0), plot.Right, Y(0));
@@ -442,7 +468,7 @@ namespace DevExpress.XtraCharts
             {
                 Series s = shown[si];
                 Color sc = SeriesColor(s, si);
-                legend.Add(Tuple.Create(s.Name, sc));
+                legend.Add(Tuple.Create(s.LegendTextPattern ?? s.Name, sc));
                 PointF? last = null;
                 var line = new List<PointF>();
                 foreach (SeriesPoint p in s.Sorted())
@@ -459,6 +485,7 @@ namespace DevExpress.XtraCharts
                             RectangleF r = new RectangleF(plot.Left + ai * slot + slot * 0.1f + bars.IndexOf(s) * w, Math.Min(Y(v), Y(0)), w, Math.Abs(Y(v) - Y(0)));
                             g.FillRectangle(b, r);
                             hits.Add(Tuple.Create(r, s, p));
+                            Label(g, s, p, 0, new PointF(r.X + r.Width / 2, r.Y));
                         }
                         else
                         {
@@ -468,6 +495,7 @@ namespace DevExpress.XtraCharts
                             hits.Add(Tuple.Create(new RectangleF(pt.X - 5, pt.Y - 5, 10, 10), s, p));
                             last = pt;
                             line.Add(pt);
+                            Label(g, s, p, 0, pt);
                         }
                     }
                 }
@@ -486,7 +514,8 @@ namespace DevExpress.XtraCharts
             var hit = hits.FirstOrDefault(h => h.Item1.Contains(e.Location));
             if (hit == null) { tip.SetToolTip(this, null); return; }
             var el = new CrosshairElement { Series = hit.Item2, SeriesPoint = hit.Item3 };
-            el.LabelElement.Text = hit.Item2.Name + " " + hit.Item3.Argument + ": " + hit.Item3.Values.FirstOrDefault().ToString("N2");
+            Series hs = hit.Item2;
+            el.LabelElement.Text = Text(hs.CrosshairLabelPattern ?? hs.ToolTipPointPattern ?? "{S} {A}: {V:N2}", hs, hit.Item3, hs.Points.Sum(p => p.Values.FirstOrDefault()));
             var args = new CustomDrawCrosshairEventArgs();
             args.CrosshairElementGroups.Add(new CrosshairElementGroup());
             args.CrosshairElementGroups[0].CrosshairElements.Add(el);

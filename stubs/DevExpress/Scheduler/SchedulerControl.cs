@@ -32,6 +32,7 @@ namespace DevExpress.XtraScheduler
         readonly Dictionary<Type, object> services = new Dictionary<Type, object>();
         SelectableIntervalViewInfo anchorCell;
         AppointmentViewInfo dragged;
+        bool resizing;
         Point downPoint;
         ToolTip tip = new ToolTip();
 
@@ -380,6 +381,7 @@ namespace DevExpress.XtraScheduler
                 SelectedResource = a.Resource ?? ResourceEmpty.Resource;
                 SelectedInterval = new TimeInterval(a.Appointment.Start, a.Appointment.End);
                 if (e.Button == MouseButtons.Left) dragged = a;
+                resizing = AtEnd(a, e.Location) && OptionsCustomization.AllowAppointmentResize != UsedAppointmentType.None;
             }
             else if (hit.HitTest == SchedulerHitTest.Cell && hit.ViewInfo is SelectableIntervalViewInfo c)
             {
@@ -397,6 +399,7 @@ namespace DevExpress.XtraScheduler
             SelectedInterval = new TimeInterval(from.Interval.Start < to.Interval.Start ? from.Interval.Start : to.Interval.Start,
                 from.Interval.End > to.Interval.End ? from.Interval.End : to.Interval.End);
         }
+        static bool AtEnd(AppointmentViewInfo a, Point p) { return a is VerticalAppointmentViewInfo ? p.Y >= a.Bounds.Bottom - 4 : p.X >= a.Bounds.Right - 4; }
         SelectableIntervalViewInfo CellAt(Point p) { return Info.Cells.FirstOrDefault(c => c.Bounds.Contains(p)); }
 
         protected override void OnMouseMove(MouseEventArgs e)
@@ -410,6 +413,7 @@ namespace DevExpress.XtraScheduler
             else if (e.Button == MouseButtons.None && OptionsView.ToolTipVisibility != ToolTipVisibility.Never)
             {
                 var a = Info.CalcHitInfo(e.Location, false).ViewInfo as AppointmentViewInfo;
+                Cursor = a != null && AtEnd(a, e.Location) ? (a is VerticalAppointmentViewInfo ? Cursors.SizeNS : Cursors.SizeWE) : Cursors.Default;
                 string text = a?.ToolTipText ?? "";
                 if (tip.GetToolTip(this) != text) tip.SetToolTip(this, text);
             }
@@ -425,6 +429,17 @@ namespace DevExpress.XtraScheduler
             SelectableIntervalViewInfo from = CellAt(downPoint), to = CellAt(e.Location);
             if (from == null || to == null) return;
             Appointment src = a.Appointment, edited = Copy(src);
+            if (resizing)
+            {
+                // Dragging the far edge ends the appointment with the cell it is let go on.
+                if (to.Interval.End <= src.Start) return;
+                edited.End = to.Interval.End;
+                var r = new AppointmentResizeEventArgs(src, edited);
+                AppointmentResized?.Invoke(this, r);
+                if (r.Allow) src.End = edited.End;
+                Invalidate();
+                return;
+            }
             edited.Start = src.Start + (to.Interval.Start - from.Interval.Start);
             edited.Duration = src.Duration;
             if (to.Resource != from.Resource && to.Resource != ResourceEmpty.Resource && OptionsCustomization.AllowAppointmentDragBetweenResources != UsedAppointmentType.None)
