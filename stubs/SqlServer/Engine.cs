@@ -137,6 +137,7 @@ public sealed partial class Engine : IDisposable
                 }
                 return Flow.Next;
             case DeclareTableVariableStatement dt:
+                Exec("DROP TABLE IF EXISTS temp.[" + dt.Body.VariableName.Value.ToUpperInvariant() + "]", f);
                 Exec(tr.CreateTable("[" + dt.Body.VariableName.Value.ToUpperInvariant() + "]", dt.Body.Definition, true), f);
                 return Flow.Next;
             case SetVariableStatement sv:
@@ -264,7 +265,12 @@ public sealed partial class Engine : IDisposable
         using (stmt) return Enumerable.Range(0, raw.sqlite3_column_count(stmt)).Select(i => raw.sqlite3_column_name(stmt, i).utf8_to_string()).ToArray();
     }
 
-    static Frame Frame1(string name, object v) { var f = new Frame(); f.Vars[name] = new Var { Value = v }; return f; }
+    static Frame Frame1(string name, object v, string name2 = null, object v2 = null)
+    {
+        var f = new Frame(); f.Vars[name] = new Var { Value = v };
+        if (name2 != null) f.Vars[name2] = new Var { Value = v2 };
+        return f;
+    }
 
     Var Variable(Frame f, string name) => f.Vars.TryGetValue(name, out var v) ? v : throw new SqlError($"Must declare the scalar variable \"{name}\".", 137, 15);
 
@@ -419,6 +425,27 @@ public sealed partial class Engine : IDisposable
             return frame.Return ?? 0;
         }
         finally { sink = prev; }
+    }
+
+    public TSqlStatement Module(string name, string kind)
+    {
+        var rows = Exec("SELECT body FROM __procs WHERE name = @N AND kind = @K", Frame1("@N", name, "@K", kind)).rows;
+        return rows.Count == 0 ? null : Translator.ParseOne((string)rows[0][0]);
+    }
+
+    /// <summary>Runs a multi-statement table function; its rows end in a temp table whose name is returned.</summary>
+    public string RunTableFunction(FunctionStatementBody def, TableValuedFunctionReturnType ret, Frame caller, Dictionary<string, string> map, int n)
+    {
+        var frame = new Frame();
+        foreach (var (p, v) in map) frame.Vars[p] = caller.Vars[v];
+        string table = ret.DeclareTableVariableBody.VariableName.Value.ToUpperInvariant(), result = "__tvf" + n;
+        Exec("DROP TABLE IF EXISTS temp.[" + table + "]", frame);
+        Exec(new Translator(this, frame).CreateTable("[" + table + "]", ret.DeclareTableVariableBody.Definition, true), frame);
+        var prev = sink; sink = new NullSink();
+        try { ExecList(def.StatementList.Statements, frame); }
+        finally { sink = prev; }
+        Exec($"CREATE TEMP TABLE [{result}] AS SELECT * FROM temp.[{table}]; DROP TABLE temp.[{table}]", frame);
+        return result;
     }
 
     /// <summary>Scalar user function body, run when SQLite calls it.</summary>

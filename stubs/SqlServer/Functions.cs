@@ -53,6 +53,8 @@ public static class Functions
         F("datediff", -1, a => N(a[1]) == null || N(a[2]) == null ? null : DateDiff((string)a[0], Canon.ToDate(a[1]), Canon.ToDate(a[2])));
         F("datepart", -1, a => N(a[1]) == null ? null : DatePart((string)a[0], Canon.ToDate(a[1])));
         F("datename", -1, a => N(a[1]) == null ? null : ((string)a[0] is "month" or "mm" or "m" ? Canon.ToDate(a[1]).ToString("MMMM", Inv) : (string)a[0] is "weekday" or "dw" ? Canon.ToDate(a[1]).DayOfWeek.ToString() : TdsWriter.Text(DatePart((string)a[0], Canon.ToDate(a[1])))));
+        F("hashbytes", -1, a => N(a[1]) == null ? null : HashBytes(TdsWriter.Text(a[0]).ToUpperInvariant(), a[1] as byte[] ?? TdsReader.Ansi.GetBytes(TdsWriter.Text(a[1])))); 
+        F("fn_varbintohexstr", 1, a => N(a[0]) is byte[] b ? "0x" + System.Convert.ToHexString(b).ToLowerInvariant() : null);
         F("concat", -1, a => string.Concat(a.Select(x => N(x) == null ? "" : TdsWriter.Text(x))));
         F("space", 1, a => N(a[0]) == null ? null : new string(' ', (int)TdsWriter.ToLong(a[0])));
         F("replicate", 2, a => N(a[0]) == null ? null : string.Concat(Enumerable.Repeat(TdsWriter.Text(a[0]), (int)TdsWriter.ToLong(a[1]))));
@@ -96,6 +98,15 @@ public static class Functions
         return re.IsMatch(Fold(value));
     }
     static string Fold(string s) => new string(s.Normalize(System.Text.NormalizationForm.FormD).Where(ch => CharUnicodeInfo.GetUnicodeCategory(ch) != UnicodeCategory.NonSpacingMark).ToArray());
+
+    static byte[] HashBytes(string alg, byte[] data) => alg switch
+    {
+        "SHA1" => System.Security.Cryptography.SHA1.HashData(data),
+        "SHA2_256" => System.Security.Cryptography.SHA256.HashData(data),
+        "SHA2_512" => System.Security.Cryptography.SHA512.HashData(data),
+        "MD5" => System.Security.Cryptography.MD5.HashData(data),
+        _ => throw new SqlError($"Hash algorithm {alg} is not supported.")
+    };
 
     static decimal Pow10(object n) => (decimal)Math.Pow(10, TdsWriter.ToLong(n));
     static object N(object v) => v is DBNull ? null : v;

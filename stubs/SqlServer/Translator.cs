@@ -11,6 +11,8 @@ public sealed class Translator
 {
     readonly Engine e; readonly Frame frame;
     readonly Dictionary<TSqlFragment, string> wrap = new();
+    SelectScalarExpression xmlColumn;
+    static int tvfCount;
     public Translator(Engine engine, Frame f) { e = engine; frame = f; }
 
     public static string Text(TSqlFragment f)
@@ -59,7 +61,18 @@ public sealed class Translator
         }
     }
 
-    string Default(TSqlFragment f, TSqlFragment skip = null)
+    /// <summary>TOP n becomes LIMIT n; FOR XML PATH('') joins the rows' single column into one string.</summary>
+    string Spec(QuerySpecification qs)
+    {
+        bool xml = qs.ForClause is XmlForClause && qs.SelectElements.Count == 1 && qs.SelectElements[0] is SelectScalarExpression;
+        if (xml) xmlColumn = (SelectScalarExpression)qs.SelectElements[0];
+        string body = Default(qs, qs.TopRowFilter, qs.ForClause);
+        if (qs.ForClause != null) body = System.Text.RegularExpressions.Regex.Replace(body, @"\bFOR\s+XML\s*$", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+        if (qs.TopRowFilter != null && !qs.TopRowFilter.Percent) body += " LIMIT " + Emit(qs.TopRowFilter.Expression);
+        return xml ? "SELECT group_concat([__x], '') FROM (" + body + ")" : body;
+    }
+
+    string Default(TSqlFragment f, params TSqlFragment[] skip)
     {
         if (f.FirstTokenIndex < 0) return "";
         var sb = new StringBuilder(); int i = f.FirstTokenIndex;
@@ -67,20 +80,21 @@ public sealed class Translator
         {
             if (k.FirstTokenIndex < i || k.LastTokenIndex > f.LastTokenIndex) continue;
             while (i < k.FirstTokenIndex) sb.Append(Tok(f, i++));
-            if (k != skip) sb.Append(Emit(k));
+            if (!skip.Contains(k)) sb.Append(Emit(k));
             i = k.LastTokenIndex + 1;
         }
         while (i <= f.LastTokenIndex) sb.Append(Tok(f, i++));
         return sb.ToString();
     }
 
-    static string Tok(TSqlFragment f, int i)
+    Dictionary<string, string> rename;
+    string Tok(TSqlFragment f, int i)
     {
         var t = f.ScriptTokenStream[i];
         switch (t.TokenType)
         {
             case TSqlTokenType.SingleLineComment: case TSqlTokenType.MultilineComment: return " ";
-            case TSqlTokenType.Variable: return t.Text.ToUpperInvariant();
+            case TSqlTokenType.Variable: return rename != null && rename.TryGetValue(t.Text, out var r) ? r : t.Text.ToUpperInvariant();
             case TSqlTokenType.UnicodeStringLiteral: return t.Text.Substring(1);
             case TSqlTokenType.Identifier:
                 if (t.Text.StartsWith('#')) return "[" + t.Text + "]";
@@ -106,11 +120,16 @@ public sealed class Translator
             case NamedTableReference nt: return TableName(nt.SchemaObject) + (nt.Alias != null ? " AS [" + nt.Alias.Value + "]" : "");
             case ColumnReferenceExpression c when c.MultiPartIdentifier?.Count > 2:
                 return string.Join(".", c.MultiPartIdentifier.Identifiers.TakeLast(2).Select(x => "[" + x.Value + "]"));
+            case SelectScalarExpression x when x == xmlColumn: return Emit(x.Expression) + " AS [__x]";
             case SelectScalarExpression sse when sse.ColumnName != null:
                 return Emit(sse.Expression) + " AS [" + sse.ColumnName.Value + "]";
             case SelectSetVariable sv: return Emit(sv.Expression);
-            case QuerySpecification qs when qs.TopRowFilter != null:
-                return Default(qs, qs.TopRowFilter) + " LIMIT " + Emit(qs.TopRowFilter.Expression);
+            case SelectStatement ss when ss.OptimizerHints.Count > 0:
+                return System.Text.RegularExpressions.Regex.Replace(Default(ss), @"\bOPTION\s*\([^)]*\)", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            case VariableTableReference vt: return "[" + vt.Variable.Name.ToUpperInvariant() + "]" + (vt.Alias != null ? " AS [" + vt.Alias.Value + "]" : "");
+            case UnpivotedTableReference up: return Unpivot(up);
+            case SchemaObjectFunctionTableReference tf: return TableFunction(tf);
+            case QuerySpecification qs: return Spec(qs);
             case OffsetClause oc: return " LIMIT " + Emit(oc.FetchExpression) + " OFFSET " + Emit(oc.OffsetExpression);
             case BinaryExpression be when be.BinaryExpressionType == BinaryExpressionType.Add:
                 return "tadd(" + Emit(be.FirstExpression) + ", " + Emit(be.SecondExpression) + ")";
@@ -158,6 +177,7 @@ public sealed class Translator
             case "DATALENGTH": return $"length({Arg(0)})";
             case "STRING_AGG": return $"group_concat({Arg(0)}, {Arg(1)})";
             case "CHARINDEX": return ps.Count > 2 ? $"tcharindex({Arg(0)}, {Arg(1)}, {Arg(2)})" : $"tcharindex({Arg(0)}, {Arg(1)}, 1)";
+            case "HASHBYTES": return $"hashbytes({Arg(0)}, {Arg(1)})";
             case "SUBSTRING": return $"substr({Arg(0)}, {Arg(1)}, {Arg(2)})";
             case "COUNT_BIG": return Default(fc).Substring(0, 0) + "count(" + (fc.Parameters.Count == 1 && fc.Parameters[0] is ColumnReferenceExpression { ColumnType: Microsoft.SqlServer.TransactSql.ScriptDom.ColumnType.Wildcard } ? "*" : Arg(0)) + ")";
         }
@@ -166,8 +186,8 @@ public sealed class Translator
         if (fc.CallTarget != null)
         {
             var copy = Default(fc);
-            int at = copy.IndexOf(fc.FunctionName.Value + "(", StringComparison.OrdinalIgnoreCase);
-            return at >= 0 ? copy.Substring(at) : copy;
+            int at = copy.IndexOf('(', copy.IndexOf(fc.FunctionName.Value, StringComparison.OrdinalIgnoreCase));
+            return fc.FunctionName.Value + copy.Substring(at);
         }
         return Default(fc);
     }
@@ -194,7 +214,9 @@ public sealed class Translator
                     if (Norm(i) is string n && q.SelectElements[i] is SelectScalarExpression se) wrap[se.Expression] = n;
         }
         if (ins.InsertSource is ExecuteInsertSource) throw new SqlError("INSERT … EXEC is not supported by this server.");
-        return Default(ins);
+        var text = Default(ins);
+        return System.Text.RegularExpressions.Regex.IsMatch(text, @"^\s*INSERT\s+INTO\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase) ? text
+            : System.Text.RegularExpressions.Regex.Replace(text, @"^\s*INSERT\b", "INSERT INTO", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
     }
 
     string Update(UpdateSpecification up)
@@ -252,6 +274,38 @@ public sealed class Translator
             return $"{agg}(CASE WHEN [{pivotCol}] = {lit} THEN [{valueCol}] END) AS [{v}]";
         });
         return $"(SELECT {string.Join(", ", groups.Concat(cols))} FROM ({inner}) AS [__pivot]{(groups.Count > 0 ? " GROUP BY " + string.Join(", ", groups) : "")}) AS [{pv.Alias.Value}]";
+    }
+
+    /// <summary>UNPIVOT as one SELECT per IN column, joined by UNION ALL (NULL values dropped).</summary>
+    string Unpivot(UnpivotedTableReference up)
+    {
+        var inner = up.TableReference is QueryDerivedTable qd ? "(" + Emit(qd.QueryExpression) + ")" : Emit(up.TableReference);
+        var inCols = up.InColumns.Select(c => c.MultiPartIdentifier.Identifiers.Last().Value).ToList();
+        var keep = e.QueryColumns("SELECT * FROM " + inner).Where(c => !inCols.Contains(c, StringComparer.OrdinalIgnoreCase)).Select(c => "[" + c + "]");
+        var parts = inCols.Select(c => $"SELECT {string.Join(", ", keep.Append($"'{c}' AS [{up.PivotColumn.Value}]").Append($"[{c}] AS [{up.ValueColumn.Value}]"))} FROM {inner} WHERE [{c}] IS NOT NULL");
+        return "(" + string.Join(" UNION ALL ", parts) + ") AS [" + up.Alias.Value + "]";
+    }
+
+    /// <summary>A table-valued function: inline ones become a derived table, multi-statement ones run into a temp table.</summary>
+    string TableFunction(SchemaObjectFunctionTableReference tf)
+    {
+        string name = tf.SchemaObject.BaseIdentifier.Value;
+        var def = e.Module(name, "F") as FunctionStatementBody ?? throw new SqlError($"Invalid object name '{name}'.", 208);
+        int n = Interlocked.Increment(ref tvfCount);
+        var map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        for (int i = 0; i < def.Parameters.Count; i++)
+        {
+            var p = def.Parameters[i]; string v = "@__F" + n + "_" + p.VariableName.Value.TrimStart('@').ToUpperInvariant();
+            map[p.VariableName.Value] = v;
+            var t = SqlType.Parse(TypeText(p.DataType));
+            object val = i < tf.Parameters.Count && tf.Parameters[i] is not DefaultLiteral ? e.Eval(tf.Parameters[i], frame) : p.Value != null ? e.Eval(p.Value, frame) : null;
+            frame.Vars[v] = new Var { Type = t, Value = Functions.Convert(t, val, null) };
+        }
+        string alias = tf.Alias != null ? " AS [" + tf.Alias.Value + "]" : " AS [" + name + "]";
+        if (def.ReturnType is SelectFunctionReturnType sr)
+            return "(" + new Translator(e, frame) { rename = map }.Emit(sr.SelectStatement) + ")" + alias;
+        var ret = (TableValuedFunctionReturnType)def.ReturnType;
+        return "temp.[" + e.RunTableFunction(def, ret, frame, map, n) + "]" + alias;
     }
 
     static IEnumerable<NamedTableReference> Tables(FromClause fc)
