@@ -355,6 +355,13 @@ namespace DevExpress.XtraEditors
     // the panel of a split container; the split container holds one in each Windows Forms splitter panel
     public class SplitGroupPanel : PanelControl, ISupportInitialize
     {
+        internal SplitContainerControl Owner;
+        // the smallest width (or height) the splitter leaves this panel
+        public int MinSize
+        {
+            get => Owner == null ? 0 : this == Owner.Panel1 ? Owner.Panel1MinSize : Owner.Panel2MinSize;
+            set { if (Owner == null) return; try { if (this == Owner.Panel1) Owner.Panel1MinSize = value; else Owner.Panel2MinSize = value; } catch (InvalidOperationException) { } catch (ArgumentException) { } }
+        }
         public bool ShowCaption { get; set; }
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public void BeginInit() { }
@@ -367,6 +374,7 @@ namespace DevExpress.XtraEditors
         {
             Panel1 = new SplitGroupPanel { Dock = DockStyle.Fill, Name = "Panel1" };
             Panel2 = new SplitGroupPanel { Dock = DockStyle.Fill, Name = "Panel2" };
+            Panel1.Owner = Panel2.Owner = this;
             base.Panel1.Controls.Add(Panel1);
             base.Panel2.Controls.Add(Panel2);
             Orientation = Orientation.Vertical;
@@ -451,4 +459,72 @@ namespace DevExpress.XtraEditors.TableLayout
     public class TableColumnDefinitionCollection : System.Collections.ObjectModel.Collection<TableColumnDefinition> { public void AddRange(TableColumnDefinition[] d) { foreach (var x in d) Add(x); } }
     public class TableRowDefinitionCollection : System.Collections.ObjectModel.Collection<TableRowDefinition> { public void AddRange(TableRowDefinition[] d) { foreach (var x in d) Add(x); } }
     public class TableSpanCollection : System.Collections.ObjectModel.Collection<TableSpan> { public void AddRange(TableSpan[] d) { foreach (var x in d) Add(x); } }
+}
+
+namespace DevExpress.Utils.Win
+{
+    public enum PopupToolWindowAnchor { Default, Manual, Top, Bottom, Left, Right, Center, TopLeft, TopRight, BottomLeft, BottomRight }
+    public enum PopupToolWindowAnimation { Slide, Fade }
+}
+
+namespace DevExpress.XtraEditors.ButtonPanel
+{
+    public interface IButtonProperties
+    {
+        string Caption { get; set; }
+        bool Visible { get; set; }
+        bool Enabled { get; set; }
+        object Tag { get; set; }
+        DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions ImageOptions { get; }
+    }
+    // a button of a button panel (flyout panels, group captions); the bars part builds the concrete ones
+    public interface IBaseButton
+    {
+        IButtonProperties Properties { get; }
+        object Tag { get; }
+    }
+}
+
+namespace DevExpress.XtraEditors.ButtonsPanelControl
+{
+    public class ButtonImageOptions
+    {
+        public System.Drawing.Image Image { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        public object Images { get; set; }
+        public int ImageIndex { get; set; } = -1;
+    }
+}
+
+namespace DevExpress.Utils.Animation
+{
+    public class WaitingIndicatorProperties
+    {
+        public string Caption { get; set; }
+        public string Description { get; set; }
+        public int AnimationElementCount { get; set; }
+    }
+    public class Transition
+    {
+        public Control Control { get; set; }
+        public WaitingIndicatorProperties WaitingIndicatorProperties { get; } = new WaitingIndicatorProperties();
+        public WaitingIndicatorProperties BarWaitingIndicatorProperties { get; } = new WaitingIndicatorProperties();
+        public WaitingIndicatorProperties LineWaitingIndicatorProperties { get; } = new WaitingIndicatorProperties();
+        public WaitingIndicatorProperties RingWaitingIndicatorProperties { get; } = new WaitingIndicatorProperties();
+        public bool ShowWaitingIndicator { get; set; }
+        public object TransitionType { get; set; }
+    }
+    // animates a control's change between StartTransition and EndTransition; without animation the change just shows
+    public class TransitionManager : Component
+    {
+        public TransitionManager() { }
+        public TransitionManager(IContainer container) { container?.Add(this); }
+        public System.Collections.Generic.List<Transition> Transitions { get; } = new System.Collections.Generic.List<Transition>();
+        public bool ShowWaitingIndicator { get; set; }
+        public bool FrameInterval { get; set; }
+        public bool IsTransition { get; private set; }
+        public void StartTransition(Control control) { IsTransition = true; control?.SuspendLayout(); current = control; }
+        public void EndTransition() { IsTransition = false; current?.ResumeLayout(); current?.Refresh(); current = null; }
+        Control current;
+    }
 }

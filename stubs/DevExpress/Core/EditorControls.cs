@@ -13,9 +13,10 @@ namespace DevExpress.XtraEditors.Controls
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
     public enum PopupBorderStyles { Default, NoBorder, Simple, Flat, Style3D }
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
-    public enum CameraMenuItemVisibility { Auto, Always, Never }
+    public enum CameraMenuItemVisibility { Auto, Always, Never, Disabled }
+    public enum ProgressViewStyle { Broken, Solid }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum CheckStyles { Standard, Radio, UserDefined, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10, Style11, Style12, Style13, Style14, Style15, Style16 }
+    public enum CheckStyles { Standard, DefaultNoBorders, Radio, UserDefined, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10, Style11, Style12, Style13, Style14, Style15, Style16 }
     public enum PictureStoreMode { Default, Image, ByteArray }
     public enum TextEditAutoCompleteMode { Default, None, SuggestAppend, AutoComplete }
     public enum BestFitMode { None, BestFit, BestFitResizePopup }
@@ -303,7 +304,7 @@ namespace DevExpress.XtraEditors.Controls
         public int VisibleCount { get { int n = 0; foreach (var c in this) if (c.Visible) n++; return n; } }
     }
 
-    public class ListBoxDrawItemEventArgs : EventArgs { }
+
 
     public class GetNotInListValueEventArgs : EventArgs
     {

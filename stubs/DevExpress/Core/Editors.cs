@@ -408,9 +408,21 @@ namespace DevExpress.XtraEditors
             int i = SelectedIndex;
             if (i != lastIndex) { lastIndex = i; Properties.RaiseSelectedIndexChanged(this); }
         }
+        public event ListBoxDrawItemEventHandler DrawItem;
         protected override Control CreatePopupControl()
         {
             list = new ListBox { IntegralHeight = false, BorderStyle = System.Windows.Forms.BorderStyle.None, Font = Font };
+            if (DrawItem != null)
+            {
+                list.DrawMode = DrawMode.OwnerDrawFixed;
+                list.DrawItem += (s, e) =>
+                {
+                    if (e.Index < 0) return;
+                    var a = new ListBoxDrawItemEventArgs(e, list.Items[e.Index], new AppearanceObject { Font = e.Font, ForeColor = e.ForeColor, BackColor = e.BackColor });
+                    DrawItem(this, a);
+                    if (!a.Handled) { e.DrawBackground(); TextRenderer.DrawText(e.Graphics, Convert.ToString(list.Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter); e.DrawFocusRectangle(); }
+                };
+            }
             foreach (var i in Properties.Items) list.Items.Add(i);
             list.Width = Math.Max(Width, 60);
             list.Height = Math.Max(1, Math.Min(Properties.Items.Count, Properties.DropDownRows)) * list.ItemHeight + 4;
@@ -434,12 +446,14 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemImageComboBox Properties => (RepositoryItemImageComboBox)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageComboBox(); }
         protected override int IndexOf(object value) { var i = Properties.Items.GetItem(value); return i == null ? -1 : Properties.Items.IndexOf(i); }
-        protected override object ValueOf(object item) { return item is ImageComboBoxItem i ? i.Value : item; }
-        public new ImageComboBoxItem SelectedItem
+        // an item, or a value or description of one
+        protected override object ValueOf(object item)
         {
-            get { int i = SelectedIndex; return i >= 0 ? Properties.Items[i] : null; }
-            set => EditValue = value?.Value;
+            if (item is ImageComboBoxItem i) return i.Value;
+            foreach (ImageComboBoxItem x in Properties.Items) if (x.Description == Convert.ToString(item)) return x.Value;
+            return item;
         }
+        public object Value { get => EditValue; set => EditValue = value; }
         protected override void OnBoxTextChanged() { }
     }
 
@@ -690,4 +704,92 @@ namespace DevExpress.XtraEditors
         public void CutImage() { CopyImage(); if (!ReadOnly) SetEditValue(null, true); }
         public override string Text { get => ""; set { } }
     }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public class ListBoxDrawItemEventArgs : EventArgs
+    {
+        readonly DrawItemEventArgs e;
+        public ListBoxDrawItemEventArgs(DrawItemEventArgs e, object item, AppearanceObject appearance) { this.e = e; Item = item; Appearance = appearance; Cache = new DevExpress.Utils.Drawing.GraphicsCache(e.Graphics); }
+        public Graphics Graphics => e.Graphics;
+        public DevExpress.Utils.Drawing.GraphicsCache Cache { get; }
+        public Rectangle Bounds => e.Bounds;
+        public int Index => e.Index;
+        public DrawItemState State => e.State;
+        public object Item { get; }
+        public AppearanceObject Appearance { get; }
+        public bool Handled { get; set; }
+    }
+    public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
+}
+
+namespace DevExpress.XtraEditors.ViewInfo
+{
+    // where an editor's parts lie when it is drawn into a rectangle
+    public class BaseEditViewInfo
+    {
+        public BaseEditViewInfo(RepositoryItem item) { Item = item; }
+        public RepositoryItem Item { get; }
+        public Rectangle Bounds { get; set; }
+        public object EditValue { get; set; }
+        public string DisplayText { get; private set; } = "";
+        public virtual void CalcViewInfo(Graphics g)
+        {
+            if (EditValue == null && Item.OwnerEdit != null) EditValue = Item.OwnerEdit.EditValue;
+            DisplayText = Item.GetDisplayText(EditValue) ?? "";
+        }
+    }
+
+    public class ButtonEditViewInfo : BaseEditViewInfo
+    {
+        public ButtonEditViewInfo(RepositoryItem item) : base(item) { }
+        public Rectangle TextBounds { get; private set; }
+        public System.Collections.Generic.List<Rectangle> ButtonBounds { get; } = new System.Collections.Generic.List<Rectangle>();
+        public override void CalcViewInfo(Graphics g)
+        {
+            base.CalcViewInfo(g);
+            ButtonBounds.Clear();
+            var r = Bounds;
+            if (Item is RepositoryItemButtonEdit b)
+                foreach (var btn in b.Buttons)
+                {
+                    if (!btn.Visible) continue;
+                    int w = btn.Width > 0 ? btn.Width : Math.Min(r.Height, 18);
+                    ButtonBounds.Add(new Rectangle(r.Right - w, r.Top, w, r.Height));
+                    r.Width -= w;
+                }
+            TextBounds = r;
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Drawing
+{
+    public class ControlGraphicsInfoArgs
+    {
+        public ControlGraphicsInfoArgs(DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo viewInfo, DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds) { ViewInfo = viewInfo; Cache = cache; Bounds = bounds; }
+        public DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo ViewInfo { get; }
+        public DevExpress.Utils.Drawing.GraphicsCache Cache { get; }
+        public Graphics Graphics => Cache.Graphics;
+        public Rectangle Bounds { get; }
+    }
+
+    // draws an editor from its view info: background, text, buttons
+    public class BaseEditPainter
+    {
+        public virtual void Draw(ControlGraphicsInfoArgs info)
+        {
+            var vi = info.ViewInfo; var a = vi.Item.Appearance; var g = info.Graphics;
+            var text = vi is DevExpress.XtraEditors.ViewInfo.ButtonEditViewInfo bv ? bv.TextBounds : vi.Bounds;
+            using (var back = new SolidBrush(a.Options.UseBackColor ? a.BackColor : SystemColors.Window)) g.FillRectangle(back, vi.Bounds);
+            using (var fore = new SolidBrush(a.Options.UseForeColor ? a.ForeColor : SystemColors.ControlText))
+            using (var sf = a.TextOptions.GetStringFormat(new TextOptions { VAlignment = VertAlignment.Center }))
+                g.DrawString(vi.DisplayText, a.Font, fore, text, sf);
+            if (vi is DevExpress.XtraEditors.ViewInfo.ButtonEditViewInfo b)
+                foreach (var r in b.ButtonBounds) ControlPaint.DrawButton(g, r, ButtonState.Normal);
+            ControlPaint.DrawBorder(g, vi.Bounds, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+        }
+    }
+    public class ButtonEditPainter : BaseEditPainter { }
 }

@@ -14,6 +14,21 @@ namespace DevExpress.XtraEditors
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
     public enum SplitFixedPanel { None, Panel1, Panel2 }
     public enum GroupStyle { Default, Light, Title, Card }
+    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
+    [Flags] public enum VistaCalendarViewStyle { Default = 0, MonthView = 1, YearView = 2, YearsGroupView = 4, CenturyView = 8 }
+    public enum FormBorderEffect { Default, None, Shadow, Glow }
+
+    public static class WindowsFormsSettings
+    {
+        public static DefaultBoolean AllowAutoFilterConditionChange { get; set; }
+        public static DefaultBoolean AllowDefaultSvgImages { get; set; }
+        public static bool AllowHoverAnimation { get; set; }
+        public static void EnableFormSkins() { }
+        public static void SetDPIAware() { }
+        public static void ForceDirectXPaint() { }
+    }
+
+    public class ImageUri { public string Uri { get; set; } }
 
     public class ImageOptions
     {
@@ -21,10 +36,13 @@ namespace DevExpress.XtraEditors
         public ImageLocation Location { get; set; }
         public object ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public Image SvgImage { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
-        public Size ImageToTextIndent { get; set; }
         public HorzAlignment ImageAlignment { get; set; }
+        public ContentAlignment Alignment { get; set; }
+        public ImageAlignToText ImageToTextAlignment { get; set; }
+        public int ImageToTextIndent { get; set; }
+        public ImageUri ImageUri { get; } = new ImageUri();
         internal Image Current => Image ?? ImageCollection.GetImageListImage(ImageList, ImageIndex);
     }
 
@@ -63,7 +81,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
         public bool AllowFormSkin { get; set; }
-        public DefaultBoolean FormBorderEffect { get; set; }
+        public FormBorderEffect FormBorderEffect { get; set; }
         public bool ShowMdiChildCaptionInParentTitle { get; set; }
         public string HtmlText { get => Text; set => Text = value; }
         public Color ActiveGlowColor { get; set; }
@@ -96,6 +114,9 @@ namespace DevExpress.XtraEditors
         public ToolTipController ToolTipController { get; set; }
         public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public bool ShowToolTips { get; set; } = true;
+        // the bars part's menu manager, for the editor's context menu
+        public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
     }
 
     public class BaseStyleControl : BaseControl
@@ -124,13 +145,17 @@ namespace DevExpress.XtraEditors
             set { mode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
         }
         public LabelLineOrientation LineOrientation { get; set; }
-        public LabelLineStyle LineStyle { get; set; }
+        public System.Drawing.Drawing2D.DashStyle LineStyle { get; set; }
         public bool LineVisible { get; set; }
         public Color LineColor { get; set; }
         public bool AllowHtmlString { get; set; }
         public bool ShowLineShadow { get; set; }
-        public ContentAlignment ImageAlignToText { get; set; }
+        public ImageAlignToText ImageAlignToText { get; set; }
         public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public ToolTipIconType ToolTipIconType { get; set; }
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+        public bool ShowToolTips { get; set; } = true;
         public SuperToolTip SuperTip { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public Padding IndentPadding { get; set; }
@@ -161,7 +186,6 @@ namespace DevExpress.XtraEditors
         }
     }
     public enum LabelLineOrientation { Default, Horizontal, Vertical }
-    public enum LabelLineStyle { Default, Solid, Dash, Dot }
 
     public class HyperlinkClickEventArgs : EventArgs
     {
@@ -199,8 +223,9 @@ namespace DevExpress.XtraEditors
         public SuperToolTip SuperTip { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public PaintStyles PaintStyle { get; set; }
-        public bool ShowFocusRectangle { get; set; }
+        public DefaultBoolean ShowFocusRectangle { get; set; }
         public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+        public bool ShowToolTips { get; set; } = true;
         void RefreshImage() { var i = ImageOptions.Current; if (i != null) base.Image = i; }
         protected override void OnCreateControl()
         {
@@ -278,7 +303,6 @@ namespace DevExpress.XtraEditors
         public DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection();
         public override string Text { get => base.Text; set => base.Text = value; }
     }
-    public enum Locations { Default, Top, Bottom, Left, Right }
 
     public static class XtraMessageBox
     {

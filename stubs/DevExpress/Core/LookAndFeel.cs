@@ -4,11 +4,11 @@ using System.ComponentModel;
 
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
+    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin, Simple }
     public enum SkinStyle { DevExpress, Office2019Colorful, Office2019White, Office2019Black, Office2019DarkGray, Bezier, Basic, WXI }
     public enum TouchUIMode { Default, True, False }
 
-    public class UserLookAndFeel : IDisposable
+    public class UserLookAndFeel : IDisposable, DevExpress.Skins.ISkinProvider
     {
         public UserLookAndFeel() { }
         public UserLookAndFeel(object owner) { }
@@ -21,7 +21,8 @@ namespace DevExpress.LookAndFeel
         public LookAndFeelStyle ActiveStyle => style;
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public bool UseWindowsXPTheme { get; set; }
-        public string SkinMaskColor { get; set; }
+        public System.Drawing.Color SkinMaskColor { get; set; }
+        public System.Drawing.Color SkinMaskColor2 { get; set; }
         public event EventHandler StyleChanged;
         public void SetSkinStyle(string skinName) { skin = skinName; style = LookAndFeelStyle.Skin; OnChanged(); }
         public void SetSkinStyle(string skinName, string palette) { SetSkinStyle(skinName); }

@@ -509,10 +509,40 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
-    // a month calendar whose selected date is its value
+    public class DateRange
+    {
+        public DateRange(DateTime startDate, DateTime endDate) { StartDate = startDate; EndDate = endDate; }
+        public DateTime StartDate { get; }
+        // the day after the last one in the range
+        public DateTime EndDate { get; }
+    }
+    public class DateRangeCollection : Collection<DateRange> { }
+
+    // a month calendar whose selected date is its value; with multiple selection the chosen days are its selected ranges
     public class CalendarControl : MonthCalendar
     {
-        public CalendarControl() { MaxSelectionCount = 1; DateSelected += (s, e) => { EditValueChanged?.Invoke(this, EventArgs.Empty); DateTimeChanged?.Invoke(this, EventArgs.Empty); }; }
+        public CalendarControl()
+        {
+            MaxSelectionCount = 1;
+            DateChanged += (s, e) =>
+            {
+                SelectedRanges.Clear();
+                SelectedRanges.Add(new DateRange(SelectionStart.Date, SelectionEnd.Date.AddDays(1)));
+                SelectionChanged?.Invoke(this, EventArgs.Empty);
+                EditValueChanged?.Invoke(this, EventArgs.Empty); DateTimeChanged?.Invoke(this, EventArgs.Empty);
+            };
+        }
+        public DateRangeCollection SelectedRanges { get; } = new DateRangeCollection();
+        public CalendarSelectionMode SelectionMode { get => MaxSelectionCount > 1 ? CalendarSelectionMode.Multiple : CalendarSelectionMode.Single; set => MaxSelectionCount = value == CalendarSelectionMode.Multiple ? 366 : 1; }
+        public DateTime MinValue { get => MinDate; set { try { MinDate = value < DateTimePicker.MinimumDateTime ? DateTimePicker.MinimumDateTime : value; } catch (ArgumentException) { } } }
+        public DateTime MaxValue { get => MaxDate; set { try { MaxDate = value > DateTimePicker.MaximumDateTime ? DateTimePicker.MaximumDateTime : value; } catch (ArgumentException) { } } }
+        public int ColumnCount { get => CalendarDimensions.Width; set => CalendarDimensions = new Size(value, Math.Max(1, CalendarDimensions.Height)); }
+        public new int RowCount { get => CalendarDimensions.Height; set => CalendarDimensions = new Size(Math.Max(1, CalendarDimensions.Width), value); }
+        public Size CellSize { get; set; }
+        public bool ShowHeader { get; set; } = true;
+        public DefaultBoolean ShowYearNavigationButtons { get; set; }
+        public DevExpress.XtraEditors.VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
+        public event EventHandler SelectionChanged;
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -522,8 +552,7 @@ namespace DevExpress.XtraEditors.Controls
         public DevExpress.XtraEditors.Repository.CalendarView CalendarView { get; set; }
         public bool ShowFooter { get; set; }
         public DefaultBoolean ShowClearButton { get; set; }
-        public DefaultBoolean ShowTodayButton { get; set; }
-        public int RowCount { get; set; }
+        public new bool ShowTodayButton { get => base.ShowToday; set => base.ShowToday = value; }
         public event EventHandler EditValueChanged;
         public event EventHandler DateTimeChanged;
     }

@@ -82,6 +82,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool UseParentBackground { get; set; }
         public string AccessibleName { get; set; }
         public string AccessibleDescription { get; set; }
+        public bool Enabled { get; set; } = true;
         public bool ReadOnly { get => readOnly; set { readOnly = value; PropertiesChanged?.Invoke(this, EventArgs.Empty); } }
         bool readOnly;
         internal event EventHandler PropertiesChanged;
@@ -129,6 +130,8 @@ namespace DevExpress.XtraEditors.Repository
         }
         protected virtual string FormatValue(FormatInfo format, object value) { return format.GetDisplayText(value); }
 
+        public virtual DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo CreateViewInfo() { return this is RepositoryItemButtonEdit ? new DevExpress.XtraEditors.ViewInfo.ButtonEditViewInfo(this) : new DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo(this); }
+        public virtual DevExpress.XtraEditors.Drawing.BaseEditPainter CreatePainter() { return this is RepositoryItemButtonEdit ? new DevExpress.XtraEditors.Drawing.ButtonEditPainter() : new DevExpress.XtraEditors.Drawing.BaseEditPainter(); }
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
         public void BeginUpdate() { }
@@ -307,7 +310,7 @@ namespace DevExpress.XtraEditors.Repository
         public CalendarView CalendarView { get; set; }
         public DateOnError DateOnError { get; set; }
         public DayOfWeek FirstDayOfWeek { get; set; }
-        public VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
+        public DevExpress.XtraEditors.VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
         public DateTime NullDate { get; set; } = DateTime.MinValue;
         protected override string FormatValue(FormatInfo format, object value)
         {
@@ -322,7 +325,7 @@ namespace DevExpress.XtraEditors.Repository
     }
     public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
     public enum DateOnError { Today, NullDate, Undo }
-    [Flags] public enum VistaCalendarViewStyle { Default = 0, MonthView = 1, YearView = 2, YearsGroupView = 4, CenturyView = 8 }
+    public enum CalendarSelectionMode { Single, Multiple }
 
     public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit
     {
@@ -502,7 +505,6 @@ namespace DevExpress.XtraEditors.Repository
         public ProgressKind ProgressKind { get; set; }
         public int ProgressPadding { get; set; }
     }
-    public enum ProgressViewStyle { Broken, Solid }
     public enum ProgressKind { Horizontal, Vertical }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItem
@@ -527,6 +529,8 @@ namespace DevExpress.XtraEditors.Repository
         public TickStyle TickStyle { get; set; } = TickStyle.BottomRight;
         public bool ShowLabels { get; set; }
         public Orientation Orientation { get; set; }
+        public AppearanceObject LabelAppearance { get; } = new AppearanceObject();
+        public bool AutoSize { get; set; }
         public event EventHandler ValueChanged;
         internal void RaiseValueChanged(object s) { ValueChanged?.Invoke(s, EventArgs.Empty); }
     }
@@ -566,6 +570,7 @@ namespace DevExpress.XtraEditors.Repository
         public Color AutomaticColor { get; set; }
         public HorzAlignment ColorAlignment { get; set; }
         public ColorDialogOptions ColorDialogOptions { get; } = new ColorDialogOptions();
+        public Color NullColor { get; set; }
         protected override string FormatValue(FormatInfo format, object value)
         {
             if (value is int i) value = Color.FromArgb(i);

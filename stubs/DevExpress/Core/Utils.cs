@@ -19,6 +19,107 @@ namespace DevExpress.Utils
     public enum ToolTipType { Default, Standard, SuperTip, Flyout }
     public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom }
     public enum ToolTipAnchor { Default, Object, Cursor }
+    public enum Locations { Default, Top, Bottom, Left, Right }
+    public enum Direction { Default, Left, Right, Top, Bottom, TopLeft, TopRight, BottomLeft, BottomRight }
+    public enum FlyoutPanelButtonPanelLocation { Default, Top, Bottom }
+
+    public class ImageCollectionImageOptions : DevExpress.XtraEditors.ImageOptions { }
+
+    public class FlyoutPanelOptions
+    {
+        public DevExpress.Utils.Win.PopupToolWindowAnchor AnchorType { get; set; }
+        public bool CloseOnOuterClick { get; set; }
+        public bool CloseOnHidingOwner { get; set; } = true;
+        public int HorzIndent { get; set; }
+        public int VertIndent { get; set; }
+        public Point Location { get; set; }
+        public DevExpress.Utils.Win.PopupToolWindowAnimation AnimationType { get; set; }
+    }
+    public class FlyoutPanelButtonOptions
+    {
+        public FlyoutPanelButtonPanelLocation ButtonPanelLocation { get; set; }
+        public bool ShowButtonPanel { get; set; }
+        public int ButtonPanelHeight { get; set; } = 30;
+        public DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection Buttons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection();
+        public AppearanceObject AppearanceButton { get; } = new AppearanceObject();
+    }
+    public class FlyoutPanelBeakPanelOptions
+    {
+        public Direction BeakDirection { get; set; }
+        public Color BackColor { get; set; }
+        public Color BorderColor { get; set; }
+    }
+    public class FlyoutPanelButtonClickEventArgs : EventArgs
+    {
+        public FlyoutPanelButtonClickEventArgs(DevExpress.XtraEditors.ButtonPanel.IBaseButton button) { Button = button; }
+        public DevExpress.XtraEditors.ButtonPanel.IBaseButton Button { get; }
+    }
+    public delegate void FlyoutPanelButtonClickEventHandler(object sender, FlyoutPanelButtonClickEventArgs e);
+
+    // a panel that shows over its owner control when asked, placed as the options say
+    public class FlyoutPanel : DevExpress.XtraEditors.PanelControl, ISupportInitialize
+    {
+        readonly FlowLayoutPanel buttonBar = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, Visible = false };
+        public FlyoutPanel() { Visible = false; Controls.Add(buttonBar); }
+        public Control OwnerControl { get; set; }
+        public FlyoutPanelOptions Options { get; } = new FlyoutPanelOptions();
+        public FlyoutPanelButtonOptions OptionsButtonPanel { get; } = new FlyoutPanelButtonOptions();
+        public FlyoutPanelBeakPanelOptions OptionsBeakPanel { get; } = new FlyoutPanelBeakPanelOptions();
+        public int AnimationRate { get; set; }
+        public int FlyoutAnimationDuration { get; set; }
+        public bool IsPopupOpen => Visible;
+        public event FlyoutPanelButtonClickEventHandler ButtonClick;
+        public event EventHandler Shown;
+        public event EventHandler Hidden;
+        public void BeginInit() { }
+        public void EndInit() { }
+        public void ShowPopup() { ShowPopup(false); }
+        public void ShowPopup(bool immediate)
+        {
+            var owner = OwnerControl ?? Parent;
+            if (owner != null && Parent != owner && !(owner is Form f && Parent == f)) { Parent?.Controls.Remove(this); owner.Controls.Add(this); }
+            BuildButtons();
+            var o = Options; var area = owner?.ClientRectangle ?? Rectangle.Empty;
+            switch (o.AnchorType)
+            {
+                case DevExpress.Utils.Win.PopupToolWindowAnchor.Manual: Location = o.Location.IsEmpty ? new Point(o.HorzIndent, o.VertIndent) : o.Location; break;
+                case DevExpress.Utils.Win.PopupToolWindowAnchor.Top: Location = new Point((area.Width - Width) / 2 + o.HorzIndent, o.VertIndent); break;
+                case DevExpress.Utils.Win.PopupToolWindowAnchor.Bottom: Location = new Point((area.Width - Width) / 2 + o.HorzIndent, area.Height - Height - o.VertIndent); break;
+                case DevExpress.Utils.Win.PopupToolWindowAnchor.Left: Location = new Point(o.HorzIndent, (area.Height - Height) / 2 + o.VertIndent); break;
+                case DevExpress.Utils.Win.PopupToolWindowAnchor.Right: Location = new Point(area.Width - Width - o.HorzIndent, (area.Height - Height) / 2 + o.VertIndent); break;
+                case DevExpress.Utils.Win.PopupToolWindowAnchor.Center: Location = new Point((area.Width - Width) / 2, (area.Height - Height) / 2); break;
+            }
+            Visible = true; BringToFront();
+            Shown?.Invoke(this, EventArgs.Empty);
+        }
+        public void HidePopup() { HidePopup(false); }
+        public void HidePopup(bool immediate) { if (!Visible) return; Visible = false; Hidden?.Invoke(this, EventArgs.Empty); }
+        void BuildButtons()
+        {
+            var b = OptionsButtonPanel;
+            buttonBar.Controls.Clear();
+            buttonBar.Visible = b.ShowButtonPanel && b.Buttons.Count > 0;
+            if (!buttonBar.Visible) return;
+            buttonBar.Dock = b.ButtonPanelLocation == FlyoutPanelButtonPanelLocation.Top ? DockStyle.Top : DockStyle.Bottom;
+            buttonBar.Height = b.ButtonPanelHeight;
+            foreach (var o in b.Buttons)
+            {
+                if (!(o is DevExpress.XtraEditors.ButtonPanel.IBaseButton ib) || !ib.Properties.Visible) continue;
+                var btn = new Button { Text = ib.Properties.Caption, Image = ib.Properties.ImageOptions?.Image, AutoSize = true, Enabled = ib.Properties.Enabled };
+                btn.Click += (s, e) => ButtonClick?.Invoke(this, new FlyoutPanelButtonClickEventArgs(ib));
+                buttonBar.Controls.Add(btn);
+            }
+            buttonBar.SendToBack();
+        }
+    }
+
+    // the content area of a flyout panel
+    public class FlyoutPanelControl : DevExpress.XtraEditors.PanelControl, ISupportInitialize
+    {
+        public FlyoutPanel FlyoutPanel { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 
     public class TextOptions
     {
@@ -29,6 +130,20 @@ namespace DevExpress.Utils
         public WordWrap WordWrap { get => w; set { w = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public Trimming Trimming { get; set; }
         public HKeyPrefix HotkeyPrefix { get; set; }
+        public static TextOptions DefaultOptionsCenteredWithEllipsis { get; } = new TextOptions { HAlignment = HorzAlignment.Center, VAlignment = VertAlignment.Center, Trimming = Trimming.EllipsisCharacter };
+        public StringFormat GetStringFormat() { return GetStringFormat(this); }
+        // a string format for these options; unset ones come from the defaults given
+        public StringFormat GetStringFormat(TextOptions defaults)
+        {
+            StringAlignment A(int x) { return x == 2 ? StringAlignment.Center : x == 3 ? StringAlignment.Far : StringAlignment.Near; }
+            var f = new StringFormat();
+            f.Alignment = A((int)(h != HorzAlignment.Default ? h : defaults.h));
+            f.LineAlignment = A((int)(v != VertAlignment.Default ? v : defaults.v));
+            var t = Trimming != Trimming.Default ? Trimming : defaults.Trimming;
+            f.Trimming = t == Trimming.EllipsisCharacter ? StringTrimming.EllipsisCharacter : t == Trimming.EllipsisWord ? StringTrimming.EllipsisWord : t == Trimming.Word ? StringTrimming.Word : StringTrimming.Character;
+            if ((w != WordWrap.Default ? w : defaults.w) != WordWrap.Wrap) f.FormatFlags |= StringFormatFlags.NoWrap;
+            return f;
+        }
         public void Assign(TextOptions o) { HAlignment = o.HAlignment; VAlignment = o.VAlignment; WordWrap = o.WordWrap; Trimming = o.Trimming; HotkeyPrefix = o.HotkeyPrefix; }
         public ContentAlignment ToContentAlignment()
         {
@@ -46,6 +161,7 @@ namespace DevExpress.Utils
         public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
         public bool UseImage { get; set; }
+        public bool UseImageAlign { get; set; }
     }
 
     public class AppearanceObject : IDisposable
@@ -63,7 +179,12 @@ namespace DevExpress.Utils
         public Color BorderColor { get => border; set { border = value; Options.UseBorderColor = true; OnChanged(); } }
         public Font Font { get => font ?? Control.DefaultFont; set { font = value; Options.UseFont = value != null; OnChanged(); } }
         public Image Image { get; set; }
+        public ContentAlignment ImageAlign { get; set; }
         public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
+        public Brush GetForeBrush(DevExpress.Utils.Drawing.GraphicsCache cache) { return cache.GetSolidBrush(fore.IsEmpty ? SystemColors.ControlText : fore); }
+        public Brush GetBackBrush(DevExpress.Utils.Drawing.GraphicsCache cache) { return cache.GetSolidBrush(back.IsEmpty ? SystemColors.Window : back); }
+        public StringFormat GetStringFormat() { return TextOptions.GetStringFormat(); }
+        public StringFormat GetStringFormat(TextOptions defaults) { return TextOptions.GetStringFormat(defaults); }
         public int FontSizeDelta { get; set; }
         public FontStyle FontStyleDelta { get; set; }
         public bool IsFontSet => font != null;
@@ -155,10 +276,17 @@ namespace DevExpress.Utils
     }
 
     public abstract class BaseToolTipItem { }
+    public class ToolTipItemImageOptions
+    {
+        public Image Image { get; set; }
+        public object Images { get; set; }
+        public int ImageIndex { get; set; } = -1;
+    }
     public class ToolTipItem : BaseToolTipItem
     {
+        public ToolTipItemImageOptions ImageOptions { get; } = new ToolTipItemImageOptions();
         public string Text { get; set; }
-        public Image Image { get; set; }
+        public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool AllowHtmlText { get; set; }
         public int LeftIndent { get; set; }
@@ -230,6 +358,7 @@ namespace DevExpress.Utils
         public ToolTipType ToolTipType { get; set; }
         public ToolTipIconType IconType { get; set; }
         public ToolTipLocation ToolTipLocation { get; set; }
+        public ToolTipIconSize IconSize { get; set; }
         public bool AllowHtmlText { get; set; }
         public bool Show { get; set; } = true;
     }
@@ -253,6 +382,9 @@ namespace DevExpress.Utils
         public ToolTipIconType IconType { get; set; }
         public ToolTipLocation ToolTipLocation { get; set; }
         public ToolTipIconSize IconSize { get; set; }
+        public object ImageList { get; set; }
+        // the object the pointer was last over, as GetActiveObjectInfo named it
+        public object ActiveObject { get; private set; }
         public int InitialDelay { get => tip.InitialDelay; set => tip.InitialDelay = value; }
         public int AutoPopDelay { get => tip.AutoPopDelay; set => tip.AutoPopDelay = value; }
         public int ReshowDelay { get => tip.ReshowDelay; set => tip.ReshowDelay = value; }
@@ -280,6 +412,7 @@ namespace DevExpress.Utils
                 if (GetActiveObjectInfo == null) return;
                 var a = new ToolTipControllerGetActiveObjectInfoEventArgs(c, null, null, e.Location);
                 GetActiveObjectInfo(this, a);
+                ActiveObject = a.Info?.Object ?? a.SelectedObject;
                 var text = a.Info?.Text ?? a.Info?.SuperTip?.ToString();
                 var b = new ToolTipControllerShowEventArgs { SelectedControl = c, SelectedObject = a.SelectedObject, ToolTip = text, Title = a.Info?.Title };
                 BeforeShow?.Invoke(this, b);
@@ -329,9 +462,23 @@ namespace DevExpress.Utils.Drawing
         public void DrawString(string s, Font f, Color c, Rectangle r) { using (var b = new SolidBrush(c)) Graphics.DrawString(s, f, b, r); }
         public void DrawString(string s, Font f, Brush b, Rectangle r, StringFormat sf) { Graphics.DrawString(s, f, b, r, sf); }
         public void DrawImage(Image i, Rectangle r) { Graphics.DrawImage(i, r); }
+        public DevExpress.Utils.Paint.XPaint Paint { get; } = new DevExpress.Utils.Paint.XPaint();
         public void Dispose() { }
     }
+}
 
+namespace DevExpress.Utils.Paint
+{
+    public class XPaint
+    {
+        public static XPaint Graphics { get; } = new XPaint();
+        public void DrawImage(Graphics g, Image image, Point p) { g.DrawImage(image, p.X, p.Y, image.Width, image.Height); }
+        public void DrawImage(Graphics g, Image image, Rectangle r) { g.DrawImage(image, r); }
+        public void FillRectangle(Graphics g, Brush b, Rectangle r) { g.FillRectangle(b, r); }
+        public void DrawRectangle(Graphics g, Pen p, Rectangle r) { g.DrawRectangle(p, r); }
+        public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string s, Font f, Brush b, Rectangle r, StringFormat sf) { cache.Graphics.DrawString(s, f, b, r, sf); }
+        public void DrawFocusRectangle(Graphics g, Rectangle r, Color fore, Color back) { ControlPaint.DrawFocusRectangle(g, r, fore, back); }
+    }
 }
 
 namespace DevExpress.Utils
