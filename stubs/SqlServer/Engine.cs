@@ -167,7 +167,7 @@ public sealed partial class Engine : IDisposable
                 if (th.Message == null) throw LastError ?? new SqlError("THROW without a caught error.");
                 throw new SqlError(TdsWriter.Text(Eval(th.Message, f)), (int)TdsWriter.ToLong(Eval(th.ErrorNumber, f)));
             case BeginTransactionStatement:
-                if (tranCount++ == 0) { Exec("BEGIN", f); TransactionId = Interlocked.Increment(ref txCounter); }
+                if (tranCount++ == 0) { Exec("BEGIN IMMEDIATE", f); TransactionId = Interlocked.Increment(ref txCounter); }
                 return Flow.Next;
             case CommitTransactionStatement:
                 if (tranCount == 0) throw new SqlError("The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.", 3902);
@@ -196,6 +196,24 @@ public sealed partial class Engine : IDisposable
                 foreach (var o in df.Objects) Exec("DELETE FROM __procs WHERE name = @N", Frame1("@N", o.BaseIdentifier.Value));
                 return Flow.Next;
             case ExecuteStatement es: ExecStatement(es, f); return Flow.Next;
+            // Cursors: the rows are read when the cursor is opened; FETCH NEXT walks them.
+            case DeclareCursorStatement dc: cursors[dc.Name.Value] = (dc.CursorDefinition.Select, null, 0); return Flow.Next;
+            case OpenCursorStatement oc:
+                {
+                    var c = Cursor(oc.Cursor.Name.Value);
+                    cursors[oc.Cursor.Name.Value] = (c.query, Exec(tr.Emit(c.query), f).rows, 0); return Flow.Next;
+                }
+            case FetchCursorStatement fc:
+                {
+                    var c = Cursor(fc.Cursor.Name.Value);
+                    if (c.rows == null) throw new SqlError($"The cursor is not open.", 16917);
+                    FetchStatus = c.pos < c.rows.Count ? 0 : -1;
+                    if (FetchStatus == 0)
+                        for (int i = 0; i < fc.IntoVariables.Count; i++) { var v = Variable(f, fc.IntoVariables[i].Name); v.Value = Functions.Convert(v.Type, c.rows[c.pos][i], null); }
+                    cursors[fc.Cursor.Name.Value] = (c.query, c.rows, c.pos + 1); return Flow.Next;
+                }
+            case CloseCursorStatement cc: { var c = Cursor(cc.Cursor.Name.Value); cursors[cc.Cursor.Name.Value] = (c.query, null, 0); return Flow.Next; }
+            case DeallocateCursorStatement dc2: cursors.Remove(dc2.Cursor.Name.Value); return Flow.Next;
             case CreateTableStatement ct:
                 {
                     string name = tr.TableName(ct.SchemaObjectName);
@@ -264,6 +282,11 @@ public sealed partial class Engine : IDisposable
         if (rc != raw.SQLITE_OK) throw Error(rc, sql, null);
         using (stmt) return Enumerable.Range(0, raw.sqlite3_column_count(stmt)).Select(i => raw.sqlite3_column_name(stmt, i).utf8_to_string()).ToArray();
     }
+
+    readonly Dictionary<string, (SelectStatement query, List<object[]> rows, int pos)> cursors = new(StringComparer.OrdinalIgnoreCase);
+    public long FetchStatus = -1;
+    (SelectStatement query, List<object[]> rows, int pos) Cursor(string name) =>
+        cursors.TryGetValue(name, out var c) ? c : throw new SqlError($"A cursor with the name '{name}' does not exist.", 16916);
 
     static Frame Frame1(string name, object v, string name2 = null, object v2 = null)
     {

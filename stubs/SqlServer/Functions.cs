@@ -31,6 +31,7 @@ public static class Functions
         c.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);
         c.CreateFunction("scope_identity", () => (object)e.LastIdentity ?? DBNull.Value, false);
         c.CreateFunction("trowcount", () => e.RowCount, false);
+        c.CreateFunction("tfetchstatus", () => e.FetchStatus, false);
         c.CreateFunction("ttrancount", () => e.TransactionId == null ? 0L : 1L, false);
         c.CreateFunction("db_name", () => e.Database, false);
         c.CreateFunction("error_message", () => (object)e.LastError?.Message ?? DBNull.Value, false);

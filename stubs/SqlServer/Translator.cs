@@ -144,7 +144,7 @@ public sealed class Translator
                 return g.Name.ToUpperInvariant() switch
                 {
                     "@@IDENTITY" => "scope_identity()", "@@ROWCOUNT" => "trowcount()", "@@TRANCOUNT" => "ttrancount()",
-                    "@@ERROR" => "0", "@@SERVERNAME" => "'localhost'", "@@VERSION" => "'Microsoft SQL Server stand-in'", "@@SPID" => "51",
+                    "@@ERROR" => "0", "@@FETCH_STATUS" => "tfetchstatus()", "@@SERVERNAME" => "'localhost'", "@@VERSION" => "'Microsoft SQL Server stand-in'", "@@SPID" => "51",
                     _ => throw new SqlError($"Global variable {g.Name} is not supported.")
                 };
             case FunctionCall fc: return Func(fc);
