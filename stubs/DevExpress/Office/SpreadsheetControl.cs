@@ -150,7 +150,11 @@ namespace DevExpress.XtraSpreadsheet
                     grid.Columns[c].SortMode = DataGridViewColumnSortMode.NotSortable;
                     grid.Columns[c].Width = Math.Max(2, (int)(Xl.Column(c + 1).Width * 7));
                 }
-                for (int r = 0; r < rows; r++) grid.Rows[r].Height = Math.Max(2, (int)(Xl.Row(r + 1).Height * 96 / 72));
+                for (int r = 0; r < rows; r++)
+                {
+                    grid.Rows[r].Height = Math.Max(2, (int)(Xl.Row(r + 1).Height * 96 / 72));
+                    grid.Rows[r].Frozen = r < Xl.SheetView.SplitRow;
+                }
                 if (ws.TopRow < rows) grid.FirstDisplayedScrollingRowIndex = ws.TopRow;
                 var sel = ws.Selection;
                 grid.ClearSelection();
