@@ -416,10 +416,21 @@ public sealed partial class Engine : IDisposable
             var frame = new Frame();
             if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
             {
-                foreach (var a in args.Skip(2))
-                    frame.Vars[a.Name.StartsWith('@') ? a.Name : "@" + a.Name] = new Var { Value = a.Value, Type = a.Type ?? SqlType.Of("nvarchar", -1) };
+                // @params ("@A INT, @B VARCHAR(10) OUTPUT") names the values passed by position.
+                var defs = args.Count > 1 && args[1].Value is string d
+                    ? System.Text.RegularExpressions.Regex.Split(d, @",(?![^(]*\))").Select(x => x.Trim().Split(' ', 2, StringSplitOptions.TrimEntries)).Where(x => x[0].StartsWith('@')).ToList()
+                    : new List<string[]>();
+                var rest = args.Skip(2).ToList();
+                for (int i = 0; i < rest.Count; i++)
+                {
+                    var a = rest[i];
+                    if (a.Name.Length == 0 && i < defs.Count) a.Name = defs[i][0];
+                    var dt = defs.FirstOrDefault(x => x[0].Equals(a.Name.StartsWith('@') ? a.Name : "@" + a.Name, StringComparison.OrdinalIgnoreCase));
+                    var t = a.Type ?? (dt?.Length > 1 ? SqlType.Parse(System.Text.RegularExpressions.Regex.Replace(dt[1], @"\s+OUT(PUT)?\s*$", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Replace("MAX", "-1", StringComparison.OrdinalIgnoreCase)) : null);
+                    frame.Vars[a.Name.StartsWith('@') ? a.Name : "@" + a.Name] = new Var { Value = a.Value, Type = t ?? SqlType.Of("nvarchar", -1) };
+                }
                 Run(TdsWriter.Text(args[0].Value), s, frame);
-                foreach (var a in args.Skip(2).Where(a => a.Output)) a.Value = frame.Vars[a.Name.StartsWith('@') ? a.Name : "@" + a.Name].Value;
+                foreach (var a in rest.Where(a => a.Output)) a.Value = frame.Vars[a.Name.StartsWith('@') ? a.Name : "@" + a.Name].Value;
                 return 0;
             }
             var rows = Exec("SELECT body FROM __procs WHERE name = @N AND kind = 'P'", Frame1("@N", name)).rows;
