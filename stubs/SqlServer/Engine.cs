@@ -189,6 +189,8 @@ public sealed partial class Engine : IDisposable
                 SaveModule(fb.Name.BaseIdentifier.Value, "F", st);
                 Functions.RegisterUdf(conn, this, fb.Name.BaseIdentifier.Value, Translator.Text(st));
                 return Flow.Next;
+            case CreateTypeTableStatement ctt: SaveModule(ctt.Name.BaseIdentifier.Value, "T", st); return Flow.Next;
+            case CreateTypeStatement: return Flow.Next;
             case DropProcedureStatement dp:
                 foreach (var o in dp.Objects) Exec("DELETE FROM __procs WHERE name = @N", Frame1("@N", o.BaseIdentifier.Value));
                 return Flow.Next;
@@ -235,7 +237,7 @@ public sealed partial class Engine : IDisposable
                     Exec($"CREATE {(ci.Unique ? "UNIQUE " : "")}INDEX IF NOT EXISTS [{table}_{ci.Name.Value}] ON {tr.TableName(ci.OnName)} ({string.Join(", ", ci.Columns.Select(c => "[" + c.Column.MultiPartIdentifier.Identifiers.Last().Value + "]" + (c.SortOrder == SortOrder.Descending ? " DESC" : "")))})", f);
                     return Flow.Next;
                 }
-            case DropIndexStatement: case CreateStatisticsStatement: case UpdateStatisticsStatement: case CreateTypeStatement: case CreateTriggerStatement: case CreateSchemaStatement: case GrantStatement: case DenyStatement:
+            case DropIndexStatement: case CreateStatisticsStatement: case UpdateStatisticsStatement: case CreateTriggerStatement: case CreateSchemaStatement: case GrantStatement: case DenyStatement:
                 return Flow.Next;
             case DropTableStatement dtb:
                 foreach (var o in dtb.Objects)
@@ -396,7 +398,8 @@ public sealed partial class Engine : IDisposable
         {
             Name = p.Variable?.Name ?? "",
             Output = p.IsOutput,
-            Value = p.ParameterValue is ColumnReferenceExpression c && c.ColumnType == ColumnType.Regular && c.MultiPartIdentifier.Count == 1
+            Value = p.ParameterValue is VariableReference tv && Variable(f, tv.Name).Value is TableValue table ? table
+                : p.ParameterValue is ColumnReferenceExpression c && c.ColumnType == ColumnType.Regular && c.MultiPartIdentifier.Count == 1
                 ? c.MultiPartIdentifier.Identifiers[0].Value : p.ParameterValue is DefaultLiteral ? DefaultMarker : Eval(p.ParameterValue, f)
         }).ToList();
         int ret = CallRpc(name, args, sink);
@@ -427,7 +430,8 @@ public sealed partial class Engine : IDisposable
                     if (a.Name.Length == 0 && i < defs.Count) a.Name = defs[i][0];
                     var dt = defs.FirstOrDefault(x => x[0].Equals(a.Name.StartsWith('@') ? a.Name : "@" + a.Name, StringComparison.OrdinalIgnoreCase));
                     var t = a.Type ?? (dt?.Length > 1 ? SqlType.Parse(System.Text.RegularExpressions.Regex.Replace(dt[1], @"\s+OUT(PUT)?\s*$", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Replace("MAX", "-1", StringComparison.OrdinalIgnoreCase)) : null);
-                    frame.Vars[a.Name.StartsWith('@') ? a.Name : "@" + a.Name] = new Var { Value = a.Value, Type = t ?? SqlType.Of("nvarchar", -1) };
+                    if (a.Value is TableValue tv) TableParameter(a.Name.StartsWith('@') ? a.Name : "@" + a.Name, tv, frame);
+                    else frame.Vars[a.Name.StartsWith('@') ? a.Name : "@" + a.Name] = new Var { Value = a.Value, Type = t ?? SqlType.Of("nvarchar", -1) };
                 }
                 Run(TdsWriter.Text(args[0].Value), s, frame);
                 foreach (var a in rest.Where(a => a.Output)) a.Value = frame.Vars[a.Name.StartsWith('@') ? a.Name : "@" + a.Name].Value;
@@ -445,6 +449,7 @@ public sealed partial class Engine : IDisposable
                 object v = arg != null && arg.Value != DefaultMarker ? arg.Value : p.Value != null ? Eval(p.Value, frame) : null;
                 if (arg == null && p.Value == null && p.Modifier != ParameterModifier.Output)
                     throw new SqlError($"Procedure or function '{name}' expects parameter '{pname}', which was not supplied.", 201);
+                if (v is TableValue tvp) { TableParameter(pname, tvp, frame); continue; }
                 frame.Vars[pname] = new Var { Type = t, Value = Functions.Convert(t, v, null) };
             }
             var saveNoCount = noCount;
@@ -459,6 +464,23 @@ public sealed partial class Engine : IDisposable
             return frame.Return ?? 0;
         }
         finally { sink = prev; }
+    }
+
+    /// <summary>A table-valued parameter becomes the temp table [@NAME], with the columns of its CREATE TYPE.</summary>
+    void TableParameter(string name, TableValue tv, Frame frame)
+    {
+        var def = Module(tv.TypeName.Split('.').Last(), "T") as CreateTypeTableStatement ?? throw new SqlError($"Cannot find data type {tv.TypeName}.", 2715);
+        string table = "[" + name.ToUpperInvariant() + "]";
+        Exec("DROP TABLE IF EXISTS temp." + table, frame);
+        Exec(new Translator(this, frame).CreateTable(table, def.Definition, true), frame);
+        int n = def.Definition.ColumnDefinitions.Count;
+        foreach (var row in tv.Rows)
+        {
+            var f = new Frame();
+            for (int i = 0; i < n; i++) f.Vars["@C" + i] = new Var { Value = i < row.Length ? row[i] : null };
+            Exec($"INSERT INTO temp.{table} VALUES ({string.Join(", ", Enumerable.Range(0, n).Select(i => "@C" + i))})", f);
+        }
+        frame.Vars[name] = new Var { Value = tv, Type = SqlType.Of("table") };
     }
 
     public TSqlStatement Module(string name, string kind)

@@ -9,7 +9,7 @@ namespace SqlServerStandIn;
 /// <summary>A column's SQL Server type: its name (int, nvarchar, decimal …), length, precision and scale.</summary>
 public sealed class SqlType
 {
-    public string Name = "nvarchar"; public int Length = 4000; public byte Precision = 38, Scale;
+    public string Name = "nvarchar"; public int Length = 4000; public byte Precision = 38, Scale; public string TypeName;
     public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
     public static SqlType Of(string name, int length = 0, byte prec = 0, byte scale = 0) => new() { Name = name.ToLowerInvariant(), Length = length, Precision = prec, Scale = scale };
 
@@ -54,6 +54,8 @@ public sealed class SqlError : Exception
 }
 
 public sealed class Column { public string Name; public SqlType Type; }
+/// <summary>Rows of a table-valued parameter, of a type made with CREATE TYPE … AS TABLE.</summary>
+public sealed class TableValue { public string TypeName; public List<object[]> Rows; }
 
 /// <summary>Reads requests and writes token streams.</summary>
 public sealed class TdsReader
@@ -100,6 +102,18 @@ public sealed class TdsReader
             case 0x23: case 0x63: maxLen = I32(); Pos += 5; t = SqlType.Of("nvarchar", -1); break;
             case 0x22: maxLen = I32(); t = SqlType.Of("varbinary", -1); break;
             case 0xF1: U8(); maxLen = 0xFFFF; t = SqlType.Of("nvarchar", -1); break;
+            case 0xF3:
+                {
+                    // Table-valued parameter: type name, then each column's TYPE_INFO; rows follow as the value.
+                    BVarChar(); BVarChar(); string typeName = BVarChar();
+                    var cols = new List<(byte, SqlType, int)>();
+                    int n = U16();
+                    if (n != 0xFFFF)
+                        for (int i = 0; i < n; i++) { I32(); U16(); var (cid, ct, cmax, _) = TypeInfo(); BVarChar(); cols.Add((cid, ct, cmax)); }
+                    for (byte tok; (tok = U8()) != 0;) { int m = U16(); Pos += tok == 0x10 ? m * 3 : m * 2; }
+                    tvpColumns = cols; t = SqlType.Of("table"); t.TypeName = typeName;
+                    break;
+                }
             default: throw new SqlError($"Parameter type 0x{id:X2} is not supported.", 8016);
         }
         return (id, t, maxLen, b.AsSpan(start, Pos - start).ToArray());
@@ -114,10 +128,18 @@ public sealed class TdsReader
     }
 
     /// <summary>Value of an RPC parameter, as the CLR value that is bound to SQLite.</summary>
+    List<(byte id, SqlType t, int max)> tvpColumns;
+
     public object Value(byte id, SqlType t, int maxLen)
     {
         switch (id)
         {
+            case 0xF3:
+                {
+                    var rows = new List<object[]>();
+                    while (U8() == 1) rows.Add(tvpColumns.Select(c => Value(c.id, c.t, c.max)).ToArray());
+                    return new TableValue { TypeName = t.TypeName, Rows = rows };
+                }
             case 0x30: return (long)U8();
             case 0x34: return (long)(short)U16();
             case 0x38: return (long)I32();
