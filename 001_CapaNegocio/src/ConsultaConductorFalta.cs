@@ -45,7 +45,7 @@ namespace Capa_Negocio
                             "WHERE CF.ID_COMPANY=@ID_COMPANY AND CF.COD_CONDUCTOR=@COD_CONDUCTOR " +
                             "ORDER BY FECHA DESC";
 
-                tabla = InterfaceSQL.EjecutarConsultaSQL(sQuerysql, lpp, ObjetoTransaccional.TRANS);
+                tabla = InterfaceSQL.EjecutarConsultaSQL(sQuerysql, lpp, TRANS);
 		    }
 		    catch (Exception ex)
 		    {
@@ -106,7 +106,7 @@ namespace Capa_Negocio
                 sQuerysql = sQuerysql.Replace("{ORDER}", sOrder);
                 sQuerysql = sQuerysql.Replace("{ORDERDIR}", OrderDir);
 
-                tabla = InterfaceSQL.EjecutarConsultaSQL(sQuerysql, lpp, ObjetoTransaccional.TRANS);
+                tabla = InterfaceSQL.EjecutarConsultaSQL(sQuerysql, lpp, TRANS);
             }
             catch (Exception ex)
             {
@@ -133,7 +133,7 @@ namespace Capa_Negocio
                     "FROM CONDUCTOR_FALTA CF " +
                     "LEFT JOIN FALTA_TIPO FT ON(CF.ID_COMPANY = FT.ID_COMPANY AND CF.COD_FALTA_TIPO = FT.COD_FALTA_TIPO) " +
                     "WHERE CF.ID_COMPANY=@ID_COMPANY AND CF.COD_CONDUCTOR=@COD_CONDUCTOR AND CF.COD_CONDUCTOR_FALTA=@COD_CONDUCTOR_FALTA";
-			    tabla = InterfaceSQL.EjecutarConsultaSQL(sQuerySQL, lpp, ObjetoTransaccional.TRANS);
+			    tabla = InterfaceSQL.EjecutarConsultaSQL(sQuerySQL, lpp, TRANS);
 		    }
 		    catch (Exception ex)
 		    {
@@ -170,7 +170,7 @@ namespace Capa_Negocio
             sQuerysql = "SELECT MAX(COD_CONDUCTOR_FALTA) AS MAX_REG FROM CONDUCTOR_FALTA WHERE ID_COMPANY=@ID_COMPANY AND COD_CONDUCTOR=@COD_CONDUCTOR;";
             try
             {
-                tabla = InterfaceSQL.EjecutarConsultaSQL(sQuerysql, lpp, ObjetoTransaccional.TRANS);
+                tabla = InterfaceSQL.EjecutarConsultaSQL(sQuerysql, lpp, TRANS);
             }
             catch (Exception ex)
             {
@@ -199,7 +199,7 @@ namespace Capa_Negocio
             lpp.Add("COD_CONDUCTOR_FALTA", SqlDbType.Int, COD_CONDUCTOR_FALTA);
             try
             {
-                tabla = InterfaceSQL.EjecutarConsultaSQL(sQuerysql, lpp, ObjetoTransaccional.TRANS);
+                tabla = InterfaceSQL.EjecutarConsultaSQL(sQuerysql, lpp, TRANS);
             }
             catch (Exception ex)
             {

@@ -1,9 +1,7 @@
-using Generic_BDT;
 using System;
 using System.Data;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Generic_BDT.Files;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -95,7 +93,7 @@ ORDER BY
 
                 // This call passes no TRANS, unlike most queries in this class, so it does not run
                 // inside the object's transaction.
-                DTRes = Generic_BDT.InterfaceSQL.EjecutarConsultaSQL(_sql, parametros);
+                DTRes = InterfaceSQL.EjecutarConsultaSQL(_sql, parametros);
             }
             catch (Exception e)
             {
@@ -124,7 +122,7 @@ WHERE
                 parametros.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
                 parametros.Add("COD_EMPRESA", SqlDbType.Int, COD_EMPRESA);
 
-                DTRes = Generic_BDT.InterfaceSQL.EjecutarConsultaSQL(_sql, parametros , TRANS);
+                DTRes = InterfaceSQL.EjecutarConsultaSQL(_sql, parametros , TRANS);
             }
             catch(Exception e)
             {
@@ -241,7 +239,7 @@ WHERE
                 parametros.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
                 parametros.Add("COD_EMPRESA", SqlDbType.Int, COD_EMPRESA);
 
-                DTRes = Generic_BDT.InterfaceSQL.EjecutarConsultaSQL(_sql, parametros , TRANS);
+                DTRes = InterfaceSQL.EjecutarConsultaSQL(_sql, parametros , TRANS);
             }
             catch(Exception e)
             {
@@ -344,7 +342,7 @@ WHERE
 
                 // If several rows have EMPRESA_PRINCIPAL = 1, all of them come back with no order;
                 // CargarFichaEmpresaPrincipal reads only the first.
-                DTRes = Generic_BDT.InterfaceSQL.EjecutarConsultaSQL(_sql, parametros , TRANS );
+                DTRes = InterfaceSQL.EjecutarConsultaSQL(_sql, parametros , TRANS );
             }
             catch (Exception e)
             {
@@ -380,7 +378,7 @@ ORDER BY
                 parametros.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
                 parametros.Add("COD_EMPRESA", SqlDbType.Int, COD_EMPRESA);
 
-                DTRes = Generic_BDT.InterfaceSQL.EjecutarConsultaSQL(_sql, parametros , TRANS );
+                DTRes = InterfaceSQL.EjecutarConsultaSQL(_sql, parametros , TRANS );
             }
             catch (Exception e)
             {
@@ -411,7 +409,7 @@ WHERE
                 parametros.Add("COD_EMPRESA", SqlDbType.Int, COD_EMPRESA);
 
                 // This query also runs outside TRANS.
-                DTRes = Generic_BDT.InterfaceSQL.EjecutarConsultaSQL(_sql, parametros);
+                DTRes = InterfaceSQL.EjecutarConsultaSQL(_sql, parametros);
             }
             catch(Exception)
             {
@@ -510,7 +508,7 @@ WHERE
                 parametros.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
                 parametros.Add("COD_EMPRESA", SqlDbType.Int, COD_EMPRESA);
 
-                DTRes = Generic_BDT.InterfaceSQL.EjecutarConsultaSQL(_sql, parametros , TRANS);
+                DTRes = InterfaceSQL.EjecutarConsultaSQL(_sql, parametros , TRANS);
             }
             catch (Exception e)
             {
@@ -573,7 +571,7 @@ WHERE
                 parametros.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
                 parametros.Add("COD_EMPRESA", SqlDbType.Int, COD_EMPRESA);
 
-                DTRes = Generic_BDT.InterfaceSQL.EjecutarConsultaSQL(_sql, parametros , TRANS);
+                DTRes = InterfaceSQL.EjecutarConsultaSQL(_sql, parametros , TRANS);
             }
             catch (Exception e)
             {
@@ -622,7 +620,7 @@ WHERE
 
                 parametros.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
 
-                DTRes = Generic_BDT.InterfaceSQL.EjecutarConsultaSQL(_sql, parametros , TRANS );
+                DTRes = InterfaceSQL.EjecutarConsultaSQL(_sql, parametros , TRANS );
             }
             catch (Exception e)
             {
@@ -661,7 +659,7 @@ WHERE
                 parametros.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
                 parametros.Add("COD_EMPRESA", SqlDbType.Int, COD_EMPRESA);
 
-                DTRes = Generic_BDT.InterfaceSQL.EjecutarConsultaSQL(_sql, parametros , TRANS );
+                DTRes = InterfaceSQL.EjecutarConsultaSQL(_sql, parametros , TRANS );
             }
             catch (Exception e)
             {

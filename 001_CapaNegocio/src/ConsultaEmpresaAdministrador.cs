@@ -1,4 +1,3 @@
-using Generic_BDT;
 using System;
 using System.Data;
 using System.Collections.Generic;
@@ -25,7 +24,7 @@ namespace Capa_Negocio {
 
                 // None of these queries pass a transaction, so they do not see rows written but
                 // not yet committed in another object's transaction.
-                DTRes = Generic_BDT.InterfaceSQL.EjecutarConsultaSQL("SELECT ID_PERSONA, NOMBRE, NIF, CARGO FROM EMPRESA_ADMINISTRADOR WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@COD_EMPRESA", parametros);
+                DTRes = InterfaceSQL.EjecutarConsultaSQL("SELECT ID_PERSONA, NOMBRE, NIF, CARGO FROM EMPRESA_ADMINISTRADOR WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@COD_EMPRESA", parametros);
             }
             catch (Exception e)
             {
@@ -46,7 +45,7 @@ namespace Capa_Negocio {
 
                 // SELECT * means every column, and every column added to the table later, is
                 // handed to EmpresaAdministrador.LlenaDatos.
-                DTRes = Generic_BDT.InterfaceSQL.EjecutarConsultaSQL("SELECT * FROM EMPRESA_ADMINISTRADOR WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@COD_EMPRESA AND ID_PERSONA=@ID_PERSONA", parametros);
+                DTRes = InterfaceSQL.EjecutarConsultaSQL("SELECT * FROM EMPRESA_ADMINISTRADOR WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@COD_EMPRESA AND ID_PERSONA=@ID_PERSONA", parametros);
             }
             catch (Exception e)
             {
@@ -101,7 +100,7 @@ FROM EMPRESA_ADMINISTRADOR WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@COD_EMP
             parametros.Add("ID_PERSONA", SqlDbType.Int, p_IdPersona);
             try
             {
-                DTRes = Generic_BDT.InterfaceSQL.EjecutarConsultaSQL(strsql, parametros);
+                DTRes = InterfaceSQL.EjecutarConsultaSQL(strsql, parametros);
 
             }
             catch (Exception e)
@@ -129,7 +128,7 @@ FROM EMPRESA_ADMINISTRADOR WHERE ID_COMPANY=@ID_COMPANY;";
             {
                 
                 parametros.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
-                DTRes = Generic_BDT.InterfaceSQL.EjecutarConsultaSQL(strsql, parametros);
+                DTRes = InterfaceSQL.EjecutarConsultaSQL(strsql, parametros);
 
             }
             catch (Exception e)

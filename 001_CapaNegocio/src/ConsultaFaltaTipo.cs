@@ -7,7 +7,7 @@ namespace Capa_Negocio
     
     /// <summary>
     /// Reads of offence types, all limited to the current company and run with
-    /// ObjetoTransaccional.TRANS.
+    /// TRANS.
     /// </summary>
     public class ConsultaFaltaTipo : ObjetoTransaccional
     {
@@ -32,7 +32,7 @@ namespace Capa_Negocio
             try
 		    {
 			    // SELECT * lets FaltaTipo.LlenaDatos fill whatever columns exist.
-			    tabla = InterfaceSQL.EjecutarConsultaSQL("SELECT * FROM FALTA_TIPO WHERE ID_COMPANY=@ID_COMPANY", lpp, ObjetoTransaccional.TRANS);
+			    tabla = InterfaceSQL.EjecutarConsultaSQL("SELECT * FROM FALTA_TIPO WHERE ID_COMPANY=@ID_COMPANY", lpp, TRANS);
 		    }
 		    catch (Exception ex)
 		    {
@@ -66,7 +66,7 @@ namespace Capa_Negocio
 		    {
 			    lpp.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
                 lpp.Add("COD_FALTA_TIPO", SqlDbType.Int, iKey);
-			    tabla = InterfaceSQL.EjecutarConsultaSQL("SELECT * FROM FALTA_TIPO WHERE ID_COMPANY=@ID_COMPANY AND COD_FALTA_TIPO=@COD_FALTA_TIPO", lpp, ObjetoTransaccional.TRANS);
+			    tabla = InterfaceSQL.EjecutarConsultaSQL("SELECT * FROM FALTA_TIPO WHERE ID_COMPANY=@ID_COMPANY AND COD_FALTA_TIPO=@COD_FALTA_TIPO", lpp, TRANS);
 		    }
 		    catch (Exception ex)
 		    {
@@ -102,7 +102,7 @@ namespace Capa_Negocio
             sQuerysql = "SELECT MAX(COD_FALTA_TIPO) AS MAX_REG FROM FALTA_TIPO WHERE ID_COMPANY=@ID_COMPANY;";
             try
             {
-                tabla = InterfaceSQL.EjecutarConsultaSQL(sQuerysql, lpp, ObjetoTransaccional.TRANS);
+                tabla = InterfaceSQL.EjecutarConsultaSQL(sQuerysql, lpp, TRANS);
             }
             catch (Exception ex)
             {
@@ -131,7 +131,7 @@ namespace Capa_Negocio
 
             try
             {
-                tabla = InterfaceSQL.EjecutarConsultaSQL(sQuerysql, lpp, ObjetoTransaccional.TRANS);
+                tabla = InterfaceSQL.EjecutarConsultaSQL(sQuerysql, lpp, TRANS);
             }
 		    catch (Exception ex)
 		    {

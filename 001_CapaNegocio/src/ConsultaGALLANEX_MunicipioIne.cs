@@ -163,7 +163,7 @@ namespace Capa_Negocio
                 // comes back for each company.
                 lParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
                 lParams.Add("FECHA", SqlDbType.DateTime, fecha);
-                dtbl = this.InterfaceSQL.EjecutarConsultaSQL(sSQL, lParams, TRANS);
+                dtbl = InterfaceSQL.EjecutarConsultaSQL(sSQL, lParams, TRANS);
             }
             catch (Exception err)
             {

@@ -1,4 +1,3 @@
-using Torvivex.Library.Database;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,3 @@
-using Globales;
 using System;
 using System.Collections.Generic;
 using System.Data;

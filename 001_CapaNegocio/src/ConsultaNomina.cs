@@ -1,4 +1,3 @@
-using RenraLio.Clases;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,7 +8,7 @@ namespace Capa_Negocio
     /// <summary>
     /// Read-only queries over payslips, always scoped to Globals.ID_COMPANY.
     /// </summary>
-    public class ConsultaNomina : Clases.ObjetoTransaccional
+    public class ConsultaNomina : ObjetoTransaccional
     {
         #region Variables Globales
 
@@ -224,7 +223,7 @@ namespace Capa_Negocio
             // replaced, or there is nothing to double.
             sql1 = sql1.Replace("'%'", "''%''");
 
-            return Conexiones.Transaccion.InterfaceSQL.EjecutarConsultaSQL(sql1, parametros, TRANS);
+            return InterfaceSQL.EjecutarConsultaSQL(sql1, parametros, TRANS);
         }
 
         /// <summary>
@@ -256,7 +255,7 @@ namespace Capa_Negocio
 
             sql1 = sql1.Replace("{FILTROS}", GetFiltrosNominas(ref parametros, filtros));
 
-            DataTable dt1 = Conexiones.Transaccion.InterfaceSQL.EjecutarConsultaSQL(sql1, parametros, TRANS);
+            DataTable dt1 = InterfaceSQL.EjecutarConsultaSQL(sql1, parametros, TRANS);
 
             // COUNT(*) always yields exactly one row, and the loop returns on it.
             foreach (DataRow var in dt1.Rows)
@@ -404,7 +403,7 @@ namespace Capa_Negocio
                 sqlParms.Add("FECHA_INI", SqlDbType.Date, FECHA_INI);
                 sqlParms.Add("FECHA_FIN", SqlDbType.Date, FECHA_FIN);
 
-                dtGrid = Conexiones.Transaccion.InterfaceSQL.EjecutarConsultaSQL(sql1, sqlParms, TRANS);
+                dtGrid = InterfaceSQL.EjecutarConsultaSQL(sql1, sqlParms, TRANS);
 
             }
             catch (Exception mierror)
@@ -450,7 +449,7 @@ namespace Capa_Negocio
 
             sql1 = sql1.Replace("{FILTROS}", GetFiltrosNominas(ref parametros, filtros));
 
-            return Conexiones.Transaccion.InterfaceSQL.EjecutarConsultaSQL(sql1, parametros, TRANS);
+            return InterfaceSQL.EjecutarConsultaSQL(sql1, parametros, TRANS);
         }
 
         /// <summary>
@@ -469,7 +468,7 @@ namespace Capa_Negocio
                 sqlParms.Add("COD_NOMINA", SqlDbType.Int, COD_NOMINA);
 
                 sql = "SELECT * FROM NOMINA WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@COD_EMPRESA AND COD_NOMINA=@COD_NOMINA;";
-                dtGrid = Conexiones.Transaccion.InterfaceSQL.EjecutarConsultaSQL(sql, sqlParms, TRANS);
+                dtGrid = InterfaceSQL.EjecutarConsultaSQL(sql, sqlParms, TRANS);
             }
             catch (Exception mierror)
             {
@@ -509,7 +508,7 @@ namespace Capa_Negocio
 
             try
             {
-                dtGrid = Conexiones.Transaccion.InterfaceSQL.EjecutarConsultaSQL(sql, sqlParms, TRANS);
+                dtGrid = InterfaceSQL.EjecutarConsultaSQL(sql, sqlParms, TRANS);
             }
             catch (Exception mierror)
             {
@@ -538,7 +537,7 @@ namespace Capa_Negocio
 
             try
             {
-                dtGrid = Conexiones.Transaccion.InterfaceSQL.EjecutarConsultaSQL(sql, sqlParms, TRANS);
+                dtGrid = InterfaceSQL.EjecutarConsultaSQL(sql, sqlParms, TRANS);
             }
             catch (Exception mierror)
             {
@@ -602,7 +601,7 @@ namespace Capa_Negocio
             for (int i = 0; i < nifs.Count; i++)
                 d.Add("NIF" + i, SqlDbType.VarChar, Utiles.QuitarCaracteresEspecialesParaCifNifNie(nifs[i]));
 
-            return Conexiones.Transaccion.InterfaceSQL.EjecutarConsultaSQL(sql1, d);
+            return InterfaceSQL.EjecutarConsultaSQL(sql1, d);
         }
 
         /// <summary>
@@ -635,7 +634,7 @@ namespace Capa_Negocio
                             ORDER BY 
 	                            C.NOMBRE ASC ";
 
-            return Conexiones.Transaccion.InterfaceSQL.EjecutarConsultaSQL(sql1, parametros);
+            return InterfaceSQL.EjecutarConsultaSQL(sql1, parametros);
         }
 
         /// <summary>
@@ -694,7 +693,7 @@ namespace Capa_Negocio
             string cond = codConductor == -1 ? string.Empty : "AND C.COD_CONDUCTOR = @COD_CONDUCTOR";
             sql1 = sql1.Replace("{CONDUCTOR}", cond);
 
-            return Conexiones.Transaccion.InterfaceSQL.EjecutarConsultaSQL(sql1, parametros);
+            return InterfaceSQL.EjecutarConsultaSQL(sql1, parametros);
         }
 
         #endregion

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Capa_Negocio_Aplicacion;
 
 
 namespace Capa_Negocio

@@ -9,6 +9,9 @@ namespace Capa_Negocio
 	/// </summary>
 	public class ConsultaServRutaLineaRegular : ObjetoTransaccional
 	{
+		/// <summary>Valor del filtro ACTIVA que pide las rutas activas (como en ConsultaServicioRuta).</summary>
+		public enum eActiva { ACTIVA = 1 }
+
 		/// <summary>
 		/// Queries on SERV_RUTA_LINEA_REGULAR and on routes listed by line. Every query is limited
 		/// to Globals.ID_COMPANY.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Capa_Presentacion;
 namespace Capa_Negocio
 {
     public partial class ConsultaServicioDiscrecional : ObjetoTransaccional

@@ -3,17 +3,15 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors.Filtering.Templates;
-using Capa_Negocio.Contabilidad.Diario.Log;
 using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraSplashScreen;
-using Capa_Entidad;
 
 namespace Capa_Negocio
 {
     /// <summary>
     /// Clase para la consulta de servicios discrecionales
     /// </summary>
-    public class ConsultaServicioDiscrecional : ObjetoTransaccional
+    public partial class ConsultaServicioDiscrecional : ObjetoTransaccional
     {
         /// <summary>
         /// Obtiene un fragmento con el número total de servicios

@@ -49,7 +49,7 @@ namespace Capa_Negocio
                 ListaParam.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
                 ListaParam.Add("COD_SERV_RUTA", SqlDbType.Int, COD_SERV_RUTA);
                 // Lanzamos la consulta.
-                Resultado = this.InterfaceSQL.EjecutarConsultaSQL(SQLSentencia, ListaParam, TRANS);
+                Resultado = InterfaceSQL.EjecutarConsultaSQL(SQLSentencia, ListaParam, TRANS);
             }
             catch (Exception e)
             {
@@ -86,7 +86,7 @@ namespace Capa_Negocio
                 ListaParam.Add("COD_SERVICIO_ESTADO", SqlDbType.Int, COD_SERVICIO_ESTADO);
                 ListaParam.Add("COD_SERV_RUTA", SqlDbType.Int, COD_SERV_RUTA);
                 // Lanzamos la consulta.
-                Resultado = this.InterfaceSQL.EjecutarConsultaSQL(SQLSentencia, ListaParam, TRANS);
+                Resultado = InterfaceSQL.EjecutarConsultaSQL(SQLSentencia, ListaParam, TRANS);
             }
             catch (Exception e)
             {
@@ -135,7 +135,7 @@ namespace Capa_Negocio
                 ListaParam.Add("COD_SERVICIO_ESTADO", SqlDbType.Int, COD_SERVICIO_ESTADO);
                 ListaParam.Add("COD_SERV_RUTA", SqlDbType.Int, COD_SERV_RUTA);
                 // Lanzamos la consulta.
-                Resultado = this.InterfaceSQL.EjecutarConsultaSQL(SQLSentencia, ListaParam, TRANS);
+                Resultado = InterfaceSQL.EjecutarConsultaSQL(SQLSentencia, ListaParam, TRANS);
             }
             catch (Exception e)
             {
@@ -187,7 +187,7 @@ namespace Capa_Negocio
             ListaParam.Add("DIA_DIETARIO", SqlDbType.Date, DiaDietario);
 
             // Lanzamos la consulta.
-            DataTable Resultado = this.InterfaceSQL.EjecutarConsultaSQL(SQLSentencia, ListaParam, TRANS);
+            DataTable Resultado = InterfaceSQL.EjecutarConsultaSQL(SQLSentencia, ListaParam, TRANS);
 
             // Reduces the result to distinct keys so each route is drawn once. This also keeps
             // result.Add from meeting the same key twice.
@@ -549,7 +549,7 @@ namespace Capa_Negocio
             SQLSentencia = SQLSentencia.Replace("{FILTROS}", SQLFiltros);
 
             // Lanzamos la consulta.
-            DataTable Resultado = this.InterfaceSQL.EjecutarConsultaSQL(SQLSentencia, ListaParam, TRANS);
+            DataTable Resultado = InterfaceSQL.EjecutarConsultaSQL(SQLSentencia, ListaParam, TRANS);
 
             DataTable Duplicados = new DataView(Resultado).ToTable(true, new string[] { "KEY" });
             foreach (DataRow R in Duplicados.Rows)

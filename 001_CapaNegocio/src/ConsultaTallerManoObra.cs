@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using static Capa_Negocio.Enumerados;
 
 namespace Capa_Negocio
 {

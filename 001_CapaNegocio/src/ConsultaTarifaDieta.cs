@@ -1,4 +1,3 @@
-using Capa_Entidad;
 using System;
 using System.Data;
 

@@ -1,4 +1,3 @@
-using Modulos;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Capa_Gestfactu_Objetos;
-using Capa_Negocio.GlobalsCls;
 using System.Linq;
-using Modulos;
 
 
 namespace Capa_Negocio
@@ -582,7 +579,7 @@ AND (ESTADO IS NULL OR ESTADO<>'A')
 		OR COD_VEHICULO IS NULL
 	) {FILTROS_BASES} ";
 
-            bool filtrarPorBases = new ConsultaModulosAcceso().TieneAcceso(MODULO.PERMISOS_BASES, Globals.ID_COMPANY);
+            bool filtrarPorBases = new ConsultaModulosAcceso().TieneAcceso(Modulos.MODULO.PERMISOS_BASES, Globals.ID_COMPANY);
             if (filtrarPorBases)
             {
                 var bases = new ConsultaUsuarioPermisoBase().ObtenerBasesDelUsuario(Globals.LoggedUserID);

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Entities;
 
 namespace Capa_Negocio
 {	

@@ -7,7 +7,7 @@ namespace Capa_Negocio
     /// Yearly statistics of allowances from V_DIETA_UNIFICADA, always limited to Globals.ID_COMPANY
     /// and optionally to one company code.
     /// </summary>
-    public class Estadisticas
+    public partial class Estadisticas
     {
         /// <summary>
         /// One row per allowance concept with twelve month columns [1]..[12] holding the count of

@@ -1,4 +1,3 @@
-using Integra.Libreria_Clases;
 using System;
 using System.Data;
 

@@ -64,7 +64,7 @@ namespace Capa_Negocio
 		      lpp.Add("COD_FALTA_TIPO", SqlDbType.Int, COD_FALTA_TIPO);
 		      lpp.Add("DESCRIPCION", SqlDbType.VarChar, DESCRIPCION);
 
-            iAffectedRow = InterfaceSQL.EjecutarComandoSQL(sQuerysql, lpp, ObjetoTransaccional.TRANS);
+            iAffectedRow = InterfaceSQL.EjecutarComandoSQL(sQuerysql, lpp, TRANS);
 		    return iAffectedRow;
 
 
@@ -85,7 +85,7 @@ namespace Capa_Negocio
             lpp.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             lpp.Add("COD_FALTA_TIPO", SqlDbType.Int, COD_FALTA_TIPO);
             lpp.Add("DESCRIPCION", SqlDbType.VarChar, DESCRIPCION);
-            iAffectedRow = InterfaceSQL.EjecutarComandoSQL(sQuerysql, lpp, ObjetoTransaccional.TRANS);
+            iAffectedRow = InterfaceSQL.EjecutarComandoSQL(sQuerysql, lpp, TRANS);
             return iAffectedRow;
         }
 
@@ -101,7 +101,7 @@ namespace Capa_Negocio
             lpp.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             lpp.Add("COD_FALTA_TIPO", SqlDbType.Int, COD_FALTA_TIPO);
 
-            iAffectedRow = InterfaceSQL.EjecutarComandoSQL(sQuerysql, lpp, ObjetoTransaccional.TRANS);
+            iAffectedRow = InterfaceSQL.EjecutarComandoSQL(sQuerysql, lpp, TRANS);
 		    return iAffectedRow;
 	    }
 

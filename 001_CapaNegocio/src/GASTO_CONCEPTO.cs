@@ -245,9 +245,9 @@ namespace Capa_Negocio
 
             List<SqlParameter> lParams = new List<SqlParameter>();
 
-            InterfaceSQL.AnadirParametro(lParams, "@ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
-            InterfaceSQL.AnadirParametro(lParams, "@COD_GASTO_CONCEPTO_OLD", SqlDbType.Int, this.COD_GASTO_CONCEPTO);
-            InterfaceSQL.AnadirParametro(lParams, "@COD_GASTO_CONCEPTO_NEW", SqlDbType.Int, CodGastoConceptoNuevo);
+            InterfaceSQL.AnadirParametro(lParams, "@ID_COMPANY", SqlDbType.Int, null, Globals.ID_COMPANY);
+            InterfaceSQL.AnadirParametro(lParams, "@COD_GASTO_CONCEPTO_OLD", SqlDbType.Int, null, this.COD_GASTO_CONCEPTO);
+            InterfaceSQL.AnadirParametro(lParams, "@COD_GASTO_CONCEPTO_NEW", SqlDbType.Int, null, CodGastoConceptoNuevo);
 
             // The output flag must stay the last parameter added. The result is read from the last
             // element of the list the call returns.

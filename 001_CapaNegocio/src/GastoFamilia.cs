@@ -129,9 +129,9 @@ namespace Capa_Negocio
         public bool CambiarCodigo(int CodGastoFamiliaNuevo)
         {
             List<SqlParameter> sqlParams = new List<SqlParameter>();
-            InterfaceSQL.AnadirParametro(sqlParams, "@ID_COMPANY", SqlDbType.Int, null, Parametro: Globals.ID_COMPANY);
-            InterfaceSQL.AnadirParametro(sqlParams, "@COD_GASTO_FAMILIA_OLD", SqlDbType.Int, null, Parametro: COD_GASTO_FAMILIA);
-            InterfaceSQL.AnadirParametro(sqlParams, "@COD_GASTO_FAMILIA_NEW", SqlDbType.Int, null, Parametro: CodGastoFamiliaNuevo);
+            InterfaceSQL.AnadirParametro(sqlParams, "@ID_COMPANY", SqlDbType.Int, null, Valor: Globals.ID_COMPANY);
+            InterfaceSQL.AnadirParametro(sqlParams, "@COD_GASTO_FAMILIA_OLD", SqlDbType.Int, null, Valor: COD_GASTO_FAMILIA);
+            InterfaceSQL.AnadirParametro(sqlParams, "@COD_GASTO_FAMILIA_NEW", SqlDbType.Int, null, Valor: CodGastoFamiliaNuevo);
 
             // The flag must be the last parameter added, because it is read back as the last entry
             // of the list returned by LlamarStoredProcedure.

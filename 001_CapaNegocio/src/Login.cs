@@ -1,4 +1,3 @@
-using CapaEntidad;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -4,20 +4,8 @@ using System.Data.SqlClient;
 namespace Capa_Negocio
 {
     [Serializable()]
-    public class ObjetoTransaccional
+    public partial class ObjetoTransaccional
     {
-        #region Variables Privadas
-        /// <summary>
-        /// Excluded from serialization, so a deserialized copy has TRANS null.
-        /// </summary>
-        [NonSerialized()] private SqlTransaction _trans = null;
-        #endregion
-        #region Propiedades
-        public SqlTransaction TRANS
-        {
-            get { return _trans; }
-            set { _trans = value; }
-        }
-        #endregion
+        // TRANS (with its field excluded from serialization) stands in ObjetoTransaccional.cs.
     }
 }

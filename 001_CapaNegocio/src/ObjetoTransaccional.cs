@@ -1,5 +1,6 @@
 #region Uses
 
+using System;
 using System.Data.SqlClient;
 
 #endregion
@@ -10,11 +11,11 @@ namespace Capa_Negocio
     /// Base for classes that run their SQL inside a caller's transaction. The caller assigns TRANS
     /// before calling any query method.
     /// </summary>
-    public class ObjetoTransaccional
+    public partial class ObjetoTransaccional
     {
         #region Consulta Transaccional
 
-        private SqlTransaction _Trans;
+        [NonSerialized()] private SqlTransaction _Trans;
 
         public SqlTransaction TRANS
         {

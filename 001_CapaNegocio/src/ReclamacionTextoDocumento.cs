@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Modelo;
 
 namespace Capa_Negocio
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Capa_Negocio_Aplicacion;
 
 
 namespace Capa_Negocio

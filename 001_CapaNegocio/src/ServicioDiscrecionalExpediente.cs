@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
-using Capa_Negocio.Properties;
 
 namespace Capa_Negocio
 {

@@ -5,7 +5,7 @@ namespace Capa_Negocio {
   /// <summary>
   /// One item line of a workshop order, keyed by company, order code and item code.
   /// </summary>
-  public class TallerPedidoArticulo
+  public partial class TallerPedidoArticulo
   {
     #region Propiedades
 
@@ -49,20 +49,8 @@ namespace Capa_Negocio {
 
     #endregion // fin propiedades
 
-    #region Grabacion
-    /// <summary>
-    /// Fills only the two keys, units and amount; the two description properties stay null. A
-    /// DBNull in UNIDADES or IMPORTE makes Convert.ToDecimal throw, so the nullable properties
-    /// never receive null from here.
-    /// </summary>
-    public void LlenaDatos(DataRow row)
-    {
-      CodTallerPedido = Convert.ToInt32(row["COD_TALLER_PEDIDO"]);
-      CodArticulo = Convert.ToInt32(row["COD_ARTICULO"]);
-      Unidades = Convert.ToDecimal(row["UNIDADES"]);
-      Importe = Convert.ToDecimal(row["IMPORTE"]);
-    }
-    #endregion //Fin Grabacion
+    // LlenaDatos stands in TallerPedidoArticulo.cs, which fills these properties too.
+
 
     #region Borrado
     /// <summary>
@@ -79,7 +67,7 @@ namespace Capa_Negocio {
           "WHERE ID_COMPANY=@ID_COMPANY AND COD_TALLER_PEDIDO=@COD_TALLER_PEDIDO AND COD_ARTICULO=@COD_ARTICULO";
 
         try {
-              InterfaceSQL.EjecutaComandoSQL(SQL, oParamsProc);
+              InterfaceSQL.EjecutarComandoSQL(SQL, oParamsProc);
             
         }
         catch (Exception Ex)

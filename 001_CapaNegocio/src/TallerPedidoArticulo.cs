@@ -8,7 +8,7 @@ namespace Capa_Negocio
 	/// One item line of a workshop order. Rows are keyed by company, order and article, and the
 	/// company always comes from Globals.ID_COMPANY.
 	/// </summary>
-	public class TallerPedidoArticulo
+	public partial class TallerPedidoArticulo
 	{
 		private int _COD_TALLER_PEDIDO;
 		private int _COD_ARTICULO;
@@ -131,6 +131,8 @@ namespace Capa_Negocio
             if (dr.Table.Columns.IndexOf("COD_ARTICULO") != -1) if (dr["COD_ARTICULO"].ToString().Length > 0) COD_ARTICULO = Convert.ToInt32(dr["COD_ARTICULO"]);
             if (dr.Table.Columns.IndexOf("UNIDADES") != -1) if (dr["UNIDADES"].ToString().Length > 0) UNIDADES = Convert.ToInt32(dr["UNIDADES"]);
             if (dr.Table.Columns.IndexOf("IMPORTE") != -1) if (dr["IMPORTE"].ToString().Length > 0) IMPORTE = Convert.ToDecimal(dr["IMPORTE"]);
+            // Also fills the properties of TallerPedidoArticulo.2.cs.
+            CodTallerPedido = COD_TALLER_PEDIDO; CodArticulo = COD_ARTICULO; Unidades = UNIDADES; Importe = IMPORTE;
         }
 
 		/// <summary>

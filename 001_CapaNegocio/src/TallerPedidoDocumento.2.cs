@@ -5,7 +5,7 @@ namespace Capa_Negocio {
   /// <summary>
   /// One document attached to a workshop order, keyed by company, order code and document code.
   /// </summary>
-  public class TallerPedidoDocumento : ObjetoTransaccional
+  public partial class TallerPedidoDocumento : ObjetoTransaccional
   {
     #region Propiedades
 
@@ -56,13 +56,6 @@ namespace Capa_Negocio {
       set { _sClaves = value; }
     }
 
-    private string _sID_GUID;
-    public string ID_GUID
-    {
-      get { return _sID_GUID; }
-      set { _sID_GUID = value; }
-    }
-
     private int _codCategoria;
     public int CodCategoria
     {
@@ -87,24 +80,8 @@ namespace Capa_Negocio {
 
     #endregion // fin propiedades
 
-    #region Grabacion
-    /// <summary>
-    /// Category code, flag and description are not read here, so they stay at 0 or null after
-    /// loading. A DBNull in FECHA makes Convert.ToDateTime throw, whereas the text columns come
-    /// back as an empty string.
-    /// </summary>
-    public void LlenaDatos(DataRow row)
-    {
-      CodTallerPedido = Convert.ToInt32(row["COD_TALLER_PEDIDO"]);
-      CodDocumento = Convert.ToInt32(row["COD_DOCUMENTO"]);
-      Nombre = row["NOMBRE"].ToString();
-      Fecha = Convert.ToDateTime(row["FECHA"]);
-      Autor = row["AUTOR"].ToString();
-      Notas = row["NOTAS"].ToString();
-      Claves = row["CLAVES"].ToString();
-      ID_GUID = row["ID_GUID"].ToString();
-    }
-    #endregion //Fin Grabacion
+    // ID_GUID and LlenaDatos stand in TallerPedidoDocumento.cs, whose LlenaDatos fills these properties too.
+
 
     #region Borrado
     /// <summary>
@@ -121,7 +98,7 @@ namespace Capa_Negocio {
           "WHERE ID_COMPANY=@ID_COMPANY AND COD_TALLER_PEDIDO=@COD_TALLER_PEDIDO AND COD_DOCUMENTO=@COD_DOCUMENTO";
 
         try {
-            InterfaceSQL.EjecutaComandoSQL(SQL, TRANS, oParamsProc);
+            InterfaceSQL.EjecutarComandoSQL(SQL, oParamsProc, TRANS);
            
         }
         catch (Exception Ex)

@@ -1,4 +1,3 @@
-using Capa_NU;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -21,7 +21,7 @@ namespace Capa_Negocio.b2brouter
             // The base url comes from the company configuration and the endpoint is appended to
             // it, so endpoints must not start with a slash unless the base url lacks a trailing
             // one.
-            B2BConfig.CompanyConfiguration config = B2BConfig.GetCompanyConfig();
+            CompanyConfig config = B2BConfig.GetCompanyConfig();
             RestClient client = new RestClient(config.B2B_BASE_URL + endpoint);
             return client;
         }

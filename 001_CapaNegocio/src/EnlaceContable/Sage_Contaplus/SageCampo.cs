@@ -34,6 +34,17 @@ namespace Capa_Negocio.EnlaceContable.Sage_Contaplus
         }
     }
 
+    /// <summary>Tipo de dato del campo de longitud fija.</summary>
+    public enum Tipo
+    {
+        Caracter,
+        Numerico,
+        Numerico2Decimales,
+        Numerico6Decimales,
+        Fecha,
+        Logico
+    }
+
     public static class SageContaplusFormateadores
     {
         public static string Fecha(DateTime fecha)
