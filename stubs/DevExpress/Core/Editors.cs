@@ -556,7 +556,7 @@ namespace DevExpress.XtraEditors
         {
             object v = Properties.RaiseParseEditValue(text);
             if (!ReferenceEquals(v, text)) return v;
-            if (text.Trim() == "") return Properties.AllowNullInput ? null : (object)0m;
+            if (text.Trim() == "") return Properties.AllowNullInput != DefaultBoolean.False ? null : (object)0m;
             return decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out var d) ? Properties.Clamp(d) : EditValue;
         }
         protected override void DoSpin(bool isUp) { Value = Properties.Clamp(Value + (isUp ? Properties.Increment : -Properties.Increment)); IsModified = true; }

@@ -195,7 +195,7 @@ namespace DevExpress.XtraEditors
     }
     public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
 
-    public class SimpleButtonImageOptions : ImageOptions { }
+    public class SimpleButtonImageOptions : ImageCollectionImageOptions { }
 
     public class SimpleButton : Button
     {

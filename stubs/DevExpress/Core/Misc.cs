@@ -557,3 +557,20 @@ namespace DevExpress.XtraEditors.Controls
         public event EventHandler DateTimeChanged;
     }
 }
+
+namespace DevExpress.Utils
+{
+    // a button of a flyout panel's button bar
+    public class PeekFormButton : DevExpress.XtraEditors.ButtonPanel.IBaseButton, DevExpress.XtraEditors.ButtonPanel.IButtonProperties
+    {
+        public PeekFormButton(string caption, bool useCaption, DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style,
+            string toolTip, int width, bool enabled, SuperToolTip superTip, bool visible, bool isChecked, bool useImage, object tag, int groupIndex, bool isLeft)
+        { Caption = caption; ImageOptions = imageOptions ?? new DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions(); Enabled = enabled; Visible = visible; Tag = tag; }
+        public string Caption { get; set; }
+        public bool Visible { get; set; }
+        public bool Enabled { get; set; }
+        public object Tag { get; set; }
+        public DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions ImageOptions { get; }
+        public DevExpress.XtraEditors.ButtonPanel.IButtonProperties Properties => this;
+    }
+}

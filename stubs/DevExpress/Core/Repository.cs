@@ -68,15 +68,13 @@ namespace DevExpress.XtraEditors.Repository
         public BorderStyles BorderStyle { get; set; }
         public bool AutoHeight { get; set; } = true;
         public bool AllowFocused { get; set; } = true;
-        public bool AllowHtmlDraw { get; set; }
-        public DefaultBoolean AllowHtmlDrawD { get; set; }
+        public DefaultBoolean AllowHtmlDraw { get; set; }
         public int EditValueChangedDelay { get; set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public string NullText { get; set; } = "";
-        public bool AllowNullInput { get; set; } = true;
-        public DefaultBoolean AllowNullInputD { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; }
         public string ExportMode { get; set; }
         public HorzAlignment HAlignment { get; set; }
         public bool UseParentBackground { get; set; }
@@ -158,6 +156,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCollection : System.Collections.ObjectModel.Collection<RepositoryItem>
     {
         public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
+        public RepositoryItem this[string name] { get { foreach (var i in this) if (i.Name == name) return i; return null; } }
     }
 
     public class PersistentRepository : Component
@@ -184,9 +183,8 @@ namespace DevExpress.XtraEditors.Repository
         public AutoCompleteMode AutoCompleteMode { get; set; }
         public AutoCompleteSource AutoCompleteSource { get; set; }
         public AutoCompleteStringCollection AutoCompleteCustomSource { get; set; }
-        public DefaultBoolean ContextImageOptions { get; set; }
         public Image ContextImage { get; set; }
-        public ImageOptions ContextImageOptionsImage { get; } = new ImageOptions();
+        public RepositoryItemTextEdit Properties => this;
         protected override string FormatValue(FormatInfo format, object value)
         {
             if (format.FormatType == FormatType.None && (Mask.MaskType == MaskType.Numeric || Mask.MaskType == MaskType.DateTime) && !string.IsNullOrEmpty(Mask.EditMask) && value is IFormattable f)
@@ -340,6 +338,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public override string EditorTypeName => "TimeEdit";
         public TimeEditStyle TimeEditStyle { get; set; }
+        public string EditMask { get => Mask.EditMask; set => Mask.EditMask = value; }
         public bool ShowMeridian { get; set; }
         public TouchUIMode TouchUIMode { get; set; }
         public DateTime MinValue { get; set; }
@@ -367,7 +366,6 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MaxValue { get; set; }
         public decimal Increment { get; set; } = 1;
         public bool IsFloatValue { get; set; } = true;
-        public bool AllowNullInputSpin { get; set; }
         public decimal Clamp(decimal v) { if (MaxValue > MinValue || MaxValue != 0 || MinValue != 0) { if (v < MinValue) v = MinValue; if (MaxValue > MinValue && v > MaxValue) v = MaxValue; } return IsFloatValue ? v : Math.Round(v); }
     }
 
@@ -434,7 +432,6 @@ namespace DevExpress.XtraEditors.Repository
         public string OffText { get; set; } = "Off";
         public bool ShowText { get; set; } = true;
         public bool AllowThumbAnimation { get; set; }
-        public HorzAlignment GlyphAlignmentToggle { get; set; }
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem

@@ -21,7 +21,7 @@ namespace DevExpress.Utils
     public enum ToolTipAnchor { Default, Object, Cursor }
     public enum Locations { Default, Top, Bottom, Left, Right }
     public enum Direction { Default, Left, Right, Top, Bottom, TopLeft, TopRight, BottomLeft, BottomRight }
-    public enum FlyoutPanelButtonPanelLocation { Default, Top, Bottom }
+    public enum FlyoutPanelButtonPanelLocation { Default, Top, Bottom, Outside }
 
     public class ImageCollectionImageOptions : DevExpress.XtraEditors.ImageOptions { }
 
@@ -40,12 +40,14 @@ namespace DevExpress.Utils
         public FlyoutPanelButtonPanelLocation ButtonPanelLocation { get; set; }
         public bool ShowButtonPanel { get; set; }
         public int ButtonPanelHeight { get; set; } = 30;
+        public ContentAlignment ButtonPanelContentAlignment { get; set; }
         public DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection Buttons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection();
         public AppearanceObject AppearanceButton { get; } = new AppearanceObject();
     }
     public class FlyoutPanelBeakPanelOptions
     {
         public Direction BeakDirection { get; set; }
+        public int BeakOffset { get; set; }
         public Color BackColor { get; set; }
         public Color BorderColor { get; set; }
     }
@@ -102,6 +104,7 @@ namespace DevExpress.Utils
             if (!buttonBar.Visible) return;
             buttonBar.Dock = b.ButtonPanelLocation == FlyoutPanelButtonPanelLocation.Top ? DockStyle.Top : DockStyle.Bottom;
             buttonBar.Height = b.ButtonPanelHeight;
+            if (b.ButtonPanelContentAlignment == ContentAlignment.BottomLeft || b.ButtonPanelContentAlignment == ContentAlignment.MiddleLeft || b.ButtonPanelContentAlignment == ContentAlignment.TopLeft) buttonBar.FlowDirection = FlowDirection.LeftToRight;
             foreach (var o in b.Buttons)
             {
                 if (!(o is DevExpress.XtraEditors.ButtonPanel.IBaseButton ib) || !ib.Properties.Visible) continue;
@@ -373,7 +376,7 @@ namespace DevExpress.Utils
         public static ToolTipController DefaultController { get; } = new ToolTipController();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
-        public bool AllowHtmlText { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
         public bool Rounded { get; set; }
         public bool ShowBeak { get; set; }
         public bool KeepWhileHovered { get; set; }
