@@ -144,16 +144,26 @@ namespace DevExpress.XtraScheduler
         }
         int ResourceHeaderWidth()
         {
+            if (OptionsView.ResourceHeaders.Height > 0 && ActiveView is TimelineView) return OptionsView.ResourceHeaders.Height;
             using (Graphics g = CreateGraphics())
                 return Math.Min(220, Math.Max(60, ShownResources().Select(r => (int)g.MeasureString(r.Caption ?? "", Font).Width + 12).DefaultIfEmpty(0).Max()));
         }
 
+        // The view info as laid out now, for code that reads it outside painting.
+        internal SchedulerViewInfoBase CurrentInfo() { if (!building) BuildLayout(); return Info; }
+        bool building;
+
         // Builds the view info: headers, cells and the appointments placed over them.
         void BuildLayout()
         {
+            bool was = building;
+            building = true;
+            try { LayoutViews(); } finally { building = was; }
+        }
+        void LayoutViews()
+        {
             var L = new SchedulerViewInfoBase();
             Info = L;
-            if (Width < 20 || Height < 20) return;
             List<Resource> all = ShownResources();
             SchedulerViewBase view = ActiveView;
             bool timeline = view is TimelineView;
@@ -319,8 +329,12 @@ namespace DevExpress.XtraScheduler
         {
             base.OnPaint(pe);
             BuildLayout();
-            var cache = new GraphicsCache(pe.Graphics);
-            Graphics g = pe.Graphics;
+            building = true;
+            try { DrawAll(pe.Graphics); } finally { building = false; }
+        }
+        void DrawAll(Graphics g)
+        {
+            var cache = new GraphicsCache(g);
             foreach (SelectableIntervalViewInfo c in Info.Cells)
             {
                 c.Selected = SelectedAppointments.Count == 0 && Equals(c.Resource?.Id, SelectedResource?.Id) && c.Interval.Start >= SelectedInterval.Start && c.Interval.End <= SelectedInterval.End;

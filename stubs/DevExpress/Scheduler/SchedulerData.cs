@@ -194,11 +194,14 @@ namespace DevExpress.XtraScheduler
     public abstract class PersistentObjectStorage<T, TList> where T : PersistentObject where TList : List<T>, new()
     {
         object dataSource;
+        string boundKey;
         int updates;
         internal Action Changed;
-        public TList Items { get; } = new TList();
+        readonly TList items = new TList();
+        // Bound items are read again when the mappings changed since the last read.
+        public TList Items { get { if (dataSource != null && boundKey != MappingKey()) Reload(); return items; } }
         public CustomFieldMappingCollection CustomFieldMappings { get; } = new CustomFieldMappingCollection();
-        public object DataSource { get { return dataSource; } set { dataSource = value; Reload(); } }
+        public object DataSource { get { return dataSource; } set { dataSource = value; boundKey = null; if (value == null) items.Clear(); OnChanged(); } }
         public string DataMember { get; set; }
         public bool AutoReload { get; set; } = true;
         public bool AutoRetrieveId { get; set; }
@@ -215,10 +218,13 @@ namespace DevExpress.XtraScheduler
         internal void OnChanged() { if (updates == 0) Changed?.Invoke(); }
 
         protected abstract T FromRow(object row);
+        protected abstract string MappingKey();
+        protected string CustomKey() { return DataMember + "|" + string.Join("|", CustomFieldMappings.Select(m => m.Name + "=" + m.Member)); }
         internal void Reload()
         {
             if (dataSource == null) return;
-            Items.Clear();
+            boundKey = MappingKey();
+            items.Clear();
             IEnumerable rows = dataSource is DataTable t ? t.DefaultView : dataSource is DataSet ds ? ds.Tables[DataMember ?? ds.Tables[0].TableName].DefaultView : dataSource as IEnumerable;
             foreach (object row in rows ?? new object[0])
             {
@@ -226,7 +232,7 @@ namespace DevExpress.XtraScheduler
                 item.Row = row is DataRowView rv ? rv.Row : row;
                 foreach (CustomFieldMapping m in CustomFieldMappings)
                     item.CustomFields[m.Name] = Field(row, m.Member);
-                Items.Add(item);
+                items.Add(item);
             }
             OnChanged();
         }
@@ -261,6 +267,11 @@ namespace DevExpress.XtraScheduler
             Owner?.Deleted(a);
         }
         public Appointment CreateAppointment(AppointmentType type) { return new Appointment(type) { Storage = Owner }; }
+        protected override string MappingKey()
+        {
+            AppointmentMappingInfo m = Mappings;
+            return string.Join("|", m.AppointmentId, m.Start, m.End, m.Subject, m.Description, m.Location, m.AllDay, m.ResourceId, m.Label, m.Status, CustomKey());
+        }
         protected override Appointment FromRow(object row)
         {
             AppointmentMappingInfo m = Mappings;
@@ -287,6 +298,7 @@ namespace DevExpress.XtraScheduler
         {
             return Items.FirstOrDefault(r => Equals(r.Id, id) || id != null && Convert.ToString(r.Id) == Convert.ToString(id)) ?? ResourceEmpty.Resource;
         }
+        protected override string MappingKey() { return string.Join("|", Mappings.Id, Mappings.Caption, Mappings.Color, Mappings.ParentId, CustomKey()); }
         protected override Resource FromRow(object row)
         {
             var r = new Resource(Field(row, Mappings.Id), Convert.ToString(Field(row, Mappings.Caption)));

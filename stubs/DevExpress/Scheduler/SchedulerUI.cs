@@ -2,6 +2,7 @@
 // command items and pages that the main form creates; they are plain bar items and ribbon pages.
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraScheduler.UI
 {
@@ -21,7 +22,7 @@ namespace DevExpress.XtraScheduler.UI
     public class GroupByDateItem : BarButtonItem { }
     public class GroupByResourceItem : BarButtonItem { }
     public class SwitchTimeScalesItem : BarButtonItem { }
-    public class ChangeScaleWidthItem : BarButtonItem { }
+    public class ChangeScaleWidthItem : BarButtonItem { public RepositoryItem Edit { get; set; } public bool UseCommandCaption { get; set; } }
     public class ChangeSnapToCellsUIItem : BarButtonItem { }
     public class EditOccurrenceUICommandItem : BarButtonItem { }
     public class EditSeriesUICommandItem : BarButtonItem { }
@@ -30,7 +31,7 @@ namespace DevExpress.XtraScheduler.UI
     public class SplitAppointmentItem : BarButtonItem { }
     public class ChangeAppointmentStatusItem : BarButtonItem { }
     public class ChangeAppointmentLabelItem : BarButtonItem { }
-    public class ChangeAppointmentReminderItem : BarButtonItem { }
+    public class ChangeAppointmentReminderItem : BarButtonItem { public RepositoryItem Edit { get; set; } }
     public class EditAppointmentQueryItem : BarSubItem { }
     public class DeleteAppointmentsItem : BarSubItem { }
     public class SwitchToDayViewItem : BarCheckItem { }

@@ -145,7 +145,7 @@ namespace DevExpress.XtraScheduler
         public NavigationButtonVisibility NavigationButtonVisibility { get; set; }
         public bool DateTimeScrollbarVisible { get; set; }
         public bool ShowMoreButtons { get; set; }
-        public SchedulerViewInfoBase ViewInfo { get { return Control?.Info; } }
+        public SchedulerViewInfoBase ViewInfo { get { return Control?.CurrentInfo(); } }
         public TimeIntervalCollection GetVisibleIntervals() { return Control == null ? new TimeIntervalCollection() : Control.VisibleIntervals(); }
         public void LayoutChanged() { Control?.Invalidate(); }
         internal virtual int Days { get { return 1; } }
