@@ -1,0 +1,395 @@
+// Stands in for the DevExpress WinForms library (XtraGrid.GridControl): shows its MainView's
+// rows and columns in a Windows Forms DataGridView and passes the user's clicks, keys and edits
+// on to the view.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+
+    public class GridLevelNode
+    {
+        public string RelationName { get; set; }
+        public BaseView LevelTemplate { get; set; }
+        public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
+    }
+    public class GridLevelNodeCollection : Collection<GridLevelNode>
+    {
+        public void AddRange(GridLevelNode[] nodes) { foreach (var n in nodes) Add(n); }
+        public GridLevelNode Add(string relationName, BaseView template) { var n = new GridLevelNode { RelationName = relationName, LevelTemplate = template }; Add(n); return n; }
+    }
+    public class GridLevelTree : GridLevelNode { }
+
+    public class ViewRepositoryCollection : Collection<BaseView>
+    {
+        public void AddRange(BaseView[] views) { foreach (var v in views) if (!Contains(v)) Add(v); }
+    }
+
+    public class GridSplitContainer : Control { }
+
+    public class GridControl : Control, ISupportInitialize
+    {
+        public const int InvalidRowHandle = int.MinValue, NewItemRowHandle = int.MinValue + 1, AutoFilterRowHandle = int.MinValue + 2;
+
+        internal readonly DataGridView Grid;
+        readonly Label footer = new Label { Dock = DockStyle.Bottom, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleRight };
+        object dataSource;
+        string dataMember = "";
+        BaseView mainView;
+        bool syncing;
+        GridColumn dragColumn;
+        Point dragFrom;
+
+        public GridControl()
+        {
+            Grid = new Box(this)
+            {
+                Dock = DockStyle.Fill, VirtualMode = true, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+                AllowUserToResizeRows = false, AllowUserToOrderColumns = false, RowHeadersWidth = 22, BorderStyle = BorderStyle.None,
+                BackgroundColor = SystemColors.Window, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
+                EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2, ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing,
+            };
+            Controls.Add(Grid);
+            Controls.Add(footer);
+            Size = new Size(400, 200);
+            Grid.CellValueNeeded += OnCellValueNeeded;
+            Grid.CellValuePushed += OnCellValuePushed;
+            Grid.CellFormatting += OnCellFormatting;
+            Grid.CellPainting += OnCellPainting;
+            Grid.CurrentCellChanged += (s, e) => { if (!syncing && View != null && Grid.CurrentCell != null) { View.SetFocusedRow(HandleOf(Grid.CurrentCell.RowIndex)); View.SetFocusedColumn(Grid.Columns[Grid.CurrentCell.ColumnIndex].Tag as GridColumn); } };
+            Grid.CellBeginEdit += (s, e) => { if (View != null && !(IsFilterRow(e.RowIndex) || View.RaiseShowingEditor())) e.Cancel = true; };
+            Grid.CellEndEdit += (s, e) => View?.RaiseHiddenEditor();
+            Grid.CurrentCellDirtyStateChanged += (s, e) => { if (Grid.CurrentCell is DataGridViewCheckBoxCell) Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            Grid.DataError += (s, e) => e.ThrowException = false;
+            Grid.RowValidating += (s, e) => { if (!syncing && View != null && Grid.IsCurrentRowDirty && !View.RaiseValidateRow(HandleOf(e.RowIndex))) e.Cancel = true; };
+            Grid.ColumnHeaderMouseClick += OnHeaderClick;
+            Grid.CellClick += OnCellClick;
+            Grid.CellMouseClick += (s, e) => (View as GridView)?.RaiseCellClick(HandleOf(e.RowIndex), Column(e.ColumnIndex), e);
+            Grid.ColumnWidthChanged += (s, e) => { if (!syncing && e.Column.Tag is GridColumn c && Grid.AutoSizeColumnsMode != DataGridViewAutoSizeColumnsMode.Fill) { c.Width = e.Column.Width; View?.RaiseColumnWidthChanged(c); } };
+            Grid.KeyDown += (s, e) => { ProcessGridKey?.Invoke(this, e); if (e.Handled) return; OnKeyDown(e); View?.RaiseKey(e, true); };
+            Grid.KeyUp += (s, e) => { OnKeyUp(e); View?.RaiseKey(e, false); };
+            Grid.KeyPress += (s, e) => { OnKeyPress(e); View?.RaiseKeyPress(e); };
+            Grid.MouseDown += (s, e) => { OnMouseDown(e); View?.RaiseMouse(0, e); if (e.Button == MouseButtons.Right) (View as GridView)?.ShowMenu(e.Location); };
+            Grid.CellMouseDown += (s, e) => { dragColumn = e.RowIndex == -1 ? Column(e.ColumnIndex) : null; dragFrom = Control.MousePosition; };
+            Grid.MouseUp += (s, e) =>
+            {
+                var c = dragColumn; dragColumn = null;
+                var p = Control.MousePosition;
+                if (c != null && (Math.Abs(p.X - dragFrom.X) > SystemInformation.DragSize.Width || Math.Abs(p.Y - dragFrom.Y) > SystemInformation.DragSize.Height)) View?.RaiseDragObjectDrop(c);
+                OnMouseUp(e); View?.RaiseMouse(1, e);
+            };
+            Grid.MouseMove += (s, e) => { OnMouseMove(e); View?.RaiseMouse(2, e); };
+            Grid.MouseLeave += (s, e) => { OnMouseLeave(e); View?.RaiseMouseLeave(); };
+            Grid.Click += (s, e) => { var m = Mouse(e); OnClick(m); View?.RaiseClick(m, false); };
+            Grid.DoubleClick += (s, e) => { var m = Mouse(e); OnDoubleClick(m); View?.RaiseClick(m, true); };
+        }
+
+        /// <summary>The DataGridView; the current cell it picks by itself when first shown is replaced by the view's focused row.</summary>
+        sealed class Box : DataGridView
+        {
+            readonly GridControl owner;
+            public Box(GridControl owner) { this.owner = owner; DoubleBuffered = true; }
+            protected override void OnHandleCreated(EventArgs e) => Quiet(() => base.OnHandleCreated(e));
+            protected override void OnBindingContextChanged(EventArgs e) => Quiet(() => base.OnBindingContextChanged(e));
+            void Quiet(Action a)
+            {
+                bool was = owner.syncing;
+                owner.syncing = true;
+                try { a(); } finally { owner.syncing = was; }
+                if (!was && owner.View != null) owner.ShowFocus(owner.View);
+            }
+        }
+
+        DXMouseEventArgs Mouse(EventArgs e)
+        {
+            var p = Grid.PointToClient(Control.MousePosition);
+            return e is MouseEventArgs m ? new DXMouseEventArgs(m.Button, m.Clicks, m.X, m.Y, m.Delta) : new DXMouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
+        }
+
+        // ---- public surface ----
+        public object DataSource { get => dataSource; set { dataSource = value; foreach (var v in ViewCollection) v.RefreshData(); DataSourceChanged?.Invoke(this, EventArgs.Empty); } }
+        public string DataMember { get => dataMember; set { dataMember = value ?? ""; mainView?.RefreshData(); } }
+        public event EventHandler DataSourceChanged, Load;
+        public event KeyEventHandler ProcessGridKey;
+        public NavigatorAppearance EmbeddedNavigator { get; } = new NavigatorAppearance();
+        public class NavigatorAppearance { public AppearanceObject Appearance { get; } = new AppearanceObject(); }
+        protected override void OnCreateControl() { base.OnCreateControl(); Load?.Invoke(this, EventArgs.Empty); }
+        public BaseView MainView
+        {
+            get => mainView;
+            set
+            {
+                mainView = value;
+                if (value == null) return;
+                if (!ViewCollection.Contains(value)) ViewCollection.Add(value);
+                value.GridControl = this;
+                value.LayoutChanged();
+                value.RefreshData();
+            }
+        }
+        public BaseView DefaultView => mainView;
+        public BaseView FocusedView { get => mainView; set { } }
+        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
+        public ViewRepositoryCollection Views => ViewCollection;
+        public GridLevelTree LevelTree { get; } = new GridLevelTree();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public PersistentRepository ExternalRepository { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public bool UseEmbeddedNavigator { get; set; }
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+        public void BeginInit() { }
+        public void EndInit() { }
+        public void BeginUpdate() => Grid.SuspendLayout();
+        public void EndUpdate() { Grid.ResumeLayout(); Grid.Invalidate(); }
+        public void ForceInitialize() { }
+        public void RefreshDataSource() { foreach (var v in ViewCollection) v.RefreshData(); }
+        public BaseView GetViewAt(Point p) => mainView;
+
+        public void ExportToXlsx(string filePath) => View?.ExportToXlsx(filePath);
+        public void ExportToXlsx(string filePath, XtraPrinting.XlsxExportOptions options) => View?.ExportToXlsx(filePath, options);
+        public void ExportToXls(string filePath) => View?.ExportToXls(filePath);
+        public void ExportToCsv(string filePath) => View?.ExportToCsv(filePath);
+        public void ExportToText(string filePath) => View?.ExportToText(filePath);
+        public void ExportToHtml(string filePath) => View?.ExportToHtml(filePath);
+        public void ExportToPdf(string filePath) => View?.ExportToPdf(filePath);
+
+        // ---- the DataGridView that shows the main view ----
+        ColumnView View => mainView as ColumnView;
+        int Offset => (View as GridView)?.OptionsView.ShowAutoFilterRow == true ? 1 : 0;
+        bool IsFilterRow(int rowIndex) => Offset == 1 && rowIndex == 0;
+        internal int HandleOf(int rowIndex) => rowIndex < 0 ? InvalidRowHandle : IsFilterRow(rowIndex) ? AutoFilterRowHandle : rowIndex - Offset;
+        int RowIndex(int rowHandle) => rowHandle == AutoFilterRowHandle ? (Offset == 1 ? 0 : -1) : rowHandle < 0 ? -1 : rowHandle + Offset;
+        GridColumn Column(int columnIndex) => columnIndex >= 0 && columnIndex < Grid.Columns.Count ? Grid.Columns[columnIndex].Tag as GridColumn : null;
+        static bool Editable(ColumnView v, GridColumn c)
+            => v.Editable && (v as GridView)?.OptionsBehavior.Editable != false && (v as GridView)?.OptionsBehavior.ReadOnly != true && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly;
+        bool IsCheck(GridColumn c) => c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnEdit == null && (c.ColumnType == typeof(bool) || c.ColumnType == typeof(bool?) || c.UnboundType == UnboundColumnType.Boolean);
+        bool IsImage(GridColumn c) => c.ColumnEdit is RepositoryItemPictureEdit || c.ColumnEdit is RepositoryItemImageEdit || c.ColumnEdit == null && (typeof(Image).IsAssignableFrom(c.ColumnType) || c.ColumnType == typeof(byte[]));
+
+        internal void SyncColumns(ColumnView view)
+        {
+            if (view != mainView) return;
+            syncing = true;
+            try
+            {
+                var gv = view as GridView;
+                Grid.Columns.Clear();
+                bool fill = gv?.OptionsView.ColumnAutoWidth != false;
+                Grid.AutoSizeColumnsMode = fill ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+                var cols = new List<DataGridViewColumn>();
+                foreach (var c in view.Shown)
+                {
+                    DataGridViewColumn d = IsCheck(c) ? new DataGridViewCheckBoxColumn { ThreeState = (c.ColumnEdit as RepositoryItemCheckEdit)?.AllowGrayed == true }
+                        : IsImage(c) ? new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom, DefaultCellStyle = { NullValue = null } }
+                        : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                    d.HeaderText = c.Caption;
+                    d.Tag = c;
+                    d.SortMode = DataGridViewColumnSortMode.Programmatic;
+                    d.ReadOnly = !Editable(view, c);
+                    d.MinimumWidth = Math.Max(2, c.MinWidth);
+                    d.Width = Math.Max(d.MinimumWidth, c.Width);
+                    d.FillWeight = Math.Max(1, Math.Min(c.Width, 10000));
+                    if (c.OptionsColumn.FixedWidth) d.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                    if (c.SortOrder != ColumnSortOrder.None) d.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
+                    cols.Add(d);
+                }
+                Grid.Columns.AddRange(cols.ToArray());
+                if (gv != null)
+                {
+                    Grid.MultiSelect = gv.OptionsSelection.MultiSelect;
+                    Grid.SelectionMode = gv.OptionsSelection.MultiSelect && gv.OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect
+                        ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
+                    Grid.ColumnHeadersVisible = gv.OptionsView.ShowColumnHeaders;
+                    Grid.RowHeadersVisible = gv.OptionsView.ShowIndicator;
+                    if (gv.RowHeight > 0) Grid.RowTemplate.Height = gv.RowHeight;
+                }
+            }
+            finally { syncing = false; }
+            SyncRows(view);
+        }
+
+        internal void SyncRows(ColumnView view)
+        {
+            if (view != mainView) return;
+            syncing = true;
+            try
+            {
+                if (Grid.IsCurrentCellInEditMode) Grid.CancelEdit();
+                int n = Grid.Columns.Count == 0 ? 0 : view.RowCount + Offset;
+                if (Grid.RowCount != n) { Grid.RowCount = 0; Grid.RowCount = n; }
+                var sums = view.Columns.SelectMany(c => c.Summary.Cast<GridSummaryItem>()).Where(s => s.SummaryType != SummaryItemType.None).ToList();
+                footer.Visible = (view as GridView)?.OptionsView.ShowFooter == true && sums.Count > 0;
+                footer.Text = string.Join("    ", sums.Select(s => s.SummaryText));
+                Grid.Invalidate();
+            }
+            finally { syncing = false; }
+            ShowFocus(view);
+        }
+
+        internal void ShowFocus(ColumnView view)
+        {
+            if (view != mainView || Grid.Columns.Count == 0) return;
+            int r = RowIndex(view.FocusedRowHandle);
+            if (r < 0 || r >= Grid.RowCount) return;
+            int c = Grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(d => d.Tag == view.FocusedColumn)?.Index ?? 0;
+            syncing = true;
+            try
+            {
+                if (Grid.CurrentCell == null || Grid.CurrentCell.RowIndex != r || Grid.CurrentCell.ColumnIndex != c)
+                {
+                    if (!Grid.MultiSelect || !Grid.Rows[r].Selected) Grid.ClearSelection();
+                    Grid.CurrentCell = Grid.Rows[r].Cells[c];
+                }
+            }
+            catch (InvalidOperationException) { }
+            finally { syncing = false; }
+        }
+
+        internal void InvalidateView(BaseView view) { if (view == mainView) Grid.Invalidate(); }
+        internal void InvalidateRow(BaseView view, int rowHandle)
+        {
+            int r = RowIndex(rowHandle);
+            if (view == mainView && r >= 0 && r < Grid.RowCount) Grid.InvalidateRow(r);
+        }
+        internal void CommitEdit(BaseView view) { if (view == mainView && Grid.IsCurrentCellInEditMode) Grid.EndEdit(); }
+        internal void CancelEdit(BaseView view) { if (view == mainView && Grid.IsCurrentCellInEditMode) Grid.CancelEdit(); }
+        internal void BeginEdit(BaseView view) { if (view == mainView && Grid.CurrentCell != null) Grid.BeginEdit(true); }
+        internal bool IsEditing(BaseView view) => view == mainView && Grid.IsCurrentCellInEditMode;
+        internal object EditingValue(BaseView view) => view == mainView && Grid.IsCurrentCellInEditMode ? Grid.CurrentCell.EditedFormattedValue : null;
+        internal void SetEditingValue(BaseView view, object value) { if (view == mainView && Grid.EditingControl != null) Grid.EditingControl.Text = Convert.ToString(value); }
+        internal int TopRow(BaseView view) => view == mainView ? Math.Max(0, Grid.FirstDisplayedScrollingRowIndex - Offset) : 0;
+        internal void SetTopRow(BaseView view, int rowHandle, bool onlyIfHidden = false)
+        {
+            int r = RowIndex(rowHandle);
+            if (view != mainView || r < 0 || r >= Grid.RowCount || onlyIfHidden && Grid.Rows[r].Displayed) return;
+            try { Grid.FirstDisplayedScrollingRowIndex = r; } catch (InvalidOperationException) { }
+        }
+        internal int[] SelectedRows(BaseView view)
+        {
+            if (view != mainView) return null;
+            var set = new SortedSet<int>();
+            if (Grid.SelectionMode == DataGridViewSelectionMode.FullRowSelect) foreach (DataGridViewRow r in Grid.SelectedRows) set.Add(HandleOf(r.Index));
+            else foreach (DataGridViewCell c in Grid.SelectedCells) set.Add(HandleOf(c.RowIndex));
+            if (set.Count == 0 && View.FocusedRowHandle != InvalidRowHandle) set.Add(View.FocusedRowHandle);
+            return set.ToArray();
+        }
+        internal void Select(BaseView view, int rowHandle, bool on)
+        {
+            if (view != mainView) return;
+            if (rowHandle == -1) { if (on) Grid.SelectAll(); else Grid.ClearSelection(); return; }
+            int r = RowIndex(rowHandle);
+            if (r >= 0 && r < Grid.RowCount) Grid.Rows[r].Selected = on;
+        }
+
+        // ---- DataGridView events ----
+        void OnCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            var v = View; var c = Column(e.ColumnIndex);
+            if (v == null || c == null) return;
+            int h = HandleOf(e.RowIndex);
+            if (h == AutoFilterRowHandle) { e.Value = Grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn ? c.AutoFilterText : null; return; }
+            object value = v.GetRowCellValue(h, c);
+            if (IsCheck(c)) e.Value = (c.ColumnEdit as RepositoryItemCheckEdit ?? new RepositoryItemCheckEdit()).CheckStateOf(value) == CheckState.Checked;
+            else if (IsImage(c)) e.Value = value is DBNull ? null : value;
+            else e.Value = v.GetRowCellDisplayText(h, c);
+        }
+
+        void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            var v = View; var c = Column(e.ColumnIndex);
+            if (v == null || c == null) return;
+            int h = HandleOf(e.RowIndex);
+            object value = e.Value;
+            if (h == AutoFilterRowHandle)
+            {
+                Action apply = () => v.SetAutoFilterValue(c, value, c.OptionsFilter.AutoFilterCondition);
+                if (IsHandleCreated) BeginInvoke(apply); else apply();
+                return;
+            }
+            if (IsCheck(c) && value is bool b)
+            {
+                var ce = c.ColumnEdit as RepositoryItemCheckEdit;
+                value = ce != null ? (b ? ce.ValueChecked : ce.ValueUnchecked) : b;
+                if (ce != null && !(v.GetRowCellValue(h, c) is bool) && value is bool bb && v.GetRowCellValue(h, c) is IConvertible) value = bb ? 1 : 0;
+            }
+            if (!v.RaiseValidating(ref value)) return;
+            try { v.SetRowCellValue(h, c, value); }
+            catch (Exception ex) when (ex is FormatException || ex is ArgumentException || ex is InvalidCastException) { return; }
+            if (IsCheck(c) && c.ColumnEdit is RepositoryItemCheckEdit rc) rc.RaiseCheckedChanged(v);
+        }
+
+        void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            var gv = View as GridView; var c = Column(e.ColumnIndex);
+            if (gv == null || c == null || e.RowIndex < 0) return;
+            int h = HandleOf(e.RowIndex);
+            var a = new AppearanceObject();
+            if (h >= 0 && h % 2 == 1 && gv.OptionsView.EnableAppearanceEvenRow) a.Assign(gv.Appearance.EvenRow);
+            if (h >= 0 && h % 2 == 0 && gv.OptionsView.EnableAppearanceOddRow) a.Assign(gv.Appearance.OddRow);
+            Merge(a, gv.Appearance.Row);
+            Merge(a, c.AppearanceCell);
+            gv.RaiseStyle(h, c, a);
+            if (a.Options.UseBackColor && a.BackColor != Color.Empty) e.CellStyle.BackColor = a.BackColor;
+            if (a.Options.UseForeColor && a.ForeColor != Color.Empty) e.CellStyle.ForeColor = a.ForeColor;
+            if (a.Options.UseFont && a.IsFontSet) e.CellStyle.Font = a.Font;
+            if (a.TextOptions.HAlignment != HorzAlignment.Default)
+                e.CellStyle.Alignment = a.TextOptions.HAlignment == HorzAlignment.Far ? DataGridViewContentAlignment.MiddleRight
+                    : a.TextOptions.HAlignment == HorzAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleLeft;
+        }
+
+        static void Merge(AppearanceObject to, AppearanceObject from)
+        {
+            if (from.Options.UseBackColor && from.BackColor != Color.Empty) to.BackColor = from.BackColor;
+            if (from.Options.UseForeColor && from.ForeColor != Color.Empty) to.ForeColor = from.ForeColor;
+            if (from.Options.UseFont && from.IsFontSet) to.Font = from.Font;
+            if (from.TextOptions.HAlignment != HorzAlignment.Default) to.TextOptions.HAlignment = from.TextOptions.HAlignment;
+        }
+
+        void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            var gv = View as GridView; var c = Column(e.ColumnIndex);
+            if (gv == null || c == null || e.RowIndex < 0) return;
+            var a = new AppearanceObject { BackColor = e.CellStyle.BackColor, ForeColor = e.CellStyle.ForeColor, Font = e.CellStyle.Font };
+            int h = HandleOf(e.RowIndex);
+            e.Handled = gv.RaiseCustomDrawCell(e.Graphics, e.CellBounds, a, h, c, e.Value, Convert.ToString(e.FormattedValue), () => e.Paint(e.ClipBounds, DataGridViewPaintParts.All));
+        }
+
+        void OnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            var gv = View as GridView; var c = Column(e.ColumnIndex);
+            if (gv == null || c == null || e.Button != MouseButtons.Left || !gv.OptionsCustomization.AllowSort || !c.OptionsColumn.AllowSort) return;
+            var order = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
+            gv.BeginUpdate();
+            if ((ModifierKeys & Keys.Shift) == 0) gv.ClearSorting();
+            c.SortOrder = order;
+            gv.EndUpdate();
+            SyncColumns(gv);
+        }
+
+        void OnCellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            var v = View; var c = Column(e.ColumnIndex);
+            if (v == null || c == null || HandleOf(e.RowIndex) < 0) return;
+            if (c.ColumnEdit is RepositoryItemButtonEdit be && !(c.ColumnEdit is RepositoryItemPopupBase))
+            {
+                be.RaiseClick(v, EventArgs.Empty);
+                var button = be.Buttons.Count > 0 ? be.Buttons[0] : new XtraEditors.Controls.EditorButton();
+                be.RaiseButtonClick(v, new XtraEditors.Controls.ButtonPressedEventArgs(button));
+            }
+            else if (c.ColumnEdit != null) c.ColumnEdit.RaiseClick(v, EventArgs.Empty);
+            if (!Grid.Columns[e.ColumnIndex].ReadOnly && !(Grid.CurrentCell is DataGridViewCheckBoxCell) && !Grid.IsCurrentCellInEditMode) Grid.BeginEdit(true);
+        }
+    }
+}

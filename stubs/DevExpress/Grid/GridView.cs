@@ -1,0 +1,470 @@
+// Stands in for the DevExpress WinForms library (XtraGrid.Views.Grid): the table view, its
+// options (stored as set), its styling and click events, hit testing and the right-click menu.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Menu;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum GroupDrawMode { Default, Standard, Office2003, Office }
+    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
+    public enum NewItemRowPosition { None, Top, Bottom }
+    public enum GridMenuType { User, Summary, Column, Group, Row, AutoFilter }
+
+    public class GridOptionsView
+    {
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowFooter { get; set; }
+        public bool ShowIndicator { get; set; } = true;
+        public bool ShowColumnHeaders { get; set; } = true;
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool RowAutoHeight { get; set; }
+        public bool ShowGroupedColumns { get; set; }
+        public bool ShowDetailButtons { get; set; } = true;
+        public bool ShowPreview { get; set; }
+        public bool ShowViewCaption { get; set; }
+        public bool ShowGroupExpandCollapseButtons { get; set; } = true;
+        public bool ShowButtonMode { get; set; }
+        public bool HideSelection { get; set; }
+        public DefaultBoolean ShowVerticalLines { get; set; }
+        public DefaultBoolean ShowHorizontalLines { get; set; }
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public GroupDrawMode GroupDrawMode { get; set; }
+        public GridAnimationType AnimationType { get; set; }
+        public NewItemRowPosition NewItemRowPosition { get; set; }
+        public bool AllowCellMerge { get; set; }
+        public bool AllowHtmlDrawHeaders { get; set; }
+        public bool AllowHtmlDrawGroups { get; set; }
+        public bool ColumnHeaderAutoHeight { get; set; }
+        public DefaultBoolean BestFitMode { get; set; }
+    }
+
+    public class GridOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool AutoExpandAllGroups { get; set; }
+        public bool AllowSmoothScrolling { get; set; }
+        public bool AllowIncrementalSearch { get; set; }
+        public bool AutoPopulateColumns { get; set; } = true;
+        public bool FocusLeaveOnTab { get; set; }
+        public bool ImmediateUpdateRowPosition { get; set; } = true;
+        public bool KeepFocusedRowOnUpdate { get; set; } = true;
+        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
+        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowDeleteRows { get; set; }
+        public EditorShowMode EditorShowMode { get; set; }
+    }
+
+    public class GridOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public GridMultiSelectMode MultiSelectMode { get; set; }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool EnableAppearanceHideSelection { get; set; } = true;
+        public bool InvertSelection { get; set; }
+        public bool UseIndicatorForSelection { get; set; } = true;
+        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
+    }
+
+    public class GridOptionsCustomization
+    {
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowColumnResizing { get; set; } = true;
+        public bool AllowQuickHideColumns { get; set; } = true;
+        public bool AllowRowSizing { get; set; }
+    }
+
+    public class GridOptionsFilter
+    {
+        public bool AllowFilterEditor { get; set; } = true;
+        public bool AllowColumnMRUFilterList { get; set; } = true;
+        public bool AllowMRUFilterList { get; set; } = true;
+        public bool FilterEditorUseMenuForOperandsAndOperators { get; set; } = true;
+        public bool ShowAllTableValuesInFilterPopup { get; set; }
+    }
+
+    public class GridOptionsMenu
+    {
+        public bool EnableColumnMenu { get; set; } = true;
+        public bool EnableFooterMenu { get; set; } = true;
+        public bool EnableGroupPanelMenu { get; set; } = true;
+        public bool ShowAutoFilterRowItem { get; set; } = true;
+    }
+
+    public class GridOptionsPrint
+    {
+        public bool UsePrintStyles { get; set; } = true;
+        public bool PrintHeader { get; set; } = true;
+        public bool PrintFooter { get; set; } = true;
+        public bool AutoWidth { get; set; } = true;
+        public bool EnableAppearanceEvenRow { get; set; }
+    }
+
+    public class GridOptionsFind
+    {
+        public bool AllowFindPanel { get; set; } = true;
+        public bool AlwaysVisible { get; set; }
+        public bool ShowCloseButton { get; set; } = true;
+        public int FindDelay { get; set; } = 1000;
+    }
+
+    public class GridViewAppearances
+    {
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
+        public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupRow { get; } = new AppearanceObject();
+        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
+        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
+        public AppearanceObject FilterPanel { get; } = new AppearanceObject();
+        public AppearanceObject Empty { get; } = new AppearanceObject();
+        public AppearanceObject ViewCaption { get; } = new AppearanceObject();
+        public AppearanceObject Preview { get; } = new AppearanceObject();
+        public AppearanceObject TopNewRow { get; } = new AppearanceObject();
+        public AppearanceObject VertLine { get; } = new AppearanceObject();
+        public AppearanceObject HorzLine { get; } = new AppearanceObject();
+        public AppearanceObject RowSeparator { get; } = new AppearanceObject();
+        public AppearanceObject FixedLine { get; } = new AppearanceObject();
+        public AppearanceObject DetailTip { get; } = new AppearanceObject();
+        public AppearanceObject ColumnFilterButton { get; } = new AppearanceObject();
+        public AppearanceObject ColumnFilterButtonActive { get; } = new AppearanceObject();
+        public AppearanceObject GroupButton { get; } = new AppearanceObject();
+        public AppearanceObject FilterCloseButton { get; } = new AppearanceObject();
+    }
+
+    public class GridView : ColumnView
+    {
+        public GridView() { }
+        public GridView(GridControl ownerGrid) { GridControl = ownerGrid; }
+
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
+        public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
+        public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
+        public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
+        public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
+
+        int rowHeight = -1;
+        public int RowHeight { get => rowHeight; set { rowHeight = value; LayoutChanged(); } }
+        public DrawFocusRectStyle FocusRectStyle { get; set; } = DrawFocusRectStyle.CellFocus;
+        public string GroupPanelText { get; set; }
+        public string GroupFormat { get; set; }
+        public string NewItemRowText { get; set; }
+        public string PreviewFieldName { get; set; }
+        public int ColumnPanelRowHeight { get; set; } = -1;
+        public int GroupRowHeight { get; set; } = -1;
+        public int IndicatorWidth { get; set; } = -1;
+        public int HorzScrollStep { get; set; }
+        public int FixedLineWidth { get; set; } = 2;
+        public int BestFitMaxRowCount { get; set; } = -1;
+        public int LevelIndent { get; set; } = -1;
+        public int LeftCoord { get; set; }
+        public ScrollVisibility HorzScrollVisibility { get; set; }
+        public ScrollVisibility VertScrollVisibility { get; set; }
+
+        protected internal override bool MultiSelectEnabled => OptionsSelection.MultiSelect;
+
+        public void BestFitColumns() { }
+        public void BestFitColumns(bool useRowsLimit) { }
+        public void UpdateGroupSummary() => LayoutChanged();
+        public void ShowCustomization() { }
+        public void ExpandGroupRow(int rowHandle) { }
+        public void CollapseGroupRow(int rowHandle) { }
+        public bool GetRowExpanded(int rowHandle) => true;
+        public GridCell[] GetSelectedCells()
+        {
+            var g = GridControl?.Grid;
+            if (g == null || GridControl.MainView != this) return new GridCell[0];
+            return g.SelectedCells.Cast<DataGridViewCell>().Select(c => new GridCell(GridControl.HandleOf(c.RowIndex), g.Columns[c.ColumnIndex].Tag as GridColumn))
+                .OrderBy(c => c.RowHandle).ToArray();
+        }
+
+        public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
+        public GridHitInfo CalcHitInfo(Point pt)
+        {
+            var info = new GridHitInfo { Location = pt, View = this };
+            var g = GridControl?.Grid;
+            if (g == null || GridControl.MainView != this) return info;
+            var t = g.HitTest(pt.X, pt.Y);
+            info.Column = t.ColumnIndex >= 0 ? g.Columns[t.ColumnIndex].Tag as GridColumn : null;
+            info.RowHandle = GridControl.HandleOf(t.RowIndex);
+            switch (t.Type)
+            {
+                case DataGridViewHitTestType.Cell: info.HitTest = GridHitTest.RowCell; break;
+                case DataGridViewHitTestType.RowHeader: info.HitTest = GridHitTest.RowIndicator; break;
+                case DataGridViewHitTestType.ColumnHeader: info.HitTest = GridHitTest.Column; break;
+                case DataGridViewHitTestType.TopLeftHeader: info.HitTest = GridHitTest.ColumnPanel; break;
+                case DataGridViewHitTestType.HorizontalScrollBar: info.HitTest = GridHitTest.HScrollBar; break;
+                case DataGridViewHitTestType.VerticalScrollBar: info.HitTest = GridHitTest.VScrollBar; break;
+                default: info.HitTest = g.ClientRectangle.Contains(pt) ? GridHitTest.EmptyRow : GridHitTest.None; break;
+            }
+            return info;
+        }
+        public BaseViewInfo GetViewInfo() => new GridViewInfo(this);
+
+        // ---- events of the table view ----
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event RowStyleEventHandler RowStyle;
+        public event RowCellClickEventHandler RowCellClick;
+        public event RowClickEventHandler RowClick;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event CustomRowCellEditEventHandler CustomRowCellEdit, CustomRowCellEditForEditing;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
+        public event RowHeightEventHandler CalcRowHeight;
+        public event RowAllowEventHandler GroupRowExpanding, GroupRowCollapsing;
+        public event InitNewRowEventHandler InitNewRow;
+        public event EventHandler LeftCoordChanged, TopRowChanged;
+
+        internal void RaiseStyle(int rowHandle, GridColumn column, AppearanceObject appearance)
+        {
+            RowStyle?.Invoke(this, new RowStyleEventArgs(rowHandle, appearance));
+            RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column), appearance));
+        }
+
+        internal bool RaiseCustomDrawCell(Graphics g, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object value, string text, Action defaultDraw)
+        {
+            if (CustomDrawCell == null) return false;
+            var e = new RowCellCustomDrawEventArgs(g, bounds, appearance, rowHandle, column, value, text, defaultDraw);
+            CustomDrawCell(this, e);
+            return e.Handled;
+        }
+
+        internal RepositoryItem CellEdit(int rowHandle, GridColumn column)
+        {
+            if (CustomRowCellEdit == null) return column.ColumnEdit;
+            var e = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
+            CustomRowCellEdit(this, e);
+            return e.RepositoryItem;
+        }
+
+        internal void RaiseCellClick(int rowHandle, GridColumn column, MouseEventArgs m)
+        {
+            var loc = GridControl.Grid.PointToClient(Control.MousePosition);
+            var dx = new DXMouseEventArgs(m.Button, m.Clicks, loc.X, loc.Y, m.Delta);
+            if (rowHandle == GridControl.InvalidRowHandle) return;
+            if (column != null) RowCellClick?.Invoke(this, new RowCellClickEventArgs(dx, rowHandle, column, GetRowCellValue(rowHandle, column)));
+            RowClick?.Invoke(this, new RowClickEventArgs(dx, rowHandle) { HitInfo = CalcHitInfo(loc) });
+        }
+
+        internal void ShowMenu(Point pt)
+        {
+            if (PopupMenuShowing == null) return;
+            var hit = CalcHitInfo(pt);
+            var type = hit.InColumn ? GridMenuType.Column : hit.InRow ? GridMenuType.Row : GridMenuType.User;
+            var menu = new GridViewMenu(this);
+            var e = new PopupMenuShowingEventArgs(menu, type, hit, pt);
+            PopupMenuShowing(this, e);
+            if (e.Allow && e.Menu != null && e.Menu.Items.Count > 0) e.Menu.ShowPopup(GridControl, pt);
+        }
+    }
+
+    public class GridCell
+    {
+        public GridCell(int rowHandle, GridColumn column) { RowHandle = rowHandle; Column = column; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+    }
+
+    // ---- event arguments of the table view ----
+    public class RowCellStyleEventArgs : EventArgs
+    {
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance)
+        { RowHandle = rowHandle; Column = column; CellValue = cellValue; Appearance = appearance; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellValue { get; }
+        public AppearanceObject Appearance { get; }
+        public void CombineAppearance(AppearanceObject appearance)
+        {
+            if (appearance == Appearance) return;
+            if (appearance.Options.UseBackColor) Appearance.BackColor = appearance.BackColor;
+            if (appearance.Options.UseForeColor) Appearance.ForeColor = appearance.ForeColor;
+            if (appearance.Options.UseFont) Appearance.Font = appearance.Font;
+        }
+    }
+    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+
+    public class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
+        public int RowHandle { get; }
+        public AppearanceObject Appearance { get; }
+        public bool HighPriority { get; set; }
+    }
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+
+    public class RowCellClickEventArgs : DXMouseEventArgs
+    {
+        public RowCellClickEventArgs(DXMouseEventArgs e, int rowHandle, GridColumn column, object cellValue)
+            : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellValue { get; }
+    }
+    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
+
+    public class RowClickEventArgs : DXMouseEventArgs
+    {
+        public RowClickEventArgs(DXMouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+        public GridHitInfo HitInfo { get; set; }
+    }
+    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+
+    public class PopupMenuShowingEventArgs : EventArgs
+    {
+        public PopupMenuShowingEventArgs(GridViewMenu menu, GridMenuType menuType, GridHitInfo hitInfo, Point point)
+        { Menu = menu; MenuType = menuType; HitInfo = hitInfo; Point = point; }
+        public GridViewMenu Menu { get; set; }
+        public GridMenuType MenuType { get; }
+        public GridHitInfo HitInfo { get; }
+        public Point Point { get; }
+        public bool Allow { get; set; } = true;
+    }
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
+
+    public class CustomRowCellEditEventArgs : EventArgs
+    {
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) { RowHandle = rowHandle; Column = column; RepositoryItem = item; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public RepositoryItem RepositoryItem { get; set; }
+    }
+    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+
+    public class RowHeightEventArgs : EventArgs
+    {
+        public RowHeightEventArgs(int rowHandle, int rowHeight) { RowHandle = rowHandle; RowHeight = rowHeight; }
+        public int RowHandle { get; }
+        public int RowHeight { get; set; }
+    }
+    public delegate void RowHeightEventHandler(object sender, RowHeightEventArgs e);
+
+    public class InitNewRowEventArgs : EventArgs
+    {
+        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+    }
+    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public enum GridHitTest { None, Row, RowCell, RowIndicator, Column, ColumnPanel, ColumnEdge, EmptyRow, GroupPanel, Footer, RowFooter, FilterPanel, RowGroupButton, HScrollBar, VScrollBar }
+
+    public class GridHitInfo
+    {
+        public GridHitTest HitTest { get; internal set; }
+        public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
+        public GridColumn Column { get; internal set; }
+        public Point Location { get; internal set; }
+        public Point HitPoint => Location;
+        public BaseView View { get; internal set; }
+        public bool InRow => HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator;
+        public bool InRowCell => HitTest == GridHitTest.RowCell;
+        public bool InDataRow => InRow && RowHandle >= 0;
+        public bool InColumn => HitTest == GridHitTest.Column;
+        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
+        public bool InGroupRow => false;
+        public bool InGroupPanel => HitTest == GridHitTest.GroupPanel;
+        public bool InFilterPanel => HitTest == GridHitTest.FilterPanel;
+        public bool InFooter => HitTest == GridHitTest.Footer;
+        public bool IsValid => HitTest != GridHitTest.None;
+    }
+
+    /// <summary>Where the view's columns and rows are drawn.</summary>
+    public class GridViewInfo : BaseViewInfo
+    {
+        internal GridViewInfo(GridView view) { ColumnsInfo = new GridColumnsInfo(view); RowsInfo = new GridRowInfoCollection(view); }
+        public GridColumnsInfo ColumnsInfo { get; }
+        public GridRowInfoCollection RowsInfo { get; }
+    }
+
+    public class GridColumnsInfo
+    {
+        readonly GridView view;
+        internal GridColumnsInfo(GridView view) { this.view = view; }
+        public XtraGrid.Drawing.GridColumnInfoArgs this[GridColumn column]
+        {
+            get
+            {
+                var g = view.GridControl?.Grid;
+                var d = g?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
+                return d == null ? null : new XtraGrid.Drawing.GridColumnInfoArgs(column, g.GetCellDisplayRectangle(d.Index, -1, false));
+            }
+        }
+    }
+
+    public class GridRowInfo : ObjectInfoArgs
+    {
+        public int RowHandle { get; internal set; }
+        public Rectangle ButtonBounds { get; internal set; }
+        public object EditValue { get; internal set; }
+    }
+    public class GridDataRowInfo : GridRowInfo { }
+    public class GridGroupRowInfo : GridRowInfo { public int Level { get; internal set; } public string GroupText { get; set; } }
+
+    public class GridRowInfoCollection
+    {
+        readonly GridView view;
+        internal GridRowInfoCollection(GridView view) { this.view = view; }
+        public GridRowInfo GetInfoByHandle(int rowHandle)
+        {
+            var g = view.GridControl?.Grid;
+            if (g == null || !view.IsValidRowHandle(rowHandle)) return null;
+            int r = rowHandle + (view.OptionsView.ShowAutoFilterRow ? 1 : 0);
+            return new GridDataRowInfo { RowHandle = rowHandle, Bounds = g.GetRowDisplayRectangle(r, false) };
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Drawing
+{
+    /// <summary>Paints a group row: its background and its text.</summary>
+    public class GridGroupRowPainter : ObjectPainter
+    {
+        public void DrawGroupRowBackground(ObjectInfoArgs info) => info.Paint.FillRectangle(info.Graphics, SystemBrushes.ControlLight, info.Bounds);
+        public override void DrawObject(ObjectInfoArgs info)
+        {
+            if (info is Views.Grid.ViewInfo.GridGroupRowInfo g)
+                TextRenderer.DrawText(info.Graphics, g.GroupText, Control.DefaultFont, info.Bounds, SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+        }
+    }
+
+    public class GridColumnInfoArgs
+    {
+        public GridColumnInfoArgs(GridColumn column, Rectangle bounds) { Column = column; Bounds = bounds; }
+        public GridColumn Column { get; }
+        public Rectangle Bounds { get; }
+    }
+}
