@@ -39,6 +39,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonForm : DevExpress.XtraEditors.XtraForm
     {
         public RibbonControl Ribbon { get; set; }
+        public DefaultBoolean AllowFormGlass { get; set; }
     }
 
     public class RibbonCustomizationFormOptions
@@ -70,13 +71,13 @@ namespace DevExpress.XtraBars.Ribbon
         bool visible = true;
         public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
         public RibbonPage(string text) : this() { this.text = text; }
-        public string Text { get => text; set { text = value; if (Tab != null) Tab.Text = value; } }
+        public string Text { get => text; set { text = value; Ribbon?.LayoutChanged(); } }
         public string Name { get; set; }
         public object Tag { get; set; }
         public bool Visible { get => visible; set { visible = value; Ribbon?.LayoutChanged(); } }
         public RibbonPageGroupCollection Groups { get; }
         public RibbonControl Ribbon { get; internal set; }
-        internal TabPage Tab;
+        internal FlowLayoutPanel Tab;
     }
 
     public class RibbonPageGroup : Component
@@ -108,12 +109,16 @@ namespace DevExpress.XtraBars.Ribbon
         public bool ShowRightPane { get; set; }
     }
 
+    /// <summary>
+    /// A strip on top holds a button per page (left) and the page header links (right); below it,
+    /// the selected page shows its groups side by side.
+    /// </summary>
     public class RibbonControl : Control, ISupportInitialize
     {
-        readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
-        readonly ToolStrip header = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, AutoSize = true, Anchor = AnchorStyles.Top | AnchorStyles.Right };
-        RibbonPage selected, redirect;
-        bool minimized, pending, changing;
+        readonly ToolStrip bar = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
+        readonly Panel body = new Panel { Dock = DockStyle.Fill };
+        RibbonPage selected;
+        bool minimized, pending;
         int fullHeight = 141;
 
         public RibbonControl()
@@ -126,10 +131,8 @@ namespace DevExpress.XtraBars.Ribbon
             PageHeaderItemLinks.Changed += LayoutChanged;
             ExpandCollapseItem = new BarButtonItem { Caption = "^", RibbonStyle = RibbonItemStyles.SmallWithText };
             ExpandCollapseItem.ItemClick += (s, e) => Minimized = !Minimized;
-            tabs.Selecting += OnSelecting;
-            Controls.Add(tabs);
-            Controls.Add(header);
-            header.BringToFront();
+            Controls.Add(body);
+            Controls.Add(bar);
         }
 
         public RibbonPageCollection Pages { get; }
@@ -155,20 +158,16 @@ namespace DevExpress.XtraBars.Ribbon
                 if (minimized == value) return;
                 if (value) fullHeight = Height;
                 minimized = value;
-                Height = value ? Font.Height + 12 : fullHeight;
+                Height = value ? bar.Height : fullHeight;
                 MinimizedChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
+        /// <summary>Shows a page; a user's click on a page button first raises SelectedPageChanging.</summary>
         public RibbonPage SelectedPage
         {
             get => selected;
-            set
-            {
-                if (changing) { redirect = value; return; }
-                selected = value;
-                if (value?.Tab != null && !tabs.IsDisposed) tabs.SelectedTab = value.Tab;
-            }
+            set { selected = value; ShowSelected(); }
         }
 
         public void BeginInit() { }
@@ -187,49 +186,53 @@ namespace DevExpress.XtraBars.Ribbon
             BeginInvoke((Action)Build);
         }
 
-        void OnSelecting(object sender, TabControlCancelEventArgs e)
+        void PageClicked(RibbonPage page)
         {
-            var page = e.TabPage?.Tag as RibbonPage;
-            if (page == null || page == selected) return;
+            if (page == selected) return;
             var args = new RibbonPageChangingEventArgs(page);
-            changing = true;
-            try { SelectedPageChanging?.Invoke(this, args); }
-            finally { changing = false; }
-            e.Cancel = args.Cancel || redirect != null;
-            if (redirect != null)
-            {
-                var to = redirect;
-                redirect = null;
-                BeginInvoke((Action)(() => SelectedPage = to));
-            }
-            else if (!e.Cancel) selected = page;
+            var before = selected;
+            SelectedPageChanging?.Invoke(this, args);
+            if (!args.Cancel && selected == before) SelectedPage = page;
+            else ShowSelected();
+        }
+
+        void ShowSelected()
+        {
+            foreach (ToolStripItem b in bar.Items)
+                if (b.Tag is RibbonPage p) ((ToolStripButton)b).Checked = p == selected;
+            foreach (var page in Pages)
+                if (page.Tab != null) page.Tab.Visible = page == selected;
         }
 
         void Build()
         {
             pending = false;
             SuspendLayout();
-            tabs.Selecting -= OnSelecting;
-            foreach (TabPage old in tabs.TabPages) old.Dispose();
-            tabs.TabPages.Clear();
+            foreach (ToolStripItem old in bar.Items) old.Dispose();
+            bar.Items.Clear();
+            foreach (Control old in body.Controls) old.Dispose();
+            body.Controls.Clear();
             foreach (var page in Pages)
             {
                 page.Tab = null;
                 if (!page.Visible) continue;
-                var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
-                foreach (var group in page.Groups) flow.Controls.Add(BuildGroup(group));
-                page.Tab = new TabPage(page.Text ?? "") { Tag = page };
-                page.Tab.Controls.Add(flow);
-                tabs.TabPages.Add(page.Tab);
+                var button = new ToolStripButton(page.Text) { Tag = page };
+                button.Click += (s, e) => PageClicked(page);
+                bar.Items.Add(button);
+                page.Tab = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true, Visible = false };
+                foreach (var group in page.Groups) page.Tab.Controls.Add(BuildGroup(group));
+                body.Controls.Add(page.Tab);
             }
-            if (selected?.Tab != null) tabs.SelectedTab = selected.Tab;
-            else selected = tabs.SelectedTab?.Tag as RibbonPage;
-            tabs.Selecting += OnSelecting;
-
-            foreach (ToolStripItem old in header.Items) old.Dispose();
-            header.Items.Clear();
-            foreach (var link in PageHeaderItemLinks) header.Items.Add(link.Item.GetView(link, false, Images, LargeImages, false));
-            header.Location = new Point(Width - header.PreferredSize.Width - 2, 0);
+            for (int i = PageHeaderItemLinks.Count - 1; i >= 0; i--)
+            {
+                var link = PageHeaderItemLinks[i];
+                var v = link.Item.GetView(link, false, Images, LargeImages, false);
+                v.Alignment = ToolStripItemAlignment.Right;
+                bar.Items.Add(v);
+            }
+            if (selected?.Tab == null) selected = null;
+            foreach (var page in Pages) if (selected == null && page.Tab != null) selected = page;
+            ShowSelected();
             ResumeLayout();
         }
 
