@@ -225,6 +225,13 @@ public sealed partial class Engine : IDisposable
             case AlterTableAddTableElementStatement at:
                 foreach (var col in at.Definition.ColumnDefinitions)
                     Exec($"ALTER TABLE {tr.TableName(at.SchemaObjectName)} ADD COLUMN {tr.ColumnDef(col, null, true)}", f);
+                foreach (var k in at.Definition.TableConstraints)
+                {
+                    string table = at.SchemaObjectName.BaseIdentifier.Value;
+                    if (k is UniqueConstraintDefinition u)
+                        Exec($"CREATE UNIQUE INDEX IF NOT EXISTS [{table}_{u.ConstraintIdentifier?.Value ?? "UQ" + Environment.TickCount64}] ON {tr.TableName(at.SchemaObjectName)} ({string.Join(", ", u.Columns.Select(c => "[" + c.Column.MultiPartIdentifier.Identifiers.Last().Value + "]"))})", f);
+                    if (k is DefaultConstraintDefinition dc && dc.Column != null) AddDefault(table, dc.Column.Value, tr.Emit(dc.Expression), f);
+                }
                 columnCache.Clear(); return Flow.Next;
             case AlterTableDropTableElementStatement ad:
                 foreach (var el in ad.AlterTableDropTableElements.Where(e => e.TableElementType == TableElementType.Column))
@@ -481,6 +488,34 @@ public sealed partial class Engine : IDisposable
             Exec($"INSERT INTO temp.{table} VALUES ({string.Join(", ", Enumerable.Range(0, n).Select(i => "@C" + i))})", f);
         }
         frame.Vars[name] = new Var { Value = tv, Type = SqlType.Of("table") };
+    }
+
+    /// <summary>ALTER TABLE … ADD DEFAULT … FOR col: the default is written into the table's stored definition.</summary>
+    void AddDefault(string table, string column, string expr, Frame f)
+    {
+        var rows = Exec("SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @N COLLATE NOCASE", Frame1("@N", table)).rows;
+        if (rows.Count == 0) throw new SqlError($"Invalid object name '{table}'.", 208);
+        string sql = (string)rows[0][0];
+        int start = sql.IndexOf("[" + column + "] ", StringComparison.OrdinalIgnoreCase);
+        if (start < 0) throw new SqlError($"Invalid column name '{column}'.", 207);
+        int depth = 0, end = start;
+        for (; end < sql.Length; end++)
+        {
+            char ch = sql[end];
+            if (ch == '(') depth++;
+            else if (ch == ')') { if (depth-- == 0) break; }
+            else if (ch == ',' && depth == 0) break;
+            else if (ch == '\'') end = sql.IndexOf('\'', end + 1);
+        }
+        string def = sql[start..end];
+        def = System.Text.RegularExpressions.Regex.Replace(def, @" DEFAULT \(.*?\)(?= COLLATE|$)", "");
+        def = def.EndsWith(" COLLATE NOCASE") ? def[..^15] + " DEFAULT (" + expr + ") COLLATE NOCASE" : def + " DEFAULT (" + expr + ")";
+        var g = Frame1("@S", sql[..start] + def + sql[end..], "@N", table);
+        long version = TdsWriter.ToLong(Exec("PRAGMA schema_version", f).rows[0][0]);
+        Exec("PRAGMA writable_schema = ON", f);
+        try { Exec("UPDATE sqlite_master SET sql = @S WHERE type = 'table' AND name = @N COLLATE NOCASE", g); }
+        finally { Exec("PRAGMA writable_schema = OFF", f); }
+        Exec($"PRAGMA schema_version = {version + 1}", f);
     }
 
     public TSqlStatement Module(string name, string kind)
