@@ -93,6 +93,9 @@ namespace DevExpress.XtraCharts
         internal override DrawOptions CreateDrawOptions() { return new PieDrawOptions(); }
     }
     public class DoughnutSeriesView : PieSeriesView { public int HoleRadiusPercent { get; set; } = 60; }
+    public class Pie3DSeriesView : PieSeriesView { }
+    public class Doughnut3DSeriesView : DoughnutSeriesView { internal override SeriesLabelBase CreateLabel() { return new Doughnut3DSeriesLabel(); } }
+    public class Doughnut3DSeriesLabel : PieSeriesLabel { }
 
     public class DrawOptions
     {
@@ -127,8 +130,10 @@ namespace DevExpress.XtraCharts
                 case ViewType.Area: return new AreaSeriesView();
                 case ViewType.StackedArea: return new StackedAreaSeriesView();
                 case ViewType.StepArea: return new StepAreaSeriesView();
-                case ViewType.Pie: case ViewType.Pie3D: return new PieSeriesView();
-                case ViewType.Doughnut: case ViewType.Doughnut3D: return new DoughnutSeriesView();
+                case ViewType.Pie: return new PieSeriesView();
+                case ViewType.Pie3D: return new Pie3DSeriesView();
+                case ViewType.Doughnut: return new DoughnutSeriesView();
+                case ViewType.Doughnut3D: return new Doughnut3DSeriesView();
                 case ViewType.StackedBar: return new StackedBarSeriesView();
                 default: return new SideBySideBarSeriesView();
             }
@@ -252,7 +257,8 @@ namespace DevExpress.XtraCharts
         public void EndInit() { }
     }
     public class XYDiagramPane { public Color BackColor { get; set; } public Color BorderColor { get; set; } }
-    public class XYDiagram : Diagram
+    public class XYDiagram2D : Diagram { public bool EnableAxisXZooming { get; set; } public bool EnableAxisYZooming { get; set; } }
+    public class XYDiagram : XYDiagram2D
     {
         public XYDiagramPane DefaultPane { get; } = new XYDiagramPane();
         public Axis AxisX { get; } = new Axis();
@@ -330,7 +336,7 @@ namespace DevExpress.XtraCharts
         {
             get
             {
-                if (diagram == null && Series.Count > 0)
+                if (Series.Count > 0 && (diagram == null || diagram is XYDiagram == Series[0].View.IsPie))
                     diagram = Series[0].View.IsPie ? (Diagram)new SimpleDiagram() : new XYDiagram();
                 return diagram;
             }
@@ -442,6 +448,11 @@ namespace DevExpress.XtraCharts
         {
             List<string> args = shown.SelectMany(s => s.Sorted().Select(p => p.Argument)).Distinct().ToList();
             List<double> vals = shown.SelectMany(s => s.Points.Select(p => p.Values.FirstOrDefault())).ToList();
+            // Stacked bars add up per argument, so the axis must reach their sums.
+            var stacked = shown.Where(s => s.View is StackedBarSeriesView).SelectMany(s => s.Points).GroupBy(p => p.Argument).ToList();
+            vals.AddRange(stacked.Select(g => g.Where(p => p.Values.FirstOrDefault() > 0).Sum(p => p.Values[0])));
+            vals.AddRange(stacked.Select(g => g.Where(p => p.Values.FirstOrDefault() < 0).Sum(p => p.Values[0])));
+            var baseUp = new Dictionary<string, double>(); var baseDown = new Dictionary<string, double>();
             double max = Math.Max(0, vals.DefaultIfEmpty(0).Max()), min = Math.Min(0, vals.DefaultIfEmpty(0).Min());
             XYDiagram xy = Diagram as XYDiagram;
             if (xy != null && !xy.AxisY.Range.Auto && xy.AxisY.Range.MaxValue != null)
@@ -463,7 +474,8 @@ namespace DevExpress.XtraCharts
             int step = Math.Max(1, (int)Math.Ceiling(args.Count * 60 / plot.Width));
             for (int i = 0; i < args.Count; i += step)
                 g.DrawString(args[i], Font, Brushes.DimGray, plot.Left + i * slot, plot.Bottom + 2);
-            var bars = shown.Where(s => s.View is BarSeriesView).ToList();
+            // Side-by-side bars get a place each; all stacked bars share one.
+            var bars = shown.Where(s => s.View is BarSeriesView).Select(s => s.View is StackedBarSeriesView ? null : s).Distinct().ToList();
             for (int si = 0; si < shown.Count; si++)
             {
                 Series s = shown[si];
@@ -482,7 +494,15 @@ namespace DevExpress.XtraCharts
                         if (s.View is BarSeriesView)
                         {
                             float w = slot * 0.8f / bars.Count;
-                            RectangleF r = new RectangleF(plot.Left + ai * slot + slot * 0.1f + bars.IndexOf(s) * w, Math.Min(Y(v), Y(0)), w, Math.Abs(Y(v) - Y(0)));
+                            double b0 = 0;
+                            if (s.View is StackedBarSeriesView)
+                            {
+                                var acc = v >= 0 ? baseUp : baseDown;
+                                acc.TryGetValue(p.Argument, out b0);
+                                acc[p.Argument] = b0 + v;
+                            }
+                            float x = plot.Left + ai * slot + slot * 0.1f + bars.IndexOf(s.View is StackedBarSeriesView ? null : s) * w;
+                            RectangleF r = new RectangleF(x, Math.Min(Y(b0 + v), Y(b0)), w, Math.Abs(Y(b0 + v) - Y(b0)));
                             g.FillRectangle(b, r);
                             hits.Add(Tuple.Create(r, s, p));
                             Label(g, s, p, 0, new PointF(r.X + r.Width / 2, r.Y));
