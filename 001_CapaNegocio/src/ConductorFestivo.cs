@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.Registrator;
 
 namespace Capa_Negocio
 {

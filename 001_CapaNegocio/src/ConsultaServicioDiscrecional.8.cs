@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using DevExpress.XtraEditors.Filtering.Templates;
-using DevExpress.XtraEditors.Filtering;
-using DevExpress.XtraSplashScreen;
 
 namespace Capa_Negocio
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using DevExpress.XtraEditors.Filtering;
 using System.Collections.Generic;
 using CsvHelper;
 using System.IO;

@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.Filtering.Templates;
 using System;
 using System.Collections.Generic;
 using System.Data;

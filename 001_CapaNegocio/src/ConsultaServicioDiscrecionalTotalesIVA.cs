@@ -1,4 +1,3 @@
-using DevExpress.XtraTab.ViewInfo;
 using System;
 using System.Collections.Generic;
 using System.Data;
