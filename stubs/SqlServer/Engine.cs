@@ -41,6 +41,9 @@ public sealed partial class Engine : IDisposable
             "CREATE TABLE IF NOT EXISTS __procs(name TEXT PRIMARY KEY COLLATE NOCASE, kind TEXT, body TEXT)",
             "CREATE TABLE IF NOT EXISTS __identity(tbl TEXT PRIMARY KEY COLLATE NOCASE, col TEXT)" })
             Exec(sql, null);
+        // Other served databases are attached up front (ATTACH is refused inside a transaction).
+        foreach (var other in Directory.GetFiles(Program.DataDir, "*.db").Select(Path.GetFileNameWithoutExtension).Where(n => !n.Equals(db, StringComparison.OrdinalIgnoreCase)).Take(9))
+            try { Attach(other); } catch (SqlError) { }
         foreach (var row in Exec("SELECT name, body FROM __procs WHERE kind = 'F'", null).rows)
             Functions.RegisterUdf(conn, this, (string)row[0], (string)row[1]);
     }

@@ -382,6 +382,7 @@ public sealed class TdsWriter
     public static long ToLong(object v) => v switch
     {
         long l => l, double d => (long)d, bool b => b ? 1 : 0,
+        string t when bool.TryParse(t.Trim(), out var tb) => tb ? 1 : 0,
         string s => long.TryParse(s.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out var l) ? l : (long)decimal.Parse(s.Trim(), CultureInfo.InvariantCulture),
         _ => Convert.ToInt64(v, CultureInfo.InvariantCulture)
     };
