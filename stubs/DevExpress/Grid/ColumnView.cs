@@ -141,13 +141,14 @@ namespace DevExpress.XtraGrid.Views.Base
                     }
                     n.Add(i);
                 }
-                if (Sorted.Count > 0) n = n.OrderBy(i => i, Comparer<int>.Create(CompareRows)).ToList();
+                if (Sorted.Count > 0 || Grouped.Count > 0) n = n.OrderBy(i => i, Comparer<int>.Create(CompareRows)).ToList();
             }
             rows = n;
+            BuildGroups();
             foreach (var c in Columns) foreach (var s in c.Summary) s.Compute(this);
             int was = focused;
             if (focused >= rows.Count) focused = rows.Count - 1;
-            if (focused < 0 && focused != GridControl.AutoFilterRowHandle) focused = rows.Count > 0 ? 0 : GridControl.InvalidRowHandle;
+            if (focused < 0 && focused != GridControl.AutoFilterRowHandle && !IsGroupRow(focused)) focused = RowCount > 0 ? VisibleHandle(0) : GridControl.InvalidRowHandle;
             GridControl?.SyncRows(this);
             if (was != focused) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(was, focused));
             if (oldCount != rows.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
@@ -185,7 +186,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         int CompareRows(int a, int b)
         {
-            foreach (var c in Sorted)
+            foreach (var c in Grouped.Concat(Sorted.Except(Grouped)))
             {
                 object x = SourceValue(a, c, c.FieldName), y = SourceValue(b, c, c.FieldName);
                 int r;
@@ -246,6 +247,97 @@ namespace DevExpress.XtraGrid.Views.Base
             return text;
         }
 
+        // ---- grouping: group rows have handles -1, -2, ...; a collapsed group hides its rows ----
+        internal class GroupRow
+        {
+            public int Level, First, Count;
+            public GridColumn Column;
+            public object Value;
+            public string Key;
+            public List<GroupRow> Children = new List<GroupRow>();
+        }
+        readonly List<GroupRow> groups = new List<GroupRow>();
+        readonly Dictionary<string, bool> expanded = new Dictionary<string, bool>();
+        List<int> display;
+        internal List<GridColumn> Grouped => Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
+        protected internal virtual bool AutoExpandGroups => false;
+
+        void BuildGroups()
+        {
+            groups.Clear();
+            var g = Grouped;
+            var top = g.Count == 0 ? null : Split(0, rows.Count, 0, g, "");
+            display = null;
+            if (top == null) return;
+            display = new List<int>();
+            Show(top);
+        }
+
+        List<GroupRow> Split(int from, int to, int level, List<GridColumn> g, string key)
+        {
+            var list = new List<GroupRow>();
+            for (int i = from; i < to;)
+            {
+                object v = SourceValue(rows[i], g[level], g[level].FieldName);
+                int j = i + 1;
+                while (j < to && CompareValues(SourceValue(rows[j], g[level], g[level].FieldName), v) == 0) j++;
+                var r = new GroupRow { Level = level, First = i, Count = j - i, Column = g[level], Value = v, Key = key + "\u0001" + Convert.ToString(v) };
+                groups.Add(r);
+                if (level + 1 < g.Count) r.Children = Split(i, j, level + 1, g, r.Key);
+                list.Add(r);
+                i = j;
+            }
+            return list;
+        }
+
+        void Show(List<GroupRow> level)
+        {
+            foreach (var r in level)
+            {
+                display.Add(-1 - groups.IndexOf(r));
+                if (!(expanded.TryGetValue(r.Key, out bool open) ? open : AutoExpandGroups)) continue;
+                if (r.Children.Count > 0) Show(r.Children);
+                else for (int h = r.First; h < r.First + r.Count; h++) display.Add(h);
+            }
+        }
+
+        internal GroupRow Group(int rowHandle) => rowHandle < 0 && -1 - rowHandle < groups.Count ? groups[-1 - rowHandle] : null;
+        internal int VisibleHandle(int visibleIndex) => display == null ? visibleIndex : visibleIndex >= 0 && visibleIndex < display.Count ? display[visibleIndex] : GridControl.InvalidRowHandle;
+        internal int VisibleIndexOf(int rowHandle) => display == null ? (rowHandle >= 0 && rowHandle < rows.Count ? rowHandle : -1) : display.IndexOf(rowHandle);
+
+        void SetExpanded(IEnumerable<GroupRow> which, bool open)
+        {
+            foreach (var r in which) expanded[r.Key] = open;
+            if (display == null) return;
+            display.Clear();
+            Show(groups.Where(r => r.Level == 0).ToList());
+            GridControl?.SyncRows(this);
+        }
+        public void ExpandAllGroups() => SetExpanded(groups, true);
+        public void CollapseAllGroups() => SetExpanded(groups, false);
+        public void ExpandGroupRow(int rowHandle) { var r = Group(rowHandle); if (r != null) SetExpanded(new[] { r }, true); }
+        public void CollapseGroupRow(int rowHandle) { var r = Group(rowHandle); if (r != null) SetExpanded(new[] { r }, false); }
+        public bool GetRowExpanded(int rowHandle) { var r = Group(rowHandle); return r != null && (expanded.TryGetValue(r.Key, out bool o) ? o : AutoExpandGroups); }
+        public void SetRowExpanded(int rowHandle, bool expanded) { if (expanded) ExpandGroupRow(rowHandle); else CollapseGroupRow(rowHandle); }
+        public bool IsGroupRow(int rowHandle) => Group(rowHandle) != null;
+        public int GetRowLevel(int rowHandle) => Group(rowHandle)?.Level ?? Grouped.Count;
+        public int GetChildRowCount(int rowHandle) { var r = Group(rowHandle); return r == null ? 0 : r.Children.Count > 0 ? r.Children.Count : r.Count; }
+        public int GetDataRowHandleByGroupRowHandle(int groupRowHandle) => Group(groupRowHandle)?.First ?? groupRowHandle;
+        public object GetGroupRowValue(int rowHandle) => Group(rowHandle)?.Value;
+        public object GetGroupRowValue(int rowHandle, GridColumn column)
+        {
+            var r = Group(rowHandle);
+            return r == null ? null : column == null || column == r.Column ? r.Value : GetRowCellValue(r.First, column);
+        }
+        internal string GroupText(int rowHandle)
+        {
+            var r = Group(rowHandle);
+            if (r == null) return "";
+            string text = r.Column.Caption + ": " + DisplayText(rows[r.First], r.Column);
+            var sums = (this as Grid.GridView)?.GroupSummary.Where(i => i.SummaryType != SummaryItemType.None).Select(i => i.GetDisplayText(i.Compute(this, Enumerable.Range(r.First, r.Count)), false));
+            return sums == null || !sums.Any() ? text : text + " (" + string.Join(", ", sums) + ")";
+        }
+
         GridColumn ColumnOf(string field) => Columns.ColumnByFieldName(field);
         int Source(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : -1;
 
@@ -263,21 +355,17 @@ namespace DevExpress.XtraGrid.Views.Base
         public void PopulateColumns(object dataSource) => PopulateColumns();
 
         // ---- row handles ----
-        public int RowCount => rows.Count;
+        public int RowCount => display?.Count ?? rows.Count;
         public int DataRowCount => rows.Count;
-        public bool IsValidRowHandle(int rowHandle) => Source(rowHandle) >= 0;
+        public bool IsValidRowHandle(int rowHandle) => Source(rowHandle) >= 0 || IsGroupRow(rowHandle);
         public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
-        public bool IsGroupRow(int rowHandle) => false;
         public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
         public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
-        public int GetVisibleRowHandle(int rowVisibleIndex) => rowVisibleIndex;
-        public int GetVisibleIndex(int rowHandle) => rowHandle;
+        public int GetVisibleRowHandle(int rowVisibleIndex) => VisibleHandle(rowVisibleIndex);
+        public int GetVisibleIndex(int rowHandle) => VisibleIndexOf(rowHandle);
         public int GetRowHandle(int listSourceRowIndex) { int h = rows.IndexOf(listSourceRowIndex); return h < 0 ? GridControl.InvalidRowHandle : h; }
         public int GetDataSourceRowIndex(int rowHandle) => Source(rowHandle);
         public int GetFocusedDataSourceRowIndex() => Source(focused);
-        public int GetDataRowHandleByGroupRowHandle(int groupRowHandle) => groupRowHandle;
-        public object GetGroupRowValue(int rowHandle) => null;
-        public object GetGroupRowValue(int rowHandle, GridColumn column) => null;
 
         public override object GetRow(int rowHandle) { int s = Source(rowHandle); return s < 0 ? null : list[s]; }
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
@@ -375,7 +463,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         internal void SetFocusedRow(int value)
         {
-            if (value != GridControl.AutoFilterRowHandle && (value < 0 || value >= rows.Count)) value = rows.Count == 0 || value < 0 ? GridControl.InvalidRowHandle : rows.Count - 1;
+            if (value != GridControl.AutoFilterRowHandle && !IsGroupRow(value) && (value < 0 || value >= rows.Count)) value = rows.Count == 0 || value < 0 ? GridControl.InvalidRowHandle : rows.Count - 1;
             if (value == focused) return;
             int was = focused;
             focused = value;
@@ -451,10 +539,8 @@ namespace DevExpress.XtraGrid.Views.Base
             Sorted.Clear();
             EndUpdate();
         }
-        public void ClearGrouping() { foreach (var c in Columns) c.GroupIndex = -1; }
-        public int GroupCount => Columns.Count(c => c.GroupIndex >= 0);
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
+        public void ClearGrouping() { BeginUpdate(); foreach (var c in Columns) c.GroupIndex = -1; EndUpdate(); }
+        public int GroupCount => Grouped.Count;
 
         // ---- filtering ----
         public string ActiveFilterString

@@ -108,7 +108,8 @@ namespace DevExpress.XtraGrid.Columns
             set { if (View != null) View.SetSortIndex(this, value); }
         }
         public ColumnSortMode SortMode { get; set; }
-        public int GroupIndex { get; set; } = -1;
+        int groupIndex = -1;
+        public int GroupIndex { get => groupIndex; set { groupIndex = value; View?.LayoutChanged(); View?.DataChanged(); } }
         public int GroupInterval { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo GroupFormat { get; } = new FormatInfo();

@@ -68,6 +68,16 @@ namespace DevExpress.XtraGrid
             Grid.CellValuePushed += OnCellValuePushed;
             Grid.CellFormatting += OnCellFormatting;
             Grid.CellPainting += OnCellPainting;
+            Grid.RowPostPaint += (s, e) =>
+            {
+                int h = HandleOf(e.RowIndex);
+                if (View is GridView gv && gv.IsGroupRow(h))
+                {
+                    var b = Grid.GetRowDisplayRectangle(e.RowIndex, false);
+                    if (Grid.RowHeadersVisible) b = Rectangle.FromLTRB(b.Left + Grid.RowHeadersWidth, b.Top, b.Right, b.Bottom);
+                    gv.DrawGroupRow(e.Graphics, b, h);
+                }
+            };
             Grid.CurrentCellChanged += (s, e) => { if (!syncing && View != null && Grid.CurrentCell != null) { View.SetFocusedRow(HandleOf(Grid.CurrentCell.RowIndex)); View.SetFocusedColumn(Grid.Columns[Grid.CurrentCell.ColumnIndex].Tag as GridColumn); } };
             Grid.CellBeginEdit += (s, e) => { if (View != null && !(IsFilterRow(e.RowIndex) || View.RaiseShowingEditor())) e.Cancel = true; };
             Grid.CellEndEdit += (s, e) => View?.RaiseHiddenEditor();
@@ -170,8 +180,13 @@ namespace DevExpress.XtraGrid
         ColumnView View => mainView as ColumnView;
         int Offset => (View as GridView)?.OptionsView.ShowAutoFilterRow == true ? 1 : 0;
         bool IsFilterRow(int rowIndex) => Offset == 1 && rowIndex == 0;
-        internal int HandleOf(int rowIndex) => rowIndex < 0 ? InvalidRowHandle : IsFilterRow(rowIndex) ? AutoFilterRowHandle : rowIndex - Offset;
-        int RowIndex(int rowHandle) => rowHandle == AutoFilterRowHandle ? (Offset == 1 ? 0 : -1) : rowHandle < 0 ? -1 : rowHandle + Offset;
+        internal int HandleOf(int rowIndex) => rowIndex < 0 || View == null ? InvalidRowHandle : IsFilterRow(rowIndex) ? AutoFilterRowHandle : View.VisibleHandle(rowIndex - Offset);
+        int RowIndex(int rowHandle)
+        {
+            if (rowHandle == AutoFilterRowHandle) return Offset == 1 ? 0 : -1;
+            int i = View?.VisibleIndexOf(rowHandle) ?? -1;
+            return i < 0 ? -1 : i + Offset;
+        }
         GridColumn Column(int columnIndex) => columnIndex >= 0 && columnIndex < Grid.Columns.Count ? Grid.Columns[columnIndex].Tag as GridColumn : null;
         static bool Editable(ColumnView v, GridColumn c)
             => v.Editable && (v as GridView)?.OptionsBehavior.Editable != false && (v as GridView)?.OptionsBehavior.ReadOnly != true && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly;
@@ -189,7 +204,7 @@ namespace DevExpress.XtraGrid
                 bool fill = gv?.OptionsView.ColumnAutoWidth != false;
                 Grid.AutoSizeColumnsMode = fill ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 var cols = new List<DataGridViewColumn>();
-                foreach (var c in view.Shown)
+                foreach (var c in view.Shown.Where(c => c.GroupIndex < 0 || gv?.OptionsView.ShowGroupedColumns != false))
                 {
                     DataGridViewColumn d = IsCheck(c) ? new DataGridViewCheckBoxColumn { ThreeState = (c.ColumnEdit as RepositoryItemCheckEdit)?.AllowGrayed == true }
                         : IsImage(c) ? new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom, DefaultCellStyle = { NullValue = null } }
@@ -300,6 +315,7 @@ namespace DevExpress.XtraGrid
             if (v == null || c == null) return;
             int h = HandleOf(e.RowIndex);
             if (h == AutoFilterRowHandle) { e.Value = Grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn ? c.AutoFilterText : null; return; }
+            if (v.IsGroupRow(h)) { e.Value = null; return; }
             object value = v.GetRowCellValue(h, c);
             if (IsCheck(c)) e.Value = (c.ColumnEdit as RepositoryItemCheckEdit ?? new RepositoryItemCheckEdit()).CheckStateOf(value) == CheckState.Checked;
             else if (IsImage(c)) e.Value = value is DBNull ? null : value;
@@ -335,6 +351,7 @@ namespace DevExpress.XtraGrid
             var gv = View as GridView; var c = Column(e.ColumnIndex);
             if (gv == null || c == null || e.RowIndex < 0) return;
             int h = HandleOf(e.RowIndex);
+            if (gv.IsGroupRow(h)) return;
             var a = new AppearanceObject();
             if (h >= 0 && h % 2 == 1 && gv.OptionsView.EnableAppearanceEvenRow) a.Assign(gv.Appearance.EvenRow);
             if (h >= 0 && h % 2 == 0 && gv.OptionsView.EnableAppearanceOddRow) a.Assign(gv.Appearance.OddRow);
@@ -361,8 +378,9 @@ namespace DevExpress.XtraGrid
         {
             var gv = View as GridView; var c = Column(e.ColumnIndex);
             if (gv == null || c == null || e.RowIndex < 0) return;
-            var a = new AppearanceObject { BackColor = e.CellStyle.BackColor, ForeColor = e.CellStyle.ForeColor, Font = e.CellStyle.Font };
             int h = HandleOf(e.RowIndex);
+            if (gv.IsGroupRow(h)) { e.Handled = true; return; }
+            var a = new AppearanceObject { BackColor = e.CellStyle.BackColor, ForeColor = e.CellStyle.ForeColor, Font = e.CellStyle.Font };
             e.Handled = gv.RaiseCustomDrawCell(e.Graphics, e.CellBounds, a, h, c, e.Value, Convert.ToString(e.FormattedValue), () => e.Paint(e.ClipBounds, DataGridViewPaintParts.All));
         }
 
@@ -381,6 +399,7 @@ namespace DevExpress.XtraGrid
         void OnCellClick(object sender, DataGridViewCellEventArgs e)
         {
             var v = View; var c = Column(e.ColumnIndex);
+            if (v is GridView g && g.IsGroupRow(HandleOf(e.RowIndex))) { g.ToggleGroup(HandleOf(e.RowIndex)); return; }
             if (v == null || c == null || HandleOf(e.RowIndex) < 0) return;
             if (c.ColumnEdit is RepositoryItemButtonEdit be && !(c.ColumnEdit is RepositoryItemPopupBase))
             {

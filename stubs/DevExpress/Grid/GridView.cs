@@ -192,14 +192,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ScrollVisibility VertScrollVisibility { get; set; }
 
         protected internal override bool MultiSelectEnabled => OptionsSelection.MultiSelect;
+        protected internal override bool AutoExpandGroups => OptionsBehavior.AutoExpandAllGroups;
 
         public void BestFitColumns() { }
         public void BestFitColumns(bool useRowsLimit) { }
         public void UpdateGroupSummary() => LayoutChanged();
         public void ShowCustomization() { }
-        public void ExpandGroupRow(int rowHandle) { }
-        public void CollapseGroupRow(int rowHandle) { }
-        public bool GetRowExpanded(int rowHandle) => true;
         public GridCell[] GetSelectedCells()
         {
             var g = GridControl?.Grid;
@@ -257,6 +255,31 @@ namespace DevExpress.XtraGrid.Views.Grid
             var e = new RowCellCustomDrawEventArgs(g, bounds, appearance, rowHandle, column, value, text, defaultDraw);
             CustomDrawCell(this, e);
             return e.Handled;
+        }
+
+        /// <summary>Paints a group row across the whole row, letting CustomDrawGroupRow paint it instead.</summary>
+        internal void DrawGroupRow(Graphics g, Rectangle bounds, int rowHandle)
+        {
+            var info = new GridGroupRowInfo
+            {
+                RowHandle = rowHandle, Bounds = bounds, Cache = new GraphicsCache(g), Column = Group(rowHandle).Column, EditValue = GetGroupRowValue(rowHandle),
+                Level = GetRowLevel(rowHandle), GroupText = (GetRowExpanded(rowHandle) ? "\u25bc " : "\u25ba ") + GroupText(rowHandle),
+            };
+            var painter = new XtraGrid.Drawing.GridGroupRowPainter();
+            var a = new AppearanceObject(Appearance.GroupRow);
+            var e = new RowObjectCustomDrawEventArgs(g, bounds, a, rowHandle, painter, info);
+            CustomDrawGroupRow?.Invoke(this, e);
+            if (e.Handled) return;
+            painter.DrawGroupRowBackground(info);
+            painter.DrawObject(info);
+        }
+
+        internal void ToggleGroup(int rowHandle)
+        {
+            bool open = GetRowExpanded(rowHandle);
+            var e = new RowAllowEventArgs(rowHandle, true);
+            (open ? GroupRowCollapsing : GroupRowExpanding)?.Invoke(this, e);
+            if (e.Allow) SetRowExpanded(rowHandle, !open);
         }
 
         internal RepositoryItem CellEdit(int rowHandle, GridColumn column)
@@ -432,7 +455,13 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public object EditValue { get; internal set; }
     }
     public class GridDataRowInfo : GridRowInfo { }
-    public class GridGroupRowInfo : GridRowInfo { public int Level { get; internal set; } public string GroupText { get; set; } }
+    public class GridGroupRowInfo : GridRowInfo
+    {
+        public int Level { get; internal set; }
+        public string GroupText { get; set; }
+        public GridColumn Column { get; internal set; }
+        public bool BaseAppearanceHighPriority { get; set; }
+    }
 
     public class GridRowInfoCollection
     {
@@ -441,9 +470,12 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridRowInfo GetInfoByHandle(int rowHandle)
         {
             var g = view.GridControl?.Grid;
-            if (g == null || !view.IsValidRowHandle(rowHandle)) return null;
-            int r = rowHandle + (view.OptionsView.ShowAutoFilterRow ? 1 : 0);
-            return new GridDataRowInfo { RowHandle = rowHandle, Bounds = g.GetRowDisplayRectangle(r, false) };
+            int r = view.GetVisibleIndex(rowHandle);
+            if (g == null || r < 0) return null;
+            var bounds = g.GetRowDisplayRectangle(r + (view.OptionsView.ShowAutoFilterRow ? 1 : 0), false);
+            return view.IsGroupRow(rowHandle)
+                ? new GridGroupRowInfo { RowHandle = rowHandle, Bounds = bounds, EditValue = view.GetGroupRowValue(rowHandle), GroupText = view.GroupText(rowHandle), Column = view.Group(rowHandle).Column }
+                : (GridRowInfo)new GridDataRowInfo { RowHandle = rowHandle, Bounds = bounds };
         }
     }
 }

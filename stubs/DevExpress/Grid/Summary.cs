@@ -1,7 +1,9 @@
 // Stands in for the DevExpress WinForms library (XtraGrid summaries): totals of a column over
 // the rows the view shows.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 
@@ -19,10 +21,12 @@ namespace DevExpress.XtraGrid
         public object SummaryValue { get; internal set; }
 
         /// <summary>Works out the total over the view's shown rows.</summary>
-        internal void Compute(Views.Base.ColumnView view)
+        internal void Compute(Views.Base.ColumnView view) => SummaryValue = Compute(view, Enumerable.Range(0, view.DataRowCount));
+
+        internal object Compute(Views.Base.ColumnView view, IEnumerable<int> handles)
         {
             int n = 0; decimal sum = 0; object min = null, max = null;
-            for (int h = 0; h < view.DataRowCount; h++)
+            foreach (int h in handles)
             {
                 object v = view.GetRowCellValue(h, FieldName);
                 if (v == null || v is DBNull) continue;
@@ -37,12 +41,12 @@ namespace DevExpress.XtraGrid
             }
             switch (SummaryType)
             {
-                case SummaryItemType.Sum: SummaryValue = sum; break;
-                case SummaryItemType.Average: SummaryValue = n == 0 ? (object)null : sum / n; break;
-                case SummaryItemType.Count: SummaryValue = n; break;
-                case SummaryItemType.Min: SummaryValue = min; break;
-                case SummaryItemType.Max: SummaryValue = max; break;
-                default: SummaryValue = null; break;
+                case SummaryItemType.Sum: return sum;
+                case SummaryItemType.Average: return n == 0 ? (object)null : sum / n;
+                case SummaryItemType.Count: return n;
+                case SummaryItemType.Min: return min;
+                case SummaryItemType.Max: return max;
+                default: return null;
             }
         }
 
