@@ -274,13 +274,25 @@ namespace DevExpress.XtraEditors
                 if (!b.Visible) continue;
                 var eb = b;
                 var img = eb.ImageOptions.Image ?? ImageCollection.GetImageListImage(eb.ImageOptions.Images, eb.ImageOptions.ImageIndex);
-                var btn = new Button { Text = img == null ? eb.Glyph : "", Image = img, Enabled = eb.Enabled, Tag = eb, TabStop = false, Margin = Padding.Empty, FlatStyle = FlatStyle.Flat, Width = eb.Width > 0 ? eb.Width : Math.Max(18, TextRenderer.MeasureText(eb.Glyph, Font).Width + 6), Height = Math.Max(18, Height - 2) };
-                btn.FlatAppearance.BorderSize = 0;
+                var btn = new Button { Image = img, Enabled = eb.Enabled, Tag = eb, TabStop = false, Margin = Padding.Empty, Padding = Padding.Empty, Width = eb.Width > 0 ? eb.Width : Math.Max(18, TextRenderer.MeasureText(eb.Glyph, Font).Width + 6), Height = Math.Max(18, Height - 2) };
+                if (img == null) btn.Paint += (s, e) => DrawGlyph(e.Graphics, btn.ClientRectangle, eb);
                 btn.Click += (s, e) => { if (!ReadOnly || eb.Kind == ButtonPredefines.Glyph || eb.Kind == ButtonPredefines.Ellipsis) PerformClick(eb); };
                 if (!string.IsNullOrEmpty(eb.ToolTip)) ToolTipController.DefaultController.SetToolTip(btn, eb.ToolTip);
                 (eb.IsLeft ? left : right).Controls.Add(btn);
             }
             ApplyTextStyle();
+        }
+        // the arrow or caption of an editor button
+        static void DrawGlyph(Graphics g, Rectangle r, EditorButton b)
+        {
+            var c = new Point(r.Left + r.Width / 2, r.Top + r.Height / 2);
+            var k = b.Kind;
+            if (string.IsNullOrEmpty(b.Caption) && (k == ButtonPredefines.Combo || k == ButtonPredefines.DropDown || k == ButtonPredefines.Down || k == ButtonPredefines.SpinDown))
+                g.FillPolygon(SystemBrushes.ControlText, new[] { new Point(c.X - 4, c.Y - 2), new Point(c.X + 4, c.Y - 2), new Point(c.X, c.Y + 2) });
+            else if (string.IsNullOrEmpty(b.Caption) && (k == ButtonPredefines.Up || k == ButtonPredefines.SpinUp))
+                g.FillPolygon(SystemBrushes.ControlText, new[] { new Point(c.X - 4, c.Y + 2), new Point(c.X + 4, c.Y + 2), new Point(c.X, c.Y - 2) });
+            else
+                TextRenderer.DrawText(g, b.Glyph, Control.DefaultFont, r, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
         }
         protected override void OnResize(EventArgs e) { base.OnResize(e); foreach (var p in new[] { right, left }) foreach (Control c in p.Controls) c.Height = Math.Max(18, Height - 2); }
         protected override void OnCreateControl() { base.OnCreateControl(); if (right.Controls.Count == 0 && left.Controls.Count == 0) BuildButtons(); }
@@ -329,7 +341,11 @@ namespace DevExpress.XtraEditors
             if (c == null) return;
             if (Properties.PopupFormSize.Width > 0) c.Size = Properties.PopupFormSize;
             drop = new ToolStripDropDown { Padding = Padding.Empty, AutoSize = false };
-            var host = new ToolStripControlHost(c) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = c.Size };
+            c.Font = drop.Font;
+            var host = new ToolStripControlHost(c) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false };
+            var pref = c.GetPreferredSize(Size.Empty);
+            if (c is MonthCalendar m) pref = m.SingleMonthSize;
+            host.Size = c.Size = new Size(Math.Max(c.Width, pref.Width), Math.Max(c.Height, pref.Height));
             drop.Items.Add(host);
             drop.Size = new Size(c.Width + 2, c.Height + 2);
             drop.Closed += (s, e) => Properties.RaiseClosed(this, new ClosedEventArgs(PopupCloseMode.Normal));
