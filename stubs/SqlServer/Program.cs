@@ -39,9 +39,16 @@ public static class Program
         {
             int eq = v.IndexOf('=');
             string db = eq > 0 ? v[..eq] : "master", file = eq > 0 ? v[(eq + 1)..] : v;
+            // As sqlcmd does: batches split at GO lines, a failing batch is reported and the next one runs.
             using var s = new Engine(db, true);
-            try { s.Run(File.ReadAllText(file), null); Console.WriteLine($"loaded {file}"); }
-            catch (SqlError e) { Console.Error.WriteLine($"{file}: {e.Message}"); return 1; }
+            int line = 1, failed = 0;
+            foreach (var batch in System.Text.RegularExpressions.Regex.Split(File.ReadAllText(file), @"^[ \t]*GO[ \t]*\r?$", System.Text.RegularExpressions.RegexOptions.Multiline | System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+            {
+                try { if (batch.Trim().Length > 0) s.Run(batch, null); }
+                catch (SqlError e) { failed++; Console.Error.WriteLine($"{file}:{line + batch.TakeWhile(char.IsWhiteSpace).Count(c => c == '\n')}: {e.Message}"); }
+                line += batch.Count(c => c == '\n');
+            }
+            Console.WriteLine($"loaded {file}" + (failed > 0 ? $" ({failed} batches failed)" : ""));
         }
         var listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
