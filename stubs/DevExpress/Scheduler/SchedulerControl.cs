@@ -349,9 +349,10 @@ namespace DevExpress.XtraScheduler
             foreach (SchedulerHeader h in Info.Headers)
                 Draw(h is ResourceHeader ? CustomDrawResourceHeader : h is DayHeader || h is TimeScaleHeader ? CustomDrawDayHeader : null, cache, h, () =>
                 {
-                    cache.FillRectangle(h.Appearance.Options.UseBackColor ? h.Appearance.BackColor : SystemColors.Control, h.Bounds);
+                    AppearanceObject ap = h.CaptionAppearance;
+                    cache.FillRectangle(ap.Options.UseBackColor ? ap.BackColor : SystemColors.Control, h.Bounds);
                     g.DrawRectangle(Pens.Silver, h.Bounds);
-                    TextRenderer.DrawText(g, h.Caption, h.Appearance.Options.UseFont ? h.Appearance.Font : Font, h.Bounds, h.Appearance.Options.UseForeColor ? h.Appearance.ForeColor : Color.Black,
+                    TextRenderer.DrawText(g, h.Caption, ap.Options.UseFont ? ap.Font : Font, h.Bounds, ap.Options.UseForeColor ? ap.ForeColor : Color.Black,
                         TextFormatFlags.WordBreak | TextFormatFlags.EndEllipsis | (h.GetType() == typeof(SchedulerHeader) ? TextFormatFlags.Right : TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter));
                 });
             foreach (AppointmentViewInfo a in Info.Appointments)

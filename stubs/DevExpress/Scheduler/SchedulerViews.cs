@@ -457,15 +457,13 @@ namespace DevExpress.XtraScheduler.Drawing
     public class SchedulerHeader : SelectableIntervalViewInfo
     {
         public string Caption { get; set; }
-        public HeaderAppearance CaptionAppearance { get; } = new HeaderAppearance();
+        public new HeaderAppearances Appearance { get; } = new HeaderAppearances();
+        public AppearanceObject CaptionAppearance { get { return Appearance.HeaderCaption; } }
         public Rectangle ContentBounds { get { return Bounds; } }
         public Rectangle TextBounds { get { return Rectangle.Inflate(Bounds, -2, -2); } }
         public HeaderPainter Paint { get; } = new HeaderPainter();
     }
-    public class HeaderAppearance : AppearanceObject
-    {
-        public StringFormat GetStringFormat() { return new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center }; }
-    }
+    public class HeaderAppearances { public AppearanceObject HeaderCaption { get; } = new AppearanceObject(); }
     public class HeaderPainter
     {
         public void FillRectangle(Graphics g, Brush b, Rectangle r) { g.FillRectangle(b, r); }
