@@ -195,8 +195,10 @@ namespace DevExpress.XtraTabbedMdi
     public delegate void MdiTabPageEventHandler(object sender, MdiTabPageEventArgs e);
 
     // keeps the main form's MDI children as pages: each child is an MDI window of the main form
-    public class XtraTabbedMdiManager : Component
+    public class XtraTabbedMdiManager : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         Form parent;
         readonly List<XtraMdiTabPage> pages = new List<XtraMdiTabPage>();
         public XtraTabbedMdiManager() { }
@@ -353,7 +355,7 @@ namespace DevExpress.XtraSplashScreen
 namespace DevExpress.XtraEditors
 {
     // the panel of a split container; the split container holds one in each Windows Forms splitter panel
-    public class SplitGroupPanel : PanelControl, ISupportInitialize
+    public class SplitGroupPanel : PanelControl
     {
         internal SplitContainerControl Owner;
         // the smallest width (or height) the splitter leaves this panel
@@ -364,8 +366,6 @@ namespace DevExpress.XtraEditors
         }
         public bool ShowCaption { get; set; }
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
     public class SplitContainerControl : SplitContainer, ISupportInitialize
@@ -415,8 +415,10 @@ namespace DevExpress.XtraEditors
         public bool FireScrollEventOnMouseWheel { get; set; }
     }
 
-    public class SidePanel : Panel
+    public class SidePanel : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool AllowResize { get; set; }
         public SidePanel() { Look.Bind(Appearance, this, null); }

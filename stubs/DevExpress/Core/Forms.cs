@@ -104,8 +104,10 @@ namespace DevExpress.XtraEditors
     }
 
     // members every DevExpress control adds to a Windows Forms control
-    public abstract class BaseControl : Control
+    public abstract class BaseControl : Control, ISupportInitialize
     {
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
@@ -264,8 +266,10 @@ namespace DevExpress.XtraEditors
     // a popup a DropDownButton can open (popup menus of the bars part)
     public interface IDropDownShow { void ShowPopup(Control owner, Point screenPoint); }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public PanelControl() { Look.Bind(Appearance, this, null); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -288,8 +292,10 @@ namespace DevExpress.XtraEditors
         public ImageLayout SizeMode { get; set; }
     }
 
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public GroupControl() { Look.Bind(Appearance, this, null); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();

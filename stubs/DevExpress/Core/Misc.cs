@@ -149,8 +149,10 @@ namespace DevExpress.Utils.Svg
 
 namespace DevExpress.Utils.Behaviors
 {
-    public class BehaviorManager : Component
+    public class BehaviorManager : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public BehaviorManager() { }
         public BehaviorManager(IContainer container) { container?.Add(this); }
         public void Attach<T>(Control control, Action<T> settings) where T : new() { settings?.Invoke(new T()); }

@@ -59,7 +59,7 @@ namespace DevExpress.Utils
     public delegate void FlyoutPanelButtonClickEventHandler(object sender, FlyoutPanelButtonClickEventArgs e);
 
     // a panel that shows over its owner control when asked, placed as the options say
-    public class FlyoutPanel : DevExpress.XtraEditors.PanelControl, ISupportInitialize
+    public class FlyoutPanel : DevExpress.XtraEditors.PanelControl
     {
         readonly FlowLayoutPanel buttonBar = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, Visible = false };
         public FlyoutPanel() { Visible = false; Controls.Add(buttonBar); }
@@ -73,8 +73,6 @@ namespace DevExpress.Utils
         public event FlyoutPanelButtonClickEventHandler ButtonClick;
         public event EventHandler Shown;
         public event EventHandler Hidden;
-        public void BeginInit() { }
-        public void EndInit() { }
         public void ShowPopup() { ShowPopup(false); }
         public void ShowPopup(bool immediate)
         {
@@ -117,11 +115,9 @@ namespace DevExpress.Utils
     }
 
     // the content area of a flyout panel
-    public class FlyoutPanelControl : DevExpress.XtraEditors.PanelControl, ISupportInitialize
+    public class FlyoutPanelControl : DevExpress.XtraEditors.PanelControl
     {
         public FlyoutPanel FlyoutPanel { get; set; }
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
     public class TextOptions
