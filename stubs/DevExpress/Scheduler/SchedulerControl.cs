@@ -84,7 +84,25 @@ namespace DevExpress.XtraScheduler
         public DateNavigationBar DateNavigationBar { get; } = new DateNavigationBar();
         public SchedulerAppearance Appearance { get; } = new SchedulerAppearance();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public ToolTipController ToolTipController { get; set; }
+        // A tooltip controller given by the screen shows the appointment under the pointer: its
+        // BeforeShow handlers find the appointment's view info in ActiveObject.
+        public ToolTipController ToolTipController
+        {
+            get { return toolTips; }
+            set
+            {
+                toolTips = value;
+                if (value == null) return;
+                value.GetActiveObjectInfo += (s, e) =>
+                {
+                    if (e.SelectedControl != this) return;
+                    var a = Info.CalcHitInfo(e.ControlMousePosition, false).ViewInfo as AppointmentViewInfo;
+                    if (a != null) e.Info = new ToolTipControlInfo(a, a.ToolTipText);
+                };
+                value.Attach(this);
+            }
+        }
+        ToolTipController toolTips;
         public WorkDaysCollection WorkDays { get; } = new WorkDaysCollection { WeekDays.WorkDays };
 
         public event EventHandler VisibleIntervalChanged;
@@ -425,11 +443,11 @@ namespace DevExpress.XtraScheduler
                 SelectableIntervalViewInfo c = CellAt(e.Location);
                 if (c != null && c.Resource == anchorCell.Resource) { SelectCells(anchorCell, c); Invalidate(); }
             }
-            else if (e.Button == MouseButtons.None && OptionsView.ToolTipVisibility != ToolTipVisibility.Never)
+            else if (e.Button == MouseButtons.None)
             {
                 var a = Info.CalcHitInfo(e.Location, false).ViewInfo as AppointmentViewInfo;
                 Cursor = a != null && AtEnd(a, e.Location) ? (a is VerticalAppointmentViewInfo ? Cursors.SizeNS : Cursors.SizeWE) : Cursors.Default;
-                string text = a?.ToolTipText ?? "";
+                string text = toolTips != null || OptionsView.ToolTipVisibility == ToolTipVisibility.Never ? "" : a?.ToolTipText ?? "";
                 if (tip.GetToolTip(this) != text) tip.SetToolTip(this, text);
             }
         }
