@@ -78,8 +78,15 @@ namespace DevExpress.XtraGrid
                     gv.DrawGroupRow(e.Graphics, b, h);
                 }
             };
-            Grid.CurrentCellChanged += (s, e) => { if (!syncing && View != null && Grid.CurrentCell != null) { View.SetFocusedRow(HandleOf(Grid.CurrentCell.RowIndex)); View.SetFocusedColumn(Grid.Columns[Grid.CurrentCell.ColumnIndex].Tag as GridColumn); } };
-            Grid.CellBeginEdit += (s, e) => { if (View != null && !(IsFilterRow(e.RowIndex) || View.RaiseShowingEditor())) e.Cancel = true; };
+            Grid.CurrentCellChanged += (s, e) => { CloseInplace(true); if (!syncing && View != null && Grid.CurrentCell != null) { View.SetFocusedRow(HandleOf(Grid.CurrentCell.RowIndex)); View.SetFocusedColumn(Grid.Columns[Grid.CurrentCell.ColumnIndex].Tag as GridColumn); } };
+            Grid.CellBeginEdit += (s, e) =>
+            {
+                if (View == null || IsFilterRow(e.RowIndex)) return;
+                if (!View.RaiseShowingEditor()) e.Cancel = true;
+                else if (((View as GridView)?.CellEdit(HandleOf(e.RowIndex), Column(e.ColumnIndex)) ?? Column(e.ColumnIndex)?.ColumnEdit) is RepositoryItem ri
+                    && (ri is RepositoryItemPopupBase || ri is RepositoryItemBaseSpinEdit)) { e.Cancel = true; ShowInplace(e.RowIndex, e.ColumnIndex, ri); }
+            };
+            Grid.Scroll += (s, e) => CloseInplace(true);
             Grid.CellEndEdit += (s, e) => View?.RaiseHiddenEditor();
             Grid.CurrentCellDirtyStateChanged += (s, e) => { if (Grid.CurrentCell is DataGridViewCheckBoxCell) Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             Grid.DataError += (s, e) => e.ThrowException = false;
@@ -278,12 +285,49 @@ namespace DevExpress.XtraGrid
             int r = RowIndex(rowHandle);
             if (view == mainView && r >= 0 && r < Grid.RowCount) Grid.InvalidateRow(r);
         }
-        internal void CommitEdit(BaseView view) { if (view == mainView && Grid.IsCurrentCellInEditMode) Grid.EndEdit(); }
-        internal void CancelEdit(BaseView view) { if (view == mainView && Grid.IsCurrentCellInEditMode) Grid.CancelEdit(); }
+        internal void CommitEdit(BaseView view) { if (view != mainView) return; CloseInplace(true); if (Grid.IsCurrentCellInEditMode) Grid.EndEdit(); }
+        internal void CancelEdit(BaseView view) { if (view != mainView) return; CloseInplace(false); if (Grid.IsCurrentCellInEditMode) Grid.CancelEdit(); }
         internal void BeginEdit(BaseView view) { if (view == mainView && Grid.CurrentCell != null) Grid.BeginEdit(true); }
-        internal bool IsEditing(BaseView view) => view == mainView && Grid.IsCurrentCellInEditMode;
-        internal object EditingValue(BaseView view) => view == mainView && Grid.IsCurrentCellInEditMode ? Grid.CurrentCell.EditedFormattedValue : null;
-        internal void SetEditingValue(BaseView view, object value) { if (view == mainView && Grid.EditingControl != null) Grid.EditingControl.Text = Convert.ToString(value); }
+        internal bool IsEditing(BaseView view) => view == mainView && (inplace != null || Grid.IsCurrentCellInEditMode);
+        internal object EditingValue(BaseView view)
+            => view != mainView ? null : inplace != null ? inplace.EditValue : Grid.IsCurrentCellInEditMode ? Grid.CurrentCell.EditedFormattedValue : null;
+        internal void SetEditingValue(BaseView view, object value)
+        {
+            if (view != mainView) return;
+            if (inplace != null) inplace.EditValue = value; else if (Grid.EditingControl != null) Grid.EditingControl.Text = Convert.ToString(value);
+        }
+
+        // ---- editors of the columns' repository items (drop-downs, dates, spins) shown over the cell ----
+        XtraEditors.BaseEdit inplace;
+        Action commitInplace;
+        void ShowInplace(int rowIndex, int columnIndex, RepositoryItem ri)
+        {
+            CloseInplace(true);
+            var v = View; var c = Column(columnIndex); int h = HandleOf(rowIndex);
+            var ed = ri.CreateEditor();
+            ed.EditValue = v.GetRowCellValue(h, c);
+            ed.Bounds = Grid.GetCellDisplayRectangle(columnIndex, rowIndex, false);
+            commitInplace = () =>
+            {
+                object value = ed.EditValue;
+                if (!Equals(value, v.GetRowCellValue(h, c)) && v.RaiseValidating(ref value)) v.SetRowCellValue(h, c, value);
+            };
+            ed.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape) CloseInplace(e.KeyCode == Keys.Enter); };
+            ed.Leave += (s, e) => CloseInplace(true);
+            inplace = ed;
+            Grid.Controls.Add(ed);
+            BeginInvoke((Action)(() => { if (inplace == ed) ed.Focus(); }));
+        }
+        void CloseInplace(bool commit)
+        {
+            var ed = inplace;
+            if (ed == null) return;
+            inplace = null;
+            if (commit) commitInplace();
+            Grid.Controls.Remove(ed);
+            ed.Dispose();
+            View?.RaiseHiddenEditor();
+        }
         internal int TopRow(BaseView view) => view == mainView ? Math.Max(0, Grid.FirstDisplayedScrollingRowIndex - Offset) : 0;
         internal void SetTopRow(BaseView view, int rowHandle, bool onlyIfHidden = false)
         {
