@@ -218,7 +218,8 @@ public static class Canon
     public static string DateTime(DateTime d) => d.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
     public static string Date(DateTime d) => DateTime(d.Date);
     public static string Time(TimeSpan t) => new System.DateTime(2000, 1, 1).Add(t).ToString("HH:mm:ss", CultureInfo.InvariantCulture);
-    static readonly string[] formats = { "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy-MM-dd", "yyyyMMdd", "yyyyMMdd HH:mm:ss.FFF", "yyyy-MM-dd HH:mm", "yyyyMMdd HH:mm", "dd/MM/yyyy", "dd/MM/yyyy HH:mm:ss", "dd/MM/yyyy H:mm:ss", "HH:mm:ss.FFFFFFF", "HH:mm" };
+    static readonly string[] formats = { "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy-MM-dd", "yyyyMMdd", "yyyyMMdd HH:mm:ss.FFF", "yyyy-MM-dd HH:mm", "yyyyMMdd HH:mm", "dd/MM/yyyy", "dd/MM/yyyy HH:mm:ss", "dd/MM/yyyy H:mm:ss", "d/M/yyyy H:mm:ss", "d/M/yyyy",
+        "MM/dd/yyyy HH:mm:ss", "M/d/yyyy h:mm:ss tt", "M/d/yyyy", "HH:mm:ss.FFFFFFF", "HH:mm", "H:mm:ss", "H:mm" };
     public static bool TryDate(object v, out DateTime d)
     {
         d = default;

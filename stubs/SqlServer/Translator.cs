@@ -62,7 +62,27 @@ public sealed class Translator
     }
 
     /// <summary>TOP n becomes LIMIT n; FOR XML PATH('') joins the rows' single column into one string.</summary>
+    // Tables in scope while emitting, to tell the type of a column compared with a text literal.
+    IEnumerable<NamedTableReference> scope;
+
+    /// <summary>A date or time column compared with a text literal: the literal is put in the stored form.</summary>
+    string Compare(TSqlFragment f, IEnumerable<ScalarExpression> operands)
+    {
+        var ops = operands.ToList();
+        if (ops.Any(o => o is StringLiteral) && ops.Select(o => o is StringLiteral ? null : Infer(o, null)).FirstOrDefault(t => t != null) is SqlType t
+            && t.Name is "datetime" or "date" or "time")
+            foreach (var o in ops.OfType<StringLiteral>()) wrap[o] = t.Name == "time" ? "ttime" : "tdt";
+        return Default(f);
+    }
+
     string Spec(QuerySpecification qs)
+    {
+        var saved = scope;
+        if (qs.FromClause != null) scope = Tables(qs.FromClause).ToList();
+        try { return SpecBody(qs); } finally { scope = saved; }
+    }
+
+    string SpecBody(QuerySpecification qs)
     {
         bool xml = qs.ForClause is XmlForClause && qs.SelectElements.Count == 1 && qs.SelectElements[0] is SelectScalarExpression;
         if (xml) xmlColumn = (SelectScalarExpression)qs.SelectElements[0];
@@ -130,6 +150,8 @@ public sealed class Translator
             case UnpivotedTableReference up: return Unpivot(up);
             case SchemaObjectFunctionTableReference tf: return TableFunction(tf);
             case QuerySpecification qs: return Spec(qs);
+            case BooleanComparisonExpression bc: return Compare(bc, new[] { bc.FirstExpression, bc.SecondExpression });
+            case BooleanTernaryExpression bt: return Compare(bt, new[] { bt.FirstExpression, bt.SecondExpression, bt.ThirdExpression });
             case OffsetClause oc: return " LIMIT " + Emit(oc.FetchExpression) + " OFFSET " + Emit(oc.OffsetExpression);
             case BinaryExpression be when be.BinaryExpressionType == BinaryExpressionType.Add:
                 return "tadd(" + Emit(be.FirstExpression) + ", " + Emit(be.SecondExpression) + ")";
@@ -151,7 +173,11 @@ public sealed class Translator
             case InsertSpecification ins: return Insert(ins);
             case UpdateSpecification up: return Update(up);
             case DeleteSpecification ds when ds.FromClause != null && ds.Target is NamedTableReference dt:
+                scope = Tables(ds.FromClause).ToList();
                 return Delete(ds, dt);
+            case DeleteSpecification ds2 when ds2.Target is NamedTableReference dt2:
+                scope = new List<NamedTableReference> { dt2 };
+                return Default(ds2);
             case DataTypeReference dr: return TypeText(dr);
             case PivotedTableReference pv: return Pivot(pv);
             default: return Default(f);
@@ -222,7 +248,7 @@ public sealed class Translator
     string Update(UpdateSpecification up)
     {
         string table = null;
-        if (up.Target is NamedTableReference nt) table = nt.SchemaObject.BaseIdentifier.Value;
+        if (up.Target is NamedTableReference nt) { table = nt.SchemaObject.BaseIdentifier.Value; scope = up.FromClause != null ? Tables(up.FromClause).Append(nt).ToList() : new List<NamedTableReference> { nt }; }
         // UPDATE alias SET … FROM T alias JOIN …: the target is the table the alias names.
         NamedTableReference aliased = null;
         if (up.FromClause != null && table != null)
@@ -441,10 +467,11 @@ public sealed class Translator
 
     SqlType ColumnType(ColumnReferenceExpression cr, QuerySpecification q)
     {
-        if (q?.FromClause == null || cr.MultiPartIdentifier == null) return null;
+        var tables = q?.FromClause != null ? Tables(q.FromClause) : scope;
+        if (tables == null || cr.MultiPartIdentifier == null) return null;
         var ids = cr.MultiPartIdentifier.Identifiers; string col = ids.Last().Value;
         string qual = ids.Count > 1 ? ids[ids.Count - 2].Value : null;
-        foreach (var t in Tables(q.FromClause))
+        foreach (var t in tables)
         {
             if (qual != null && !qual.Equals(t.Alias?.Value ?? t.SchemaObject.BaseIdentifier.Value, StringComparison.OrdinalIgnoreCase)) continue;
             if (t.SchemaObject.DatabaseIdentifier != null) continue;
