@@ -1120,7 +1120,7 @@ ORDER BY
                 // A non-null transaction, if set, is passed through. The last argument, 500, is
                 // handed to EjecutarConsultaSQL, presumably as a longer limit for this heavy
                 // export query.
-                aDT = InterfaceSQL.EjecutarConsultaSQL(sSQL, aParamsProc, this.TRANS, sqlConn: null, true, 500);
+                aDT = InterfaceSQL.EjecutarConsultaSQL(sSQL, aParamsProc, this.TRANS, null, true, 500);
             }
             catch (Exception Ex)
             {
@@ -1512,7 +1512,7 @@ HAVING
 
             // This runs on the connection the caller passes in, with no transaction. There is no
             // try/catch, so database errors reach the caller without the class prefix.
-            DataTable aDT = InterfaceSQL.EjecutarConsultaSQL(sSQL, aParamsProc, sqlConn: sqlConn, generarColumnasAutomaticamente: false);
+            DataTable aDT = InterfaceSQL.EjecutarConsultaSQL(sSQL, aParamsProc, null, sqlConn);
 
             // Four rows means one per year from three years back to the current year, because the
             // HAVING clause keeps YEAR(FECHA_ALTA) >= current year - 3. With fewer rows, each
