@@ -34,7 +34,6 @@ namespace DevExpress.XtraBars
         public Image LargeImage { get => largeImage; set { largeImage = value; Owner?.Sync(); } }
         public int ImageIndex { get => imageIndex; set { imageIndex = value; Owner?.Sync(); } }
         public int LargeImageIndex { get => largeImageIndex; set { largeImageIndex = value; Owner?.Sync(); } }
-        public int DisabledImageIndex { get; set; } = -1;
         public int DisabledLargeImageIndex { get; set; } = -1;
     }
 
@@ -58,19 +57,10 @@ namespace DevExpress.XtraBars
         public Guid CategoryGuid { get; set; }
         public RibbonItemStyles RibbonStyle { get; set; }
         public BarItemPaintStyle PaintStyle { get; set; }
-        public SuperToolTip SuperTip { get; set; }
         public BarItemImageOptions ImageOptions { get; }
-        public BarManager Manager { get; set; }
         public event ItemClickEventHandler ItemClick;
 
-        public void PerformClick() { OnClick(null); }
-
-        protected internal virtual void OnClick(BarItemLink link)
-        {
-            var e = new ItemClickEventArgs(this, link);
-            ItemClick?.Invoke(this, e);
-            Manager?.RaiseItemClick(e);
-        }
+        protected internal virtual void OnClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
 
         /// <summary>Makes the tool strip item for one link; inMenu is true inside a drop-down.</summary>
         protected internal virtual ToolStripItem CreateView(BarItemLink link, bool inMenu)
@@ -83,7 +73,7 @@ namespace DevExpress.XtraBars
         internal ToolStripItem GetView(BarItemLink link, bool inMenu, object images, object largeImages, bool large)
         {
             var v = CreateView(link, inMenu);
-            v.Tag = new ViewInfo { Link = link, Images = images, LargeImages = largeImages, Large = large };
+            v.Tag = new ViewInfo { Images = images, LargeImages = largeImages, Large = large };
             if (!inMenu) v.ImageScaling = ToolStripItemImageScaling.None;
             views.RemoveAll(x => x.IsDisposed);
             views.Add(v);
@@ -97,7 +87,7 @@ namespace DevExpress.XtraBars
         {
             var info = (ViewInfo)v.Tag;
             v.Text = Caption;
-            v.ToolTipText = Hint ?? SuperTip?.ToString();
+            v.ToolTipText = Hint;
             v.Enabled = Enabled;
             v.Available = Visibility != BarItemVisibility.Never && Visibility != BarItemVisibility.OnlyInCustomizing;
             bool small = RibbonStyle == RibbonItemStyles.SmallWithText || RibbonStyle == RibbonItemStyles.SmallWithoutText;
@@ -111,7 +101,6 @@ namespace DevExpress.XtraBars
 
         internal class ViewInfo
         {
-            public BarItemLink Link;
             public object Images, LargeImages;
             public bool Large;
         }
@@ -119,24 +108,11 @@ namespace DevExpress.XtraBars
 
     public class BarButtonItem : BarItem
     {
-        bool down;
         public BarButtonStyle ButtonStyle { get; set; }
         public bool ActAsDropDown { get; set; }
         public bool AllowRibbonQATMenu { get; set; }
         /// <summary>A PopupMenu or GalleryDropDown opened from this button.</summary>
         public PopupControl DropDownControl { get; set; }
-        public bool Down { get => down; set { down = value; Sync(); } }
-        public event ItemClickEventHandler DownChanged;
-
-        protected internal override void OnClick(BarItemLink link)
-        {
-            if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown)
-            {
-                Down = !Down;
-                DownChanged?.Invoke(this, new ItemClickEventArgs(this, link));
-            }
-            base.OnClick(link);
-        }
 
         protected internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
         {
@@ -152,13 +128,6 @@ namespace DevExpress.XtraBars
             v.DropDown = new ToolStripDropDownMenu();
             v.DropDownOpening += (s, e) => DropDownControl.Fill(v.DropDownItems);
             return v;
-        }
-
-        protected override void SyncView(ToolStripItem v)
-        {
-            base.SyncView(v);
-            if (v is ToolStripButton b) b.Checked = Down;
-            else if (v is ToolStripMenuItem m) m.Checked = Down;
         }
     }
 
@@ -199,13 +168,12 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; }
         public LinksInfo LinksPersistInfo { get; }
         public MenuDrawMode MenuDrawMode { get; set; }
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
 
         protected internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
         {
             ToolStripDropDownItem v = inMenu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
             v.DropDown = new ToolStripDropDownMenu();
-            v.DropDownOpening += (s, e) => ItemLinks.Fill(v.DropDownItems, null, null);
+            v.DropDownOpening += (s, e) => ItemLinks.Fill(v.DropDownItems, null);
             return v;
         }
     }
@@ -214,17 +182,14 @@ namespace DevExpress.XtraBars
     {
         internal BarItemLink(BarItem item) { Item = item; }
         public BarItem Item { get; }
-        public bool BeginGroup { get; set; }
-        public BarItemPaintStyle PaintStyle { get; set; }
     }
 
     public class BarItemLinkCollection : Collection<BarItemLink>
     {
         internal event Action Changed;
-        public BarItemLink Add(BarItem item) => Add(item, false);
-        public BarItemLink Add(BarItem item, bool beginGroup)
+        public BarItemLink Add(BarItem item)
         {
-            var link = new BarItemLink(item) { BeginGroup = beginGroup };
+            var link = new BarItemLink(item);
             Add(link);
             return link;
         }
@@ -233,31 +198,20 @@ namespace DevExpress.XtraBars
         protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
 
         /// <summary>Puts the menu items of these links into a drop-down.</summary>
-        internal void Fill(ToolStripItemCollection target, object images, object largeImages)
+        internal void Fill(ToolStripItemCollection target, object images)
         {
             foreach (ToolStripItem old in new List<ToolStripItem>(System.Linq.Enumerable.Cast<ToolStripItem>(target))) old.Dispose();
             target.Clear();
-            foreach (var link in this)
-            {
-                if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
-                target.Add(link.Item.GetView(link, true, images ?? link.Item.Manager?.Images, largeImages, false));
-            }
+            foreach (var link in this) target.Add(link.Item.GetView(link, true, images, null, false));
         }
     }
 
     public class LinkPersistInfo
     {
-        public LinkPersistInfo(BarItem item) : this(item, false) { }
-        public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
-        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle) : this(item, false)
-        {
-            UserDefine = userDefine;
-            PaintStyle = paintStyle;
-        }
+        public LinkPersistInfo(BarItem item) { Item = item; }
+        /// <summary>The paint style is kept by the stand-in as the link's caption-and-image default.</summary>
+        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle) : this(item) { }
         public BarItem Item { get; }
-        public bool BeginGroup { get; }
-        public BarLinkUserDefines UserDefine { get; }
-        public BarItemPaintStyle PaintStyle { get; }
     }
 
     /// <summary>Saved links: each one added here becomes a link of the owner.</summary>
@@ -269,7 +223,7 @@ namespace DevExpress.XtraBars
         protected override void InsertItem(int index, LinkPersistInfo item)
         {
             base.InsertItem(index, item);
-            links.Add(item.Item, item.BeginGroup).PaintStyle = item.PaintStyle;
+            links.Add(item.Item);
         }
     }
 
@@ -305,31 +259,23 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; }
         public MenuDrawMode MenuDrawMode { get; set; }
         public bool AllowRibbonQATMenu { get; set; }
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        internal override void Fill(ToolStripItemCollection target) => ItemLinks.Fill(target, Manager?.Images ?? Ribbon?.Images, null);
+        internal override void Fill(ToolStripItemCollection target) => ItemLinks.Fill(target, Ribbon?.Images);
     }
 
     public class BarItems : Collection<BarItem>
     {
-        readonly Action<BarItem> added;
-        internal BarItems(Action<BarItem> added) { this.added = added; }
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
-        protected override void InsertItem(int index, BarItem item) { base.InsertItem(index, item); added(item); }
     }
 
     /// <summary>Holds the items of a form's bars; editors open their context menus through it.</summary>
     public class BarManager : Component, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {
-        public BarManager() { Items = new BarItems(i => i.Manager = this); }
-        public BarManager(IContainer container) : this() { container?.Add(this); }
+        public BarManager() { }
+        public BarManager(IContainer container) { container?.Add(this); }
         public Control Form { get; set; }
-        public BarItems Items { get; }
+        public BarItems Items { get; } = new BarItems();
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
         public int MaxItemId { get; set; }
-        public object Images { get; set; }
-        public object LargeImages { get; set; }
-        public event ItemClickEventHandler ItemClick;
-        internal void RaiseItemClick(ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
         public void ShowPopupMenu(DevExpress.Utils.Menu.DXPopupMenu menu, Control control, Point pos) => menu.ShowPopup(control, pos);
         public void BeginInit() { }
         public void EndInit() { }

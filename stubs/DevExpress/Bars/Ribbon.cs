@@ -70,7 +70,6 @@ namespace DevExpress.XtraBars.Ribbon
         string text;
         bool visible = true;
         public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
-        public RibbonPage(string text) : this() { this.text = text; }
         public string Text { get => text; set { text = value; Ribbon?.LayoutChanged(); } }
         public string Name { get; set; }
         public object Tag { get; set; }
@@ -89,7 +88,6 @@ namespace DevExpress.XtraBars.Ribbon
             ItemLinks = new BarItemLinkCollection();
             ItemLinks.Changed += () => Page?.Ribbon?.LayoutChanged();
         }
-        public RibbonPageGroup(string text) : this() { this.text = text; }
         public string Text { get => text; set { text = value; if (Box != null) Box.Text = value; } }
         public string Name { get; set; }
         public object Tag { get; set; }
@@ -126,7 +124,7 @@ namespace DevExpress.XtraBars.Ribbon
             Dock = DockStyle.Top;
             Height = fullHeight;
             Pages = new RibbonPageCollection(this);
-            Items = new BarItems(i => { });
+            Items = new BarItems();
             PageHeaderItemLinks = new BarItemLinkCollection();
             PageHeaderItemLinks.Changed += LayoutChanged;
             ExpandCollapseItem = new BarButtonItem { Caption = "^", RibbonStyle = RibbonItemStyles.SmallWithText };
@@ -240,11 +238,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             // a fixed height: an auto-sized strip keeps one text line under Mono and drops large images
             var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, AutoSize = false, Height = 62, Location = new Point(3, 16) };
-            foreach (var link in group.ItemLinks)
-            {
-                if (link.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
-                strip.Items.Add(link.Item.GetView(link, false, Images, LargeImages, true));
-            }
+            foreach (var link in group.ItemLinks) strip.Items.Add(link.Item.GetView(link, false, Images, LargeImages, true));
             strip.Width = strip.PreferredSize.Width;
             strip.LayoutCompleted += (s, e) => { if (strip.Width != strip.PreferredSize.Width) strip.Width = strip.PreferredSize.Width; };
             group.Box = new GroupBox { Text = group.Text, Visible = group.Visible, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Tag = group };
@@ -265,22 +259,15 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class GalleryItemImageOptions
     {
-        public Image Image { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public int HoverImageIndex { get; set; } = -1;
     }
 
     public class GalleryItem
     {
-        public GalleryItem() { }
         public string Caption { get; set; }
-        public string Description { get; set; }
-        public string Hint { get; set; }
         public object Value { get; set; }
         public object Tag { get; set; }
         public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
-        public bool Checked { get; set; }
         public GalleryItemImageOptions ImageOptions { get; } = new GalleryItemImageOptions();
     }
 
@@ -329,7 +316,6 @@ namespace DevExpress.XtraBars.Ribbon
         public bool FixedHoverImageSize { get; set; }
         public DevExpress.Utils.Locations ItemImageLocation { get; set; }
         public GalleryAppearances Appearance { get; } = new GalleryAppearances();
-        public event GalleryItemClickEventHandler ItemClick;
 
         public List<GalleryItem> GetAllItems()
         {
@@ -350,13 +336,8 @@ namespace DevExpress.XtraBars.Ribbon
                 foreach (var item in g.Items)
                 {
                     if (!item.Visible) continue;
-                    var v = new ToolStripMenuItem(ShowItemText ? item.Caption : "", item.ImageOptions.Image ?? ImageCollection.GetImageListImage(Images, item.ImageOptions.ImageIndex))
-                    { ToolTipText = item.Hint ?? item.Caption, Enabled = item.Enabled, Checked = item.Checked };
-                    v.Click += (s, e) =>
-                    {
-                        ItemClick?.Invoke(this, new GalleryItemClickEventArgs(this, item));
-                        clicked(item);
-                    };
+                    var v = new ToolStripMenuItem(ShowItemText ? item.Caption : "", ImageCollection.GetImageListImage(Images, item.ImageOptions.ImageIndex)) { ToolTipText = item.Caption };
+                    if (clicked != null) v.Click += (s, e) => clicked(item);
                     target.Add(v);
                 }
             }
@@ -389,13 +370,12 @@ namespace DevExpress.XtraBars
     public class RibbonGalleryBarItem : BarItem
     {
         public BaseGallery Gallery { get; } = new BaseGallery();
-        public event GalleryItemClickEventHandler GalleryItemClick;
 
         protected internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
         {
             ToolStripDropDownItem v = inMenu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
             v.DropDown = new ToolStripDropDownMenu();
-            v.DropDownOpening += (s, e) => Gallery.Fill(v.DropDownItems, item => GalleryItemClick?.Invoke(this, new GalleryItemClickEventArgs(Gallery, item)));
+            v.DropDownOpening += (s, e) => Gallery.Fill(v.DropDownItems, null);
             return v;
         }
     }
