@@ -47,7 +47,7 @@ namespace DevExpress.XtraBars.Alerter
             form.Location = e.Location;
             var timer = new Timer { Interval = Math.Max(1, AutoFormDelay) };
             timer.Tick += (s, a) => { timer.Dispose(); form.Close(); };
-            form.FormClosed += (s, a) => { timer.Dispose(); form.Dispose(); };
+            form.FormClosed += (s, a) => timer.Dispose();
             form.Show(owner);
             timer.Start();
         }
