@@ -408,8 +408,8 @@ namespace DevExpress.XtraScheduler
             {
                 if (!(SelectedAppointments.Contains(a.Appointment) && e.Button == MouseButtons.Right))
                 {
-                    if ((ModifierKeys & Keys.Control) == 0 || !OptionsCustomization.AllowAppointmentMultiSelect) SelectedAppointments.Clear();
-                    SelectedAppointments.Add(a.Appointment);
+                    if (GetService(typeof(IMouseHandlerService)) is WindowsFormsMouseHandler h) h.SelectAppointment(DXMouseEventArgs.GetMouseArgs(e));
+                    else SelectAppointment(a.Appointment);
                 }
                 SelectedResource = a.Resource ?? ResourceEmpty.Resource;
                 SelectedInterval = new TimeInterval(a.Appointment.Start, a.Appointment.End);
@@ -425,6 +425,11 @@ namespace DevExpress.XtraScheduler
             SelectionChanged?.Invoke(this, EventArgs.Empty);
             Invalidate();
             if (e.Button == MouseButtons.Right) ShowMenu(e.Location);
+        }
+        internal void SelectAppointment(Appointment a)
+        {
+            if ((ModifierKeys & Keys.Control) == 0 || !OptionsCustomization.AllowAppointmentMultiSelect) SelectedAppointments.Clear();
+            SelectedAppointments.Add(a);
         }
         void SelectCells(SelectableIntervalViewInfo from, SelectableIntervalViewInfo to)
         {

@@ -46,6 +46,17 @@ namespace DevExpress.XtraScheduler.Services.Implementation
         public string GetContinueItemEndFormat(IAppointmentViewInfo a) { return "{0:d}"; }
     }
 
+    // A mouse handler a screen derives from to change how a click selects an appointment.
+    public class WindowsFormsMouseHandler : DevExpress.Services.MouseHandlerServiceWrapper
+    {
+        public WindowsFormsMouseHandler(SchedulerControl control, DevExpress.Services.IMouseHandlerService service) : base(service) { Control = control; }
+        public SchedulerControl Control { get; }
+        protected internal virtual void SelectAppointment(DevExpress.Utils.DXMouseEventArgs e)
+        {
+            if (Control.Info.CalcHitInfo(e.Location, false).ViewInfo is AppointmentViewInfo a) Control.SelectAppointment(a.Appointment);
+        }
+    }
+
     // The control's own wheel handling: scroll the resource rows, or move the dates.
     public class MouseHandlerService : DevExpress.Services.IMouseHandlerService
     {
