@@ -268,7 +268,11 @@ public sealed partial class Engine : IDisposable
                 return Flow.Next;
             case TruncateTableStatement tt: Exec($"DELETE FROM {tr.TableName(tt.TableName)}", f); return Flow.Next;
             case SelectStatement sel: Select(sel, f, tr); return Flow.Next;
-            case InsertStatement or UpdateStatement or DeleteStatement or MergeStatement:
+            case MergeStatement ms:
+                RowCount = Merge(ms.MergeSpecification, f, tr);
+                sink.Count(noCount ? null : RowCount);
+                return Flow.Next;
+            case InsertStatement or UpdateStatement or DeleteStatement:
                 {
                     var sql = tr.Emit(st);
                     var r = Exec(sql, f, st is DeleteStatement ? "DELETE" : st is UpdateStatement ? "UPDATE" : "INSERT");
@@ -491,6 +495,45 @@ public sealed partial class Engine : IDisposable
             Exec($"INSERT INTO temp.{table} VALUES ({string.Join(", ", Enumerable.Range(0, n).Select(i => "@C" + i))})", f);
         }
         frame.Vars[name] = new Var { Value = tv, Type = SqlType.Of("table") };
+    }
+
+    /// <summary>MERGE as SQLite statements: the source is read into a temp table, then UPDATE/DELETE of the
+    /// matched rows, DELETE of target rows the source lacks, and INSERT of the source rows the target lacks.</summary>
+    long Merge(MergeSpecification m, Frame f, Translator tr)
+    {
+        var target = (NamedTableReference)m.Target;
+        string table = tr.TableName(target.SchemaObject), t = "[" + (m.TableAlias?.Value ?? target.Alias?.Value ?? target.SchemaObject.BaseIdentifier.Value) + "]";
+        string src, s;
+        switch (m.TableReference)
+        {
+            case QueryDerivedTable qd: src = tr.Emit(qd.QueryExpression); s = "[" + qd.Alias.Value + "]"; break;
+            case NamedTableReference nt: src = "SELECT * FROM " + tr.TableName(nt.SchemaObject); s = "[" + (nt.Alias?.Value ?? nt.SchemaObject.BaseIdentifier.Value) + "]"; break;
+            default: throw new SqlError("This MERGE source is not supported by this server.");
+        }
+        Exec("DROP TABLE IF EXISTS temp.[__merge]; CREATE TEMP TABLE [__merge] AS " + src, f);
+        string on = new Translator(this, f).Emit(m.SearchCondition);
+        string From(string x) => $"FROM {table} AS {t} JOIN temp.[__merge] AS {s} ON {on}{x}";
+        long n = 0;
+        foreach (var a in m.ActionClauses.OrderBy(a => a.Condition == MergeCondition.NotMatched || a.Condition == MergeCondition.NotMatchedByTarget ? 1 : 0))
+        {
+            var ttr = new Translator(this, f);
+            string and = a.SearchCondition != null ? " AND (" + ttr.Emit(a.SearchCondition) + ")" : "";
+            string sql = (a.Condition, a.Action) switch
+            {
+                (MergeCondition.Matched, UpdateMergeAction u) =>
+                    $"UPDATE {table} AS {t} SET {string.Join(", ", u.SetClauses.OfType<AssignmentSetClause>().Select(c => "[" + c.Column.MultiPartIdentifier.Identifiers.Last().Value + "] = " + ttr.Emit(c.NewValue)))} FROM temp.[__merge] AS {s} WHERE {on}{and}",
+                (MergeCondition.Matched, DeleteMergeAction) => $"DELETE FROM {table} WHERE rowid IN (SELECT {t}.rowid {From(and)})",
+                (MergeCondition.NotMatchedBySource, DeleteMergeAction) =>
+                    $"DELETE FROM {table} WHERE rowid IN (SELECT {t}.rowid FROM {table} AS {t} WHERE NOT EXISTS (SELECT 1 FROM temp.[__merge] AS {s} WHERE {on}){and})",
+                (MergeCondition.NotMatched or MergeCondition.NotMatchedByTarget, InsertMergeAction i) =>
+                    $"INSERT INTO {table} ({string.Join(", ", i.Columns.Select(c => "[" + c.MultiPartIdentifier.Identifiers.Last().Value + "]"))}) " +
+                    $"SELECT {string.Join(", ", i.Source.RowValues[0].ColumnValues.Select(ttr.Emit))} FROM temp.[__merge] AS {s} WHERE NOT EXISTS (SELECT 1 FROM {table} AS {t} WHERE {on}){and}",
+                _ => throw new SqlError("This MERGE clause is not supported by this server.")
+            };
+            n += Exec(sql, f, a.Action is DeleteMergeAction ? "DELETE" : a.Action is UpdateMergeAction ? "UPDATE" : "INSERT").changes;
+        }
+        Exec("DROP TABLE temp.[__merge]", f);
+        return n;
     }
 
     /// <summary>ALTER TABLE … ADD DEFAULT … FOR col: the default is written into the table's stored definition.</summary>
