@@ -17,7 +17,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowSize { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
+        public DefaultBoolean AllowSort { get; set; }
         public bool AllowMove { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
@@ -69,7 +69,11 @@ namespace DevExpress.XtraGrid.Columns
         public string Caption { get => caption ?? FieldName; set { caption = value; Changed(); } }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
-        public int AbsoluteIndex => View == null ? -1 : View.Columns.IndexOf(this);
+        public int AbsoluteIndex
+        {
+            get => View == null ? -1 : View.Columns.IndexOf(this);
+            set { var cols = View?.Columns; if (cols == null) return; cols.Move(this, value); }
+        }
         public int ColumnHandle => AbsoluteIndex;
 
         /// <summary>Place among the shown columns, -1 when hidden.</summary>
@@ -161,6 +165,7 @@ namespace DevExpress.XtraGrid.Columns
             return c;
         }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
+        internal void Move(GridColumn c, int index) { Items.Remove(c); Items.Insert(Math.Max(0, Math.Min(index, Count)), c); }
 
         protected override void InsertItem(int index, GridColumn item)
         {

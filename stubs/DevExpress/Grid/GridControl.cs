@@ -198,7 +198,10 @@ namespace DevExpress.XtraGrid
         static bool Editable(ColumnView v, GridColumn c)
             => v.Editable && (v as GridView)?.OptionsBehavior.Editable != false && (v as GridView)?.OptionsBehavior.ReadOnly != true && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly;
         bool IsCheck(GridColumn c) => c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnEdit == null && (c.ColumnType == typeof(bool) || c.ColumnType == typeof(bool?) || c.UnboundType == UnboundColumnType.Boolean);
-        bool IsImage(GridColumn c) => c.ColumnEdit is RepositoryItemPictureEdit || c.ColumnEdit is RepositoryItemImageEdit || c.ColumnEdit == null && (typeof(Image).IsAssignableFrom(c.ColumnType) || c.ColumnType == typeof(byte[]));
+        /// <summary>A column of buttons: a button edit whose text is hidden; shows its first button's image or caption.</summary>
+        static XtraEditors.Controls.EditorButton ButtonOf(GridColumn c)
+            => c.ColumnEdit is RepositoryItemButtonEdit b && !(b is RepositoryItemPopupBase) && b.TextEditStyle == XtraEditors.Controls.TextEditStyles.HideTextEditor && b.Buttons.Count > 0 ? b.Buttons[0] : null;
+        bool IsImage(GridColumn c) => ButtonOf(c)?.ImageOptions.Image != null || c.ColumnEdit is RepositoryItemPictureEdit || c.ColumnEdit is RepositoryItemImageEdit || c.ColumnEdit == null && (typeof(Image).IsAssignableFrom(c.ColumnType) || c.ColumnType == typeof(byte[]));
 
         internal void SyncColumns(ColumnView view)
         {
@@ -213,7 +216,8 @@ namespace DevExpress.XtraGrid
                 var cols = new List<DataGridViewColumn>();
                 foreach (var c in view.Shown.Where(c => c.GroupIndex < 0 || gv?.OptionsView.ShowGroupedColumns != false))
                 {
-                    DataGridViewColumn d = IsCheck(c) ? new DataGridViewCheckBoxColumn { ThreeState = (c.ColumnEdit as RepositoryItemCheckEdit)?.AllowGrayed == true }
+                    DataGridViewColumn d = ButtonOf(c) != null && ButtonOf(c).ImageOptions.Image == null ? new DataGridViewButtonColumn()
+                        : IsCheck(c) ? new DataGridViewCheckBoxColumn { ThreeState = (c.ColumnEdit as RepositoryItemCheckEdit)?.AllowGrayed == true }
                         : IsImage(c) ? new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom, DefaultCellStyle = { NullValue = null } }
                         : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                     d.HeaderText = c.Caption;
@@ -361,7 +365,9 @@ namespace DevExpress.XtraGrid
             if (h == AutoFilterRowHandle) { e.Value = Grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn ? c.AutoFilterText : null; return; }
             if (v.IsGroupRow(h)) { e.Value = null; return; }
             object value = v.GetRowCellValue(h, c);
-            if (IsCheck(c)) e.Value = (c.ColumnEdit as RepositoryItemCheckEdit ?? new RepositoryItemCheckEdit()).CheckStateOf(value) == CheckState.Checked;
+            var button = ButtonOf(c);
+            if (button != null) e.Value = (object)button.ImageOptions.Image ?? button.Caption;
+            else if (IsCheck(c)) e.Value = (c.ColumnEdit as RepositoryItemCheckEdit ?? new RepositoryItemCheckEdit()).CheckStateOf(value) == CheckState.Checked;
             else if (IsImage(c)) e.Value = value is DBNull ? null : value;
             else e.Value = v.GetRowCellDisplayText(h, c);
         }
@@ -431,7 +437,7 @@ namespace DevExpress.XtraGrid
         void OnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             var gv = View as GridView; var c = Column(e.ColumnIndex);
-            if (gv == null || c == null || e.Button != MouseButtons.Left || !gv.OptionsCustomization.AllowSort || !c.OptionsColumn.AllowSort) return;
+            if (gv == null || c == null || e.Button != MouseButtons.Left || !gv.OptionsCustomization.AllowSort || c.OptionsColumn.AllowSort == DefaultBoolean.False) return;
             var order = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
             gv.BeginUpdate();
             if ((ModifierKeys & Keys.Shift) == 0) gv.ClearSorting();
