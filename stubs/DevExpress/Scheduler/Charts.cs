@@ -480,7 +480,7 @@ namespace DevExpress.XtraCharts
             {
                 Series s = shown[si];
                 Color sc = SeriesColor(s, si);
-                legend.Add(Tuple.Create(s.LegendTextPattern ?? s.Name, sc));
+                if (s.ShowInLegend) legend.Add(Tuple.Create(s.LegendTextPattern ?? s.Name, sc));
                 PointF? last = null;
                 var line = new List<PointF>();
                 foreach (SeriesPoint p in s.Sorted())

@@ -163,8 +163,7 @@ namespace DevExpress.XtraScheduler
         int ResourceHeaderWidth()
         {
             if (OptionsView.ResourceHeaders.Height > 0 && ActiveView is TimelineView) return OptionsView.ResourceHeaders.Height;
-            using (Graphics g = CreateGraphics())
-                return Math.Min(220, Math.Max(60, ShownResources().Select(r => (int)g.MeasureString(r.Caption ?? "", Font).Width + 12).DefaultIfEmpty(0).Max()));
+            return Math.Min(220, Math.Max(60, ShownResources().Select(r => TextRenderer.MeasureText(r.Caption ?? "", Font).Width + 12).DefaultIfEmpty(0).Max()));
         }
 
         // The view info as laid out now, for code that reads it outside painting.
