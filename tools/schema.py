@@ -1,0 +1,439 @@
+#!/usr/bin/env python3
+"""Derives the tables of database/auth.sql and database/company.sql from the SQL in the C# files.
+
+python3 tools/schema.py [--report FILE]
+
+Reads the string literals of 001_CapaNegocio/src and 005_CapaPresentacion/src, joins the pieces of
+each SQL text, and collects: the tables named after FROM/JOIN/INTO/UPDATE/DELETE/MERGE, their columns
+(INSERT column lists, UPDATE SET, alias.COLUMN, unqualified names in one-table statements), the
+column types (SqlDbType of the parameter compared with or inserted into the column, else the
+reader's Convert.ToXxx, else the name), the keys (the WHERE columns of UPDATE/DELETE) and IDENTITY
+(a key column that no INSERT names). The statements run on Globals.sqlConnAuth (or naming
+Volcano_Auth) go to auth.sql, the rest to company.sql. HAND below holds what was checked by hand.
+"""
+import collections, os, re, sys
+
+ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
+SRC = ["001_CapaNegocio/src", "005_CapaPresentacion/src"]
+AUTH_DB, COMPANY_DB = "Volcano_Auth", "Volcano_Demo"
+
+# ---- hand-checked facts -------------------------------------------------------------------------
+# Tables of the authorisation database (read through Globals.sqlConnAuth).
+AUTH = {"AUTH", "SERVIDORES", "SERVIDORES_ALMACENAMIENTO", "SERVIDORES_API", "CONFIG", "AUTH_TABLAS_STOREDS_READONLY",
+        "DYNVAR", "TEMA", "TEMA_PLANTILLA", "MODULOS", "MODULOS_ACCESO", "AYUDA", "AYUDA_ONLINE", "CONFIG_TEMPLATE",
+        "LOG_TRANSFERENCIA", "LOGS_SENTENCIAS_SQL", "SENTENCIAS_SQL", "LOG_CRYPT_SENT_SQL", "CONTROL_SENTENCIAS_SQL",
+        "COMPANY_PARTE_TRABAJO_BACKUP", "CRYPT_SENT_SQL", "LOG_OV", "PARAMS"}
+# Tables placed in the company database although a statement on the auth connection names them.
+NOT_AUTH = set()
+# Keys and identities checked by hand: table -> (key columns, identity column or None).
+KEYS = {
+    "AUTH": (["ID_COMPANY"], None),
+    "SERVIDORES": (["ID"], None),
+    "SERVIDORES_ALMACENAMIENTO": (["ID"], None),
+    "CONFIG": (["ID_COMPANY"], None),
+    "CLIENTE": (["ID_COMPANY", "COD_CLIENTE"], None),
+    "CONDUCTOR": (["ID_COMPANY", "COD_CONDUCTOR"], None),
+    "VEHICULO": (["ID_COMPANY", "COD_VEHICULO"], None),
+    "EMPRESA": (["ID_COMPANY", "COD_EMPRESA"], None),
+    "USUARIO": (["ID_COMPANY", "COD_USUARIO"], None),
+}
+# Column types checked by hand: (table, column) -> T-SQL type; (None, column) for every table.
+TYPES = {}
+# Columns the code reads that no statement names (SELECT *, readers): table -> [(column, type)].
+EXTRA = {}
+# Names that look like tables in the SQL but are not (functions, variables, words of the text).
+NOT_TABLES = set()
+
+KEYWORDS = set("""ADD ALL ALTER AND ANY AS ASC BEGIN BETWEEN BY CASE CAST CHECK COLUMN COMMIT CONSTRAINT
+CONVERT CREATE CROSS CURRENT_TIMESTAMP DATABASE DECLARE DEFAULT DELETE DESC DISTINCT DROP ELSE END
+ESCAPE EXCEPT EXEC EXECUTE EXISTS FETCH FOR FOREIGN FROM FULL FUNCTION GO GOTO GROUP HAVING IDENTITY IF IN
+INDEX INNER INSERT INTERSECT INTO IS JOIN KEY LEFT LIKE MERGE NOT NULL OF OFF OFFSET ON OPEN OR ORDER OUTER
+OUTPUT OVER PERCENT PIVOT PRIMARY PROC PROCEDURE RETURN RIGHT ROLLBACK ROWS SELECT SET SOME TABLE THEN TO
+TOP TRAN TRANSACTION TRUNCATE UNION UNIQUE UNPIVOT UPDATE USE USING VALUES VIEW WHEN WHERE WHILE WITH
+NOLOCK ROWCOUNT NOCOUNT NEXT ONLY FIRST PARTITION APPLY MATCHED TARGET SOURCE OUTPUT INSERTED DELETED
+COUNT SUM MIN MAX AVG ISNULL COALESCE GETDATE DATEADD DATEDIFF DATEPART YEAR MONTH DAY LEN UPPER LOWER
+LTRIM RTRIM SUBSTRING REPLACE ROW_NUMBER STRING_AGG STUFF CHARINDEX ABS ROUND FLOOR CEILING NULLIF IIF
+DATE DATETIME INT VARCHAR NVARCHAR DECIMAL BIT FLOAT MONEY TIME CHAR NCHAR TEXT MAX WEEK HOUR MINUTE
+SECOND DAYOFYEAR WEEKDAY DW DD MM YYYY YY HH MI SS QUARTER LIKE XML PATH RAW TYPE FORMAT CONCAT RANK
+DENSE_RANK LAG LEAD BIGINT SMALLINT TINYINT REAL NUMERIC UNIQUEIDENTIFIER VARBINARY IMAGE NTEXT
+TRY_CONVERT TRY_CAST EOMONTH DATEFROMPARTS SCOPE_IDENTITY NEWID RAISERROR PRINT BREAK CONTINUE TRY CATCH
+ASCII UNICODE SIGN POWER SQRT STR RIGHT LEFT REVERSE REPLICATE SPACE QUOTENAME DB_NAME OBJECT_ID NOWAIT
+READUNCOMMITTED HOLDLOCK UPDLOCK ROWLOCK TABLOCK CURSOR LOCAL FAST_FORWARD STATIC DEALLOCATE CLOSE
+SYSDATETIME CURRENT_USER SESSION_USER SYSTEM_USER USER CHECKSUM ISNUMERIC ISDATE DATENAME FORMATMESSAGE
+ERROR_MESSAGE TRIM CONCAT_WS STRING_SPLIT VALUE OPENJSON JSON_VALUE NUMBER""".split())
+TYPEWORDS = {"INT", "VARCHAR", "NVARCHAR", "DATE", "DATETIME", "DECIMAL", "BIT", "FLOAT", "MONEY", "TIME"}
+
+SQLDBTYPE = {"Int": "INT", "VarChar": "VARCHAR(255)", "NVarChar": "NVARCHAR(255)", "Date": "DATE",
+             "DateTime": "DATETIME", "DateTime2": "DATETIME2", "SmallDateTime": "DATETIME",
+             "Decimal": "DECIMAL(18,4)", "Money": "MONEY", "Bit": "BIT", "Real": "REAL", "Float": "FLOAT",
+             "Image": "VARBINARY(MAX)", "VarBinary": "VARBINARY(MAX)", "Time": "TIME", "BigInt": "BIGINT",
+             "SmallInt": "SMALLINT", "TinyInt": "TINYINT", "Char": "VARCHAR(255)", "NChar": "NVARCHAR(255)",
+             "Text": "VARCHAR(MAX)", "NText": "NVARCHAR(MAX)", "UniqueIdentifier": "UNIQUEIDENTIFIER"}
+CONVERTS = {"ToInt32": "INT", "ToInt16": "SMALLINT", "ToInt64": "BIGINT", "ToDecimal": "DECIMAL(18,4)",
+            "ToDouble": "FLOAT", "ToDateTime": "DATETIME", "ToBoolean": "BIT", "ToSingle": "REAL", "ToByte": "TINYINT"}
+
+
+# ---- C# string literals -------------------------------------------------------------------------
+def literals(text):
+    """Yields (start, end, content) of each string literal; interpolation holes become 0."""
+    i, n = 0, len(text)
+    while i < n:
+        c = text[i]
+        if c == "/" and text.startswith("//", i):
+            i = text.find("\n", i);  i = n if i < 0 else i
+            continue
+        if c == "/" and text.startswith("/*", i):
+            j = text.find("*/", i + 2); i = n if j < 0 else j + 2
+            continue
+        if c == "'":
+            j = i + 1
+            while j < n and text[j] != "'":
+                j += 2 if text[j] == "\\" else 1
+            i = j + 1
+            continue
+        m = re.match(r'(\$@|@\$|\$|@)?"', text[i:i + 3])
+        if not m or (i > 0 and (text[i - 1].isalnum() or text[i - 1] == "_") and m.group(1) is None):
+            i += 1
+            continue
+        pre = m.group(1) or ""
+        verbatim, interp = "@" in pre, "$" in pre
+        j, out, depth = i + len(m.group(0)), [], 0
+        while j < n:
+            ch = text[j]
+            if interp and ch == "{":
+                if text.startswith("{{", j): out.append("{"); j += 2; continue
+                k, d = j + 1, 1
+                while k < n and d:
+                    if text[k] == "{": d += 1
+                    elif text[k] == "}": d -= 1
+                    k += 1
+                out.append(" 0 "); j = k; continue
+            if interp and text.startswith("}}", j): out.append("}"); j += 2; continue
+            if verbatim:
+                if ch == '"':
+                    if text.startswith('""', j): out.append('"'); j += 2; continue
+                    break
+                out.append(ch); j += 1
+            else:
+                if ch == "\\":
+                    e = text[j + 1:j + 2]
+                    out.append({"n": "\n", "t": "\t", "r": "\r"}.get(e, e)); j += 2; continue
+                if ch == '"' or ch == "\n": break
+                out.append(ch); j += 1
+        yield i, j + 1, "".join(out)
+        i = j + 1
+
+
+CONT = re.compile(r'^\s*(\+|\)\s*;?\s*[\w.]+\s*\.\s*Append(Line)?\s*\(|;\s*[\w.]+\s*\+=|\+\s*[\w.]+\s*\.\s*ToString\(\)\s*\+)\s*$')
+
+
+def sql_texts(text):
+    """Joins the literals of one expression (and of `s += ...;` / sb.Append runs) into SQL texts,
+    each with the code that follows it up to the next text."""
+    lits = list(literals(text))
+    groups, cur = [], None
+    for k, (s, e, c) in enumerate(lits):
+        if cur is not None:
+            gap = text[cur[1]:s]
+            if CONT.match(gap):
+                cur[2].append(c); cur[1] = e; continue
+            if "+" in gap and not re.search(r"[;{}]", gap):
+                # a piece of a name (prefix + "TABLE" + suffix) joins as it is; a value becomes 0
+                prev = cur[2][-1]
+                glue = "" if (c[:1].isalnum() or c[:1] == "_" or prev[-1:].isalnum() or prev[-1:] == "_") else " 0 "
+                cur[2].append(glue + c); cur[1] = e; continue
+            groups.append(cur)
+        cur = [s, e, [c]]
+    if cur: groups.append(cur)
+    res = []
+    for k, (s, e, parts) in enumerate(groups):
+        after = text[e:groups[k + 1][0] if k + 1 < len(groups) else len(text)]
+        res.append((re.sub(r"\{\w+\}", " 0 ", " ".join(parts)), after, text[max(0, s - 3000):s]))
+    return res
+
+
+# ---- SQL scanning ---------------------------------------------------------------------------------
+TOK = re.compile(r"\s+|--[^\n]*|/\*.*?\*/|'(?:[^']|'')*'|N'(?:[^']|'')*'|\[[^\]]*\]|@@?\w+|#?\w+(?:\.\w+|\.\[[^\]]*\])*|[<>!]=|<>|.", re.S)
+
+
+def tokens(sql):
+    out = []
+    for m in TOK.finditer(sql):
+        t = m.group(0)
+        if t.isspace() or t.startswith("--") or t.startswith("/*"): continue
+        out.append(t)
+    return out
+
+
+def clean(name):
+    parts = [p.strip("[]") for p in re.findall(r"\[[^\]]*\]|[^.]+", name)]
+    return [p.upper() for p in parts]
+
+
+IDENT = re.compile(r"^[A-Za-z_]\w*$")
+
+
+class Info:
+    def __init__(self):
+        self.tables = collections.defaultdict(lambda: {"cols": collections.OrderedDict(), "auth": 0, "comp": 0,
+                                                         "inserted": set(), "keysets": collections.Counter(),
+                                                         "has_insert": False})
+        self.coltypes = collections.defaultdict(collections.Counter)  # column -> Counter(type) from params
+        self.readtypes = collections.defaultdict(collections.Counter)  # column -> Counter(type) from readers
+        self.procs = collections.Counter()
+        self.funcs = collections.Counter()
+        self.readcase = {}  # COLUMN -> the name in mixed case as a reader writes it (dr["sAppLang"])
+        self.names = {}  # (table, COLUMN) -> the column's name as the code first writes it
+
+    def col(self, t, c, typ=None):
+        if not IDENT.match(c) or c.upper() in KEYWORDS or c.startswith("@"): return
+        d = self.tables[t]["cols"].setdefault(c.upper(), collections.Counter())
+        self.names.setdefault((t, c.upper()), c)
+        if typ: d[typ] += 1
+
+
+def param_types(code):
+    """Parameter name -> SqlDbType for the parameters a piece of code adds."""
+    res = {}
+    for m in re.finditer(r'"@?(\w+)"\s*,\s*(?:System\.Data\.)?SqlDbType\.(\w+)(?:\s*,\s*(?:null|(\d+)))?', code):
+        typ = SQLDBTYPE.get(m.group(2))
+        if typ and m.group(3) and "(255)" in typ and int(m.group(3)) > 0:
+            typ = typ.replace("255", m.group(3) if int(m.group(3)) <= 4000 else "MAX")
+        if typ: res.setdefault(m.group(1).upper(), typ)
+    return res
+
+
+FROMWORDS = {"FROM", "JOIN", "INTO", "UPDATE", "MERGE", "USING", "APPLY"}
+CLAUSE = {"WHERE", "GROUP", "ORDER", "HAVING", "ON", "SET", "VALUES", "UNION", "SELECT", "INNER", "LEFT", "RIGHT",
+          "FULL", "CROSS", "OUTER", "JOIN", "OUTPUT", "WHEN", "OPTION", "FOR", "EXCEPT", "INTERSECT", "PIVOT",
+          "UNPIVOT", "WITH", "AND", "OR", "THEN", "END", "ELSE", "INSERT", "UPDATE", "DELETE", "IF", "BEGIN",
+          "DECLARE", "EXEC", "EXECUTE", "RETURN", "USE", "ORDER", "TABLESAMPLE", "NOT", "IN", "AS", "OFFSET", "FETCH"}
+
+
+def scan(info, sql, ptypes, auth):
+    ins = set()
+    scan1(info, sql, ptypes, auth, ins)
+    return ins
+
+
+def scan1(info, sql, ptypes, auth, ins):
+    tk = tokens(sql)
+    U = [t.upper() for t in tk]
+    if not any(w in U for w in ("SELECT", "INSERT", "UPDATE", "DELETE", "MERGE", "EXEC", "EXECUTE")): return
+    if not any(w in U for w in ("FROM", "INTO", "UPDATE", "EXEC", "EXECUTE", "MERGE")): return
+    aliases, tables = {}, []
+    ctes = {U[i - 1] for i in range(1, len(U)) if U[i] == "AS" and i + 1 < len(U) and tk[i + 1] == "(" and IDENT.match(tk[i - 1])}
+    # user functions and procedures
+    for i, t in enumerate(U):
+        m = re.match(r"^(?:\w+\.)?DBO\.(\w+)$", t)
+        if m and i + 1 < len(tk) and tk[i + 1] == "(": info.funcs[m.group(1)] += 1
+        if t in ("EXEC", "EXECUTE") and i + 1 < len(tk):
+            j = i + 1
+            if tk[j].startswith("@") and j + 1 < len(tk) and tk[j + 1] == "=": j += 2
+            name = clean(tk[j])[-1]
+            if IDENT.match(name) and not name.upper().startswith("SP_") and name.upper() not in KEYWORDS: info.procs[name] += 1
+    # table references
+    i = 0
+    while i < len(tk):
+        u = U[i]
+        if u in FROMWORDS or (u == "," and tables and tables[-1][2] == i - 1) or (u == "DELETE" and i + 1 < len(tk) and U[i + 1] != "FROM"):
+            j = i + 1
+            if u == "DELETE" and j < len(tk) and U[j] == "TOP": j += 4
+            if j < len(tk) and U[j] == "TOP": j += 2
+            if j < len(tk) and (IDENT.match(tk[j].split(".")[0].strip("[]#")) or tk[j].startswith("[")):
+                name = tk[j]
+                if (u == "INTO" or not (j + 1 < len(tk) and tk[j + 1] == "(")) and not name.startswith("#") and not name.startswith("@"):
+                    parts = clean(name)
+                    t = parts[-1]
+                    isauth = auth or (len(parts) == 3 and parts[0] == AUTH_DB.upper())
+                    if IDENT.match(t) and t not in KEYWORDS and t not in ctes and t not in NOT_TABLES and not t.startswith("SYS") and "MASTER" not in parts[:1] and parts[0] != "INFORMATION_SCHEMA":
+                        k = j + 1
+                        if k < len(tk) and U[k] == "AS": k += 1
+                        alias = None
+                        if k < len(tk) and IDENT.match(tk[k]) and U[k] not in CLAUSE and U[k] not in KEYWORDS:
+                            alias = U[k]
+                        elif k < len(tk) and U[k] == "WITH":
+                            pass
+                        if alias and alias in aliases and aliases[alias] != t: aliases[alias] = None
+                        elif alias: aliases[alias] = t
+                        aliases.setdefault(t, t)
+                        tables.append((t, u, j if not alias else k))
+                        info.tables[t]["auth" if isauth else "comp"] += 1
+        i += 1
+    if not tables: return
+    names = {t for t, _, _ in tables}
+    single = next(iter(names)) if len(names) == 1 else None
+    # alias.COLUMN
+    for i, t in enumerate(tk):
+        if "." in t and not t.startswith("@") and not t.startswith("["):
+            p = clean(t)
+            if len(p) == 2 and p[0] in aliases and aliases[p[0]] and not (i + 1 < len(tk) and tk[i + 1] == "("):
+                typ = None
+                if i + 2 < len(tk) and tk[i + 1] in ("=", "<", ">", "<=", ">=", "<>", "!=") and tk[i + 2].startswith("@"):
+                    typ = ptypes.get(tk[i + 2][1:].upper())
+                if p[1] != "*": info.col(aliases[p[0]], p[1], typ)
+    # INSERT INTO T (cols) VALUES (...) / SELECT
+    for i in range(len(tk) - 2):
+        if U[i] == "INTO" and (i == 0 or U[i - 1] in ("INSERT", "MERGE") or True) and i + 2 < len(tk):
+            t = clean(tk[i + 1])[-1]
+            if t not in info.tables or t not in names: continue
+            if U[i - 1] != "INSERT" if i > 0 else True: continue
+            info.tables[t]["has_insert"] = True
+            if tk[i + 2] != "(": continue
+            j, cols = i + 3, []
+            while j < len(tk) and tk[j] != ")":
+                if tk[j] != ",": cols.append(clean(tk[j])[-1])
+                j += 1
+            vals = []
+            if j + 2 < len(tk) and U[j + 1] == "VALUES" and tk[j + 2] == "(":
+                k, depth, cur = j + 3, 0, []
+                while k < len(tk):
+                    if tk[k] == "(": depth += 1
+                    if tk[k] == ")":
+                        if depth == 0: vals.append(cur); break
+                        depth -= 1
+                    if tk[k] == "," and depth == 0: vals.append(cur); cur = []
+                    else: cur.append(tk[k])
+                    k += 1
+            for n, c in enumerate(cols):
+                typ = None
+                if n < len(vals) and len(vals[n]) == 1 and vals[n][0].startswith("@"):
+                    typ = ptypes.get(vals[n][0][1:].upper())
+                info.col(t, c, typ)
+                info.tables[t]["inserted"].add(c)
+            ins.add(t)
+    # UPDATE/DELETE key sets and unqualified columns of one-table statements
+    stmt_kind = next((u for u in U if u in ("INSERT", "UPDATE", "DELETE", "SELECT", "MERGE")), None)
+    if single:
+        after_as = False
+        for i, t in enumerate(tk):
+            u = U[i]
+            if not IDENT.match(t) or u in KEYWORDS or u == single or u in aliases: continue
+            if i > 0 and (U[i - 1] == "AS" or U[i - 1] in FROMWORDS or tk[i - 1] in (")",) or tk[i - 1].startswith("'")): continue
+            if i > 0 and IDENT.match(tk[i - 1]) and U[i - 1] not in KEYWORDS and U[i - 1] not in CLAUSE: continue
+            if i + 1 < len(tk) and tk[i + 1] == "(": continue
+            if u.isdigit(): continue
+            if i > 0 and U[i - 1] in ("EXEC", "EXECUTE", "INTO", "DECLARE"): continue
+            typ = None
+            if i + 2 < len(tk) and tk[i + 1] in ("=", "<", ">", "<=", ">=", "<>", "!=") and tk[i + 2].startswith("@"):
+                typ = ptypes.get(tk[i + 2][1:].upper())
+            info.col(single, u, typ)
+        if stmt_kind in ("UPDATE", "DELETE") and "WHERE" in U:
+            w = U.index("WHERE")
+            ks = set()
+            for i in range(w + 1, len(tk) - 2):
+                if IDENT.match(tk[i]) and tk[i + 1] == "=" and (tk[i + 2].startswith("@") or tk[i + 2] == "0" or tk[i + 2].startswith("'")):
+                    if U[i] not in KEYWORDS and i > 0 and U[i - 1] in ("WHERE", "AND", "("): ks.add(U[i])
+                if U[i] in ("OR", "IN", "SELECT", "LIKE", ">", "<", ">=", "<="): ks = None; break
+            if ks: info.tables[single]["keysets"][frozenset(ks)] += 1
+
+
+def main():
+    info = Info()
+    files = []
+    for d in SRC:
+        for dp, _, fs in os.walk(os.path.join(ROOT, d)):
+            files += [os.path.join(dp, f) for f in fs if f.endswith(".cs") and not f.endswith(".Designer.cs")]
+    for fn in sorted(files):
+        text = open(fn, encoding="utf-8-sig", errors="replace").read()
+        for m in re.finditer(r'Convert\.(To\w+)\(\s*[\w.\[\]]*?\[\s*"(\w+)"\s*\]', text):
+            if m.group(1) in CONVERTS: info.readtypes[m.group(2).upper()][CONVERTS[m.group(1)]] += 1
+        for m in re.finditer(r'\(\s*(int|decimal|bool|DateTime|double)\s*\)\s*\w+(?:\.Rows\[\w+\])?\[\s*"(\w+)"\s*\]', text):
+            t = {"int": "INT", "decimal": "DECIMAL(18,4)", "bool": "BIT", "DateTime": "DATETIME", "double": "FLOAT"}[m.group(1)]
+            info.readtypes[m.group(2).upper()][t] += 1
+        for m in re.finditer(r'\[\s*"(\w*[a-z]\w*)"\s*\]', text):
+            info.readcase.setdefault(m.group(1).upper(), m.group(1))
+        inserted, filetypes = set(), param_types(text)
+        for sql, after, before in sql_texts(text):
+            if not re.search(r"\b(SELECT|INSERT|UPDATE|DELETE|EXEC|MERGE)\b", sql, re.I): continue
+            nxt = re.search(r"EjecutarConsultaSQL\w*\s*\(|EjecutarComandoSQL\w*\s*\(|ExecuteReader|ExecuteNonQuery|Fill\(", after)
+            call = after[nxt.start():nxt.start() + 300] if nxt else after[:600]
+            call = call.split(";")[0] if nxt else call
+            auth = "sqlConnAuth" in call
+            ptypes = param_types(before[-1500:] + after[:4000])
+            for k, v in filetypes.items(): ptypes.setdefault(k, v)
+            for k, v in ptypes.items():
+                if re.search(r"@" + k + r"\b", sql, re.I): info.coltypes[k][v] += 1
+            for piece in re.split(r";", sql):
+                inserted |= scan(info, piece, ptypes, auth)
+        fills = [m.start() for m in re.finditer(r"void LlenaDatos\s*\(\s*(?:System\.Data\.)?DataRow\s+(\w+)", text)]
+        if len(fills) == 1 and len(inserted) == 1:
+            body = text[fills[0]:]
+            end = re.search(r"\n\s*(public|private|protected|internal)\s", body[20:])
+            body = body[:end.start() + 20] if end else body
+            t = inserted.pop()
+            for m in re.finditer(r'\w+\[\s*"(\w+)"\s*\]', body):
+                info.col(t, m.group(1))
+    return info
+
+
+def coltype(info, t, c, counter):
+    if (t, c) in TYPES: return TYPES[(t, c)]
+    if (None, c) in TYPES: return TYPES[(None, c)]
+    if counter: return counter.most_common(1)[0][0]
+    if info.coltypes.get(c): return info.coltypes[c].most_common(1)[0][0]
+    if info.readtypes.get(c): return info.readtypes[c].most_common(1)[0][0]
+    if c in ("ID_COMPANY", "ID") or re.match(r"^(ID_|COD_|NUM_|N_|CANTIDAD|ORDEN|DIAS?_)", c): return "INT"
+    if re.match(r"^(FECHA|F_)", c) or c.endswith("_FECHA"): return "DATETIME"
+    if re.match(r"^(HORA)", c): return "DATETIME"
+    if re.match(r"^(IMPORTE|PRECIO|TOTAL|BASE|IVA|PORCENTAJE|KM|KMS|DTO|DESCUENTO|CUOTA|SALDO)", c): return "DECIMAL(18,4)"
+    if re.match(r"^(ES_|ACTIVO|ACTIVA|BLOQUEADO|VISIBLE)", c): return "BIT"
+    return "NVARCHAR(MAX)"
+
+
+def ddl(info, t):
+    d = info.tables[t]
+    cols = list(d["cols"].items())
+    for c, typ in EXTRA.get(t, []):
+        if c not in d["cols"]: cols.append((c, collections.Counter({typ: 99})))
+    names = [c for c, _ in cols]
+    key, ident = KEYS.get(t, (None, None))
+    if key is None:
+        if d["keysets"]:
+            ks, n = d["keysets"].most_common(1)[0]
+            key = sorted(ks, key=lambda c: (c != "ID_COMPANY", names.index(c) if c in names else 99))
+        else:
+            key = []
+        missing = [c for c in key if c not in d["inserted"]]
+        if d["has_insert"] and d["inserted"]:
+            if len(missing) == 1 and missing[0] != "ID_COMPANY": ident = missing[0]
+            elif missing: key = []
+        if not ident and d["has_insert"] and d["inserted"] and "ID" in names and "ID" not in d["inserted"]:
+            ident = "ID"
+            if not key: key = ["ID"]
+    lines = []
+    for c, counter in cols:
+        typ = coltype(info, t, c, counter)
+        if c in key: typ = typ.replace("MAX", "255")
+        elif "CHAR(255)" in typ: typ = typ.replace("255", "MAX")
+        line = "    [%s] %s" % (info.readcase.get(c, info.names.get((t, c), c)), typ)
+        if c == ident: line += " IDENTITY(1,1)"
+        line += " NOT NULL" if c in key or c == ident else " NULL"
+        lines.append(line)
+    if key:
+        lines.append("    CONSTRAINT [PK_%s] PRIMARY KEY (%s)" % (t, ", ".join("[%s]" % c for c in key)))
+    return "CREATE TABLE [dbo].[%s] (\n%s\n);\nGO\n" % (t, ",\n".join(lines))
+
+
+def write(info):
+    auth = sorted(t for t, d in info.tables.items() if d["cols"] and t in AUTH)
+    comp = sorted(t for t, d in info.tables.items() if d["cols"] and t not in auth)
+    head = "-- %s database: tables derived from the program's SQL by tools/schema.py (see README.md, Tools).\n"
+    for fn, db, ts in (("auth.sql", AUTH_DB, auth), ("company.sql", COMPANY_DB, comp)):
+        with open(os.path.join(ROOT, "database", fn), "w") as f:
+            f.write(head % ("Authorisation" if db == AUTH_DB else "Company"))
+            f.write("CREATE DATABASE [%s];\nGO\nUSE [%s];\nGO\n\n" % (db, db))
+            for t in ts: f.write(ddl(info, t) + "\n")
+    return auth, comp
+
+
+if __name__ == "__main__":
+    info = main()
+    auth, comp = write(info)
+    print("auth tables: %d, company tables: %d" % (len(auth), len(comp)))
+    if "--report" in sys.argv:
+        with open(sys.argv[sys.argv.index("--report") + 1], "w") as f:
+            for t in auth + comp:
+                d = info.tables[t]
+                f.write("%s auth=%d comp=%d cols=%d keys=%s ins=%d\n" % (t, d["auth"], d["comp"], len(d["cols"]), dict(d["keysets"].most_common(3)), len(d["inserted"])))
+            f.write("PROCS %s\nFUNCS %s\n" % (dict(info.procs), dict(info.funcs)))
