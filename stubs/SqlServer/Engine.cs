@@ -54,7 +54,9 @@ public sealed partial class Engine : IDisposable
     public void Reset()
     {
         if (TransactionId != null) { Exec("ROLLBACK", null); TransactionId = null; tranCount = 0; LastEndWasCommit = false; }
-        noCount = false;
+        noCount = false; cursors.Clear();
+        // sp_reset_connection drops the session's temporary tables
+        foreach (var row in Exec("SELECT name FROM temp.sqlite_master WHERE type = 'table'", null).rows) Exec($"DROP TABLE temp.[{row[0]}]", null);
     }
 
     /// <summary>Attaches another served database for three-part names; returns its alias.</summary>

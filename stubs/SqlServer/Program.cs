@@ -207,7 +207,7 @@ sealed class Connection : IResultSink
             for (int i = 0; i < ps.Count; i++)
             {
                 var p = ps[i]; if (!p.Output) continue;
-                w.U8(0xAC); w.U16(i); w.BVarChar(p.Name); w.U8(1); w.I32(0); w.U16(0x09); w.Bytes(p.TypeInfo);
+                w.U8(0xAC); w.U16(i); w.BVarChar(p.Name); w.U8(1); w.I32(0); w.U16(0x09); w.TypeInfo(p.Type);
                 w.Value(p.Type, p.Value);
             }
             w.Done(0xFE, r.End ? 0 : 1, 0, 0xE0);
