@@ -59,7 +59,7 @@ namespace DevExpress.XtraGrid
                 Dock = DockStyle.Fill, VirtualMode = true, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
                 AllowUserToResizeRows = false, AllowUserToOrderColumns = false, RowHeadersWidth = 22, BorderStyle = BorderStyle.None,
                 BackgroundColor = SystemColors.Window, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
-                EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2, ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing,
+                EditMode = DataGridViewEditMode.EditProgrammatically, ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing,
             };
             Controls.Add(Grid);
             Controls.Add(footer);
@@ -82,7 +82,7 @@ namespace DevExpress.XtraGrid
             Grid.CellBeginEdit += (s, e) =>
             {
                 if (View == null || IsFilterRow(e.RowIndex)) return;
-                if (!View.RaiseShowingEditor()) e.Cancel = true;
+                if (Control.MouseButtons == MouseButtons.Right || !View.RaiseShowingEditor()) e.Cancel = true;
                 else if (((View as GridView)?.CellEdit(HandleOf(e.RowIndex), Column(e.ColumnIndex)) ?? Column(e.ColumnIndex)?.ColumnEdit) is RepositoryItem ri
                     && (ri is RepositoryItemPopupBase || ri is RepositoryItemBaseSpinEdit)) { e.Cancel = true; ShowInplace(e.RowIndex, e.ColumnIndex, ri); }
             };
@@ -93,12 +93,34 @@ namespace DevExpress.XtraGrid
             Grid.RowValidating += (s, e) => { if (!syncing && View != null && Grid.IsCurrentRowDirty && !View.RaiseValidateRow(HandleOf(e.RowIndex))) e.Cancel = true; };
             Grid.ColumnHeaderMouseClick += OnHeaderClick;
             Grid.CellClick += OnCellClick;
-            Grid.CellMouseClick += (s, e) => (View as GridView)?.RaiseCellClick(HandleOf(e.RowIndex), Column(e.ColumnIndex), e);
+            Grid.CellMouseClick += (s, e) =>
+            {
+                (View as GridView)?.RaiseCellClick(HandleOf(e.RowIndex), Column(e.ColumnIndex), e);
+                if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && e.ColumnIndex >= 0 && !Grid.Columns[e.ColumnIndex].ReadOnly && !(Grid.CurrentCell is DataGridViewCheckBoxCell) && !Grid.IsCurrentCellInEditMode)
+                    Grid.BeginEdit(true);
+            };
             Grid.ColumnWidthChanged += (s, e) => { if (!syncing && e.Column.Tag is GridColumn c && Grid.AutoSizeColumnsMode != DataGridViewAutoSizeColumnsMode.Fill) { c.Width = e.Column.Width; View?.RaiseColumnWidthChanged(c); } };
-            Grid.KeyDown += (s, e) => { ProcessGridKey?.Invoke(this, e); if (e.Handled) return; OnKeyDown(e); View?.RaiseKey(e, true); };
+            Grid.KeyDown += (s, e) =>
+            {
+                ProcessGridKey?.Invoke(this, e);
+                if (e.Handled) return;
+                OnKeyDown(e); View?.RaiseKey(e, true);
+                if (e.KeyCode == Keys.F2 && !e.Handled && Grid.CurrentCell != null && !Grid.CurrentCell.ReadOnly) Grid.BeginEdit(false);
+            };
             Grid.KeyUp += (s, e) => { OnKeyUp(e); View?.RaiseKey(e, false); };
-            Grid.KeyPress += (s, e) => { OnKeyPress(e); View?.RaiseKeyPress(e); };
-            Grid.MouseDown += (s, e) => { OnMouseDown(e); View?.RaiseMouse(0, e); if (e.Button == MouseButtons.Right) (View as GridView)?.ShowMenu(e.Location); };
+            Grid.KeyPress += (s, e) =>
+            {
+                OnKeyPress(e); View?.RaiseKeyPress(e);
+                if (e.Handled || char.IsControl(e.KeyChar) || Grid.IsCurrentCellInEditMode || Grid.CurrentCell == null || Grid.CurrentCell.ReadOnly || !Grid.BeginEdit(true)) return;
+                if (Grid.EditingControl is TextBox t) { t.Text = e.KeyChar.ToString(); t.SelectionStart = 1; }
+            };
+            Grid.MouseDown += (s, e) =>
+            {
+                var t = Grid.HitTest(e.X, e.Y);
+                if (e.Button == MouseButtons.Right && t.Type == DataGridViewHitTestType.Cell) try { Grid.CurrentCell = Grid.Rows[t.RowIndex].Cells[t.ColumnIndex]; } catch (InvalidOperationException) { }
+                OnMouseDown(e); View?.RaiseMouse(0, e);
+                if (e.Button == MouseButtons.Right) (View as GridView)?.ShowMenu(e.Location);
+            };
             Grid.CellMouseDown += (s, e) => { dragColumn = e.RowIndex == -1 ? Column(e.ColumnIndex) : null; dragFrom = Control.MousePosition; };
             Grid.MouseUp += (s, e) =>
             {
@@ -198,6 +220,8 @@ namespace DevExpress.XtraGrid
         static bool Editable(ColumnView v, GridColumn c)
             => v.Editable && (v as GridView)?.OptionsBehavior.Editable != false && (v as GridView)?.OptionsBehavior.ReadOnly != true && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly;
         bool IsCheck(GridColumn c) => c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnEdit == null && (c.ColumnType == typeof(bool) || c.ColumnType == typeof(bool?) || c.UnboundType == UnboundColumnType.Boolean);
+        static readonly Image NoImage = new Bitmap(1, 1);
+
         /// <summary>A column of buttons: a button edit whose text is hidden; shows its first button's image or caption.</summary>
         static XtraEditors.Controls.EditorButton ButtonOf(GridColumn c)
             => c.ColumnEdit is RepositoryItemButtonEdit b && !(b is RepositoryItemPopupBase) && b.TextEditStyle == XtraEditors.Controls.TextEditStyles.HideTextEditor && b.Buttons.Count > 0 ? b.Buttons[0] : null;
@@ -362,13 +386,13 @@ namespace DevExpress.XtraGrid
             var v = View; var c = Column(e.ColumnIndex);
             if (v == null || c == null) return;
             int h = HandleOf(e.RowIndex);
-            if (h == AutoFilterRowHandle) { e.Value = Grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn ? c.AutoFilterText : null; return; }
+            if (h == AutoFilterRowHandle) { e.Value = Grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn ? c.AutoFilterText : Grid.Columns[e.ColumnIndex] is DataGridViewImageColumn ? NoImage : null; return; }
             if (v.IsGroupRow(h)) { e.Value = null; return; }
             object value = v.GetRowCellValue(h, c);
             var button = ButtonOf(c);
             if (button != null) e.Value = (object)button.ImageOptions.Image ?? button.Caption;
             else if (IsCheck(c)) e.Value = (c.ColumnEdit as RepositoryItemCheckEdit ?? new RepositoryItemCheckEdit()).CheckStateOf(value) == CheckState.Checked;
-            else if (IsImage(c)) e.Value = value is DBNull ? null : value;
+            else if (IsImage(c)) e.Value = value is DBNull || value == null ? NoImage : value;
             else e.Value = v.GetRowCellDisplayText(h, c);
         }
 
@@ -458,7 +482,6 @@ namespace DevExpress.XtraGrid
                 be.RaiseButtonClick(v, new XtraEditors.Controls.ButtonPressedEventArgs(button));
             }
             else if (c.ColumnEdit != null) c.ColumnEdit.RaiseClick(v, EventArgs.Empty);
-            if (!Grid.Columns[e.ColumnIndex].ReadOnly && !(Grid.CurrentCell is DataGridViewCheckBoxCell) && !Grid.IsCurrentCellInEditMode) Grid.BeginEdit(true);
         }
     }
 }
