@@ -303,6 +303,8 @@ public sealed partial class Engine : IDisposable
 
     readonly Dictionary<string, (SelectStatement query, List<object[]> rows, int pos)> cursors = new(StringComparer.OrdinalIgnoreCase);
     public long FetchStatus = -1;
+    public Frame CurrentFrame;
+    public Var LiveVar(string name) => Variable(CurrentFrame, name);
     (SelectStatement query, List<object[]> rows, int pos) Cursor(string name) =>
         cursors.TryGetValue(name, out var c) ? c : throw new SqlError($"A cursor with the name '{name}' does not exist.", 16916);
 
@@ -350,10 +352,24 @@ public sealed partial class Engine : IDisposable
             RowCount = TdsWriter.ToLong(Eval($"SELECT COUNT(*) FROM {tr.TableName(sel.Into)}", f));
             sink.Count(noCount ? null : RowCount); return;
         }
+        bool assigns = spec != null && spec.SelectElements.Count > 0 && spec.SelectElements.All(e => e is SelectSetVariable);
+        if (assigns)
+        {
+            // SELECT @s = @s + col FROM …: an assignment that reads its own variables runs row by row.
+            var names = spec.SelectElements.Cast<SelectSetVariable>().Select(v => v.Variable.Name).ToHashSet(StringComparer.OrdinalIgnoreCase);
+            var used = spec.SelectElements.Cast<SelectSetVariable>().SelectMany(v => Translator.Variables(v.Expression)).ToList();
+            if (used.Any(names.Contains) || spec.SelectElements.Cast<SelectSetVariable>().Any(v => v.AssignmentKind != AssignmentKind.Equals))
+            {
+                var prevFrame = CurrentFrame; CurrentFrame = f;
+                try { RowCount = Exec(new Translator(this, f) { Live = names }.Emit(sel), f).rows.Count; }
+                finally { CurrentFrame = prevFrame; }
+                return;
+            }
+        }
         string sql = tr.Emit(sel);
         var r = Exec(sql, f);
         RowCount = r.rows.Count;
-        if (spec != null && spec.SelectElements.Count > 0 && spec.SelectElements.All(e => e is SelectSetVariable))
+        if (assigns)
         {
             if (r.rows.Count == 0) return;
             var last = r.rows[^1];

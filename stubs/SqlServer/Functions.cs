@@ -56,6 +56,9 @@ public static class Functions
         F("datename", -1, a => N(a[1]) == null ? null : ((string)a[0] is "month" or "mm" or "m" ? Canon.ToDate(a[1]).ToString("MMMM", Inv) : (string)a[0] is "weekday" or "dw" ? Canon.ToDate(a[1]).DayOfWeek.ToString() : TdsWriter.Text(DatePart((string)a[0], Canon.ToDate(a[1])))));
         F("hashbytes", -1, a => N(a[1]) == null ? null : HashBytes(TdsWriter.Text(a[0]).ToUpperInvariant(), a[1] as byte[] ?? TdsReader.Ansi.GetBytes(TdsWriter.Text(a[1])))); 
         F("fn_varbintohexstr", 1, a => N(a[0]) is byte[] b ? "0x" + System.Convert.ToHexString(b).ToLowerInvariant() : null);
+        F("tvar", 1, a => e.LiveVar((string)a[0]).Value);
+        F("tassign", 2, a => { var v = e.LiveVar((string)a[0]); return v.Value = Convert(v.Type, N(a[1]), null); });
+        F("str", -1, a => N(a[0]) == null ? null : Math.Round(TdsWriter.ToDecimal(a[0]), a.Length > 2 ? (int)TdsWriter.ToLong(a[2]) : 0, MidpointRounding.AwayFromZero).ToString("F" + (a.Length > 2 ? TdsWriter.ToLong(a[2]) : 0), Inv).PadLeft(a.Length > 1 ? (int)TdsWriter.ToLong(a[1]) : 10));
         F("concat", -1, a => string.Concat(a.Select(x => N(x) == null ? "" : TdsWriter.Text(x))));
         F("space", 1, a => N(a[0]) == null ? null : new string(' ', (int)TdsWriter.ToLong(a[0])));
         F("replicate", 2, a => N(a[0]) == null ? null : string.Concat(Enumerable.Repeat(TdsWriter.Text(a[0]), (int)TdsWriter.ToLong(a[1]))));

@@ -108,12 +108,20 @@ public sealed class Translator
     }
 
     Dictionary<string, string> rename;
+    public HashSet<string> Live;
+
+    public static IEnumerable<string> Variables(TSqlFragment f)
+    {
+        for (int i = f.FirstTokenIndex; i >= 0 && i <= f.LastTokenIndex; i++)
+            if (f.ScriptTokenStream[i].TokenType == TSqlTokenType.Variable) yield return f.ScriptTokenStream[i].Text;
+    }
     string Tok(TSqlFragment f, int i)
     {
         var t = f.ScriptTokenStream[i];
         switch (t.TokenType)
         {
             case TSqlTokenType.SingleLineComment: case TSqlTokenType.MultilineComment: return " ";
+            case TSqlTokenType.Variable when Live != null && Live.Contains(t.Text): return "tvar('" + t.Text + "')";
             case TSqlTokenType.Variable: return rename != null && rename.TryGetValue(t.Text, out var r) ? r : t.Text.ToUpperInvariant();
             case TSqlTokenType.UnicodeStringLiteral: return t.Text.Substring(1);
             case TSqlTokenType.Identifier:
@@ -143,6 +151,16 @@ public sealed class Translator
             case SelectScalarExpression x when x == xmlColumn: return Emit(x.Expression) + " AS [__x]";
             case SelectScalarExpression sse when sse.ColumnName != null:
                 return Emit(sse.Expression) + " AS [" + sse.ColumnName.Value + "]";
+            case SelectSetVariable lv when Live != null:
+                {
+                    string x = Emit(lv.Expression), cur = "tvar('" + lv.Variable.Name + "')";
+                    x = lv.AssignmentKind switch
+                    {
+                        AssignmentKind.AddEquals => $"tadd({cur}, {x})", AssignmentKind.SubtractEquals => $"({cur}) - ({x})",
+                        AssignmentKind.MultiplyEquals => $"({cur}) * ({x})", AssignmentKind.DivideEquals => $"({cur}) / ({x})", _ => x
+                    };
+                    return "tassign('" + lv.Variable.Name + "', " + x + ")";
+                }
             case SelectSetVariable sv: return Emit(sv.Expression);
             case SelectStatement ss when ss.OptimizerHints.Count > 0:
                 return System.Text.RegularExpressions.Regex.Replace(Default(ss), @"\bOPTION\s*\([^)]*\)", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
@@ -203,6 +221,7 @@ public sealed class Translator
             case "DATALENGTH": return $"length({Arg(0)})";
             case "STRING_AGG": return $"group_concat({Arg(0)}, {Arg(1)})";
             case "CHARINDEX": return ps.Count > 2 ? $"tcharindex({Arg(0)}, {Arg(1)}, {Arg(2)})" : $"tcharindex({Arg(0)}, {Arg(1)}, 1)";
+            case "QUOTENAME": return $"('[' || replace({Arg(0)}, ']', ']]') || ']')";
             case "HASHBYTES": return $"hashbytes({Arg(0)}, {Arg(1)})";
             case "SUBSTRING": return $"substr({Arg(0)}, {Arg(1)}, {Arg(2)})";
             case "COUNT_BIG": return Default(fc).Substring(0, 0) + "count(" + (fc.Parameters.Count == 1 && fc.Parameters[0] is ColumnReferenceExpression { ColumnType: Microsoft.SqlServer.TransactSql.ScriptDom.ColumnType.Wildcard } ? "*" : Arg(0)) + ")";
