@@ -18,11 +18,8 @@ namespace DevExpress.XtraCharts
     public enum ChartAnimationMode { OnLoad, OnDataChanged, OnZoom }
     public enum SortingMode { None, Ascending, Descending }
     public enum LegendAlignmentHorizontal { LeftOutside, Left, Center, Right, RightOutside }
-    public enum LegendAlignmentVertical { TopOutside, Top, Center, Bottom, BottomOutside }
     public enum PieSeriesLabelPosition { Inside, Outside, TwoColumns, Radial, Tangent }
     public enum ResolveOverlappingMode { None, Default, HideOverlapped, JustifyAroundPoint, JustifyAllAroundPoint }
-    public enum BarSeriesLabelPosition { Auto, Top, Center, TopInside, BottomInside }
-    public enum SeriesPointKey { Argument, Value_1 }
 
     public class FillStyle2D { public FillMode FillMode { get; set; } }
     public class RectangularBorder { public DefaultBoolean Visibility { get; set; } public Color Color { get; set; } }
@@ -58,7 +55,7 @@ namespace DevExpress.XtraCharts
         public RectangularBorder Border { get; } = new RectangularBorder();
         public PointOptions PointOptions { get; } = new PointOptions();
     }
-    public class BarSeriesLabel : SeriesLabelBase { public BarSeriesLabelPosition Position { get; set; } }
+    public class BarSeriesLabel : SeriesLabelBase { }
     public class SideBySideBarSeriesLabel : BarSeriesLabel { }
     public class PointSeriesLabel : SeriesLabelBase { }
     public class PieSeriesLabel : SeriesLabelBase { public PieSeriesLabelPosition Position { get; set; } public int ColumnIndent { get; set; } }
@@ -149,7 +146,6 @@ namespace DevExpress.XtraCharts
         public DefaultBoolean LabelsVisibility { get; set; } = DefaultBoolean.Default;
         public string LegendTextPattern { get; set; }
         public SortingMode SeriesPointsSorting { get; set; }
-        public SeriesPointKey SeriesPointsSortingKey { get; set; }
         public bool Visible { get; set; } = true;
         public bool ShowInLegend { get; set; } = true;
         public bool CheckedInLegend { get; set; } = true;
@@ -178,8 +174,7 @@ namespace DevExpress.XtraCharts
         internal IEnumerable<SeriesPoint> Sorted()
         {
             if (SeriesPointsSorting == SortingMode.None) return Points;
-            Func<SeriesPoint, IComparable> key = p => SeriesPointsSortingKey == SeriesPointKey.Argument ? (IComparable)p.Argument : p.Values.FirstOrDefault();
-            return SeriesPointsSorting == SortingMode.Ascending ? Points.OrderBy(key) : Points.OrderByDescending(key);
+            return SeriesPointsSorting == SortingMode.Ascending ? Points.OrderBy(p => p.Argument) : Points.OrderByDescending(p => p.Argument);
         }
         static double ToDouble(object v) { return v == null || v is DBNull ? 0 : Convert.ToDouble(v); }
         static IEnumerable Rows(object source)
@@ -213,7 +208,6 @@ namespace DevExpress.XtraCharts
         public DefaultBoolean Visibility { get; set; }
         public bool Visible { get { return Visibility != DefaultBoolean.False; } set { Visibility = value ? DefaultBoolean.True : DefaultBoolean.False; } }
         public LegendAlignmentHorizontal AlignmentHorizontal { get; set; } = LegendAlignmentHorizontal.RightOutside;
-        public LegendAlignmentVertical AlignmentVertical { get; set; }
         public Color BackColor { get; set; }
         public RectangularBorder Border { get; } = new RectangularBorder();
     }
@@ -229,14 +223,13 @@ namespace DevExpress.XtraCharts
     }
     public class ChartTitleCollection : List<ChartTitle> { }
 
-    public class AxisLabel { public string TextPattern { get; set; } public int Angle { get; set; } public Font Font { get; set; } }
+    public class AxisLabel { public string TextPattern { get; set; } public Font Font { get; set; } }
     public class QualitativeScaleOptions { public bool AutoGrid { get; set; } = true; public double GridSpacing { get; set; } = 1; }
     public class AxisRange
     {
         public bool Auto { get; set; } = true;
         public object MinValue { get; set; }
         public object MaxValue { get; set; }
-        public void SetMinMaxValues(object min, object max) { MinValue = min; MaxValue = max; Auto = false; }
         public bool AutoSideMargins { get; set; } = true;
         public double StartSideMargin { get; set; }
         public double EndSideMargin { get; set; }
@@ -257,7 +250,7 @@ namespace DevExpress.XtraCharts
         public void EndInit() { }
     }
     public class XYDiagramPane { public Color BackColor { get; set; } public Color BorderColor { get; set; } }
-    public class XYDiagram2D : Diagram { public bool EnableAxisXZooming { get; set; } public bool EnableAxisYZooming { get; set; } }
+    public class XYDiagram2D : Diagram { public bool EnableAxisXZooming { get; set; } }
     public class XYDiagram : XYDiagram2D
     {
         public XYDiagramPane DefaultPane { get; } = new XYDiagramPane();
@@ -273,7 +266,6 @@ namespace DevExpress.XtraCharts
         public SeriesPoint SeriesPoint { get; internal set; }
         public DrawOptions SeriesDrawOptions { get; internal set; }
         public DrawOptions LegendDrawOptions { get; internal set; }
-        public string LabelText { get; set; }
     }
     public delegate void CustomDrawSeriesPointEventHandler(object sender, CustomDrawSeriesPointEventArgs e);
     public class CustomDrawSeriesEventArgs : EventArgs
@@ -467,13 +459,13 @@ namespace DevExpress.XtraCharts
                 double v = min + (max - min) * i / 4;
                 g.DrawLine(Pens.Gainsboro, plot.Left, Y(v), plot.Right, Y(v));
                 string txt = Text(yPattern ?? "{V:N0}", null, new SeriesPoint("", v), 0);
-                g.DrawString(txt, Font, Brushes.DimGray, area.X, Y(v) - Font.Height / 2);
+                g.DrawString(txt, xy?.AxisY.Label.Font ?? Font, Brushes.DimGray, area.X, Y(v) - Font.Height / 2);
             }
             g.DrawLine(Pens.Gray, plot.Left, Y(0), plot.Right, Y(0));
             float slot = plot.Width / args.Count;
             int step = Math.Max(1, (int)Math.Ceiling(args.Count * 60 / plot.Width));
             for (int i = 0; i < args.Count; i += step)
-                g.DrawString(args[i], Font, Brushes.DimGray, plot.Left + i * slot, plot.Bottom + 2);
+                g.DrawString(args[i], xy?.AxisX.Label.Font ?? Font, Brushes.DimGray, plot.Left + i * slot, plot.Bottom + 2);
             // Side-by-side bars get a place each; all stacked bars share one.
             var bars = shown.Where(s => s.View is BarSeriesView).Select(s => s.View is StackedBarSeriesView ? null : s).Distinct().ToList();
             for (int si = 0; si < shown.Count; si++)

@@ -126,14 +126,13 @@ namespace DevExpress.XtraScheduler
         public void BeginUpdate() { updates++; }
         public void EndUpdate() { if (--updates <= 0) { updates = 0; Invalidate(); } }
         public void RefreshData() { Invalidate(); }
-        public void GoToToday() { Start = DateTime.Today; }
         public new object GetService(Type t) { object s; return services.TryGetValue(t, out s) ? s : null; }
         public void AddService(Type t, object service) { services[t] = service; }
         public void RemoveService(Type t) { services.Remove(t); }
         void StorageChanged(object sender, EventArgs e) { if (updates == 0) Invalidate(); }
         void OnVisibleIntervalChanged() { VisibleIntervalChanged?.Invoke(this, EventArgs.Empty); Invalidate(); }
 
-        public void ShowEditAppointmentForm(Appointment apt)
+        void ShowEditAppointmentForm(Appointment apt)
         {
             if (OptionsCustomization.AllowDisplayAppointmentForm == AllowDisplayAppointmentForm.Never) return;
             var e = new AppointmentFormEventArgs(apt);
@@ -188,7 +187,7 @@ namespace DevExpress.XtraScheduler
             FirstResource = Math.Max(0, Math.Min(FirstResource, all.Count - 1));
             int perPage = view.ResourcesPerPage > 0 ? view.ResourcesPerPage : all.Count;
             List<Resource> rows = byResource ? all.Skip(FirstResource).Take(Math.Max(1, perPage)).ToList() : new List<Resource> { ResourceEmpty.Resource };
-            List<Appointment> apts = storage == null ? new List<Appointment>() : storage.Appointments.Items.Where(storage.AppointmentShown).ToList();
+            List<Appointment> apts = storage == null ? new List<Appointment>() : storage.Appointments.Items.ToList();
             TimeIntervalCollection days = VisibleIntervals();
             if (timeline) LayoutTimeline(L, rows, days, apts, byResource, view.ResourcesPerPage);
             else if (view is DayView dv) LayoutDay(L, dv, rows, days, apts, byResource);
@@ -489,7 +488,7 @@ namespace DevExpress.XtraScheduler
         }
         static Appointment Copy(Appointment s)
         {
-            var a = new Appointment(s.Type) { Id = s.Id, Start = s.Start, Duration = s.Duration, Subject = s.Subject, Description = s.Description, Location = s.Location, AllDay = s.AllDay, ResourceId = s.ResourceId, LabelKey = s.LabelKey, StatusKey = s.StatusKey, Row = s.Row };
+            var a = new Appointment(s.Type) { Id = s.Id, Start = s.Start, Duration = s.Duration, Subject = s.Subject, Description = s.Description, AllDay = s.AllDay, ResourceId = s.ResourceId, LabelKey = s.LabelKey, Row = s.Row };
             a.CustomFieldsFrom(s);
             return a;
         }

@@ -38,17 +38,14 @@ namespace DevExpress.XtraScheduler
     {
         object Id { get; }
         CustomFieldCollection CustomFields { get; }
-        object GetSourceObject(ISchedulerStorageBase storage);
     }
-    public interface ISchedulerStorageBase { }
 
     public abstract class PersistentObject : IPersistentObject
     {
         internal object Row;
         public object Id { get; internal set; }
         public CustomFieldCollection CustomFields { get; } = new CustomFieldCollection();
-        public object GetSourceObject(ISchedulerStorageBase storage) { return Row; }
-        public object GetRow(ISchedulerStorageBase storage) { return Row; }
+        public object GetRow(SchedulerDataStorage storage) { return Row; }
         public void SetId(object id) { Id = id; }
         internal void CustomFieldsFrom(PersistentObject o) { CustomFields.CopyFrom(o.CustomFields); }
     }
@@ -62,7 +59,6 @@ namespace DevExpress.XtraScheduler
         public DateTime End { get; set; }
         public TimeSpan Duration { get { return End - Start; } set { End = Start + value; } }
         public bool AllDay { get; set; }
-        public bool IntersectsWith(TimeInterval other) { return Start < other.End && other.Start < End || Start == other.Start; }
         public bool Contains(DateTime d) { return d >= Start && d < End; }
     }
 
@@ -71,26 +67,19 @@ namespace DevExpress.XtraScheduler
         TimeSpan duration;
         internal SchedulerDataStorage Storage;
         public Appointment() : this(AppointmentType.Normal) { }
-        public Appointment(AppointmentType type) { Type = type; ResourceId = EmptyResourceId.Id; ResourceIds = new List<object>(); }
-        public AppointmentType Type { get; }
+        public Appointment(AppointmentType type) { Type = type; ResourceId = EmptyResourceId.Id; }
+        internal readonly AppointmentType Type;
         public DateTime Start { get; set; }
         public DateTime End { get { return Start + duration; } set { duration = value - Start; } }
         public TimeSpan Duration { get { return duration; } set { duration = value; } }
         public string Subject { get; set; }
         public string Description { get; set; }
-        public string Location { get; set; }
         public bool AllDay { get; set; }
         public object ResourceId { get; set; }
-        public List<object> ResourceIds { get; }
-        public object LabelKey { get; set; }
-        public object StatusKey { get; set; }
-        public int LabelId { get { return Convert.ToInt32(LabelKey ?? 0); } set { LabelKey = value; } }
-        public int StatusId { get { return Convert.ToInt32(StatusKey ?? 0); } set { StatusKey = value; } }
-        public bool IsRecurring { get { return false; } }
-        public bool HasReminder { get; set; }
+        internal object LabelKey;
         public void Delete() { Storage?.Appointments.Remove(this); }
         internal DateTime ShownEnd { get { return AllDay ? Start.Date.AddDays(Math.Max(1, Math.Ceiling((End - Start.Date).TotalDays))) : End; } }
-        internal bool SameResource(object id) { return Equals(ResourceId, id) || ResourceIds.Contains(id) || Convert.ToString(ResourceId) == Convert.ToString(id) && ResourceId != EmptyResourceId.Id; }
+        internal bool SameResource(object id) { return Equals(ResourceId, id) || Convert.ToString(ResourceId) == Convert.ToString(id) && ResourceId != EmptyResourceId.Id; }
     }
 
     public class SchedulerDragData
@@ -98,7 +87,6 @@ namespace DevExpress.XtraScheduler
         public SchedulerDragData(Appointment apt) { Appointments.Add(apt); }
         public SchedulerDragData(AppointmentBaseCollection apts) { Appointments.AddRange(apts); }
         public AppointmentBaseCollection Appointments { get; } = new AppointmentBaseCollection();
-        public Appointment PrimaryAppointment { get { return Appointments.FirstOrDefault(); } }
     }
 
     public class Resource : PersistentObject
@@ -108,37 +96,29 @@ namespace DevExpress.XtraScheduler
         public Resource(object id, string caption) { Id = id; Caption = caption; }
         public string Caption { get; set; }
         public bool Visible { get; set; } = true;
-        public Color Color { get; set; }
-        public Image Image { get; set; }
-        public object ParentId { get; set; }
     }
 
     public class AppointmentLabel
     {
         public object Id { get; set; }
-        public string DisplayName { get; set; }
-        public string MenuCaption { get; set; }
         public Color Color { get; set; }
     }
     public class AppointmentLabelCollection : List<AppointmentLabel>
     {
         public AppointmentLabel CreateNewLabel(object id, string displayName, string menuCaption, Color color)
         {
-            var l = new AppointmentLabel { Id = id, DisplayName = displayName, MenuCaption = menuCaption, Color = color };
+            var l = new AppointmentLabel { Id = id, Color = color };
             Add(l);
             return l;
         }
-        public AppointmentLabel GetById(object id) { return this.FirstOrDefault(l => Equals(l.Id, id) || Convert.ToString(l.Id) == Convert.ToString(id)); }
+        internal AppointmentLabel GetById(object id) { return this.FirstOrDefault(l => Equals(l.Id, id) || Convert.ToString(l.Id) == Convert.ToString(id)); }
     }
-    public class AppointmentStatus : AppointmentLabel { }
-    public class AppointmentStatusCollection : List<AppointmentStatus> { }
 
     public class CustomFieldMapping
     {
-        public CustomFieldMapping(string name, string member, FieldValueType valueType = FieldValueType.Object) { Name = name; Member = member; ValueType = valueType; }
+        public CustomFieldMapping(string name, string member, FieldValueType valueType = FieldValueType.Object) { Name = name; Member = member; }
         public string Name { get; set; }
         public string Member { get; set; }
-        public FieldValueType ValueType { get; set; }
     }
     public class AppointmentCustomFieldMapping : CustomFieldMapping
     {
@@ -157,22 +137,14 @@ namespace DevExpress.XtraScheduler
         public string End { get; set; }
         public string Subject { get; set; }
         public string Description { get; set; }
-        public string Location { get; set; }
         public string AllDay { get; set; }
         public string ResourceId { get; set; }
         public string Label { get; set; }
-        public string Status { get; set; }
-        public string Type { get; set; }
-        public string RecurrenceInfo { get; set; }
-        public string ReminderInfo { get; set; }
     }
     public class ResourceMappingInfo
     {
         public string Id { get; set; }
         public string Caption { get; set; }
-        public string Color { get; set; }
-        public string Image { get; set; }
-        public string ParentId { get; set; }
     }
 
     public class PersistentObjectCollection<T> : List<T> where T : PersistentObject { }
@@ -202,9 +174,7 @@ namespace DevExpress.XtraScheduler
         public TList Items { get { if (dataSource != null && boundKey != MappingKey()) Reload(); return items; } }
         public CustomFieldMappingCollection CustomFieldMappings { get; } = new CustomFieldMappingCollection();
         public object DataSource { get { return dataSource; } set { dataSource = value; boundKey = null; if (value == null) items.Clear(); OnChanged(); } }
-        public string DataMember { get; set; }
         public bool AutoReload { get; set; } = true;
-        public bool AutoRetrieveId { get; set; }
         public int Count { get { return Items.Count; } }
         public T this[int index] { get { return Items[index]; } }
         public int Add(T item) { Items.Add(item); OnChanged(); return Items.Count - 1; }
@@ -219,17 +189,17 @@ namespace DevExpress.XtraScheduler
 
         protected abstract T FromRow(object row);
         protected abstract string MappingKey();
-        protected string CustomKey() { return DataMember + "|" + string.Join("|", CustomFieldMappings.Select(m => m.Name + "=" + m.Member)); }
+        protected string CustomKey() { return string.Join("|", CustomFieldMappings.Select(m => m.Name + "=" + m.Member)); }
         internal void Reload()
         {
             if (dataSource == null) return;
             boundKey = MappingKey();
             items.Clear();
-            IEnumerable rows = dataSource is DataTable t ? t.DefaultView : dataSource is DataSet ds ? ds.Tables[DataMember ?? ds.Tables[0].TableName].DefaultView : dataSource as IEnumerable;
+            IEnumerable rows = dataSource is DataTable t ? t.DefaultView : dataSource is DataSet ds ? ds.Tables[0].DefaultView : dataSource as IEnumerable;
             foreach (object row in rows ?? new object[0])
             {
                 T item = FromRow(row);
-                item.Row = row is DataRowView rv ? rv.Row : row;
+                item.Row = row;
                 foreach (CustomFieldMapping m in CustomFieldMappings)
                     item.CustomFields[m.Name] = Field(row, m.Member);
                 items.Add(item);
@@ -250,7 +220,6 @@ namespace DevExpress.XtraScheduler
         internal SchedulerDataStorage Owner;
         public AppointmentMappingInfo Mappings { get; } = new AppointmentMappingInfo();
         public AppointmentLabelCollection Labels { get; } = new AppointmentLabelCollection();
-        public AppointmentStatusCollection Statuses { get; } = new AppointmentStatusCollection();
         public AllowAppointmentConflicts AllowAppointmentConflicts { get; set; }
         public new int Add(Appointment a)
         {
@@ -270,7 +239,7 @@ namespace DevExpress.XtraScheduler
         protected override string MappingKey()
         {
             AppointmentMappingInfo m = Mappings;
-            return string.Join("|", m.AppointmentId, m.Start, m.End, m.Subject, m.Description, m.Location, m.AllDay, m.ResourceId, m.Label, m.Status, CustomKey());
+            return string.Join("|", m.AppointmentId, m.Start, m.End, m.Subject, m.Description, m.AllDay, m.ResourceId, m.Label, CustomKey());
         }
         protected override Appointment FromRow(object row)
         {
@@ -280,11 +249,9 @@ namespace DevExpress.XtraScheduler
             a.End = m.End != null ? Convert.ToDateTime(Field(row, m.End) ?? a.Start) : a.Start;
             a.Subject = Convert.ToString(Field(row, m.Subject));
             a.Description = Convert.ToString(Field(row, m.Description));
-            a.Location = Convert.ToString(Field(row, m.Location));
             a.AllDay = Convert.ToBoolean(Field(row, m.AllDay) ?? false);
             a.ResourceId = Field(row, m.ResourceId) ?? EmptyResourceId.Id;
             a.LabelKey = Field(row, m.Label);
-            a.StatusKey = Field(row, m.Status);
             return a;
         }
     }
@@ -298,15 +265,8 @@ namespace DevExpress.XtraScheduler
         {
             return Items.FirstOrDefault(r => Equals(r.Id, id) || id != null && Convert.ToString(r.Id) == Convert.ToString(id)) ?? ResourceEmpty.Resource;
         }
-        protected override string MappingKey() { return string.Join("|", Mappings.Id, Mappings.Caption, Mappings.Color, Mappings.ParentId, CustomKey()); }
-        protected override Resource FromRow(object row)
-        {
-            var r = new Resource(Field(row, Mappings.Id), Convert.ToString(Field(row, Mappings.Caption)));
-            object c = Field(row, Mappings.Color);
-            if (c is int argb) r.Color = Color.FromArgb(argb);
-            r.ParentId = Field(row, Mappings.ParentId);
-            return r;
-        }
+        protected override string MappingKey() { return string.Join("|", Mappings.Id, Mappings.Caption, CustomKey()); }
+        protected override Resource FromRow(object row) { return new Resource(Field(row, Mappings.Id), Convert.ToString(Field(row, Mappings.Caption))); }
     }
     public static class ResourceEmpty
     {
@@ -324,7 +284,7 @@ namespace DevExpress.XtraScheduler
     }
     public delegate void PersistentObjectCancelEventHandler(object sender, PersistentObjectCancelEventArgs e);
 
-    public class SchedulerDataStorage : Component, ISupportInitialize, ISchedulerStorageBase
+    public class SchedulerDataStorage : Component, ISupportInitialize
     {
         public SchedulerDataStorage() { Appointments.Owner = this; Appointments.Changed = Resources.Changed = OnChanged; }
         public SchedulerDataStorage(IContainer container) : this() { container?.Add(this); }
@@ -334,7 +294,6 @@ namespace DevExpress.XtraScheduler
         public AppointmentDependencyStorage AppointmentDependencies { get; } = new AppointmentDependencyStorage();
         public bool EnableReminders { get; set; }
         public event PersistentObjectCancelEventHandler FilterResource;
-        public event PersistentObjectCancelEventHandler FilterAppointment;
         public event PersistentObjectCancelEventHandler AppointmentInserting, AppointmentDeleting;
         public event PersistentObjectsEventHandler AppointmentsInserted, AppointmentsDeleted;
         internal bool Inserting(Appointment a) { return Raise(AppointmentInserting, a); }
@@ -347,7 +306,7 @@ namespace DevExpress.XtraScheduler
             h?.Invoke(this, e);
             return !e.Cancel;
         }
-        public event EventHandler StorageChanged;
+        internal event EventHandler StorageChanged;
         public void BeginInit() { }
         public void EndInit() { }
         public void BeginUpdate() { Appointments.BeginUpdate(); Resources.BeginUpdate(); }
@@ -370,10 +329,6 @@ namespace DevExpress.XtraScheduler
         internal bool ResourceShown(Resource r)
         {
             return r.Visible && Raise(FilterResource, r);
-        }
-        internal bool AppointmentShown(Appointment a)
-        {
-            return Raise(FilterAppointment, a);
         }
         void OnChanged() { StorageChanged?.Invoke(this, EventArgs.Empty); }
     }

@@ -93,7 +93,6 @@ namespace DevExpress.XtraScheduler.Printing
 {
     public abstract class SchedulerPrintStyle
     {
-        public string DisplayName { get; set; }
         public bool CalendarHeaderVisible { get; set; }
         public System.Drawing.Font HeadingsFont { get; set; }
         public System.Drawing.Font AppointmentFont { get; set; }

@@ -116,11 +116,9 @@ namespace DevExpress.XtraScheduler
         public AppointmentContinueArrowDisplayType ContinueArrowDisplayType { get; set; }
         public int AppointmentHeight { get; set; }
         public int AppointmentInterspacing { get; set; } = 2;
-        public bool ShowRecurrence { get; set; }
-        public bool ShowReminder { get; set; }
     }
     public class SchedulerCellsAutoHeightOptions { public bool Enabled { get; set; } public SchedulerCellAutoHeightMode AutoHeightMode { get; set; } }
-    public class TimeIndicatorDisplayOptions { public TimeIndicatorVisibility Visibility { get; set; } public bool ShowOverAppointment { get; set; } }
+    public class TimeIndicatorDisplayOptions { public TimeIndicatorVisibility Visibility { get; set; } }
 
     public class SchedulerAppearance
     {
@@ -135,7 +133,6 @@ namespace DevExpress.XtraScheduler
     {
         internal SchedulerControl Control;
         public bool Enabled { get; set; } = true;
-        public string DisplayName { get; set; }
         public abstract SchedulerViewType Type { get; }
         public AppointmentDisplayOptions AppointmentDisplayOptions { get; } = new AppointmentDisplayOptions();
         public SchedulerAppearance Appearance { get; } = new SchedulerAppearance();
@@ -459,7 +456,6 @@ namespace DevExpress.XtraScheduler.Drawing
         public string Caption { get; set; }
         public new HeaderAppearances Appearance { get; } = new HeaderAppearances();
         public AppearanceObject CaptionAppearance { get { return Appearance.HeaderCaption; } }
-        public Rectangle ContentBounds { get { return Bounds; } }
         public Rectangle TextBounds { get { return Rectangle.Inflate(Bounds, -2, -2); } }
         public HeaderPainter Paint { get; } = new HeaderPainter();
     }
