@@ -107,7 +107,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 list = l;
                 props = l == null ? null : ListBindingHelper.GetListItemProperties(l);
                 if (l is IBindingList nb) nb.ListChanged += OnListChanged;
-                if (l != null && Columns.Count == 0) PopulateColumns();
+                if (l != null && Columns.Count == 0 && AutoPopulate) PopulateColumns();
                 RaiseDataSourceChanged();
             }
             Rebuild();
@@ -236,7 +236,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var fmt = col.DisplayFormat.FormatType != FormatType.None || col.ColumnEdit == null ? col.DisplayFormat : col.ColumnEdit.DisplayFormat;
             string text = fmt.FormatType != FormatType.None ? fmt.GetDisplayText(v)
                 : v is DateTime d && d.TimeOfDay == TimeSpan.Zero ? d.ToShortDateString()
-                : v == null || v is DBNull ? "" : Convert.ToString(v);
+                : v == null || v is DBNull || v is Image || v is byte[] ? "" : Convert.ToString(v);
             if (col.ColumnEdit != null && !(v is DateTime && fmt.FormatType == FormatType.None)) text = col.ColumnEdit.GetDisplayText(fmt, v);
             if (CustomColumnDisplayText != null)
             {
@@ -261,6 +261,7 @@ namespace DevExpress.XtraGrid.Views.Base
         List<int> display;
         internal List<GridColumn> Grouped => Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
         protected internal virtual bool AutoExpandGroups => false;
+        protected internal virtual bool AutoPopulate => true;
 
         void BuildGroups()
         {

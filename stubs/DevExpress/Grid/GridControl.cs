@@ -455,7 +455,16 @@ namespace DevExpress.XtraGrid
             int h = HandleOf(e.RowIndex);
             if (gv.IsGroupRow(h)) { e.Handled = true; return; }
             var a = new AppearanceObject { BackColor = e.CellStyle.BackColor, ForeColor = e.CellStyle.ForeColor, Font = e.CellStyle.Font };
-            e.Handled = gv.RaiseCustomDrawCell(e.Graphics, e.CellBounds, a, h, c, e.Value, Convert.ToString(e.FormattedValue), () => e.Paint(e.ClipBounds, DataGridViewPaintParts.All));
+            if (h >= 0 && Grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn && gv.GetRowCellValue(h, c) is Image img)
+            {
+                // an image in a column not made for images (an unbound column filled by the screen)
+                e.PaintBackground(e.ClipBounds, (e.State & DataGridViewElementStates.Selected) != 0);
+                float k = Math.Min(1f, Math.Min((e.CellBounds.Width - 2f) / img.Width, (e.CellBounds.Height - 2f) / img.Height));
+                int w = (int)(img.Width * k), hh = (int)(img.Height * k);
+                e.Graphics.DrawImage(img, e.CellBounds.X + (e.CellBounds.Width - w) / 2, e.CellBounds.Y + (e.CellBounds.Height - hh) / 2, w, hh);
+                e.Handled = true;
+            }
+            e.Handled |= gv.RaiseCustomDrawCell(e.Graphics, e.CellBounds, a, h, c, e.Value, Convert.ToString(e.FormattedValue), () => e.Paint(e.ClipBounds, DataGridViewPaintParts.All));
         }
 
         void OnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)

@@ -193,6 +193,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         protected internal override bool MultiSelectEnabled => OptionsSelection.MultiSelect;
         protected internal override bool AutoExpandGroups => OptionsBehavior.AutoExpandAllGroups;
+        protected internal override bool AutoPopulate => OptionsBehavior.AutoPopulateColumns;
 
         public void BestFitColumns() { }
         public void BestFitColumns(bool useRowsLimit) { }
