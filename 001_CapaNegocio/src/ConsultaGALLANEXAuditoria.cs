@@ -22,6 +22,9 @@ namespace Capa_Negocio
         {
             HISTORICO,
             PRODUCCION,
+            // Names the screens give to the server that is not production.
+            CALIDAD = HISTORICO,
+            VALIDACION = HISTORICO,
         }
         #region Atributos
         /// <summary>

@@ -2501,7 +2501,9 @@ namespace Capa_Negocio
         public enum IngresosVSGastosFechaTipo
         {
             FechaFactura = 0,
-            FechaServicio = 1
+            FechaServicio = 1,
+            PorEmisionFactura = FechaFactura,
+            PorFechaServicio = FechaServicio
         }
 
         /// <summary>

@@ -15,6 +15,8 @@ namespace Capa_Negocio
             Warning = 1,
             Error = 2,
             Debug = 3,
+            INFO = Info,
+            ERROR = Error,
         }
 
         public static void Log(TIPO Tipo, string Mensaje)
