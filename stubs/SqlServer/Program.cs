@@ -102,7 +102,7 @@ sealed class Connection : IResultSink
                     case 0x12: PreLogin(); break;
                     case 0x10: Login(data); break;
                     case 0x01: Request(() => { var r = new TdsReader(data); r.SkipAllHeaders(); engine.Run(Encoding.Unicode.GetString(data, r.Pos, data.Length - r.Pos), this); }); break;
-                    case 0x03: Request(() => Rpc(data)); break;
+                    case 0x03: Request(() => Rpc(data), true); break;
                     case 0x0E: Request(() => TransactionManager(data)); break;
                     case 0x06: w.Done(0xFD, 0x20, 0); w.Send(net, 4, packetSize); break;
                     default: Console.Error.WriteLine($"unknown packet type {type}"); return;
@@ -151,14 +151,19 @@ sealed class Connection : IResultSink
         w.Send(net, 4, packetSize);
     }
 
-    void Request(Action work)
+    long? txAtStart;
+    void Request(Action work, bool rpc = false)
     {
-        doneToken = 0xFD; long? tx = engine.TransactionId;
-        bool failed = false;
-        try { work(); }
-        catch (SqlError e) { failed = true; TxChange(tx); w.Message(true, e.Number, e.Class, e.Message); }
-        if (!failed) TxChange(tx);
-        w.Done(0xFD, failed ? 2 : 0, 0, 0);
+        doneToken = 0xFD; txAtStart = engine.TransactionId;
+        try
+        {
+            try { work(); }
+            catch (Exception e) when (e is not SqlError and not IOException) { Console.Error.WriteLine(e); throw new SqlError(e.Message, 50000); }
+            if (rpc) { w.Send(net, 4, packetSize); return; }
+        }
+        catch (SqlError e) { TxChange(txAtStart); w.Message(true, e.Number, e.Class, e.Message); w.Done(rpc ? (byte)0xFE : (byte)0xFD, 2, 0, 0); w.Send(net, 4, packetSize); return; }
+        TxChange(txAtStart);
+        w.Done(0xFD, 0, 0, 0);
         w.Send(net, 4, packetSize);
     }
 
@@ -210,6 +215,7 @@ sealed class Connection : IResultSink
                 w.U8(0xAC); w.U16(i); w.BVarChar(p.Name); w.U8(1); w.I32(0); w.U16(0x09); w.TypeInfo(p.Type);
                 w.Value(p.Type, p.Value);
             }
+            if (r.End) { TxChange(txAtStart); txAtStart = engine.TransactionId; }
             w.Done(0xFE, r.End ? 0 : 1, 0, 0xE0);
             if (!r.End) r.U8();
         }

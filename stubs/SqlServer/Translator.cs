@@ -219,7 +219,7 @@ public sealed class Translator
             case "DATENAME": return $"datename({Part(0)}, {Arg(1)})";
             case "LEN": return $"tlen({Arg(0)})";
             case "DATALENGTH": return $"length({Arg(0)})";
-            case "STRING_AGG": return $"group_concat({Arg(0)}, {Arg(1)})";
+            case "STRING_AGG": return $"group_concat({Arg(0)}, {Arg(1)}{(fc.WithinGroupClause != null ? " " + Emit(fc.WithinGroupClause.OrderByClause) : "")})";
             case "CHARINDEX": return ps.Count > 2 ? $"tcharindex({Arg(0)}, {Arg(1)}, {Arg(2)})" : $"tcharindex({Arg(0)}, {Arg(1)}, 1)";
             case "QUOTENAME": return $"('[' || replace({Arg(0)}, ']', ']]') || ']')";
             case "HASHBYTES": return $"hashbytes({Arg(0)}, {Arg(1)})";
@@ -455,6 +455,7 @@ public sealed class Translator
             case TryConvertCall c: return SqlType.Parse(TypeText(c.DataType));
             case TryCastCall c: return SqlType.Parse(TypeText(c.DataType));
             case ParameterlessCall: return SqlType.Of("datetime");
+            case GlobalVariableExpression g when g.Name.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase): return SqlType.Of("decimal", 0, 38, 0);
             case IntegerLiteral: return SqlType.Of("int");
             case StringLiteral: return SqlType.Of("nvarchar", 4000);
             case VariableReference v: return frame.Vars.TryGetValue(v.Name, out var var) ? var.Type : null;
@@ -468,6 +469,7 @@ public sealed class Translator
                     case "COUNT": case "LEN": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "CHARINDEX": case "ROW_NUMBER": return SqlType.Of("int");
                     case "COUNT_BIG": return SqlType.Of("bigint");
                     case "NEWID": return SqlType.Of("uniqueidentifier");
+                    case "SCOPE_IDENTITY": case "IDENT_CURRENT": return SqlType.Of("decimal", 0, 38, 0);
                     case "ISNULL": case "MAX": case "MIN": case "ROUND": case "ABS":
                         return fc.Parameters.Count > 0 ? Infer(fc.Parameters[0], q) : null;
                     case "SUM": case "AVG":
