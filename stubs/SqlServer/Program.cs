@@ -225,12 +225,14 @@ sealed class Connection : IResultSink
     // IResultSink: what the engine produces while running statements.
     public void Result(IList<Column> cols, List<object[]> rows)
     {
-        w.ColMetadata(cols);
+        var t = new TdsWriter(); // a value that fails to convert leaves no half-written rows behind
+        t.ColMetadata(cols);
         foreach (var row in rows)
         {
-            w.U8(0xD1);
-            for (int i = 0; i < cols.Count; i++) w.Value(cols[i].Type, row[i]);
+            t.U8(0xD1);
+            for (int i = 0; i < cols.Count; i++) t.Value(cols[i].Type, row[i]);
         }
+        w.Bytes(t.ToArray());
         w.Done(doneToken, 0x11, rows.Count);
     }
     public void Count(long? n) => w.Done(doneToken, n == null ? 1 : 0x11, n ?? 0, 0xC3);

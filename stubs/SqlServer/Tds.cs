@@ -249,7 +249,7 @@ public sealed class TdsWriter
     public void Bytes(byte[] b) => ms.Write(b);
     public void BVarChar(string s) { s ??= ""; U8((byte)s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
     public void USVarChar(string s) { s ??= ""; U16(s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
-    public bool Empty => ms.Length == 0;
+    public byte[] ToArray() => ms.ToArray();
 
     public void Send(Stream net, byte type, int packetSize)
     {
