@@ -100,13 +100,7 @@ namespace DevExpress.XtraGrid
                     Grid.BeginEdit(true);
             };
             Grid.ColumnWidthChanged += (s, e) => { if (!syncing && e.Column.Tag is GridColumn c && Grid.AutoSizeColumnsMode != DataGridViewAutoSizeColumnsMode.Fill) { c.Width = e.Column.Width; View?.RaiseColumnWidthChanged(c); } };
-            Grid.KeyDown += (s, e) =>
-            {
-                ProcessGridKey?.Invoke(this, e);
-                if (e.Handled) return;
-                OnKeyDown(e); View?.RaiseKey(e, true);
-                if (e.KeyCode == Keys.F2 && !e.Handled && Grid.CurrentCell != null && !Grid.CurrentCell.ReadOnly) Grid.BeginEdit(false);
-            };
+            Grid.KeyDown += (s, e) => GridKeyDown(e);
             Grid.KeyUp += (s, e) => { OnKeyUp(e); View?.RaiseKey(e, false); };
             Grid.KeyPress += (s, e) =>
             {
@@ -141,6 +135,20 @@ namespace DevExpress.XtraGrid
             readonly GridControl owner;
             public Box(GridControl owner) { this.owner = owner; DoubleBuffered = true; }
             protected override void OnHandleCreated(EventArgs e) => Quiet(() => base.OnHandleCreated(e));
+            // Enter closes the editor or reaches the key handlers, and leaves the focused row where it is
+            protected override bool ProcessDialogKey(Keys keyData)
+            {
+                if ((keyData & Keys.KeyCode) != Keys.Enter) return base.ProcessDialogKey(keyData);
+                if (IsCurrentCellInEditMode) EndEdit(); else if (!inKeyDown) owner.GridKeyDown(new KeyEventArgs(keyData));
+                return true;
+            }
+            bool inKeyDown;
+            protected override void OnKeyDown(KeyEventArgs e)
+            {
+                inKeyDown = true;
+                try { base.OnKeyDown(e); } finally { inKeyDown = false; }
+            }
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e) => e.KeyCode == Keys.Enter ? ProcessDialogKey(e.KeyData) : base.ProcessDataGridViewKey(e);
             protected override void OnBindingContextChanged(EventArgs e) => Quiet(() => base.OnBindingContextChanged(e));
             void Quiet(Action a)
             {
@@ -149,6 +157,14 @@ namespace DevExpress.XtraGrid
                 try { a(); } finally { owner.syncing = was; }
                 if (!was && owner.View != null) owner.ShowFocus(owner.View);
             }
+        }
+
+        void GridKeyDown(KeyEventArgs e)
+        {
+            ProcessGridKey?.Invoke(this, e);
+            if (e.Handled) return;
+            OnKeyDown(e); View?.RaiseKey(e, true);
+            if (e.KeyCode == Keys.F2 && !e.Handled && Grid.CurrentCell != null && !Grid.CurrentCell.ReadOnly) Grid.BeginEdit(false);
         }
 
         DXMouseEventArgs Mouse(EventArgs e)
@@ -164,6 +180,7 @@ namespace DevExpress.XtraGrid
         public event KeyEventHandler ProcessGridKey;
         public NavigatorAppearance EmbeddedNavigator { get; } = new NavigatorAppearance();
         public class NavigatorAppearance { public AppearanceObject Appearance { get; } = new AppearanceObject(); }
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Grid.Focus(); }
         protected override void OnCreateControl() { base.OnCreateControl(); Load?.Invoke(this, EventArgs.Empty); }
         public BaseView MainView
         {
