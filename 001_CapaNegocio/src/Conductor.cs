@@ -16,6 +16,11 @@ namespace Capa_Negocio
 
 public class Conductor: ObjetoTransaccional
 {
+	/// <summary>
+	/// COD_CONDUCTOR_TIPO de conductores y mecánicos; el resto es personal (ConsultaConductor filtra
+	/// ES_PERSONAL como distinto de 1 y de 20).
+	/// </summary>
+	public enum TipoConductor { CONDUCTOR = 1, MECANICO = 20 }
 
 
 #region -------------------------------------VARIABLES----------------------------------

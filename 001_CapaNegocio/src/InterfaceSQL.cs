@@ -13,6 +13,8 @@ namespace Capa_Negocio
     {
         public static string UltimaInstruccion = string.Empty;
         private static string logPrintsSQL = string.Empty;
+        /// <summary>Mensajes (PRINT e informativos) del último procedimiento llamado.</summary>
+        public static string MensajeRetornoSQL { get { return logPrintsSQL; } }
 
         #region - Métodos ADO -
 

@@ -35,6 +35,8 @@ namespace Capa_Negocio
         public string VER_TOTAL { get; set; } = string.Empty;
         public string SEGUIMIENTO { get; set; } = string.Empty;
         public string REFERENCIA { get; set; } = string.Empty;
+        public string OBSERVACIONES { get; set; } = string.Empty;
+        public string NOM_FICHERO_PORTAL { get; set; } = string.Empty;
         public string COD_IDIOMA_COMUNICACION { get; set; } = string.Empty;
         public int COD_CLIENTE { get; set; }
         public int ID_CONTACTO { get; set; }
@@ -71,6 +73,8 @@ namespace Capa_Negocio
             p.Add("VER_TOTAL", SqlDbType.VarChar, VER_TOTAL);
             p.Add("SEGUIMIENTO", SqlDbType.VarChar, SEGUIMIENTO);
             p.Add("REFERENCIA", SqlDbType.VarChar, REFERENCIA);
+            p.Add("OBSERVACIONES", SqlDbType.VarChar, OBSERVACIONES);
+            p.Add("NOM_FICHERO_PORTAL", SqlDbType.VarChar, NOM_FICHERO_PORTAL);
             p.Add("COD_IDIOMA_COMUNICACION", SqlDbType.VarChar, COD_IDIOMA_COMUNICACION);
             if (COD_CLIENTE == 0) p.Add("COD_CLIENTE", SqlDbType.Int, DBNull.Value); else p.Add("COD_CLIENTE", SqlDbType.Int, COD_CLIENTE);
             if (ID_CONTACTO == 0) p.Add("ID_CONTACTO", SqlDbType.Int, DBNull.Value); else p.Add("ID_CONTACTO", SqlDbType.Int, ID_CONTACTO);
@@ -97,7 +101,7 @@ namespace Capa_Negocio
                 COD_PRESUPUESTO = consulta.RecuperaId() + 1;
                 ListaParamsProc p = new ListaParamsProc();
                 Parametros(p);
-                int res = InterfaceSQL.EjecutarComandoSQL("INSERT INTO PRESUPUESTO (ID_COMPANY, COD_PRESUPUESTO, ESTADO, CLI_NOMBRE, CLI_NIF, CLI_DOMICILIO, CLI_TELEFONO_1, CLI_TELEFONO_2, CLI_FAX, CLI_E_MAIL, CLI_COD_POSTAL, CLI_POBLACION, CLI_PROVINCIA, COD_PAIS, ATENCION, TEXTO_PRESUPUESTO, PIE_TEXTO_PRESUPUESTO, ANOTACIONES_CLIENTE, TEXTO_RESERVA, PIE_TEXTO_RESERVA, VER_TOTAL, SEGUIMIENTO, REFERENCIA, COD_IDIOMA_COMUNICACION, COD_CLIENTE, ID_CONTACTO, COD_COMISIONISTA, COD_USUARIO, COD_EMPRESA, COD_FORMA_CONTACTO, COD_CONOCIDO, FECHA_ALTA, FECHA_ENVIO) VALUES (@ID_COMPANY, @COD_PRESUPUESTO, @ESTADO, @CLI_NOMBRE, @CLI_NIF, @CLI_DOMICILIO, @CLI_TELEFONO_1, @CLI_TELEFONO_2, @CLI_FAX, @CLI_E_MAIL, @CLI_COD_POSTAL, @CLI_POBLACION, @CLI_PROVINCIA, @COD_PAIS, @ATENCION, @TEXTO_PRESUPUESTO, @PIE_TEXTO_PRESUPUESTO, @ANOTACIONES_CLIENTE, @TEXTO_RESERVA, @PIE_TEXTO_RESERVA, @VER_TOTAL, @SEGUIMIENTO, @REFERENCIA, @COD_IDIOMA_COMUNICACION, @COD_CLIENTE, @ID_CONTACTO, @COD_COMISIONISTA, @COD_USUARIO, @COD_EMPRESA, @COD_FORMA_CONTACTO, @COD_CONOCIDO, @FECHA_ALTA, @FECHA_ENVIO);", p, trans);
+                int res = InterfaceSQL.EjecutarComandoSQL("INSERT INTO PRESUPUESTO (ID_COMPANY, COD_PRESUPUESTO, ESTADO, CLI_NOMBRE, CLI_NIF, CLI_DOMICILIO, CLI_TELEFONO_1, CLI_TELEFONO_2, CLI_FAX, CLI_E_MAIL, CLI_COD_POSTAL, CLI_POBLACION, CLI_PROVINCIA, COD_PAIS, ATENCION, TEXTO_PRESUPUESTO, PIE_TEXTO_PRESUPUESTO, ANOTACIONES_CLIENTE, TEXTO_RESERVA, PIE_TEXTO_RESERVA, VER_TOTAL, SEGUIMIENTO, REFERENCIA, OBSERVACIONES, NOM_FICHERO_PORTAL, COD_IDIOMA_COMUNICACION, COD_CLIENTE, ID_CONTACTO, COD_COMISIONISTA, COD_USUARIO, COD_EMPRESA, COD_FORMA_CONTACTO, COD_CONOCIDO, FECHA_ALTA, FECHA_ENVIO) VALUES (@ID_COMPANY, @COD_PRESUPUESTO, @ESTADO, @CLI_NOMBRE, @CLI_NIF, @CLI_DOMICILIO, @CLI_TELEFONO_1, @CLI_TELEFONO_2, @CLI_FAX, @CLI_E_MAIL, @CLI_COD_POSTAL, @CLI_POBLACION, @CLI_PROVINCIA, @COD_PAIS, @ATENCION, @TEXTO_PRESUPUESTO, @PIE_TEXTO_PRESUPUESTO, @ANOTACIONES_CLIENTE, @TEXTO_RESERVA, @PIE_TEXTO_RESERVA, @VER_TOTAL, @SEGUIMIENTO, @REFERENCIA, @OBSERVACIONES, @NOM_FICHERO_PORTAL, @COD_IDIOMA_COMUNICACION, @COD_CLIENTE, @ID_CONTACTO, @COD_COMISIONISTA, @COD_USUARIO, @COD_EMPRESA, @COD_FORMA_CONTACTO, @COD_CONOCIDO, @FECHA_ALTA, @FECHA_ENVIO);", p, trans);
                 if (TRANS == null) { if (res == 1) InterfaceSQL.CommitTransaccion(trans); else InterfaceSQL.RollbackTransaccion(trans); }
                 return res == 1 ? res : -1;
             }
@@ -114,7 +118,7 @@ namespace Capa_Negocio
             Parametros(p);
             try
             {
-                return InterfaceSQL.EjecutarComandoSQL("UPDATE PRESUPUESTO SET ESTADO = @ESTADO, CLI_NOMBRE = @CLI_NOMBRE, CLI_NIF = @CLI_NIF, CLI_DOMICILIO = @CLI_DOMICILIO, CLI_TELEFONO_1 = @CLI_TELEFONO_1, CLI_TELEFONO_2 = @CLI_TELEFONO_2, CLI_FAX = @CLI_FAX, CLI_E_MAIL = @CLI_E_MAIL, CLI_COD_POSTAL = @CLI_COD_POSTAL, CLI_POBLACION = @CLI_POBLACION, CLI_PROVINCIA = @CLI_PROVINCIA, COD_PAIS = @COD_PAIS, ATENCION = @ATENCION, TEXTO_PRESUPUESTO = @TEXTO_PRESUPUESTO, PIE_TEXTO_PRESUPUESTO = @PIE_TEXTO_PRESUPUESTO, ANOTACIONES_CLIENTE = @ANOTACIONES_CLIENTE, TEXTO_RESERVA = @TEXTO_RESERVA, PIE_TEXTO_RESERVA = @PIE_TEXTO_RESERVA, VER_TOTAL = @VER_TOTAL, SEGUIMIENTO = @SEGUIMIENTO, REFERENCIA = @REFERENCIA, COD_IDIOMA_COMUNICACION = @COD_IDIOMA_COMUNICACION, COD_CLIENTE = @COD_CLIENTE, ID_CONTACTO = @ID_CONTACTO, COD_COMISIONISTA = @COD_COMISIONISTA, COD_USUARIO = @COD_USUARIO, COD_EMPRESA = @COD_EMPRESA, COD_FORMA_CONTACTO = @COD_FORMA_CONTACTO, COD_CONOCIDO = @COD_CONOCIDO, FECHA_ALTA = @FECHA_ALTA, FECHA_ENVIO = @FECHA_ENVIO WHERE ID_COMPANY = @ID_COMPANY AND COD_PRESUPUESTO = @COD_PRESUPUESTO;", p, TRANS);
+                return InterfaceSQL.EjecutarComandoSQL("UPDATE PRESUPUESTO SET ESTADO = @ESTADO, CLI_NOMBRE = @CLI_NOMBRE, CLI_NIF = @CLI_NIF, CLI_DOMICILIO = @CLI_DOMICILIO, CLI_TELEFONO_1 = @CLI_TELEFONO_1, CLI_TELEFONO_2 = @CLI_TELEFONO_2, CLI_FAX = @CLI_FAX, CLI_E_MAIL = @CLI_E_MAIL, CLI_COD_POSTAL = @CLI_COD_POSTAL, CLI_POBLACION = @CLI_POBLACION, CLI_PROVINCIA = @CLI_PROVINCIA, COD_PAIS = @COD_PAIS, ATENCION = @ATENCION, TEXTO_PRESUPUESTO = @TEXTO_PRESUPUESTO, PIE_TEXTO_PRESUPUESTO = @PIE_TEXTO_PRESUPUESTO, ANOTACIONES_CLIENTE = @ANOTACIONES_CLIENTE, TEXTO_RESERVA = @TEXTO_RESERVA, PIE_TEXTO_RESERVA = @PIE_TEXTO_RESERVA, VER_TOTAL = @VER_TOTAL, SEGUIMIENTO = @SEGUIMIENTO, REFERENCIA = @REFERENCIA, OBSERVACIONES = @OBSERVACIONES, NOM_FICHERO_PORTAL = @NOM_FICHERO_PORTAL, COD_IDIOMA_COMUNICACION = @COD_IDIOMA_COMUNICACION, COD_CLIENTE = @COD_CLIENTE, ID_CONTACTO = @ID_CONTACTO, COD_COMISIONISTA = @COD_COMISIONISTA, COD_USUARIO = @COD_USUARIO, COD_EMPRESA = @COD_EMPRESA, COD_FORMA_CONTACTO = @COD_FORMA_CONTACTO, COD_CONOCIDO = @COD_CONOCIDO, FECHA_ALTA = @FECHA_ALTA, FECHA_ENVIO = @FECHA_ENVIO WHERE ID_COMPANY = @ID_COMPANY AND COD_PRESUPUESTO = @COD_PRESUPUESTO;", p, TRANS);
             }
             catch (Exception)
             {
@@ -163,6 +167,8 @@ namespace Capa_Negocio
             if (dr.Table.Columns.IndexOf("VER_TOTAL") != -1) if (dr["VER_TOTAL"].ToString().Length > 0) VER_TOTAL = Convert.ToString(dr["VER_TOTAL"]);
             if (dr.Table.Columns.IndexOf("SEGUIMIENTO") != -1) if (dr["SEGUIMIENTO"].ToString().Length > 0) SEGUIMIENTO = Convert.ToString(dr["SEGUIMIENTO"]);
             if (dr.Table.Columns.IndexOf("REFERENCIA") != -1) if (dr["REFERENCIA"].ToString().Length > 0) REFERENCIA = Convert.ToString(dr["REFERENCIA"]);
+            if (dr.Table.Columns.IndexOf("OBSERVACIONES") != -1) if (dr["OBSERVACIONES"].ToString().Length > 0) OBSERVACIONES = Convert.ToString(dr["OBSERVACIONES"]);
+            if (dr.Table.Columns.IndexOf("NOM_FICHERO_PORTAL") != -1) if (dr["NOM_FICHERO_PORTAL"].ToString().Length > 0) NOM_FICHERO_PORTAL = Convert.ToString(dr["NOM_FICHERO_PORTAL"]);
             if (dr.Table.Columns.IndexOf("COD_IDIOMA_COMUNICACION") != -1) if (dr["COD_IDIOMA_COMUNICACION"].ToString().Length > 0) COD_IDIOMA_COMUNICACION = Convert.ToString(dr["COD_IDIOMA_COMUNICACION"]);
             if (dr.Table.Columns.IndexOf("COD_CLIENTE") != -1) if (dr["COD_CLIENTE"].ToString().Length > 0) COD_CLIENTE = Convert.ToInt32(dr["COD_CLIENTE"]);
             if (dr.Table.Columns.IndexOf("ID_CONTACTO") != -1) if (dr["ID_CONTACTO"].ToString().Length > 0) ID_CONTACTO = Convert.ToInt32(dr["ID_CONTACTO"]);
@@ -285,6 +291,20 @@ namespace Capa_Negocio
                 if (TRANS == null) InterfaceSQL.RollbackTransaccion(trans);
                 return -1;
             }
+        }
+
+        /// <summary>
+        /// Con todos los itinerarios confirmados el presupuesto queda aceptado ("A"), con parte de
+        /// ellos aceptado parcialmente ("AP"); sin ninguno no cambia, como al confirmar servicios.
+        /// </summary>
+        public void ActualizarEstadoPresupuestoSegunEstadoItinerarios()
+        {
+            ConsultaPresupuesto consulta = new ConsultaPresupuesto();
+            consulta.TRANS = TRANS;
+            int confirmados = consulta.NumItinerarioConfirmados(COD_PRESUPUESTO);
+            if (confirmados == 0) return;
+            ESTADO = confirmados == consulta.NumItinerarios(COD_PRESUPUESTO) ? "A" : "AP";
+            Update();
         }
 
         /// <summary>Pasa el comisionista a los servicios del presupuesto que no están facturados.</summary>

@@ -40,6 +40,18 @@ namespace Capa_Negocio
         public string NOTAS { get { return _NOTAS; } set { _NOTAS = value; } }
         public DateTime DURACION { get { return _DURACION; } set { _DURACION = value; } }
         public int KMS { get { return _KMS; } set { _KMS = value; } }
+        // Columnas de la exportación e importación de tarifas (Frm_Tarifa las nombra con nameof).
+        public string TIPO_SERVICIO_DESCRIPCION { get; set; }
+        public string SERVICIO_DESCRIPCION { get; set; }
+        public string VEHICULO_TIPO_DESCRIPCION { get; set; }
+        public decimal IMPORTE { get; set; }
+        public decimal IMPORTE_KMS_EXTRA { get; set; }
+        public decimal IMPORTE_HORA_EXTRA { get; set; }
+        public decimal IMPORTE_CONDUCTOR { get; set; }
+        public decimal IMPORTE_COMISIONISTA { get; set; }
+        public decimal IMPORTE_PRO { get; set; }
+        public decimal IMPORTE_KMS_EXTRA_PRO { get; set; }
+        public decimal IMPORTE_HORA_EXTRA_PRO { get; set; }
 
         public TarifaServicio()
         {
