@@ -151,6 +151,9 @@ public sealed class Translator
             case SelectScalarExpression x when x == xmlColumn: return Emit(x.Expression) + " AS [__x]";
             case SelectScalarExpression sse when sse.ColumnName != null:
                 return Emit(sse.Expression) + " AS [" + sse.ColumnName.Value + "]";
+            // A plain column gets its name as alias, so ORDER BY NAME finds it as SQL Server does.
+            case SelectScalarExpression sc when sc.Expression is ColumnReferenceExpression { ColumnType: Microsoft.SqlServer.TransactSql.ScriptDom.ColumnType.Regular } cr && cr.MultiPartIdentifier?.Count > 1:
+                return Emit(sc.Expression) + " AS [" + cr.MultiPartIdentifier.Identifiers.Last().Value + "]";
             case SelectSetVariable lv when Live != null:
                 {
                     string x = Emit(lv.Expression), cur = "tvar('" + lv.Variable.Name + "')";
