@@ -81,8 +81,8 @@ namespace DevExpress.XtraGrid
             Grid.CurrentCellChanged += (s, e) => { CloseInplace(true); if (!syncing && View != null && Grid.CurrentCell != null) { View.SetFocusedRow(HandleOf(Grid.CurrentCell.RowIndex)); View.SetFocusedColumn(Grid.Columns[Grid.CurrentCell.ColumnIndex].Tag as GridColumn); } };
             Grid.CellBeginEdit += (s, e) =>
             {
-                if (View == null || IsFilterRow(e.RowIndex)) return;
-                if (Control.MouseButtons == MouseButtons.Right || !View.RaiseShowingEditor()) e.Cancel = true;
+                if (View == null || IsFilterRow(e.RowIndex) && CanEdit(e.RowIndex, e.ColumnIndex)) return;
+                if (!CanEdit(e.RowIndex, e.ColumnIndex) || Control.MouseButtons == MouseButtons.Right || !View.RaiseShowingEditor()) e.Cancel = true;
                 else if (((View as GridView)?.CellEdit(HandleOf(e.RowIndex), Column(e.ColumnIndex)) ?? Column(e.ColumnIndex)?.ColumnEdit) is RepositoryItem ri
                     && (ri is RepositoryItemPopupBase || ri is RepositoryItemBaseSpinEdit)) { e.Cancel = true; ShowInplace(e.RowIndex, e.ColumnIndex, ri); }
             };
@@ -96,7 +96,7 @@ namespace DevExpress.XtraGrid
             Grid.CellMouseClick += (s, e) =>
             {
                 (View as GridView)?.RaiseCellClick(HandleOf(e.RowIndex), Column(e.ColumnIndex), e);
-                if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && e.ColumnIndex >= 0 && !Grid.Columns[e.ColumnIndex].ReadOnly && !(Grid.CurrentCell is DataGridViewCheckBoxCell) && !Grid.IsCurrentCellInEditMode)
+                if (e.Button == MouseButtons.Left && CanEdit(e.RowIndex, e.ColumnIndex) && !(Grid.CurrentCell is DataGridViewCheckBoxCell) && !Grid.IsCurrentCellInEditMode)
                     Grid.BeginEdit(true);
             };
             Grid.ColumnWidthChanged += (s, e) => { if (!syncing && e.Column.Tag is GridColumn c && Grid.AutoSizeColumnsMode != DataGridViewAutoSizeColumnsMode.Fill) { c.Width = e.Column.Width; View?.RaiseColumnWidthChanged(c); } };
@@ -105,7 +105,7 @@ namespace DevExpress.XtraGrid
             Grid.KeyPress += (s, e) =>
             {
                 OnKeyPress(e); View?.RaiseKeyPress(e);
-                if (e.Handled || char.IsControl(e.KeyChar) || Grid.IsCurrentCellInEditMode || Grid.CurrentCell == null || Grid.CurrentCell.ReadOnly || !Grid.BeginEdit(true)) return;
+                if (e.Handled || char.IsControl(e.KeyChar) || Grid.IsCurrentCellInEditMode || Grid.CurrentCell == null || !CanEdit(Grid.CurrentCell.RowIndex, Grid.CurrentCell.ColumnIndex) || !Grid.BeginEdit(true)) return;
                 if (Grid.EditingControl is TextBox t) { t.Text = e.KeyChar.ToString(); t.SelectionStart = 1; }
             };
             Grid.MouseDown += (s, e) =>
@@ -164,7 +164,7 @@ namespace DevExpress.XtraGrid
             ProcessGridKey?.Invoke(this, e);
             if (e.Handled) return;
             OnKeyDown(e); View?.RaiseKey(e, true);
-            if (e.KeyCode == Keys.F2 && !e.Handled && Grid.CurrentCell != null && !Grid.CurrentCell.ReadOnly) Grid.BeginEdit(false);
+            if (e.KeyCode == Keys.F2 && !e.Handled && Grid.CurrentCell != null && CanEdit(Grid.CurrentCell.RowIndex, Grid.CurrentCell.ColumnIndex)) Grid.BeginEdit(false);
         }
 
         DXMouseEventArgs Mouse(EventArgs e)
@@ -236,6 +236,13 @@ namespace DevExpress.XtraGrid
         GridColumn Column(int columnIndex) => columnIndex >= 0 && columnIndex < Grid.Columns.Count ? Grid.Columns[columnIndex].Tag as GridColumn : null;
         static bool Editable(ColumnView v, GridColumn c)
             => v.Editable && (v as GridView)?.OptionsBehavior.Editable != false && (v as GridView)?.OptionsBehavior.ReadOnly != true && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly;
+        /// <summary>Filter-row cells take text where the column allows auto-filtering; data cells where the view and column are editable.</summary>
+        bool CanEdit(int rowIndex, int columnIndex)
+        {
+            var c = Column(columnIndex);
+            if (c == null || View == null || rowIndex < 0) return false;
+            return IsFilterRow(rowIndex) ? c.OptionsFilter.AllowAutoFilter && Grid.Columns[columnIndex] is DataGridViewTextBoxColumn : HandleOf(rowIndex) >= 0 && Editable(View, c);
+        }
         bool IsCheck(GridColumn c) => c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnEdit == null && (c.ColumnType == typeof(bool) || c.ColumnType == typeof(bool?) || c.UnboundType == UnboundColumnType.Boolean);
         static readonly Image NoImage = new Bitmap(1, 1);
 
@@ -264,7 +271,6 @@ namespace DevExpress.XtraGrid
                     d.HeaderText = c.Caption;
                     d.Tag = c;
                     d.SortMode = DataGridViewColumnSortMode.Programmatic;
-                    d.ReadOnly = !Editable(view, c);
                     d.MinimumWidth = Math.Max(2, c.MinWidth);
                     d.Width = Math.Max(d.MinimumWidth, c.Width);
                     d.FillWeight = Math.Max(1, Math.Min(c.Width, 10000));
