@@ -79,7 +79,26 @@ public sealed class Translator
     {
         var saved = scope;
         if (qs.FromClause != null) scope = Tables(qs.FromClause).ToList();
+        void FindApplies(TableReference r)
+        {
+            if (r is UnqualifiedJoin { UnqualifiedJoinType: UnqualifiedJoinType.OuterApply or UnqualifiedJoinType.CrossApply, SecondTableReference: QueryDerivedTable { QueryExpression: QuerySpecification inner } qd })
+                applies[qd.Alias.Value] = inner;
+            if (r is JoinTableReference j) { FindApplies(j.FirstTableReference); FindApplies(j.SecondTableReference); }
+        }
+        foreach (var r in qs.FromClause?.TableReferences ?? new List<TableReference>()) FindApplies(r);
         try { return SpecBody(qs); } finally { scope = saved; }
+    }
+
+    // OUTER APPLY (SELECT … ) AS A: each A.col read becomes a correlated subquery selecting that column.
+    readonly Dictionary<string, QuerySpecification> applies = new(StringComparer.OrdinalIgnoreCase);
+
+    string Applied(QuerySpecification inner, string col)
+    {
+        var el = inner.SelectElements.OfType<SelectScalarExpression>().FirstOrDefault(x =>
+            (x.ColumnName?.Value ?? (x.Expression as ColumnReferenceExpression)?.MultiPartIdentifier.Identifiers.Last().Value)?.Equals(col, StringComparison.OrdinalIgnoreCase) == true)
+            ?? throw new SqlError($"Invalid column name '{col}'.", 207);
+        string rest = inner.FromClause != null ? Default(inner, inner.FromClause.FirstTokenIndex, inner.TopRowFilter, inner.ForClause) : "";
+        return "(SELECT " + Emit(el.Expression) + " " + rest + (inner.TopRowFilter != null ? " LIMIT " + Emit(inner.TopRowFilter.Expression) : "") + ")";
     }
 
     string SpecBody(QuerySpecification qs)
@@ -92,10 +111,12 @@ public sealed class Translator
         return xml ? "SELECT group_concat([__x], '') FROM (" + body + ")" : body;
     }
 
-    string Default(TSqlFragment f, params TSqlFragment[] skip)
+    string Default(TSqlFragment f, params TSqlFragment[] skip) => Default(f, f.FirstTokenIndex, skip);
+
+    string Default(TSqlFragment f, int start, params TSqlFragment[] skip)
     {
         if (f.FirstTokenIndex < 0) return "";
-        var sb = new StringBuilder(); int i = f.FirstTokenIndex;
+        var sb = new StringBuilder(); int i = start;
         foreach (var k in Kids(f).Where(k => k.FirstTokenIndex >= 0).OrderBy(k => k.FirstTokenIndex))
         {
             if (k.FirstTokenIndex < i || k.LastTokenIndex > f.LastTokenIndex) continue;
@@ -167,6 +188,12 @@ public sealed class Translator
             case SelectSetVariable sv: return Emit(sv.Expression);
             case SelectStatement ss when ss.OptimizerHints.Count > 0:
                 return System.Text.RegularExpressions.Regex.Replace(Default(ss), @"\bOPTION\s*\([^)]*\)", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            case UnqualifiedJoin uj when uj.UnqualifiedJoinType is UnqualifiedJoinType.OuterApply or UnqualifiedJoinType.CrossApply
+                                        && uj.SecondTableReference is QueryDerivedTable { QueryExpression: QuerySpecification inner } qd:
+                applies[qd.Alias.Value] = inner;
+                return Emit(uj.FirstTableReference);
+            case ColumnReferenceExpression ac when ac.MultiPartIdentifier?.Count == 2 && applies.TryGetValue(ac.MultiPartIdentifier.Identifiers[0].Value, out var applied):
+                return Applied(applied, ac.MultiPartIdentifier.Identifiers[1].Value);
             case VariableTableReference vt: return "[" + vt.Variable.Name.ToUpperInvariant() + "]" + (vt.Alias != null ? " AS [" + vt.Alias.Value + "]" : "");
             case UnpivotedTableReference up: return Unpivot(up);
             case SchemaObjectFunctionTableReference tf: return TableFunction(tf);
