@@ -626,8 +626,14 @@ public sealed partial class Engine : IDisposable
     /// <summary>Runs one SQLite statement with the frame's variables bound; returns its rows and change count.</summary>
     public (string[] names, string[] decl, List<object[]> rows, long changes) Exec(string sql, Frame f, string verb = null)
     {
-        var db = conn.Handle;
+        var db = conn.Handle; Functions.Pending = null;
         int rc = raw.sqlite3_prepare_v2(db, sql, out sqlite3_stmt stmt, out string tail);
+        if (rc != raw.SQLITE_OK && raw.sqlite3_errmsg(db).utf8_to_string() is string msg && msg.StartsWith("no such function: "))
+        {
+            // a function created by another connection after this one opened
+            var rows = Exec("SELECT name, body FROM __procs WHERE kind = 'F' AND name = @N", Frame1("@N", msg[18..])).rows;
+            if (rows.Count > 0) { Functions.RegisterUdf(conn, this, (string)rows[0][0], (string)rows[0][1]); return Exec(sql, f, verb); }
+        }
         if (rc != raw.SQLITE_OK) throw Error(rc, sql, verb);
         if (!string.IsNullOrWhiteSpace(tail)) { using (stmt) Step(stmt, sql, f, verb); return Exec(tail, f, verb); }
         using (stmt) return Step(stmt, sql, f, verb);
