@@ -651,8 +651,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ExportToXls(string filePath) => GridExport.Xlsx(this, filePath, null);
         public void ExportToPdf(string filePath) => GridExport.Pdf(this, filePath);
 
-        // ---- appearance and behaviour stored for the designer ----
-        public bool Editable { get; set; } = true;
+        public virtual bool Editable => false;
 
         // ---- events ----
         public event FocusedRowChangedEventHandler FocusedRowChanged;

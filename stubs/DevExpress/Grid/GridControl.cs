@@ -235,7 +235,7 @@ namespace DevExpress.XtraGrid
         }
         GridColumn Column(int columnIndex) => columnIndex >= 0 && columnIndex < Grid.Columns.Count ? Grid.Columns[columnIndex].Tag as GridColumn : null;
         static bool Editable(ColumnView v, GridColumn c)
-            => v.Editable && (v as GridView)?.OptionsBehavior.Editable != false && (v as GridView)?.OptionsBehavior.ReadOnly != true && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly;
+            => v.Editable && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly;
         /// <summary>Filter-row cells take text where the column allows auto-filtering; data cells where the view and column are editable.</summary>
         bool CanEdit(int rowIndex, int columnIndex)
         {
@@ -275,6 +275,9 @@ namespace DevExpress.XtraGrid
                     d.Width = Math.Max(d.MinimumWidth, c.Width);
                     d.FillWeight = Math.Max(1, Math.Min(c.Width, 10000));
                     if (c.OptionsColumn.FixedWidth) d.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                    var t = Nullable.GetUnderlyingType(c.ColumnType) ?? c.ColumnType;
+                    if (t.IsPrimitive && t != typeof(bool) && t != typeof(char) || t == typeof(decimal)) d.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    Style(d.HeaderCell.Style, c.AppearanceHeader);
                     if (c.SortOrder != ColumnSortOrder.None) d.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
                     cols.Add(d);
                 }
@@ -287,6 +290,11 @@ namespace DevExpress.XtraGrid
                     Grid.ColumnHeadersVisible = gv.OptionsView.ShowColumnHeaders;
                     Grid.RowHeadersVisible = gv.OptionsView.ShowIndicator;
                     if (gv.RowHeight > 0) Grid.RowTemplate.Height = gv.RowHeight;
+                    Grid.EnableHeadersVisualStyles = !gv.Appearance.HeaderPanel.Options.UseBackColor;
+                    Style(Grid.ColumnHeadersDefaultCellStyle, gv.Appearance.HeaderPanel);
+                    var f = gv.Appearance.FocusedRow;
+                    if (f.Options.UseBackColor && f.BackColor != Color.Empty) Grid.DefaultCellStyle.SelectionBackColor = f.BackColor;
+                    if (f.Options.UseForeColor && f.ForeColor != Color.Empty) Grid.DefaultCellStyle.SelectionForeColor = f.ForeColor;
                 }
             }
             finally { syncing = false; }
@@ -351,9 +359,12 @@ namespace DevExpress.XtraGrid
         // ---- editors of the columns' repository items (drop-downs, dates, spins) shown over the cell ----
         XtraEditors.BaseEdit inplace;
         Action commitInplace;
+        Point inplaceCell;
         void ShowInplace(int rowIndex, int columnIndex, RepositoryItem ri)
         {
+            if (inplace != null && inplaceCell == new Point(columnIndex, rowIndex)) return;
             CloseInplace(true);
+            inplaceCell = new Point(columnIndex, rowIndex);
             var v = View; var c = Column(columnIndex); int h = HandleOf(rowIndex);
             var ed = ri.CreateEditor();
             ed.EditValue = v.GetRowCellValue(h, c);
@@ -363,6 +374,7 @@ namespace DevExpress.XtraGrid
                 object value = ed.EditValue;
                 if (!Equals(value, v.GetRowCellValue(h, c)) && v.RaiseValidating(ref value)) v.SetRowCellValue(h, c, value);
             };
+            ed.EditValueChanged += (s, e) => { if (inplace == ed) commitInplace(); };
             ed.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape) CloseInplace(e.KeyCode == Keys.Enter); };
             ed.Leave += (s, e) => CloseInplace(true);
             inplace = ed;
@@ -461,6 +473,13 @@ namespace DevExpress.XtraGrid
             if (a.TextOptions.HAlignment != HorzAlignment.Default)
                 e.CellStyle.Alignment = a.TextOptions.HAlignment == HorzAlignment.Far ? DataGridViewContentAlignment.MiddleRight
                     : a.TextOptions.HAlignment == HorzAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleLeft;
+        }
+
+        static void Style(DataGridViewCellStyle to, AppearanceObject from)
+        {
+            if (from.Options.UseBackColor && from.BackColor != Color.Empty) to.BackColor = from.BackColor;
+            if (from.Options.UseForeColor && from.ForeColor != Color.Empty) to.ForeColor = from.ForeColor;
+            if (from.Options.UseFont && from.IsFontSet) to.Font = from.Font;
         }
 
         static void Merge(AppearanceObject to, AppearanceObject from)

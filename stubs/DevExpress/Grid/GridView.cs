@@ -192,6 +192,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ScrollVisibility VertScrollVisibility { get; set; }
 
         protected internal override bool MultiSelectEnabled => OptionsSelection.MultiSelect;
+        public override bool Editable => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
         protected internal override bool AutoExpandGroups => OptionsBehavior.AutoExpandAllGroups;
         protected internal override bool AutoPopulate => OptionsBehavior.AutoPopulateColumns;
 
