@@ -7,7 +7,7 @@ using SQLitePCL;
 namespace SqlServerStandIn;
 
 public interface IResultSink { void Result(IList<Column> cols, List<object[]> rows); void Count(long? n); void Info(string msg); }
-public sealed class Param { public string Name; public bool Output; public SqlType Type; public byte[] TypeInfo; public object Value; }
+public sealed class Param { public string Name; public bool Output; public SqlType Type; public object Value; }
 public sealed class Var { public object Value; public SqlType Type; }
 
 public sealed class Frame

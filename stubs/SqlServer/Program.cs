@@ -202,7 +202,7 @@ sealed class Connection : IResultSink
             while (!r.End && r.Peek() != 0x80 && r.Peek() != 0xFF)
             {
                 var p = new Param { Name = r.BVarChar() }; byte flags = r.U8(); p.Output = (flags & 1) != 0;
-                var (id, t, max, info) = r.TypeInfo(); p.Type = t; p.TypeInfo = info;
+                var (id, t, max, _) = r.TypeInfo(); p.Type = t;
                 p.Value = r.Value(id, t, max);
                 ps.Add(p);
             }

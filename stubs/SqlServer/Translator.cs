@@ -254,7 +254,6 @@ public sealed class Translator
             case "QUOTENAME": return $"('[' || replace({Arg(0)}, ']', ']]') || ']')";
             case "HASHBYTES": return $"hashbytes({Arg(0)}, {Arg(1)})";
             case "SUBSTRING": return $"substr({Arg(0)}, {Arg(1)}, {Arg(2)})";
-            case "COUNT_BIG": return Default(fc).Substring(0, 0) + "count(" + (fc.Parameters.Count == 1 && fc.Parameters[0] is ColumnReferenceExpression { ColumnType: Microsoft.SqlServer.TransactSql.ScriptDom.ColumnType.Wildcard } ? "*" : Arg(0)) + ")";
         }
         // Other built-ins (COUNT, SUM, MAX, ROUND, UPPER, REPLACE, CONCAT, ROW_NUMBER …) and user functions
         // keep their own text, without the dbo. prefix.
