@@ -585,5 +585,74 @@ namespace Capa_Negocio
 			// class.
 			return this.CargarGrid(Filtros, Order, OrderDir, Offset, NumRegistros, false);
 		}
+
+		/// <summary>
+		/// Servicios cuya referencia (sin espacios a los lados) es una de las dadas, como la consulta
+		/// de totales de ConsultaServicioDiscrecionalTotales para la importación de Oro Bus.
+		/// </summary>
+		public List<ServicioDiscrecional> ConsultaImportacionOrobus_ServiciosExistentes(List<string> Referencias)
+		{
+			List<ServicioDiscrecional> lista = new List<ServicioDiscrecional>();
+			if (Referencias.Count == 0) return lista;
+			ListaParamsProc paramsConsulta = new ListaParamsProc();
+			paramsConsulta.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
+			List<string> nombres = new List<string>();
+			for (int i = 0; i < Referencias.Count; i++)
+			{
+				paramsConsulta.Add("REFERENCIA" + i, SqlDbType.VarChar, Referencias[i]);
+				nombres.Add("@REFERENCIA" + i);
+			}
+			string query = "SELECT SD.* FROM SERV_DISCRE SD WHERE SD.ID_COMPANY = @ID_COMPANY AND LTRIM(RTRIM(SD.REFERENCIA)) IN (" + string.Join(",", nombres) + ")";
+			foreach (DataRow dr in InterfaceSQL.EjecutarConsultaSQL(query, paramsConsulta, TRANS).Rows)
+			{
+				ServicioDiscrecional servicio = new ServicioDiscrecional();
+				servicio.LlenaDatos(dr);
+				lista.Add(servicio);
+			}
+			return lista;
+		}
+
+		/// <summary>
+		/// Servicios sin facturar con anticipos (TIPO SERV_DISCRE) y expedientes sin facturar con
+		/// anticipos en alguno de sus servicios (TIPO SERV_DISCRE_EXPEDIENTE), una fila cada uno con su
+		/// total, lo anticipado y lo pendiente. Filtros como ConsultaServicioDiscrecionalCobro.
+		/// ExportarDiscrecionalesNoFacturados_Anticipo.
+		/// </summary>
+		public DataTable ConsultaDiscrecionalesNoFacturados_Anticipo(Dictionary<string, object> Filtros)
+		{
+			string sql = @"SELECT 'SERV_DISCRE' AS TIPO, CAST(S.COD_SERV_DISCRE AS nvarchar(50)) AS CODIGO, NULL AS COD_EXPEDIENTE, S.FECHA_SALIDA, S.DESCRIPCION, C.NOMBRE AS NOMBRE_CLIENTE,
+	T.TOTAL, SUM(A.IMPORTE) AS IMPORTE_ANTICIPOS, T.TOTAL - SUM(A.IMPORTE) AS IMPORTE_PENDIENTE
+FROM SERV_DISCRE S
+JOIN CLIENTE C ON (S.ID_COMPANY = C.ID_COMPANY AND S.COD_CLIENTE = C.COD_CLIENTE)
+LEFT JOIN SERV_DISCRE_TOTALES T ON (S.ID_COMPANY = T.ID_COMPANY AND S.COD_SERV_DISCRE = T.COD_SERV_DISCRE AND S.SERIE_FACT = T.SERIE_FACT)
+JOIN SERV_DISCRE_COBRO A ON (S.ID_COMPANY = A.ID_COMPANY AND S.COD_SERV_DISCRE = A.COD_SERV_DISCRE AND S.SERIE_FACT = A.SERIE_FACT)
+WHERE S.ID_COMPANY = @ID_COMPANY AND (S.COD_FACTURA IS NULL OR S.COD_FACTURA = '') AND (S.NO_FACTURAR = 0 OR S.NO_FACTURAR IS NULL) AND S.COD_EXPEDIENTE IS NULL {FILTROS}
+GROUP BY S.COD_SERV_DISCRE, S.SERIE_FACT, S.FECHA_SALIDA, S.DESCRIPCION, C.NOMBRE, T.TOTAL
+UNION ALL
+SELECT 'SERV_DISCRE_EXPEDIENTE' AS TIPO, CAST(E.NUM_EXPEDIENTE AS nvarchar(50)) AS CODIGO, E.COD_EXPEDIENTE, MIN(S.FECHA_SALIDA), E.DESCRIPCION, C.NOMBRE AS NOMBRE_CLIENTE,
+	T.TOTAL, SUM(A.IMPORTE) AS IMPORTE_ANTICIPOS, T.TOTAL - SUM(A.IMPORTE) AS IMPORTE_PENDIENTE
+FROM SERV_DISCRE S
+JOIN CLIENTE C ON (S.ID_COMPANY = C.ID_COMPANY AND S.COD_CLIENTE = C.COD_CLIENTE)
+JOIN SERV_DISCRE_EXPEDIENTE E ON (S.ID_COMPANY = E.ID_COMPANY AND S.COD_EXPEDIENTE = E.COD_EXPEDIENTE)
+JOIN SERV_DISCRE_EXPEDIENTE_TOTALES T ON (E.ID_COMPANY = T.ID_COMPANY AND E.COD_EXPEDIENTE = T.COD_EXPEDIENTE)
+JOIN SERV_DISCRE_COBRO A ON (S.ID_COMPANY = A.ID_COMPANY AND S.COD_SERV_DISCRE = A.COD_SERV_DISCRE AND S.SERIE_FACT = A.SERIE_FACT)
+WHERE S.ID_COMPANY = @ID_COMPANY AND (S.COD_FACTURA IS NULL OR S.COD_FACTURA = '') AND (E.NO_FACTURAR = 0 OR E.NO_FACTURAR IS NULL) AND (E.LARGO_RECORRIDO = 0 OR E.LARGO_RECORRIDO IS NULL) {FILTROS}
+GROUP BY E.COD_EXPEDIENTE, E.NUM_EXPEDIENTE, E.DESCRIPCION, C.NOMBRE, T.TOTAL";
+			ListaParamsProc Params = new ListaParamsProc();
+			Params.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
+			string FILTROS = string.Empty;
+			if (Filtros.ContainsKey("FECHA_INI_SERVICIO")) { Params.Add("FECHA_INI_SERVICIO", SqlDbType.Date, Convert.ToDateTime(Filtros["FECHA_INI_SERVICIO"])); FILTROS += " AND S.FECHA_SALIDA >= @FECHA_INI_SERVICIO "; }
+			if (Filtros.ContainsKey("FECHA_FIN_SERVICIO")) { Params.Add("FECHA_FIN_SERVICIO", SqlDbType.Date, Convert.ToDateTime(Filtros["FECHA_FIN_SERVICIO"])); FILTROS += " AND S.FECHA_SALIDA <= @FECHA_FIN_SERVICIO "; }
+			if (Filtros.ContainsKey("FECHA_INI_ANTICIPO")) { Params.Add("FECHA_INI_ANTICIPO", SqlDbType.Date, Convert.ToDateTime(Filtros["FECHA_INI_ANTICIPO"])); FILTROS += " AND A.FECHA >= @FECHA_INI_ANTICIPO "; }
+			if (Filtros.ContainsKey("FECHA_FIN_ANTICIPO")) { Params.Add("FECHA_FIN_ANTICIPO", SqlDbType.Date, Convert.ToDateTime(Filtros["FECHA_FIN_ANTICIPO"])); FILTROS += " AND A.FECHA <= @FECHA_FIN_ANTICIPO "; }
+			try
+			{
+				return InterfaceSQL.EjecutarConsultaSQL(sql.Replace("{FILTROS}", FILTROS), Params, TRANS);
+			}
+			catch (Exception ex)
+			{
+				throw new Exception(_sOrigenError + ex.Message);
+			}
+		}
     }
 }

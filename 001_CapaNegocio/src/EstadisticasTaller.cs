@@ -18,7 +18,7 @@ namespace Capa_Negocio
             "JOIN VEHICULO_TIPO VT ON (V.ID_COMPANY = VT.ID_COMPANY AND V.COD_VEHICULO_TIPO = VT.COD_VEHICULO_TIPO) ";
         private const string TipoOrden = "CASE WHEN TOT.ORIGEN = 'CORRECTIVO' THEN 'CORRECTIVA' ELSE 'PREVENTIVA' END";
 
-        public DataTable TallerOrdenTrabajoProveedor(int Ano) { return TallerOrdenTrabajoPorMes(Ano, "CAST(P.COD_PROVEEDOR AS VARCHAR(20)) AS CODIGO, P.NOMBRE", JoinProveedor, "P.COD_PROVEEDOR"); }
+        public DataTable TallerOrdenTrabajoProveedor(int Ano) { return TallerOrdenTrabajoPorMes(Ano, "P.COD_PROVEEDOR AS CODIGO, P.NOMBRE", JoinProveedor, "CODIGO"); }
         public DataTable TallerOrdenTrabajoProveedor_Grafico(int Ano) { return TallerOrdenTrabajoGrafico(Ano, "CONCAT(P.COD_PROVEEDOR, ' - ', P.NOMBRE)", JoinProveedor); }
         public DataTable TallerOrdenTrabajoOrigenAveria(int Ano) { return TallerOrdenTrabajoPorMes(Ano, "OA.COD_TALLER_ORIGEN_AVERIA, OA.DESCRIPCION", JoinOrigenAveria, "OA.COD_TALLER_ORIGEN_AVERIA"); }
         public DataTable TallerOrdenTrabajoOrigenAveria_Grafico(int Ano) { return TallerOrdenTrabajoGrafico(Ano, "OA.DESCRIPCION", JoinOrigenAveria); }
