@@ -718,7 +718,13 @@ namespace Capa_Negocio
             FechaPublicacionFin,
             NombreConductor,
             NifConductor,
-            Leido
+            Leido,
+            // Names the screens use for the filters above.
+            EMPRESA = CodEmpresa, COD_EMPRESA = CodEmpresa, COD_CONDUCTOR = CodConductor, NOMBRE = NombreConductor, NIF = NifConductor,
+            DESDE_ANO = DesdeAno, DESDE_MES = DesdeMes, HASTA_ANO = HastaAno, HASTA_MES = HastaMes,
+            NOM_YEAR_DESDE = DesdeAno, NOM_MES_DESDE = DesdeMes, NOM_YEAR_HASTA = HastaAno, NOM_MES_HASTA = HastaMes,
+            NOM_DESCRIPCION = DescripcionDocumento, NOM_FECHA_PUBLICACION_INI = FechaPublicacionIni, NOM_FECHA_PUBLICACION_FIN = FechaPublicacionFin,
+            HAS_READ = Leido
         }
 
         #endregion

@@ -333,7 +333,10 @@ namespace Capa_Negocio
         {
             SoloProductosEnlazados,
             SoloOffline,
-            CodEmpresaConexionBancaria
+            CodEmpresaConexionBancaria,
+            // Names the screens use: a manual connection is an offline one.
+            Manual = SoloOffline,
+            IDEmpresaConexionBancaria = CodEmpresaConexionBancaria
         }
 
         /// <summary>
