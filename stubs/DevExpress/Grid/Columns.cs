@@ -94,9 +94,11 @@ namespace DevExpress.XtraGrid.Columns
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
         public FixedStyle Fixed { get; set; }
-        public RepositoryItem ColumnEdit { get; set; }
+        RepositoryItem edit;
+        public RepositoryItem ColumnEdit { get => edit; set { edit = value; Changed(); } }
         public RepositoryItem RealColumnEdit => ColumnEdit;
-        public UnboundColumnType UnboundType { get; set; }
+        UnboundColumnType unbound;
+        public UnboundColumnType UnboundType { get => unbound; set { unbound = value; Changed(); } }
         public string UnboundExpression { get; set; }
         public bool IsUnbound => UnboundType != UnboundColumnType.Bound;
         public Type ColumnType => View?.FieldType(this) ?? typeof(object);

@@ -272,8 +272,9 @@ namespace DevExpress.XtraGrid
                     d.Tag = c;
                     d.SortMode = DataGridViewColumnSortMode.Programmatic;
                     d.MinimumWidth = Math.Max(2, c.MinWidth);
-                    d.Width = Math.Max(d.MinimumWidth, c.Width);
-                    d.FillWeight = Math.Max(1, Math.Min(c.Width, 10000));
+                    int w = Math.Max(c.Width, Math.Max(c.MinWidth, 20));
+                    d.Width = w;
+                    d.FillWeight = Math.Min(w, 10000);
                     if (c.OptionsColumn.FixedWidth) d.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     var t = Nullable.GetUnderlyingType(c.ColumnType) ?? c.ColumnType;
                     if (t.IsPrimitive && t != typeof(bool) && t != typeof(char) || t == typeof(decimal)) d.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -447,7 +448,8 @@ namespace DevExpress.XtraGrid
             {
                 var ce = c.ColumnEdit as RepositoryItemCheckEdit;
                 value = ce != null ? (b ? ce.ValueChecked : ce.ValueUnchecked) : b;
-                if (ce != null && !(v.GetRowCellValue(h, c) is bool) && value is bool bb && v.GetRowCellValue(h, c) is IConvertible) value = bb ? 1 : 0;
+                var t = Nullable.GetUnderlyingType(c.ColumnType) ?? c.ColumnType;
+                if (value is bool bb && t != typeof(bool) && t != typeof(string) && typeof(IConvertible).IsAssignableFrom(t)) value = bb ? 1 : 0;
             }
             if (!v.RaiseValidating(ref value)) return;
             try { v.SetRowCellValue(h, c, value); }
