@@ -101,6 +101,11 @@ namespace Capa_Negocio
 			else return true;
 		}
 
+        public Boolean TieneAcceso(int modulo, int ID_COMPANY)
+        {
+            return TieneAcceso((Modulos.MODULO)modulo, ID_COMPANY);
+        }
+
         public Boolean TieneAcceso(Modulos.MODULO modulo, int ID_COMPANY)
         {
             String sQuery;

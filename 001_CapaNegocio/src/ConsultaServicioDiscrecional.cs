@@ -587,6 +587,34 @@ namespace Capa_Negocio
 		}
 
 		/// <summary>
+		/// Cambia a la vez los campos dados en los servicios de la lista de códigos (como
+		/// ConsultaServicioRuta.UpdateMasivoCalendarioGlobal): Asignar pone el valor, Anadir lo añade
+		/// al final del texto, Eliminar deja el texto vacío y SinCambios no toca el campo. Devuelve las
+		/// filas cambiadas (0 si no hay nada que cambiar).
+		/// </summary>
+		public int UpdateDatosMasivo(string codigos, List<Tuple<string, TipoAccion, object>> cambios)
+		{
+			List<string> listaCodigos = new List<string>();
+			foreach (string codigo in (codigos ?? string.Empty).Split(','))
+				if (int.TryParse(codigo.Trim(), out int cod)) listaCodigos.Add(cod.ToString());
+			ListaParamsProc lParams = new ListaParamsProc();
+			lParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
+			List<string> sets = new List<string>();
+			foreach (Tuple<string, TipoAccion, object> cambio in cambios)
+			{
+				string campo = cambio.Item1;
+				if (cambio.Item2 == TipoAccion.Asignar) sets.Add(campo + " = @" + campo);
+				else if (cambio.Item2 == TipoAccion.Anadir) sets.Add(campo + " = CONCAT(" + campo + ", @" + campo + ")");
+				else if (cambio.Item2 == TipoAccion.Eliminar) sets.Add(campo + " = ''");
+				else continue;
+				if (cambio.Item2 != TipoAccion.Eliminar) lParams.Add(campo, SqlDbType.VarChar, Convert.ToString(cambio.Item3));
+			}
+			if (sets.Count == 0 || listaCodigos.Count == 0) return 0;
+			string sql = "UPDATE SERV_DISCRE SET " + string.Join(", ", sets) + " WHERE ID_COMPANY = @ID_COMPANY AND COD_SERV_DISCRE IN (" + string.Join(",", listaCodigos) + ");";
+			return InterfaceSQL.EjecutarComandoSQL(sql, lParams, TRANS);
+		}
+
+		/// <summary>
 		/// Servicios cuya referencia (sin espacios a los lados) es una de las dadas, como la consulta
 		/// de totales de ConsultaServicioDiscrecionalTotales para la importación de Oro Bus.
 		/// </summary>

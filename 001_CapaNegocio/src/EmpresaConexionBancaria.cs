@@ -445,6 +445,11 @@ namespace Capa_Negocio
         /// The left join keeps connections with no products as a single row with NULL product
         /// columns. Adding SoloProductosEnlazados drops those rows, because NULL = 1 is not true.
         /// </summary>
+        public DataTable ConsultaGrid(int codEmpresa)
+        {
+            return ConsultaGrid(codEmpresa, new Dictionary<Filtros, Object>());
+        }
+
         public DataTable ConsultaGrid(int codEmpresa, Dictionary<Filtros, Object> filtros)
         {
             ListaParamsProc parametros = new ListaParamsProc();

@@ -14,6 +14,18 @@ namespace Capa_Negocio
         public int COD_USUARIO { get; set; }
         public DateTime FECHA_HORA { get; set; } = DateTime.MinValue;
 
+        /// <summary>Quita la subida del usuario al viaje; devuelve las filas borradas.</summary>
+        public int Delete()
+        {
+            ListaParamsProc lstParams = new ListaParamsProc();
+            lstParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
+            lstParams.Add("COD_SERV_REITERACION", SqlDbType.Int, COD_SERV_REITERACION);
+            lstParams.Add("COD_CLIENTE", SqlDbType.Int, COD_CLIENTE);
+            lstParams.Add("COD_USUARIO", SqlDbType.Int, COD_USUARIO);
+            return InterfaceSQL.EjecutarComandoSQL("DELETE FROM SERV_REITERACION_USUARIO WHERE ID_COMPANY = @ID_COMPANY AND COD_SERV_REITERACION = @COD_SERV_REITERACION " +
+                "AND COD_CLIENTE = @COD_CLIENTE AND COD_USUARIO = @COD_USUARIO;", lstParams);
+        }
+
         /// <summary>Registra la subida del usuario al viaje; devuelve las filas insertadas.</summary>
         public int Insert()
         {
