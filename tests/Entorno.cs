@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using Capa_Negocio;
+using Capa_Negocio.Administracion;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Every test that reaches the database runs in this collection, one at a time (Globals are static).</summary>
+    [CollectionDefinition("BD")]
+    public class BD : ICollectionFixture<Entorno> { }
+
+    /// <summary>
+    /// A company of its own (ID_COMPANY 7701) in the SQL Server stand-in that build.sh starts on $SQLSERVER_PORT,
+    /// registered in the authorisation database and opened as ProcesoBase.InicializarCompany opens one.
+    /// </summary>
+    public class Entorno
+    {
+        public const int ID_COMPANY = 7701;
+        public const string COD_EMP = "PRUEBAS7701";
+
+        public Entorno()
+        {
+            string servidor = "Data Source=127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433")
+                + ";User ID=sa;Password=sa;Initial Catalog=";
+            Globals.TimeLimitChivatoSql = decimal.MaxValue;
+            Globals.sqlConnAuth = new SqlConnection(servidor + "Volcano_Auth");
+
+            Auth("DELETE FROM AUTH WHERE ID_COMPANY=@ID; DELETE FROM SERVIDORES WHERE ID=@ID; DELETE FROM SERVIDORES_ALMACENAMIENTO WHERE ID=@ID; DELETE FROM CONFIG WHERE ID_COMPANY=@ID;");
+            Auth("INSERT INTO SERVIDORES (ID, DESCRIPCION, CAD_CONN, TIPO) VALUES (@ID, 'PRUEBAS', @CAD_CONN, 'SQL');"
+                + "INSERT INTO SERVIDORES_ALMACENAMIENTO (ID, CAD_CONN, TIPO) VALUES (@ID, '', 'LOCAL');"
+                + "INSERT INTO CONFIG (ID_COMPANY, sAppDateFormat, sAppLang) VALUES (@ID, 'dd/MM/yyyy', 'es-ES');"
+                + "INSERT INTO AUTH (ID_COMPANY, COD_EMP, ID_SERVIDOR, ID_SERVIDOR_ALMACENAMIENTO, FECHA_EXP, TIPO_EMPRESA) VALUES (@ID, @COD_EMP, @ID, @ID, @FECHA_EXP, 'E');",
+                Crypt.Encrypt(servidor + "Volcano_Demo", Globals.CryptPass));
+
+            // ProcesoBase.InicializarCompany
+            Auth company = new ConsultaAuth().CargarFicha(ID_COMPANY);
+            Globals.ID_COMPANY = company.ID_COMPANY;
+            Globals.Empresa_Alias = company.COD_EMP;
+            DataTable dt_conn = new Login().RecuperarDatosConexion(Globals.Empresa_Alias);
+            Globals.TipoEmpresa = dt_conn.Rows[0]["TIPO_EMPRESA"].ToString();
+            Globals.sqlConn = new SqlConnection(Crypt.Decrypt(new ConsultaServidor().CargarFicha(company.ID_SERVIDOR).CAD_CONN, Globals.CryptPass));
+            Globals.AppDateFormat = Convert.ToString(dt_conn.Rows[0]["sAppDateFormat"]);
+
+            if (!new ConsultaEmpresa().Existe(1))
+                Sql("INSERT INTO EMPRESA (ID_COMPANY, COD_EMPRESA, NOMBRE, EMPRESA_PRINCIPAL) VALUES (@ID_COMPANY, 1, 'EMPRESA DE PRUEBAS', 1);");
+            Globals.Empresa_Activa = new ConsultaEmpresa().CargarFichaEmpresaPrincipal().COD_EMPRESA;
+            Globals.LoggedUserID = -1;
+            // Frm_Main_Load
+            Globals.ListTablasStoredsReadOnly = new ConsultaAuthTablasStoredsReadonly().ListTablasStoredsReadOnly(ID_COMPANY);
+        }
+
+        static void Auth(string sql, string cadConn = null)
+        {
+            var p = new ListaParamsProc();
+            p.Add("ID", SqlDbType.Int, ID_COMPANY);
+            p.Add("COD_EMP", SqlDbType.VarChar, COD_EMP);
+            p.Add("CAD_CONN", SqlDbType.NVarChar, (object)cadConn ?? DBNull.Value);
+            p.Add("FECHA_EXP", SqlDbType.Date, DateTime.Today.AddYears(1));
+            Assert.NotEqual(-1, InterfaceSQL.EjecutarComandoSQL(sql, p, Globals.sqlConnAuth));
+        }
+
+        /// <summary>Runs a statement on the company's database with @ID_COMPANY and the given @P0, @P1… values.</summary>
+        public static int Sql(string sql, params object[] valores)
+        {
+            var p = new ListaParamsProc();
+            p.Add("ID_COMPANY", SqlDbType.Int, ID_COMPANY);
+            for (int i = 0; i < valores.Length; i++)
+                p.Add("P" + i, valores[i] is int ? SqlDbType.Int : valores[i] is DateTime ? SqlDbType.DateTime : valores[i] is decimal ? SqlDbType.Decimal : SqlDbType.NVarChar, valores[i] ?? DBNull.Value);
+            int r = InterfaceSQL.EjecutarComandoSQL(sql, p);
+            Assert.NotEqual(-1, r);
+            return r;
+        }
+    }
+}

@@ -1,0 +1,111 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Capa_Negocio;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Main records: clients, drivers, vehicles, suppliers, companies (ribbon BtCliente, BtConductor, BtVehiculo, BtProveedor, BtEmpresa).</summary>
+    [Collection("BD")]
+    public class MantPrincipalesTests
+    {
+        static DataRow Fila(DataTable dt, string columna, int codigo)
+        {
+            return dt.Rows.Cast<DataRow>().SingleOrDefault(r => System.Convert.ToInt32(r[columna]) == codigo);
+        }
+
+        [Fact]
+        public void Cliente_AltaListadoModificacionYBaja()
+        {
+            // Frm_ClienteGrupo, then Frm_Cliente: the next code, Insert; Frm_Cliente_Grid.CargarDatos; Base_Eliminar sets ESTADO "I"
+            var grupo = new ClienteGrupo { COD_CLIENTE_GRUPO = new ConsultaClienteGrupo().RecuperaId() + 1, DESCRIPCION = "GRUPO PRUEBA" };
+            Assert.Equal(1, grupo.Insert());
+            var consulta = new ConsultaCliente();
+            var cliente = new Cliente { COD_CLIENTE = consulta.RecuperaId() + 1, NIF = "12345678Z", NOMBRE = "CLIENTE PRUEBA", COD_CLIENTE_GRUPO = grupo.COD_CLIENTE_GRUPO, COD_EMPRESA_FACT = Globals.Empresa_Activa };
+            Assert.Equal(1, cliente.Insert());
+
+            var filtros = new Dictionary<string, object> { { "NOMBRE", "cliente prueba" } };
+            Assert.Equal(1, consulta.ContarClientes(filtros));
+            DataRow fila = Fila(consulta.ConsultaGrid(filtros, "NOMBRE", "ASC", 0, 50), "COD_CLIENTE", cliente.COD_CLIENTE);
+            Assert.Equal("GRUPO PRUEBA", fila["DESC_GRUPO"]);
+
+            cliente.POBLACION = "SORIA";
+            Assert.Equal(1, cliente.Update());
+            Cliente ficha = consulta.CargarFicha(cliente.COD_CLIENTE);
+            Assert.Equal("SORIA", ficha.POBLACION);
+            ficha.ESTADO = "I";
+            ficha.Update();
+            Assert.Equal("I", consulta.CargarFicha(cliente.COD_CLIENTE).ESTADO);
+        }
+            [Fact]
+        public void Conductor_AltaListadoModificacionYBaja()
+        {
+            // Frm_Conductor: next code, Insert, Update; Frm_Conductor_Grid.CargarDatos and Base_Eliminar
+            var consulta = new ConsultaConductor();
+            var conductor = new Conductor { COD_CONDUCTOR = consulta.RecuperaId() + 1, NOMBRE = "CONDUCTOR PRUEBA", NIF = "12345678Z", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var filtros = new Dictionary<string, object> { { "NOMBRE", "conductor prueba" } };
+            Assert.Equal(1, consulta.ContarConductores(filtros));
+            DataRow fila = Fila(consulta.ConsultaGrid(filtros, "TIPO", "ASC", 0, 50), "COD_CONDUCTOR", conductor.COD_CONDUCTOR);
+            Assert.Equal("EMPRESA DE PRUEBAS", fila["NOMBRE_EMPRESA"]);
+
+            conductor.ALIAS = "PRUEBA";
+            Assert.Equal(1, conductor.Update());
+            Assert.Equal("PRUEBA", consulta.CargarFicha(conductor.COD_CONDUCTOR).ALIAS);
+            Assert.Equal(1, new Conductor { COD_CONDUCTOR = conductor.COD_CONDUCTOR }.Delete());
+            Assert.Equal(0, consulta.ContarConductores(filtros));
+        }
+
+        [Fact]
+        public void Vehiculo_AltaListadoModificacionYBaja()
+        {
+            // Frm_Vehiculo: next code, Insert, Update; Frm_Vehiculo_Grid.CargarDatos (the count) and Base_Eliminar
+            var consulta = new ConsultaVehiculo();
+            var vehiculo = new Vehiculo { COD_VEHICULO = consulta.RecuperaId() + 1, MATRICULA = "7701XYZ", MARCA = "MARCA", MODELO = "MODELO", NUM_PLAZAS = 55, TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            var filtros = new Dictionary<string, object> { { "MATRICULA", "7701XYZ" } };
+            Assert.Equal(1, consulta.ContarVehiculos(filtros));
+
+            vehiculo.MODELO = "OTRO";
+            Assert.Equal(1, vehiculo.Update());
+            Assert.Equal("OTRO", consulta.CargarFicha(vehiculo.COD_VEHICULO).MODELO);
+            Assert.Equal(1, new Vehiculo { COD_VEHICULO = vehiculo.COD_VEHICULO }.Delete());
+            Assert.Equal(0, consulta.ContarVehiculos(filtros));
+        }
+
+        [Fact]
+        public void Proveedor_AltaListadoModificacionYBaja()
+        {
+            // Frm_Proveedor: next code, Insert, Update; Frm_Proveedor_Grid.CargarDatos and Base_Eliminar
+            var consulta = new ConsultaProveedor();
+            var proveedor = new Proveedor { COD_PROVEEDOR = consulta.RecuperaId() + 1, NOMBRE = "PROVEEDOR PRUEBA", NIF = "A58818501" };
+            Assert.Equal(1, proveedor.Insert());
+            var filtros = new Dictionary<string, object> { { "NOMBRE", "proveedor prueba" } };
+            Assert.Equal(1, consulta.ContarProveedores(filtros));
+            Assert.NotNull(Fila(consulta.ConsultaGridProveedor(filtros, "COD_PROVEEDOR", "ASC", 0, 50), "COD_PROVEEDOR", proveedor.COD_PROVEEDOR));
+
+            proveedor.POBLACION = "SORIA";
+            Assert.Equal(1, proveedor.Update());
+            Assert.Equal("SORIA", consulta.CargarFicha(proveedor.COD_PROVEEDOR).POBLACION);
+            Assert.Equal(1, new Proveedor { COD_PROVEEDOR = proveedor.COD_PROVEEDOR }.Delete());
+            Assert.Equal(0, consulta.ContarProveedores(filtros));
+        }
+
+        [Fact]
+        public void Empresa_AltaListadoYModificacion()
+        {
+            // Frm_Empresa: next code, Insert, Update; Frm_Empresa_Grid.CargarDatos (companies are not deleted)
+            var consulta = new ConsultaEmpresa();
+            var empresa = new Empresa { COD_EMPRESA = consulta.RecuperaId() + 1, NOMBRE = "SEGUNDA EMPRESA", NIF = "A58818501" };
+            Assert.Equal(1, empresa.Insert());
+            DataRow fila = Fila(consulta.ConsultaGrid(Globals.LoggedUserID), "COD_EMPRESA", empresa.COD_EMPRESA);
+            Assert.Equal("SEGUNDA EMPRESA", fila["NOMBRE"]);
+
+            empresa.POBLACION = "SORIA";
+            Assert.Equal(1, empresa.Update());
+            Assert.Equal("SORIA", consulta.CargarFicha(empresa.COD_EMPRESA).POBLACION);
+            Assert.Equal(1, Entorno.Sql("DELETE FROM EMPRESA WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@P0", empresa.COD_EMPRESA));
+        }
+    }
+}
