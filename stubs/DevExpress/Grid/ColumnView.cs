@@ -80,7 +80,7 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         IList list;
         PropertyDescriptorCollection props;
-        List<int> rows = new List<int>();
+        List<int> shownRows = new List<int>();
         int focused = GridControl.InvalidRowHandle;
         GridColumn focusedColumn;
         string filterString = "";
@@ -116,13 +116,23 @@ namespace DevExpress.XtraGrid.Views.Base
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.ItemChanged) Invalidate();
-            else if (e.ListChangedType != ListChangedType.PropertyDescriptorChanged) DataChanged();
+            else if (e.ListChangedType != ListChangedType.PropertyDescriptorChanged && updating == 0)
+            {
+                // rows added or removed one by one are taken in once, when next read or after the burst
+                if (stale) return;
+                stale = true;
+                var g = GridControl;
+                if (g != null && g.IsHandleCreated) g.BeginInvoke((Action)(() => { if (stale) Rebuild(); }));
+            }
         }
+        bool stale;
+        List<int> rows { get { if (stale) Rebuild(); return shownRows; } }
 
         /// <summary>Works out which source rows show, and in which order.</summary>
         void Rebuild()
         {
-            int oldCount = rows.Count;
+            stale = false;
+            int oldCount = shownRows.Count;
             var n = new List<int>();
             if (list != null)
             {
@@ -141,9 +151,14 @@ namespace DevExpress.XtraGrid.Views.Base
                     }
                     n.Add(i);
                 }
-                if (Sorted.Count > 0 || Grouped.Count > 0) n = n.OrderBy(i => i, Comparer<int>.Create(CompareRows)).ToList();
+                var keys = Grouped.Concat(Sorted.Except(Grouped)).ToList();
+                if (keys.Count > 0)
+                {
+                    var values = keys.Select(c => n.ToDictionary(i => i, i => SourceValue(i, c, c.FieldName))).ToList();
+                    n = n.OrderBy(i => i, Comparer<int>.Create((a, b) => CompareRows(keys, values, a, b))).ToList();
+                }
             }
-            rows = n;
+            shownRows = n;
             BuildGroups();
             foreach (var c in Columns) foreach (var s in c.Summary) s.Compute(this);
             int was = focused;
@@ -184,11 +199,12 @@ namespace DevExpress.XtraGrid.Views.Base
             return s;
         }
 
-        int CompareRows(int a, int b)
+        int CompareRows(List<GridColumn> keys, List<Dictionary<int, object>> values, int a, int b)
         {
-            foreach (var c in Grouped.Concat(Sorted.Except(Grouped)))
+            for (int k = 0; k < keys.Count; k++)
             {
-                object x = SourceValue(a, c, c.FieldName), y = SourceValue(b, c, c.FieldName);
+                var c = keys[k];
+                object x = values[k][a], y = values[k][b];
                 int r;
                 if (c.SortMode == ColumnSortMode.Custom && CustomColumnSort != null)
                 {
@@ -258,7 +274,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         readonly List<GroupRow> groups = new List<GroupRow>();
         readonly Dictionary<string, bool> expanded = new Dictionary<string, bool>();
-        List<int> display;
+        List<int> displayRows;
+        List<int> display { get { if (stale) Rebuild(); return displayRows; } }
         internal List<GridColumn> Grouped => Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
         protected internal virtual bool AutoExpandGroups => false;
         protected internal virtual bool AutoPopulate => true;
@@ -268,9 +285,9 @@ namespace DevExpress.XtraGrid.Views.Base
             groups.Clear();
             var g = Grouped;
             var top = g.Count == 0 ? null : Split(0, rows.Count, 0, g, "");
-            display = null;
+            displayRows = null;
             if (top == null) return;
-            display = new List<int>();
+            displayRows = new List<int>();
             Show(top);
         }
 
@@ -295,14 +312,14 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             foreach (var r in level)
             {
-                display.Add(-1 - groups.IndexOf(r));
+                displayRows.Add(-1 - groups.IndexOf(r));
                 if (!(expanded.TryGetValue(r.Key, out bool open) ? open : AutoExpandGroups)) continue;
                 if (r.Children.Count > 0) Show(r.Children);
-                else for (int h = r.First; h < r.First + r.Count; h++) display.Add(h);
+                else for (int h = r.First; h < r.First + r.Count; h++) displayRows.Add(h);
             }
         }
 
-        internal GroupRow Group(int rowHandle) => rowHandle < 0 && -1 - rowHandle < groups.Count ? groups[-1 - rowHandle] : null;
+        internal GroupRow Group(int rowHandle) => rows != null && rowHandle < 0 && -1 - rowHandle < groups.Count ? groups[-1 - rowHandle] : null;
         internal int VisibleHandle(int visibleIndex) => display == null ? visibleIndex : visibleIndex >= 0 && visibleIndex < display.Count ? display[visibleIndex] : GridControl.InvalidRowHandle;
         internal int VisibleIndexOf(int rowHandle) => display == null ? (rowHandle >= 0 && rowHandle < rows.Count ? rowHandle : -1) : display.IndexOf(rowHandle);
 
@@ -559,7 +576,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             set
             {
-                foreach (var c in Columns) { c.AutoFilterText = null; c.FilterInfo = null; }
+                foreach (var c in Columns) c.ClearFilter();
                 filterString = value ?? "";
                 FilterChanged();
             }
@@ -579,7 +596,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void ClearColumnsFilter()
         {
-            foreach (var c in Columns) { c.AutoFilterText = null; c.FilterInfo = null; }
+            foreach (var c in Columns) c.ClearFilter();
             filterString = "";
             FilterChanged();
         }

@@ -132,6 +132,7 @@ namespace DevExpress.XtraGrid.Columns
             set { filterInfo = value ?? ColumnFilterInfo.Empty; View?.DataChanged(); }
         }
         internal string AutoFilterText;
+        internal void ClearFilter() { filterInfo = ColumnFilterInfo.Empty; AutoFilterText = null; }
 
         public void BestFit() { }
         public override string ToString() => Caption;

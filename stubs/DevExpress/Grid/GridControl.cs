@@ -310,7 +310,7 @@ namespace DevExpress.XtraGrid
             {
                 if (Grid.IsCurrentCellInEditMode) Grid.CancelEdit();
                 int n = Grid.Columns.Count == 0 ? 0 : view.RowCount + Offset;
-                if (Grid.RowCount != n) { Grid.RowCount = 0; Grid.RowCount = n; }
+                if (Grid.RowCount != n) Grid.RowCount = n;
                 var sums = view.Columns.SelectMany(c => c.Summary.Cast<GridSummaryItem>()).Where(s => s.SummaryType != SummaryItemType.None).ToList();
                 footer.Visible = (view as GridView)?.OptionsView.ShowFooter == true && sums.Count > 0;
                 footer.Text = string.Join("    ", sums.Select(s => s.SummaryText));
