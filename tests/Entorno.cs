@@ -47,8 +47,21 @@ namespace Tests
                 Sql("INSERT INTO EMPRESA (ID_COMPANY, COD_EMPRESA, NOMBRE, EMPRESA_PRINCIPAL) VALUES (@ID_COMPANY, 1, 'EMPRESA DE PRUEBAS', 1);");
             Globals.Empresa_Activa = new ConsultaEmpresa().CargarFichaEmpresaPrincipal().COD_EMPRESA;
             Globals.LoggedUserID = -1;
+            Globals.SerieFact_Activa = "A";
             // Frm_Main_Load
             Globals.ListTablasStoredsReadOnly = new ConsultaAuthTablasStoredsReadonly().ListTablasStoredsReadOnly(ID_COMPANY);
+        }
+
+        static int codCliente;
+        /// <summary>A client (with its group) for the tests whose records need one.</summary>
+        public static int Cliente()
+        {
+            if (codCliente > 0) return codCliente;
+            var grupo = new ClienteGrupo { COD_CLIENTE_GRUPO = new ConsultaClienteGrupo().RecuperaId() + 1, DESCRIPCION = "GRUPO" };
+            Assert.Equal(1, grupo.Insert());
+            var cliente = new Capa_Negocio.Cliente { COD_CLIENTE = new ConsultaCliente().RecuperaId() + 1, NIF = "B12345674", NOMBRE = "CLIENTE", COD_CLIENTE_GRUPO = grupo.COD_CLIENTE_GRUPO, COD_EMPRESA_FACT = Globals.Empresa_Activa };
+            Assert.Equal(1, cliente.Insert());
+            return codCliente = cliente.COD_CLIENTE;
         }
 
         static void Auth(string sql, string cadConn = null)

@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Capa_Negocio;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Traffic: discretionary services (BtDiscrecional), routes (BtRutas) and their regular services (BtServiciosRegulares).</summary>
+    [Collection("BD")]
+    public class TraficoTests
+    {
+        static readonly DateTime Dia = new DateTime(2026, 3, 2);
+
+        [Fact]
+        public void Discrecional_AltaListadoModificacionYBaja()
+        {
+            // Frm_Discrecional saves a ServicioDiscrecional; Frm_Discrecional_Grid.CargarDatos counts it; its delete
+            var consulta = new ConsultaServicioDiscrecional();
+            var servicio = new ServicioDiscrecional { COD_SERV_DISCRE = consulta.RecuperaId() + 1, SERIE_FACT = "A", DESCRIPCION = "EXCURSION", FECHA_SALIDA = Dia, HORA_SALIDA = Dia.AddHours(9), FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia.AddHours(18), NUM_PLAZAS = 50, COD_CLIENTE = Entorno.Cliente() };
+            Assert.Equal(1, servicio.Insert());
+            var filtros = new Dictionary<string, object> { { "SerieFact", "A" }, { "Codigo", servicio.COD_SERV_DISCRE } };
+            Assert.Equal(1, consulta.ContarServicios(filtros));
+
+            servicio.DESCRIPCION = "EXCURSION MODIFICADA";
+            Assert.Equal(1, servicio.Update());
+            Assert.Equal("EXCURSION MODIFICADA", consulta.CargarFicha(servicio.COD_SERV_DISCRE, "A").DESCRIPCION);
+            Assert.Equal(1, servicio.Delete());
+            Assert.Equal(0, consulta.ContarServicios(filtros));
+        }
+
+        [Fact]
+        public void RutaYServicioRegular_AltaListadoYBaja()
+        {
+            // Frm_Rutas saves a ServicioRuta (Frm_RutasGrid lists it); Frm_ServReiteracion_Grid lists and deletes its day services
+            var rutas = new ConsultaServicioRuta();
+            var ruta = new ServicioRuta { COD_SERV_RUTA = rutas.RecuperaId() + 1, DESCRIPCION = "RUTA ESCOLAR", FECHA_INICIO = Dia, FECHA_FIN = Dia.AddMonths(3), HORA_SALIDA = Dia.AddHours(8), HORA_LLEGADA = Dia.AddHours(9), LUNES = true, COD_CLIENTE = Entorno.Cliente() };
+            Assert.Equal(1, ruta.Insert());
+            var filtrosRuta = new Dictionary<string, object> { { "COD_SERV_RUTA", ruta.COD_SERV_RUTA } };
+            Assert.Equal(1, rutas.ContarRutas(filtrosRuta));
+            Assert.Equal("RUTA ESCOLAR", rutas.ConsultaGrid(filtrosRuta, "COD_SERV_RUTA", "ASC", 0, 50).Rows[0]["DESCRIPCION"]);
+
+            var servicios = new ConsultaServReiteracion();
+            var servicio = new ServReiteracion { COD_SERV_REITERACION = servicios.RecuperaId() + 1, COD_SERV_RUTA = ruta.COD_SERV_RUTA, FECHA_SALIDA = Dia, HORA_SALIDA = Dia.AddHours(8), FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia.AddHours(9), ESTADO = "A" };
+            Assert.Equal(1, servicio.Insert());
+            var filtros = new Dictionary<string, object> { { "COD_SERV_RUTA", ruta.COD_SERV_RUTA } };
+            Assert.Equal(1, servicios.Contar(filtros));
+            Assert.Equal("RUTA ESCOLAR", servicios.ConsultaGrid(filtros, "FECHA_SALIDA", "ASC", 0, 50).Rows[0]["DESCRIPCION_RUTA"]);
+
+            Assert.Equal(1, servicio.Delete());
+            Assert.Equal(0, servicios.Contar(filtros));
+            Assert.Equal(1, ruta.Delete());
+        }
+    }
+}
