@@ -460,11 +460,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public void CancelUpdateCurrentRow() => HideEditor();
         public object EditingValue { get => GridControl?.EditingValue(this); set => GridControl?.SetEditingValue(this, value); }
         public bool IsEditing => GridControl?.IsEditing(this) ?? false;
-        public int LocateByValue(string fieldName, object value) => LocateByValue(0, ColumnOf(fieldName), value);
-        public int LocateByValue(int startRowHandle, GridColumn column, object value)
+        public int LocateByValue(string fieldName, object value) => Locate(0, h => GetRowCellValue(h, fieldName), value);
+        public int LocateByValue(int startRowHandle, GridColumn column, object value) => Locate(startRowHandle, h => GetRowCellValue(h, column), value);
+        int Locate(int start, Func<int, object> cell, object value)
         {
-            for (int h = Math.Max(0, startRowHandle); h < rows.Count; h++)
-                if (Equals(GetRowCellValue(h, column), value) || CompareValues(GetRowCellValue(h, column), value) == 0 && value != null) return h;
+            for (int h = Math.Max(0, start); h < rows.Count; h++)
+                if (Equals(cell(h), value) || value != null && CompareValues(cell(h), value) == 0) return h;
             return GridControl.InvalidRowHandle;
         }
         public int LocateByDisplayText(int startRowHandle, GridColumn column, string text)
