@@ -38,9 +38,10 @@ KEYS = {
     "USUARIO": (["ID_COMPANY", "COD_USUARIO"], None),
 }
 # Column types checked by hand: (table, column) -> T-SQL type; (None, column) for every table.
-TYPES = {}
+TYPES = {("USUARIO", "CONTRA"): "VARBINARY(8000)",  # CONTRA = HASHBYTES('SHA1', @CONTRA)
+         }
 # Columns the code reads that no statement names (SELECT *, readers): table -> [(column, type)].
-EXTRA = {}
+EXTRA = {"SERVIDORES": [("FECHA_CREACION", "DATETIME")]}
 # Names that look like tables in the SQL but are not (functions, variables, words of the text).
 NOT_TABLES = set()
 
@@ -182,11 +183,14 @@ class Info:
         self.readtypes = collections.defaultdict(collections.Counter)  # column -> Counter(type) from readers
         self.procs = collections.Counter()
         self.funcs = collections.Counter()
+        self.texts = []  # (file, SQL text, runs on the auth connection, parameter types)
         self.readcase = {}  # COLUMN -> the name in mixed case as a reader writes it (dr["sAppLang"])
         self.names = {}  # (table, COLUMN) -> the column's name as the code first writes it
 
-    def col(self, t, c, typ=None):
-        if not IDENT.match(c) or c.upper() in KEYWORDS or c.startswith("@"): return
+    def col(self, t, c, typ=None, named=False):
+        # named: the statement names it as a column (INSERT list, alias.COLUMN), so words such as
+        # TIME or DATE count too
+        if not IDENT.match(c) or c.startswith("@") or (c.upper() in KEYWORDS and not (named and c.upper() not in CLAUSE)): return
         d = self.tables[t]["cols"].setdefault(c.upper(), collections.Counter())
         self.names.setdefault((t, c.upper()), c)
         if typ: d[typ] += 1
@@ -232,8 +236,8 @@ def scan1(info, sql, ptypes, auth, ins):
             if tk[j].startswith("@") and j + 1 < len(tk) and tk[j + 1] == "=": j += 2
             name = clean(tk[j])[-1]
             if IDENT.match(name) and not name.upper().startswith("SP_") and name.upper() not in KEYWORDS: info.procs[name] += 1
-    # table references
-    i = 0
+    # table references: (table, word before, position of its last token, alias, its position)
+    i, defs = 0, []
     while i < len(tk):
         u = U[i]
         if u in FROMWORDS or (u == "," and tables and tables[-1][2] == i - 1) or (u == "DELETE" and i + 1 < len(tk) and U[i + 1] != "FROM"):
@@ -245,33 +249,48 @@ def scan1(info, sql, ptypes, auth, ins):
                 if (u == "INTO" or not (j + 1 < len(tk) and tk[j + 1] == "(")) and not name.startswith("#") and not name.startswith("@"):
                     parts = clean(name)
                     t = parts[-1]
-                    isauth = auth or (len(parts) == 3 and parts[0] == AUTH_DB.upper())
                     if IDENT.match(t) and t not in KEYWORDS and t not in ctes and t not in NOT_TABLES and not t.startswith("SYS") and "MASTER" not in parts[:1] and parts[0] != "INFORMATION_SCHEMA":
                         k = j + 1
                         if k < len(tk) and U[k] == "AS": k += 1
                         alias = None
                         if k < len(tk) and IDENT.match(tk[k]) and U[k] not in CLAUSE and U[k] not in KEYWORDS:
                             alias = U[k]
-                        elif k < len(tk) and U[k] == "WITH":
-                            pass
-                        if alias and alias in aliases and aliases[alias] != t: aliases[alias] = None
-                        elif alias: aliases[alias] = t
-                        aliases.setdefault(t, t)
-                        tables.append((t, u, j if not alias else k))
-                        info.tables[t]["auth" if isauth else "comp"] += 1
+                        tables.append((t, u, j if not alias else k, alias, parts))
         i += 1
+    # UPDATE S SET ... FROM SERV_DISCRE S: S names an alias, not a table
+    alias_of = {a: t for t, _, _, a, _ in tables if a and a != t}
+    tables = [x for x in tables if not (x[0] in alias_of and x[1] in ("UPDATE", "DELETE"))]
+    for t, u, pos, alias, parts in tables:
+        isauth = auth or (len(parts) == 3 and parts[0] == AUTH_DB.upper())
+        info.tables[t]["auth" if isauth else "comp"] += 1
+        defs.append((pos, alias or t, t))
+        if alias: defs.append((pos, t, t))
+    tables = [(t, u, pos) for t, u, pos, _, _ in tables]
     if not tables: return
     names = {t for t, _, _ in tables}
     single = next(iter(names)) if len(names) == 1 else None
+    aliases = {a: t for _, a, t in defs}
+
+    def resolve(a, i):  # the definition of alias a nearest to position i
+        c = [(abs(p - i), t) for p, x, t in defs if x == a]
+        return min(c)[1] if c else None
     # alias.COLUMN
     for i, t in enumerate(tk):
         if "." in t and not t.startswith("@") and not t.startswith("["):
             p = clean(t)
-            if len(p) == 2 and p[0] in aliases and aliases[p[0]] and not (i + 1 < len(tk) and tk[i + 1] == "("):
+            if len(p) == 2 and p[0] in aliases and not (i + 1 < len(tk) and tk[i + 1] == "("):
                 typ = None
                 if i + 2 < len(tk) and tk[i + 1] in ("=", "<", ">", "<=", ">=", "<>", "!=") and tk[i + 2].startswith("@"):
                     typ = ptypes.get(tk[i + 2][1:].upper())
-                if p[1] != "*": info.col(aliases[p[0]], p[1], typ)
+                if p[1] != "*": info.col(resolve(p[0], i), p[1], typ, True)
+    # unqualified COLUMN = @PARAM in a statement on several tables: the first table, when no
+    # table of the statement has it yet
+    if not single:
+        first = tables[0][0]
+        for i in range(1, len(tk) - 2):
+            if IDENT.match(tk[i]) and U[i] not in KEYWORDS and tk[i + 1] in ("=", "<", ">", "<=", ">=") and tk[i + 2].startswith("@") \
+                    and U[i - 1] in ("WHERE", "AND", "(", ",", "SET") and not any(U[i] in info.tables[n]["cols"] for n in names):
+                info.col(first, U[i], ptypes.get(tk[i + 2][1:].upper()))
     # INSERT INTO T (cols) VALUES (...) / SELECT
     for i in range(len(tk) - 2):
         if U[i] == "INTO" and (i == 0 or U[i - 1] in ("INSERT", "MERGE") or True) and i + 2 < len(tk):
@@ -295,11 +314,13 @@ def scan1(info, sql, ptypes, auth, ins):
                     if tk[k] == "," and depth == 0: vals.append(cur); cur = []
                     else: cur.append(tk[k])
                     k += 1
+            if cols == ["0"] and vals and all(len(v) == 1 and v[0].startswith("@") for v in vals):
+                cols = [v[0][1:].upper() for v in vals]
             for n, c in enumerate(cols):
                 typ = None
                 if n < len(vals) and len(vals[n]) == 1 and vals[n][0].startswith("@"):
                     typ = ptypes.get(vals[n][0][1:].upper())
-                info.col(t, c, typ)
+                info.col(t, c, typ, True)
                 info.tables[t]["inserted"].add(c)
             ins.add(t)
     # UPDATE/DELETE key sets and unqualified columns of one-table statements
@@ -341,7 +362,7 @@ def main():
         for m in re.finditer(r'\(\s*(int|decimal|bool|DateTime|double)\s*\)\s*\w+(?:\.Rows\[\w+\])?\[\s*"(\w+)"\s*\]', text):
             t = {"int": "INT", "decimal": "DECIMAL(18,4)", "bool": "BIT", "DateTime": "DATETIME", "double": "FLOAT"}[m.group(1)]
             info.readtypes[m.group(2).upper()][t] += 1
-        for m in re.finditer(r'\[\s*"(\w*[a-z]\w*)"\s*\]', text):
+        for m in re.finditer(r'\[\s*"([a-z]+[A-Z]\w*)"\s*\]', text):
             info.readcase.setdefault(m.group(1).upper(), m.group(1))
         inserted, filetypes = set(), param_types(text)
         for sql, after, before in sql_texts(text):
@@ -356,6 +377,7 @@ def main():
                 if re.search(r"@" + k + r"\b", sql, re.I): info.coltypes[k][v] += 1
             for piece in re.split(r";", sql):
                 inserted |= scan(info, piece, ptypes, auth)
+            info.texts.append((os.path.relpath(fn, ROOT), sql, auth, ptypes))
         fills = [m.start() for m in re.finditer(r"void LlenaDatos\s*\(\s*(?:System\.Data\.)?DataRow\s+(\w+)", text)]
         if len(fills) == 1 and len(inserted) == 1:
             body = text[fills[0]:]
@@ -390,7 +412,13 @@ def ddl(info, t):
     key, ident = KEYS.get(t, (None, None))
     if key is None:
         if d["keysets"]:
-            ks, n = d["keysets"].most_common(1)[0]
+            # WHERE sets of UPDATE/DELETE made of code-like columns; one naming the table itself
+            # (COD_DIETA in DIETA, COD_DOCUMENTO in X_DOCUMENTO) wins, else the widest (fewer
+            # columns may mean a group of rows)
+            keylike = re.compile(r"^(ID|COD_\w+|ID_\w+|NUM_\w+|SERIE\w*|EJERCICIO|TIPO|ORDEN|LINEA|CLAVE|TAG|FORM)$")
+            cands = [k for k in d["keysets"] if all(keylike.match(c) for c in k)] or list(d["keysets"])
+            own = [k for k in cands if any(re.sub(r"^(COD|ID|NUM)_", "", c) and t.endswith(re.sub(r"^(COD|ID|NUM)_", "", c)) and c != "ID_COMPANY" for c in k)]
+            ks = max(own, key=lambda k: (d["keysets"][k], len(k))) if own else max(cands, key=lambda k: (len(k), d["keysets"][k]))
             key = sorted(ks, key=lambda c: (c != "ID_COMPANY", names.index(c) if c in names else 99))
         else:
             key = []
@@ -431,6 +459,12 @@ if __name__ == "__main__":
     info = main()
     auth, comp = write(info)
     print("auth tables: %d, company tables: %d" % (len(auth), len(comp)))
+    if "--dump" in sys.argv:  # one JSON line per SQL text, to try them on the SQL Server stand-in
+        import json
+        with open(sys.argv[sys.argv.index("--dump") + 1], "w") as f:
+            for fn, sql, onauth, pt in info.texts:
+                ps = {p.upper(): pt.get(p.upper(), "NVARCHAR(MAX)") for p in re.findall(r"@(\w+)", sql) if not p.startswith("@")}
+                f.write(json.dumps({"file": fn, "sql": sql, "auth": onauth, "params": ps}) + "\n")
     if "--report" in sys.argv:
         with open(sys.argv[sys.argv.index("--report") + 1], "w") as f:
             for t in auth + comp:

@@ -1,0 +1,70 @@
+-- Seed: one demo company (code DEMO, user demo, password demo) on the SQL Server stand-in.
+-- The connection strings in SERVIDORES and SERVIDORES_ALMACENAMIENTO are encrypted with the
+-- program's own Capa_Negocio.Crypt.Encrypt and Globals.CryptPass, as the program decrypts them:
+--   SERVIDORES.CAD_CONN = Data Source=127.0.0.1,1433;Initial Catalog=Volcano_Demo;User ID=sa;Password=demo
+--   SERVIDORES_ALMACENAMIENTO.CAD_CONN (LOCAL) = /tmp/volcano-documentos/
+-- The licence is expired (AUTH.FECHA_EXP in the past) and no module is granted (no MODULOS_ACCESO row):
+-- the program runs behind its own expired-licence path.
+USE [Volcano_Auth];
+GO
+INSERT INTO SERVIDORES (ID, DESCRIPCION, CAD_CONN, TIPO, FECHA_CREACION)
+VALUES (1, 'SQL Server 127.0.0.1', '0278t/4WmRGBkb7tc0+Xr2GTYnfh9lgMHSmqKwjNXeRFnRIvdi14NfY/VHN8bc1yG9wN0hDLA9cYkGkWqForXsG1RIqpTuQd0KZu5T6ZuCufsjoNA174iYGzITQlue5K', 'SQLSERVER', '2024-01-01');
+INSERT INTO SERVIDORES_ALMACENAMIENTO (ID, CAD_CONN, TIPO)
+VALUES (1, 'ME3q5fdA7s2aw7Yzeh2WYJ4TIXSTEm0tuLFSD+iBdiw=', 'LOCAL');
+INSERT INTO AUTH (ID_COMPANY, COD_EMP, ID_SERVIDOR, FECHA_EXP, TIPO_EMPRESA, PAIS, ID_SERVIDOR_ALMACENAMIENTO, ID_SERVIDOR_OV, NUMERO_FLOTA, SEGUIMIENTO, REVISADO)
+VALUES (1, 'DEMO', 1, '2024-12-31', 'DEMO', 'ES', 1, NULL, 10, 0, 0);
+INSERT INTO CONFIG (ID_COMPANY, sAppVehiculosVisiblesDietario, sAppURLGoogleMap, sAppLang, sAppDateFormat, sAppHoraFormat, sAppPaisDefecto,
+    sReportServerName, sReportDBName, sReportUsername, sReportPassword, sCompresionEscaneo, sAppServiciosCercanos, sAppNumDiasAvisoCaducidades)
+VALUES (1, '20', '', 'es-ES', 'dd/MM/yyyy', 'HH:mm', 'ES', '127.0.0.1', 'Volcano_Demo', 'sa', '', '50', '7', '30');
+-- Read by Globals.InicializarVariablesGlobals; a slow-query alert only past 10 minutes.
+INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'TimeLimitChivatoSql', '600000');
+INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'TimeLimitFnIncidenciasDietario', '60');
+INSERT INTO MODULOS (ID_MODULO, DESCRIPCION) VALUES (1, 'IMPORTACION_XML_IBEROSERVICES'), (2, 'OBBEVIK_ASIGNACION_MASIVA_DIETAS_TARIFA'),
+    (4, 'DALVALOR_EMPRESA_TRANSFERS'), (5, 'IMPORTACION_XML_MTS'), (6, 'VOLCANO_TOUCH'), (7, 'ENCUESTAS'), (8, 'VOLCANO_MOBILE'),
+    (9, 'OFICINA_VIRTUAL'), (10, 'SINIESTROS_SANCIONES'), (11, 'TOMTOM'), (13, 'TPV_VIRTUAL'), (14, 'TALLER'), (33, 'BASES'),
+    (36, 'RECLAMACIONES'), (52, 'DEMO_BELVODEX_DESARROLLO_AYUDA_TRADUCCION'), (77, 'RUTAS'), (123, 'CONCILIACION_BANCARIA');
+GO
+
+USE [Volcano_Demo];
+GO
+INSERT INTO COMPANY_CONFIG (ID_COMPANY, NUM_DIAS_SERVICIOS_CERCANOS, NUM_DIAS_AVISO_CADUCIDADES, COLOR_DIETARIO, COLOR_PROPIOS, COLOR_AGREGADOS,
+    COLOR_COLABORADORES, GLOBAL_PASS, LITERAL_IMPUESTO, LITERAL_NIF, DIETARIO_ACCESO_MULTIPLE, MONEDA_PREFIJO, MONEDA_SUFIJO, TIMEZONE)
+VALUES (1, 7, 30, '-5658199', '-16744448', '-23296', '-8355712', '', 'I.V.A.', 'NIF', 0, '', ' €', 'Romance Standard Time');
+INSERT INTO EMPRESA (ID_COMPANY, COD_EMPRESA, NOMBRE, NIF, ABREVIATURA, DOMICILIO, COD_POSTAL, POBLACION, PROVINCIA, COD_PAIS, TELEFONO_1, EMAIL,
+    EMPRESA_PRINCIPAL, SERIE, COD_IVA, DIGITOS_COD_FACTURA)
+VALUES (1, 1, 'Transportes Demo S.L.', 'B00000000', 'DEMO', 'Calle Mayor 1', '28001', 'Madrid', 'Madrid', 'ES', '910000000', 'demo@example.com',
+    1, 'A', 1, 6);
+INSERT INTO EMPRESA_SERIE_FACTURA (ID_COMPANY, COD_EMPRESA, EJERCICIO, SERIE_AGRUPA, DESCRIPCION, SERIE_ABONO, VALOR_A, VALOR_B)
+VALUES (1, 1, YEAR(GETDATE()), 1, 'A', 'R', 0, 0);
+-- Password as ConsultaUsuario.Login checks it: CONTRA = HASHBYTES('SHA1', @CONTRA) with @CONTRA a varchar.
+INSERT INTO USUARIO (ID_COMPANY, COD_USUARIO, USUARIO, NOMBRE, CONTRA, TIPO, USUARIO_DESHABILITADO, MAIL_VALIDADO, ALERTAS, MAIL,
+    PERMITIR_ELIMINAR, ANULAR_FACTURA, USUARIO_TRAFICO, CUADRO_MANDO, USUARIO_TALLER, ELIMINAR_SERVICIOS, VEHICULOS_VISIBLES_DIETARIO,
+    VER_IMPORTES, ACCESO_MIS_FACTURAS, GESTOR_DOCUMENTAL)
+VALUES (1, 1, 'demo', 'Usuario demo', HASHBYTES('SHA1', 'demo'), 'S', 0, 1, 'N', 'demo@example.com',
+    'S', 'S', 'S', 'S', 'S', 'S', 20, 1, 1, 1);
+-- The screens a user may be granted (UsuarioMantenimiento.PERMISO); the demo user holds them all.
+INSERT INTO GALLANEX_USUARIO_MANTENIMIENTO (COD_MANTENIMIENTO, DESCRIPCION_ES, DESCRIPCION_GB, DESCRIPCION_FR, MODULO, ORDEN) VALUES
+    (1, 'Servicios', 'Services', 'Services', 'TRAFICO', 1), (2, 'Comercial', 'Sales', 'Commercial', 'COMERCIAL', 2),
+    (3, 'Dietas', 'Allowances', 'Indemnités', 'TRAFICO', 3), (4, 'Gastos', 'Expenses', 'Dépenses', 'ADMINISTRACION', 4),
+    (5, 'Facturación', 'Invoicing', 'Facturation', 'ADMINISTRACION', 5), (6, 'Taller', 'Workshop', 'Atelier', 'TALLER', 6),
+    (7, 'Empresas', 'Companies', 'Entreprises', 'MANTENIMIENTOS', 7), (8, 'Clientes', 'Clients', 'Clients', 'MANTENIMIENTOS', 8),
+    (9, 'Vehículos', 'Vehicles', 'Véhicules', 'MANTENIMIENTOS', 9), (10, 'Conductores', 'Drivers', 'Conducteurs', 'MANTENIMIENTOS', 10),
+    (11, 'Proveedores', 'Suppliers', 'Fournisseurs', 'MANTENIMIENTOS', 11), (12, 'Mecánicos', 'Mechanics', 'Mécaniciens', 'MANTENIMIENTOS', 12),
+    (13, 'Personal de empresa', 'Company staff', 'Personnel', 'MANTENIMIENTOS', 13), (14, 'Tablas generales', 'General tables', 'Tables générales', 'MANTENIMIENTOS', 14),
+    (15, 'Colaboradores', 'Partners', 'Collaborateurs', 'MANTENIMIENTOS', 15), (16, 'Cierre de jornadas', 'Day closing', 'Clôture', 'TRAFICO', 16),
+    (17, 'Documentación trabajadores', 'Staff documents', 'Documents', 'MANTENIMIENTOS', 17), (18, 'Calendarios globales', 'Global calendars', 'Calendriers', 'MANTENIMIENTOS', 18),
+    (19, 'Reclamaciones', 'Claims', 'Réclamations', 'RECLAMACIONES', 19), (20, 'Exportación de datos', 'Data export', 'Exportation', 'SISTEMA', 20),
+    (21, 'Registro horario', 'Time records', 'Horaires', 'TRAFICO', 21), (22, 'Nóminas', 'Payroll', 'Paie', 'ADMINISTRACION', 22),
+    (23, 'Captcha', 'Captcha', 'Captcha', 'SISTEMA', 23), (24, 'Asistentes', 'Assistants', 'Assistants', 'MANTENIMIENTOS', 24),
+    (25, 'Esconder precios tráfico', 'Hide prices in traffic', 'Masquer les prix', 'TRAFICO', 25), (26, 'Conciliación bancaria', 'Bank reconciliation', 'Rapprochement bancaire', 'ADMINISTRACION', 26);
+INSERT INTO USUARIO_PERMISO (ID_COMPANY, COD_USUARIO, COD_MANTENIMIENTO)
+    SELECT 1, 1, COD_MANTENIMIENTO FROM GALLANEX_USUARIO_MANTENIMIENTO WHERE COD_MANTENIMIENTO <> 25;
+-- Reference rows the maintenance screens list in their combos.
+INSERT INTO GALLANEX_PAIS (COD_PAIS, NOMBRE_ES) VALUES ('ES', 'España'), ('FR', 'Francia'), ('PT', 'Portugal');
+INSERT INTO GALLANEX_IDIOMA_COMUNICACION (COD_IDIOMA, DESCRIPCION_ESP, IMG_COMBO) VALUES ('ES', 'Español', 0), ('GB', 'Inglés', 1), ('FR', 'Francés', 2);
+INSERT INTO IVA (ID_COMPANY, COD_IVA, NOMBRE, POR_IVA, IVA_EXENTO) VALUES (1, 1, 'General 21%', 21, 'N'), (1, 2, 'Reducido 10%', 10, 'N'), (1, 3, 'Exento', 0, 'S');
+INSERT INTO FORMA_PAGO (ID_COMPANY, COD_FORMA_PAGO, DESCRIPCION, NUM_VENCIMIENTO, PRI_VENCIMIENTO) VALUES (1, 1, 'Contado', 1, 0), (1, 2, 'Transferencia 30 días', 1, 30);
+INSERT INTO FORMA_COBRO (ID_COMPANY, COD_FORMA_COBRO, DESCRIPCION) VALUES (1, 1, 'Efectivo'), (1, 2, 'Transferencia');
+INSERT INTO SERVICIO_TIPO (ID_COMPANY, COD_SERVICIO_TIPO, DESCRIPCION, COLOR, POR_DEFECTO) VALUES (1, 'D', 'Discrecional', '-1', 1), (1, 'E', 'Escolar', '-1', 0);
+INSERT INTO VEHICULO_TIPO (ID_COMPANY, COD_VEHICULO_TIPO, DESCRIPCION) VALUES (1, 1, 'Autocar'), (1, 2, 'Microbús');
+GO
