@@ -135,6 +135,11 @@ namespace Capa_Negocio
 			get{ return _FECHA_LIQUIDADO_CONDUCTOR; }
 			set{ _FECHA_LIQUIDADO_CONDUCTOR = value; }
 		}
+		/// <summary>
+		/// Vehículo al que va el gasto entero (reparto de un gasto entre vehículos). Insert lo guarda
+		/// en GASTO.COD_VEHICULO cuando no es 0.
+		/// </summary>
+		public int COD_VEHICULO { get; set; }
 		public int COD_CONDUCTOR
 		{
 			get{ return _COD_CONDUCTOR; }
@@ -357,6 +362,15 @@ namespace Capa_Negocio
 
 
 			r = InterfaceSQL.EjecutarComandoSQL(str, lParams, TRANS);
+			if (r == 1 && this.COD_VEHICULO != 0)
+			{
+				ListaParamsProc lVehiculo = new ListaParamsProc();
+				lVehiculo.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
+				lVehiculo.Add("COD_GASTO", SqlDbType.Int, this.COD_GASTO);
+				lVehiculo.Add("COD_EMPRESA", SqlDbType.Int, this.COD_EMPRESA);
+				lVehiculo.Add("COD_VEHICULO", SqlDbType.Int, this.COD_VEHICULO);
+				InterfaceSQL.EjecutarComandoSQL("UPDATE GASTO SET COD_VEHICULO = @COD_VEHICULO WHERE ID_COMPANY = @ID_COMPANY AND COD_GASTO = @COD_GASTO AND COD_EMPRESA = @COD_EMPRESA;", lVehiculo, TRANS);
+			}
 			return r;
 		}
 		/// <summary>
@@ -518,6 +532,10 @@ namespace Capa_Negocio
 			if(dr.Table.Columns.IndexOf("COD_PROVEEDOR") != -1)
 				if(dr["COD_PROVEEDOR"].ToString().Length > 0)
 					this.COD_PROVEEDOR = Convert.ToInt32(dr["COD_PROVEEDOR"]);
+
+			if(dr.Table.Columns.IndexOf("COD_VEHICULO") != -1)
+				if(dr["COD_VEHICULO"].ToString().Length > 0)
+					this.COD_VEHICULO = Convert.ToInt32(dr["COD_VEHICULO"]);
 
 			if(dr.Table.Columns.IndexOf("FACTURA_FECHA") != -1)
 				if(dr["FACTURA_FECHA"].ToString().Length > 0)
