@@ -20,10 +20,6 @@ namespace DevExpress.XtraTab
     public class PageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
-        public AppearanceObject HeaderDisabled { get; } = new AppearanceObject();
-        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
     public class XtraTabPage : TabPage
@@ -36,11 +32,9 @@ namespace DevExpress.XtraTab
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public string Tooltip { get; set; }
-        public string TooltipTitle { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public DefaultBoolean ShowCloseButton { get; set; }
         public int TabPageWidth { get; set; }
-        public DefaultBoolean AllowTouchScroll { get; set; }
         // a hidden page leaves the tab strip and comes back at its place when shown again
         public bool PageVisible
         {
@@ -125,8 +119,6 @@ namespace DevExpress.XtraTab
         public int TabPageWidth { get; set; }
         public object Images { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public DevExpress.XtraEditors.Controls.BorderStyles BorderStylePage { get; set; }
-        public TabButtonShowMode HeaderButtonsShowMode { get; set; }
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
         public event EventHandler CloseButtonClick;
@@ -212,7 +204,6 @@ namespace DevExpress.XtraTabbedMdi
         public DefaultBoolean HeaderAutoFill { get; set; }
         public DevExpress.XtraTab.TabPageImagePosition PageImagePosition { get; set; }
         public object Images { get; set; }
-        public bool SetNextMdiChildMode { get; set; }
         public IList<XtraMdiTabPage> Pages => pages;
         public event MdiTabPageEventHandler PageAdded;
         public event MdiTabPageEventHandler PageRemoved;
@@ -260,7 +251,6 @@ namespace DevExpress.XtraWaitForm
         public virtual void SetCaption(string caption) { Text = caption; }
         public virtual void SetDescription(string description) { }
         public virtual void ProcessCommand(Enum cmd, object arg) { }
-        public bool ShowOnTopMode { get; set; }
     }
 
     public class ProgressPanel : PanelControl
@@ -272,13 +262,8 @@ namespace DevExpress.XtraWaitForm
         public string Caption { get => caption.Text; set => caption.Text = value; }
         public string Description { get => description.Text; set => description.Text = value; }
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDescription { get; } = new AppearanceObject();
-        public bool ShowDescription { get => description.Visible; set => description.Visible = value; }
         public bool ShowCaption { get => caption.Visible; set => caption.Visible = value; }
-        public int AnimationToTextDistance { get; set; }
         public ImageHorzAlignment ImageHorzAlignment { get; set; }
-        public int LineAnimationElementHeight { get; set; }
-        public WaitingAnimatorType WaitAnimationType { get; set; }
         public int FrameInterval { get; set; }
     }
     public enum ImageHorzAlignment { Default, Near, Center, Far }
@@ -308,11 +293,8 @@ namespace DevExpress.XtraSplashScreen
         public SplashScreenManager(Form parentForm, Type formType, bool useFadeIn, bool useFadeOut, bool allowGlowEffect) : this(parentForm, formType, useFadeIn, useFadeOut) { }
         public SplashScreenManager(Form parentForm, Type formType, bool useFadeIn, bool useFadeOut, ParentFormState state) : this(parentForm, formType, useFadeIn, useFadeOut) { }
         public static SplashScreenManager Default { get; private set; }
-        public string ActiveSplashFormTypeInfo => shown?.GetType().FullName;
         public bool IsSplashFormVisible => shown != null && !shown.IsDisposed && shown.Visible;
-        public bool ClosingDelay { get; set; }
         public SplashFormStartPosition SplashFormStartPosition { get; set; }
-        public Point SplashFormLocation { get; set; }
 
         static Form Open(Type t, Form owner)
         {
@@ -347,7 +329,6 @@ namespace DevExpress.XtraSplashScreen
         public static void CloseForm() { CloseForm(false); }
         public static void CloseForm(bool throwException) { if (Default == null) { if (throwException) throw new InvalidOperationException("No splash form shown"); return; } Default.CloseWaitForm(); Default = null; }
         public static void CloseForm(bool throwException, int delay, Form parent) { CloseForm(throwException); }
-        public static void CloseDefaultWaitForm() { CloseForm(false); }
         protected override void Dispose(bool disposing) { if (disposing) CloseWaitForm(); base.Dispose(disposing); }
     }
 }
@@ -393,16 +374,13 @@ namespace DevExpress.XtraEditors
             set { visibility = value; Panel1Collapsed = value == SplitPanelVisibility.Panel2; Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
         }
         public bool Collapsed { get => FixedPanel == SplitFixedPanel.Panel1 ? Panel1Collapsed : Panel2Collapsed; set { if (FixedPanel == SplitFixedPanel.Panel1) Panel1Collapsed = value; else Panel2Collapsed = value; } }
-        public SplitCollapsePanel CollapsePanel { get; set; }
         public bool ShowCaption { get; set; }
-        public DefaultBoolean ShowSplitGlyph { get; set; }
         public bool AlwaysScrollActiveControlIntoView { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public event EventHandler SplitGroupPanelCollapsed;
         public event EventHandler SplitterPositionChanged { add => SplitterMoved += (s, e) => value(s, e); remove { } }
         public void BeginInit() { }
         public void EndInit() { }
-        public SplitGroupPanel GetPanel(int index) { return index == 0 ? Panel1 : Panel2; }
     }
     public enum SplitCollapsePanel { None, Panel1, Panel2 }
 
@@ -412,7 +390,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool AlwaysScrollActiveControlIntoView { get; set; } = true;
-        public bool FireScrollEventOnMouseWheel { get; set; }
     }
 
     public class SidePanel : Panel, ISupportInitialize
@@ -514,7 +491,6 @@ namespace DevExpress.Utils.Animation
         public WaitingIndicatorProperties LineWaitingIndicatorProperties { get; } = new WaitingIndicatorProperties();
         public WaitingIndicatorProperties RingWaitingIndicatorProperties { get; } = new WaitingIndicatorProperties();
         public bool ShowWaitingIndicator { get; set; }
-        public object TransitionType { get; set; }
     }
     // animates a control's change between StartTransition and EndTransition; without animation the change just shows
     public class TransitionManager : Component

@@ -107,11 +107,8 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get; set; }
         public bool EnterMoveNextControl { get; set; }
         public bool ReadOnly { get => props.ReadOnly; set => props.ReadOnly = value; }
-        public bool InplaceType { get; set; }
-        public bool IsEditorActive => ContainsFocus;
         public virtual string DisplayText => props.GetDisplayText(editValue);
         public ErrorIconAlignment ErrorIconAlignment { get; set; } = ErrorIconAlignment.MiddleRight;
-        public Image ErrorIcon { get; set; }
         public string ErrorText
         {
             get => errorText;
@@ -124,7 +121,6 @@ namespace DevExpress.XtraEditors
                 errors.SetError(this, value ?? "");
             }
         }
-        public void SetErrorText(string text) { ErrorText = text; }
         public virtual bool DoValidate()
         {
             var a = new CancelEventArgs();
@@ -134,11 +130,8 @@ namespace DevExpress.XtraEditors
         }
         public virtual void Reset() { EditValue = null; IsModified = false; }
         public virtual void SelectAll() { (Inner as TextBoxBase)?.SelectAll(); }
-        public virtual void SendKey(object message, KeyPressEventArgs e) { }
-        public void CancelUpdate() { }
         public void Refresh(bool full) { Refresh(); }
         public override Size GetPreferredSize(Size proposedSize) { return Inner?.GetPreferredSize(proposedSize) ?? base.GetPreferredSize(proposedSize); }
-        public Size CalcBestSize() { return GetPreferredSize(Size.Empty); }
         protected override void Dispose(bool disposing) { if (disposing) errors?.Dispose(); base.Dispose(disposing); }
     }
 
@@ -149,7 +142,6 @@ namespace DevExpress.XtraEditors
         public Exception Exception { get; }
         public object Value { get; }
         public ExceptionMode ExceptionMode { get; set; }
-        public string WindowCaption { get; set; }
     }
     public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
     public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
@@ -354,7 +346,6 @@ namespace DevExpress.XtraEditors
             Properties.RaisePopup(this);
         }
         public virtual void ClosePopup() { ClosePopup(true); }
-        public void CancelPopup() { ClosePopup(false); }
         // closes the popup; with accept, the value chosen in it becomes EditValue
         protected void ClosePopup(bool accept)
         {
@@ -646,14 +637,12 @@ namespace DevExpress.XtraEditors
         }
         protected override void ApplyAppearance() { base.ApplyAppearance(); if (Properties.Appearance.Options.UseBackColor) check.BackColor = Properties.Appearance.BackColor; }
         public override string Text { get => Properties?.Caption ?? base.Text; set { if (Properties == null) base.Text = value; else Properties.Caption = value; } }
-        public void Toggle() { Checked = !Checked; }
     }
 
     public class ToggleSwitch : CheckEdit
     {
         public new RepositoryItemToggleSwitch Properties => (RepositoryItemToggleSwitch)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemToggleSwitch(); }
-        public bool IsOn { get => Checked; set => Checked = value; }
         public event EventHandler Toggled { add => CheckedChanged += value; remove => CheckedChanged -= value; }
         protected override void ApplyProperties() { base.ApplyProperties(); if (Properties.ShowText) check.Text = Checked ? Properties.OnText : Properties.OffText; }
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); ApplyProperties(); }
@@ -715,9 +704,6 @@ namespace DevExpress.XtraEditors
             using (var d = new SaveFileDialog { Filter = "PNG|*.png" })
                 if (d.ShowDialog(FindForm()) == DialogResult.OK) pic.Image.Save(d.FileName, System.Drawing.Imaging.ImageFormat.Png);
         }
-        public void CopyImage() { if (pic.Image != null) Clipboard.SetImage(pic.Image); }
-        public void PasteImage() { if (!ReadOnly && Clipboard.ContainsImage()) SetEditValue(Clipboard.GetImage(), true); }
-        public void CutImage() { CopyImage(); if (!ReadOnly) SetEditValue(null, true); }
         public override string Text { get => ""; set { } }
     }
 }

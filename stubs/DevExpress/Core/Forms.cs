@@ -21,11 +21,7 @@ namespace DevExpress.XtraEditors
     public static class WindowsFormsSettings
     {
         public static DefaultBoolean AllowAutoFilterConditionChange { get; set; }
-        public static DefaultBoolean AllowDefaultSvgImages { get; set; }
-        public static bool AllowHoverAnimation { get; set; }
         public static void EnableFormSkins() { }
-        public static void SetDPIAware() { }
-        public static void ForceDirectXPaint() { }
     }
 
     public class ImageUri { public string Uri { get; set; } }
@@ -41,7 +37,6 @@ namespace DevExpress.XtraEditors
         public HorzAlignment ImageAlignment { get; set; }
         public ContentAlignment Alignment { get; set; }
         public ImageAlignToText ImageToTextAlignment { get; set; }
-        public int ImageToTextIndent { get; set; }
         public ImageUri ImageUri { get; } = new ImageUri();
         internal Image Current => Image ?? ImageCollection.GetImageListImage(ImageList, ImageIndex);
     }
@@ -80,12 +75,8 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
-        public bool AllowFormSkin { get; set; }
         public FormBorderEffect FormBorderEffect { get; set; }
-        public bool ShowMdiChildCaptionInParentTitle { get; set; }
         public string HtmlText { get => Text; set => Text = value; }
-        public Color ActiveGlowColor { get; set; }
-        public Color InactiveGlowColor { get; set; }
         protected virtual DevExpress.Skins.XtraForm.FormPainter CreateFormBorderPainter() { return new DevExpress.Skins.XtraForm.FormPainter(this, null); }
     }
 
@@ -146,12 +137,9 @@ namespace DevExpress.XtraEditors
             get => mode;
             set { mode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
         }
-        public LabelLineOrientation LineOrientation { get; set; }
         public System.Drawing.Drawing2D.DashStyle LineStyle { get; set; }
         public bool LineVisible { get; set; }
-        public Color LineColor { get; set; }
         public bool AllowHtmlString { get; set; }
-        public bool ShowLineShadow { get; set; }
         public ImageAlignToText ImageAlignToText { get; set; }
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
@@ -160,7 +148,6 @@ namespace DevExpress.XtraEditors
         public bool ShowToolTips { get; set; } = true;
         public SuperToolTip SuperTip { get; set; }
         public ToolTipController ToolTipController { get; set; }
-        public Padding IndentPadding { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get => 0; set { base.BorderStyle = value == DevExpress.XtraEditors.Controls.BorderStyles.NoBorder || value == DevExpress.XtraEditors.Controls.BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
         public event HyperlinkClickEventHandler HyperlinkClick;
         protected override void OnClick(EventArgs e)
@@ -193,7 +180,6 @@ namespace DevExpress.XtraEditors
     {
         public string Link { get; set; }
         public string Text { get; set; }
-        public MouseEventArgs MouseArgs { get; set; }
     }
     public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
 
@@ -215,10 +201,8 @@ namespace DevExpress.XtraEditors
         public ImageLocation ImageLocation { get => ImageOptions.Location; set { ImageOptions.Location = value; ImageAlign = Look.ToAlignment(value); } }
         public new object ImageList { get => ImageOptions.ImageList; set { ImageOptions.ImageList = value; RefreshImage(); } }
         public new int ImageIndex { get => ImageOptions.ImageIndex; set { ImageOptions.ImageIndex = value; RefreshImage(); } }
-        public DefaultBoolean AllowGlyphSkinning { get; set; }
         public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
         public bool AllowHtmlDraw { get; set; }
-        public bool AutoWidthInLayoutControl { get; set; }
         public BorderStyles ButtonStyle { get; set; }
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
@@ -280,8 +264,6 @@ namespace DevExpress.XtraEditors
         }
         BorderStyles border;
         public ContentImageOptions ContentImageOptions { get; } = new ContentImageOptions();
-        public Image ContentImage { get => BackgroundImage; set => BackgroundImage = value; }
-        public ContentAlignment ContentImageAlignment { get; set; }
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
     }
@@ -301,20 +283,14 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool ShowCaption { get; set; } = true;
-        public Locations CaptionLocation { get; set; }
         public GroupStyle GroupStyle { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public ImageOptions CaptionImageOptions { get; } = new ImageOptions();
-        public Image CaptionImage { get => CaptionImageOptions.Image; set => CaptionImageOptions.Image = value; }
-        public DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection();
         public override string Text { get => base.Text; set => base.Text = value; }
     }
 
     public static class XtraMessageBox
     {
         public static bool AllowHtmlText { get; set; }
-        public static bool AllowCustomLookAndFeel { get; set; }
-        public static DefaultBoolean SmartTextWrap { get; set; }
         static string Plain(string s) { return AllowHtmlText && s != null ? System.Text.RegularExpressions.Regex.Replace(s, "<[^>]*>", "") : s; }
         public static DialogResult Show(string text) { return MessageBox.Show(Plain(text)); }
         public static DialogResult Show(string text, string caption) { return MessageBox.Show(Plain(text), caption); }
@@ -342,9 +318,7 @@ namespace DevExpress.XtraEditors
         public string Caption { get; set; }
         public DialogResult[] Buttons { get; set; } = new[] { DialogResult.OK };
         public Icon Icon { get; set; }
-        public int DefaultButtonIndex { get; set; }
         public DefaultBoolean AllowHtmlText { get; set; }
-        public int AutoCloseOptions { get; set; }
     }
 }
 

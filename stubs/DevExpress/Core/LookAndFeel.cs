@@ -17,8 +17,6 @@ namespace DevExpress.LookAndFeel
         string skin = "DevExpress Style";
         public LookAndFeelStyle Style { get => style; set { style = value; OnChanged(); } }
         public string SkinName { get => skin; set { skin = value; OnChanged(); } }
-        public string ActiveSkinName => skin;
-        public LookAndFeelStyle ActiveStyle => style;
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public bool UseWindowsXPTheme { get; set; }
         public System.Drawing.Color SkinMaskColor { get; set; }
@@ -28,7 +26,6 @@ namespace DevExpress.LookAndFeel
         public void SetSkinStyle(string skinName, string palette) { SetSkinStyle(skinName); }
         public void SetSkinStyle(SkinStyle s) { SetSkinStyle(s.ToString()); }
         public void SetStyle(LookAndFeelStyle s, bool xp, bool useDefault) { style = s; UseWindowsXPTheme = xp; UseDefaultLookAndFeel = useDefault; OnChanged(); }
-        public void SetDefaultStyle() { UseDefaultLookAndFeel = true; }
         public void Assign(UserLookAndFeel o) { style = o.style; skin = o.skin; UseDefaultLookAndFeel = o.UseDefaultLookAndFeel; OnChanged(); }
         public UserLookAndFeel ActiveLookAndFeel => UseDefaultLookAndFeel ? Default : this;
         void OnChanged() { StyleChanged?.Invoke(this, EventArgs.Empty); }
@@ -48,8 +45,5 @@ namespace DevExpress.Skins
     public static class SkinManager
     {
         public static void EnableFormSkins() { }
-        public static void EnableMdiFormSkins() { }
-        public static void DisableFormSkins() { }
-        public static bool AllowFormSkins => false;
     }
 }

@@ -30,14 +30,11 @@ namespace DevExpress.Utils.Menu
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public bool BeginGroup { get; set; }
-        public bool CloseMenuOnClick { get; set; } = true;
         public Shortcut Shortcut { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public SuperToolTip SuperTip { get; set; }
-        public DXMenuItemPriority Priority { get; set; }
         public DXSubMenuItem Collection { get; internal set; }
         public event EventHandler Click;
-        public void GenerateClickEvent() { OnClick(); }
         protected virtual void OnClick() { Click?.Invoke(this, EventArgs.Empty); }
         // the Windows Forms menu item that shows this item
         internal virtual ToolStripItem Build()
@@ -49,7 +46,6 @@ namespace DevExpress.Utils.Menu
             return t;
         }
     }
-    public enum DXMenuItemPriority { Normal, High, Low }
 
     public class DXMenuCheckItem : DXMenuItem
     {
@@ -134,7 +130,6 @@ namespace DevExpress.Images
             var m = Regex.Match(path ?? "", @"(\d+)x(\d+)");
             return m.Success ? new Bitmap(int.Parse(m.Groups[1].Value), int.Parse(m.Groups[2].Value)) : new Bitmap(16, 16);
         }
-        public Image GetImageById(string id, ImageSize size, ImageType type) { return new Bitmap(size == ImageSize.Size32x32 ? 32 : 16, size == ImageSize.Size32x32 ? 32 : 16); }
     }
     public enum ImageSize { Any, Size16x16, Size32x32 }
     public enum ImageType { Default, Colored, GrayScaled, Office2013, Svg }
@@ -191,7 +186,6 @@ namespace DevExpress.Data.Filtering
     {
         public static CriteriaOperator Parse(string criteria, params object[] parameters) { return string.IsNullOrEmpty(criteria) ? null : new TextCriteria(criteria); }
         public static string ToString(CriteriaOperator op) { return op?.ToString() ?? ""; }
-        public static bool ReferenceEqualsNull(CriteriaOperator op) { return ReferenceEquals(op, null); }
         public static CriteriaOperator And(params CriteriaOperator[] ops) { return GroupOperator.Combine(GroupOperatorType.And, ops); }
         public static CriteriaOperator Or(params CriteriaOperator[] ops) { return GroupOperator.Combine(GroupOperatorType.Or, ops); }
         protected static string Quote(object v)
@@ -297,14 +291,9 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public ContainerControl ContainerControl { get => provider.ContainerControl; set => provider.ContainerControl = value; }
         public object DataSource { get => provider.DataSource; set => provider.DataSource = value; }
         public string DataMember { get => provider.DataMember; set => provider.DataMember = value; }
-        public bool HasErrors { get { foreach (var e in errors.Values) if (!string.IsNullOrEmpty(e)) return true; return false; } }
         public void SetError(Control control, string text) { SetError(control, text, ErrorType.Default); }
         public void SetError(Control control, string text, ErrorType type) { errors[control] = text; provider.SetError(control, text ?? ""); }
-        public string GetError(Control control) { return errors.TryGetValue(control, out var t) ? t : ""; }
-        public ErrorType GetErrorType(Control control) { return string.IsNullOrEmpty(GetError(control)) ? ErrorType.None : ErrorType.Default; }
         public void SetIconAlignment(Control control, ErrorIconAlignment a) { provider.SetIconAlignment(control, a); }
-        public void ClearErrors() { foreach (var c in new List<Control>(errors.Keys)) provider.SetError(c, ""); errors.Clear(); }
-        public Control[] GetControlsWithError() { var l = new List<Control>(); foreach (var p in errors) if (!string.IsNullOrEmpty(p.Value)) l.Add(p.Key); return l.ToArray(); }
         protected override void Dispose(bool disposing) { if (disposing) provider.Dispose(); base.Dispose(disposing); }
     }
 }
@@ -405,7 +394,6 @@ namespace DevExpress.XtraEditors
         public int Position { get { try { return EditValue == null ? 0 : Convert.ToInt32(EditValue); } catch (FormatException) { return 0; } } set => EditValue = value; }
         public event EventHandler PositionChanged { add => EditValueChanged += value; remove => EditValueChanged -= value; }
         public void Increment(int value) { Position += value; }
-        public void PerformStep() { Position += Properties.Step; }
         protected override void ApplyProperties() { bar.Minimum = Math.Min(Properties.Minimum, Properties.Maximum); bar.Maximum = Properties.Maximum; bar.Step = Properties.Step; RefreshDisplay(); }
         protected override void RefreshDisplay() { ApplyRange(); bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, Position)); bar.Refresh(); }
         void ApplyRange() { if (bar.Maximum != Properties.Maximum || bar.Minimum != Properties.Minimum) { bar.Minimum = Math.Min(Properties.Minimum, Properties.Maximum); bar.Maximum = Properties.Maximum; } }
@@ -553,7 +541,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool ShowWeekNumbers { get => base.ShowWeekNumbers; set => base.ShowWeekNumbers = value; }
         public DevExpress.XtraEditors.Repository.CalendarView CalendarView { get; set; }
         public bool ShowFooter { get; set; }
-        public DefaultBoolean ShowClearButton { get; set; }
         public new bool ShowTodayButton { get => base.ShowToday; set => base.ShowToday = value; }
         public event EventHandler EditValueChanged;
         public event EventHandler DateTimeChanged;

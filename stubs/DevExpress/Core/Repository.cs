@@ -22,8 +22,6 @@ namespace DevExpress.XtraEditors.Mask
         public bool UseMaskAsDisplayFormat { get; set; }
         public bool ShowPlaceHolders { get; set; } = true;
         public bool IgnoreMaskBlank { get; set; } = true;
-        public bool SaveLiteral { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
         public AutoCompleteType AutoComplete { get; set; }
         public System.Globalization.CultureInfo Culture { get; set; }
         public void Assign(MaskProperties m) { MaskType = m.MaskType; EditMask = m.EditMask; BeepOnError = m.BeepOnError; UseMaskAsDisplayFormat = m.UseMaskAsDisplayFormat; }
@@ -49,7 +47,6 @@ namespace DevExpress.XtraEditors.Mask
         readonly System.Collections.Generic.Dictionary<string, object> values = new System.Collections.Generic.Dictionary<string, object>();
         public void Set(string name, object value) { values[name] = value; }
         public object Get(string name) { return values.TryGetValue(name, out var v) ? v : null; }
-        public string MaskExpression { get => Get("mask") as string; set => Set("mask", value); }
     }
 }
 
@@ -63,7 +60,6 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public BorderStyles BorderStyle { get; set; }
         public bool AutoHeight { get; set; } = true;
@@ -75,10 +71,7 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public string NullText { get; set; } = "";
         public DefaultBoolean AllowNullInput { get; set; }
-        public string ExportMode { get; set; }
         public HorzAlignment HAlignment { get; set; }
-        public bool UseParentBackground { get; set; }
-        public string AccessibleName { get; set; }
         public string AccessibleDescription { get; set; }
         public bool Enabled { get; set; } = true;
         public bool ReadOnly { get => readOnly; set { readOnly = value; PropertiesChanged?.Invoke(this, EventArgs.Empty); } }
@@ -175,15 +168,11 @@ namespace DevExpress.XtraEditors.Repository
         public char PasswordChar { get; set; }
         public bool UseSystemPasswordChar { get; set; }
         public CharacterCasing CharacterCasing { get; set; }
-        public bool ValidateOnEnterKey { get; set; }
-        public string NullValuePrompt { get; set; }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool HideSelection { get; set; } = true;
         public TextEditAutoCompleteMode AutoComplete { get; set; }
         public AutoCompleteMode AutoCompleteMode { get; set; }
         public AutoCompleteSource AutoCompleteSource { get; set; }
         public AutoCompleteStringCollection AutoCompleteCustomSource { get; set; }
-        public Image ContextImage { get; set; }
         public RepositoryItemTextEdit Properties => this;
         protected override string FormatValue(FormatInfo format, object value)
         {
@@ -205,7 +194,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool WordWrap { get; set; } = true;
         public bool AcceptsReturn { get; set; } = true;
         public bool AcceptsTab { get; set; }
-        public int LinesCount { get; set; }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -215,7 +203,6 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         TextEditStyles style;
         public TextEditStyles TextEditStyle { get => style; set { style = value; OnPropertiesChanged(); } }
-        public bool ButtonsStyleSet { get; set; }
         public BorderStyles ButtonsStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
@@ -231,14 +218,9 @@ namespace DevExpress.XtraEditors.Repository
     {
         public KeyShortcut CloseUpKey { get; set; } = KeyShortcut.Empty;
         public PopupBorderStyles PopupBorderStyle { get; set; }
-        public bool ShowPopupShadow { get; set; } = true;
         public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
-        public bool PopupSizeable { get; set; }
         public ShowDropDown ShowDropDown { get; set; }
-        public bool ImmediatePopup { get; set; }
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
-        public ResizeMode PopupResizeMode { get; set; }
         public event CancelEventHandler QueryPopUp;
         public event EventHandler Popup;
         public event CancelEventHandler QueryCloseUp;
@@ -259,11 +241,7 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "ComboBoxEdit";
         public ComboBoxItemCollection Items => items;
         public int DropDownRows { get; set; } = 7;
-        public int DropDownItemHeight { get; set; }
         public bool Sorted { get; set; }
-        public bool UseCtrlScroll { get; set; }
-        public bool CycleOnDblClick { get; set; } = true;
-        public HighlightStyle HighlightedItemStyle { get; set; }
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
         internal void RaiseSelectedIndexChanged(object s) { SelectedIndexChanged?.Invoke(s, EventArgs.Empty); SelectedValueChanged?.Invoke(s, EventArgs.Empty); }
@@ -283,7 +261,6 @@ namespace DevExpress.XtraEditors.Repository
         public object SmallImages { get; set; }
         public object LargeImages { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public bool ShowDropDownOnClick { get; set; }
         protected override string FormatValue(FormatInfo format, object value)
         {
             var item = Items.GetItem(value);
@@ -299,12 +276,8 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
-        public DefaultBoolean ShowClear { get; set; }
         public DefaultBoolean ShowToday { get; set; }
         public bool ShowWeekNumbers { get; set; }
-        public DefaultBoolean CalendarTimeEditing { get; set; }
         public CalendarView CalendarView { get; set; }
         public DateOnError DateOnError { get; set; }
         public DayOfWeek FirstDayOfWeek { get; set; }
@@ -327,7 +300,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit
     {
-        public SpinStyles SpinStyle { get; set; }
         public KeyShortcut CloseUpKey { get; set; } = KeyShortcut.Empty;
         public PopupBorderStyles PopupBorderStyle { get; set; }
         public bool AllowMouseWheel { get; set; } = true;
@@ -339,7 +311,6 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "TimeEdit";
         public TimeEditStyle TimeEditStyle { get; set; }
         public string EditMask { get => Mask.EditMask; set => Mask.EditMask = value; }
-        public bool ShowMeridian { get; set; }
         public TouchUIMode TouchUIMode { get; set; }
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
@@ -372,7 +343,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCalcEdit : RepositoryItemPopupBase
     {
         public override string EditorTypeName => "CalcEdit";
-        public int Precision { get; set; } = 6;
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -386,12 +356,8 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueGrayed { get; set; }
         public bool AllowGrayed { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public HorzAlignment GlyphVAlignment { get; set; }
         public int RadioGroupIndex { get; set; } = -1;
         public NullStyle NullStyle { get; set; }
-        public Image PictureChecked { get; set; }
-        public Image PictureUnchecked { get; set; }
-        public Image PictureGrayed { get; set; }
         public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
         public object ImageOptions { get; set; }
         public bool AutoWidth { get; set; }
@@ -431,7 +397,6 @@ namespace DevExpress.XtraEditors.Repository
         public string OnText { get; set; } = "On";
         public string OffText { get; set; } = "Off";
         public bool ShowText { get; set; } = true;
-        public bool AllowThumbAnimation { get; set; }
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem
@@ -444,12 +409,6 @@ namespace DevExpress.XtraEditors.Repository
         public int ZoomPercent { get; set; } = 100;
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public PictureStoreMode PictureStoreMode { get; set; }
-        public bool ShowZoomSubMenu { get; set; }
-        public DefaultBoolean ShowScrollBars { get; set; }
-        public bool AllowScrollViaMouseDrag { get; set; }
-        public bool AllowZoomOnMouseWheel { get; set; }
-        public DefaultBoolean ShowEditMenuItem { get; set; }
-        public bool EnableLOD { get; set; }
         public Color NullColor { get; set; }
         public PictureInterpolationMode PictureInterpolationMode { get; set; }
         public OptionsMask OptionsMask { get; } = new OptionsMask();
@@ -476,7 +435,6 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "HyperLinkEdit";
         public string Caption { get; set; }
         public bool SingleClick { get; set; }
-        public Color LinkColor { get; set; }
         public event OpenLinkEventHandler OpenLink;
         internal void RaiseOpenLink(object s, OpenLinkEventArgs e) { OpenLink?.Invoke(s, e); }
     }
@@ -500,7 +458,6 @@ namespace DevExpress.XtraEditors.Repository
         public Color EndColor { get; set; }
         public ProgressViewStyle ProgressViewStyle { get; set; }
         public ProgressKind ProgressKind { get; set; }
-        public int ProgressPadding { get; set; }
     }
     public enum ProgressKind { Horizontal, Vertical }
 
@@ -524,7 +481,6 @@ namespace DevExpress.XtraEditors.Repository
         public int LargeChange { get; set; } = 5;
         public int TickFrequency { get; set; } = 1;
         public TickStyle TickStyle { get; set; } = TickStyle.BottomRight;
-        public bool ShowLabels { get; set; }
         public Orientation Orientation { get; set; }
         public AppearanceObject LabelAppearance { get; } = new AppearanceObject();
         public bool AutoSize { get; set; }
@@ -540,11 +496,9 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "RadioGroup";
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
-        public bool EnableFocusRect { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
         public ItemHorzAlignment ItemHorzAlignment { get; set; }
         public ItemVertAlignment ItemVertAlignment { get; set; }
-        public RadioGroupItemsLayout ItemsLayout { get; set; }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object s) { SelectedIndexChanged?.Invoke(s, EventArgs.Empty); }
         protected override string FormatValue(FormatInfo format, object value)
@@ -562,10 +516,8 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "ColorEdit";
         public bool ShowWebColors { get; set; } = true;
         public bool ShowSystemColors { get; set; } = true;
-        public bool ShowCustomColors { get; set; } = true;
         public bool StoreColorAsInteger { get; set; }
         public Color AutomaticColor { get; set; }
-        public HorzAlignment ColorAlignment { get; set; }
         public ColorDialogOptions ColorDialogOptions { get; } = new ColorDialogOptions();
         public Color NullColor { get; set; }
         protected override string FormatValue(FormatInfo format, object value)

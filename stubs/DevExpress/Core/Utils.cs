@@ -29,7 +29,6 @@ namespace DevExpress.Utils
     {
         public DevExpress.Utils.Win.PopupToolWindowAnchor AnchorType { get; set; }
         public bool CloseOnOuterClick { get; set; }
-        public bool CloseOnHidingOwner { get; set; } = true;
         public int HorzIndent { get; set; }
         public int VertIndent { get; set; }
         public Point Location { get; set; }
@@ -42,7 +41,6 @@ namespace DevExpress.Utils
         public int ButtonPanelHeight { get; set; } = 30;
         public ContentAlignment ButtonPanelContentAlignment { get; set; }
         public DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection Buttons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.ButtonCollection();
-        public AppearanceObject AppearanceButton { get; } = new AppearanceObject();
     }
     public class FlyoutPanelBeakPanelOptions
     {
@@ -184,8 +182,6 @@ namespace DevExpress.Utils
         public Brush GetBackBrush(DevExpress.Utils.Drawing.GraphicsCache cache) { return cache.GetSolidBrush(back.IsEmpty ? SystemColors.Window : back); }
         public StringFormat GetStringFormat() { return TextOptions.GetStringFormat(); }
         public StringFormat GetStringFormat(TextOptions defaults) { return TextOptions.GetStringFormat(defaults); }
-        public int FontSizeDelta { get; set; }
-        public FontStyle FontStyleDelta { get; set; }
         public bool IsFontSet => font != null;
         public void Reset() { back = back2 = fore = border = Color.Empty; font = null; Options.UseBackColor = Options.UseForeColor = Options.UseFont = Options.UseBorderColor = false; OnChanged(); }
         public virtual void Assign(AppearanceObject s)
@@ -198,7 +194,6 @@ namespace DevExpress.Utils
         public object Clone() { return new AppearanceObject(this); }
         public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, Rectangle bounds) { cache.DrawString(text, Font, ForeColor, bounds); }
         public void DrawBackground(DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds) { if (back != Color.Empty) cache.FillRectangle(back, bounds); }
-        public SizeF CalcTextSize(Graphics g, string text, int width) { return g.MeasureString(text, Font, width); }
         protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
         public void Dispose() { }
         // applies the stored colours and font to a Windows Forms control
@@ -288,7 +283,6 @@ namespace DevExpress.Utils
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool AllowHtmlText { get; set; }
-        public int LeftIndent { get; set; }
     }
     public class ToolTipTitleItem : ToolTipItem { }
     public class ToolTipSeparatorItem : BaseToolTipItem { }
@@ -300,7 +294,6 @@ namespace DevExpress.Utils
         public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
         public DefaultBoolean AllowHtmlText { get; set; }
         public int MaxWidth { get; set; }
-        public bool FixedTooltipWidth { get; set; }
         public void Setup(SuperToolTipSetupArgs args)
         {
             Items.Clear();
@@ -319,7 +312,6 @@ namespace DevExpress.Utils
         public ToolTipTitleItem Title { get; } = new ToolTipTitleItem();
         public ToolTipItem Contents { get; } = new ToolTipItem();
         public ToolTipTitleItem Footer { get; } = new ToolTipTitleItem();
-        public bool ShowFooterSeparator { get; set; }
     }
 
     public class ToolTipControlInfo
@@ -371,12 +363,9 @@ namespace DevExpress.Utils
         public ToolTipController(IContainer container) { container?.Add(this); }
         public static ToolTipController DefaultController { get; } = new ToolTipController();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
         public DefaultBoolean AllowHtmlText { get; set; }
         public bool Rounded { get; set; }
-        public bool ShowBeak { get; set; }
         public bool KeepWhileHovered { get; set; }
-        public bool CloseOnClick { get; set; }
         public ToolTipType ToolTipType { get; set; }
         public ToolTipIconType IconType { get; set; }
         public ToolTipLocation ToolTipLocation { get; set; }
@@ -391,8 +380,6 @@ namespace DevExpress.Utils
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
         public event ToolTipControllerBeforeShowEventHandler BeforeShow;
         public void SetToolTip(Control c, string text) { tip.SetToolTip(c, text); }
-        public void SetTitle(Control c, string title) { tip.ToolTipTitle = title; }
-        public void SetSuperTip(Control c, SuperToolTip st) { tip.SetToolTip(c, st?.ToString()); }
         public string GetToolTip(Control c) { return tip.GetToolTip(c); }
         public void ShowHint(string text, Point screenPoint) { ShowHint(text, null, screenPoint); }
         public void ShowHint(string text, string title, Point screenPoint)
@@ -402,7 +389,6 @@ namespace DevExpress.Utils
         }
         public void ShowHint(ToolTipControlInfo info) { ShowHint(info.Text, info.Title, Cursor.Position); }
         public void ShowHint(string text) { ShowHint(text, Cursor.Position); }
-        public void HideHint() { var f = Form.ActiveForm; if (f != null) tip.Hide(f); }
         // lets a control ask its handlers for the text to show at a point (raises GetActiveObjectInfo and BeforeShow)
         public void Attach(Control c)
         {
@@ -428,7 +414,6 @@ namespace DevExpress.Utils
         public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
         public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta, bool handled) : this(buttons, clicks, x, y, delta) { Handled = handled; }
         public bool Handled { get; set; }
-        public bool IsHMouseWheel { get; set; }
         public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e) { return e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta); }
         public static DXMouseEventArgs GetMouseArgs(Control control, EventArgs e) { if (e is MouseEventArgs m) return GetMouseArgs(m); var p = control.PointToClient(Control.MousePosition); return new DXMouseEventArgs(Control.MouseButtons, 1, p.X, p.Y, 0); }
     }
