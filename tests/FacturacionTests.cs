@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using Capa_Negocio;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Invoicing: the invoices' screen (BtFacturacionConsulta), collections (BtGestionCobros) and the checks of Frm_Facturacion before it invoices.</summary>
+    [Collection("BD")]
+    public class FacturacionTests
+    {
+        [Fact]
+        public void Factura_ListadoFechaPosteriorCobroYLimiteDeCredito()
+        {
+            // The invoice as STORED_PREFACTURACION_2 / GenerarFacturacion leave it (serie 01 in characters 9-10 of the code)
+            int codCliente = Entorno.Cliente();
+            string codFactura = "0012026-01-" + new Random().Next(10000, 99999);
+            var fecha = new DateTime(2026, 3, 10);
+            Entorno.Sql("INSERT INTO FACTURA_CABECERA (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, FECHA, FECHA_VCTO, COD_CLIENTE, CLI_NOMBRE, PAGADO) VALUES (@ID_COMPANY, @P0, @P1, 'A', @P2, @P2, @P3, 'CLIENTE', 'N');"
+                + "INSERT INTO FACTURA_CABECERA_TOTALES (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, TOTAL_BASE, TOTAL_IVA, TOTAL_IMPORTE, TOTAL) VALUES (@ID_COMPANY, @P0, @P1, 'A', 1000, 100, 1000, 1100);",
+                codFactura, Globals.Empresa_Activa, fecha, codCliente);
+
+            var facturas = new ConsultaFacturaCabecera();
+            var filtros = new Dictionary<string, object> { { "COD_FACTURA", codFactura } };
+            Assert.Equal(1, facturas.ContarFacturas(filtros));
+
+            // A new invoice of serie 1 dated before an existing one is warned about; one dated the same day is not
+            Assert.Equal(1, facturas.ConsultaFacturacionFacturasConFechaPosterior(Globals.Empresa_Activa, 1, fecha.AddDays(-1)).Rows.Count);
+            Assert.Equal(0, facturas.ConsultaFacturacionFacturasConFechaPosterior(Globals.Empresa_Activa, 1, fecha).Rows.Count);
+
+            // 1100 due and unpaid is over a credit limit of 1000; once collected it is not
+            Cliente cliente = new ConsultaCliente().CargarFicha(codCliente);
+            cliente.LIMITE_CREDITO = 1000;
+            Assert.Equal(1, cliente.Update());
+            try
+            {
+                Assert.True(new ConsultaCliente().HaSuperadoLimiteDeCredito(codCliente));
+                Assert.True(new FacturaCabecera().CrearCobros(new List<string> { codFactura }, 1, fecha));
+                Assert.False(new ConsultaCliente().HaSuperadoLimiteDeCredito(codCliente));
+            }
+            finally
+            {
+                cliente.LIMITE_CREDITO = 0;
+                cliente.Update();
+            }
+        }
+
+        [Fact]
+        public void Facturacion_PeriodoCerradoYFacturacionOcupadaPorOtroUsuario()
+        {
+            var fecha = new DateTime(2025, 11, 20);
+            var cierres = new ConsultaEmpresaCierrePeriodo();
+            Assert.True(cierres.FacturaEnPeriodoDeCierre(Globals.Empresa_Activa, fecha));
+            var cierre = new EmpresaCierrePeriodo { COD_EMPRESA = Globals.Empresa_Activa, ANO = 2025, MES = 11, ESTADO = "C" };
+            Assert.Equal(1, cierre.Insert());
+            Assert.False(cierres.FacturaEnPeriodoDeCierre(Globals.Empresa_Activa, fecha));
+            Assert.True(cierres.FacturaEnPeriodoDeCierre(Globals.Empresa_Activa, fecha.AddMonths(1)));
+            Entorno.Sql("DELETE FROM EMPRESA_CIERRE_PERIODO WHERE ID_COMPANY=@ID_COMPANY AND ANO=2025");
+
+            var facturacion = new Facturacion();
+            int yo = Globals.LoggedUserID;
+            try
+            {
+                Globals.LoggedUserID = 4242;
+                facturacion.BloquearFacturacion("OTRO_PC");
+                Globals.LoggedUserID = yo;
+                Assert.True(facturacion.FacturacionOcupada(true));
+                Assert.Equal(1, facturacion.FacturacionOcupadaNombreUsuario().Rows.Count);
+            }
+            finally
+            {
+                Globals.LoggedUserID = yo;
+                facturacion.LiberarFacturacion("OTRO_PC");
+            }
+            Assert.False(facturacion.FacturacionOcupada(true));
+        }
+    }
+}
