@@ -359,13 +359,22 @@ namespace DevExpress.XtraEditors
             base.Panel1.Controls.Add(Panel1);
             base.Panel2.Controls.Add(Panel2);
             Orientation = Orientation.Vertical;
+            base.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
         }
+        int wanted = -1;
+        // a position asked for before the container is large enough is applied once it is
+        void ApplyPosition()
+        {
+            if (wanted < 0 || (Orientation == Orientation.Vertical ? Width : Height) <= wanted + Panel2MinSize + SplitterWidth) return;
+            try { SplitterDistance = wanted; wanted = -1; } catch (InvalidOperationException) { } catch (ArgumentException) { }
+        }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); ApplyPosition(); }
         public new SplitGroupPanel Panel1 { get; }
         public new SplitGroupPanel Panel2 { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool Horizontal { get => Orientation == Orientation.Vertical; set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
-        public int SplitterPosition { get => SplitterDistance; set { try { SplitterDistance = value; } catch (InvalidOperationException) { } catch (ArgumentException) { } } }
+        public int SplitterPosition { get => wanted >= 0 ? wanted : SplitterDistance; set { wanted = value; ApplyPosition(); } }
         public new SplitFixedPanel FixedPanel { get => (SplitFixedPanel)(int)base.FixedPanel; set => base.FixedPanel = (FixedPanel)(int)value; }
         SplitPanelVisibility visibility;
         public SplitPanelVisibility PanelVisibility

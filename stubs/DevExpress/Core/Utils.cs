@@ -237,12 +237,29 @@ namespace DevExpress.Utils
         }
     }
 
-    // the designer files hand a serialised image strip here; the stand-in keeps it and reads none
-    [Serializable]
+    // the designer files hand the collection's images here, stored as one strip of images side by side
+    [Serializable, TypeConverter(typeof(ImageCollectionStreamerConverter))]
     public class ImageCollectionStreamer
     {
         public ImageCollectionStreamer() { }
-        public ImageCollectionStreamer(ImageCollection owner) { }
+        public ImageCollectionStreamer(byte[] strip) { Strip = strip; }
+        internal byte[] Strip { get; }
+        // the images of the strip, each as wide as the given size (or as the strip is high)
+        internal IEnumerable<Image> Split(Size size)
+        {
+            if (Strip == null || Strip.Length == 0) yield break;
+            using (var all = new Bitmap(new System.IO.MemoryStream(Strip)))
+            {
+                int w = size.Width > 0 && size.Height == all.Height ? size.Width : all.Height;
+                for (int x = 0; w > 0 && x + w <= all.Width; x += w) yield return all.Clone(new Rectangle(x, 0, w, all.Height), all.PixelFormat);
+            }
+        }
+    }
+
+    public class ImageCollectionStreamerConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) { return sourceType == typeof(byte[]) || base.CanConvertFrom(context, sourceType); }
+        public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value) { return value is byte[] b ? new ImageCollectionStreamer(b) : base.ConvertFrom(context, culture, value); }
     }
 
     public class ImageCollection : Component, ISupportInitialize
@@ -252,7 +269,12 @@ namespace DevExpress.Utils
         public ImageCollection(IContainer container) { container?.Add(this); }
         public ImageList.ImageCollection Images => list.Images;
         public Size ImageSize { get => list.ImageSize; set => list.ImageSize = value; }
-        public ImageCollectionStreamer ImageStream { get; set; }
+        ImageCollectionStreamer stream;
+        public ImageCollectionStreamer ImageStream
+        {
+            get => stream;
+            set { stream = value; if (value != null) { list.Images.Clear(); foreach (var i in value.Split(ImageSize)) list.Images.Add(i); } }
+        }
         public Color TransparentColor { get => list.TransparentColor; set => list.TransparentColor = value; }
         public ImageList ImageList => list;
         public void AddImage(Image image) { list.Images.Add(image); }
