@@ -125,6 +125,7 @@ namespace DevExpress.XtraGrid
             };
             Grid.MouseMove += (s, e) => { OnMouseMove(e); View?.RaiseMouse(2, e); };
             Grid.MouseLeave += (s, e) => { OnMouseLeave(e); View?.RaiseMouseLeave(); };
+            Grid.MouseEnter += (s, e) => OnMouseEnter(e);
             Grid.Click += (s, e) => { var m = Mouse(e); OnClick(m); View?.RaiseClick(m, false); };
             Grid.DoubleClick += (s, e) => { var m = Mouse(e); OnDoubleClick(m); View?.RaiseClick(m, true); };
         }
@@ -202,7 +203,8 @@ namespace DevExpress.XtraGrid
         public GridLevelTree LevelTree { get; } = new GridLevelTree();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public PersistentRepository ExternalRepository { get; set; }
-        public ToolTipController ToolTipController { get; set; }
+        ToolTipController tips;
+        public ToolTipController ToolTipController { get => tips; set { tips = value; value?.Attach(this); } }
         public bool UseEmbeddedNavigator { get; set; }
         public bool ShowOnlyPredefinedDetails { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
