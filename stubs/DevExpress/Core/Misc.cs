@@ -547,6 +547,11 @@ namespace DevExpress.XtraEditors.Controls
     }
 }
 
+namespace DevExpress.XtraBars.Docking2010
+{
+    public enum ButtonStyle { PushButton, CheckButton }
+}
+
 namespace DevExpress.Utils
 {
     // a button of a flyout panel's button bar

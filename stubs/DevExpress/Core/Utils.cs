@@ -6,8 +6,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
+// the grid part raises the repository items' events (Click, ButtonClick, CheckedChanged)
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("DevExpress.Stub.Grid")]
+
 namespace DevExpress.Utils
 {
+    public enum AnchorAlignment { Default, Left, Top, Right, Bottom }
     public enum DefaultBoolean { True, False, Default }
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum VertAlignment { Default, Top, Center, Bottom }
@@ -454,6 +458,20 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Drawing
 {
+    // what a painter draws on: a rectangle on a graphics surface
+    public class ObjectInfoArgs
+    {
+        public Rectangle Bounds { get; set; }
+        public GraphicsCache Cache { get; set; }
+        public Graphics Graphics => Cache?.Graphics;
+        public DevExpress.Utils.Paint.XPaint Paint => DevExpress.Utils.Paint.XPaint.Graphics;
+    }
+
+    public class ObjectPainter
+    {
+        public virtual void DrawObject(ObjectInfoArgs e) { }
+    }
+
     public class GraphicsCache : IDisposable
     {
         public GraphicsCache(Graphics g) { Graphics = g; }
