@@ -39,7 +39,25 @@ PY
   exit $rc
   ;;
 start)
-  echo "The program's start (Program.Main) is not in the build yet." >&2
-  exit 1
+  # The configuration web server stand-in (stubs/ConfigServer) on 127.0.0.1:${CONFIGSERVER_PORT:-8780} hands out the
+  # authorisation connection string; the program reaches it through http_proxy, which Mono's WebClient honours.
+  exe=005_CapaPresentacion/bin/Debug/Capa_Presentacion.exe
+  if [ ! -f "$exe" ]; then
+    echo "Capa_Presentacion is still built as a library: Program.Main stays left out until Frm_Main compiles." >&2
+    exit 1
+  fi
+  sqlserver_start
+  cfgport="${CONFIGSERVER_PORT:-8780}"
+  mono stubs/ConfigServer/bin/Debug/ConfigServerStandIn.exe --port "$cfgport" \
+    --conn "Data Source=127.0.0.1,${SQLSERVER_PORT:-1433};Initial Catalog=Volcano_Auth;User ID=sa;Password=sa" \
+    > stubs/ConfigServer/bin/configserver.log 2>&1 &
+  cfgpid=$!
+  for _ in $(seq 50); do (exec 3<>"/dev/tcp/127.0.0.1/$cfgport") 2>/dev/null && break; sleep 0.2; done
+  run=(); [ -n "${DISPLAY:-}" ] || run=(xvfb-run -a -s "-screen 0 1366x768x24")
+  set +e
+  http_proxy="http://127.0.0.1:$cfgport" ${run[@]+"${run[@]}"} mono "$exe"
+  rc=$?
+  kill $cfgpid 2>/dev/null
+  exit $rc
   ;;
 esac

@@ -1,0 +1,56 @@
+// Stands in for the configuration web server (http://www.auth-config.example/aconn/authconn.php) that
+// hands the program the authorisation database's connection string, encrypted with the program's own
+// Crypt and Globals.CryptPass, as the login screen and ProcesoBase.SetGlobalsConnAuth read it. The
+// program reaches it through the http_proxy variable (Mono's WebClient honours it): the proxy request
+// for that path is answered here, any other with 404.
+//   mono ConfigServerStandIn.exe [--port 8780] [--conn "Data Source=127.0.0.1,1433;Initial Catalog=Volcano_Auth;…"]
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using Capa_Negocio;
+
+namespace ConfigServerStandIn
+{
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            int port = 8780;
+            string conn = "Data Source=127.0.0.1,1433;Initial Catalog=Volcano_Auth;User ID=sa;Password=sa";
+            for (int i = 0; i + 1 < args.Length; i += 2)
+            {
+                if (args[i] == "--port") port = int.Parse(args[i + 1]);
+                if (args[i] == "--conn") conn = args[i + 1];
+            }
+            string cifrada = Crypt.Encrypt(conn, Globals.CryptPass);
+
+            var listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            Console.WriteLine("Configuration server stand-in listening on 127.0.0.1:" + port);
+            while (true)
+            {
+                using (TcpClient client = listener.AcceptTcpClient())
+                using (NetworkStream stream = client.GetStream())
+                try
+                {
+                    var reader = new StreamReader(stream, Encoding.ASCII);
+                    string[] peticion = (reader.ReadLine() ?? string.Empty).Split(' ');
+                    for (string linea = reader.ReadLine(); !string.IsNullOrEmpty(linea); linea = reader.ReadLine()) { }
+
+                    // A proxy request names the whole URL (GET http://host/path HTTP/1.1); a direct one the path.
+                    bool encontrada = peticion.Length > 1 && peticion[0] == "GET"
+                        && new Uri(new Uri("http://localhost/"), peticion[1]).AbsolutePath == "/aconn/authconn.php";
+                    byte[] cuerpo = Encoding.UTF8.GetBytes(encontrada ? cifrada : "Not found");
+                    byte[] cabecera = Encoding.ASCII.GetBytes((encontrada ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found")
+                        + "\r\nContent-Type: text/plain; charset=utf-8\r\nContent-Length: " + cuerpo.Length + "\r\nConnection: close\r\n\r\n");
+                    stream.Write(cabecera, 0, cabecera.Length);
+                    stream.Write(cuerpo, 0, cuerpo.Length);
+                    Console.WriteLine((peticion.Length > 1 ? peticion[1] : "?") + (encontrada ? " 200" : " 404"));
+                }
+                catch (Exception e) { Console.WriteLine(e.Message); }  // e.g. a client that closes at once (a readiness check)
+            }
+        }
+    }
+}
