@@ -1,0 +1,101 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
+using Capa_Negocio;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// General tables, each screen a ficha (Frm_X: next code, Insert, Update) over its grid (Frm_X_Grid: the listing and its delete):
+    /// BtIVA, BtFormaCobro, BtFormasDePago, BtTiposDeServicio, BtTiposDeVehiculo, BtGruposDeCliente, BtGruposDeProveedores,
+    /// BtComisionistas, BtDestinosHabituales, BtTiposDeDocumento, BtTiposDeSeguro, BtCompaniasDeSeguro.
+    /// </summary>
+    [Collection("BD")]
+    public class MantGeneralesTests
+    {
+        static object Propiedad(object o, string nombre) => o.GetType().GetProperty(nombre).GetValue(o);
+        static int Llamar(object o, string metodo) => Convert.ToInt32(o.GetType().GetMethod(metodo, Type.EmptyTypes).Invoke(o, null));
+        static bool EnGrid(object grid, string clave, object codigo) => grid is DataTable dt
+            ? dt.Rows.Cast<DataRow>().Any(r => r[clave].Equals(codigo))
+            : ((IEnumerable)grid).Cast<object>().Any(o => Propiedad(o, clave).Equals(codigo));
+
+        /// <summary>Insert; the grid lists it; the changed field is saved by Update; Delete takes it off the grid.</summary>
+        static void Mantenimiento(object registro, string clave, Func<object> grid, string campo, object nuevo, Func<object, object> ficha)
+        {
+            Assert.Equal(1, Llamar(registro, "Insert"));
+            object codigo = Propiedad(registro, clave);
+            Assert.True(EnGrid(grid(), clave, codigo));
+            registro.GetType().GetProperty(campo).SetValue(registro, nuevo);
+            Assert.Equal(1, Llamar(registro, "Update"));
+            Assert.Equal(nuevo, Propiedad(ficha(codigo), campo));
+            Assert.Equal(1, Llamar(registro, "Delete"));
+            Assert.False(EnGrid(grid(), clave, codigo));
+        }
+
+        [Fact]
+        public void IVA() => Mantenimiento(new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA PRUEBA", POR_IVA = 21m },
+            "COD_IVA", () => new ConsultaIVA().ConsultaGrid(), "POR_IVA", 10m, k => new ConsultaIVA().CargarFicha((int)k));
+
+        [Fact]
+        public void FormaDeCobro() => Mantenimiento(new FormaCobro { COD_FORMA_COBRO = new ConsultaFormaCobro().RecuperaId() + 1, DESCRIPCION = "TRANSFERENCIA" },
+            "COD_FORMA_COBRO", () => new ConsultaFormaCobro().CargarGrid(), "DESCRIPCION", "EFECTIVO", k => new ConsultaFormaCobro().CargarFicha((int)k));
+
+        [Fact]
+        public void FormaDePago() => Mantenimiento(new FormaPago { COD_FORMA_PAGO = new ConsultaFormaPago().RecuperaId() + 1, DESCRIPCION = "30 DIAS", NUM_VENCIMIENTO = 1, PRI_VENCIMIENTO = 30 },
+            "COD_FORMA_PAGO", () => new ConsultaFormaPago().ConsultaGrid(), "PRI_VENCIMIENTO", 60, k => new ConsultaFormaPago().CargarFicha((int)k));
+
+        [Fact]
+        public void TipoDeVehiculo() => Mantenimiento(new VehiculoTipo { COD_VEHICULO_TIPO = new ConsultaVehiculoTipo().RecuperaId() + 1, DESCRIPCION = "AUTOCAR" },
+            "COD_VEHICULO_TIPO", () => new ConsultaVehiculoTipo().CargarGrid(), "DESCRIPCION", "MICROBUS", k => new ConsultaVehiculoTipo().CargarFicha((int)k));
+
+        [Fact]
+        public void GrupoDeClientes() => Mantenimiento(new ClienteGrupo { COD_CLIENTE_GRUPO = new ConsultaClienteGrupo().RecuperaId() + 1, DESCRIPCION = "COLEGIOS" },
+            "COD_CLIENTE_GRUPO", () => new ConsultaClienteGrupo().ConsultaGrid(), "DESCRIPCION", "AGENCIAS", k => new ConsultaClienteGrupo().CargarFicha((int)k));
+
+        [Fact]
+        public void GrupoDeProveedores() => Mantenimiento(new ProveedorGrupo { COD_PROVEEDOR_GRUPO = new ConsultaProveedorGrupo().RecuperaId() + 1, DESCRIPCION = "TALLERES" },
+            "COD_PROVEEDOR_GRUPO", () => new ConsultaProveedorGrupo().ConsultaGrid(), "DESCRIPCION", "GASOLINERAS", k => new ConsultaProveedorGrupo().CargarFicha((int)k));
+
+        [Fact]
+        public void Comisionista() => Mantenimiento(new Comisionista { COD_COMISIONISTA = new ConsultaComisionista().RecuperaId() + 1, NOMBRE = "AGENTE" },
+            "COD_COMISIONISTA", () => new ConsultaComisionista().CargarGrid(), "POBLACION", "SORIA", k => new ConsultaComisionista().CargarFicha((int)k));
+
+        [Fact]
+        public void DestinoHabitual() => Mantenimiento(new ServicioOrigenDestino { LITERAL = "AEROPUERTO", DESCRIPCION = "TERMINAL 1", POBLACION = "MADRID" },
+            "ID_REGISTRO", () => new ConsultaServicioOrigenDestino().CargarGrid(), "DESCRIPCION", "TERMINAL 4", k => new ConsultaServicioOrigenDestino().CargarFicha((int)k));
+
+        [Fact]
+        public void TipoDeDocumento() => Mantenimiento(new DocumentoCategoria { COD_CATEGORIA = new ConsultaDocumentoCategoria().RecuperaId() + 1, DESCRIPCION = "CARNET" },
+            "COD_CATEGORIA", () => new ConsultaDocumentoCategoria().CargarGrid(), "CATEGORIA_DRIVER", true, k => new ConsultaDocumentoCategoria().CargarFicha((int)k));
+
+        [Fact]
+        public void TipoDeSeguro() => Mantenimiento(new SeguroTipo { COD_SEGURO_TIPO = new ConsultaSeguroTipo().RecuperaId() + 1, NOMBRE = "TODO RIESGO" },
+            "COD_SEGURO_TIPO", () => new ConsultaSeguroTipo().ConsultaGrid(), "NOMBRE", "TERCEROS", k => new ConsultaSeguroTipo().CargarFicha((int)k));
+
+        [Fact]
+        public void CompaniaDeSeguros() => Mantenimiento(new SeguroEmpresa { COD_SEGURO_EMPRESA = new ConsultaSeguroEmpresa().RecuperaId() + 1, NOMBRE = "ASEGURADORA" },
+            "COD_SEGURO_EMPRESA", () => new ConsultaSeguroEmpresa().CargarGrid(), "TELEFONO_1", "975000000", k => new ConsultaSeguroEmpresa().CargarFicha((int)k));
+
+        [Fact]
+        public void TipoDeServicio_UnoSoloPorDefecto()
+        {
+            // Frm_ServicioTipo: the code is typed (Existe checks it), Insert, then ServicioTipoPorDefecto when marked as default
+            var consulta = new ConsultaServicioTipo();
+            var a = new ServicioTipo { COD_SERVICIO_TIPO = "T1", DESCRIPCION = "TRASLADO" };
+            var b = new ServicioTipo { COD_SERVICIO_TIPO = "T2", DESCRIPCION = "EXCURSION" };
+            Assert.False(consulta.Existe("T1"));
+            Assert.Equal(1, a.Insert());
+            Assert.Equal(1, b.Insert());
+            Assert.True(a.ServicioTipoPorDefecto());
+            Assert.True(b.ServicioTipoPorDefecto());
+            Assert.False(consulta.CargarFicha("T1").POR_DEFECTO);
+            Assert.True(consulta.CargarFicha("T2").POR_DEFECTO);
+            Assert.False(new ServicioTipo { COD_SERVICIO_TIPO = "NO" }.ServicioTipoPorDefecto());
+            Assert.True(consulta.CargarFicha("T2").POR_DEFECTO);
+            Assert.Equal(1, a.Delete());
+            Assert.Equal(1, b.Delete());
+        }
+    }
+}
