@@ -52,6 +52,16 @@ namespace DevExpress.XtraEditors
                 if (align != null && a.HasAlignment) align(a.TextOptions.ToContentAlignment());
             };
         }
+        // shows a control's tooltip (text or super tip) through its controller, on the control and what it hosts
+        public static void Tip(Control c, string text, SuperToolTip superTip, ToolTipController controller)
+        {
+            controller?.Attach(c);
+            if (string.IsNullOrEmpty(text)) text = superTip?.ToString();
+            if (string.IsNullOrEmpty(text)) return;
+            var tips = controller ?? ToolTipController.DefaultController;
+            tips.SetToolTip(c, text);
+            foreach (Control child in c.Controls) tips.SetToolTip(child, text);
+        }
         public static ContentAlignment ToAlignment(ImageLocation l)
         {
             switch (l)
@@ -110,6 +120,7 @@ namespace DevExpress.XtraEditors
         public bool ShowToolTips { get; set; } = true;
         // the bars part's menu manager, for the editor's context menu
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
+        protected override void OnCreateControl() { base.OnCreateControl(); if (ShowToolTips) Look.Tip(this, ToolTip, SuperTip, ToolTipController); }
     }
 
     public class BaseStyleControl : BaseControl
@@ -165,6 +176,7 @@ namespace DevExpress.XtraEditors
             get => base.Text;
             set => base.Text = value;
         }
+        protected override void OnCreateControl() { base.OnCreateControl(); if (ShowToolTips) Look.Tip(this, ToolTip, SuperTip, ToolTipController); }
         protected override void OnPaint(PaintEventArgs e)
         {
             var img = ImageOptions.Current;
@@ -219,7 +231,7 @@ namespace DevExpress.XtraEditors
             if (base.Image == null && ImageOptions.Current != null) base.Image = ImageOptions.Current;
             if (ImageOptions.Location != ImageLocation.Default) ImageAlign = Look.ToAlignment(ImageOptions.Location);
             if (base.Image != null && !string.IsNullOrEmpty(Text) && ImageOptions.Location != ImageLocation.MiddleCenter) TextImageRelation = ImageOptions.Location == ImageLocation.TopCenter || ImageOptions.Location == ImageLocation.AboveText ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
-            if (!string.IsNullOrEmpty(ToolTip) || SuperTip != null) (ToolTipController ?? DevExpress.Utils.ToolTipController.DefaultController).SetToolTip(this, ToolTip ?? SuperTip.ToString());
+            if (ShowToolTips) Look.Tip(this, ToolTip, SuperTip, ToolTipController);
         }
     }
     public enum PaintStyles { Default, Light }
