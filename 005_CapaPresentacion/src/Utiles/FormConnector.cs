@@ -1,4 +1,4 @@
-using Capa_Negocio.Utiles;
+using static Capa_Negocio.Utiles;
 using System;
 using System.Collections.Generic;
 using System.Linq;
