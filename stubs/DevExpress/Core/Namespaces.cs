@@ -26,3 +26,6 @@ namespace DevExpress.XtraEditors.Popup { internal static class NamespaceMarker {
 namespace DevExpress.XtraEditors.Registrator { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraEditors.TextEditController { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraTab.ViewInfo { internal static class NamespaceMarker { } }
+namespace DevExpress.Internal { internal static class NamespaceMarker { } }
+namespace DevExpress.DataProcessing { internal static class NamespaceMarker { } }
+namespace DevExpress.CodeParser { internal static class NamespaceMarker { } }
