@@ -510,7 +510,19 @@ namespace DevExpress.XtraGrid
                 e.Graphics.DrawImage(img, e.CellBounds.X + (e.CellBounds.Width - w) / 2, e.CellBounds.Y + (e.CellBounds.Height - hh) / 2, w, hh);
                 e.Handled = true;
             }
-            e.Handled |= gv.RaiseCustomDrawCell(e.Graphics, e.CellBounds, a, h, c, e.Value, Convert.ToString(e.FormattedValue), () => e.Paint(e.ClipBounds, DataGridViewPaintParts.All));
+            if (e.Handled) return;
+            string text = Convert.ToString(e.FormattedValue);
+            string drawn = gv.RaiseCustomDrawCell(e.Graphics, e.CellBounds, a, h, c, e.Value, text, () => e.Paint(e.ClipBounds, DataGridViewPaintParts.All));
+            if (drawn == null) { e.Handled = true; return; }
+            // what the handler changed in the appearance or the text is painted the usual way
+            if (a.BackColor != e.CellStyle.BackColor && a.BackColor != Color.Empty) e.CellStyle.BackColor = a.BackColor;
+            if (a.ForeColor != e.CellStyle.ForeColor && a.ForeColor != Color.Empty) e.CellStyle.ForeColor = a.ForeColor;
+            if (drawn == text || !(Grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)) return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+            bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
+            TextRenderer.DrawText(e.Graphics, drawn, e.CellStyle.Font, e.CellBounds, sel ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor,
+                TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | (e.CellStyle.Alignment == DataGridViewContentAlignment.MiddleRight ? TextFormatFlags.Right : TextFormatFlags.Left));
+            e.Handled = true;
         }
 
         void OnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)

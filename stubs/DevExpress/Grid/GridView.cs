@@ -251,12 +251,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column), appearance));
         }
 
-        internal bool RaiseCustomDrawCell(Graphics g, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object value, string text, Action defaultDraw)
+        /// <summary>Raises CustomDrawCell; gives back the text to paint, or null when the handler painted the cell.</summary>
+        internal string RaiseCustomDrawCell(Graphics g, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object value, string text, Action defaultDraw)
         {
-            if (CustomDrawCell == null) return false;
+            if (CustomDrawCell == null) return text;
             var e = new RowCellCustomDrawEventArgs(g, bounds, appearance, rowHandle, column, value, text, defaultDraw);
             CustomDrawCell(this, e);
-            return e.Handled;
+            return e.Handled ? null : e.DisplayText;
         }
 
         /// <summary>Paints a group row across the whole row, letting CustomDrawGroupRow paint it instead.</summary>
