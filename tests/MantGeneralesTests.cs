@@ -10,7 +10,9 @@ namespace Tests
     /// <summary>
     /// General tables, each screen a ficha (Frm_X: next code, Insert, Update) over its grid (Frm_X_Grid: the listing and its delete):
     /// BtIVA, BtFormaCobro, BtFormasDePago, BtTiposDeServicio, BtTiposDeVehiculo, BtGruposDeCliente, BtGruposDeProveedores,
-    /// BtComisionistas, BtDestinosHabituales, BtTiposDeDocumento, BtTiposDeSeguro, BtCompaniasDeSeguro.
+    /// BtComisionistas, BtDestinosHabituales, BtTiposDeDocumento, BtTiposDeSeguro, BtCompaniasDeSeguro, BtCaracteristicasConductores,
+    /// BtCaracteristicasVehiculos, BtIncidenciasConductores, BtIncidenciasVehiculos, BtTextosEmails and the general tables' gallery
+    /// (driver types, breakdown origins, vehicle checks, shifts, absences, material templates, bases).
     /// </summary>
     [Collection("BD")]
     public class MantGeneralesTests
@@ -96,6 +98,78 @@ namespace Tests
             Assert.True(consulta.CargarFicha("T2").POR_DEFECTO);
             Assert.Equal(1, a.Delete());
             Assert.Equal(1, b.Delete());
+        }
+
+        [Fact]
+        public void CaracteristicaDeConductores() => Mantenimiento(new ConductorCaracteristicaMaestro { COD_CARACTERISTICA = new ConsultaConductorCaracteristicaMaestro().RecuperaId() + 1, DESCRIPCION = "INGLES" },
+            "COD_CARACTERISTICA", () => new ConsultaConductorCaracteristicaMaestro().ConsultaGrid(), "DESCRIPCION", "FRANCES", k => new ConsultaConductorCaracteristicaMaestro().CargarFicha((int)k));
+
+        [Fact]
+        public void CaracteristicaDeVehiculos() => Mantenimiento(new VehiculoCaracteristicaMaestro { COD_CARACTERISTICA = new ConsultaVehiculoCaracteristicaMaestro().RecuperaId() + 1, DESCRIPCION = "WIFI" },
+            "COD_CARACTERISTICA", () => new ConsultaVehiculoCaracteristicaMaestro().ConsultaGrid(), "DESCRIPCION", "USB", k => new ConsultaVehiculoCaracteristicaMaestro().CargarFicha((int)k));
+
+        [Fact]
+        public void TipoDeIncidenciaDeConductores() => Mantenimiento(new ConductorIncidenciaTipo { COD_CONDUCTOR_INCIDENCIA_TIPO = new ConsultaConductorIncidenciaTipo().RecuperaId() + 1, DESCRIPCION = "RETRASO" },
+            "COD_CONDUCTOR_INCIDENCIA_TIPO", () => new ConsultaConductorIncidenciaTipo().CargarGrid(), "DESCRIPCION", "AUSENCIA", k => new ConsultaConductorIncidenciaTipo().CargarFicha((int)k));
+
+        [Fact]
+        public void TipoDeIncidenciaDeVehiculos() => Mantenimiento(new VehiculoIncidenciaTipo { COD_VEHICULO_INCIDENCIA_TIPO = new ConsultaVehiculoIncidenciaTipo().RecuperaId() + 1, DESCRIPCION = "PINCHAZO" },
+            "COD_VEHICULO_INCIDENCIA_TIPO", () => new ConsultaVehiculoIncidenciaTipo().CargarGrid(), "DESCRIPCION", "AVERIA", k => new ConsultaVehiculoIncidenciaTipo().CargarFicha((int)k));
+
+        [Fact]
+        public void TipoDeConductor() => Mantenimiento(new ConductorTipo { COD_CONDUCTOR_TIPO = new ConsultaConductorTipo().RecuperaId() + 1, DESCRIPCION = "EVENTUAL" },
+            "COD_CONDUCTOR_TIPO", () => new ConsultaConductorTipo().ConsultaGrid(), "DESCRIPCION", "FIJO", k => new ConsultaConductorTipo().CargarFicha((int)k));
+
+        [Fact]
+        public void OrigenDeAveria() => Mantenimiento(new TallerOrigenAveria { COD_TALLER_ORIGEN_AVERIA = "OA1", DESCRIPCION = "DESGASTE" },
+            "COD_TALLER_ORIGEN_AVERIA", () => new ConsultaTallerOrigenAveria().CargarGrid(), "DESCRIPCION", "ACCIDENTE", k => new ConsultaTallerOrigenAveria().CargarFicha((string)k));
+
+        [Fact]
+        public void ChequeoDeVehiculos() => Mantenimiento(new VehiculoChequeo { ID_CHEQUEO = new ConsultaVehiculoChequeo().RecuperaId() + 1, DESCRIPCION = "LUCES", ORDEN = 1, ACTIVO = true },
+            "ID_CHEQUEO", () => new ConsultaVehiculoChequeo().ConsultaGrid(), "DESCRIPCION", "FRENOS", k => new ConsultaVehiculoChequeo().CargarFicha((int)k));
+
+        [Fact]
+        public void TipoDeTurno_SoloSeBorraSiLoPermite()
+        {
+            // Frm_TurnoTipo: Insert takes the next code; the grid's delete leaves the types not marked PERMITIR_ELIMINAR
+            var turno = new TurnoTipo { DESCRIPCION = "MAÑANA" };
+            Assert.Equal(1, turno.Insert());
+            Func<bool> enGrid = () => EnGrid(new ConsultaTurnoTipo().ConsultaGrid(new System.Collections.Generic.Dictionary<string, object>()), "COD_TURNO_TIPO", turno.COD_TURNO_TIPO);
+            Assert.True(enGrid());
+            Assert.Equal(0, turno.Delete());
+            Assert.True(enGrid());
+            turno.PERMITIR_ELIMINAR = true;
+            Assert.Equal(1, turno.Update());
+            Assert.Equal(1, turno.Delete());
+            Assert.False(enGrid());
+        }
+
+        [Fact]
+        public void TipoDeFalta() => Mantenimiento(new FaltaTipo { COD_FALTA_TIPO = new ConsultaFaltaTipo().RecuperaId() + 1, DESCRIPCION = "LEVE" },
+            "COD_FALTA_TIPO", () => new ConsultaFaltaTipo().CargarGrid(), "DESCRIPCION", "GRAVE", k => new ConsultaFaltaTipo().CargarFicha((int)k));
+
+        [Fact]
+        public void TextoDeEmail() => Mantenimiento(new TextoEmail { DESCRIPCION = "AVISO", ASUNTO = "Servicio", TEXTO = "Su servicio" },
+            "COD_TEXTO_EMAIL", () => new ConsultaTextoEmail().CargarGrid(), "ASUNTO", "Reserva", k => new ConsultaTextoEmail().CargarFicha((int)k));
+
+        [Fact]
+        public void PlantillaDeMaterial() => Mantenimiento(new PlantillaMaterial { ID_PLANTILLA_MATERIAL = new ConsultaPlantillaMaterial().RecuperaId() + 1, DESCRIPCION = "BOTIQUIN" },
+            "ID_PLANTILLA_MATERIAL", () => new ConsultaPlantillaMaterial().CargarGrid(), "NOTAS", "REVISAR", k => new ConsultaPlantillaMaterial().CargarFicha((int)k));
+
+        [Fact]
+        public void Base_UnaSolaPrincipal()
+        {
+            // Frm_Base: a base marked as main is saved only when ExisteBasePrincipalDistintaA finds no other main base
+            var consulta = new ConsultaBase();
+            var principal = new Base { COD_BASE = consulta.RecuperaId() + 1, DESCRIPCION = "COCHERAS", BASE_POR_DEFECTO = true };
+            Assert.False(consulta.ExisteBasePrincipalDistintaA(principal.COD_BASE));
+            Assert.Equal(1, principal.Insert());
+            Assert.False(consulta.ExisteBasePrincipalDistintaA(principal.COD_BASE));
+            Assert.True(consulta.ExisteBasePrincipalDistintaA(principal.COD_BASE + 1));
+            Assert.Equal("COCHERAS", consulta.CargarFichaBasePrincipal().DESCRIPCION);
+            Assert.Contains(consulta.ConsultaGrid().Rows.Cast<DataRow>(), r => (int)r["COD_BASE"] == principal.COD_BASE);
+            Assert.Equal(1, principal.Delete());
+            Assert.False(consulta.ExisteBasePrincipalDistintaA(principal.COD_BASE + 1));
         }
     }
 }
