@@ -97,7 +97,7 @@ namespace DevExpress.XtraTab
             SelectedIndexChanged += (s, e) =>
             {
                 if (refreshing) return;
-                var page = SelectedTabPage;
+                var page = SelectedTab as XtraTabPage;
                 if (page == previous) return;
                 var old = previous; previous = page;
                 SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(old, page));
@@ -122,10 +122,12 @@ namespace DevExpress.XtraTab
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
         public event EventHandler CloseButtonClick;
+        XtraTabPage pending;
+        // a page chosen before it is in the tab strip is selected once it is
         public XtraTabPage SelectedTabPage
         {
-            get => SelectedTab as XtraTabPage;
-            set { if (value != null && value.PageVisible) SelectedTab = value; }
+            get => SelectedTab as XtraTabPage ?? pending;
+            set { if (value != null && base.TabPages.Contains(value)) SelectedTab = value; else if (value?.OwnerControl == null) pending = value; }
         }
         public int SelectedTabPageIndex
         {
@@ -150,10 +152,11 @@ namespace DevExpress.XtraTab
                     base.TabPages.Clear();
                     foreach (var p in shown) base.TabPages.Add(p);
                 }
+                if (pending != null && base.TabPages.Contains(pending)) { sel = pending; pending = null; }
                 if (sel != null && base.TabPages.Contains(sel)) SelectedTab = sel;
             }
             finally { refreshing = false; }
-            var now = SelectedTabPage;
+            var now = SelectedTab as XtraTabPage;
             if (now != previous) { var old = previous; previous = now; SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(old, now)); }
         }
         internal void RemovePage(XtraTabPage p) { p.OwnerControl = null; base.TabPages.Remove(p); RefreshPages(); }
