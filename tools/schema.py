@@ -42,6 +42,8 @@ TYPES = {("USUARIO", "CONTRA"): "VARBINARY(8000)",  # CONTRA = HASHBYTES('SHA1',
          }
 # Columns the code reads that no statement names (SELECT *, readers): table -> [(column, type)].
 EXTRA = {"SERVIDORES": [("FECHA_CREACION", "DATETIME")]}
+# Views, written by hand in database/company_objects.sql.
+VIEWS = {"V_SERV_UNIFICADA", "V_DIETA_UNIFICADA", "V_INCIDENCIA_UNIFICADA", "V_USUARIOS_OFICINA_VIRTUAL"}
 # Names that look like tables in the SQL but are not (functions, variables, words of the text).
 NOT_TABLES = set()
 
@@ -356,6 +358,7 @@ def main():
         for dp, _, fs in os.walk(os.path.join(ROOT, d)):
             files += [os.path.join(dp, f) for f in fs if f.endswith(".cs") and not f.endswith(".Designer.cs")]
     for fn in sorted(files):
+        if not os.path.exists(fn): continue  # moved meanwhile
         text = open(fn, encoding="utf-8-sig", errors="replace").read()
         for m in re.finditer(r'Convert\.(To\w+)\(\s*[\w.\[\]]*?\[\s*"(\w+)"\s*\]', text):
             if m.group(1) in CONVERTS: info.readtypes[m.group(2).upper()][CONVERTS[m.group(1)]] += 1
@@ -379,6 +382,8 @@ def main():
                 inserted |= scan(info, piece, ptypes, auth)
             info.texts.append((os.path.relpath(fn, ROOT), sql, auth, ptypes))
         fills = [m.start() for m in re.finditer(r"void LlenaDatos\s*\(\s*(?:System\.Data\.)?DataRow\s+(\w+)", text)]
+        stem = os.path.basename(fn).split(".")[0].upper()
+        if stem in inserted: inserted = {stem}
         if len(fills) == 1 and len(inserted) == 1:
             body = text[fills[0]:]
             end = re.search(r"\n\s*(public|private|protected|internal)\s", body[20:])
@@ -390,6 +395,12 @@ def main():
 
 
 def coltype(info, t, c, counter):
+    typ = coltype1(info, t, c, counter)
+    # hours and shift times passed as Date keep their time
+    return "DATETIME" if typ == "DATE" and re.match(r"^(HORA|TIEMPO_|TURNO_\d+_(INI|FIN)$)", c) else typ
+
+
+def coltype1(info, t, c, counter):
     if (t, c) in TYPES: return TYPES[(t, c)]
     if (None, c) in TYPES: return TYPES[(None, c)]
     if counter: return counter.most_common(1)[0][0]
@@ -444,20 +455,63 @@ def ddl(info, t):
 
 
 def write(info):
+    # _TMP_X and X (FACTURA_..., DIETARIO_...) are the same table under a prefix the code adds
+    for t in [t for t in info.tables if t.startswith("_TMP_")]:
+        base = info.tables.get(t[5:])
+        if base is None: continue
+        for a, b in ((info.tables[t], base), (base, info.tables[t])):
+            for c, cnt in b["cols"].items():
+                a["cols"].setdefault(c, collections.Counter()).update(cnt)
+            a["keysets"].update(b["keysets"]); a["inserted"] |= b["inserted"]; a["has_insert"] |= b["has_insert"]
     auth = sorted(t for t, d in info.tables.items() if d["cols"] and t in AUTH)
-    comp = sorted(t for t, d in info.tables.items() if d["cols"] and t not in auth)
+    comp = sorted(t for t, d in info.tables.items() if d["cols"] and t not in auth and t not in VIEWS)
     head = "-- %s database: tables derived from the program's SQL by tools/schema.py (see README.md, Tools).\n"
     for fn, db, ts in (("auth.sql", AUTH_DB, auth), ("company.sql", COMPANY_DB, comp)):
         with open(os.path.join(ROOT, "database", fn), "w") as f:
             f.write(head % ("Authorisation" if db == AUTH_DB else "Company"))
             f.write("CREATE DATABASE [%s];\nGO\nUSE [%s];\nGO\n\n" % (db, db))
             for t in ts: f.write(ddl(info, t) + "\n")
-    return auth, comp
+    return auth, [t for t in comp if info.tables[t]["cols"]]
+
+
+def procedures(comp, info):
+    """database/company_procedures.sql: the procedures that touch every table holding a code."""
+    tables = {t: list(info.tables[t]["cols"]) for t in comp}
+
+    def tabs(col, only=None):
+        return [t for t in sorted(tables) if col in tables[t] and 'ID_COMPANY' in tables[t] and not t.startswith('_TMP_') and (only is None or only(t))]
+    out = ["-- Company database: procedures that change a code or delete a company in every table holding it,",
+           "-- generated with the tables by tools/schema.py.", "USE [%s];" % COMPANY_DB, "GO", ""]
+    def cambio(proc, col, newp, oldp, outp, only=None, master=None, desc=None):
+        ts = tabs(col, only)
+        out.append(f"-- {desc}\n-- Every table that holds the code ({', '.join(ts[:6])}{', ...' if len(ts) > 6 else ''}) moves to the new one;\n-- {outp} is 0 when the new code is already taken or the old one does not exist.")
+        out.append(f"CREATE PROCEDURE [dbo].[{proc}] @ID_COMPANY INT, @{oldp} INT, @{newp} INT, @{outp} BIT OUTPUT\nAS\nBEGIN\n    SET NOCOUNT ON;\n    SET @{outp} = 0;")
+        out.append(f"    IF EXISTS (SELECT 1 FROM [{master}] WHERE ID_COMPANY = @ID_COMPANY AND [{col}] = @{newp}) RETURN;")
+        out.append(f"    IF NOT EXISTS (SELECT 1 FROM [{master}] WHERE ID_COMPANY = @ID_COMPANY AND [{col}] = @{oldp}) RETURN;")
+        for t in ts:
+            out.append(f"    UPDATE [{t}] SET [{col}] = @{newp} WHERE ID_COMPANY = @ID_COMPANY AND [{col}] = @{oldp};")
+        out.append(f"    SET @{outp} = 1;\nEND\nGO\n")
+    for ent, col, master, desc in [("CLIENTE", "COD_CLIENTE", "CLIENTE", "A client's code changes."), ("CONDUCTOR", "COD_CONDUCTOR", "CONDUCTOR", "A driver's code changes."),
+        ("VEHICULO", "COD_VEHICULO", "VEHICULO", "A vehicle's code changes."), ("PROVEEDOR", "COD_PROVEEDOR", "PROVEEDOR", "A supplier's code changes."),
+        ("GASTO_CONCEPTO", "COD_GASTO_CONCEPTO", "GASTO_CONCEPTO", "An expense concept's code changes."), ("GASTO_FAMILIA", "COD_GASTO_FAMILIA", "GASTO_FAMILIA", "An expense family's code changes."),
+        ("TARIFA_TIPO_SERVICIO", "COD_TARIFA_TIPO_SERVICIO", "TARIFA_TIPO_SERVICIO", "A rate's service type code changes.")]:
+        cambio("STORED_CAMBIO_CODIGO_" + ent, col, col + "_NEW", col + "_OLD", "PROCESO_CORRECTO", master=master, desc=desc)
+    cambio("STORED_CAMBIO_CODIGO_RUTA", "COD_SERV_RUTA", "COD_SERV_RUTA_NEW", "COD_SERV_RUTA_OLD", "PROCESO_CORRECTO", master="SERV_RUTA", desc="A route's code changes.")
+    cambio("STORED_CAMBIO_CODIGO_TALLER_ARTICULO", "COD_ARTICULO", "COD_ARTICULO_NEW", "COD_ARTICULO_OLD", "PROCESO_CORRECTO", master="TALLER_ARTICULO", desc="A workshop article's code changes.")
+    cambio("STORED_POL_ASISTENTE_CAMBIAR_CODIGO", "COD_ASISTENTE", "COD_ASISTENTE_NEW", "COD_ASISTENTE_OLD", "VARIABLE_RETORNO", master="POL_ASISTENTE", only=lambda t: t.startswith("POL_"), desc="An assistant's code changes (the POL_ assistant tables).")
+    ts = tabs('ID_COMPANY')
+    out.append("-- A company's data goes: every row of the company database with its ID_COMPANY.")
+    out.append("CREATE PROCEDURE [dbo].[STORED_DELETE_COMPANY] @IntParamIdCompany INT, @IntRetorno BIT OUTPUT\nAS\nBEGIN\n    SET NOCOUNT ON;\n    SET @IntRetorno = 0;\n    IF NOT EXISTS (SELECT 1 FROM EMPRESA WHERE ID_COMPANY = @IntParamIdCompany) RETURN;")
+    for t in ts: out.append(f"    DELETE FROM [{t}] WHERE ID_COMPANY = @IntParamIdCompany;")
+    out.append("    SET @IntRetorno = 1;\nEND\nGO\n")
+    with open(os.path.join(ROOT, "database", "company_procedures.sql"), "w") as f:
+        f.write("\n".join(out))
 
 
 if __name__ == "__main__":
     info = main()
     auth, comp = write(info)
+    procedures(comp, info)
     print("auth tables: %d, company tables: %d" % (len(auth), len(comp)))
     if "--dump" in sys.argv:  # one JSON line per SQL text, to try them on the SQL Server stand-in
         import json
