@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Data;
+using System.Linq;
 using System.Data.SqlClient;
 using Capa_Negocio;
 using Capa_Negocio.Administracion;
@@ -84,6 +86,25 @@ namespace Tests
             int r = InterfaceSQL.EjecutarComandoSQL(sql, p);
             Assert.NotEqual(-1, r);
             return r;
+        }
+
+        public static object Propiedad(object o, string nombre) => o.GetType().GetProperty(nombre).GetValue(o);
+        public static int Llamar(object o, string metodo) => Convert.ToInt32(o.GetType().GetMethod(metodo, Type.EmptyTypes).Invoke(o, null));
+        public static bool EnGrid(object grid, string clave, object codigo) => grid is DataTable dt
+            ? dt.Rows.Cast<DataRow>().Any(r => r[clave].Equals(codigo))
+            : ((IEnumerable)grid).Cast<object>().Any(o => Propiedad(o, clave).Equals(codigo));
+
+        /// <summary>Insert; the grid lists it; the changed field is saved by Update; Delete takes it off the grid.</summary>
+        public static void Mantenimiento(object registro, string clave, Func<object> grid, string campo, object nuevo, Func<object, object> ficha)
+        {
+            Assert.Equal(1, Llamar(registro, "Insert"));
+            object codigo = Propiedad(registro, clave);
+            Assert.True(EnGrid(grid(), clave, codigo));
+            registro.GetType().GetProperty(campo).SetValue(registro, nuevo);
+            Assert.Equal(1, Llamar(registro, "Update"));
+            Assert.Equal(nuevo, Propiedad(ficha(codigo), campo));
+            Assert.Equal(1, Llamar(registro, "Delete"));
+            Assert.False(EnGrid(grid(), clave, codigo));
         }
     }
 }

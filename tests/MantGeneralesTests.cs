@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Linq;
 using Capa_Negocio;
@@ -17,67 +16,48 @@ namespace Tests
     [Collection("BD")]
     public class MantGeneralesTests
     {
-        static object Propiedad(object o, string nombre) => o.GetType().GetProperty(nombre).GetValue(o);
-        static int Llamar(object o, string metodo) => Convert.ToInt32(o.GetType().GetMethod(metodo, Type.EmptyTypes).Invoke(o, null));
-        static bool EnGrid(object grid, string clave, object codigo) => grid is DataTable dt
-            ? dt.Rows.Cast<DataRow>().Any(r => r[clave].Equals(codigo))
-            : ((IEnumerable)grid).Cast<object>().Any(o => Propiedad(o, clave).Equals(codigo));
-
-        /// <summary>Insert; the grid lists it; the changed field is saved by Update; Delete takes it off the grid.</summary>
-        static void Mantenimiento(object registro, string clave, Func<object> grid, string campo, object nuevo, Func<object, object> ficha)
-        {
-            Assert.Equal(1, Llamar(registro, "Insert"));
-            object codigo = Propiedad(registro, clave);
-            Assert.True(EnGrid(grid(), clave, codigo));
-            registro.GetType().GetProperty(campo).SetValue(registro, nuevo);
-            Assert.Equal(1, Llamar(registro, "Update"));
-            Assert.Equal(nuevo, Propiedad(ficha(codigo), campo));
-            Assert.Equal(1, Llamar(registro, "Delete"));
-            Assert.False(EnGrid(grid(), clave, codigo));
-        }
-
         [Fact]
-        public void IVA() => Mantenimiento(new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA PRUEBA", POR_IVA = 21m },
+        public void IVA() => Entorno.Mantenimiento(new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA PRUEBA", POR_IVA = 21m },
             "COD_IVA", () => new ConsultaIVA().ConsultaGrid(), "POR_IVA", 10m, k => new ConsultaIVA().CargarFicha((int)k));
 
         [Fact]
-        public void FormaDeCobro() => Mantenimiento(new FormaCobro { COD_FORMA_COBRO = new ConsultaFormaCobro().RecuperaId() + 1, DESCRIPCION = "TRANSFERENCIA" },
+        public void FormaDeCobro() => Entorno.Mantenimiento(new FormaCobro { COD_FORMA_COBRO = new ConsultaFormaCobro().RecuperaId() + 1, DESCRIPCION = "TRANSFERENCIA" },
             "COD_FORMA_COBRO", () => new ConsultaFormaCobro().CargarGrid(), "DESCRIPCION", "EFECTIVO", k => new ConsultaFormaCobro().CargarFicha((int)k));
 
         [Fact]
-        public void FormaDePago() => Mantenimiento(new FormaPago { COD_FORMA_PAGO = new ConsultaFormaPago().RecuperaId() + 1, DESCRIPCION = "30 DIAS", NUM_VENCIMIENTO = 1, PRI_VENCIMIENTO = 30 },
+        public void FormaDePago() => Entorno.Mantenimiento(new FormaPago { COD_FORMA_PAGO = new ConsultaFormaPago().RecuperaId() + 1, DESCRIPCION = "30 DIAS", NUM_VENCIMIENTO = 1, PRI_VENCIMIENTO = 30 },
             "COD_FORMA_PAGO", () => new ConsultaFormaPago().ConsultaGrid(), "PRI_VENCIMIENTO", 60, k => new ConsultaFormaPago().CargarFicha((int)k));
 
         [Fact]
-        public void TipoDeVehiculo() => Mantenimiento(new VehiculoTipo { COD_VEHICULO_TIPO = new ConsultaVehiculoTipo().RecuperaId() + 1, DESCRIPCION = "AUTOCAR" },
+        public void TipoDeVehiculo() => Entorno.Mantenimiento(new VehiculoTipo { COD_VEHICULO_TIPO = new ConsultaVehiculoTipo().RecuperaId() + 1, DESCRIPCION = "AUTOCAR" },
             "COD_VEHICULO_TIPO", () => new ConsultaVehiculoTipo().CargarGrid(), "DESCRIPCION", "MICROBUS", k => new ConsultaVehiculoTipo().CargarFicha((int)k));
 
         [Fact]
-        public void GrupoDeClientes() => Mantenimiento(new ClienteGrupo { COD_CLIENTE_GRUPO = new ConsultaClienteGrupo().RecuperaId() + 1, DESCRIPCION = "COLEGIOS" },
+        public void GrupoDeClientes() => Entorno.Mantenimiento(new ClienteGrupo { COD_CLIENTE_GRUPO = new ConsultaClienteGrupo().RecuperaId() + 1, DESCRIPCION = "COLEGIOS" },
             "COD_CLIENTE_GRUPO", () => new ConsultaClienteGrupo().ConsultaGrid(), "DESCRIPCION", "AGENCIAS", k => new ConsultaClienteGrupo().CargarFicha((int)k));
 
         [Fact]
-        public void GrupoDeProveedores() => Mantenimiento(new ProveedorGrupo { COD_PROVEEDOR_GRUPO = new ConsultaProveedorGrupo().RecuperaId() + 1, DESCRIPCION = "TALLERES" },
+        public void GrupoDeProveedores() => Entorno.Mantenimiento(new ProveedorGrupo { COD_PROVEEDOR_GRUPO = new ConsultaProveedorGrupo().RecuperaId() + 1, DESCRIPCION = "TALLERES" },
             "COD_PROVEEDOR_GRUPO", () => new ConsultaProveedorGrupo().ConsultaGrid(), "DESCRIPCION", "GASOLINERAS", k => new ConsultaProveedorGrupo().CargarFicha((int)k));
 
         [Fact]
-        public void Comisionista() => Mantenimiento(new Comisionista { COD_COMISIONISTA = new ConsultaComisionista().RecuperaId() + 1, NOMBRE = "AGENTE" },
+        public void Comisionista() => Entorno.Mantenimiento(new Comisionista { COD_COMISIONISTA = new ConsultaComisionista().RecuperaId() + 1, NOMBRE = "AGENTE" },
             "COD_COMISIONISTA", () => new ConsultaComisionista().CargarGrid(), "POBLACION", "SORIA", k => new ConsultaComisionista().CargarFicha((int)k));
 
         [Fact]
-        public void DestinoHabitual() => Mantenimiento(new ServicioOrigenDestino { LITERAL = "AEROPUERTO", DESCRIPCION = "TERMINAL 1", POBLACION = "MADRID" },
+        public void DestinoHabitual() => Entorno.Mantenimiento(new ServicioOrigenDestino { LITERAL = "AEROPUERTO", DESCRIPCION = "TERMINAL 1", POBLACION = "MADRID" },
             "ID_REGISTRO", () => new ConsultaServicioOrigenDestino().CargarGrid(), "DESCRIPCION", "TERMINAL 4", k => new ConsultaServicioOrigenDestino().CargarFicha((int)k));
 
         [Fact]
-        public void TipoDeDocumento() => Mantenimiento(new DocumentoCategoria { COD_CATEGORIA = new ConsultaDocumentoCategoria().RecuperaId() + 1, DESCRIPCION = "CARNET" },
+        public void TipoDeDocumento() => Entorno.Mantenimiento(new DocumentoCategoria { COD_CATEGORIA = new ConsultaDocumentoCategoria().RecuperaId() + 1, DESCRIPCION = "CARNET" },
             "COD_CATEGORIA", () => new ConsultaDocumentoCategoria().CargarGrid(), "CATEGORIA_DRIVER", true, k => new ConsultaDocumentoCategoria().CargarFicha((int)k));
 
         [Fact]
-        public void TipoDeSeguro() => Mantenimiento(new SeguroTipo { COD_SEGURO_TIPO = new ConsultaSeguroTipo().RecuperaId() + 1, NOMBRE = "TODO RIESGO" },
+        public void TipoDeSeguro() => Entorno.Mantenimiento(new SeguroTipo { COD_SEGURO_TIPO = new ConsultaSeguroTipo().RecuperaId() + 1, NOMBRE = "TODO RIESGO" },
             "COD_SEGURO_TIPO", () => new ConsultaSeguroTipo().ConsultaGrid(), "NOMBRE", "TERCEROS", k => new ConsultaSeguroTipo().CargarFicha((int)k));
 
         [Fact]
-        public void CompaniaDeSeguros() => Mantenimiento(new SeguroEmpresa { COD_SEGURO_EMPRESA = new ConsultaSeguroEmpresa().RecuperaId() + 1, NOMBRE = "ASEGURADORA" },
+        public void CompaniaDeSeguros() => Entorno.Mantenimiento(new SeguroEmpresa { COD_SEGURO_EMPRESA = new ConsultaSeguroEmpresa().RecuperaId() + 1, NOMBRE = "ASEGURADORA" },
             "COD_SEGURO_EMPRESA", () => new ConsultaSeguroEmpresa().CargarGrid(), "TELEFONO_1", "975000000", k => new ConsultaSeguroEmpresa().CargarFicha((int)k));
 
         [Fact]
@@ -101,31 +81,31 @@ namespace Tests
         }
 
         [Fact]
-        public void CaracteristicaDeConductores() => Mantenimiento(new ConductorCaracteristicaMaestro { COD_CARACTERISTICA = new ConsultaConductorCaracteristicaMaestro().RecuperaId() + 1, DESCRIPCION = "INGLES" },
+        public void CaracteristicaDeConductores() => Entorno.Mantenimiento(new ConductorCaracteristicaMaestro { COD_CARACTERISTICA = new ConsultaConductorCaracteristicaMaestro().RecuperaId() + 1, DESCRIPCION = "INGLES" },
             "COD_CARACTERISTICA", () => new ConsultaConductorCaracteristicaMaestro().ConsultaGrid(), "DESCRIPCION", "FRANCES", k => new ConsultaConductorCaracteristicaMaestro().CargarFicha((int)k));
 
         [Fact]
-        public void CaracteristicaDeVehiculos() => Mantenimiento(new VehiculoCaracteristicaMaestro { COD_CARACTERISTICA = new ConsultaVehiculoCaracteristicaMaestro().RecuperaId() + 1, DESCRIPCION = "WIFI" },
+        public void CaracteristicaDeVehiculos() => Entorno.Mantenimiento(new VehiculoCaracteristicaMaestro { COD_CARACTERISTICA = new ConsultaVehiculoCaracteristicaMaestro().RecuperaId() + 1, DESCRIPCION = "WIFI" },
             "COD_CARACTERISTICA", () => new ConsultaVehiculoCaracteristicaMaestro().ConsultaGrid(), "DESCRIPCION", "USB", k => new ConsultaVehiculoCaracteristicaMaestro().CargarFicha((int)k));
 
         [Fact]
-        public void TipoDeIncidenciaDeConductores() => Mantenimiento(new ConductorIncidenciaTipo { COD_CONDUCTOR_INCIDENCIA_TIPO = new ConsultaConductorIncidenciaTipo().RecuperaId() + 1, DESCRIPCION = "RETRASO" },
+        public void TipoDeIncidenciaDeConductores() => Entorno.Mantenimiento(new ConductorIncidenciaTipo { COD_CONDUCTOR_INCIDENCIA_TIPO = new ConsultaConductorIncidenciaTipo().RecuperaId() + 1, DESCRIPCION = "RETRASO" },
             "COD_CONDUCTOR_INCIDENCIA_TIPO", () => new ConsultaConductorIncidenciaTipo().CargarGrid(), "DESCRIPCION", "AUSENCIA", k => new ConsultaConductorIncidenciaTipo().CargarFicha((int)k));
 
         [Fact]
-        public void TipoDeIncidenciaDeVehiculos() => Mantenimiento(new VehiculoIncidenciaTipo { COD_VEHICULO_INCIDENCIA_TIPO = new ConsultaVehiculoIncidenciaTipo().RecuperaId() + 1, DESCRIPCION = "PINCHAZO" },
+        public void TipoDeIncidenciaDeVehiculos() => Entorno.Mantenimiento(new VehiculoIncidenciaTipo { COD_VEHICULO_INCIDENCIA_TIPO = new ConsultaVehiculoIncidenciaTipo().RecuperaId() + 1, DESCRIPCION = "PINCHAZO" },
             "COD_VEHICULO_INCIDENCIA_TIPO", () => new ConsultaVehiculoIncidenciaTipo().CargarGrid(), "DESCRIPCION", "AVERIA", k => new ConsultaVehiculoIncidenciaTipo().CargarFicha((int)k));
 
         [Fact]
-        public void TipoDeConductor() => Mantenimiento(new ConductorTipo { COD_CONDUCTOR_TIPO = new ConsultaConductorTipo().RecuperaId() + 1, DESCRIPCION = "EVENTUAL" },
+        public void TipoDeConductor() => Entorno.Mantenimiento(new ConductorTipo { COD_CONDUCTOR_TIPO = new ConsultaConductorTipo().RecuperaId() + 1, DESCRIPCION = "EVENTUAL" },
             "COD_CONDUCTOR_TIPO", () => new ConsultaConductorTipo().ConsultaGrid(), "DESCRIPCION", "FIJO", k => new ConsultaConductorTipo().CargarFicha((int)k));
 
         [Fact]
-        public void OrigenDeAveria() => Mantenimiento(new TallerOrigenAveria { COD_TALLER_ORIGEN_AVERIA = "OA1", DESCRIPCION = "DESGASTE" },
+        public void OrigenDeAveria() => Entorno.Mantenimiento(new TallerOrigenAveria { COD_TALLER_ORIGEN_AVERIA = "OA1", DESCRIPCION = "DESGASTE" },
             "COD_TALLER_ORIGEN_AVERIA", () => new ConsultaTallerOrigenAveria().CargarGrid(), "DESCRIPCION", "ACCIDENTE", k => new ConsultaTallerOrigenAveria().CargarFicha((string)k));
 
         [Fact]
-        public void ChequeoDeVehiculos() => Mantenimiento(new VehiculoChequeo { ID_CHEQUEO = new ConsultaVehiculoChequeo().RecuperaId() + 1, DESCRIPCION = "LUCES", ORDEN = 1, ACTIVO = true },
+        public void ChequeoDeVehiculos() => Entorno.Mantenimiento(new VehiculoChequeo { ID_CHEQUEO = new ConsultaVehiculoChequeo().RecuperaId() + 1, DESCRIPCION = "LUCES", ORDEN = 1, ACTIVO = true },
             "ID_CHEQUEO", () => new ConsultaVehiculoChequeo().ConsultaGrid(), "DESCRIPCION", "FRENOS", k => new ConsultaVehiculoChequeo().CargarFicha((int)k));
 
         [Fact]
@@ -134,7 +114,7 @@ namespace Tests
             // Frm_TurnoTipo: Insert takes the next code; the grid's delete leaves the types not marked PERMITIR_ELIMINAR
             var turno = new TurnoTipo { DESCRIPCION = "MAÑANA" };
             Assert.Equal(1, turno.Insert());
-            Func<bool> enGrid = () => EnGrid(new ConsultaTurnoTipo().ConsultaGrid(new System.Collections.Generic.Dictionary<string, object>()), "COD_TURNO_TIPO", turno.COD_TURNO_TIPO);
+            Func<bool> enGrid = () => Entorno.EnGrid(new ConsultaTurnoTipo().ConsultaGrid(new System.Collections.Generic.Dictionary<string, object>()), "COD_TURNO_TIPO", turno.COD_TURNO_TIPO);
             Assert.True(enGrid());
             Assert.Equal(0, turno.Delete());
             Assert.True(enGrid());
@@ -145,15 +125,15 @@ namespace Tests
         }
 
         [Fact]
-        public void TipoDeFalta() => Mantenimiento(new FaltaTipo { COD_FALTA_TIPO = new ConsultaFaltaTipo().RecuperaId() + 1, DESCRIPCION = "LEVE" },
+        public void TipoDeFalta() => Entorno.Mantenimiento(new FaltaTipo { COD_FALTA_TIPO = new ConsultaFaltaTipo().RecuperaId() + 1, DESCRIPCION = "LEVE" },
             "COD_FALTA_TIPO", () => new ConsultaFaltaTipo().CargarGrid(), "DESCRIPCION", "GRAVE", k => new ConsultaFaltaTipo().CargarFicha((int)k));
 
         [Fact]
-        public void TextoDeEmail() => Mantenimiento(new TextoEmail { DESCRIPCION = "AVISO", ASUNTO = "Servicio", TEXTO = "Su servicio" },
+        public void TextoDeEmail() => Entorno.Mantenimiento(new TextoEmail { DESCRIPCION = "AVISO", ASUNTO = "Servicio", TEXTO = "Su servicio" },
             "COD_TEXTO_EMAIL", () => new ConsultaTextoEmail().CargarGrid(), "ASUNTO", "Reserva", k => new ConsultaTextoEmail().CargarFicha((int)k));
 
         [Fact]
-        public void PlantillaDeMaterial() => Mantenimiento(new PlantillaMaterial { ID_PLANTILLA_MATERIAL = new ConsultaPlantillaMaterial().RecuperaId() + 1, DESCRIPCION = "BOTIQUIN" },
+        public void PlantillaDeMaterial() => Entorno.Mantenimiento(new PlantillaMaterial { ID_PLANTILLA_MATERIAL = new ConsultaPlantillaMaterial().RecuperaId() + 1, DESCRIPCION = "BOTIQUIN" },
             "ID_PLANTILLA_MATERIAL", () => new ConsultaPlantillaMaterial().CargarGrid(), "NOTAS", "REVISAR", k => new ConsultaPlantillaMaterial().CargarFicha((int)k));
 
         [Fact]

@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Capa_Negocio;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Allowances: the allowances' screen (BtDietas), their concepts (BtDietasConceptos) and groups (BtDietasGrupo).</summary>
+    [Collection("BD")]
+    public class DietasTests
+    {
+        static readonly DateTime Dia = new DateTime(2026, 4, 6);
+
+        static int NuevoConductor()
+        {
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR DIETAS", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            return conductor.COD_CONDUCTOR;
+        }
+
+        [Fact]
+        public void Dieta_ConceptoAltaModificacionDuplicadoYBaja()
+        {
+            // Frm_DietaConcepto: next code, Insert; Frm_Dieta: Insert, Update; the grid's duplicate and delete
+            var concepto = new DietaConcepto { COD_DIETA_CONCEPTO = new ConsultaDietaConcepto().RecuperaId() + 1, DESCRIPCION = "COMIDA", PRECIO_UNIDAD = 12.5m };
+            Assert.Equal(1, concepto.Insert());
+            int codConductor = NuevoConductor();
+            var consulta = new ConsultaDieta();
+            var dieta = new Dieta { COD_DIETA = consulta.RecuperaId() + 1, COD_EMPRESA = Globals.Empresa_Activa, FECHA_DIETA = Dia, COD_CONDUCTOR = codConductor, COD_DIETA_CONCEPTO = concepto.COD_DIETA_CONCEPTO, CANTIDAD = 2, PRECIO_UNITARIO = 12.5m, IMPORTE = 25m };
+            Assert.Equal(1, dieta.Insert());
+            dieta.CANTIDAD = 3; dieta.IMPORTE = 37.5m;
+            Assert.Equal(1, dieta.Update());
+            Assert.Equal(37.5m, consulta.CargarFicha(dieta.COD_DIETA).IMPORTE);
+
+            Assert.Equal(dieta.COD_DIETA + 1, consulta.CargarFicha(dieta.COD_DIETA).Duplicar());
+            var filtros = new Dictionary<string, object> { { "COD_CONDUCTOR", codConductor }, { "FECHA_INI", Dia }, { "FECHA_FIN", Dia } };
+            DataTable dietas = consulta.ConsultaGrid(filtros);
+            Assert.Equal(2, dietas.Rows.Count);
+            Assert.All(dietas.Rows.Cast<DataRow>(), r => Assert.Equal("COMIDA", r["DESCRIPCION"]));
+            foreach (DataRow r in dietas.Rows) Assert.Equal(1, consulta.CargarFicha(Convert.ToInt32(r["COD_DIETA"])).Delete());
+            Assert.Equal(0, consulta.ConsultaGrid(filtros).Rows.Count);
+        }
+
+        [Fact]
+        public void GrupoDeDietas() => Entorno.Mantenimiento(new DietaFamilia { COD_DIETA_FAMILIA = new ConsultaDietaFamilia().RecuperaId() + 1, DESCRIPCION = "MANUTENCION" },
+            "COD_DIETA_FAMILIA", () => new ConsultaDietaFamilia().CargarGrid(), "DESCRIPCION", "ALOJAMIENTO", k => new ConsultaDietaFamilia().CargarFicha((int)k));
+    }
+}

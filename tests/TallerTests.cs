@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Capa_Negocio;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Workshop: orders (BtTallerPartesTrabajo), articles and their families, operations, labour, maintenance plans.</summary>
+    [Collection("BD")]
+    public class TallerTests
+    {
+        static readonly DateTime Dia = new DateTime(2026, 4, 6);
+
+        [Fact]
+        public void OrdenTaller_AltaListadoModificacionYBaja()
+        {
+            // Frm_TallerOrdenTrabajo: next code, Insert, Update; Frm_TallerOrdenTrabajo_Grid.CargarDatos; its delete
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701TLL", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            var consulta = new ConsultaTallerOrdenTrabajo();
+            var orden = new TallerOrdenTrabajo { COD_TALLER_ORDEN_TRABAJO = consulta.RecuperaId() + 1, COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA_ENTRADA = Dia, ESTADO = "A", TIPO_TALLER = "I", PRIORIDAD = "N", OBSERVACIONES = "FRENOS" };
+            Assert.Equal(1, orden.Insert());
+            var filtros = new Dictionary<string, object> { { "COD_VEHICULO", vehiculo.COD_VEHICULO } };
+            Assert.Equal(1, consulta.Contar(filtros));
+            Assert.Equal("7701TLL", consulta.ConsultaGrid(filtros, "COD_TALLER_ORDEN_TRABAJO", "DESC", 0, 50).Rows[0]["MATRICULA"]);
+
+            orden.ESTADO = "C";
+            Assert.Equal(1, orden.Update());
+            Assert.Equal("C", consulta.CargarFicha(orden.COD_TALLER_ORDEN_TRABAJO).ESTADO);
+            Assert.Equal(1, orden.Delete());
+            Assert.Equal(0, consulta.Contar(filtros));
+        }
+
+        [Fact]
+        public void FamiliaDeArticulos() => Entorno.Mantenimiento(new TallerArticuloFamilia { COD_TALLER_ARTICULO_FAMILIA = new ConsultaTallerArticuloFamilia().RecuperaId() + 1, DESCRIPCION = "FILTROS" },
+            "COD_TALLER_ARTICULO_FAMILIA", () => new ConsultaTallerArticuloFamilia().CargarGrid(), "DESCRIPCION", "ACEITES", k => new ConsultaTallerArticuloFamilia().CargarFicha((int)k));
+
+        [Fact]
+        public void Articulo()
+        {
+            // Frm_TallerArticulo over Frm_TallerArticulo_Grid (Contar and the paged grid)
+            var familia = new TallerArticuloFamilia { COD_TALLER_ARTICULO_FAMILIA = new ConsultaTallerArticuloFamilia().RecuperaId() + 1, DESCRIPCION = "RUEDAS" };
+            Assert.Equal(1, familia.Insert());
+            var filtros = new Dictionary<string, object>();
+            Entorno.Mantenimiento(new TallerArticulo { COD_ARTICULO = new ConsultaTallerArticulo().RecuperaId() + 1, COD_ARTICULO_FAMILIA = familia.COD_TALLER_ARTICULO_FAMILIA, DESCRIPCION = "NEUMATICO", STOCK_MINIMO = 4 },
+                "COD_ARTICULO", () => new ConsultaTallerArticulo().ConsultaGrid(filtros, "COD_ARTICULO", "ASC", 0, 1000), "STOCK_REAL", 10m, k => new ConsultaTallerArticulo().CargarFicha((int)k));
+        }
+
+        [Fact]
+        public void Operacion() => Entorno.Mantenimiento(new TallerOperacion { COD_TALLER_OPERACION = new ConsultaTallerOperacion().RecuperaId() + 1, DESCRIPCION = "CAMBIO DE ACEITE", TIEMPO_HORA = 1 },
+            "COD_TALLER_OPERACION", () => new ConsultaTallerOperacion().ConsultaGrid(new Dictionary<string, object>(), "COD_TALLER_OPERACION", "ASC", 0, 1000), "TIEMPO_MIN", 30, k => new ConsultaTallerOperacion().CargarFicha((int)k));
+
+        [Fact]
+        public void ManoDeObra() => Entorno.Mantenimiento(new TallerManoObra { COD_MANO_OBRA = new ConsultaTallerManoObra().RecuperaId() + 1, DESCRIPCION = "OFICIAL", IMPORTE = 40m },
+            "COD_MANO_OBRA", () => new ConsultaTallerManoObra().CargarGrid(), "IMPORTE", 45m, k => new ConsultaTallerManoObra().CargarFicha((int)k));
+
+        [Fact]
+        public void Mantenimiento() => Entorno.Mantenimiento(new TallerMantenimiento { DESCRIPCION = "REVISION 30000", INTERVALO_KMS = true, INTERVALO_KMS_PRO = 30000 },
+            "COD_TALLER_MANTENIMIENTO", () => new ConsultaTallerMantenimiento().CargarGrid(), "INTERVALO_KMS_PRO", 40000, k => new ConsultaTallerMantenimiento().CargarFicha((int)k));
+    }
+}
