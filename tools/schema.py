@@ -504,6 +504,76 @@ def procedures(comp, info):
     out.append("CREATE PROCEDURE [dbo].[STORED_DELETE_COMPANY] @IntParamIdCompany INT, @IntRetorno BIT OUTPUT\nAS\nBEGIN\n    SET NOCOUNT ON;\n    SET @IntRetorno = 0;\n    IF NOT EXISTS (SELECT 1 FROM EMPRESA WHERE ID_COMPANY = @IntParamIdCompany) RETURN;")
     for t in ts: out.append(f"    DELETE FROM [{t}] WHERE ID_COMPANY = @IntParamIdCompany;")
     out.append("    SET @IntRetorno = 1;\nEND\nGO\n")
+
+    def copy(t, subs, where, extra=""):  # one row set of t copied, some columns given new values
+        cols = [c for c in tables.get(t, []) if c not in ("ROWNUMBER",)]
+        if not cols: return
+        out.append("    INSERT INTO [%s] (%s)\n        SELECT %s FROM [%s] WHERE %s;" % (t, ", ".join("[%s]" % c for c in cols),
+                   ", ".join(subs.get(c, "[%s]" % c) for c in cols), t, where + extra))
+
+    def head(name, params, comment):
+        out.append("-- " + comment)
+        out.append("CREATE PROCEDURE [dbo].[%s] %s\nAS\nBEGIN\n    SET NOCOUNT ON;" % (name, params))
+    # a discretionary service copied under the next code of its series, with its amounts, totals,
+    # characteristics and stops (and its allowances when asked); not its invoice
+    head("STORED_DUPLICAR_SERV_DISCRE", "@ID_COMPANY INT, @COD_SERV_DISCRE INT, @SERIE_FACT VARCHAR(1), @DUPLICAR_DIETAS BIT, @CONSERVAR_COD_PRESUPUESTO BIT, @RETORNO NVARCHAR(10) OUTPUT",
+         "A discretionary service copied under the next code of its series (amounts, totals, characteristics, stops; allowances when asked). @RETORNO: the new code.")
+    out.append("    DECLARE @NUEVO INT = (SELECT ISNULL(MAX(COD_SERV_DISCRE), 0) + 1 FROM SERV_DISCRE WHERE ID_COMPANY = @ID_COMPANY AND SERIE_FACT = @SERIE_FACT);")
+    w = "ID_COMPANY = @ID_COMPANY AND COD_SERV_DISCRE = @COD_SERV_DISCRE AND SERIE_FACT = @SERIE_FACT"
+    copy("SERV_DISCRE", {"COD_SERV_DISCRE": "@NUEVO", "COD_FACTURA": "NULL", "COD_FACTURA_PRO": "NULL", "SERIE_FACT_PRO": "NULL", "COD_EXPEDIENTE": "NULL",
+                         "COD_PRESUPUESTO": "CASE WHEN @CONSERVAR_COD_PRESUPUESTO = 1 THEN [COD_PRESUPUESTO] END",
+                         "COD_PRESUPUESTO_SERVICIO": "CASE WHEN @CONSERVAR_COD_PRESUPUESTO = 1 THEN [COD_PRESUPUESTO_SERVICIO] END"}, w)
+    for c in ("IMPORTE", "TOTALES", "TOTALES_IVA", "IMPORTE_PROVEEDOR", "TOTALES_PROVEEDOR", "TOTALES_IVA_PROVEEDOR", "CARACTERISTICA", "CARACTERISTICA_CONDUCTOR", "PARADA"):
+        copy("SERV_DISCRE_" + c, {"COD_SERV_DISCRE": "@NUEVO"}, w)
+    out.append("    IF @DUPLICAR_DIETAS = 1")
+    copy("SERV_DISCRE_DIETA", {"COD_SERV_DISCRE": "@NUEVO", "NUM_LIQUIDACION": "NULL"}, w)
+    out.append("    SET @RETORNO = CAST(@NUEVO AS NVARCHAR(10));\nEND\nGO\n")
+    # rates: a copy under the next code (amounts raised by a percentage), or a backup put back
+    tar = [t for t in ("TARIFA_IMPORTE", "TARIFA_IMPORTE_EXTRA", "TARIFA_TOTALES", "TARIFA_TOTALES_IVA", "TARIFA_IMPORTE_PRO", "TARIFA_IMPORTE_EXTRA_PRO",
+                       "TARIFA_TOTALES_PRO", "TARIFA_TOTALES_IVA_PRO") if t in tables]
+    for name, extra in (("STORED_DUPLICAR_TARIFA", ""), ("STORED_DUPLICAR_TARIFA_INCREMENTO", ", @NUEVA_DESCRIPCION_TARIFA NVARCHAR(255), @PORCENTAJE DECIMAL(18,4)")):
+        head(name, "@ID_COMPANY INT, @COD_TARIFA INT%s, @PROCESO_CORRECTO NVARCHAR(1) OUTPUT" % extra,
+             "A rate copied under the next code with its amounts%s; @PROCESO_CORRECTO 'S'." % (" raised by @PORCENTAJE %" if extra else ""))
+        out.append("    DECLARE @NUEVO INT = (SELECT ISNULL(MAX(COD_TARIFA), 0) + 1 FROM TARIFA WHERE ID_COMPANY = @ID_COMPANY);")
+        copy("TARIFA", {"COD_TARIFA": "@NUEVO", "DESCRIPCION": "@NUEVA_DESCRIPCION_TARIFA" if extra else "CONCAT([DESCRIPCION], ' (2)')"}, "ID_COMPANY = @ID_COMPANY AND COD_TARIFA = @COD_TARIFA")
+        for t in tar:
+            sub = {"COD_TARIFA": "@NUEVO"}
+            if extra: sub.update({c: "ROUND([%s] * (1 + @PORCENTAJE / 100), 2)" % c for c in tables[t] if c in ("IMPORTE", "TOTAL", "TOTAL_BASE", "TOTAL_IVA", "TOTAL_IMPORTE", "BASE", "CUOTA")})
+            copy(t, sub, "ID_COMPANY = @ID_COMPANY AND COD_TARIFA = @COD_TARIFA")
+        out.append("    SET @PROCESO_CORRECTO = 'S';\nEND\nGO\n")
+    head("STORED_RESTAURAR_TARIFA", "@ID_COMPANY INT, @COD_TARIFA_BACKUP INT, @COD_TARIFA_DESTINO INT, @PROCESO_CORRECTO INT OUTPUT",
+         "The amounts of a rate replaced by those of its backup copy; @PROCESO_CORRECTO 1.")
+    for t in tar:
+        out.append("    DELETE FROM [%s] WHERE ID_COMPANY = @ID_COMPANY AND COD_TARIFA = @COD_TARIFA_DESTINO;" % t)
+        copy(t, {"COD_TARIFA": "@COD_TARIFA_DESTINO"}, "ID_COMPANY = @ID_COMPANY AND COD_TARIFA = @COD_TARIFA_BACKUP")
+    out.append("    SET @PROCESO_CORRECTO = 1;\nEND\nGO\n")
+    head("STORED_DUPLICAR_TALLER_MANTENIMIENTO", "@ID_COMPANY INT, @COD_TALLER_MANTENIMIENTO INT, @PROCESO_CORRECTO BIT OUTPUT",
+         "A workshop maintenance plan copied under the next code with its operations.")
+    out.append("    DECLARE @NUEVO INT = (SELECT ISNULL(MAX(COD_TALLER_MANTENIMIENTO), 0) + 1 FROM TALLER_MANTENIMIENTO WHERE ID_COMPANY = @ID_COMPANY);")
+    for t in ("TALLER_MANTENIMIENTO", "TALLER_MANTENIMIENTO_ITEM"):
+        copy(t, {"COD_TALLER_MANTENIMIENTO": "@NUEVO"}, "ID_COMPANY = @ID_COMPANY AND COD_TALLER_MANTENIMIENTO = @COD_TALLER_MANTENIMIENTO")
+    out.append("    SET @PROCESO_CORRECTO = 1;\nEND\nGO\n")
+    head("STORED_PRESUPUESTO_DUPLICAR_PRESUPUESTO_SERVICIO", "@ID_COMPANY INT, @COD_PRESUPUESTO INT, @COD_SERVICIO INT, @COD_SERVICIO_NUEVO INT OUTPUT",
+         "A service of a quotation copied under the quotation's next service code, with its amounts and characteristics.")
+    out.append("    SET @COD_SERVICIO_NUEVO = (SELECT ISNULL(MAX(COD_SERVICIO), 0) + 1 FROM PRESUPUESTO_SERVICIO WHERE ID_COMPANY = @ID_COMPANY AND COD_PRESUPUESTO = @COD_PRESUPUESTO);")
+    for t in [t for t in sorted(tables) if t.startswith("PRESUPUESTO_SERVICIO") and "COD_SERVICIO" in tables[t] and "DOCUMENTO" not in t]:
+        copy(t, {"COD_SERVICIO": "@COD_SERVICIO_NUEVO"}, "ID_COMPANY = @ID_COMPANY AND COD_PRESUPUESTO = @COD_PRESUPUESTO AND COD_SERVICIO = @COD_SERVICIO")
+    out.append("END\nGO\n")
+    # invoicing: the invoices the pre-invoicing left in the _TMP_ tables become invoices
+    head("STORED_FACTURACION", "@ID_COMPANY INT, @COD_USUARIO INT, @USUARIO NVARCHAR(255), @MAC_EQUIPO_CREACION NVARCHAR(255), @NOMBRE_EQUIPO_CREACION NVARCHAR(255), @RETORNO VARCHAR(1) OUTPUT",
+         "The invoices the pre-invoicing left in the _TMP_ invoice tables become invoices (with a creation log row) and the services they bill are marked; @RETORNO 'S'.")
+    for t in [t for t in sorted(tables) if t.startswith("_TMP_FACTURA")]:
+        cols = [c for c in tables[t] if c in tables.get(t[5:], [])]
+        out.append("    INSERT INTO [%s] (%s)\n        SELECT %s FROM [%s] WHERE ID_COMPANY = @ID_COMPANY;" % (t[5:], ", ".join("[%s]" % c for c in cols), ", ".join("[%s]" % c for c in cols), t))
+    if "FACTURA_CABECERA_LOG" in tables:
+        lc = [c for c in ("ID_COMPANY", "COD_FACTURA", "COD_EMPRESA", "SERIE", "COD_USUARIO", "USUARIO", "MAC_EQUIPO_CREACION", "NOMBRE_EQUIPO_CREACION", "FECHA_HORA_UTC_CREACION") if c in tables["FACTURA_CABECERA_LOG"]]
+        vals = {"COD_USUARIO": "@COD_USUARIO", "USUARIO": "@USUARIO", "MAC_EQUIPO_CREACION": "@MAC_EQUIPO_CREACION", "NOMBRE_EQUIPO_CREACION": "@NOMBRE_EQUIPO_CREACION", "FECHA_HORA_UTC_CREACION": "GETUTCDATE()"}
+        out.append("    INSERT INTO FACTURA_CABECERA_LOG (%s)\n        SELECT %s FROM _TMP_FACTURA_CABECERA WHERE ID_COMPANY = @ID_COMPANY;" % (", ".join(lc), ", ".join(vals.get(c, c) for c in lc)))
+    out.append("    UPDATE SD SET SD.COD_FACTURA = FD.COD_FACTURA FROM SERV_DISCRE SD JOIN _TMP_FACTURA_DETALLE FD ON (SD.ID_COMPANY = FD.ID_COMPANY AND SD.COD_SERV_DISCRE = FD.COD_SERVICIO AND FD.TIPO = 'D') WHERE SD.ID_COMPANY = @ID_COMPANY;")
+    out.append("    UPDATE SR SET SR.COD_FACTURA = FD.COD_FACTURA FROM SERV_REITERACION SR JOIN _TMP_FACTURA_DETALLE FD ON (SR.ID_COMPANY = FD.ID_COMPANY AND SR.COD_SERV_REITERACION = FD.COD_SERVICIO AND FD.TIPO = 'R') WHERE SR.ID_COMPANY = @ID_COMPANY;")
+    for t in [t for t in sorted(tables) if t.startswith("_TMP_FACTURA")]:
+        out.append("    DELETE FROM [%s] WHERE ID_COMPANY = @ID_COMPANY;" % t)
+    out.append("    SET @RETORNO = 'S';\nEND\nGO\n")
     with open(os.path.join(ROOT, "database", "company_procedures.sql"), "w") as f:
         f.write("\n".join(out))
 
