@@ -13,7 +13,6 @@ namespace DevExpress.XtraTab
 {
     public enum TabHeaderLocation { Top, Bottom, Left, Right }
     public enum TabOrientation { Default, Horizontal, Vertical }
-    public enum TabPageImagePosition { Near, Center, Far, None }
     public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InActiveTabPageHeaderAndOnMouseHover, InAllTabPagesAndTabControlHeader, InTabControlHeader }
     public enum TabButtonShowMode { Default, Always, WhenNeeded, Never }
 
@@ -113,9 +112,7 @@ namespace DevExpress.XtraTab
         public new DefaultBoolean Multiline { get => base.Multiline ? DefaultBoolean.True : DefaultBoolean.False; set => base.Multiline = value == DefaultBoolean.True; }
         public DefaultBoolean MultiLine { get => Multiline; set => Multiline = value; }
         public DefaultBoolean ShowTabHeader { get; set; } = DefaultBoolean.Default;
-        public DefaultBoolean ShowHeaderFocus { get; set; }
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
-        public TabPageImagePosition PageImagePosition { get; set; }
         public int TabPageWidth { get; set; }
         public object Images { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
@@ -202,10 +199,8 @@ namespace DevExpress.XtraTabbedMdi
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public DevExpress.XtraTab.ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public DevExpress.XtraTab.TabHeaderLocation HeaderLocation { get; set; }
-        public DefaultBoolean ShowHeaderFocus { get; set; }
         public DefaultBoolean ShowToolTips { get; set; }
         public DefaultBoolean HeaderAutoFill { get; set; }
-        public DevExpress.XtraTab.TabPageImagePosition PageImagePosition { get; set; }
         public object Images { get; set; }
         public IList<XtraMdiTabPage> Pages => pages;
         public event MdiTabPageEventHandler PageAdded;
@@ -253,7 +248,6 @@ namespace DevExpress.XtraWaitForm
         public WaitForm() { FormBorderStyle = FormBorderStyle.None; StartPosition = FormStartPosition.CenterParent; ShowInTaskbar = false; }
         public virtual void SetCaption(string caption) { Text = caption; }
         public virtual void SetDescription(string description) { }
-        public virtual void ProcessCommand(Enum cmd, object arg) { }
     }
 
     public class ProgressPanel : PanelControl
@@ -266,22 +260,17 @@ namespace DevExpress.XtraWaitForm
         public string Description { get => description.Text; set => description.Text = value; }
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public bool ShowCaption { get => caption.Visible; set => caption.Visible = value; }
-        public ImageHorzAlignment ImageHorzAlignment { get; set; }
-        public int FrameInterval { get; set; }
     }
-    public enum ImageHorzAlignment { Default, Near, Center, Far }
     public enum WaitingAnimatorType { Default, Ring, Line, Bar }
 }
 
 namespace DevExpress.XtraSplashScreen
 {
     public enum ParentFormState { Locked, Unlocked }
-    public enum SplashFormStartPosition { Default, Manual }
 
     public class SplashScreen : XtraForm
     {
         public SplashScreen() { FormBorderStyle = FormBorderStyle.None; StartPosition = FormStartPosition.CenterScreen; ShowInTaskbar = false; }
-        public virtual void ProcessCommand(Enum cmd, object arg) { }
     }
 
     // shows the wait or splash form of the given type as a top window of the calling thread and closes it on request
@@ -297,7 +286,6 @@ namespace DevExpress.XtraSplashScreen
         public SplashScreenManager(Form parentForm, Type formType, bool useFadeIn, bool useFadeOut, ParentFormState state) : this(parentForm, formType, useFadeIn, useFadeOut) { }
         public static SplashScreenManager Default { get; private set; }
         public bool IsSplashFormVisible => shown != null && !shown.IsDisposed && shown.Visible;
-        public SplashFormStartPosition SplashFormStartPosition { get; set; }
 
         static Form Open(Type t, Form owner)
         {
@@ -312,12 +300,6 @@ namespace DevExpress.XtraSplashScreen
         public void CloseWaitForm() { shown?.Close(); shown?.Dispose(); shown = null; if (Default == this) Default = null; }
         public void SetWaitFormCaption(string caption) { (shown as DevExpress.XtraWaitForm.WaitForm)?.SetCaption(caption); shown?.Refresh(); }
         public void SetWaitFormDescription(string description) { (shown as DevExpress.XtraWaitForm.WaitForm)?.SetDescription(description); shown?.Refresh(); }
-        public void SendCommand(Enum cmd, object arg)
-        {
-            if (shown is DevExpress.XtraWaitForm.WaitForm w) w.ProcessCommand(cmd, arg);
-            else if (shown is SplashScreen s) s.ProcessCommand(cmd, arg);
-            shown?.Refresh();
-        }
         public static void ShowForm(Type type) { ShowForm(null, type, true, true, false); }
         public static void ShowForm(Form parent, Type type) { ShowForm(parent, type, true, true, false); }
         public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut) { ShowForm(parent, type, useFadeIn, useFadeOut, false); }
@@ -327,8 +309,6 @@ namespace DevExpress.XtraSplashScreen
             Default = new SplashScreenManager(parent, type, useFadeIn, useFadeOut);
             Default.shown = Open(type, parent);
         }
-        public static void ShowDefaultWaitForm() { ShowForm(null, typeof(DevExpress.XtraWaitForm.WaitForm)); }
-        public static void ShowDefaultWaitForm(string caption, string description) { ShowDefaultWaitForm(); Default.SetWaitFormCaption(caption); Default.SetWaitFormDescription(description); }
         public static void CloseForm() { CloseForm(false); }
         public static void CloseForm(bool throwException) { if (Default == null) { if (throwException) throw new InvalidOperationException("No splash form shown"); return; } Default.CloseWaitForm(); Default = null; }
         public static void CloseForm(bool throwException, int delay, Form parent) { CloseForm(throwException); }
@@ -511,10 +491,8 @@ namespace DevExpress.Utils.Animation
         public TransitionManager(IContainer container) { container?.Add(this); }
         public System.Collections.Generic.List<Transition> Transitions { get; } = new System.Collections.Generic.List<Transition>();
         public bool ShowWaitingIndicator { get; set; }
-        public bool FrameInterval { get; set; }
-        public bool IsTransition { get; private set; }
-        public void StartTransition(Control control) { IsTransition = true; control?.SuspendLayout(); current = control; }
-        public void EndTransition() { IsTransition = false; current?.ResumeLayout(); current?.Refresh(); current = null; }
+        public void StartTransition(Control control) { control?.SuspendLayout(); current = control; }
+        public void EndTransition() { current?.ResumeLayout(); current?.Refresh(); current = null; }
         Control current;
     }
 }

@@ -17,7 +17,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum ProgressViewStyle { Broken, Solid }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum CheckStyles { Standard, DefaultNoBorders, Radio, UserDefined, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10, Style11, Style12, Style13, Style14, Style15, Style16 }
-    public enum PictureStoreMode { Default, Image, ByteArray }
     public enum TextEditAutoCompleteMode { Default, None, SuggestAppend, AutoComplete }
     public enum BestFitMode { None, BestFit, BestFitResizePopup }
     public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter, AutoSearch }
@@ -33,7 +32,6 @@ namespace DevExpress.XtraEditors.Controls
         public object Images { get; set; }
         public int ImageIndex { get; set; } = -1;
         public Image SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
     }
 
     public class EditorButton

@@ -644,8 +644,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemToggleSwitch Properties => (RepositoryItemToggleSwitch)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemToggleSwitch(); }
         public event EventHandler Toggled { add => CheckedChanged += value; remove => CheckedChanged -= value; }
-        protected override void ApplyProperties() { base.ApplyProperties(); if (Properties.ShowText) check.Text = Checked ? Properties.OnText : Properties.OffText; }
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); ApplyProperties(); }
     }
 
     public class PictureEdit : BaseEdit

@@ -13,7 +13,6 @@ namespace DevExpress.XtraEditors
     public enum ImageLocation { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight, AboveText, BelowText }
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
     public enum SplitFixedPanel { None, Panel1, Panel2 }
-    public enum GroupStyle { Default, Light, Title, Card }
     public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
     [Flags] public enum VistaCalendarViewStyle { Default = 0, MonthView = 1, YearView = 2, YearsGroupView = 4, CenturyView = 8 }
     public enum FormBorderEffect { Default, None, Shadow, Glow }
@@ -33,7 +32,6 @@ namespace DevExpress.XtraEditors
         public object ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
         public HorzAlignment ImageAlignment { get; set; }
         public ContentAlignment Alignment { get; set; }
         public ImageAlignToText ImageToTextAlignment { get; set; }
@@ -295,7 +293,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool ShowCaption { get; set; } = true;
-        public GroupStyle GroupStyle { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public override string Text { get => base.Text; set => base.Text = value; }
     }

@@ -6,7 +6,6 @@ namespace DevExpress.LookAndFeel
 {
     public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin, Simple }
     public enum SkinStyle { DevExpress, Office2019Colorful, Office2019White, Office2019Black, Office2019DarkGray, Bezier, Basic, WXI }
-    public enum TouchUIMode { Default, True, False }
 
     public class UserLookAndFeel : IDisposable, DevExpress.Skins.ISkinProvider
     {
@@ -18,14 +17,12 @@ namespace DevExpress.LookAndFeel
         public LookAndFeelStyle Style { get => style; set { style = value; OnChanged(); } }
         public string SkinName { get => skin; set { skin = value; OnChanged(); } }
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
         public System.Drawing.Color SkinMaskColor { get; set; }
         public System.Drawing.Color SkinMaskColor2 { get; set; }
         public event EventHandler StyleChanged;
         public void SetSkinStyle(string skinName) { skin = skinName; style = LookAndFeelStyle.Skin; OnChanged(); }
         public void SetSkinStyle(string skinName, string palette) { SetSkinStyle(skinName); }
         public void SetSkinStyle(SkinStyle s) { SetSkinStyle(s.ToString()); }
-        public void SetStyle(LookAndFeelStyle s, bool xp, bool useDefault) { style = s; UseWindowsXPTheme = xp; UseDefaultLookAndFeel = useDefault; OnChanged(); }
         public void Assign(UserLookAndFeel o) { style = o.style; skin = o.skin; UseDefaultLookAndFeel = o.UseDefaultLookAndFeel; OnChanged(); }
         public UserLookAndFeel ActiveLookAndFeel => UseDefaultLookAndFeel ? Default : this;
         void OnChanged() { StyleChanged?.Invoke(this, EventArgs.Empty); }

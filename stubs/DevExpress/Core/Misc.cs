@@ -82,14 +82,12 @@ namespace DevExpress.Utils.Menu
         }
     }
 
-    public enum MenuViewType { Menu, RibbonMiniToolbar }
 
     // a popup menu shown as a Windows Forms context menu
     public class DXPopupMenu : DXSubMenuItem, DevExpress.XtraEditors.IDropDownShow
     {
         public DXPopupMenu() { }
         public DXPopupMenu(EventHandler beforePopup) : base("", beforePopup) { }
-        public MenuViewType MenuViewType { get; set; }
         public event EventHandler CloseUp;
         internal static void Fill(ToolStripItemCollection target, DXMenuItemCollection items)
         {
@@ -405,7 +403,7 @@ namespace DevExpress.XtraEditors
         public MarqueeProgressBarControl() { Host(bar); }
         public new RepositoryItemMarqueeProgressBar Properties => (RepositoryItemMarqueeProgressBar)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMarqueeProgressBar(); }
-        protected override void ApplyProperties() { bar.MarqueeAnimationSpeed = Properties.Stopped ? 0 : Properties.MarqueeAnimationSpeed; }
+        protected override void ApplyProperties() { bar.MarqueeAnimationSpeed = Properties.MarqueeAnimationSpeed; }
     }
 
     public class TrackBarControl : BaseEdit
@@ -491,7 +489,6 @@ namespace DevExpress.XtraEditors
         public string SelectedPath { get => d.SelectedPath; set => d.SelectedPath = value; }
         public string Description { get => d.Description; set => d.Description = value; }
         public string Title { get => d.Description; set => d.Description = value; }
-        public bool ShowNewFolderButton { get => d.ShowNewFolderButton; set => d.ShowNewFolderButton = value; }
         public DialogResult ShowDialog() { return d.ShowDialog(); }
         public DialogResult ShowDialog(IWin32Window owner) { return d.ShowDialog(owner); }
     }
@@ -539,7 +536,6 @@ namespace DevExpress.XtraEditors.Controls
         public DateTime DateTime { get => SelectionStart; set => SetDate(value); }
         public object EditValue { get => SelectionStart; set { if (value is DateTime d) SetDate(d); } }
         public bool ShowWeekNumbers { get => base.ShowWeekNumbers; set => base.ShowWeekNumbers = value; }
-        public DevExpress.XtraEditors.Repository.CalendarView CalendarView { get; set; }
         public bool ShowFooter { get; set; }
         public new bool ShowTodayButton { get => base.ShowToday; set => base.ShowToday = value; }
         public event EventHandler EditValueChanged;

@@ -278,8 +278,6 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
         public DefaultBoolean ShowToday { get; set; }
         public bool ShowWeekNumbers { get; set; }
-        public CalendarView CalendarView { get; set; }
-        public DateOnError DateOnError { get; set; }
         public DayOfWeek FirstDayOfWeek { get; set; }
         public DevExpress.XtraEditors.VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
         public DateTime NullDate { get; set; } = DateTime.MinValue;
@@ -294,8 +292,6 @@ namespace DevExpress.XtraEditors.Repository
             return base.FormatValue(format, value);
         }
     }
-    public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
-    public enum DateOnError { Today, NullDate, Undo }
     public enum CalendarSelectionMode { Single, Multiple }
 
     public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit
@@ -311,7 +307,6 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "TimeEdit";
         public TimeEditStyle TimeEditStyle { get; set; }
         public string EditMask { get => Mask.EditMask; set => Mask.EditMask = value; }
-        public TouchUIMode TouchUIMode { get; set; }
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
         protected override string FormatValue(FormatInfo format, object value)
@@ -357,8 +352,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowGrayed { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
         public int RadioGroupIndex { get; set; } = -1;
-        public NullStyle NullStyle { get; set; }
-        public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
         public object ImageOptions { get; set; }
         public bool AutoWidth { get; set; }
         public event EventHandler CheckedChanged;
@@ -387,16 +380,10 @@ namespace DevExpress.XtraEditors.Repository
             if (item is RepositoryItemCheckEdit c) { Caption = c.Caption; ValueChecked = c.ValueChecked; ValueUnchecked = c.ValueUnchecked; ValueGrayed = c.ValueGrayed; AllowGrayed = c.AllowGrayed; CheckedChanged = c.CheckedChanged; CheckStateChanged = c.CheckStateChanged; }
         }
     }
-    public enum NullStyle { Unchecked, Inactive, Grayed }
-    public class CheckBoxOptions { public CheckBoxStyle Style { get; set; } public Color SvgColorChecked { get; set; } public Color SvgColorUnchecked { get; set; } public Size SvgImageSize { get; set; } }
-    public enum CheckBoxStyle { Default, CheckBox, Radio, Custom, SvgCheckBox1, SvgToggle1, SvgStar1, SvgFlag1, SvgHeart1, SvgThumb1, SvgLock1, SvgRadio1, SvgRadio2, SvgCheckBox2 }
 
     public class RepositoryItemToggleSwitch : RepositoryItemCheckEdit
     {
         public override string EditorTypeName => "ToggleSwitch";
-        public string OnText { get; set; } = "On";
-        public string OffText { get; set; } = "Off";
-        public bool ShowText { get; set; } = true;
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem
@@ -408,18 +395,12 @@ namespace DevExpress.XtraEditors.Repository
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public int ZoomPercent { get; set; } = 100;
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
-        public PictureStoreMode PictureStoreMode { get; set; }
         public Color NullColor { get; set; }
-        public PictureInterpolationMode PictureInterpolationMode { get; set; }
-        public OptionsMask OptionsMask { get; } = new OptionsMask();
         public event EventHandler ImageChanged;
         public event EventHandler ZoomPercentChanged;
         internal void RaiseImageChanged(object s) { ImageChanged?.Invoke(s, EventArgs.Empty); }
         protected override string FormatValue(FormatInfo format, object value) { return ""; }
     }
-    public enum PictureInterpolationMode { Default, Low, High, Bilinear, Bicubic, NearestNeighbor, HighQualityBilinear, HighQualityBicubic }
-    public class OptionsMask { public PictureEditMaskType MaskType { get; set; } }
-    public enum PictureEditMaskType { None, Circle, RoundedRect, Custom }
 
     public class RepositoryItemImageEdit : RepositoryItemPopupBase
     {
@@ -434,7 +415,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public override string EditorTypeName => "HyperLinkEdit";
         public string Caption { get; set; }
-        public bool SingleClick { get; set; }
         public event OpenLinkEventHandler OpenLink;
         internal void RaiseOpenLink(object s, OpenLinkEventArgs e) { OpenLink?.Invoke(s, e); }
     }
@@ -457,16 +437,13 @@ namespace DevExpress.XtraEditors.Repository
         public Color StartColor { get; set; }
         public Color EndColor { get; set; }
         public ProgressViewStyle ProgressViewStyle { get; set; }
-        public ProgressKind ProgressKind { get; set; }
     }
-    public enum ProgressKind { Horizontal, Vertical }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItem
     {
         public override string EditorTypeName => "MarqueeProgressBarControl";
         public int MarqueeAnimationSpeed { get; set; } = 100;
         public bool ShowTitle { get; set; }
-        public bool Stopped { get; set; }
         public ProgressViewStyle ProgressViewStyle { get; set; }
         public Color StartColor { get; set; }
         public Color EndColor { get; set; }
@@ -497,8 +474,6 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public ItemHorzAlignment ItemHorzAlignment { get; set; }
-        public ItemVertAlignment ItemVertAlignment { get; set; }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object s) { SelectedIndexChanged?.Invoke(s, EventArgs.Empty); }
         protected override string FormatValue(FormatInfo format, object value)
@@ -507,8 +482,6 @@ namespace DevExpress.XtraEditors.Repository
             return base.FormatValue(format, value);
         }
     }
-    public enum ItemHorzAlignment { Default, Near, Center, Far, Direct }
-    public enum ItemVertAlignment { Default, Top, Center, Bottom }
     public enum RadioGroupItemsLayout { Default, Column, Flow }
 
     public class RepositoryItemColorEdit : RepositoryItemPopupBase
@@ -518,7 +491,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowSystemColors { get; set; } = true;
         public bool StoreColorAsInteger { get; set; }
         public Color AutomaticColor { get; set; }
-        public ColorDialogOptions ColorDialogOptions { get; } = new ColorDialogOptions();
         public Color NullColor { get; set; }
         protected override string FormatValue(FormatInfo format, object value)
         {
@@ -526,7 +498,6 @@ namespace DevExpress.XtraEditors.Repository
             return value is Color c ? (c.IsNamedColor ? c.Name : c.R + "; " + c.G + "; " + c.B) : base.FormatValue(format, value);
         }
     }
-    public class ColorDialogOptions { public bool ShowArrows { get; set; } public bool ShowPreview { get; set; } public bool AllowTransparency { get; set; } }
 
     public class RepositoryItemColorPickEdit : RepositoryItemColorEdit { public override string EditorTypeName => "ColorPickEdit"; }
 
