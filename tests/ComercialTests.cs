@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using Capa_Negocio;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Commercial: budgets (BtPresupuestos), their contact forms (BtPresupuestosOrigen) and texts (BtPresupuestosTextos), tariffs (BtTarifas), claims (BtReclamacion, BtReclamacionTipo).</summary>
+    [Collection("BD")]
+    public class ComercialTests
+    {
+        [Fact]
+        public void Presupuesto_AltaListadoAnulacionYBaja()
+        {
+            // Frm_Presupuesto: Insert takes the next code; Frm_Presupuesto_Grid counts and lists it; anulled it is rejected ("R"); the grid's delete
+            var presupuesto = new Presupuesto { ESTADO = "P", CLI_NOMBRE = "AYUNTAMIENTO", COD_CLIENTE = Entorno.Cliente(), FECHA_ALTA = new DateTime(2026, 5, 4), VER_TOTAL = "S", SEGUIMIENTO = "N", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, presupuesto.Insert());
+            var consulta = new ConsultaPresupuesto();
+            var filtros = new Dictionary<string, object> { { "COD_PRESUPUESTO", presupuesto.COD_PRESUPUESTO } };
+            Assert.Equal(1, consulta.ContarPresupuestos(filtros));
+            Assert.Equal("AYUNTAMIENTO", consulta.ConsultaGrid(filtros, "COD_PRESUPUESTO", "DESC", 0, 50).Rows[0]["CLI_NOMBRE"]);
+
+            Assert.Equal(1, presupuesto.AnularPresupuesto());
+            Assert.Equal("R", consulta.CargarFicha(presupuesto.COD_PRESUPUESTO).ESTADO);
+            Assert.NotEqual(-1, presupuesto.Delete());
+            Assert.False(consulta.Existe(presupuesto.COD_PRESUPUESTO));
+        }
+
+        [Fact]
+        public void FormaDeContacto() => Entorno.Mantenimiento(new PresupuestoFormaContacto { COD_FORMA_CONTACTO = new ConsultaPresupuestoFormaContacto().RecuperaId() + 1, DESCRIPCION = "TELEFONO" },
+            "COD_FORMA_CONTACTO", () => new ConsultaPresupuestoFormaContacto().CargarGrid(), "DESCRIPCION", "WEB", k => new ConsultaPresupuestoFormaContacto().CargarFicha((int)k));
+
+        [Fact]
+        public void TextoDePresupuesto()
+        {
+            // Frm_PresupuestoTextoDocumento: Insert takes the next code itself
+            int codigo = new ConsultaPresupuestoTextoDocumento().RecuperaId() + 1;
+            var texto = new PresupuestoTextoDocumento { DESCRIPCION = "ESTANDAR", TEXTO_CABECERA = "Estimado cliente", TEXTO_PIE = "Atentamente" };
+            Assert.Equal(1, texto.Insert());
+            texto.COD_PRESUPUESTO_TEXTO_DOCUMENTO = codigo;
+            texto.TEXTO_PIE = "Un saludo";
+            Assert.Equal(1, texto.Update());
+            Assert.Equal("Un saludo", new ConsultaPresupuestoTextoDocumento().CargarFicha(codigo).TEXTO_PIE);
+            Assert.Equal(1, texto.Delete());
+            Assert.False(Entorno.EnGrid(new ConsultaPresupuestoTextoDocumento().CargarGrid(), "COD_PRESUPUESTO_TEXTO_DOCUMENTO", codigo));
+        }
+
+        [Fact]
+        public void Tarifa() => Entorno.Mantenimiento(new Tarifa { COD_TARIFA = new ConsultaTarifa().RecuperaId() + 1, DESCRIPCION = "TARIFA 2026", ESTADO = "A" },
+            "COD_TARIFA", () => new ConsultaTarifa().ConsultaGrid(new Dictionary<string, object>()), "CONDICIONES", "IVA incluido", k => new ConsultaTarifa().CargarFicha((int)k));
+
+        [Fact]
+        public void TipoDeReclamacion() => Entorno.Mantenimiento(new ReclamacionTipo { COD_RECLAMACION_TIPO = new ConsultaReclamacionTipo().RecuperaId() + 1, DESCRIPCION = "RETRASO" },
+            "COD_RECLAMACION_TIPO", () => new ConsultaReclamacionTipo().CargarGrid(), "DESCRIPCION", "LIMPIEZA", k => new ConsultaReclamacionTipo().CargarFicha((int)k));
+
+        [Fact]
+        public void Reclamacion()
+        {
+            // Frm_Reclamacion over Frm_Reclamacion_Grid (Contar and the paged grid)
+            var tipo = new ReclamacionTipo { COD_RECLAMACION_TIPO = new ConsultaReclamacionTipo().RecuperaId() + 1, DESCRIPCION = "TRATO" };
+            Assert.Equal(1, tipo.Insert());
+            var filtros = new Dictionary<string, object>();
+            Entorno.Mantenimiento(new Reclamacion { COD_RECLAMACION = new ConsultaReclamacion().RecuperaId() + 1, COD_RECLAMACION_TIPO = tipo.COD_RECLAMACION_TIPO, FECHA = new DateTime(2026, 5, 5), ESTADO = "A", RECLAMANTE_NOMBRE = "PASAJERO", COD_EMPRESA = Globals.Empresa_Activa },
+                "COD_RECLAMACION", () => new ConsultaReclamacion().ConsultaGrid(filtros, "FECHA", "DESC", 0, 1000), "ESTADO", "C", k => new ConsultaReclamacion().CargarFicha((int)k));
+        }
+    }
+}
