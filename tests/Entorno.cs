@@ -50,6 +50,9 @@ namespace Tests
             Globals.Empresa_Activa = new ConsultaEmpresa().CargarFichaEmpresaPrincipal().COD_EMPRESA;
             Globals.LoggedUserID = -1;
             Globals.SerieFact_Activa = "A";
+            // Frm_Login
+            Globals.LoggedUserName = "PRUEBAS";
+            Globals.MaquinaNombrePC = Environment.MachineName;
             // Frm_Main_Load
             Globals.ListTablasStoredsReadOnly = new ConsultaAuthTablasStoredsReadonly().ListTablasStoredsReadOnly(ID_COMPANY);
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -6,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Users and access: the users' screen (BtUsuarios) and the login's checks.</summary>
+    /// <summary>Users and access: the users' screen (BtUsuarios), the login's checks, modules (BtModulos), the audit (BtAuditoria).</summary>
     [Collection("BD")]
     public class SistemaTests
     {
@@ -55,6 +56,51 @@ namespace Tests
                 Assert.False(consulta.Login("PRUEBA_LOGIN", "buena"));
             }
             finally { usuario.Delete(); }
+        }
+
+        [Fact]
+        public void Modulos_AccesoSoloHastaLaFechaDeExpiracion()
+        {
+            // Frm_Modulos: a module granted until a date (ModulosAcceso.Insert/Update), checked by TieneAcceso, cached per session
+            var modulo = new ModulosAcceso { ID_MODULO = (int)Modulos.MODULO.IMPORTACION_XML_IBEROSERVICES, ID_COMPANY = Globals.ID_COMPANY, FECHA_EXPIRACION = DateTime.Today.AddDays(1) };
+            string clave = "MODULO_" + modulo.ID_MODULO;
+            var accesos = new ConsultaModulosAcceso();
+            try
+            {
+                Globals._SESSION.Remove(clave);
+                Assert.False(accesos.TieneAcceso(Modulos.MODULO.IMPORTACION_XML_IBEROSERVICES, Globals.ID_COMPANY));
+                Assert.Equal(1, modulo.Insert());
+                Assert.False(accesos.TieneAcceso(Modulos.MODULO.IMPORTACION_XML_IBEROSERVICES, Globals.ID_COMPANY));
+                Globals._SESSION.Remove(clave);
+                Assert.True(accesos.TieneAcceso(Modulos.MODULO.IMPORTACION_XML_IBEROSERVICES, Globals.ID_COMPANY));
+
+                modulo.FECHA_EXPIRACION = DateTime.Today;
+                Assert.Equal(1, modulo.Update());
+                Globals._SESSION.Remove(clave);
+                Assert.False(accesos.TieneAcceso(Modulos.MODULO.IMPORTACION_XML_IBEROSERVICES, Globals.ID_COMPANY));
+            }
+            finally
+            {
+                modulo.Delete();
+                Globals._SESSION.Remove(clave);
+            }
+        }
+
+        [Fact]
+        public void Auditoria_BorrarUnServicioQuedaRegistradoConSuCliente()
+        {
+            // Deleting a discretionary service audits it (DELETE_DISCRE, with the client's name); Frm_Auditor_Grid lists it and restores the service from it
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "SERVICIO AUDITADO", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = DateTime.Today, HORA_SALIDA = DateTime.Today, FECHA_LLEGADA = DateTime.Today, HORA_LLEGADA = DateTime.Today };
+            Assert.Equal(1, servicio.Insert());
+            Assert.Equal(1, servicio.Delete());
+
+            DataRow registro = new ConsultaAuditoria().ConsultaGrid(null, "FECHA_HORA ", "DESC", 0, int.MaxValue).Rows.Cast<DataRow>().First();
+            Assert.Equal("DELETE_DISCRE", registro["TIPO"]);
+            Assert.Equal(Environment.MachineName, registro["MAQUINA"]);
+            Assert.Contains("\"CLIENTE_NOMBRE\": \"CLIENTE\"", (string)registro["DATOS"]);
+            var restaurado = (ServicioDiscrecional)new Auditoria("CONSULTA", null).JsonToObjeto("DELETE_DISCRE", (string)registro["DATOS"]);
+            Assert.Equal(servicio.COD_SERV_DISCRE, restaurado.COD_SERV_DISCRE);
+            Assert.Equal("SERVICIO AUDITADO", restaurado.DESCRIPCION);
         }
     }
 }
