@@ -23,6 +23,7 @@ namespace Tests
             var facturas = new ConsultaFacturaCabecera();
             var filtros = new Dictionary<string, object> { { "COD_FACTURA", codFactura } };
             Assert.Equal(1, facturas.ContarFacturas(filtros));
+            Assert.Equal(1100m, facturas.ConsultaGrid(filtros, "COD_FACTURA", "ASC", 0, 50).Rows[0]["TOTAL"]);
 
             // A new invoice of serie 1 dated before an existing one is warned about; one dated the same day is not
             Assert.Equal(1, facturas.ConsultaFacturacionFacturasConFechaPosterior(Globals.Empresa_Activa, 1, fecha.AddDays(-1)).Rows.Count);

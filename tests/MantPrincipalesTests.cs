@@ -60,12 +60,13 @@ namespace Tests
         [Fact]
         public void Vehiculo_AltaListadoModificacionYBaja()
         {
-            // Frm_Vehiculo: next code, Insert, Update; Frm_Vehiculo_Grid.CargarDatos (the count) and Base_Eliminar
+            // Frm_Vehiculo: next code, Insert, Update; Frm_Vehiculo_Grid.CargarDatos and Base_Eliminar
             var consulta = new ConsultaVehiculo();
             var vehiculo = new Vehiculo { COD_VEHICULO = consulta.RecuperaId() + 1, MATRICULA = "7701XYZ", MARCA = "MARCA", MODELO = "MODELO", NUM_PLAZAS = 55, TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
             Assert.Equal(1, vehiculo.Insert());
             var filtros = new Dictionary<string, object> { { "MATRICULA", "7701XYZ" } };
             Assert.Equal(1, consulta.ContarVehiculos(filtros));
+            Assert.NotNull(Fila(consulta.ConsultaGrid(filtros, "COD_VEHICULO", "ASC", 0, 50), "COD_VEHICULO", vehiculo.COD_VEHICULO));
 
             vehiculo.MODELO = "OTRO";
             Assert.Equal(1, vehiculo.Update());
