@@ -21,26 +21,29 @@ namespace Tests
         }
 
         [Fact]
-        public void Dieta_ConceptoAltaModificacionDuplicadoYBaja()
+        public void Dieta_ValidacionListadoTotalesDuplicadoYBaja()
         {
-            // Frm_DietaConcepto: next code, Insert; Frm_Dieta: Insert, Update; the grid's duplicate and delete
+            // Frm_DietaConcepto: next code, Insert. Frm_Dieta: Insert (pending validation until checked), Update.
+            // Frm_Dieta_Grid counts validated allowances only; Frm_Dieta_TotalesPorConductor adds them up; the grid's duplicate and delete
             var concepto = new DietaConcepto { COD_DIETA_CONCEPTO = new ConsultaDietaConcepto().RecuperaId() + 1, DESCRIPCION = "COMIDA", PRECIO_UNIDAD = 12.5m };
             Assert.Equal(1, concepto.Insert());
             int codConductor = NuevoConductor();
             var consulta = new ConsultaDieta();
-            var dieta = new Dieta { COD_DIETA = consulta.RecuperaId() + 1, COD_EMPRESA = Globals.Empresa_Activa, FECHA_DIETA = Dia, COD_CONDUCTOR = codConductor, COD_DIETA_CONCEPTO = concepto.COD_DIETA_CONCEPTO, CANTIDAD = 2, PRECIO_UNITARIO = 12.5m, IMPORTE = 25m };
+            var dieta = new Dieta { COD_DIETA = consulta.RecuperaId() + 1, COD_EMPRESA = Globals.Empresa_Activa, FECHA_DIETA = Dia, COD_CONDUCTOR = codConductor, COD_DIETA_CONCEPTO = concepto.COD_DIETA_CONCEPTO, CANTIDAD = 2, PRECIO_UNITARIO = 12.5m, IMPORTE = 25m, PENDIENTE_VALIDAR = true };
             Assert.Equal(1, dieta.Insert());
-            dieta.CANTIDAD = 3; dieta.IMPORTE = 37.5m;
+            var grid = new ConsultaVDietaUnificada();
+            var filtrosGrid = new Dictionary<string, object> { { "COD_CONDUCTOR", codConductor } };
+            Assert.Equal(0, grid.ContarDietas(filtrosGrid));
+
+            dieta.CANTIDAD = 3; dieta.IMPORTE = 37.5m; dieta.PENDIENTE_VALIDAR = false;
             Assert.Equal(1, dieta.Update());
-            Assert.Equal(37.5m, consulta.CargarFicha(dieta.COD_DIETA).IMPORTE);
+            Assert.Equal(1, grid.ContarDietas(filtrosGrid));
 
             Assert.Equal(dieta.COD_DIETA + 1, consulta.CargarFicha(dieta.COD_DIETA).Duplicar());
+            Assert.Equal(75m, consulta.ConsultaTotalesPorConductor(Dia, Dia, codConductor).Rows[0]["TOTAL_DIETA"]);
             var filtros = new Dictionary<string, object> { { "COD_CONDUCTOR", codConductor }, { "FECHA_INI", Dia }, { "FECHA_FIN", Dia } };
-            DataTable dietas = consulta.ConsultaGrid(filtros);
-            Assert.Equal(2, dietas.Rows.Count);
-            Assert.All(dietas.Rows.Cast<DataRow>(), r => Assert.Equal("COMIDA", r["DESCRIPCION"]));
-            foreach (DataRow r in dietas.Rows) Assert.Equal(1, consulta.CargarFicha(Convert.ToInt32(r["COD_DIETA"])).Delete());
-            Assert.Equal(0, consulta.ConsultaGrid(filtros).Rows.Count);
+            foreach (DataRow r in consulta.ConsultaGrid(filtros).Rows) Assert.Equal(1, consulta.CargarFicha(Convert.ToInt32(r["COD_DIETA"])).Delete());
+            Assert.Equal(0, grid.ContarDietas(filtrosGrid));
         }
 
         [Fact]
