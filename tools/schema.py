@@ -463,6 +463,10 @@ def write(info):
             for c, cnt in b["cols"].items():
                 a["cols"].setdefault(c, collections.Counter()).update(cnt)
             a["keysets"].update(b["keysets"]); a["inserted"] |= b["inserted"]; a["has_insert"] |= b["has_insert"]
+    # X_PRO (supplier invoices and rates, named through a suffix the code adds) holds X's columns
+    for t in [t for t in info.tables if t.endswith("_PRO") and t[:-4] in info.tables]:
+        for c, cnt in info.tables[t[:-4]]["cols"].items():
+            info.tables[t]["cols"].setdefault(c, collections.Counter()).update(cnt)
     auth = sorted(t for t, d in info.tables.items() if d["cols"] and t in AUTH)
     comp = sorted(t for t, d in info.tables.items() if d["cols"] and t not in auth and t not in VIEWS)
     head = "-- %s database: tables derived from the program's SQL by tools/schema.py (see README.md, Tools).\n"
