@@ -191,6 +191,11 @@ namespace Capa_Negocio
         /// Scoped to Globals.ID_COMPANY, so a grant the same user holds in another company does not
         /// count.
         /// </summary>
+        public bool ExisteRelacion(int Cod_Usuario, int Permiso)
+        {
+            return ExisteRelacion(Cod_Usuario, (UsuarioMantenimiento.PERMISO)Permiso);
+        }
+
         public bool ExisteRelacion(int Cod_Usuario, UsuarioMantenimiento.PERMISO Permiso)
         {
             string strSQL;

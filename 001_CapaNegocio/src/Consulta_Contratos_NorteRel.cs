@@ -140,6 +140,11 @@ namespace Capa_Negocio
         /// parameter. A missing key or a null Filtros adds nothing. A value that Convert cannot
         /// turn into the target type throws, and that error is rewrapped like the others.
         /// </summary>
+        public DataTable ConsultaGrid(Dictionary<string, object> Filtros, string ORDER, string ORDERDIR, int OFFSET, int NUMREGISTROS)
+        {
+            return ConsultaGrid(Filtros, ORDER, ORDERDIR, OFFSET, NUMREGISTROS, false);
+        }
+
         public DataTable ConsultaGrid(Dictionary<string, object> Filtros, string ORDER, string ORDERDIR, int OFFSET, int NUMREGISTROS, bool ConsultaExportar) 
         {
             // OFFSET/FETCH needs an ORDER BY, so the template always includes one. For example,
