@@ -567,6 +567,33 @@ def procedures(comp, info):
     for t in [t for t in sorted(tables) if t.startswith("PRESUPUESTO_SERVICIO") and "COD_SERVICIO" in tables[t] and "DOCUMENTO" not in t]:
         copy(t, {"COD_SERVICIO": "@COD_SERVICIO_NUEVO"}, "ID_COMPANY = @ID_COMPANY AND COD_PRESUPUESTO = @COD_PRESUPUESTO AND COD_SERVICIO = @COD_SERVICIO")
     out.append("END\nGO\n")
+    def across(src, dst, subs, where):  # rows of src into dst, by the columns they share
+        cols = [c for c in tables.get(dst, []) if c in tables.get(src, []) or c in subs]
+        out.append("    INSERT INTO [%s] (%s)\n        SELECT %s FROM [%s] WHERE %s;" % (dst, ", ".join("[%s]" % c for c in cols),
+                   ", ".join(subs.get(c, "[%s]" % c) for c in cols), src, where))
+    head("STORED_CONFIRMAR_PRESUPUESTO", "@ID_COMPANY INT, @COD_PRESUPUESTO INT, @COD_ITINERARIO INT, @RETORNO VARCHAR(1) OUTPUT",
+         "A quotation's service confirmed: it becomes a discretionary service (series of the quotation's company) with its amounts and totals; @RETORNO 'S'.")
+    out.append("    SET @RETORNO = 'N';")
+    w = "ID_COMPANY = @ID_COMPANY AND COD_PRESUPUESTO = @COD_PRESUPUESTO AND COD_SERVICIO = @COD_ITINERARIO"
+    out.append("    IF NOT EXISTS (SELECT 1 FROM PRESUPUESTO_SERVICIO WHERE %s) RETURN;" % w)
+    out.append("    DECLARE @SERIE VARCHAR(10) = ISNULL((SELECT TOP 1 E.SERIE FROM PRESUPUESTO P JOIN EMPRESA E ON (P.ID_COMPANY = E.ID_COMPANY AND P.COD_EMPRESA = E.COD_EMPRESA) "
+               "WHERE P.ID_COMPANY = @ID_COMPANY AND P.COD_PRESUPUESTO = @COD_PRESUPUESTO), 'A');")
+    out.append("    DECLARE @NUEVO INT = (SELECT ISNULL(MAX(COD_SERV_DISCRE), 0) + 1 FROM SERV_DISCRE WHERE ID_COMPANY = @ID_COMPANY AND SERIE_FACT = @SERIE);")
+    across("PRESUPUESTO_SERVICIO", "SERV_DISCRE", {"COD_SERV_DISCRE": "@NUEVO", "SERIE_FACT": "@SERIE", "COD_PRESUPUESTO_SERVICIO": "[COD_SERVICIO]", "ESTADO": "NULL",
+                                                  "COD_CLIENTE": "(SELECT COD_CLIENTE FROM PRESUPUESTO P WHERE P.ID_COMPANY = @ID_COMPANY AND P.COD_PRESUPUESTO = @COD_PRESUPUESTO)"}, w)
+    for suf in ("IMPORTE", "TOTALES", "TOTALES_IVA", "CARACTERISTICA", "CARACTERISTICA_CONDUCTOR"):
+        if "PRESUPUESTO_SERVICIO_" + suf in tables and "SERV_DISCRE_" + suf in tables:
+            across("PRESUPUESTO_SERVICIO_" + suf, "SERV_DISCRE_" + suf, {"COD_SERV_DISCRE": "@NUEVO", "SERIE_FACT": "@SERIE"}, w)
+    out.append("    UPDATE PRESUPUESTO_SERVICIO SET ESTADO = 'S' WHERE %s;\n    SET @RETORNO = 'S';\nEND\nGO\n" % w)
+    head("STORED_ACTUALIZACION_PRESUPUESTO", "@ID_COMPANY INT, @COD_PRESUPUESTO INT, @COD_ITINERARIO INT, @RETORNO VARCHAR(1) OUTPUT",
+         "The discretionary services made from a quotation's service take its changed dates, times, places and description; @RETORNO 'S'.")
+    upd = [c for c in tables.get("PRESUPUESTO_SERVICIO", []) if c in tables.get("SERV_DISCRE", []) and c in (
+        "FECHA_SALIDA", "HORA_SALIDA", "FECHA_LLEGADA", "HORA_LLEGADA", "HORA_PRESENTACION", "NUM_PLAZAS", "DESCRIPCION", "LUGAR_SALIDA", "LUGAR_LLEGADA",
+        "POBLACION_SALIDA", "POBLACION_LLEGADA", "KMS", "NUM_VUELO", "NOMBRE_GRUPO", "COD_SERVICIO_TIPO", "COD_VEHICULO_TIPO", "DESCRIPCION_AMPLIACION")]
+    out.append("    UPDATE SD SET %s\n    FROM SERV_DISCRE SD JOIN PRESUPUESTO_SERVICIO PS ON (SD.ID_COMPANY = PS.ID_COMPANY AND SD.COD_PRESUPUESTO = PS.COD_PRESUPUESTO "
+               "AND SD.COD_PRESUPUESTO_SERVICIO = PS.COD_SERVICIO)\n    WHERE PS.ID_COMPANY = @ID_COMPANY AND PS.COD_PRESUPUESTO = @COD_PRESUPUESTO AND PS.COD_SERVICIO = @COD_ITINERARIO;"
+               % ", ".join("SD.[%s] = PS.[%s]" % (c, c) for c in upd))
+    out.append("    SET @RETORNO = 'S';\nEND\nGO\n")
     # invoicing: the invoices the pre-invoicing left in the _TMP_ tables become invoices
     head("STORED_FACTURACION", "@ID_COMPANY INT, @COD_USUARIO INT, @USUARIO NVARCHAR(255), @MAC_EQUIPO_CREACION NVARCHAR(255), @NOMBRE_EQUIPO_CREACION NVARCHAR(255), @RETORNO VARCHAR(1) OUTPUT",
          "The invoices the pre-invoicing left in the _TMP_ invoice tables become invoices (with a creation log row) and the services they bill are marked; @RETORNO 'S'.")
