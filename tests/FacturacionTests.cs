@@ -75,5 +75,20 @@ namespace Tests
             }
             Assert.False(facturacion.FacturacionOcupada(true));
         }
+
+        [Fact]
+        public void OtrosConceptos_AltaImporteListadoYBaja()
+        {
+            // Frm_OtrosConceptos: Insert in the active serie (next code of the serie), Frm_OtrosConceptosNuevo, an amount line; Frm_OtrosConceptos_Grid counts and lists it; its delete
+            var concepto = new OtrosConceptosFactura { SERIE_FACT = Globals.SerieFact_Activa, FECHA = new DateTime(2026, 6, 1), COD_CLIENTE = Entorno.Cliente(), DESCRIPCION = "ALQUILER DE COCHERA" };
+            Assert.Equal(1, concepto.Insert());
+            Assert.Equal(1, new OtrosConceptosFacturaImporte { COD_OTROS_CONCEPTOS = concepto.COD_OTROS_CONCEPTOS, SERIE_FACT = "A", CONCEPTO = "JUNIO", IMPORTE = 300m }.Insert());
+            var consulta = new ConsultaOtrosConceptosFactura();
+            var filtros = new Dictionary<string, object> { { "COD_OTROS_CONCEPTOS", concepto.COD_OTROS_CONCEPTOS }, { "SERIE_FACT", "A" } };
+            Assert.Equal(1, consulta.Contar(filtros));
+            Assert.Equal("ALQUILER DE COCHERA", consulta.ConsultaGrid(filtros, "FECHA", "DESC", 0, 50).Rows[0]["DESCRIPCION"]);
+            Assert.Equal(1, concepto.Delete());
+            Assert.Equal(0, consulta.Contar(filtros));
+        }
     }
 }

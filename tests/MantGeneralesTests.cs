@@ -151,5 +151,22 @@ namespace Tests
             Assert.Equal(1, principal.Delete());
             Assert.False(consulta.ExisteBasePrincipalDistintaA(principal.COD_BASE + 1));
         }
+
+        [Fact]
+        public void Asistente_AltaListadoModificacionYBaja()
+        {
+            // Frm_Asistente: Insert takes the next code; Frm_Asistente_Grid counts and lists it; its delete
+            var asistente = new Asistente { NOMBRE = "MONITORA", NIF = "12345678Z", ESTADO = "A" };
+            Assert.Equal(1, asistente.Insert());
+            var consulta = new ConsultaAsistente();
+            var filtros = new System.Collections.Generic.Dictionary<string, object> { { "COD_ASISTENTE", asistente.COD_ASISTENTE } };
+            Assert.Equal(1, consulta.ContarAsistentes(filtros));
+            Assert.Equal("MONITORA", consulta.ConsultaGrid(filtros, "NOMBRE", "ASC", 0, 50, false).Rows[0]["NOMBRE"]);
+            asistente.TELEFONO_1 = "600000000";
+            Assert.Equal(1, asistente.Update());
+            Assert.Equal("600000000", consulta.CargarFicha(asistente.COD_ASISTENTE).TELEFONO_1);
+            Assert.Equal(1, asistente.Delete());
+            Assert.Equal(0, consulta.ContarAsistentes(filtros));
+        }
     }
 }

@@ -59,5 +59,22 @@ namespace Tests
         [Fact]
         public void Mantenimiento() => Entorno.Mantenimiento(new TallerMantenimiento { DESCRIPCION = "REVISION 30000", INTERVALO_KMS = true, INTERVALO_KMS_PRO = 30000 },
             "COD_TALLER_MANTENIMIENTO", () => new ConsultaTallerMantenimiento().CargarGrid(), "INTERVALO_KMS_PRO", 40000, k => new ConsultaTallerMantenimiento().CargarFicha((int)k));
+
+        [Fact]
+        public void Repostaje_AltaListadoYBaja()
+        {
+            // Frm_VehiculoRepostaje: Insert numbers the refuelling per vehicle; Frm_VehiculoRepostaje_Grid counts and lists it; its delete
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701RPS", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            var repostaje = new VehiculoRepostaje { COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA = Dia, HORA = Dia.AddHours(7), KMS = 120000, LITROS = 300m, IMPORTE = 450m, DEPOSITO_LLENO = true };
+            Assert.Equal(1, repostaje.Insert());
+            Assert.Equal(1, repostaje.ID_REGISTRO);
+            var consulta = new ConsultaVehiculoRepostaje();
+            var filtros = new Dictionary<string, object> { { "COD_VEHICULO", vehiculo.COD_VEHICULO } };
+            Assert.Equal(1, consulta.ContarVehiculoRepostajes(filtros));
+            Assert.Equal(300m, consulta.ConsultaGrid(filtros, "VR.FECHA DESC, CONVERT(NVARCHAR(5), VR.HORA, 108)", "", 0, 50).Rows[0]["LITROS"]);
+            Assert.Equal(1, repostaje.Delete());
+            Assert.Equal(0, consulta.ContarVehiculoRepostajes(filtros));
+        }
     }
 }

@@ -52,5 +52,24 @@ namespace Tests
             Assert.Equal(0, servicios.Contar(filtros));
             Assert.Equal(1, ruta.Delete());
         }
+
+        [Fact]
+        public void Expediente_AltaListadoYBaja()
+        {
+            // Frm_DiscrecionalExpediente: Insert takes the next code, a service joins it; Frm_DiscrecionalExpediente_Grid counts and lists it; its delete keeps the service, unlinked
+            var expediente = new ServicioDiscrecionalExpediente { NUM_EXPEDIENTE = "EXP-7701", DESCRIPCION = "CONGRESO", COD_CLIENTE = Entorno.Cliente() };
+            Assert.Equal(1, expediente.Insert());
+            var servicio = new ServicioDiscrecional { COD_EXPEDIENTE = expediente.COD_EXPEDIENTE, DESCRIPCION = "TRASLADO", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = Dia, HORA_SALIDA = Dia, FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia };
+            Assert.Equal(1, servicio.Insert());
+            var consulta = new ConsultaServicioDiscrecionalExpediente();
+            var filtros = new Dictionary<string, object> { { "NUM_EXPEDIENTE", "EXP-7701" } };
+            Assert.Equal(1, consulta.ContarExpedientes(filtros));
+            Assert.Equal("CONGRESO", consulta.ConsultaGrid(filtros, "FECHA_SALIDA_PRIMER_SERVICIO", "ASC", 0, 50).Rows[0]["DESCRIPCION"]);
+            Assert.Equal(expediente.COD_EXPEDIENTE, consulta.RecuperaId("EXP-7701"));
+            Assert.NotEqual(-1, expediente.Delete(false));
+            Assert.Equal(0, consulta.ContarExpedientes(filtros));
+            Assert.Equal(0, new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT).COD_EXPEDIENTE);
+            servicio.Delete();
+        }
     }
 }
