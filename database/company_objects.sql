@@ -1153,3 +1153,24 @@ BEGIN
     SET @RESULT = 1;
 END
 GO
+
+-- A new company in this database: its configuration row and main issuing company and, when asked,
+-- the basic tables (taxes, payment and collection methods). @IntRetorno 1; 0 when it exists.
+CREATE PROCEDURE [dbo].[STORED_ALTA_COMPANY] @IntParamCodCompany INT, @StrParamIdioma INT, @StrParamPais VARCHAR(10), @INSERTAR_DATOS_INICIALES BIT, @IntRetorno BIT OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SET @IntRetorno = 0;
+    IF EXISTS (SELECT 1 FROM EMPRESA WHERE ID_COMPANY = @IntParamCodCompany) RETURN;
+    INSERT INTO COMPANY_CONFIG (ID_COMPANY, NUM_DIAS_SERVICIOS_CERCANOS, NUM_DIAS_AVISO_CADUCIDADES, LITERAL_IMPUESTO, LITERAL_NIF, MONEDA_PREFIJO, MONEDA_SUFIJO)
+    VALUES (@IntParamCodCompany, 7, 30, 'I.V.A.', 'NIF', '', ' €');
+    INSERT INTO EMPRESA (ID_COMPANY, COD_EMPRESA, NOMBRE, COD_PAIS, EMPRESA_PRINCIPAL, SERIE) VALUES (@IntParamCodCompany, 1, 'EMPRESA', @StrParamPais, 1, 'A');
+    IF @INSERTAR_DATOS_INICIALES = 1
+    BEGIN
+        INSERT INTO IVA (ID_COMPANY, COD_IVA, NOMBRE, POR_IVA, IVA_EXENTO) VALUES (@IntParamCodCompany, 1, 'General', 21, 'N'), (@IntParamCodCompany, 2, 'Reducido', 10, 'N'), (@IntParamCodCompany, 3, 'Exento', 0, 'S');
+        INSERT INTO FORMA_PAGO (ID_COMPANY, COD_FORMA_PAGO, DESCRIPCION, NUM_VENCIMIENTO, PRI_VENCIMIENTO) VALUES (@IntParamCodCompany, 1, 'Contado', 1, 0);
+        INSERT INTO FORMA_COBRO (ID_COMPANY, COD_FORMA_COBRO, DESCRIPCION) VALUES (@IntParamCodCompany, 1, 'Efectivo');
+    END
+    SET @IntRetorno = 1;
+END
+GO

@@ -594,6 +594,11 @@ def procedures(comp, info):
                "AND SD.COD_PRESUPUESTO_SERVICIO = PS.COD_SERVICIO)\n    WHERE PS.ID_COMPANY = @ID_COMPANY AND PS.COD_PRESUPUESTO = @COD_PRESUPUESTO AND PS.COD_SERVICIO = @COD_ITINERARIO;"
                % ", ".join("SD.[%s] = PS.[%s]" % (c, c) for c in upd))
     out.append("    SET @RETORNO = 'S';\nEND\nGO\n")
+    head("CLONAR_DATOS_DEMO", "@ID_COMPANY_PLANTILLA INT, @ID_COMPANY_COPIA INT, @PROCESO_CORRECTO BIT OUTPUT",
+         "A new company gets a copy of every row of the template company.")
+    for t in tabs("ID_COMPANY"):
+        copy(t, {"ID_COMPANY": "@ID_COMPANY_COPIA"}, "ID_COMPANY = @ID_COMPANY_PLANTILLA")
+    out.append("    SET @PROCESO_CORRECTO = 1;\nEND\nGO\n")
     # invoicing: the invoices the pre-invoicing left in the _TMP_ tables become invoices
     head("STORED_FACTURACION", "@ID_COMPANY INT, @COD_USUARIO INT, @USUARIO NVARCHAR(255), @MAC_EQUIPO_CREACION NVARCHAR(255), @NOMBRE_EQUIPO_CREACION NVARCHAR(255), @RETORNO VARCHAR(1) OUTPUT",
          "The invoices the pre-invoicing left in the _TMP_ invoice tables become invoices (with a creation log row) and the services they bill are marked; @RETORNO 'S'.")
