@@ -102,5 +102,32 @@ namespace Tests
             Assert.Equal(servicio.COD_SERV_DISCRE, restaurado.COD_SERV_DISCRE);
             Assert.Equal("SERVICIO AUDITADO", restaurado.DESCRIPCION);
         }
+
+        [Fact]
+        public void Login_ElPrimerEquipoEntraYLosDemasEsperanValidacion()
+        {
+            // Frm_Login: a device not validated enters only when it is the company's first (then saved validated); others wait (Frm_SolicitudAcceso)
+            var equipos = new ConsultaGALLANEX_Equipos();
+            Assert.True(equipos.EsPrimerEquipo(Globals.ID_COMPANY));
+            var primero = new GALLANEX_Equipos { ID_COMPANY = Globals.ID_COMPANY, MAC = "AA0000000001", NOMBRE_PC = "PC1", DESCRIPCION = "PC1", VALIDADO = true, CLAVE_VALIDACION = "", VERSION = Globals.Version };
+            var segundo = new GALLANEX_Equipos { ID_COMPANY = Globals.ID_COMPANY, MAC = "AA0000000002", NOMBRE_PC = "PC2", DESCRIPCION = "PC2", VALIDADO = false, CLAVE_VALIDACION = "1234", VERSION = Globals.Version };
+            try
+            {
+                Assert.Equal(1, primero.Insert());
+                Assert.True(equipos.TieneAccesoAlPrograma(Globals.ID_COMPANY, "AA0000000001", "PC1"));
+                Assert.False(equipos.EsPrimerEquipo(Globals.ID_COMPANY));
+                Assert.Equal(1, segundo.Insert());
+                Assert.True(equipos.Existe(Globals.ID_COMPANY, "AA0000000002", "PC2"));
+                Assert.False(equipos.TieneAccesoAlPrograma(Globals.ID_COMPANY, "AA0000000002", "PC2"));
+                segundo.VALIDADO = true;
+                Assert.Equal(1, segundo.Update());
+                Assert.True(equipos.TieneAccesoAlPrograma(Globals.ID_COMPANY, "AA0000000002", "PC2"));
+            }
+            finally
+            {
+                primero.Delete();
+                segundo.Delete();
+            }
+        }
     }
 }

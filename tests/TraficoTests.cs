@@ -71,5 +71,24 @@ namespace Tests
             Assert.Equal(0, new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT).COD_EXPEDIENTE);
             servicio.Delete();
         }
+
+        [Fact]
+        public void Dietario_CreaLosServiciosDeLasRutasDelDia()
+        {
+            // Frm_Dietario_Grid: each day's services are created from the routes that run that weekday (STORED_DIETARIO_SERV_REITERACION), once
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA DE LOS LUNES", COD_CLIENTE = Entorno.Cliente(), FECHA_INICIO = Dia, FECHA_FIN = Dia.AddMonths(1), HORA_SALIDA = Dia.AddHours(7), HORA_LLEGADA = Dia.AddHours(8), LUNES = true };
+            Assert.Equal(1, ruta.Insert());
+            var dietario = new Dietario();
+            var servicios = new ConsultaServReiteracion();
+            var filtros = new Dictionary<string, object> { { "COD_SERV_RUTA", ruta.COD_SERV_RUTA } };
+            Assert.True(dietario.ProcedureCrearServReiteracion(Dia.ToString("yyyy-MM-dd"), ruta.COD_SERV_RUTA.ToString()));
+            Assert.True(dietario.ProcedureCrearServReiteracion(Dia.ToString("yyyy-MM-dd"), ruta.COD_SERV_RUTA.ToString()));
+            Assert.True(dietario.ProcedureCrearServReiteracion(Dia.AddDays(1).ToString("yyyy-MM-dd"), ruta.COD_SERV_RUTA.ToString()));
+            Assert.Equal(1, servicios.Contar(filtros));
+            ServReiteracion servicio = servicios.CargarFicha(ruta.COD_SERV_RUTA, Dia);
+            Assert.Equal(Dia.AddHours(7), servicio.HORA_SALIDA);
+            Assert.Equal(1, servicio.Delete());
+            Assert.Equal(1, ruta.Delete());
+        }
     }
 }
