@@ -5,20 +5,26 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Invoicing: the invoices' screen (BtFacturacionConsulta), collections (BtGestionCobros) and the checks of Frm_Facturacion before it invoices.</summary>
+    /// <summary>Invoicing: the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), collections (BtGestionCobros) and the checks of Frm_Facturacion before it invoices.</summary>
     [Collection("BD")]
     public class FacturacionTests
     {
+        /// <summary>An invoice as STORED_PREFACTURACION_2 and GenerarFacturacion leave it (serie 01 in characters 9-10 of the code).</summary>
+        static string NuevaFactura(DateTime fecha, decimal total)
+        {
+            string codFactura = "0012026-01-" + new Random().Next(10000, 99999);
+            Entorno.Sql("INSERT INTO FACTURA_CABECERA (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, FECHA, FECHA_VCTO, COD_CLIENTE, CLI_NOMBRE, PAGADO) VALUES (@ID_COMPANY, @P0, @P1, 'A', @P2, @P2, @P3, 'CLIENTE', 'N');"
+                + "INSERT INTO FACTURA_CABECERA_TOTALES (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, TOTAL_BASE, TOTAL_IVA, TOTAL_IMPORTE, TOTAL) VALUES (@ID_COMPANY, @P0, @P1, 'A', @P4, 0, @P4, @P4);",
+                codFactura, Globals.Empresa_Activa, fecha, Entorno.Cliente(), total);
+            return codFactura;
+        }
+
         [Fact]
         public void Factura_ListadoFechaPosteriorCobroYLimiteDeCredito()
         {
-            // The invoice as STORED_PREFACTURACION_2 / GenerarFacturacion leave it (serie 01 in characters 9-10 of the code)
             int codCliente = Entorno.Cliente();
-            string codFactura = "0012026-01-" + new Random().Next(10000, 99999);
             var fecha = new DateTime(2026, 3, 10);
-            Entorno.Sql("INSERT INTO FACTURA_CABECERA (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, FECHA, FECHA_VCTO, COD_CLIENTE, CLI_NOMBRE, PAGADO) VALUES (@ID_COMPANY, @P0, @P1, 'A', @P2, @P2, @P3, 'CLIENTE', 'N');"
-                + "INSERT INTO FACTURA_CABECERA_TOTALES (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, TOTAL_BASE, TOTAL_IVA, TOTAL_IMPORTE, TOTAL) VALUES (@ID_COMPANY, @P0, @P1, 'A', 1000, 100, 1000, 1100);",
-                codFactura, Globals.Empresa_Activa, fecha, codCliente);
+            string codFactura = NuevaFactura(fecha, 1100m);
 
             var facturas = new ConsultaFacturaCabecera();
             var filtros = new Dictionary<string, object> { { "COD_FACTURA", codFactura } };
@@ -89,6 +95,26 @@ namespace Tests
             Assert.Equal("ALQUILER DE COCHERA", consulta.ConsultaGrid(filtros, "FECHA", "DESC", 0, 50).Rows[0]["DESCRIPCION"]);
             Assert.Equal(1, concepto.Delete());
             Assert.Equal(0, consulta.Contar(filtros));
+        }
+
+        [Fact]
+        public void Factura_AnulacionAuditadaYListadaEntreLasAnuladas()
+        {
+            // Frm_Factura: anulling asks for a reason (Frm_Factura_Anular_Motivo) and runs FacturaCabecera.Delete; Frm_FacturasAnuladas_Grid lists it
+            string codFactura = NuevaFactura(new DateTime(2026, 2, 2), 500m);
+            var factura = new FacturaCabecera { COD_FACTURA = codFactura };
+            Assert.Equal(1, factura.Delete("guid-documento", "ERROR EN EL CLIENTE"));
+            Assert.Equal(0, new ConsultaFacturaCabecera().ContarFacturas(new Dictionary<string, object> { { "COD_FACTURA", codFactura } }));
+            var anuladas = new ConsultaFacturaCabeceraBorrado();
+            var filtros = new Dictionary<string, object> { { "COD_FACTURA", codFactura } };
+            Assert.Equal(1, anuladas.Contar(filtros));
+            Assert.Equal("ERROR EN EL CLIENTE", anuladas.ConsultaGrid(filtros, 0, 50).Rows[0]["MOTIVO"]);
+            Assert.Contains(codFactura, (string)new ConsultaAuditoria().ConsultaGrid(null, "FECHA_HORA", "DESC", 0, int.MaxValue).Rows[0]["DATOS"]);
+
+            // An invoice that is not there: nothing is anulled and its audit record is rolled back
+            int auditados = new ConsultaAuditoria().ConsultaGrid(null, "FECHA_HORA", "DESC", 0, int.MaxValue).Rows.Count;
+            Assert.Equal(-1, new FacturaCabecera { COD_FACTURA = "NO-EXISTE" }.Delete("", "MOTIVO"));
+            Assert.Equal(auditados, new ConsultaAuditoria().ConsultaGrid(null, "FECHA_HORA", "DESC", 0, int.MaxValue).Rows.Count);
         }
     }
 }
