@@ -144,8 +144,18 @@ namespace DevExpress.XtraEditors
         public LabelAutoSizeMode AutoSizeMode
         {
             get => mode;
-            set { mode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+            set { mode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; FitHeight(); }
         }
+        // with vertical auto-size the text wraps at the label's width and the label grows to its height
+        void FitHeight()
+        {
+            if (mode != LabelAutoSizeMode.Vertical || Width <= 0) return;
+            int h = TextRenderer.MeasureText(Text ?? "", Font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak).Height + Padding.Vertical;
+            if (h != Height) Height = h;
+        }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); FitHeight(); }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitHeight(); }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); FitHeight(); }
         public System.Drawing.Drawing2D.DashStyle LineStyle { get; set; }
         public bool LineVisible { get; set; }
         public bool AllowHtmlString { get; set; }
@@ -167,12 +177,6 @@ namespace DevExpress.XtraEditors
                 var m = System.Text.RegularExpressions.Regex.Match(Text ?? "", "<href=([^>]*)>(.*?)</href>", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 if (m.Success) HyperlinkClick(this, new HyperlinkClickEventArgs { Link = m.Groups[1].Value.Trim('"'), Text = m.Groups[2].Value });
             }
-        }
-        // shows text without the markup tags it may carry
-        public override string Text
-        {
-            get => base.Text;
-            set => base.Text = value;
         }
         protected override void OnCreateControl() { base.OnCreateControl(); if (ShowToolTips) Look.Tip(this, ToolTip, SuperTip, ToolTipController); }
         protected override void OnPaint(PaintEventArgs e)
