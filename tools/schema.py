@@ -614,6 +614,16 @@ def procedures(comp, info):
     for t in [t for t in sorted(tables) if t.startswith("_TMP_FACTURA")]:
         out.append("    DELETE FROM [%s] WHERE ID_COMPANY = @ID_COMPANY;" % t)
     out.append("    SET @RETORNO = 'S';\nEND\nGO\n")
+    head("STORED_FACTURACION_PRO", "@ID_COMPANY INT, @RETORNO VARCHAR(1) OUTPUT",
+         "The partner invoices the partner pre-invoicing left in the _TMP_ invoice tables become partner invoices (_PRO) and the services they settle are marked; @RETORNO 'S'.")
+    for t in [t for t in sorted(tables) if t.startswith("_TMP_FACTURA")]:
+        dst = t[5:] + "_PRO" if t[5:] + "_PRO" in tables else t[5:].replace("_IVA", "_IVA_PRO") if t[5:].replace("_IVA", "_IVA_PRO") in tables else None
+        if dst: across(t, dst, {}, "ID_COMPANY = @ID_COMPANY")
+    out.append("    UPDATE SD SET SD.COD_FACTURA_PRO = FD.COD_FACTURA, SD.SERIE_FACT_PRO = FD.SERIE FROM SERV_DISCRE SD JOIN _TMP_FACTURA_DETALLE FD ON (SD.ID_COMPANY = FD.ID_COMPANY AND SD.COD_SERV_DISCRE = FD.COD_SERVICIO AND FD.TIPO = 'D') WHERE SD.ID_COMPANY = @ID_COMPANY;")
+    out.append("    UPDATE SR SET SR.COD_FACTURA_PRO = FD.COD_FACTURA FROM SERV_REITERACION SR JOIN _TMP_FACTURA_DETALLE FD ON (SR.ID_COMPANY = FD.ID_COMPANY AND SR.COD_SERV_REITERACION = FD.COD_SERVICIO AND FD.TIPO = 'R') WHERE SR.ID_COMPANY = @ID_COMPANY;")
+    for t in [t for t in sorted(tables) if t.startswith("_TMP_FACTURA")]:
+        out.append("    DELETE FROM [%s] WHERE ID_COMPANY = @ID_COMPANY;" % t)
+    out.append("    SET @RETORNO = 'S';\nEND\nGO\n")
     with open(os.path.join(ROOT, "database", "company_procedures.sql"), "w") as f:
         f.write("\n".join(out))
 
