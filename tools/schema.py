@@ -594,6 +594,15 @@ def procedures(comp, info):
                "AND SD.COD_PRESUPUESTO_SERVICIO = PS.COD_SERVICIO)\n    WHERE PS.ID_COMPANY = @ID_COMPANY AND PS.COD_PRESUPUESTO = @COD_PRESUPUESTO AND PS.COD_SERVICIO = @COD_ITINERARIO;"
                % ", ".join("SD.[%s] = PS.[%s]" % (c, c) for c in upd))
     out.append("    SET @RETORNO = 'S';\nEND\nGO\n")
+    head("STORED_DUPLICAR_GASTO", "@ID_COMPANY INT, @COD_EMPRESA INT, @COD_GASTO_OLD INT, @COD_GASTO_NEW INT OUTPUT",
+         "An expense copied under the company's next expense code with its amounts, totals, vehicles and drivers; not its payments. @COD_GASTO_NEW: the new code (0 when missing).")
+    w = "ID_COMPANY = @ID_COMPANY AND COD_EMPRESA = @COD_EMPRESA AND COD_GASTO = @COD_GASTO_OLD"
+    out.append("    SET @COD_GASTO_NEW = 0;\n    IF NOT EXISTS (SELECT 1 FROM GASTO WHERE %s) RETURN;" % w)
+    out.append("    SET @COD_GASTO_NEW = (SELECT ISNULL(MAX(COD_GASTO), 0) + 1 FROM GASTO WHERE ID_COMPANY = @ID_COMPANY AND COD_EMPRESA = @COD_EMPRESA);")
+    copy("GASTO", {"COD_GASTO": "@COD_GASTO_NEW", "PAGADO": "'N'", "CONTABILIZADO": "NULL", "COD_FACTURA_PRO": "NULL", "FECHA_TRASPASO": "NULL", "COD_USUARIO_TRASPASO": "NULL"}, w)
+    for t in ("GASTO_IMPORTE", "GASTO_TOTALES", "GASTO_TOTALES_IVA", "GASTO_VEHICULO", "GASTO_CONDUCTOR"):
+        copy(t, {"COD_GASTO": "@COD_GASTO_NEW"}, w)
+    out.append("END\nGO\n")
     head("CLONAR_DATOS_DEMO", "@ID_COMPANY_PLANTILLA INT, @ID_COMPANY_COPIA INT, @PROCESO_CORRECTO BIT OUTPUT",
          "A new company gets a copy of every row of the template company.")
     for t in tabs("ID_COMPANY"):
