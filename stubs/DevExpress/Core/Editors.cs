@@ -472,7 +472,7 @@ namespace DevExpress.XtraEditors
         public event EventHandler DateTimeChanged;
         public DateTime DateTime
         {
-            get => EditValue is DateTime d ? d : DateTime.MinValue;
+            get => EditValue is DateTime d ? d : EditValue is string s && DateTime.TryParse(s, out d) ? d : DateTime.MinValue;
             set => EditValue = value;
         }
         public DateOnly DateOnly { get => DateOnly.FromDateTime(DateTime); set => DateTime = value.ToDateTime(); }
