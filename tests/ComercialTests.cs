@@ -63,5 +63,26 @@ namespace Tests
             Entorno.Mantenimiento(new Reclamacion { COD_RECLAMACION = new ConsultaReclamacion().RecuperaId() + 1, COD_RECLAMACION_TIPO = tipo.COD_RECLAMACION_TIPO, FECHA = new DateTime(2026, 5, 5), ESTADO = "A", RECLAMANTE_NOMBRE = "PASAJERO", COD_EMPRESA = Globals.Empresa_Activa },
                 "COD_RECLAMACION", () => new ConsultaReclamacion().ConsultaGrid(filtros, "FECHA", "DESC", 0, 1000), "ESTADO", "C", k => new ConsultaReclamacion().CargarFicha((int)k));
         }
+
+        [Fact]
+        public void TipoDeServicioDeTarifa() => Entorno.Mantenimiento(new TarifaTipoServicio { COD_TARIFA_TIPO_SERVICIO = new ConsultaTarifaTipoServicio().RecuperaId() + 1, DESCRIPCION = "TRASLADOS" },
+            "COD_TARIFA_TIPO_SERVICIO", () => new ConsultaTarifaTipoServicio().CargarGrid(), "DESCRIPCION", "EXCURSIONES", k => new ConsultaTarifaTipoServicio().CargarFicha((int)k));
+
+        [Fact]
+        public void ServicioDeTarifa()
+        {
+            // Frm_TarifaServicio: services numbered within their tariff service type
+            var tipo = new TarifaTipoServicio { COD_TARIFA_TIPO_SERVICIO = new ConsultaTarifaTipoServicio().RecuperaId() + 1, DESCRIPCION = "AEROPUERTO" };
+            Assert.Equal(1, tipo.Insert());
+            var consulta = new ConsultaTarifaServicio();
+            var servicio = new TarifaServicio { COD_TARIFA_TIPO_SERVICIO = tipo.COD_TARIFA_TIPO_SERVICIO, COD_TARIFA_SERVICIO = consulta.RecuperaId(tipo.COD_TARIFA_TIPO_SERVICIO) + 1, DESCRIPCION = "HOTEL - AEROPUERTO", KMS = 25, DURACION = DateTime.Today.AddMinutes(45) };
+            Assert.Equal(1, servicio.Insert());
+            Assert.True(consulta.Existe(tipo.COD_TARIFA_TIPO_SERVICIO, servicio.COD_TARIFA_SERVICIO));
+            servicio.KMS = 30;
+            Assert.Equal(1, servicio.Update());
+            Assert.Equal(30, consulta.CargarFicha(tipo.COD_TARIFA_TIPO_SERVICIO, servicio.COD_TARIFA_SERVICIO).KMS);
+            Assert.Equal(1, servicio.Delete());
+            Assert.False(consulta.Existe(tipo.COD_TARIFA_TIPO_SERVICIO, servicio.COD_TARIFA_SERVICIO));
+        }
     }
 }

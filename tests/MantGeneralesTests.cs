@@ -168,5 +168,9 @@ namespace Tests
             Assert.Equal(1, asistente.Delete());
             Assert.Equal(0, consulta.ContarAsistentes(filtros));
         }
+
+        [Fact]
+        public void DepositoDeGasoil() => Entorno.Mantenimiento(new DepositoGasoil { COD_DEPOSITO_GASOIL = new ConsultaDepositoGasoil().RecuperaId() + 1, DESCRIPCION = "DEPOSITO COCHERAS" },
+            "COD_DEPOSITO_GASOIL", () => new ConsultaDepositoGasoil().CargarGrid(), "DESCRIPCION", "DEPOSITO NAVE", k => new ConsultaDepositoGasoil().CargarFicha((int)k));
     }
 }

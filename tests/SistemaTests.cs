@@ -129,5 +129,41 @@ namespace Tests
                 segundo.Delete();
             }
         }
+
+        [Fact]
+        public void AltaCompany_SoloDesdeLaCompanyDeAdministracion()
+        {
+            // Frm_Auth (BtAltaCompany): Company.Insert writes AUTH first, which only the administration company (9999) may do
+            var company = new Capa_Negocio.Administracion.Company { ID_COMPANY = 7702, PAIS = "ES" };
+            company.AUTH.ID_COMPANY = 7702; company.AUTH.COD_EMP = "NUEVA7702"; company.AUTH.ID_SERVIDOR = Entorno.ID_COMPANY; company.AUTH.FECHA_EXP = DateTime.Today.AddYears(1);
+            Assert.False(company.Insert(false, false, null));
+            Assert.False(new Login().ExisteCodEmpresa("NUEVA7702"));
+            Assert.Equal(-1, company.AUTH.Delete());
+        }
+
+        [Fact]
+        public void CambioEmpresa_NoOfreceLasEmpresasProhibidasAlUsuario()
+        {
+            // Frm_Usuario's forbidden companies (UsuarioEmpresaProhibida); the company list of the login and BtCambioEmpresa (ConsultaEmpresa.CargarGrid(user))
+            var consulta = new ConsultaEmpresa();
+            var otra = new Empresa { COD_EMPRESA = consulta.RecuperaId() + 1, NOMBRE = "FILIAL" };
+            Assert.Equal(1, otra.Insert());
+            Usuario usuario = NuevoUsuario("PRUEBA_EMPRESAS", "clave");
+            var prohibida = new UsuarioEmpresaProhibida { COD_USUARIO = usuario.COD_USUARIO, COD_EMPRESA = otra.COD_EMPRESA };
+            try
+            {
+                Assert.Contains(consulta.CargarGrid(usuario.COD_USUARIO), e => e.COD_EMPRESA == otra.COD_EMPRESA);
+                Assert.Equal(1, prohibida.Insert());
+                Assert.DoesNotContain(consulta.CargarGrid(usuario.COD_USUARIO), e => e.COD_EMPRESA == otra.COD_EMPRESA);
+                Assert.Contains(consulta.CargarGrid(usuario.COD_USUARIO), e => e.COD_EMPRESA == Globals.Empresa_Activa);
+                Assert.Contains(consulta.CargarGrid(-1), e => e.COD_EMPRESA == otra.COD_EMPRESA);
+            }
+            finally
+            {
+                prohibida.Delete();
+                usuario.Delete();
+                Entorno.Sql("DELETE FROM EMPRESA WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@P0", otra.COD_EMPRESA);
+            }
+        }
     }
 }
