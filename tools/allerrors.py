@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
-"""Compiles every .cs file of a project, the left-out ones too, against the project's
-resolved references, into a scratch folder, and prints the compiler's errors. It leaves the
+"""Checks every .cs file of a project, the left-out ones too, against the project's
+resolved references, and prints every compiler error, method bodies included (tools/diag). It leaves the
 project's own bin/ and obj/ alone, so it can run beside builds of the same tree.
 
   tools/allerrors.py PROJECT.csproj [FILE_OR_FOLDER ...] > errors.txt
@@ -20,9 +20,6 @@ files = [f for f in glob.glob(os.path.join(pdir, "**", "*"), recursive=True)
          if f.lower().endswith(".cs") and "/obj/" not in f and "/bin/" not in f]
 if only:
     files = [f for f in files if any(f == o or f.startswith(o + "/") for o in only)]
-sdk = subprocess.run(["dotnet", "--list-sdks"], stdout=subprocess.PIPE, text=True).stdout
-sdk = sdk.strip().splitlines()[-1]
-csc = os.path.join(sdk.split("[")[1].rstrip("]"), sdk.split()[0], "Roslyn", "bincore", "csc.dll")
 tmp = tempfile.mkdtemp(prefix="allerrors.")
 rsp = os.path.join(tmp, "csc.rsp")
 with open(rsp, "w") as fh:
@@ -36,7 +33,10 @@ with open(rsp, "w") as fh:
         fh.write('/reference:"%s"\n' % r)
     for f in files:
         fh.write('"%s"\n' % f)
-res = subprocess.run(["dotnet", "exec", csc, "/noconfig", "@" + rsp], stdout=subprocess.PIPE, text=True)
-errors = [l for l in res.stdout.splitlines() if "error CS" in l]
+diag = os.path.join(os.path.dirname(os.path.abspath(__file__)), "diag")
+subprocess.run(["dotnet", "build", diag, "-nologo", "-v", "q"], stdout=subprocess.DEVNULL, check=True)
+res = subprocess.run(["dotnet", os.path.join(diag, "bin", "Debug", "diag.dll"), rsp],
+                     stdout=subprocess.PIPE, text=True)
+errors = sorted(set(l for l in res.stdout.splitlines() if "error CS" in l))
 print("\n".join(errors))
 print("%d errors in %d files" % (len(errors), len({e.split("(")[0] for e in errors})), file=sys.stderr)
