@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Allowances: the allowances' screen (BtDietas), their concepts (BtDietasConceptos) and groups (BtDietasGrupo).</summary>
+    /// <summary>Allowances: the allowances' screen (BtDietas), their concepts (BtDietasConceptos) and groups (BtDietasGrupo), their settlement (BtDietasCalculoLiquidaciones, BtDietasConsultaLiquidaciones).</summary>
     [Collection("BD")]
     public class DietasTests
     {
@@ -49,5 +49,33 @@ namespace Tests
         [Fact]
         public void GrupoDeDietas() => Entorno.Mantenimiento(new DietaFamilia { COD_DIETA_FAMILIA = new ConsultaDietaFamilia().RecuperaId() + 1, DESCRIPCION = "MANUTENCION" },
             "COD_DIETA_FAMILIA", () => new ConsultaDietaFamilia().CargarGrid(), "DESCRIPCION", "ALOJAMIENTO", k => new ConsultaDietaFamilia().CargarFicha((int)k));
+
+        [Fact]
+        public void Liquidacion_SumaLasDietasValidadasDelPeriodoUnaSolaVez()
+        {
+            // Frm_DietaLiquidacion_Proceso (BtDietasCalculoLiquidaciones): VDietaUnificada.LiquidarDietas; Frm_DietaLiquidacion_Grid (BtDietasConsultaLiquidaciones)
+            var concepto = new DietaConcepto { COD_DIETA_CONCEPTO = new ConsultaDietaConcepto().RecuperaId() + 1, DESCRIPCION = "PERNOCTA" };
+            Assert.Equal(1, concepto.Insert());
+            int codConductor = NuevoConductor();
+            var marzo = new DateTime(2026, 3, 1);
+            Action<DateTime, decimal, bool> dieta = (fecha, importe, pendiente) => Assert.Equal(1, new Dieta { COD_DIETA = new ConsultaDieta().RecuperaId() + 1, COD_EMPRESA = Globals.Empresa_Activa, FECHA_DIETA = fecha, COD_CONDUCTOR = codConductor, COD_DIETA_CONCEPTO = concepto.COD_DIETA_CONCEPTO, CANTIDAD = 1, PRECIO_UNITARIO = importe, IMPORTE = importe, PENDIENTE_VALIDAR = pendiente }.Insert());
+            dieta(marzo, 30m, false);
+            dieta(marzo.AddDays(30), 20m, false);
+            dieta(marzo.AddDays(15), 500m, true);
+            dieta(marzo.AddMonths(1), 40m, false);
+
+            var conceptos = new List<int> { concepto.COD_DIETA_CONCEPTO };
+            Assert.True(new VDietaUnificada().LiquidarDietas(Globals.Empresa_Activa, marzo.AddMonths(1), marzo, marzo.AddDays(30), codConductor, conceptos));
+            Assert.True(new VDietaUnificada().LiquidarDietas(Globals.Empresa_Activa, marzo.AddMonths(1), marzo, marzo.AddDays(30), codConductor, conceptos));
+            var liquidaciones = new ConsultaDietaLiquidacion();
+            var filtros = new Dictionary<string, object> { { "COD_CONDUCTOR", codConductor } };
+            Assert.Equal(1, liquidaciones.ContarLiquidaciones(filtros));
+            DataRow liquidacion = liquidaciones.ConsultaGrid(filtros, "NUM_LIQUIDACION", "DESC", 0, 50).Rows[0];
+            Assert.Equal(50m, liquidacion["IMPORTE"]);
+            Assert.Equal(2, Liquidadas(codConductor, Convert.ToInt32(liquidacion["NUM_LIQUIDACION"])));
+        }
+
+        static int Liquidadas(int codConductor, int numLiquidacion) =>
+            new ConsultaDieta().ConsultaGrid(new Dictionary<string, object> { { "COD_CONDUCTOR", codConductor } }).Rows.Cast<DataRow>().Count(r => r["NUM_LIQUIDACION"] is int n && n == numLiquidacion);
     }
 }
