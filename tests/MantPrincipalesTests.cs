@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Main records: clients, drivers, vehicles, suppliers, companies (ribbon BtCliente, BtConductor, BtVehiculo, BtProveedor, BtEmpresa).</summary>
+    /// <summary>Main records: clients, drivers, vehicles, suppliers, companies, staff, mechanics, collaborators (BtCliente, BtConductor, BtVehiculo, BtProveedor, BtEmpresa, BtPersonal, BtMecanicos, BtColaborador).</summary>
     [Collection("BD")]
     public class MantPrincipalesTests
     {
@@ -107,6 +107,47 @@ namespace Tests
             Assert.Equal(1, empresa.Update());
             Assert.Equal("SORIA", consulta.CargarFicha(empresa.COD_EMPRESA).POBLACION);
             Assert.Equal(1, Entorno.Sql("DELETE FROM EMPRESA WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@P0", empresa.COD_EMPRESA));
+        }
+
+        [Fact]
+        public void PersonalYMecanicos_SeparadosDeLosConductores()
+        {
+            // The Conductor table holds drivers (type 1), mechanics (type 20) and staff: Frm_Personal_Grid asks ES_PERSONAL, Frm_Mecanico_Grid type 20
+            var consulta = new ConsultaConductor();
+            int codigo = consulta.RecuperaId();
+            var conductor = new Conductor { COD_CONDUCTOR = ++codigo, NOMBRE = "CONDUCTOR", TIPO = "P", ESTADO = "A", COD_CONDUCTOR_TIPO = 1 };
+            var mecanico = new Conductor { COD_CONDUCTOR = ++codigo, NOMBRE = "MECANICO", TIPO = "P", ESTADO = "A", COD_CONDUCTOR_TIPO = 20 };
+            var administrativo = new Conductor { COD_CONDUCTOR = ++codigo, NOMBRE = "ADMINISTRATIVO", TIPO = "P", ESTADO = "A", COD_CONDUCTOR_TIPO = 5 };
+            foreach (var c in new[] { conductor, mecanico, administrativo }) Assert.Equal(1, c.Insert());
+            try
+            {
+                DataTable personal = consulta.ConsultaGrid(new Dictionary<string, object> { { "ES_PERSONAL", true } }, "TIPO", "ASC", 0, 1000);
+                Assert.NotNull(Fila(personal, "COD_CONDUCTOR", administrativo.COD_CONDUCTOR));
+                Assert.Null(Fila(personal, "COD_CONDUCTOR", conductor.COD_CONDUCTOR));
+                Assert.Null(Fila(personal, "COD_CONDUCTOR", mecanico.COD_CONDUCTOR));
+                DataTable mecanicos = consulta.ConsultaGrid(new Dictionary<string, object> { { "COD_CONDUCTOR_TIPO", 20 } });
+                Assert.Equal("MECANICO", mecanicos.Rows.Cast<DataRow>().Single()["NOMBRE"]);
+            }
+            finally
+            {
+                foreach (var c in new[] { conductor, mecanico, administrativo }) c.Delete();
+            }
+        }
+
+        [Fact]
+        public void Colaboradores_SeparadosDeLosProveedores()
+        {
+            // Collaborators are suppliers of group 1: Frm_Colaborador_Grid filters GRUPO 1, Frm_Proveedor_Grid NO_COLABORADORES
+            var consulta = new ConsultaProveedor();
+            var colaborador = new Proveedor { COD_PROVEEDOR = consulta.RecuperaId() + 1, NOMBRE = "AUTOCARES AMIGOS", COD_PROVEEDOR_GRUPO = 1 };
+            Assert.Equal(1, colaborador.Insert());
+            try
+            {
+                Assert.NotNull(Fila(consulta.ConsultaGridProveedor(new Dictionary<string, object> { { "GRUPO", 1 } }, "COD_PROVEEDOR", "ASC", 0, 1000), "COD_PROVEEDOR", colaborador.COD_PROVEEDOR));
+                var proveedores = new Dictionary<string, object> { { "NO_COLABORADORES", true } };
+                Assert.Null(Fila(consulta.ConsultaGridProveedor(proveedores, "COD_PROVEEDOR", "ASC", 0, 1000), "COD_PROVEEDOR", colaborador.COD_PROVEEDOR));
+            }
+            finally { colaborador.Delete(); }
         }
     }
 }
