@@ -26,7 +26,13 @@ namespace Capa_Negocio
             MovimientosPositivos = 6,
             MovimientosNegativos = 7,
             MovimientosMarcados = 8,
-            VerMovimientosPendientes = 9
+            VerMovimientosPendientes = 9,
+            // Names the screens use for the filters above.
+            CODIGO_EMPRESA = CodEmpresa,
+            FECHA_DESDE = FechaMin,
+            PRODUCTO = Producto,
+            // Passed by the bank product screen; it adds no condition here.
+            INFORMACION_PRIMERA_RECUPERACION_COMPLETA = 10
         }
 
         public ConsultaBancoMovimiento() { Init(); }

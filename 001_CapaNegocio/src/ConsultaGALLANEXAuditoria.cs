@@ -25,6 +25,9 @@ namespace Capa_Negocio
             // Names the screens give to the server that is not production.
             CALIDAD = HISTORICO,
             VALIDACION = HISTORICO,
+            DESARROLLO = HISTORICO,
+            Test = HISTORICO,
+            Produccion = PRODUCCION,
         }
         #region Atributos
         /// <summary>
