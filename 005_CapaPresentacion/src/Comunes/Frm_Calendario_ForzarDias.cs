@@ -8,7 +8,6 @@ using Capa_Presentacion.Utiles;
 using Capa_Negocio;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using Capa_Presentacion.Imagenes;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 

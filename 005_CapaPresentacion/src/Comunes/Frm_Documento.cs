@@ -13,9 +13,9 @@ using Capa_Negocio;
 using Capa_Negocio.Documentos;
 using Capa_Presentacion.Utiles;
 using Capa_Presentacion.UserControls;
-using Capa_Negocio.ConductorFoto;
-using Capa_Negocio.VehiculoFoto;
-using Capa_Negocio.AsistenteFoto;
+using static Capa_Negocio.ConductorFoto;
+using static Capa_Negocio.VehiculoFoto;
+using static Capa_Negocio.AsistenteFoto;
 using Capa_Negocio.Administracion;
 
 using WIA;

@@ -32,7 +32,7 @@ namespace Capa_Presentacion.Utiles
 
         private static string FormatoHora => string.IsNullOrEmpty(Globals.AppHoraFormat) ? "HH:mm" : Globals.AppHoraFormat;
 
-        public static void AplicarMascaraFecha(this TextEdit txt)
+        public static void AplicarMascaraFecha(TextEdit txt)
         {
             AplicarMascara(txt, MaskType.DateTime, FormatoFecha);
         }
@@ -50,12 +50,12 @@ namespace Capa_Presentacion.Utiles
         /// <summary>
         /// Sólo dígitos, como mucho numDigitos.
         /// </summary>
-        public static void AplicarMascaraNumerico(this TextEdit txt, int numDigitos = 20)
+        public static void AplicarMascaraNumerico(TextEdit txt, int numDigitos = 20)
         {
             AplicarMascara(txt, MaskType.RegEx, @"\d{0," + numDigitos + "}");
         }
 
-        public static void AplicarMascaraNumerico(this TextEdit txt, TIPO_CAMPOSNUMERICO tipo)
+        public static void AplicarMascaraNumerico(TextEdit txt, TIPO_CAMPOSNUMERICO tipo)
         {
             AplicarMascaraEntero(txt);
         }
@@ -70,7 +70,7 @@ namespace Capa_Presentacion.Utiles
             AplicarMascara(txt, MaskType.Numeric, "n0");
         }
 
-        public static void AplicarMascaraImporte(this TextEdit txt)
+        public static void AplicarMascaraImporte(TextEdit txt)
         {
             AplicarMascara(txt, MaskType.Numeric, "n2");
         }
@@ -107,7 +107,7 @@ namespace Capa_Presentacion.Utiles
         /// Limita la longitud de una cuenta contable a los dígitos de contabilidad de la empresa
         /// (la activa si codEmpresa es 0; con -1, el mayor de todas las empresas).
         /// </summary>
-        public static void MaxLengthNumDigitosContable(this TextEdit txt, int codEmpresa = 0)
+        public static void MaxLengthNumDigitosContable(TextEdit txt, int codEmpresa = 0)
         {
             int digitos = 0;
             if (codEmpresa == -1)

@@ -18,7 +18,7 @@ namespace Capa_Presentacion.Utiles
     {
         #region Fechas y horas
 
-        public static string FechaToString(this DateTime fecha)
+        public static string FechaToString(DateTime fecha)
         {
             return fecha.ToString(FormatoFecha);
         }
@@ -39,7 +39,7 @@ namespace Capa_Presentacion.Utiles
             return fecha.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         }
 
-        public static string HoraToString(this DateTime hora)
+        public static string HoraToString(DateTime hora)
         {
             return hora.ToString(FormatoHora);
         }
@@ -65,7 +65,7 @@ namespace Capa_Presentacion.Utiles
         /// <summary>
         /// Mes y año para mostrar: "Marzo 2025".
         /// </summary>
-        public static string MesToStringUI(this DateTime fecha)
+        public static string MesToStringUI(DateTime fecha)
         {
             return UppercaseFirst(fecha.ToString("MMMM yyyy"));
         }

@@ -51,7 +51,7 @@ namespace Capa_Presentacion.Utiles
         /// Pone en cada control, elemento de menú y página del formulario el texto de la etiqueta
         /// guardada en su Tag.
         /// </summary>
-        public static void AplicarIdiomaFormulario(this XtraForm formulario)
+        public static void AplicarIdiomaFormulario(XtraForm formulario)
         {
             if (formulario.Tag is string tagFormulario && tagFormulario != string.Empty)
                 formulario.Text = Traducir(tagFormulario);
@@ -116,7 +116,7 @@ namespace Capa_Presentacion.Utiles
         /// Marca el campo que tiene el foco con el color de foco de la aplicación: el borde siempre
         /// y, si cambiarColorFondo, también el fondo.
         /// </summary>
-        public static void EstiloFocus(this XtraForm formulario, bool cambiarColorFondo = true)
+        public static void EstiloFocus(XtraForm formulario, bool cambiarColorFondo = true)
         {
             Color colorFoco = Color.FromName(string.IsNullOrEmpty(Globals.AppColorFocus) ? "SteelBlue" : Globals.AppColorFocus);
             foreach (BaseEdit edit in Editores(formulario.Controls))
@@ -140,7 +140,7 @@ namespace Capa_Presentacion.Utiles
         /// <summary>
         /// Deja el campo de sólo lectura, con fondo gris y fuera del tabulador.
         /// </summary>
-        public static void BloquearTxt(this TextEdit txt)
+        public static void BloquearTxt(TextEdit txt)
         {
             if (txt is Uc_TextBox uc) uc.Activar = false;
             txt.Properties.ReadOnly = true;
@@ -151,7 +151,7 @@ namespace Capa_Presentacion.Utiles
         /// <summary>
         /// Vuelve a dejar el campo editable (lo contrario de BloquearTxt).
         /// </summary>
-        public static void DesbloquearTxt(this TextEdit txt)
+        public static void DesbloquearTxt(TextEdit txt)
         {
             if (txt is Uc_TextBox uc) uc.Activar = true;
             txt.Properties.ReadOnly = false;

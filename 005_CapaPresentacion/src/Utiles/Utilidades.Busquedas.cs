@@ -1,5 +1,4 @@
 using Capa_Presentacion.Comunes;
-using Capa_Presentacion.Modulos.Facturacion;
 using Capa_Presentacion.Modulos.MantPrincipales.Cliente;
 using Capa_Presentacion.Modulos.MantPrincipales.Conductor;
 using Capa_Presentacion.Modulos.MantPrincipales.Vehiculo;
@@ -9,7 +8,7 @@ using System;
 namespace Capa_Presentacion.Utiles
 {
     /// <summary>
-    /// Las utilidades que abren otros formularios: buscadores y facturación.
+    /// Las utilidades que abren los buscadores de fichas.
     /// </summary>
     public static partial class Utilidades
     {
@@ -84,48 +83,6 @@ namespace Capa_Presentacion.Utiles
         public static void NuevoProveedor(TextEdit txtCodigo, TextEdit txtDescripcion)
         {
             FormBuscar(txtCodigo, txtDescripcion, "PROVEEDOR", false, true);
-        }
-
-        #endregion
-
-        #region Facturación
-
-        /// <summary>
-        /// Abre la facturación de clientes, si el usuario tiene el permiso de facturación.
-        /// </summary>
-        public static void ControlAccesoFacturacion()
-        {
-            if (!PermisoFacturacion()) return;
-            using (Frm_Facturacion frm = new Frm_Facturacion()) frm.ShowDialog();
-        }
-
-        /// <summary>
-        /// Factura directamente un servicio discrecional u otro concepto.
-        /// </summary>
-        public static void ControlAccesoFacturacion(FacturacionTipo tipo, int codigo, string serie)
-        {
-            if (!PermisoFacturacion()) return;
-            using (Frm_Facturacion frm = new Frm_Facturacion())
-            {
-                if (tipo == FacturacionTipo.Discre) frm.FacturaDesdeDiscre(codigo, serie);
-                else frm.FacturaDesdeOtrosConceptos(codigo, serie);
-                frm.ShowDialog();
-            }
-        }
-
-        /// <summary>
-        /// Liquidación de un colaborador en el periodo, con los servicios discrecionales y de rutas
-        /// elegidos (listas de códigos).
-        /// </summary>
-        public static void ControlAccesoFacturacion(bool colaborador, int codProveedor, DateTime fechaIni, DateTime fechaFin, string codigosDiscre, string codigosRuta)
-        {
-            if (!PermisoFacturacion()) return;
-            using (Frm_Facturacion frm = colaborador ? new Frm_Facturacion(codProveedor, fechaIni, fechaFin) : new Frm_Facturacion())
-            {
-                frm.CodigosDiscre = codigosDiscre;
-                frm.CodigosRuta = codigosRuta;
-                frm.ShowDialog();
-            }
         }
 
         #endregion
