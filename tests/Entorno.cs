@@ -48,10 +48,15 @@ namespace Tests
             if (!new ConsultaEmpresa().Existe(1))
                 Sql("INSERT INTO EMPRESA (ID_COMPANY, COD_EMPRESA, NOMBRE, EMPRESA_PRINCIPAL) VALUES (@ID_COMPANY, 1, 'EMPRESA DE PRUEBAS', 1);");
             Globals.Empresa_Activa = new ConsultaEmpresa().CargarFichaEmpresaPrincipal().COD_EMPRESA;
-            Globals.LoggedUserID = -1;
             Globals.SerieFact_Activa = "A";
-            // Frm_Login
-            Globals.LoggedUserName = "PRUEBAS";
+            // Frm_Login: the session's user and machine
+            var usuarios = new ConsultaUsuario();
+            if (usuarios.ObtenerIDUsuario("PRUEBAS") == 0)
+                Assert.Equal(1, new Usuario { COD_USUARIO = usuarios.RecuperaId() + 1, USUARIO = "PRUEBAS", CONTRA = "pruebas", NOMBRE = "PRUEBAS", TIPO = "S" }.Insert());
+            Usuario usuario = usuarios.CargarFicha(usuarios.ObtenerIDUsuario("PRUEBAS"));
+            Globals.LoggedUserID = usuario.COD_USUARIO;
+            Globals.LoggedUser = usuario.USUARIO;
+            Globals.LoggedUserName = usuario.NOMBRE;
             Globals.MaquinaNombrePC = Environment.MachineName;
             // Frm_Main_Load
             Globals.ListTablasStoredsReadOnly = new ConsultaAuthTablasStoredsReadonly().ListTablasStoredsReadOnly(ID_COMPANY);

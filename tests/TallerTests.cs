@@ -76,5 +76,47 @@ namespace Tests
             Assert.Equal(1, repostaje.Delete());
             Assert.Equal(0, consulta.ContarVehiculoRepostajes(filtros));
         }
+
+        [Fact]
+        public void Revision_PendienteHastaRealizarla()
+        {
+            // Frm_VehiculoRevision: a vehicle's revision of a maintenance plan (numbered per vehicle); Frm_VehiculoRevision_Grid filters done / pending
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701REV", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            var plan = new TallerMantenimiento { DESCRIPCION = "ITV" };
+            Assert.Equal(1, plan.Insert());
+            var revision = new VehiculoRevision { COD_VEHICULO = vehiculo.COD_VEHICULO, COD_TALLER_MANTENIMIENTO = plan.COD_TALLER_MANTENIMIENTO, FECHA_AVISO = Dia, FECHA_REVISION = Dia.AddDays(10) };
+            Assert.Equal(1, revision.Insert());
+            var consulta = new ConsultaVehiculoRevision();
+            var pendientes = new Dictionary<string, object> { { "COD_VEHICULO", vehiculo.COD_VEHICULO }, { "REALIZADO", "N" } };
+            var realizadas = new Dictionary<string, object> { { "COD_VEHICULO", vehiculo.COD_VEHICULO }, { "REALIZADO", "S" } };
+            Assert.Equal(1, consulta.Contar(pendientes));
+            Assert.Equal("ITV", consulta.ConsultaGrid(pendientes, "MANTENIMIENTO", "", 0, 50).Rows[0]["MANTENIMIENTO"]);
+            Assert.Equal(0, consulta.Contar(realizadas));
+
+            revision.REALIZADO = true;
+            Assert.Equal(1, revision.Update());
+            Assert.Equal(0, consulta.Contar(pendientes));
+            Assert.Equal(1, consulta.Contar(realizadas));
+            Assert.Equal(1, revision.Delete());
+        }
+
+        [Fact]
+        public void Pedido_AltaArticuloListadoYBaja()
+        {
+            // Frm_TallerPedido: Insert takes the next code, an article line; Frm_TallerPedido_Grid counts and lists it; its delete
+            var proveedor = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = "RECAMBIOS" };
+            Assert.Equal(1, proveedor.Insert());
+            var pedido = new TallerPedido { FECHA = Dia, COD_PROVEEDOR = proveedor.COD_PROVEEDOR, ESTADO = "P", DESCRIPCION = "FILTROS DE ACEITE", COD_USUARIO = Globals.LoggedUserID };
+            Assert.Equal(1, pedido.Insert());
+            Assert.Equal(1, new TallerPedidoArticulo { COD_TALLER_PEDIDO = pedido.COD_TALLER_PEDIDO, COD_ARTICULO = 1, UNIDADES = 12, IMPORTE = 96m }.Insert());
+            var consulta = new ConsultaTallerPedido();
+            var filtros = new Dictionary<string, object> { { "COD_TALLER_PEDIDO", pedido.COD_TALLER_PEDIDO } };
+            Assert.Equal(1, consulta.Contar(filtros));
+            Assert.Equal("RECAMBIOS", consulta.ConsultaGrid(filtros, "FECHA", "DESC", 0, 50).Rows[0]["NOMBRE_PROVEEDOR"]);
+            Assert.True(new ConsultaTallerPedidoArticulo().Existe(pedido.COD_TALLER_PEDIDO, 1));
+            Assert.Equal(1, pedido.Delete());
+            Assert.Equal(0, consulta.Contar(filtros));
+        }
     }
 }
