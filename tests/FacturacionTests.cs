@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Invoicing: the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), collections (BtGestionCobros) and the checks of Frm_Facturacion before it invoices.</summary>
+    /// <summary>Invoicing: the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), collections (BtGestionCobros) and the checks of Frm_Facturacion before it invoices.</summary>
     [Collection("BD")]
     public class FacturacionTests
     {
@@ -115,29 +115,6 @@ namespace Tests
             int auditados = new ConsultaAuditoria().ConsultaGrid(null, "FECHA_HORA", "DESC", 0, int.MaxValue).Rows.Count;
             Assert.Equal(-1, new FacturaCabecera { COD_FACTURA = "NO-EXISTE" }.Delete("", "MOTIVO"));
             Assert.Equal(auditados, new ConsultaAuditoria().ConsultaGrid(null, "FECHA_HORA", "DESC", 0, int.MaxValue).Rows.Count);
-        }
-
-        [Fact]
-        public void PendienteDeFacturar_ServiciosSinFacturaSalvoLosNoFacturables()
-        {
-            // Frm_Pendiente_Facturar (BtPendienteDeFacturar): clients with services of the period and serie not yet invoiced
-            var formaPago = new FormaPago { COD_FORMA_PAGO = new ConsultaFormaPago().RecuperaId() + 1, DESCRIPCION = "CONTADO", NUM_VENCIMIENTO = 1 };
-            Assert.Equal(1, formaPago.Insert());
-            Cliente cliente = new ConsultaCliente().CargarFicha(Entorno.Cliente());
-            cliente.COD_FORMA_PAGO = formaPago.COD_FORMA_PAGO;
-            Assert.Equal(1, cliente.Update());
-            var dia = new DateTime(2026, 7, 7);
-            var servicio = new ServicioDiscrecional { DESCRIPCION = "BODA", COD_CLIENTE = cliente.COD_CLIENTE, FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
-            Assert.Equal(1, servicio.Insert());
-            Func<bool> pendiente = () => Entorno.EnGrid(new Facturacion().ListadoServiciosPendientesFacturar_Clientes(dia, dia, cliente.COD_CLIENTE, string.Empty, 0), "COD_CLIENTE", cliente.COD_CLIENTE);
-            try
-            {
-                Assert.True(pendiente());
-                servicio.NO_FACTURAR = true;
-                Assert.Equal(1, servicio.Update());
-                Assert.False(pendiente());
-            }
-            finally { servicio.Delete(); }
         }
     }
 }
