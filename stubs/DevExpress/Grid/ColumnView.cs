@@ -36,8 +36,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public string Name { get; set; }
         public object Tag { get; set; }
-        public string ViewCaption { get; set; }
-        public bool IsFocusedView => grid?.MainView == this;
         public object DataSource => grid?.DataSource;
         public virtual void BeginInit() { updating++; }
         public virtual void EndInit() { EndUpdate(); }
@@ -58,16 +56,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public const int InvalidRowHandle = XtraGrid.GridControl.InvalidRowHandle;
         public virtual object GetRow(int rowHandle) => null;
         public void CloseEditor() => grid?.CommitEdit(this);
-        public bool PostEditor() { CloseEditor(); return true; }
-        public void HideEditor() => grid?.CancelEdit(this);
         public void ShowEditor() => grid?.BeginEdit(this);
         public bool UpdateCurrentRow() { CloseEditor(); return true; }
 
-        public event KeyEventHandler KeyDown, KeyUp;
+        public event KeyEventHandler KeyDown;
         public event KeyPressEventHandler KeyPress;
         public event MouseEventHandler MouseDown, MouseUp, MouseMove;
         public event EventHandler Click, DoubleClick, MouseLeave, MouseEnter, GotFocus, LostFocus, DataSourceChanged;
-        internal void RaiseKey(KeyEventArgs e, bool down) => (down ? KeyDown : KeyUp)?.Invoke(this, e);
+        internal void RaiseKey(KeyEventArgs e) => KeyDown?.Invoke(this, e);
         internal void RaiseKeyPress(KeyPressEventArgs e) => KeyPress?.Invoke(this, e);
         internal void RaiseMouse(int kind, MouseEventArgs e) => (kind == 0 ? MouseDown : kind == 1 ? MouseUp : MouseMove)?.Invoke(this, e);
         internal void RaiseClick(EventArgs e, bool twice) => (twice ? DoubleClick : Click)?.Invoke(this, e);
@@ -100,14 +96,14 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (updating > 0) return;
             var ds = GridControl?.DataSource;
-            var l = ds == null ? null : ListBindingHelper.GetList(ds, GridControl.DataMember) as IList;
+            var l = ds == null ? null : ListBindingHelper.GetList(ds) as IList;
             if (!ReferenceEquals(l, list))
             {
                 if (list is IBindingList ob) ob.ListChanged -= OnListChanged;
                 list = l;
                 props = l == null ? null : ListBindingHelper.GetListItemProperties(l);
                 if (l is IBindingList nb) nb.ListChanged += OnListChanged;
-                if (l != null && Columns.Count == 0 && AutoPopulate) PopulateColumns();
+                if (l != null && Columns.Count == 0) PopulateColumns();
                 RaiseDataSourceChanged();
             }
             Rebuild();
@@ -237,7 +233,7 @@ namespace DevExpress.XtraGrid.Views.Base
             object item = list[src];
             if (col != null && col.IsUnbound)
             {
-                var e = new CustomColumnDataEventArgs(col, src, item, null, true);
+                var e = new CustomColumnDataEventArgs(col, src, item);
                 CustomUnboundColumnData?.Invoke(this, e);
                 return e.Value;
             }
@@ -278,7 +274,6 @@ namespace DevExpress.XtraGrid.Views.Base
         List<int> display { get { if (stale) Rebuild(); return displayRows; } }
         internal List<GridColumn> Grouped => Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
         protected internal virtual bool AutoExpandGroups => false;
-        protected internal virtual bool AutoPopulate => true;
 
         void BuildGroups()
         {
@@ -323,7 +318,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal int VisibleHandle(int visibleIndex) => display == null ? visibleIndex : visibleIndex >= 0 && visibleIndex < display.Count ? display[visibleIndex] : GridControl.InvalidRowHandle;
         internal int VisibleIndexOf(int rowHandle) => display == null ? (rowHandle >= 0 && rowHandle < rows.Count ? rowHandle : -1) : display.IndexOf(rowHandle);
 
-        void SetExpanded(IEnumerable<GroupRow> which, bool open)
+        internal void SetExpanded(IEnumerable<GroupRow> which, bool open)
         {
             foreach (var r in which) expanded[r.Key] = open;
             if (display == null) return;
@@ -332,14 +327,9 @@ namespace DevExpress.XtraGrid.Views.Base
             GridControl?.SyncRows(this);
         }
         public void ExpandAllGroups() => SetExpanded(groups, true);
-        public void CollapseAllGroups() => SetExpanded(groups, false);
-        public void ExpandGroupRow(int rowHandle) { var r = Group(rowHandle); if (r != null) SetExpanded(new[] { r }, true); }
-        public void CollapseGroupRow(int rowHandle) { var r = Group(rowHandle); if (r != null) SetExpanded(new[] { r }, false); }
-        public bool GetRowExpanded(int rowHandle) { var r = Group(rowHandle); return r != null && (expanded.TryGetValue(r.Key, out bool o) ? o : AutoExpandGroups); }
-        public void SetRowExpanded(int rowHandle, bool expanded) { if (expanded) ExpandGroupRow(rowHandle); else CollapseGroupRow(rowHandle); }
+        internal bool GetRowExpanded(int rowHandle) { var r = Group(rowHandle); return r != null && (expanded.TryGetValue(r.Key, out bool o) ? o : AutoExpandGroups); }
         public bool IsGroupRow(int rowHandle) => Group(rowHandle) != null;
-        public int GetRowLevel(int rowHandle) => Group(rowHandle)?.Level ?? Grouped.Count;
-        public int GetChildRowCount(int rowHandle) { var r = Group(rowHandle); return r == null ? 0 : r.Children.Count > 0 ? r.Children.Count : r.Count; }
+        internal int GetRowLevel(int rowHandle) => Group(rowHandle)?.Level ?? Grouped.Count;
         public int GetDataRowHandleByGroupRowHandle(int groupRowHandle) => Group(groupRowHandle)?.First ?? groupRowHandle;
         public object GetGroupRowValue(int rowHandle) => Group(rowHandle)?.Value;
         public object GetGroupRowValue(int rowHandle, GridColumn column)
@@ -352,14 +342,14 @@ namespace DevExpress.XtraGrid.Views.Base
             var r = Group(rowHandle);
             if (r == null) return "";
             string text = r.Column.Caption + ": " + DisplayText(rows[r.First], r.Column);
-            var sums = (this as Grid.GridView)?.GroupSummary.Where(i => i.SummaryType != SummaryItemType.None).Select(i => i.GetDisplayText(i.Compute(this, Enumerable.Range(r.First, r.Count)), false));
+            var sums = (this as Grid.GridView)?.GroupSummary.Where(i => i.SummaryType != SummaryItemType.None).Select(i => i.GetDisplayText(i.Compute(this, Enumerable.Range(r.First, r.Count))));
             return sums == null || !sums.Any() ? text : text + " (" + string.Join(", ", sums) + ")";
         }
 
         GridColumn ColumnOf(string field) => Columns.ColumnByFieldName(field);
         int Source(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : -1;
 
-        public void PopulateColumns()
+        void PopulateColumns()
         {
             if (props == null) return;
             BeginUpdate();
@@ -370,18 +360,12 @@ namespace DevExpress.XtraGrid.Views.Base
             updating--;
             LayoutChanged();
         }
-        public void PopulateColumns(object dataSource) => PopulateColumns();
 
         // ---- row handles ----
         public int RowCount => display?.Count ?? rows.Count;
         public int DataRowCount => rows.Count;
-        public bool IsValidRowHandle(int rowHandle) => Source(rowHandle) >= 0 || IsGroupRow(rowHandle);
-        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
         public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
-        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
         public int GetVisibleRowHandle(int rowVisibleIndex) => VisibleHandle(rowVisibleIndex);
-        public int GetVisibleIndex(int rowHandle) => VisibleIndexOf(rowHandle);
-        public int GetRowHandle(int listSourceRowIndex) { int h = rows.IndexOf(listSourceRowIndex); return h < 0 ? GridControl.InvalidRowHandle : h; }
         public int GetDataSourceRowIndex(int rowHandle) => Source(rowHandle);
         public int GetFocusedDataSourceRowIndex() => Source(focused);
 
@@ -398,27 +382,19 @@ namespace DevExpress.XtraGrid.Views.Base
             int s = Source(rowHandle);
             return s < 0 ? null : SourceValue(s, column, field);
         }
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        internal string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
             if (rowHandle == GridControl.AutoFilterRowHandle) return column?.AutoFilterText ?? "";
             int s = Source(rowHandle);
             return s < 0 || column == null ? "" : DisplayText(s, column);
         }
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, ColumnOf(fieldName));
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(focused, fieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(focused, column);
-        public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(focused, fieldName);
-        public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(focused, column);
-        public object GetFocusedValue() => GetRowCellValue(focused, focusedColumn);
-        public string GetFocusedDisplayText() => GetRowCellDisplayText(focused, focusedColumn);
         public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) => SourceValue(listSourceRowIndex, ColumnOf(fieldName), fieldName);
         public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column) => SourceValue(listSourceRowIndex, column, column?.FieldName);
 
         public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, ColumnOf(fieldName), fieldName, value);
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) => SetRowCellValue(rowHandle, column, column?.FieldName, value);
-        public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(focused, fieldName, value);
-        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(focused, column, value);
-        public void SetFocusedValue(object value) => SetRowCellValue(focused, focusedColumn, value);
 
         void SetRowCellValue(int rowHandle, GridColumn column, string field, object value)
         {
@@ -426,8 +402,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int s = Source(rowHandle);
             if (s < 0) return;
             object item = list[s];
-            if (column != null && column.IsUnbound)
-                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, s, item, value, false));
+            if (column != null && column.IsUnbound) { } // the screen computes an unbound value; there is nowhere to keep one
             else if (item is DataRowView drv)
             {
                 var dc = drv.Row.Table.Columns[field];
@@ -454,23 +429,14 @@ namespace DevExpress.XtraGrid.Views.Base
             if (list[s] is DataRowView drv) drv.Row.Delete(); else if (!list.IsFixedSize) list.RemoveAt(s);
             if (!(list is IBindingList)) DataChanged();
         }
-        public void DeleteSelectedRows() { foreach (int h in GetSelectedRows().OrderByDescending(x => x)) DeleteRow(h); }
-        public void AddNewRow() { if (list is IBindingList b && b.AllowNew) { b.AddNew(); focused = rows.Count - 1; } }
         public void RefreshRow(int rowHandle) => GridControl?.InvalidateRow(this, rowHandle);
-        public void CancelUpdateCurrentRow() => HideEditor();
         public object EditingValue { get => GridControl?.EditingValue(this); set => GridControl?.SetEditingValue(this, value); }
-        public bool IsEditing => GridControl?.IsEditing(this) ?? false;
         public int LocateByValue(string fieldName, object value) => Locate(0, h => GetRowCellValue(h, fieldName), value);
         public int LocateByValue(int startRowHandle, GridColumn column, object value) => Locate(startRowHandle, h => GetRowCellValue(h, column), value);
         int Locate(int start, Func<int, object> cell, object value)
         {
             for (int h = Math.Max(0, start); h < rows.Count; h++)
                 if (Equals(cell(h), value) || value != null && CompareValues(cell(h), value) == 0) return h;
-            return GridControl.InvalidRowHandle;
-        }
-        public int LocateByDisplayText(int startRowHandle, GridColumn column, string text)
-        {
-            for (int h = Math.Max(0, startRowHandle); h < rows.Count; h++) if (GetRowCellDisplayText(h, column) == text) return h;
             return GridControl.InvalidRowHandle;
         }
 
@@ -495,16 +461,10 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         internal void SetFocusedColumn(GridColumn value)
         {
-            if (value == focusedColumn) return;
-            var was = focusedColumn;
             focusedColumn = value;
-            FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(was, value));
         }
         public int TopRowIndex { get => GridControl?.TopRow(this) ?? 0; set => GridControl?.SetTopRow(this, value); }
-        public void MoveFirst() => FocusedRowHandle = 0;
-        public void MoveLast() => FocusedRowHandle = rows.Count - 1;
         public void MoveNext() => FocusedRowHandle = focused + 1;
-        public void MovePrev() => FocusedRowHandle = Math.Max(0, focused - 1);
         public void MakeRowVisible(int rowHandle) => GridControl?.SetTopRow(this, rowHandle, true);
         public void MakeRowVisible(int rowHandle, bool invalidate) => MakeRowVisible(rowHandle);
 
@@ -515,10 +475,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return sel;
         }
         public int SelectedRowsCount => GetSelectedRows().Length;
-        public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
         public void SelectRow(int rowHandle) => GridControl?.Select(this, rowHandle, true);
-        public void UnselectRow(int rowHandle) => GridControl?.Select(this, rowHandle, false);
-        public void SelectRange(int start, int end) { for (int h = Math.Min(start, end); h <= Math.Max(start, end); h++) SelectRow(h); }
         public void SelectAll() => GridControl?.Select(this, -1, true);
         public void ClearSelection() => GridControl?.Select(this, -1, false);
         protected internal virtual bool MultiSelectEnabled => false;
@@ -533,8 +490,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (was != Shown.IndexOf(c)) ColumnPositionChanged?.Invoke(c, EventArgs.Empty);
         }
         internal void Forget(GridColumn c) { Shown.Remove(c); Sorted.Remove(c); if (focusedColumn == c) focusedColumn = null; }
-        public GridColumn GetVisibleColumn(int visibleIndex) => visibleIndex >= 0 && visibleIndex < Shown.Count ? Shown[visibleIndex] : null;
-        public GridColumnReadOnlyCollection VisibleColumns => new GridColumnReadOnlyCollection(Shown);
         public GridColumnReadOnlyCollection SortedColumns => new GridColumnReadOnlyCollection(Sorted);
 
         internal void SortChanged(GridColumn c)
@@ -544,13 +499,6 @@ namespace DevExpress.XtraGrid.Views.Base
             DataChanged();
             EndSorting?.Invoke(this, EventArgs.Empty);
         }
-        internal void SetSortIndex(GridColumn c, int index)
-        {
-            Sorted.Remove(c);
-            if (index >= 0) { Sorted.Insert(Math.Min(index, Sorted.Count), c); if (c.SortOrder == ColumnSortOrder.None) c.SortOrder = ColumnSortOrder.Ascending; }
-            else c.SortOrder = ColumnSortOrder.None;
-            DataChanged();
-        }
         public void ClearSorting()
         {
             BeginUpdate();
@@ -559,7 +507,6 @@ namespace DevExpress.XtraGrid.Views.Base
             EndUpdate();
         }
         public void ClearGrouping() { BeginUpdate(); foreach (var c in Columns) c.GroupIndex = -1; EndUpdate(); }
-        public int GroupCount => Grouped.Count;
 
         // ---- filtering ----
         public string ActiveFilterString
@@ -589,7 +536,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public bool ActiveFilterEnabled { get => activeFilterEnabled; set { activeFilterEnabled = value; DataChanged(); } }
         public string FindFilterText { get => findText; set { findText = value ?? ""; DataChanged(); } }
-        public void ApplyFindFilter(string text) => FindFilterText = text;
         public void SetAutoFilterValue(GridColumn column, object value, AutoFilterCondition condition)
         {
             column.AutoFilterText = value == null || value is DBNull ? null : Convert.ToString(value);
@@ -612,7 +558,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 new XAttribute("Name", c.Name ?? ""), new XAttribute("FieldName", c.FieldName),
                 new XAttribute("Visible", c.Visible), new XAttribute("VisibleIndex", c.VisibleIndex), new XAttribute("Width", c.Width))))).Save(stream);
         }
-        public void RestoreLayoutFromStream(Stream stream)
+        void RestoreLayoutFromStream(Stream stream)
         {
             var doc = XDocument.Load(stream);
             BeginUpdate();
@@ -673,16 +619,14 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- events ----
         public event FocusedRowChangedEventHandler FocusedRowChanged;
-        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
-        public event CellValueChangedEventHandler CellValueChanged, CellValueChanging;
+        public event CellValueChangedEventHandler CellValueChanged;
         public event RowFilterEventHandler CustomRowFilter;
         public event CustomColumnSortEventHandler CustomColumnSort;
         public event CancelEventHandler ShowingEditor;
-        public event EventHandler ShownEditor, HiddenEditor, ColumnFilterChanged, RowCountChanged, ColumnPositionChanged, StartSorting, EndSorting;
+        public event EventHandler ShownEditor, ColumnFilterChanged, RowCountChanged, ColumnPositionChanged, StartSorting, EndSorting;
         public event ColumnEventHandler ColumnWidthChanged;
-        public event ValidateRowEventHandler ValidateRow;
         public event XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event EventHandler<SubstituteFilterEventArgs> SubstituteFilter;
         public event DragObjectDropEventHandler DragObjectDrop;
@@ -697,14 +641,6 @@ namespace DevExpress.XtraGrid.Views.Base
             value = e.Value;
             return e.Valid;
         }
-        internal bool RaiseValidateRow(int rowHandle)
-        {
-            if (ValidateRow == null) return true;
-            var e = new ValidateRowEventArgs(rowHandle, GetRow(rowHandle));
-            ValidateRow(this, e);
-            return e.Valid;
-        }
-        internal void RaiseHiddenEditor() => HiddenEditor?.Invoke(this, EventArgs.Empty);
         internal void RaiseColumnWidthChanged(GridColumn c) => ColumnWidthChanged?.Invoke(this, new ColumnEventArgs(c));
         internal void RaiseColumnPositionChanged(GridColumn c) => ColumnPositionChanged?.Invoke(c, EventArgs.Empty);
     }
@@ -719,7 +655,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void Remove(GridColumn column) { column.FilterInfo = null; view.FilterChanged(); }
         public bool IsEmpty => view.ActiveFilterString.Length == 0;
         public int Count => view.Columns.Count(c => c.FilterInfo.FilterString.Length > 0);
-        public string Expression => view.ActiveFilterString;
         public override string ToString() => view.ActiveFilterString;
     }
 
@@ -732,7 +667,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void Clear() => view.ClearSorting();
         public void Add(GridColumnSortInfo info) => info.Column.SortOrder = info.SortOrder;
         public void AddRange(GridColumnSortInfo[] infos) { view.BeginUpdate(); foreach (var i in infos) Add(i); view.EndUpdate(); }
-        public void ClearAndAddRange(GridColumnSortInfo[] infos) { view.BeginUpdate(); Clear(); AddRange(infos); view.EndUpdate(); }
     }
 
     public class GridColumnReadOnlyCollection : System.Collections.ObjectModel.ReadOnlyCollection<GridColumn>

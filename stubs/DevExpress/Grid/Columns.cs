@@ -18,13 +18,11 @@ namespace DevExpress.XtraGrid.Columns
         public bool ReadOnly { get; set; }
         public bool AllowSize { get; set; } = true;
         public DefaultBoolean AllowSort { get; set; }
-        public bool AllowMove { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
-        public bool AllowShowHide { get; set; } = true;
         public bool TabStop { get; set; } = true;
     }
 
@@ -33,7 +31,6 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowAutoFilter { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
         public AutoFilterCondition AutoFilterCondition { get; set; }
-        public bool ImmediateUpdateAutoFilter { get; set; } = true;
     }
 
     /// <summary>A column's filter: a filter expression over the view's fields.</summary>
@@ -43,7 +40,7 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnFilterInfo() : this("") { }
         public ColumnFilterInfo(string filterString) : this(filterString, "") { }
         public ColumnFilterInfo(string filterString, string displayText) { FilterString = filterString ?? ""; DisplayText = displayText; }
-        public string FilterString { get; }
+        internal string FilterString { get; }
         public string DisplayText { get; }
         public object Value { get; internal set; }
     }
@@ -74,7 +71,6 @@ namespace DevExpress.XtraGrid.Columns
             get => View == null ? -1 : View.Columns.IndexOf(this);
             set { var cols = View?.Columns; if (cols == null) return; cols.Move(this, value); }
         }
-        public int ColumnHandle => AbsoluteIndex;
 
         /// <summary>Place among the shown columns, -1 when hidden.</summary>
         public int VisibleIndex
@@ -96,11 +92,9 @@ namespace DevExpress.XtraGrid.Columns
         public FixedStyle Fixed { get; set; }
         RepositoryItem edit;
         public RepositoryItem ColumnEdit { get => edit; set { edit = value; Changed(); } }
-        public RepositoryItem RealColumnEdit => ColumnEdit;
         UnboundColumnType unbound;
         public UnboundColumnType UnboundType { get => unbound; set { unbound = value; Changed(); } }
-        public string UnboundExpression { get; set; }
-        public bool IsUnbound => UnboundType != UnboundColumnType.Bound;
+        internal bool IsUnbound => UnboundType != UnboundColumnType.Bound;
         public Type ColumnType => View?.FieldType(this) ?? typeof(object);
 
         public ColumnSortOrder SortOrder
@@ -108,23 +102,15 @@ namespace DevExpress.XtraGrid.Columns
             get => sortOrder;
             set { sortOrder = value; View?.SortChanged(this); }
         }
-        public int SortIndex
-        {
-            get => View == null ? -1 : View.Sorted.IndexOf(this);
-            set { if (View != null) View.SetSortIndex(this, value); }
-        }
         public ColumnSortMode SortMode { get; set; }
         int groupIndex = -1;
         public int GroupIndex { get => groupIndex; set { groupIndex = value; View?.LayoutChanged(); View?.DataChanged(); } }
-        public int GroupInterval { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo GroupFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public GridColumnSummaryItemCollection Summary { get; }
-        public GridColumnSummaryItem SummaryItem => Summary.Count > 0 ? Summary[0] : Summary.Add();
 
         public ColumnFilterInfo FilterInfo
         {
@@ -134,7 +120,6 @@ namespace DevExpress.XtraGrid.Columns
         internal string AutoFilterText;
         internal void ClearFilter() { filterInfo = ColumnFilterInfo.Empty; AutoFilterText = null; }
 
-        public void BestFit() { }
         public override string ToString() => Caption;
 
         void Changed() { View?.LayoutChanged(); }
@@ -159,14 +144,6 @@ namespace DevExpress.XtraGrid.Columns
             return null;
         }
         public GridColumn Add() { var c = new GridColumn(); Add(c); return c; }
-        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName }; Add(c); return c; }
-        public GridColumn AddVisible(string fieldName) => AddVisible(fieldName, fieldName);
-        public GridColumn AddVisible(string fieldName, string caption)
-        {
-            var c = new GridColumn { FieldName = fieldName, Caption = caption, Visible = true };
-            Add(c);
-            return c;
-        }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
         internal void Move(GridColumn c, int index) { Items.Remove(c); Items.Insert(Math.Max(0, Math.Min(index, Count)), c); }
 

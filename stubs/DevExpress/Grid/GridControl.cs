@@ -22,13 +22,11 @@ namespace DevExpress.XtraGrid
     public class GridLevelNode
     {
         public string RelationName { get; set; }
-        public BaseView LevelTemplate { get; set; }
         public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
     }
     public class GridLevelNodeCollection : Collection<GridLevelNode>
     {
         public void AddRange(GridLevelNode[] nodes) { foreach (var n in nodes) Add(n); }
-        public GridLevelNode Add(string relationName, BaseView template) { var n = new GridLevelNode { RelationName = relationName, LevelTemplate = template }; Add(n); return n; }
     }
     public class GridLevelTree : GridLevelNode { }
 
@@ -46,7 +44,6 @@ namespace DevExpress.XtraGrid
         internal readonly DataGridView Grid;
         readonly Label footer = new Label { Dock = DockStyle.Bottom, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleRight };
         object dataSource;
-        string dataMember = "";
         BaseView mainView;
         bool syncing;
         GridColumn dragColumn;
@@ -87,10 +84,8 @@ namespace DevExpress.XtraGrid
                     && (ri is RepositoryItemPopupBase || ri is RepositoryItemBaseSpinEdit)) { e.Cancel = true; ShowInplace(e.RowIndex, e.ColumnIndex, ri); }
             };
             Grid.Scroll += (s, e) => CloseInplace(true);
-            Grid.CellEndEdit += (s, e) => View?.RaiseHiddenEditor();
             Grid.CurrentCellDirtyStateChanged += (s, e) => { if (Grid.CurrentCell is DataGridViewCheckBoxCell) Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             Grid.DataError += (s, e) => e.ThrowException = false;
-            Grid.RowValidating += (s, e) => { if (!syncing && View != null && Grid.IsCurrentRowDirty && !View.RaiseValidateRow(HandleOf(e.RowIndex))) e.Cancel = true; };
             Grid.ColumnHeaderMouseClick += OnHeaderClick;
             Grid.CellClick += OnCellClick;
             Grid.CellMouseClick += (s, e) =>
@@ -101,7 +96,7 @@ namespace DevExpress.XtraGrid
             };
             Grid.ColumnWidthChanged += (s, e) => { if (!syncing && e.Column.Tag is GridColumn c && Grid.AutoSizeColumnsMode != DataGridViewAutoSizeColumnsMode.Fill) { c.Width = e.Column.Width; View?.RaiseColumnWidthChanged(c); } };
             Grid.KeyDown += (s, e) => GridKeyDown(e);
-            Grid.KeyUp += (s, e) => { OnKeyUp(e); View?.RaiseKey(e, false); };
+            Grid.KeyUp += (s, e) => OnKeyUp(e);
             Grid.KeyPress += (s, e) =>
             {
                 OnKeyPress(e); View?.RaiseKeyPress(e);
@@ -164,7 +159,7 @@ namespace DevExpress.XtraGrid
         {
             ProcessGridKey?.Invoke(this, e);
             if (e.Handled) return;
-            OnKeyDown(e); View?.RaiseKey(e, true);
+            OnKeyDown(e); View?.RaiseKey(e);
             if (e.KeyCode == Keys.F2 && !e.Handled && Grid.CurrentCell != null && CanEdit(Grid.CurrentCell.RowIndex, Grid.CurrentCell.ColumnIndex)) Grid.BeginEdit(false);
         }
 
@@ -176,7 +171,6 @@ namespace DevExpress.XtraGrid
 
         // ---- public surface ----
         public object DataSource { get => dataSource; set { dataSource = value; foreach (var v in ViewCollection) v.RefreshData(); DataSourceChanged?.Invoke(this, EventArgs.Empty); } }
-        public string DataMember { get => dataMember; set { dataMember = value ?? ""; mainView?.RefreshData(); } }
         public event EventHandler DataSourceChanged, Load;
         public event KeyEventHandler ProcessGridKey;
         public NavigatorAppearance EmbeddedNavigator { get; } = new NavigatorAppearance();
@@ -202,19 +196,14 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection Views => ViewCollection;
         public GridLevelTree LevelTree { get; } = new GridLevelTree();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public PersistentRepository ExternalRepository { get; set; }
         ToolTipController tips;
         public ToolTipController ToolTipController { get => tips; set { tips = value; value?.Attach(this); } }
-        public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public void BeginInit() { }
         public void EndInit() { }
         public void BeginUpdate() => Grid.SuspendLayout();
         public void EndUpdate() { Grid.ResumeLayout(); Grid.Invalidate(); }
-        public void ForceInitialize() { }
         public void RefreshDataSource() { foreach (var v in ViewCollection) v.RefreshData(); }
-        public BaseView GetViewAt(Point p) => mainView;
 
         public void ExportToXlsx(string filePath) => View?.ExportToXlsx(filePath);
         public void ExportToXlsx(string filePath, XtraPrinting.XlsxExportOptions options) => View?.ExportToXlsx(filePath, options);
@@ -264,7 +253,7 @@ namespace DevExpress.XtraGrid
                 bool fill = gv?.OptionsView.ColumnAutoWidth != false;
                 Grid.AutoSizeColumnsMode = fill ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 var cols = new List<DataGridViewColumn>();
-                foreach (var c in view.Shown.Where(c => c.GroupIndex < 0 || gv?.OptionsView.ShowGroupedColumns != false))
+                foreach (var c in view.Shown.Where(c => c.GroupIndex < 0))
                 {
                     DataGridViewColumn d = ButtonOf(c) != null && ButtonOf(c).ImageOptions.Image == null ? new DataGridViewButtonColumn()
                         : IsCheck(c) ? new DataGridViewCheckBoxColumn { ThreeState = (c.ColumnEdit as RepositoryItemCheckEdit)?.AllowGrayed == true }
@@ -280,7 +269,6 @@ namespace DevExpress.XtraGrid
                     if (c.OptionsColumn.FixedWidth) d.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     var t = Nullable.GetUnderlyingType(c.ColumnType) ?? c.ColumnType;
                     if (t.IsPrimitive && t != typeof(bool) && t != typeof(char) || t == typeof(decimal)) d.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    Style(d.HeaderCell.Style, c.AppearanceHeader);
                     if (c.SortOrder != ColumnSortOrder.None) d.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
                     cols.Add(d);
                 }
@@ -290,8 +278,6 @@ namespace DevExpress.XtraGrid
                     Grid.MultiSelect = gv.OptionsSelection.MultiSelect;
                     Grid.SelectionMode = gv.OptionsSelection.MultiSelect && gv.OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect
                         ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
-                    Grid.ColumnHeadersVisible = gv.OptionsView.ShowColumnHeaders;
-                    Grid.RowHeadersVisible = gv.OptionsView.ShowIndicator;
                     if (gv.RowHeight > 0) Grid.RowTemplate.Height = gv.RowHeight;
                     Grid.EnableHeadersVisualStyles = !gv.Appearance.HeaderPanel.Options.UseBackColor;
                     Style(Grid.ColumnHeadersDefaultCellStyle, gv.Appearance.HeaderPanel);
@@ -313,6 +299,7 @@ namespace DevExpress.XtraGrid
                 if (Grid.IsCurrentCellInEditMode) Grid.CancelEdit();
                 int n = Grid.Columns.Count == 0 ? 0 : view.RowCount + Offset;
                 if (Grid.RowCount != n) Grid.RowCount = n;
+                lastCell = null;
                 var sums = view.Columns.SelectMany(c => c.Summary.Cast<GridSummaryItem>()).Where(s => s.SummaryType != SummaryItemType.None).ToList();
                 footer.Visible = (view as GridView)?.OptionsView.ShowFooter == true && sums.Count > 0;
                 footer.Text = string.Join("    ", sums.Select(s => s.SummaryText));
@@ -341,10 +328,11 @@ namespace DevExpress.XtraGrid
             finally { syncing = false; }
         }
 
-        internal void InvalidateView(BaseView view) { if (view == mainView) Grid.Invalidate(); }
+        internal void InvalidateView(BaseView view) { lastCell = null; if (view == mainView) Grid.Invalidate(); }
         internal void InvalidateRow(BaseView view, int rowHandle)
         {
             int r = RowIndex(rowHandle);
+            lastCell = null;
             if (view == mainView && r >= 0 && r < Grid.RowCount) Grid.InvalidateRow(r);
         }
         internal void CommitEdit(BaseView view) { if (view != mainView) return; CloseInplace(true); if (Grid.IsCurrentCellInEditMode) Grid.EndEdit(); }
@@ -392,7 +380,6 @@ namespace DevExpress.XtraGrid
             if (commit) commitInplace();
             Grid.Controls.Remove(ed);
             ed.Dispose();
-            View?.RaiseHiddenEditor();
         }
         internal int TopRow(BaseView view) => view == mainView ? Math.Max(0, Grid.FirstDisplayedScrollingRowIndex - Offset) : 0;
         internal void SetTopRow(BaseView view, int rowHandle, bool onlyIfHidden = false)
@@ -419,6 +406,14 @@ namespace DevExpress.XtraGrid
         }
 
         // ---- DataGridView events ----
+        // the value of the cell being drawn, asked of the view once for its value, style and painting
+        Tuple<int, int, object> lastCell;
+        object CellValue(int rowIndex, int columnIndex, int rowHandle, GridColumn c)
+        {
+            if (lastCell == null || lastCell.Item1 != rowIndex || lastCell.Item2 != columnIndex) lastCell = Tuple.Create(rowIndex, columnIndex, View.GetRowCellValue(rowHandle, c));
+            return lastCell.Item3;
+        }
+
         void OnCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
             var v = View; var c = Column(e.ColumnIndex);
@@ -426,7 +421,7 @@ namespace DevExpress.XtraGrid
             int h = HandleOf(e.RowIndex);
             if (h == AutoFilterRowHandle) { e.Value = Grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn ? c.AutoFilterText : Grid.Columns[e.ColumnIndex] is DataGridViewImageColumn ? NoImage : null; return; }
             if (v.IsGroupRow(h)) { e.Value = null; return; }
-            object value = v.GetRowCellValue(h, c);
+            object value = CellValue(e.RowIndex, e.ColumnIndex, h, c);
             var button = ButtonOf(c);
             if (button != null) e.Value = (object)button.ImageOptions.Image ?? button.Caption;
             else if (IsCheck(c)) e.Value = (c.ColumnEdit as RepositoryItemCheckEdit ?? new RepositoryItemCheckEdit()).CheckStateOf(value) == CheckState.Checked;
@@ -467,10 +462,9 @@ namespace DevExpress.XtraGrid
             if (gv.IsGroupRow(h)) return;
             var a = new AppearanceObject();
             if (h >= 0 && h % 2 == 1 && gv.OptionsView.EnableAppearanceEvenRow) a.Assign(gv.Appearance.EvenRow);
-            if (h >= 0 && h % 2 == 0 && gv.OptionsView.EnableAppearanceOddRow) a.Assign(gv.Appearance.OddRow);
             Merge(a, gv.Appearance.Row);
             Merge(a, c.AppearanceCell);
-            gv.RaiseStyle(h, c, a);
+            gv.RaiseStyle(h, c, a, () => CellValue(e.RowIndex, e.ColumnIndex, h, c));
             if (a.Options.UseBackColor && a.BackColor != Color.Empty) e.CellStyle.BackColor = a.BackColor;
             if (a.Options.UseForeColor && a.ForeColor != Color.Empty) e.CellStyle.ForeColor = a.ForeColor;
             if (a.Options.UseFont && a.IsFontSet) e.CellStyle.Font = a.Font;
@@ -501,7 +495,7 @@ namespace DevExpress.XtraGrid
             int h = HandleOf(e.RowIndex);
             if (gv.IsGroupRow(h)) { e.Handled = true; return; }
             var a = new AppearanceObject { BackColor = e.CellStyle.BackColor, ForeColor = e.CellStyle.ForeColor, Font = e.CellStyle.Font };
-            if (h >= 0 && Grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn && gv.GetRowCellValue(h, c) is Image img)
+            if (h >= 0 && Grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn && CellValue(e.RowIndex, e.ColumnIndex, h, c) is Image img)
             {
                 // an image in a column not made for images (an unbound column filled by the screen)
                 e.PaintBackground(e.ClipBounds, (e.State & DataGridViewElementStates.Selected) != 0);
@@ -512,7 +506,7 @@ namespace DevExpress.XtraGrid
             }
             if (e.Handled) return;
             string text = Convert.ToString(e.FormattedValue);
-            string drawn = gv.RaiseCustomDrawCell(e.Graphics, e.CellBounds, a, h, c, e.Value, text, () => e.Paint(e.ClipBounds, DataGridViewPaintParts.All));
+            string drawn = gv.RaiseCustomDrawCell(e.Graphics, e.CellBounds, a, h, c, e.Value, text);
             if (drawn == null) { e.Handled = true; return; }
             // what the handler changed in the appearance or the text is painted the usual way
             if (a.BackColor != e.CellStyle.BackColor && a.BackColor != Color.Empty) e.CellStyle.BackColor = a.BackColor;

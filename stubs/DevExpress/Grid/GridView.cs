@@ -18,38 +18,21 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     public enum GroupDrawMode { Default, Standard, Office2003, Office }
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
-    public enum NewItemRowPosition { None, Top, Bottom }
-    public enum GridMenuType { User, Summary, Column, Group, Row, AutoFilter }
 
     public class GridOptionsView
     {
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowFooter { get; set; }
-        public bool ShowIndicator { get; set; } = true;
-        public bool ShowColumnHeaders { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public bool RowAutoHeight { get; set; }
-        public bool ShowGroupedColumns { get; set; }
-        public bool ShowDetailButtons { get; set; } = true;
-        public bool ShowPreview { get; set; }
-        public bool ShowViewCaption { get; set; }
-        public bool ShowGroupExpandCollapseButtons { get; set; } = true;
-        public bool ShowButtonMode { get; set; }
         public bool HideSelection { get; set; }
         public DefaultBoolean ShowVerticalLines { get; set; }
-        public DefaultBoolean ShowHorizontalLines { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public GroupDrawMode GroupDrawMode { get; set; }
         public GridAnimationType AnimationType { get; set; }
-        public NewItemRowPosition NewItemRowPosition { get; set; }
-        public bool AllowCellMerge { get; set; }
-        public bool AllowHtmlDrawHeaders { get; set; }
-        public bool AllowHtmlDrawGroups { get; set; }
-        public bool ColumnHeaderAutoHeight { get; set; }
-        public DefaultBoolean BestFitMode { get; set; }
     }
 
     public class GridOptionsBehavior
@@ -58,14 +41,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ReadOnly { get; set; }
         public bool AutoExpandAllGroups { get; set; }
         public bool AllowSmoothScrolling { get; set; }
-        public bool AllowIncrementalSearch { get; set; }
-        public bool AutoPopulateColumns { get; set; } = true;
-        public bool FocusLeaveOnTab { get; set; }
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public bool KeepFocusedRowOnUpdate { get; set; } = true;
-        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
-        public DefaultBoolean AllowAddRows { get; set; }
-        public DefaultBoolean AllowDeleteRows { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
     }
 
@@ -75,9 +50,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridMultiSelectMode MultiSelectMode { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
-        public bool InvertSelection { get; set; }
-        public bool UseIndicatorForSelection { get; set; } = true;
         public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
     }
 
@@ -89,71 +61,43 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowColumnMoving { get; set; } = true;
         public bool AllowColumnResizing { get; set; } = true;
         public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
     }
 
     public class GridOptionsFilter
     {
-        public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowColumnMRUFilterList { get; set; } = true;
-        public bool AllowMRUFilterList { get; set; } = true;
         public bool FilterEditorUseMenuForOperandsAndOperators { get; set; } = true;
-        public bool ShowAllTableValuesInFilterPopup { get; set; }
     }
 
     public class GridOptionsMenu
     {
         public bool EnableColumnMenu { get; set; } = true;
         public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
-        public bool ShowAutoFilterRowItem { get; set; } = true;
     }
 
     public class GridOptionsPrint
     {
         public bool UsePrintStyles { get; set; } = true;
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
-        public bool AutoWidth { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
     }
 
     public class GridOptionsFind
     {
         public bool AllowFindPanel { get; set; } = true;
-        public bool AlwaysVisible { get; set; }
-        public bool ShowCloseButton { get; set; } = true;
-        public int FindDelay { get; set; } = 1000;
     }
 
     public class GridViewAppearances
     {
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject GroupPanel { get; } = new AppearanceObject();
         public AppearanceObject GroupRow { get; } = new AppearanceObject();
-        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
         public AppearanceObject FilterPanel { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
-        public AppearanceObject ViewCaption { get; } = new AppearanceObject();
         public AppearanceObject Preview { get; } = new AppearanceObject();
-        public AppearanceObject TopNewRow { get; } = new AppearanceObject();
-        public AppearanceObject VertLine { get; } = new AppearanceObject();
-        public AppearanceObject HorzLine { get; } = new AppearanceObject();
-        public AppearanceObject RowSeparator { get; } = new AppearanceObject();
-        public AppearanceObject FixedLine { get; } = new AppearanceObject();
-        public AppearanceObject DetailTip { get; } = new AppearanceObject();
-        public AppearanceObject ColumnFilterButton { get; } = new AppearanceObject();
-        public AppearanceObject ColumnFilterButtonActive { get; } = new AppearanceObject();
-        public AppearanceObject GroupButton { get; } = new AppearanceObject();
-        public AppearanceObject FilterCloseButton { get; } = new AppearanceObject();
     }
 
     public class GridView : ColumnView
@@ -170,7 +114,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
         public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
-        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
 
         int rowHeight = -1;
@@ -178,15 +121,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DrawFocusRectStyle FocusRectStyle { get; set; } = DrawFocusRectStyle.CellFocus;
         public string GroupPanelText { get; set; }
         public string GroupFormat { get; set; }
-        public string NewItemRowText { get; set; }
-        public string PreviewFieldName { get; set; }
         public int ColumnPanelRowHeight { get; set; } = -1;
         public int GroupRowHeight { get; set; } = -1;
-        public int IndicatorWidth { get; set; } = -1;
         public int HorzScrollStep { get; set; }
         public int FixedLineWidth { get; set; } = 2;
         public int BestFitMaxRowCount { get; set; } = -1;
-        public int LevelIndent { get; set; } = -1;
         public int LeftCoord { get; set; }
         public ScrollVisibility HorzScrollVisibility { get; set; }
         public ScrollVisibility VertScrollVisibility { get; set; }
@@ -194,12 +133,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected internal override bool MultiSelectEnabled => OptionsSelection.MultiSelect;
         public override bool Editable => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
         protected internal override bool AutoExpandGroups => OptionsBehavior.AutoExpandAllGroups;
-        protected internal override bool AutoPopulate => OptionsBehavior.AutoPopulateColumns;
 
         public void BestFitColumns() { }
         public void BestFitColumns(bool useRowsLimit) { }
         public void UpdateGroupSummary() => LayoutChanged();
-        public void ShowCustomization() { }
         public GridCell[] GetSelectedCells()
         {
             var g = GridControl?.Grid;
@@ -229,7 +166,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             return info;
         }
-        public BaseViewInfo GetViewInfo() => new GridViewInfo(this);
+        public GridViewInfo GetViewInfo() => new GridViewInfo(this);
 
         // ---- events of the table view ----
         public event RowCellStyleEventHandler RowCellStyle;
@@ -237,25 +174,24 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowCellClickEventHandler RowCellClick;
         public event RowClickEventHandler RowClick;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
-        public event CustomRowCellEditEventHandler CustomRowCellEdit, CustomRowCellEditForEditing;
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
         public event RowHeightEventHandler CalcRowHeight;
-        public event RowAllowEventHandler GroupRowExpanding, GroupRowCollapsing;
-        public event InitNewRowEventHandler InitNewRow;
-        public event EventHandler LeftCoordChanged, TopRowChanged;
+        public event RowAllowEventHandler GroupRowExpanding;
+        public event EventHandler LeftCoordChanged;
 
-        internal void RaiseStyle(int rowHandle, GridColumn column, AppearanceObject appearance)
+        internal void RaiseStyle(int rowHandle, GridColumn column, AppearanceObject appearance, Func<object> cellValue)
         {
             RowStyle?.Invoke(this, new RowStyleEventArgs(rowHandle, appearance));
-            RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column), appearance));
+            RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(rowHandle, column, cellValue(), appearance));
         }
 
         /// <summary>Raises CustomDrawCell; gives back the text to paint, or null when the handler painted the cell.</summary>
-        internal string RaiseCustomDrawCell(Graphics g, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object value, string text, Action defaultDraw)
+        internal string RaiseCustomDrawCell(Graphics g, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object value, string text)
         {
             if (CustomDrawCell == null) return text;
-            var e = new RowCellCustomDrawEventArgs(g, bounds, appearance, rowHandle, column, value, text, defaultDraw);
+            var e = new RowCellCustomDrawEventArgs(g, bounds, appearance, rowHandle, column, value, text);
             CustomDrawCell(this, e);
             return e.Handled ? null : e.DisplayText;
         }
@@ -281,8 +217,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             bool open = GetRowExpanded(rowHandle);
             var e = new RowAllowEventArgs(rowHandle, true);
-            (open ? GroupRowCollapsing : GroupRowExpanding)?.Invoke(this, e);
-            if (e.Allow) SetRowExpanded(rowHandle, !open);
+            if (!open) GroupRowExpanding?.Invoke(this, e);
+            if (e.Allow) SetExpanded(new[] { Group(rowHandle) }, !open);
         }
 
         internal RepositoryItem CellEdit(int rowHandle, GridColumn column)
@@ -299,16 +235,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             var dx = new DXMouseEventArgs(m.Button, m.Clicks, loc.X, loc.Y, m.Delta);
             if (rowHandle == GridControl.InvalidRowHandle) return;
             if (column != null) RowCellClick?.Invoke(this, new RowCellClickEventArgs(dx, rowHandle, column, GetRowCellValue(rowHandle, column)));
-            RowClick?.Invoke(this, new RowClickEventArgs(dx, rowHandle) { HitInfo = CalcHitInfo(loc) });
+            RowClick?.Invoke(this, new RowClickEventArgs(dx, rowHandle));
         }
 
         internal void ShowMenu(Point pt)
         {
             if (PopupMenuShowing == null) return;
-            var hit = CalcHitInfo(pt);
-            var type = hit.InColumn ? GridMenuType.Column : hit.InRow ? GridMenuType.Row : GridMenuType.User;
             var menu = new GridViewMenu(this);
-            var e = new PopupMenuShowingEventArgs(menu, type, hit, pt);
+            var e = new PopupMenuShowingEventArgs(menu);
             PopupMenuShowing(this, e);
             if (e.Allow && e.Menu != null && e.Menu.Items.Count > 0) e.Menu.ShowPopup(GridControl, pt);
         }
@@ -363,18 +297,13 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public RowClickEventArgs(DXMouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
         public int RowHandle { get; }
-        public GridHitInfo HitInfo { get; set; }
     }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
 
     public class PopupMenuShowingEventArgs : EventArgs
     {
-        public PopupMenuShowingEventArgs(GridViewMenu menu, GridMenuType menuType, GridHitInfo hitInfo, Point point)
-        { Menu = menu; MenuType = menuType; HitInfo = hitInfo; Point = point; }
+        public PopupMenuShowingEventArgs(GridViewMenu menu) { Menu = menu; }
         public GridViewMenu Menu { get; set; }
-        public GridMenuType MenuType { get; }
-        public GridHitInfo HitInfo { get; }
-        public Point Point { get; }
         public bool Allow { get; set; } = true;
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
@@ -396,12 +325,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowHeightEventHandler(object sender, RowHeightEventArgs e);
 
-    public class InitNewRowEventArgs : EventArgs
-    {
-        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
-        public int RowHandle { get; }
-    }
-    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 }
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
@@ -420,16 +343,10 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InRowCell => HitTest == GridHitTest.RowCell;
         public bool InDataRow => InRow && RowHandle >= 0;
         public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
-        public bool InGroupRow => false;
-        public bool InGroupPanel => HitTest == GridHitTest.GroupPanel;
-        public bool InFilterPanel => HitTest == GridHitTest.FilterPanel;
-        public bool InFooter => HitTest == GridHitTest.Footer;
-        public bool IsValid => HitTest != GridHitTest.None;
     }
 
     /// <summary>Where the view's columns and rows are drawn.</summary>
-    public class GridViewInfo : BaseViewInfo
+    public class GridViewInfo
     {
         internal GridViewInfo(GridView view) { ColumnsInfo = new GridColumnsInfo(view); RowsInfo = new GridRowInfoCollection(view); }
         public GridColumnsInfo ColumnsInfo { get; }
@@ -473,7 +390,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridRowInfo GetInfoByHandle(int rowHandle)
         {
             var g = view.GridControl?.Grid;
-            int r = view.GetVisibleIndex(rowHandle);
+            int r = view.VisibleIndexOf(rowHandle);
             if (g == null || r < 0) return null;
             var bounds = g.GetRowDisplayRectangle(r + (view.OptionsView.ShowAutoFilterRow ? 1 : 0), false);
             return view.IsGroupRow(rowHandle)

@@ -18,7 +18,7 @@ namespace DevExpress.XtraGrid
         public string FieldName { get; set; }
         public string DisplayFormat { get; set; }
         public object Tag { get; set; }
-        public object SummaryValue { get; internal set; }
+        internal object SummaryValue { get; set; }
 
         /// <summary>Works out the total over the view's shown rows.</summary>
         internal void Compute(Views.Base.ColumnView view) => SummaryValue = Compute(view, Enumerable.Range(0, view.DataRowCount));
@@ -50,9 +50,9 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public string GetDisplayText(object value, bool isFooter)
+        internal string GetDisplayText(object value)
             => value == null ? "" : string.IsNullOrEmpty(DisplayFormat) ? Convert.ToString(value) : string.Format(DisplayFormat, value);
-        public string SummaryText => GetDisplayText(SummaryValue, true);
+        internal string SummaryText => GetDisplayText(SummaryValue);
     }
 
     public class GridColumnSummaryItem : GridSummaryItem

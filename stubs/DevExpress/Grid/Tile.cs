@@ -44,26 +44,18 @@ namespace DevExpress.XtraGrid.Views.Tile
     public class TileViewAppearances
     {
         public AppearanceObject EmptySpace { get; } = new AppearanceObject();
-        public AppearanceObject ItemNormal { get; } = new AppearanceObject();
         public AppearanceObject ItemHovered { get; } = new AppearanceObject();
-        public AppearanceObject ItemFocused { get; } = new AppearanceObject();
-        public AppearanceObject ItemSelected { get; } = new AppearanceObject();
         public AppearanceObject GroupText { get; } = new AppearanceObject();
     }
 
     public class TileViewColumns
     {
         public GridColumn GroupColumn { get; set; }
-        public GridColumn TextColumn { get; set; }
-        public GridColumn CheckedColumn { get; set; }
-        public GridColumn BackgroundImageColumn { get; set; }
     }
 
     public class TileItemElementAppearances
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
         public AppearanceObject Selected { get; } = new AppearanceObject();
     }
 
@@ -111,7 +103,7 @@ namespace DevExpress.XtraGrid.Views.Tile
 
     public class TileView : ColumnView
     {
-        public TileView() { DoubleClick += (s, e) => { if (IsValidRowHandle(FocusedRowHandle)) ItemDoubleClick?.Invoke(this, new TileViewItemClickEventArgs(Item(FocusedRowHandle))); }; }
+        public TileView() { DoubleClick += (s, e) => { if (GetRow(FocusedRowHandle) != null) ItemDoubleClick?.Invoke(this, new TileViewItemClickEventArgs(Item(FocusedRowHandle))); }; }
         public TileViewOptionsTiles OptionsTiles { get; } = new TileViewOptionsTiles();
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public TileViewAppearances Appearance { get; } = new TileViewAppearances();
@@ -119,7 +111,6 @@ namespace DevExpress.XtraGrid.Views.Tile
         public List<ItemTemplate> Templates { get; } = new List<ItemTemplate>();
         public TableColumnDefinitionCollection TileColumns { get; } = new TableColumnDefinitionCollection();
         public TableRowDefinitionCollection TileRows { get; } = new TableRowDefinitionCollection();
-        public List<TileViewItemElement> TileTemplate { get; } = new List<TileViewItemElement>();
 
         public event TileViewItemClickEventHandler ItemClick, ItemDoubleClick;
         public event TileViewItemCustomizeEventHandler ItemCustomize;
@@ -130,7 +121,7 @@ namespace DevExpress.XtraGrid.Views.Tile
         {
             var t = new TileViewCustomItemTemplateEventArgs(rowHandle, Templates) { Template = Templates.FirstOrDefault() };
             CustomItemTemplate?.Invoke(this, t);
-            var item = new TileViewItem(rowHandle, t.Template?.Elements ?? TileTemplate);
+            var item = new TileViewItem(rowHandle, t.Template?.Elements ?? new List<TileViewItemElement>());
             ItemCustomize?.Invoke(this, new TileViewItemCustomizeEventArgs(rowHandle, item));
             return item;
         }

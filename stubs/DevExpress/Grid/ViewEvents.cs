@@ -11,31 +11,20 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
-        public int PrevFocusedRowHandle { get; }
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { FocusedRowHandle = focusedRowHandle; }
         public int FocusedRowHandle { get; }
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
-    public class FocusedColumnChangedEventArgs : EventArgs
-    {
-        public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn) { PrevFocusedColumn = prevFocusedColumn; FocusedColumn = focusedColumn; }
-        public GridColumn PrevFocusedColumn { get; }
-        public GridColumn FocusedColumn { get; }
-    }
-    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
-
-    /// <summary>Asks for (IsGetData) or hands over (IsSetData) the value of an unbound column.</summary>
+    /// <summary>Asks for the value of an unbound column.</summary>
     public class CustomColumnDataEventArgs : EventArgs
     {
-        public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object row, object value, bool isGetAction)
-        { Column = column; ListSourceRowIndex = listSourceRowIndex; Row = row; Value = value; IsGetData = isGetAction; }
+        public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object row)
+        { Column = column; ListSourceRowIndex = listSourceRowIndex; Row = row; }
         public GridColumn Column { get; }
         public int ListSourceRowIndex { get; }
         public object Row { get; }
         public object Value { get; set; }
-        public bool IsGetData { get; }
-        public bool IsSetData => !IsGetData;
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
 
@@ -92,16 +81,6 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void ColumnEventHandler(object sender, ColumnEventArgs e);
 
-    public class ValidateRowEventArgs : EventArgs
-    {
-        public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
-        public int RowHandle { get; }
-        public object Row { get; }
-        public bool Valid { get; set; } = true;
-        public string ErrorText { get; set; }
-    }
-    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
-
     public class RowAllowEventArgs : EventArgs
     {
         public RowAllowEventArgs(int rowHandle, bool allow) { RowHandle = rowHandle; Allow = allow; }
@@ -113,10 +92,9 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>Lets a handler paint a cell itself (Handled) or change how it is painted.</summary>
     public class RowCellCustomDrawEventArgs : EventArgs
     {
-        readonly Action defaultDraw;
-        internal RowCellCustomDrawEventArgs(Graphics graphics, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object cellValue, string displayText, Action defaultDraw)
+        internal RowCellCustomDrawEventArgs(Graphics graphics, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object cellValue, string displayText)
         {
-            Graphics = graphics; Bounds = bounds; Appearance = appearance; RowHandle = rowHandle; Column = column; CellValue = cellValue; DisplayText = displayText; this.defaultDraw = defaultDraw;
+            Graphics = graphics; Bounds = bounds; Appearance = appearance; RowHandle = rowHandle; Column = column; CellValue = cellValue; DisplayText = displayText;
         }
         public Graphics Graphics { get; }
         public GraphicsCache Cache => new GraphicsCache(Graphics);
@@ -127,7 +105,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object CellValue { get; }
         public string DisplayText { get; set; }
         public bool Handled { get; set; }
-        public void DefaultDraw() { defaultDraw?.Invoke(); Handled = true; }
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 
@@ -146,13 +123,10 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
 
-    public abstract class BaseViewInfo { }
-
     public class DragObjectDropEventArgs : EventArgs
     {
         public DragObjectDropEventArgs(object dragObject) { DragObject = dragObject; }
         public object DragObject { get; }
-        public object DropInfo { get; set; }
     }
     public delegate void DragObjectDropEventHandler(object sender, DragObjectDropEventArgs e);
 }
