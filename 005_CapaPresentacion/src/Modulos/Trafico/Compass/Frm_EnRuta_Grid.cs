@@ -14,8 +14,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraCharts.Designer;
 using DevExpress.XtraCharts.Wizard;
 using Capa_Presentacion.Utiles;
-using Capa_Negocio.RST_AUTO;
-using Capa_Negocio.Ahorros;
 using Capa_Presentacion.Base;
 
 namespace Capa_Presentacion.Modulos.Trafico.Compass

@@ -5,7 +5,7 @@ using System;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using Capa_Negocio.Modulos;
+using static Capa_Negocio.Modulos;
 using Capa_Presentacion.Modulos.Sistema;
 using Capa_Presentacion.Utiles;
 using System.Collections.Generic;

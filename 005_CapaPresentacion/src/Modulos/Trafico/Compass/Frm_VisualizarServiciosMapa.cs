@@ -10,8 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Capa_Presentacion.Modulos.Comercial.Forfait;
-using Capa_Presentacion.Modulos.Trafico.GPS;
 using Newtonsoft.Json;
 
 namespace Capa_Presentacion.Modulos.Trafico.Compass

@@ -110,7 +110,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             }
             else if (ModoVisualizacion == "CONDUCTOR")
             {
-                Dietario dietario = new Dietario();
+                Capa_Negocio.Dietario dietario = new Capa_Negocio.Dietario();
                 int cod_conductor = Convert.ToInt32(((object)((DevExpress.XtraScheduler.Drawing.SelectableIntervalViewInfo)header).Resource.Id));
                 // Red marks a driver with a holiday on the diary day; the resource id must be the
                 // numeric driver code.
@@ -145,7 +145,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                     return;
                 if (Utilidades.ControlAccesoDietario(this.DiaDietario, false) == "LECTURA")
                     return;
-                Dietario dietario = new Dietario();
+                Capa_Negocio.Dietario dietario = new Capa_Negocio.Dietario();
 
                 Appointment apt = e.Objects[0] as Appointment;
 
@@ -339,7 +339,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             string tabla = drv.Row["TABLA"].ToString();
             string serie_fact = drv.Row["SERIE_FACT"].ToString();
 
-            Dietario dietario = new Dietario();
+            Capa_Negocio.Dietario dietario = new Capa_Negocio.Dietario();
             int resul = dietario.BorrarVehiculoYConductor(tabla, cod_serv, serie_fact,false,this.DiaDietario,this.DiaDietario,this.DiaDietario,this.DiaDietario);
 
             if (resul < 1)
@@ -356,7 +356,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
         /// </summary>
         private void CargarDatosSoloGrid()
         {
-            Dietario dietario = new Dietario();
+            Capa_Negocio.Dietario dietario = new Capa_Negocio.Dietario();
             int cod_base = -1;
             if (this.CmbBase.SelectedIndex != -1)
                 cod_base = Convert.ToInt32(this.CmbBase.EditValue);
@@ -524,12 +524,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 
                                 // CAMBIAR_CONDUCTOR takes the driver from the vehicle's record,
                                 // not from the resource's COD_CONDUCTOR field.
-                                int resul1 = new Dietario().AsignarVehiculoYConductor(tabla, cod_serv, cod_vehiculo, vFicha.COD_CONDUCTOR, serie_fact, false,this.DiaDietario,this.DiaDietario,this.DiaDietario,this.DiaDietario);
+                                int resul1 = new Capa_Negocio.Dietario().AsignarVehiculoYConductor(tabla, cod_serv, cod_vehiculo, vFicha.COD_CONDUCTOR, serie_fact, false,this.DiaDietario,this.DiaDietario,this.DiaDietario,this.DiaDietario);
                                 if (resul1 < 1)
                                     e.Cancel = true;
                                 else
                                 {
-                                    if (new Dietario().DietarioConIncidencias(this.DiaDietario,tabla,cod_serv,serie_fact))
+                                    if (new Capa_Negocio.Dietario().DietarioConIncidencias(this.DiaDietario,tabla,cod_serv,serie_fact))
                                     {
                                         Frm_Dietario_Incidencia_New di = new Frm_Dietario_Incidencia_New(this.DiaDietario, tabla, cod_serv, serie_fact);
                                         di.ShowDialog();
@@ -547,12 +547,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                                 if (!frm.ChkNoVolverAPreguntar.Checked)
                                     Globals.DietarioAccionCambioVehiculo = string.Empty;
 
-                                int resul2 = new Dietario().AsignarVehiculoYConductor(tabla, cod_serv, cod_vehiculo, cod_conductor_antiguo, serie_fact, false,this.DiaDietario,this.DiaDietario,this.DiaDietario,this.DiaDietario);
+                                int resul2 = new Capa_Negocio.Dietario().AsignarVehiculoYConductor(tabla, cod_serv, cod_vehiculo, cod_conductor_antiguo, serie_fact, false,this.DiaDietario,this.DiaDietario,this.DiaDietario,this.DiaDietario);
                                 if (resul2 < 1)
                                     e.Cancel = true;
                                 else
                                 {
-                                    if (new Dietario().DietarioConIncidencias(this.DiaDietario,tabla,cod_serv,serie_fact))
+                                    if (new Capa_Negocio.Dietario().DietarioConIncidencias(this.DiaDietario,tabla,cod_serv,serie_fact))
                                     {
                                         Frm_Dietario_Incidencia_New di = new Frm_Dietario_Incidencia_New(this.DiaDietario, tabla, cod_serv, serie_fact);
                                         di.ShowDialog();
@@ -595,7 +595,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                         {
                             if (cod_conductorActual != cod_conductor1)
                             {
-                                int result = new Dietario().AsignarVehiculoYConductor2(tabla, cod_serv, cod_vehiculo,
+                                int result = new Capa_Negocio.Dietario().AsignarVehiculoYConductor2(tabla, cod_serv, cod_vehiculo,
                                     cod_conductor, serie_fact, false,this.DiaDietario,this.DiaDietario,this.DiaDietario,this.DiaDietario);
                                 if (result != 1)
                                     e.Cancel = true;
@@ -666,19 +666,19 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                             {
                                 // El servicio no ha podido ser añadido, eliminamos el apt.
                                 apt.Delete();
-                                new Dietario().BorrarVehiculoYConductor(tablaAppointment, cod_servAppointment, serie_factAppointment, false, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue);
+                                new Capa_Negocio.Dietario().BorrarVehiculoYConductor(tablaAppointment, cod_servAppointment, serie_factAppointment, false, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue);
                                 this.CargarDatosSoloGrid();
                                 return;
                             }
                         }
                     }                    
 
-                    int resul3 = new Dietario().AsignarVehiculoYConductor(tabla, cod_serv, cod_vehiculo, cod_conductor, serie_fact, false,this.DiaDietario,this.DiaDietario,this.DiaDietario,this.DiaDietario);
+                    int resul3 = new Capa_Negocio.Dietario().AsignarVehiculoYConductor(tabla, cod_serv, cod_vehiculo, cod_conductor, serie_fact, false,this.DiaDietario,this.DiaDietario,this.DiaDietario,this.DiaDietario);
                     if (resul3 < 1)
                         e.Cancel = true;
                     else
                     {
-                        if (new Dietario().DietarioConIncidencias(this.DiaDietario,tabla,cod_serv,serie_fact))
+                        if (new Capa_Negocio.Dietario().DietarioConIncidencias(this.DiaDietario,tabla,cod_serv,serie_fact))
                         {
                             Frm_Dietario_Incidencia_New di = new Frm_Dietario_Incidencia_New(this.DiaDietario, tabla, cod_serv, serie_fact);
                             di.ShowDialog();
@@ -697,14 +697,14 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 
                 // Same driver, so this is only a time change. The assignment is saved again with
                 // the current driver and vehicle.
-                int resul=new Dietario().AsignarVehiculoYConductor(tabla, cod_serv, cod_vehiculo, cod_conductor_actual, serie_fact, false, this.DiaDietario, this.DiaDietario, this.DiaDietario, this.DiaDietario);
+                int resul=new Capa_Negocio.Dietario().AsignarVehiculoYConductor(tabla, cod_serv, cod_vehiculo, cod_conductor_actual, serie_fact, false, this.DiaDietario, this.DiaDietario, this.DiaDietario, this.DiaDietario);
                 if (resul < 1)
                 {
                     e.Cancel = true;
                 }
                 else
                 {
-                    if (new Dietario().DietarioConIncidencias(this.DiaDietario,tabla,cod_serv,serie_fact))
+                    if (new Capa_Negocio.Dietario().DietarioConIncidencias(this.DiaDietario,tabla,cod_serv,serie_fact))
                     {
                         Frm_Dietario_Incidencia_New di = new Frm_Dietario_Incidencia_New(this.DiaDietario, tabla, cod_serv, serie_fact);
                         di.ShowDialog();

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Capa_Presentacion.UserControls;
 using Capa_Negocio;
 using Capa_Presentacion.Utiles;
-using Capa_Negocio.Modulos;
+using static Capa_Negocio.Modulos;
 
 namespace Capa_Presentacion.Modulos.Trafico.Dietario
 {

@@ -9,17 +9,12 @@ using DevExpress.XtraEditors.Repository;
 using Capa_Negocio;
 using DevExpress.XtraCharts;
 using Capa_Presentacion.UserControls;
-using Capa_Presentacion.Modulos.Trafico.Oficina_Virtual;
 using Capa_Presentacion.Utiles;
 using System.Linq.Expressions;
-using Capa_Presentacion.Modulos.Trafico.Oficina_WhatsApp;
-using Capa_Presentacion.Modulos.Trafico.Oficina_Virtual.Oficina_Virtual_Chat;
 using System.Net.Mail;
-using LightweightExcelReader;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using static Capa_Presentacion.Modulos.Trafico.Oficina_Virtual.Frm_Oficina_Virtual_Chat;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace Capa_Presentacion.Modulos.Trafico.Dietario

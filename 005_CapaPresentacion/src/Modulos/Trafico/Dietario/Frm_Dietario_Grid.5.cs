@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using Capa_Negocio;
 using Capa_Presentacion.UserControls;
 using static Capa_Presentacion.UserControls.Uc_MessageBox;
-using Capa_Presentacion.Modulos.Trafico.Vehiculo.Conductor;
 using Newtonsoft.Json.Linq;
 #endregion
 namespace Capa_Presentacion.Modulos.Trafico.Dietario

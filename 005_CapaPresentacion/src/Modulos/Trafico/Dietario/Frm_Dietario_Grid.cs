@@ -1,27 +1,6 @@
 #region Imports
 
 using Capa_Negocio;
-using Capa_Presentacion.Modulos.AdministracionFicheros;
-using Capa_Presentacion.Modulos.Configuracion;
-using Capa_Presentacion.Modulos.Configuracion.Tablas_Auxiliares;
-using Capa_Presentacion.Modulos.Configuracion.Tablas_Auxiliares.Tablas_Auxiliares_Grid;
-using Capa_Presentacion.Modulos.Consultas.Consultas.Servicios;
-using Capa_Presentacion.Modulos.Consultas.Consultas.Servicios.ControlServicios;
-using Capa_Presentacion.Modulos.Consultas.Consultas.Tools;
-using Capa_Presentacion.Modulos.Financiero.UtilidadesFacturacion;
-using Capa_Presentacion.Modulos.For_Ofertas.ConsultaOfertas;
-using Capa_Presentacion.Modulos.Incidencias;
-using Capa_Presentacion.Modulos.Ofertas.ConsultaOfertas;
-using Capa_Presentacion.Modulos.Ofertas.ConsultaProductos.Auxiliar;
-using Capa_Presentacion.Modulos.Planificacion.Flota;
-using Capa_Presentacion.Modulos.Trafico.Dietario.CmbEstadisticasEvolucionVehiculo;
-using Capa_Presentacion.Modulos.Trafico.Dietario.ControlHoras;
-using Capa_Presentacion.Modulos.Trafico.Dietario.DiariosVehiculo;
-using Capa_Presentacion.Modulos.Trafico.Dietario.Partes_Servicios;
-using Capa_Presentacion.Modulos.Trafico.Dietario.SubContrataC;
-using Capa_Presentacion.Modulos.Trafico.Dietario.Tablas_Auxiliares;
-using Capa_Presentacion.Modulos.Trafico.Servicios;
-using Capa_Presentacion.Modulos.UltimaLocalizacionConocida;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using DevExpress.Data;
@@ -42,7 +21,6 @@ using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using HiQPdf;
-using LightweightExcelReader;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -13,7 +13,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CapaNegocio = Capa_Negocio;
-using Capa_Negocio.Utiles;
 using Capa_Presentacion.Inicio;
 using DevExpress.Export;
 using DevExpress.XtraPrinting;
@@ -471,15 +470,6 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 
             //Cargamos los datos del dietario
             CargarDatos();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
                 
     }

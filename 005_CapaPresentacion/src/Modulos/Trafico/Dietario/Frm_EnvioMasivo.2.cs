@@ -128,12 +128,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             int codCorreoEnvio = Convert.ToInt32(SplitResultado[1]);
             EmpresaConfigMail ConfigMail = new Capa_Negocio.ConsultaEmpresaConfigMail().CargarFicha(codEmpresa, codCorreoEnvio);
 
-            Utiles.Email Email = new Utiles.Email(ConfigMail);
+            Capa_Presentacion.Utiles.Email Email = new Capa_Presentacion.Utiles.Email(ConfigMail);
             if (PDF.Length > 0) Email.AnadirArchivoAdjunto(PDF);
 
-            string DescripcionDiaSemana = Utiles.Utilidades.ObtenerDescripcionDiaDeLaSemana(DiaDietario);
+            string DescripcionDiaSemana = Capa_Presentacion.Utiles.Utilidades.ObtenerDescripcionDiaDeLaSemana(DiaDietario);
 
-            Email.AnadirAsunto(Utiles.Utilidades.Traducir("tPartesDeTrabajo") + ": " + DescripcionDiaSemana + " - " + Utiles.Utilidades.FechaToString(DiaDietario));
+            Email.AnadirAsunto(Capa_Presentacion.Utiles.Utilidades.Traducir("tPartesDeTrabajo") + ": " + DescripcionDiaSemana + " - " + Capa_Presentacion.Utiles.Utilidades.FechaToString(DiaDietario));
             Email.AnadirDestinatario(Mail);
             Email.AnadirTextoMail(TextoHTML);
 
@@ -267,26 +267,26 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 
             // Width 0 keeps ENVIADO in the view so the icon column and the selection checkboxes
             // can read it.
-            Utiles.Utilidades.AnadirColumna(gridView, "ENVIADO", String.Empty, orden++, 0, false); // esta columna no debe mostrarse pero tampoco eliminar de los datos, pues se emplea para saber si mostrar o no el icono de enviado
-            Utiles.Utilidades.AnadirColumnaCheckBox(gridControl, gridView, "SELECCIONADO", Utiles.Utilidades.Traducir("tSeleccionado"), true, false, orden++, 20);
-            Utiles.Utilidades.AnadirColumnaImagen(gridView, "IMG_ENVIADO", Utiles.Utilidades.Traducir("tEnviado"), orden++, 20);
-            Utiles.Utilidades.AnadirColumna(gridView, "CODIGO", Utiles.Utilidades.Traducir("tCliente"), orden++, 80, true, true);
-            Utiles.Utilidades.AnadirColumna(gridView, "NOMBRE", Utiles.Utilidades.Traducir("tNombre"), orden++, 150);
-            Utiles.Utilidades.AnadirColumnaBoton(gridControl, gridView, "BTN_ABRIR_FICHA", Utiles.Utilidades.Traducir("tAbrir"), orden++, 20, ImgListTotal.Images["pencil_drawing_16px.png"]);
-            Utiles.Utilidades.AnadirColumna(gridView, "E_MAIL", Utiles.Utilidades.Traducir("tMail"), orden++, 100);
+            Capa_Presentacion.Utiles.Utilidades.AnadirColumna(gridView, "ENVIADO", String.Empty, orden++, 0, false); // esta columna no debe mostrarse pero tampoco eliminar de los datos, pues se emplea para saber si mostrar o no el icono de enviado
+            Capa_Presentacion.Utiles.Utilidades.AnadirColumnaCheckBox(gridControl, gridView, "SELECCIONADO", Capa_Presentacion.Utiles.Utilidades.Traducir("tSeleccionado"), true, false, orden++, 20);
+            Capa_Presentacion.Utiles.Utilidades.AnadirColumnaImagen(gridView, "IMG_ENVIADO", Capa_Presentacion.Utiles.Utilidades.Traducir("tEnviado"), orden++, 20);
+            Capa_Presentacion.Utiles.Utilidades.AnadirColumna(gridView, "CODIGO", Capa_Presentacion.Utiles.Utilidades.Traducir("tCliente"), orden++, 80, true, true);
+            Capa_Presentacion.Utiles.Utilidades.AnadirColumna(gridView, "NOMBRE", Capa_Presentacion.Utiles.Utilidades.Traducir("tNombre"), orden++, 150);
+            Capa_Presentacion.Utiles.Utilidades.AnadirColumnaBoton(gridControl, gridView, "BTN_ABRIR_FICHA", Capa_Presentacion.Utiles.Utilidades.Traducir("tAbrir"), orden++, 20, ImgListTotal.Images["pencil_drawing_16px.png"]);
+            Capa_Presentacion.Utiles.Utilidades.AnadirColumna(gridView, "E_MAIL", Capa_Presentacion.Utiles.Utilidades.Traducir("tMail"), orden++, 100);
             // COD_PRESUPUESTO exists only in per-budget mode. Every read of it is guarded by this
             // same checkbox.
-            if (ChkClienteMostrarPorPresupuesto.Checked) Utiles.Utilidades.AnadirColumna(gridView, "COD_PRESUPUESTO", Utiles.Utilidades.Traducir("tPresupuesto"), orden++, 70);
-            Utiles.Utilidades.AnadirColumna(gridView, "NUM_SERVICIOS", Utiles.Utilidades.Traducir("tServicios"), orden++, 70, true, true);
-            Utiles.Utilidades.AnadirColumnaBoton(gridControl, gridView, "BTN_VISTA_PREVIA", Utiles.Utilidades.Traducir("tVer"), orden++, 20, ImgListTotal.Images["secured_letter_16px.png"]);
+            if (ChkClienteMostrarPorPresupuesto.Checked) Capa_Presentacion.Utiles.Utilidades.AnadirColumna(gridView, "COD_PRESUPUESTO", Capa_Presentacion.Utiles.Utilidades.Traducir("tPresupuesto"), orden++, 70);
+            Capa_Presentacion.Utiles.Utilidades.AnadirColumna(gridView, "NUM_SERVICIOS", Capa_Presentacion.Utiles.Utilidades.Traducir("tServicios"), orden++, 70, true, true);
+            Capa_Presentacion.Utiles.Utilidades.AnadirColumnaBoton(gridControl, gridView, "BTN_VISTA_PREVIA", Capa_Presentacion.Utiles.Utilidades.Traducir("tVer"), orden++, 20, ImgListTotal.Images["secured_letter_16px.png"]);
 
             List<string> ColumnasReadOnly = new List<string>();
             ColumnasReadOnly.Add("SELECCIONADO");
             ColumnasReadOnly.Add("BTN_VISTA_PREVIA");
             ColumnasReadOnly.Add("BTN_ABRIR_FICHA");
-            Utiles.Utilidades.ColumnasEditables(gridView, ColumnasReadOnly);
+            Capa_Presentacion.Utiles.Utilidades.ColumnasEditables(gridView, ColumnasReadOnly);
 
-            Utiles.Utilidades.SetContainsFilter(gridView);
+            Capa_Presentacion.Utiles.Utilidades.SetContainsFilter(gridView);
 
             // These items are looked up by the same field names passed to AnadirColumnaBoton
             // above, so the two must stay in step.
@@ -310,7 +310,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 int codEmpresa = Convert.ToInt32(SplitResultado[0]);
                 int codCorreoEnvio = Convert.ToInt32(SplitResultado[1]);
                 EmpresaConfigMail ConfigMail = new Capa_Negocio.ConsultaEmpresaConfigMail().CargarFicha(codEmpresa, codCorreoEnvio);
-                Utiles.Email Email = new Utiles.Email(ConfigMail);
+                Capa_Presentacion.Utiles.Email Email = new Capa_Presentacion.Utiles.Email(ConfigMail);
 
                 // In Outlook mode there is no bulk selection. Each client is sent one at a time
                 // through the preview button, and Accept only closes the form.
@@ -320,11 +320,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                     ChkClienteEnviadas.Visible = false;
                     gridView.Columns["SELECCIONADO"].Visible = false;
                     BtClienteCancelar.Visible = false;
-                    BtClienteAceptar.Text = Utiles.Utilidades.Traducir("tAceptar");
+                    BtClienteAceptar.Text = Capa_Presentacion.Utiles.Utilidades.Traducir("tAceptar");
                 }
                 else
                 {
-                    BtClienteAceptar.Text = Utiles.Utilidades.Traducir("tEnviar");
+                    BtClienteAceptar.Text = Capa_Presentacion.Utiles.Utilidades.Traducir("tEnviar");
                 }
             }
 
@@ -381,7 +381,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 // Only DBNull is excluded here. An empty string still opens the mail form.
                 if (gvCliente.GetRowCellValue(whereRows[0], "E_MAIL") == DBNull.Value) return;
                 string Mail = Convert.ToString(gvCliente.GetRowCellValue(whereRows[0], "E_MAIL"));
-                string DiaDeLaSemana = Utiles.Utilidades.ObtenerDescripcionDiaDeLaSemana(DiaDietario);
+                string DiaDeLaSemana = Capa_Presentacion.Utiles.Utilidades.ObtenerDescripcionDiaDeLaSemana(DiaDietario);
                 int CodPresupuesto = -1;
                 if (ChkClienteMostrarPorPresupuesto.Checked)
                     CodPresupuesto = Convert.ToInt32(gvCliente.GetRowCellValue(whereRows[0], "COD_PRESUPUESTO"));
@@ -396,9 +396,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 
                 Frm_EnvioMail_MailBee FormEnviarMail;
                 if (PDF != string.Empty)
-                    FormEnviarMail = new Frm_EnvioMail_MailBee(Mail, Empresa.NOMBRE + ": " + Utiles.Utilidades.Traducir("tServicios") + " " + DiaDeLaSemana + " - " + Utiles.Utilidades.FechaToString(DiaDietario), PDF);
+                    FormEnviarMail = new Frm_EnvioMail_MailBee(Mail, Empresa.NOMBRE + ": " + Capa_Presentacion.Utiles.Utilidades.Traducir("tServicios") + " " + DiaDeLaSemana + " - " + Capa_Presentacion.Utiles.Utilidades.FechaToString(DiaDietario), PDF);
                 else
-                    FormEnviarMail = new Frm_EnvioMail_MailBee(Mail, Empresa.NOMBRE + ": " + Utiles.Utilidades.Traducir("tServicios") + " " + DiaDeLaSemana + " - " + Utiles.Utilidades.FechaToString(DiaDietario));
+                    FormEnviarMail = new Frm_EnvioMail_MailBee(Mail, Empresa.NOMBRE + ": " + Capa_Presentacion.Utiles.Utilidades.Traducir("tServicios") + " " + DiaDeLaSemana + " - " + Capa_Presentacion.Utiles.Utilidades.FechaToString(DiaDietario));
 
                 FormEnviarMail.EmpresaConfigMail = ConfigMail;
                 FormEnviarMail.AnadirTexto(ClienteGenerarHTMLMail(CodCliente, CodPresupuesto, codClienteContacto), false);
@@ -577,11 +577,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             int codEmpresa = Convert.ToInt32(SplitResultado[0]);
             int codCorreoEnvio = Convert.ToInt32(SplitResultado[1]);
 
-            string DescripcionDiaSemana = Utiles.Utilidades.ObtenerDescripcionDiaDeLaSemana(DiaDietario);
+            string DescripcionDiaSemana = Capa_Presentacion.Utiles.Utilidades.ObtenerDescripcionDiaDeLaSemana(DiaDietario);
             EmpresaConfigMail ConfigMail = new Capa_Negocio.ConsultaEmpresaConfigMail().CargarFicha(codEmpresa, codCorreoEnvio);
             Empresa EmpresaTransporte = new Capa_Negocio.ConsultaEmpresa().CargarFicha(codEmpresa);
-            Utiles.Email Email = new Utiles.Email(ConfigMail);
-            Email.AnadirAsunto(EmpresaTransporte.NOMBRE + ": " + Utiles.Utilidades.Traducir("tServicios") + " " + DescripcionDiaSemana + " - " + Utiles.Utilidades.FechaToString(DiaDietario));
+            Capa_Presentacion.Utiles.Email Email = new Capa_Presentacion.Utiles.Email(ConfigMail);
+            Email.AnadirAsunto(EmpresaTransporte.NOMBRE + ": " + Capa_Presentacion.Utiles.Utilidades.Traducir("tServicios") + " " + DescripcionDiaSemana + " - " + Capa_Presentacion.Utiles.Utilidades.FechaToString(DiaDietario));
             Email.AnadirDestinatario(Mail);
             Email.AnadirTextoMail(TextoHTML);
 

@@ -8,12 +8,9 @@ using Capa_Presentacion.Inicio;
 using Capa_Presentacion.Modulos.Sistema;
 using Capa_Presentacion.Utiles;
 using System.Linq;
-using Capa_Presentacion.Reports.Informes;
 using HiQPdf;
 using Capa_Presentacion.Reports;
-using Capa_Presentacion.Comunes.BarraEstado;
 using System.Windows.Forms;
-using Capa_Presentacion.Reports.ObjetosReport.Utiles;
 using Newtonsoft.Json;
 
 namespace Capa_Presentacion.Modulos.Trafico.Dietario

@@ -10,7 +10,6 @@ using System.Data;
 using System.Net.Mail;
 using Capa_Negocio;
 using Capa_Presentacion.Reports;
-using static Capa_Presentacion.Utiles.Estilos;
 using static Capa_Presentacion.UserControls.Uc_MessageBox;
 using DevExpress.XtraTab;
 

@@ -1,4 +1,3 @@
-using Capa_Presentacion.Clases;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using System;
@@ -6,10 +5,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Capa_Presentacion.Clases.GoogleCloudStorage;
 using Google.Apis.Auth.OAuth2;
 using Google.Apis.Storage.v1;
-using Capa_Presentacion.Modulos.Trafico.Dietario.SeguimientoColaboradorSierra;
 
 namespace Capa_Presentacion.Modulos.Trafico.Dietario
 {

@@ -13,7 +13,6 @@ using System.Diagnostics;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using System.ComponentModel;
-using LightweightExcelReader;
 using HiQPdf;
 
 namespace Capa_Presentacion.Modulos.Trafico.Dietario

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Capa_Negocio;
 using Capa_Presentacion.Modulos.Integraciones.Geoactio;
 using Capa_Presentacion.Modulos.Integraciones.Logisplan;
-using Capa_Presentacion.Modulos.Integraciones.TomTom;
 using Capa_Presentacion.Modulos.MantPrincipales.Conductor;
 using Capa_Presentacion.Reports;
 using Capa_Presentacion.UserControls;

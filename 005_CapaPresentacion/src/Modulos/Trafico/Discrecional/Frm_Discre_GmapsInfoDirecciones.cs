@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Capa_Presentacion.Modulos.Trafico.Discrecional.Conexiones;
 using Microsoft.Win32;
 using DevExpress.XtraScheduler;
 using System.Globalization;
-using Capa_Presentacion.Modulos.Tarifas.MotorTarifas;
 using Capa_Negocio;
 using Newtonsoft.Json.Linq;
 

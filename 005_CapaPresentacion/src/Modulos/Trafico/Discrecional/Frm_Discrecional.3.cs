@@ -1,7 +1,6 @@
 using Capa_Negocio;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
-using Capa_Presentacion.Utiles.Traduccion;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

@@ -6,7 +6,6 @@ using DevExpress.XtraBars.Docking2010.Views.Widget;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.TextEditController;
-using Sistema_Taxi.Utilidades;
 
 namespace Capa_Presentacion.Modulos.Trafico.Discrecional;
 public partial class Frm_Discrecional : XtraForm

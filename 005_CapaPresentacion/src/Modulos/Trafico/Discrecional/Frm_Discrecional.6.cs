@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Capa_Negocio;
 using Capa_Presentacion.Utiles;
-using Capa_Presentacion.Utiles.Classes;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace Capa_Presentacion.Modulos.Trafico.Discrecional

@@ -10,7 +10,6 @@ using DevExpress.XtraBars;
 using Google.Apis.Auth.OAuth2;
 using Google.Cloud.Storage.V1;
 using Object = Google.Apis.Storage.v1.Data.Object;
-using Capa_Presentacion.Modulos.Varios.DashboardComercial;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
@@ -24,14 +23,11 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.ViewInfo;
 using Capa_Presentacion.Procesos;
 using Capa_Negocio.Procesos;
-using Capa_Presentacion.Modulos.Trafico.ComisionadosPopUp;
 using DevExpress.XtraSpreadsheet.Commands;
 using HiQPdf;
-using Capa_Negocio.Procesos_ControlAcceso;
 using DevExpress.Utils.DragDrop;
 using DevExpress.XtraGrid.Views.Printing;
 using DevExpress.Pdf.Native;
-using Capa_Presentacion.UserControls.Trafico;
 
 namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 {

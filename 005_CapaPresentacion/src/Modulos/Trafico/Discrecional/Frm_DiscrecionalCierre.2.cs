@@ -1,13 +1,9 @@
 using Capa_Negocio;
-using Capa_Negocio.Logs;
-using Capa_Presentacion.Custom;
-using Capa_Presentacion.Modulos.Castor;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using System;
-using Capa_Negocio.Custom;
 using System.Data;
 using System.Web;
 using System.Security.Cryptography;

@@ -1,14 +1,11 @@
 using Capa_Negocio;
-using Capa_Presentacion.Informes;
 using Capa_Presentacion.Utiles;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraTab;
 using System.Drawing;
 using System.Windows.Forms;
-using Capa_Negocio.Gestion_Clientes.ConfiguracionClientes.GestionFacturacion;
 using DevExpress.Utils.Drawing;
-using st = Capa_Presentacion.Utiles.Startup;
 using ut = Capa_Presentacion.Utiles.Utilidades;
 
 namespace Capa_Presentacion.Modulos.Trafico.Discrecional

@@ -1,13 +1,10 @@
 using Capa_Negocio;
-using Capa_Negocio.Logs;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using DevExpress.Data.Filtering;
 using System;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
-using Capa_Negocio.Custom;
-using Capa_Presentacion.Custom;
 using System.Web;
 using DevExpress.XtraRichEdit.API.Native;
 using System.Web.UI;

@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using static Capa_Negocio.CalcularPrecios;
 
 
 namespace Capa_Presentacion.Modulos.Trafico.Discrecional

@@ -19,7 +19,6 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using static Capa_Presentacion.UserControls.Uc_MessageBox;
-using Module = Capa_Negocio.Module;
 
 namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 {

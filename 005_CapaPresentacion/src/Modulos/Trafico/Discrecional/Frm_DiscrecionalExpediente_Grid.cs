@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 using Capa_Presentacion.Reports;
 using Capa_Presentacion.UserControls;
-using Capa_Presentacion.Modulos.Irregulares.Gestion;
 
 namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 {

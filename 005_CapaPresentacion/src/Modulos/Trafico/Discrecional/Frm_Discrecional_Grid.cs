@@ -2,7 +2,6 @@ using Capa_Negocio;
 using Capa_Presentacion.Base;
 using Capa_Presentacion.Comunes;
 using Capa_Presentacion.Inicio;
-using Capa_Presentacion.Modulos.Trafico.Discrecional.DtServices;
 using Capa_Presentacion.Modulos.Estadisticas;
 using Capa_Presentacion.Modulos.ImportacionServicios;
 using Capa_Presentacion.Modulos.MantGenerales;

@@ -12,7 +12,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Capa_Presentacion.Utiles;
 using Google.Cloud.Storage.V1;
-using Capa_Presentacion.Utiles.Volcano;
 using Capa_Presentacion.Modulos.MantPrincipales.Cliente;
 
 namespace Capa_Presentacion.Modulos.Trafico.Discrecional

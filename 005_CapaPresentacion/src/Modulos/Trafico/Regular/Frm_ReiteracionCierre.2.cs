@@ -585,14 +585,5 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         }
 
         #endregion
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -1786,18 +1786,18 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         private DevExpress.XtraEditors.SimpleButton BtFirmaCliente;
         private DevExpress.XtraEditors.CheckEdit ChkBloqueado;
         private DevExpress.XtraEditors.SimpleButton BtVerRecorrido;
-        private UserControls.Uc_TextBox TxtNumPlazasConductor;
-        private UserControls.Uc_TextBox TxtDiferenciasKms;
-        private UserControls.Uc_TextBox TxtKmsTotal;
-        private UserControls.Uc_TextBox TxtTiempoServicio;
-        private UserControls.Uc_TextBox TxtKmsFinales;
-        private UserControls.Uc_TextBox TxtDiferenciasTiempo;
-        private UserControls.Uc_TextBox TxtTiempoServicioConductor;
-        private UserControls.Uc_TextBox TxtKms;
-        private UserControls.Uc_TextBox TxtKmsIniciales;
-        private UserControls.Uc_TextBox TxtNumPlazas;
+        public UserControls.Uc_TextBox TxtNumPlazasConductor;
+        public UserControls.Uc_TextBox TxtDiferenciasKms;
+        public UserControls.Uc_TextBox TxtKmsTotal;
+        public UserControls.Uc_TextBox TxtTiempoServicio;
+        public UserControls.Uc_TextBox TxtKmsFinales;
+        public UserControls.Uc_TextBox TxtDiferenciasTiempo;
+        public UserControls.Uc_TextBox TxtTiempoServicioConductor;
+        public UserControls.Uc_TextBox TxtKms;
+        public UserControls.Uc_TextBox TxtKmsIniciales;
+        public UserControls.Uc_TextBox TxtNumPlazas;
         private DevExpress.XtraEditors.SimpleButton BtRecuperarKms;
-        private DevExpress.XtraTab.XtraTabControl Tabs;
+        public DevExpress.XtraTab.XtraTabControl Tabs;
         private DevExpress.XtraTab.XtraTabPage tIncidencias;
         private DevExpress.XtraEditors.SimpleButton BtEliminarIncidencia;
         private DevExpress.XtraEditors.SimpleButton BtModificarIncidencia;
@@ -1839,9 +1839,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         private DevExpress.XtraEditors.MemoEdit TxtRecepcionWs;
         private DevExpress.XtraEditors.LabelControl labelControl33;
         private DevExpress.XtraEditors.MemoEdit TxtEnvioWs;
-        private UserControls.Uc_TextBox TxtKmsFinPro;
+        public UserControls.Uc_TextBox TxtKmsFinPro;
         private DevExpress.XtraEditors.LabelControl labelControl31;
-        private UserControls.Uc_TextBox TxtKmsIniPro;
+        public UserControls.Uc_TextBox TxtKmsIniPro;
         private DevExpress.XtraEditors.LabelControl labelControl32;
         private DevExpress.Utils.ImageCollection ImgEstadosSolucionado;
         private DevExpress.XtraEditors.TimeEdit TxtHoraPresenta;
@@ -1861,10 +1861,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         private DevExpress.XtraEditors.DateEdit TxtFechaSalidaHaciaServicioConductor;
         private DevExpress.XtraEditors.PictureEdit pictureEdit9;
         private DevExpress.XtraEditors.LabelControl labelControl1;
-        private UserControls.Uc_TextBox TxtCodigoVehiculo;
-        private UserControls.Uc_TextBox TxtMatricula;
-        private UserControls.Uc_TextBox TxtNombreConductor;
+        public UserControls.Uc_TextBox TxtCodigoVehiculo;
+        public UserControls.Uc_TextBox TxtMatricula;
+        public UserControls.Uc_TextBox TxtNombreConductor;
         private DevExpress.XtraEditors.LabelControl labelControl2;
-        private UserControls.Uc_TextBox TxtCodigoConductor;
+        public UserControls.Uc_TextBox TxtCodigoConductor;
     }
 }

@@ -8,7 +8,6 @@ using Capa_Negocio;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Capa_Presentacion.Base.Helpers;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Comunes;
 

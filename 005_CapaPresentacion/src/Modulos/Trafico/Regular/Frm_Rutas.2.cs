@@ -8,7 +8,6 @@ using Capa_Presentacion.Utiles;
 using Capa_Presentacion.UserControls;
 using Capa_Negocio;
 using DevExpress.XtraGrid.Views.Grid;
-using Capa_Presentacion.Modulos.Mantenimientos.Servicios;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Google.Cloud.Storage.V1;
-using Capa_Comun;
 using Capa_Negocio;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
@@ -18,7 +17,6 @@ using Capa_Presentacion.Modulos.Trafico.Compass;
 using Capa_Presentacion.Modulos.Facturacion;
 using Capa_Presentacion.Reports;
 using DevExpress.XtraBars.Docking2010.Views.Widget;
-using static Capa_Negocio.ConsultaReserva;
 using DevExpress.XtraEditors.Controls;
 
 namespace Capa_Presentacion.Modulos.Trafico.Regular

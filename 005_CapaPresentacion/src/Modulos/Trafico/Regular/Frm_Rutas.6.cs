@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Capa_Negocio;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using static Capa_Presentacion.Opciones;
 using Newtonsoft.Json;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils.Menu;

@@ -1,15 +1,11 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Capa_Datos;
 using Capa_Negocio;
-using Capa_Presentacion.Auxiliares;
-using Capa_Presentacion.PDetail1;
 using Capa_Presentacion.Reports;
 using Capa_Presentacion.UserControls;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using LightweightExcelReader;
 using System.Drawing.Imaging;
 using DevExpress.XtraBars;
 

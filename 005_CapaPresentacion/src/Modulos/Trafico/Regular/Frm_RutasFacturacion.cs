@@ -1,5 +1,5 @@
 using Capa_Negocio;
-using Capa_Negocio.Modulos;
+using static Capa_Negocio.Modulos;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using DevExpress.XtraEditors;

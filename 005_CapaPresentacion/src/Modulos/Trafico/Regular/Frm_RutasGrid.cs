@@ -14,20 +14,10 @@ using DevExpress.XtraGrid.Views.Layout;
 using Capa_Negocio;
 using Capa_Presentacion.Base;
 using Capa_Presentacion.Comunes;
-using Capa_Presentacion.Modulos.Base;
-using Capa_Presentacion.Modulos.Maestros;
-using Capa_Presentacion.Modulos.Mantenimientos;
-using Capa_Presentacion.Modulos.MasterTouring;
-using Capa_Presentacion.Modulos.Rutas;
-using Capa_Presentacion.Modulos.Ventas;
-using Capa_Presentacion.Modulos.Importaciones;
 using Capa_Presentacion.Modulos.Trafico.Bloques;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
-using Capa_Presentacion.SQLinterface;
-using Capa_Negocio.Modulos;
-using Capa_Presentacion.Modulos.ImportacionFotosTorrono;
-using Capa_Negocio.Maestros.Enumerados;
+using static Capa_Negocio.Modulos;
 
 namespace Capa_Presentacion.Modulos.Trafico.Regular
 {

@@ -13,9 +13,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Net.Mail;
 using Capa_Presentacion.Reports;
-using Capa_Presentacion.Modulos.Listados.Excel;
 using Capa_Presentacion.Modulos.Facturacion;
-using Capa_Negocio.OperativaTrafico;
 using Capa_Presentacion.Modulos.Trafico.Compass;
 using Capa_Presentacion.Modulos.Trafico.Dietario;
 

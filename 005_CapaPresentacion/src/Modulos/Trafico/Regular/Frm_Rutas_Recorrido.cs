@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Capa_Negocio;
 using Capa_Presentacion.Utiles;
-using Capa_Presentacion.Modulos.Trafico.Descubierto;
 using Newtonsoft.Json;
-using Capa_Presentacion.Recursos;
 using Capa_Presentacion.UserControls;
 
 namespace Capa_Presentacion.Modulos.Trafico.Regular

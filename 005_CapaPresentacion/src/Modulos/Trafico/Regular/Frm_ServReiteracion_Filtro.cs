@@ -12,12 +12,10 @@ using DevExpress.XtraPdfViewer;
 using System.Security.Cryptography;
 using Capa_Presentacion.Properties;
 using System.Net.Mail;
-using Capa_Presentacion.Clases.Emails;
 using static Capa_Presentacion.Utiles.Utilidades;
 using DevExpress.Spreadsheet;
 using static Capa_Presentacion.UserControls.Uc_MessageBox;
-using Capa_Negocio.Modulos;
-using Capa_Presentacion.Clases.Documentacion;
+using static Capa_Negocio.Modulos;
 
 namespace Capa_Presentacion.Modulos.Trafico.Regular
 {

@@ -9,14 +9,11 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Capa_Negocio;
-using Capa_Presentacion.Base.Herramientas;
-using Capa_Presentacion.Config;
 using Capa_Presentacion.Reports;
 using Capa_Presentacion.Utiles;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Docking;
 using Capa_Presentacion.Base;
-using Capa_Presentacion.Base.Helpers;
 
 namespace Capa_Presentacion.Modulos.Trafico.Regular.Objetos_Perdidos
 {

@@ -8,7 +8,6 @@ using Capa_Negocio;
 using Capa_Presentacion.UserControls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
-using LightweightExcelReader.Utils.Extensions;
 using Microsoft.WindowsAzure.Storage.Shared.Protocol;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
