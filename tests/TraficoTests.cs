@@ -7,7 +7,8 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Traffic: discretionary services (BtDiscrecional), routes (BtRutas) and their regular services (BtServiciosRegulares).</summary>
+    /// <summary>Traffic: discretionary services (BtDiscrecional), their closing (BtCierreServicios), case files (BtExpedientes), routes (BtRutas),
+    /// their regular services (BtServiciosRegulares) created day by day (BtDietario), incidents (BtIncidenciasServicio).</summary>
     [Collection("BD")]
     public class TraficoTests
     {
@@ -89,6 +90,41 @@ namespace Tests
             Assert.Equal(Dia.AddHours(7), servicio.HORA_SALIDA);
             Assert.Equal(1, servicio.Delete());
             Assert.Equal(1, ruta.Delete());
+        }
+
+        [Fact]
+        public void Incidencia_AltaListadoYSolucion()
+        {
+            // Frm_Incidencia: Insert takes the next id; Frm_IncidenciasGrid counts the unified incidents by state; its delete
+            var incidencia = new Incidencia { TIPO = "GENERAL", FECHA = Dia, DESCRIPCION = "RUEDA PINCHADA EN RUTA", ESTADO = "P" };
+            Assert.Equal(1, incidencia.Insert());
+            var consulta = new ConsultaVIncidenciaUnificada();
+            var pendientes = new Dictionary<string, object> { { "DESCRIPCION", "rueda pinchada" }, { "ESTADO", "P" } };
+            Assert.Equal(1, consulta.Contar(pendientes));
+            incidencia.ID_INCIDENCIA = new ConsultaIncidencia().RecuperaId();
+            incidencia.ESTADO = "S";
+            incidencia.FECHA_SOLUCION = Dia.AddDays(1);
+            Assert.Equal(1, incidencia.Update());
+            Assert.Equal(0, consulta.Contar(pendientes));
+            Assert.Equal(1, incidencia.Delete());
+        }
+
+        [Fact]
+        public void CierreDeServicio_ElServicioQuedaCerrado()
+        {
+            // Frm_DiscrecionalCierre (BtCierreServicios): the closing's kilometres and hours, then CerrarServicio; Frm_Discrecional_Grid's "closed" filter
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "CIERRE", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = Dia, HORA_SALIDA = Dia.AddHours(9), FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia.AddHours(12) };
+            Assert.Equal(1, servicio.Insert());
+            var consulta = new ConsultaServicioDiscrecional();
+            Func<string, int> contar = cerrado => consulta.ContarServicios(new Dictionary<string, object> { { "SerieFact", servicio.SERIE_FACT }, { "Codigo", servicio.COD_SERV_DISCRE }, { "Cerrado", cerrado } });
+            Assert.Equal(1, contar("N"));
+            var cierre = new ServicioDiscrecionalCierre { FECHA_INI = Dia, FECHA_FIN = Dia, HORA_PRESENTA = Dia.AddHours(8), HORA_SALIDA = Dia.AddHours(9), HORA_LLEGADA = Dia.AddHours(12), KMS_INICIO = 1000m, KMS_FIN = 1180m };
+            Assert.Equal(1, cierre.Insert(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT));
+            Assert.Equal(1, servicio.CerrarServicio());
+            Assert.Equal(0, contar("N"));
+            Assert.Equal(1, contar("S"));
+            Assert.Equal(1180m, new ConsultaServicioDiscrecionalCierre().CargarFicha(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT).KMS_FIN);
+            servicio.Delete();
         }
     }
 }
