@@ -236,6 +236,12 @@ namespace DevExpress.XtraGrid
         }
         bool IsCheck(GridColumn c) => c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnEdit == null && (c.ColumnType == typeof(bool) || c.ColumnType == typeof(bool?) || c.UnboundType == UnboundColumnType.Boolean);
         static readonly Image NoImage = new Bitmap(1, 1);
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<byte[], Image> pictures = new System.Runtime.CompilerServices.ConditionalWeakTable<byte[], Image>();
+        // an image field may hold the picture's bytes; each is read once
+        static Image Picture(object v) => v is Image i ? i : v is byte[] b && b.Length > 0 ? pictures.GetValue(b, k =>
+        {
+            try { return Image.FromStream(new System.IO.MemoryStream(k)); } catch (ArgumentException) { return NoImage; }
+        }) : NoImage;
 
         /// <summary>A column of buttons: a button edit whose text is hidden; shows its first button's image or caption.</summary>
         static XtraEditors.Controls.EditorButton ButtonOf(GridColumn c)
@@ -425,7 +431,7 @@ namespace DevExpress.XtraGrid
             var button = ButtonOf(c);
             if (button != null) e.Value = (object)button.ImageOptions.Image ?? button.Caption;
             else if (IsCheck(c)) e.Value = (c.ColumnEdit as RepositoryItemCheckEdit ?? new RepositoryItemCheckEdit()).CheckStateOf(value) == CheckState.Checked;
-            else if (IsImage(c)) e.Value = value is DBNull || value == null ? NoImage : value;
+            else if (IsImage(c)) e.Value = Picture(value);
             else e.Value = v.GetRowCellDisplayText(h, c);
         }
 
