@@ -8,8 +8,6 @@ using DevExpress.XtraGrid.Columns;
 using Capa_Negocio;
 using Capa_Presentacion.Utiles;
 using Capa_Presentacion.UserControls;
-using Capa_Presentacion.Utiles.Datos;
-using Capa_Presentacion.Public;
 using Capa_Presentacion.Comunes;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Drawing;

@@ -5,14 +5,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Capa_Presentacion.Utiles;
 using Capa_Negocio;
-using Capa_Presentacion.ClasesAuxiliares;
 using Capa_Presentacion.Reports;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Comunes;
-using Capa_Presentacion.Modulos.Comunes;
 using DevExpress.XtraScheduler.Printing;
 using static Capa_Presentacion.ClasesAuxiliares.ClasesPropias;
-using Capa_Presentacion.PopUps;
 
 
 namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente

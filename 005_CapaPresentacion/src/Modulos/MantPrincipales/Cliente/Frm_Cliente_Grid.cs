@@ -319,7 +319,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
 
             Capa_Presentacion.Reports.Impresion formImpresion = new Reports.Impresion();
 
-            string filtros = formFiltro.Filtros;
+            var filtros = formFiltro.Filtros;
             // The printed list is fetched in full with the current filter and order, not just the
             // visible page.
             DataTable dt = new ConsultaCliente().ConsultaGrid(filtros, campoOrden, dirOrden, 0, Int32.MaxValue, true);

@@ -8,16 +8,12 @@ using Capa_Negocio;
 using Capa_Presentacion.Utiles;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
-using Capa_Presentacion.ControlesUsuario;
 using DevExpress.Utils.Menu;
 using Capa_Presentacion.Comunes;
-using Capa_Presentacion.Vehiculos;
 using Capa_Presentacion.UserControls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Capa_Presentacion.MantGenerales;
 using static Capa_Presentacion.Utiles.Utilidades;
-using Capa_Presentacion.Gasoleos;
 using static Capa_Negocio.ConsultaEmpresa;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.ViewInfo;
@@ -25,7 +21,6 @@ using DevExpress.XtraEditors.Drawing;
 using Utilidades = Capa_Presentacion.Utiles.Utilidades;
 using Capa_Presentacion.Reports;
 using Newtonsoft.Json;
-using LightweightExcelReader.Lazy;
 
 namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
 {
@@ -338,7 +333,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
 
         private void BtDiasTrabajados_Estadisticas_Click(object sender, EventArgs e)
         {
-            Frm_ConductorDiasTrabajados FrmConductorDiasTrabajados = new Frm_ConductorDiasTrabajados();
+            Frm_ConductorDiasTrabajadosIncidencias FrmConductorDiasTrabajados = new Frm_ConductorDiasTrabajadosIncidencias();
             // TxtCodigo must contain an integer. Empty or non-numeric text makes Convert.ToInt32
             // throw.
             FrmConductorDiasTrabajados.CodConductor = Convert.ToInt32(TxtCodigo.Text);

@@ -1,6 +1,5 @@
 using Capa_Negocio;
 using Capa_Presentacion.Comunes;
-using Capa_Presentacion.Modulos.MantPrincipales.Nave;
 using Capa_Presentacion.Reports;
 using Capa_Presentacion.Utiles;
 using DevExpress.Spreadsheet;
@@ -12,7 +11,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Capa_Presentacion.UserControls;
-using LightweightExcelReader;
 using System.Linq;
 
 namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor

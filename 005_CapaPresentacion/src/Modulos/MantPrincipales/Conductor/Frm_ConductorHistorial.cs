@@ -5,11 +5,7 @@ using System.Windows.Forms;
 using Capa_Presentacion.Utiles;
 using Capa_Presentacion.UserControls;
 using Capa_Negocio;
-using Capa_Presentacion.Modulos.MantPrincipales.Instalacion;
-using Capa_Presentacion.Formularios.Procesos.MantVentas;
-using Capa_Presentacion.Modulos.MantPrincipales.VTVs;
 using static System.Net.Mime.MediaTypeNames;
-using Capa_Presentacion.Formularios;
 
 namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
 {

@@ -3,7 +3,7 @@ using DevExpress.XtraEditors;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Capa_Negocio.Modulos;
+using static Capa_Negocio.Modulos;
 
 namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor {
 

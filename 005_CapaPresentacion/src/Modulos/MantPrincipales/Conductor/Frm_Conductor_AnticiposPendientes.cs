@@ -1,5 +1,4 @@
 using Capa_Presentacion.Comunes;
-using Capa_Presentacion.Modulos.MantPrincipales.Conductores;
 using Capa_Presentacion.Reports;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;

@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Capa_Negocio;
-using Capa_Presentacion.Modulos.Ficheros.Fichero_broker;
 using DevExpress.XtraGrid.Columns;
 using Capa_Presentacion.Utiles;
 using Capa_Presentacion.Reports;

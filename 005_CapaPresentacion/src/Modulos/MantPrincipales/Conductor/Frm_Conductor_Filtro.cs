@@ -378,7 +378,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
 
                     if (codigoValido && consultaProveedor.Existe(CodColaborador))
                     {
-                        Proveedor proveedor = consultaProveedor.CargarFicha(CodColaborador);
+                        Capa_Negocio.Proveedor proveedor = consultaProveedor.CargarFicha(CodColaborador);
                         TxtDescProveedor.Text = proveedor.NOMBRE;
                     }
                     else

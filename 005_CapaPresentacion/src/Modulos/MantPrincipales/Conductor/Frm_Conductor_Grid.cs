@@ -22,7 +22,6 @@ using System.Windows.Forms;
 using Capa_Negocio;
 using Capa_Presentacion.Utiles;
 using Capa_Presentacion.UserControls;
-using Capa_Presentacion.Modulos.MantPrincipales.EmpresaTransportista;
 using static Capa_Negocio.Auxiliar_JSon;
 using Capa_Presentacion.Modulos.Exportaciones;
 
@@ -669,15 +668,15 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         /// </summary>
         public void Abrir_Frm_ConductorDiasTrabajados()
         {
-            if (!Utilidades.FormAbierto("Frm_ConductorDiasTrabajados", this))
+            if (!Utilidades.FormAbierto("Frm_ConductorDiasTrabajadosIncidencias", this))
             {
-                Frm_ConductorDiasTrabajados gridForm = new Frm_ConductorDiasTrabajados();
+                Frm_ConductorDiasTrabajadosIncidencias gridForm = new Frm_ConductorDiasTrabajadosIncidencias();
                 gridForm.Owner = this;
                 gridForm.Show();
             }
             else
             {
-                Utilidades.ActivaFormularioAbierto("Frm_ConductorDiasTrabajados", this);
+                Utilidades.ActivaFormularioAbierto("Frm_ConductorDiasTrabajadosIncidencias", this);
             }
         }
         #endregion

@@ -8,8 +8,6 @@ using Capa_Negocio;
 using Capa_Presentacion.Utiles;
 using Capa_Presentacion.UserControls;
 using DevExpress.XtraGrid.Views.Grid;
-using Capa_Presentacion.Modulos.MantPrincipales.Seguimiento;
-using Capa_Presentacion.Modulos.Informes.VisualizarInforme;
 using Capa_Negocio.Modulos.GestionInformes;
 
 

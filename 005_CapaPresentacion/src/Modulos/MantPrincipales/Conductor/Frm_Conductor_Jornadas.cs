@@ -260,7 +260,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
 
             // -----------------------------------------------------------
             // nombre del conductor
-            Conductor condu = new ConsultaConductor().CargarNombre(this.codConductor);
+            Capa_Negocio.Conductor condu = new ConsultaConductor().CargarNombre(this.codConductor);
             this.LblConductor.Text = condu.NOMBRE;
 
             ConsultaConductorJornada oConsultaRegistroHorario = new ConsultaConductorJornada();

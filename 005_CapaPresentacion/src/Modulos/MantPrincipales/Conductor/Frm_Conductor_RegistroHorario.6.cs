@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Capa_Presentacion.Extras;
-using Capa_Presentacion.Facturas;
-using Capa_Presentacion.Modulos.MantPrincipales.Solicitante;
 using Capa_Presentacion.Modulos.MantPrincipales.Vehiculo;
 using DevExpress.XtraEditors;
 using Capa_Presentacion.Modulos.MantPrincipales;

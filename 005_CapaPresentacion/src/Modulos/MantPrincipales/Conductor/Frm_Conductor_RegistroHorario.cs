@@ -2,14 +2,12 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Capa_Presentacion.Utiles;
-using Capa_Negocio.DTO_s;
 using System.Linq;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Capa_Presentacion.Modulos.MantPrincipales.Empresa;
 using System.Collections.Generic;
-using Capa_Presentacion.Modulos.Dashboard.OperationsDashboard;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing;
 using DevExpress.XtraEditors.Repository;
@@ -19,19 +17,13 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Data;
 using DevExpress.XtraEditors;
-using Capa_Presentacion.Modulos.MantPrincipales.Turno;
-using Capa_Presentacion.Modulos.Hit_Test;
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using DevExpress.XtraCharts.Geographical;
 using DevExpress.XtraPdfViewer;
 using DevExpress.XtraCharts;
 using Capa_Negocio;
-using LightweightExcelReader;
-using Capa_Presentacion.Modulos.MantPrincipales.Dietas;
 using System.Linq.Expressions;
 using DevExpress.CodeParser;
-using Capa_Presentacion.Modulos.MantPrincipales.ConductorRestriccion;
-using Capa_Presentacion.Modulos.MantPrincipales.Alertas;
 
 namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor {
     public partial class Frm_Conductor_RegistroHorario : DevExpress.XtraEditors.XtraForm {

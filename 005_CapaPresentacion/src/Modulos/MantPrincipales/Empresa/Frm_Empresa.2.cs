@@ -1,8 +1,4 @@
 using Capa_Negocio;
-using Capa_Presentacion.Modulos.MantPrincipales._comunes;
-using Capa_Presentacion.Modulos.MantPrincipales.FichajesTemporales;
-using Capa_Presentacion.Modulos.MantPrincipales.Nomina;
-using Capa_Presentacion.Modulos.MantPrincipales.Parametrizables;
 using Capa_Presentacion.Utiles;
 using DevExpress.Utils.DragDrop;
 using DevExpress.XtraEditors;

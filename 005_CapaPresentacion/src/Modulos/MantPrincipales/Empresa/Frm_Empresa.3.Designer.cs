@@ -1,5 +1,4 @@
 using Capa_Negocio;
-using Capa_Presentacion.Recursos;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;

@@ -10,11 +10,9 @@ using DevExpress.XtraEditors;
 using Capa_Negocio;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
-using Capa_Presentacion.Modulos.MantPrincipales.Empresa.MasterSearch;
 using Capa_Negocio.Documentos;
 using DevExpress.XtraEditors.Repository;
 using Capa_Presentacion.Comunes;
-using Capa_Negocio.Code;
 
 namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
 {

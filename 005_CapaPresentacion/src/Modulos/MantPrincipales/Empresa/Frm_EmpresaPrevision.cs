@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Capa_Presentacion.UserControls;
+using Capa_Presentacion.Utiles;
 using static Capa_Presentacion.UserControls.Uc_MessageBox;
 using static Capa_Presentacion.Utiles.Utilidades;
 
@@ -85,7 +86,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
             // LoadDatos runs again each time the year changes. Clearing first keeps the two series
             // from piling up in the chart.
             grafico.Series.Clear();
-            Series SeriesReal = new Series(("tReal").Traducir(), DevExpress.XtraCharts.ViewType.StepArea);
+            Series SeriesReal = new Series(Traducir("tReal"), DevExpress.XtraCharts.ViewType.StepArea);
             // The chart binds to the columns "MES" and "IMPORTE", so this query's result must
             // expose columns with those names.
             SeriesReal.DataSource = consulta.ConsultaGraficoFacturas(this._codEmpresa, "A", this._ejercicio);
@@ -95,7 +96,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
             SeriesReal.ValueDataMembers.AddRange(new string[] { "IMPORTE" });
             grafico.Series.Add(SeriesReal);
             
-            Series SeriesPrevision = new Series(("tPrevision").Traducir(), DevExpress.XtraCharts.ViewType.StepArea);
+            Series SeriesPrevision = new Series(Traducir("tPrevision"), DevExpress.XtraCharts.ViewType.StepArea);
             SeriesPrevision.DataSource = DataTablePrevision();
             SeriesPrevision.ArgumentScaleType = ScaleType.Numerical;
             SeriesPrevision.ArgumentDataMember = "MES";

@@ -258,7 +258,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Frm_Empresa_Grid));
-            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::Capa_Presentacion.Modulos.MantPrincipales.Empresa.Frm_Wait), true, true);
+            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::Capa_Presentacion.Frm_Wait), true, true);
             ((System.ComponentModel.ISupportInitialize)(this.gvConsulta)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ImgListTotal)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ImgCollectionLateral)).BeginInit();

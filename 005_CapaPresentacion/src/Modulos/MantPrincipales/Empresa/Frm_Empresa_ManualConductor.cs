@@ -63,7 +63,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
         private void CargarDatos()
         {
             ConductorManual manual = new ConsultaConductorManual().CargarFicha(CodEmpresa, CodManual, CodConductor);
-            Conductor conductor = new ConsultaConductor().CargarFicha(CodConductor);
+            Capa_Negocio.Conductor conductor = new ConsultaConductor().CargarFicha(CodConductor);
 
             this.TxtCodConductor.Text = Convert.ToString(this.CodConductor);
             this.TxtDescConductor.Text = conductor.NOMBRE;

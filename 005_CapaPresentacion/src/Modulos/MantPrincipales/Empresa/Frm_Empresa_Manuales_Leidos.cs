@@ -217,7 +217,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
                     EmpresaManual manual = con_manual.CargarFichaEmpresa(Convert.ToInt32(TxtCodManual.Text), this.TxtDesManual.Text);
 
                     //AL SELECCINONAR MANUAL, SELECCIONO EMPRESA
-                    Empresa empresa = new ConsultaEmpresa().CargarFicha(manual.COD_EMPRESA);
+                    Capa_Negocio.Empresa empresa = new ConsultaEmpresa().CargarFicha(manual.COD_EMPRESA);
                     TxtCodEmpresa.Text = Convert.ToString(empresa.COD_EMPRESA);
                     TxtDescEmpresa.Text = empresa.NOMBRE;
                 }
@@ -241,7 +241,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
                 //Busco el registro introducido. En caso de existir el registro, lo cargo.
                 if (con.Existe(CodEmpresa))
                 {
-                    Empresa ficha = con.CargarFicha(CodEmpresa);
+                    Capa_Negocio.Empresa ficha = con.CargarFicha(CodEmpresa);
                     this.TxtDescEmpresa.Text = ficha.NOMBRE;
                 }
                 else

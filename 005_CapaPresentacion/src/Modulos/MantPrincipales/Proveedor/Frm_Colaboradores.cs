@@ -98,7 +98,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
                 else
                 {
                     int inserta;
-                    Conductor conductor = new Conductor();
+                    Capa_Negocio.Conductor conductor = new Capa_Negocio.Conductor();
                     conductor.TRANS = trans;
                     conductor.COD_CONDUCTOR = Convert.ToInt32(TxtCodConductor.Text);
                     conductor.NOMBRE = pro.NOMBRE;
@@ -113,7 +113,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
                         Close();
                         return;
                     }
-                    Vehiculo vehiculo = new Vehiculo();
+                    Capa_Negocio.Vehiculo vehiculo = new Capa_Negocio.Vehiculo();
                     vehiculo.TRANS = trans;
                     vehiculo.COD_VEHICULO = Convert.ToInt32(TxtCodVehiculo.Text);
                     vehiculo.MATRICULA = pro.NOMBRE;

@@ -525,7 +525,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
             Utilidades.MostrarWaitingForm();
 
             int CodColaborador = Convert.ToInt32(TxtCodColaborador.Text);
-            Proveedor Colab = new ConsultaProveedor().CargarFicha(CodColaborador);
+            Capa_Negocio.Proveedor Colab = new ConsultaProveedor().CargarFicha(CodColaborador);
 
             DateTime FechaSalida = TxtFechaSalida.DateTime;
             DateTime FechaLlegada = TxtFechaLlegada.DateTime;
@@ -665,7 +665,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
 
                 if (ConsultaProveedor.Existe(Codigo))
                 {
-                    Proveedor Ficha = ConsultaProveedor.CargarFicha(Codigo);
+                    Capa_Negocio.Proveedor Ficha = ConsultaProveedor.CargarFicha(Codigo);
                     TxtDesColaborador.Text = Ficha.NOMBRE;
                 }
                 else

@@ -14,7 +14,6 @@ using Capa_Presentacion.UserControls;
 using System.Linq;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using Capa_Presentacion.Modulos.Mantenimientos.Proveedor;
 
 namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
 {
@@ -160,7 +159,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
 
             // The driver is written first because the vehicle row then refers to it through
             // COD_CONDUCTOR.
-            Conductor con = new Conductor();
+            Capa_Negocio.Conductor con = new Capa_Negocio.Conductor();
 
             con.COD_PROVEEDOR = CodColaborador;
             con.COD_CONDUCTOR = codConductor;
@@ -182,7 +181,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
                 return;
             }
 
-            Vehiculo vcl = new Vehiculo();
+            Capa_Negocio.Vehiculo vcl = new Capa_Negocio.Vehiculo();
 
             vcl.COD_VEHICULO = codVehiculo;
             vcl.TIPO = "C";

@@ -260,20 +260,20 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
             // flagged.
             if (!string.IsNullOrEmpty(TxtNIF.Text) && !string.IsNullOrEmpty(TxtPaisCod.Text) && TxtPaisCod.Text == "ESP")
             {
-                ValidarNifCifNie.Tipo tipoNIF = ValidarNifCifNie.GetTipo(TxtNIF.Text);
-                if (tipoNIF == ValidarNifCifNie.Tipo.CIF)
+                Capa_Negocio.ValidarNifCifNie.Tipo tipoNIF = Capa_Negocio.ValidarNifCifNie.GetTipo(TxtNIF.Text);
+                if (tipoNIF == Capa_Negocio.ValidarNifCifNie.Tipo.CIF)
                 {
                     // The image is shown when the tax ID fails its check, so Visible is set to the
                     // negation of the validator's result.
-                    ImgNifValido.Visible = !ValidarNifCifNie.EsUnCifValido(TxtNIF.Text);
+                    ImgNifValido.Visible = !Capa_Negocio.ValidarNifCifNie.EsUnCifValido(TxtNIF.Text);
                 }
-                else if (tipoNIF == ValidarNifCifNie.Tipo.NIF)
+                else if (tipoNIF == Capa_Negocio.ValidarNifCifNie.Tipo.NIF)
                 {
-                    ImgNifValido.Visible = !ValidarNifCifNie.EsUnNifValido(TxtNIF.Text);
+                    ImgNifValido.Visible = !Capa_Negocio.ValidarNifCifNie.EsUnNifValido(TxtNIF.Text);
                 }
-                else if (tipoNIF == ValidarNifCifNie.Tipo.NIE)
+                else if (tipoNIF == Capa_Negocio.ValidarNifCifNie.Tipo.NIE)
                 {
-                    ImgNifValido.Visible = !ValidarNifCifNie.EsUnNieValido(TxtNIF.Text);
+                    ImgNifValido.Visible = !Capa_Negocio.ValidarNifCifNie.EsUnNieValido(TxtNIF.Text);
                 }
                 else
                 {

@@ -12,16 +12,11 @@ using System.Data.SqlClient;
 using DevExpress.Spreadsheet;
 using Capa_Presentacion.Utiles;
 using Capa_Presentacion.UserControls;
-using Capa_Presentacion.Modulos.Mantenimientos.Docs;
-using Capa_Presentacion.Modulos.Mantenimientos.Pais;
 using DevExpress.Data;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.Utils.Controls;
-using Capa_Presentacion.TablasAux.Socios;
 using Capa_Presentacion.Modulos.MantPrincipales.Vehiculo;
 using System.Drawing;
-using Capa_Presentacion.Modulos.MantPrincipales.Recurso;
-using Capa_Presentacion.Modulos.MantPrincipales.Recurso.Mant_Constantes_Atributos_Generales_Constantes;
 
 namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
 {

@@ -223,7 +223,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
             this.LbLocalizador = new DevExpress.XtraEditors.LabelControl();
             this.ImgListTotal = new DevExpress.Utils.ImageCollection();
             this.TxtNombre = new Capa_Presentacion.UserControls.Uc_TextBox();
-            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(Capa_Presentacion.Utiles.Frm_Wait), true, true);
+            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(Capa_Presentacion.Frm_Wait), true, true);
             this.panelControl3 = new DevExpress.XtraEditors.PanelControl();
             this.TxtCodigo = new Capa_Presentacion.UserControls.Uc_TextBox();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();

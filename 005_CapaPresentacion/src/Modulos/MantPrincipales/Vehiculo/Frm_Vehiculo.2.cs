@@ -46,7 +46,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                 {
                     BtIngresosVSGastos.Visible = true;
                 }
-                Empresa empresa = new ConsultaEmpresa().CargarFichaEmpresaPrincipal();
+                Capa_Negocio.Empresa empresa = new ConsultaEmpresa().CargarFichaEmpresaPrincipal();
                 // The accounting account fields appear only for this value of SOFT_CONTABILIDAD.
                 if (empresa.SOFT_CONTABILIDAD == "VOLCANO")
                 {
@@ -87,7 +87,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                              TabControl.TabPages[i].PageVisible = false;
                         }
 
-                        Base bCab = new ConsultaBase().CargarFichaBasePrincipal();
+                        Capa_Negocio.Base bCab = new ConsultaBase().CargarFichaBasePrincipal();
                         if (bCab.COD_BASE > 0)
                             Utilidades.CargarComboBase(CmbBase, ImgListTotal, 3, bCab.COD_BASE);
                         else
@@ -217,7 +217,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
         public void AltaVehiculoColaborador(int CodProveedor)
         {
             TxtCodColaborador.Text = CodProveedor.ToString();
-            Proveedor proveedor = new ConsultaProveedor().CargarFicha(CodProveedor);
+            Capa_Negocio.Proveedor proveedor = new ConsultaProveedor().CargarFicha(CodProveedor);
             TxtDesColaborador.Text = proveedor.NOMBRE;
             TxtMatricula.Text = proveedor.NOMBRE;
         }
@@ -545,7 +545,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                 ConsultaConductor consulta = new ConsultaConductor();
                 if (consulta.Existe(CodConductor))
                 {
-                    Conductor conductor = consulta.CargarFicha(CodConductor);
+                    Capa_Negocio.Conductor conductor = consulta.CargarFicha(CodConductor);
                     TxtDesConductor.Text = conductor.NOMBRE;
                 }
                 else

@@ -5,18 +5,14 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using Capa_Negocio;
-using Capa_Presentacion.Popup;
 using Capa_Presentacion.Properties;
-using Capa_Presentacion.Replicar;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
-using Capa_Presentacion.Volcado;
 using System;
 using System.IO.Compression;
 using System.Windows.Forms;
 using Capa_Presentacion.Comunes;
 using DevExpress.XtraGrid.Views.Layout;
-using LightweightExcelReader;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 
@@ -38,7 +34,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                 ConsultaProveedor oConsulta = new ConsultaProveedor();
                 if (oConsulta.Existe(iCodigo))
                 {
-                    Proveedor oFicha = oConsulta.CargarFicha(iCodigo);
+                    Capa_Negocio.Proveedor oFicha = oConsulta.CargarFicha(iCodigo);
                     TxtDesColaborador.Text = oFicha.NOMBRE;
                 }
                 else

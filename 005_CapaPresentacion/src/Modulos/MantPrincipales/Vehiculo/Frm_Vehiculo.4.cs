@@ -1,7 +1,6 @@
 namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 {
     using Capa_Negocio;
-    using Capa_Presentacion.Modulos.MantPrincipales.ConductoresVehiculosTacografo;
     using Capa_Presentacion.UserControls;
     using Capa_Presentacion.Utiles;
     using DevExpress.XtraCharts;
@@ -198,7 +197,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
         {
             // The handlers are attached on every call. This method must run once per form, or each
             // year change and each cell request will run the handler more than once.
-            Utiles.Utilidades.CargarComboAnyosGenerico(CboAnosLavados, 2, 2);
+            Utilidades.CargarComboAnyosGenerico(CboAnosLavados, 2, 2);
             CboAnosLavados.SelectedIndexChanged += CboAnosLavados_SelectedIndexChanged;
             gvLavados.CustomUnboundColumnData += new CustomColumnDataEventHandler(gvLavados_CustomUnboundColumnData);            
             GridLavados_CargarDatos();
@@ -367,8 +366,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 
             if (codigo[0] != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
             {
-                string titulo = Capa_Presentacion.Utiles.Utilidades.Traducir("MAtencion");
-                string mensaje = Capa_Presentacion.Utiles.Utilidades.Traducir("MQuiereEliminarRegistro");
+                string titulo = Capa_Presentacion.Utilidades.Traducir("MAtencion");
+                string mensaje = Capa_Presentacion.Utilidades.Traducir("MQuiereEliminarRegistro");
 
                 DialogResult gResf = XtraMessageBox.Show(mensaje, titulo, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                 if (gResf == DialogResult.Yes)
@@ -430,17 +429,17 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             gvArticulos.Columns.Clear();
             gvArticulos.OptionsView.ColumnAutoWidth = true;
 
-            Utiles.Utilidades.AnadirColumna(gvArticulos, "COD_ARTICULO",
-                Utiles.Utilidades.Traducir("tCodigo"), 1, 50, true);
+            Utilidades.AnadirColumna(gvArticulos, "COD_ARTICULO",
+                Utilidades.Traducir("tCodigo"), 1, 50, true);
             
-            Utiles.Utilidades.AnadirColumna(gvArticulos, "ARTICULO",
-                Utiles.Utilidades.Traducir("tDescripcion"), 2, 300, true);
+            Utilidades.AnadirColumna(gvArticulos, "ARTICULO",
+                Utilidades.Traducir("tDescripcion"), 2, 300, true);
 
-            Utiles.Utilidades.AnadirColumna(gvArticulos, "REFERENCIA",
-                Utiles.Utilidades.Traducir("tReferencia"), 3, 150, true);
+            Utilidades.AnadirColumna(gvArticulos, "REFERENCIA",
+                Utilidades.Traducir("tReferencia"), 3, 150, true);
 
-            Utiles.Utilidades.AnadirColumna(gvArticulos, "NOTAS",
-                Utiles.Utilidades.Traducir("tNotas"), 3, 300, true);
+            Utilidades.AnadirColumna(gvArticulos, "NOTAS",
+                Utilidades.Traducir("tNotas"), 3, 300, true);
 
             gvArticulos.BestFitColumns();
 
@@ -551,7 +550,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
         private void PestanaRepostajes()
         {
             AnadirColumnasRepostajes();
-            Utiles.Utilidades.CargarComboAnyosGenerico(CboAnosRepostajes, 2, 2);
+            Utilidades.CargarComboAnyosGenerico(CboAnosRepostajes, 2, 2);
             CboAnosRepostajes.SelectedIndexChanged += CboAnosRepostajes_SelectedIndexChanged;
 
             CargarDatosRepostajes(_codVehiculo);

@@ -4,8 +4,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Capa_Negocio;
-using Capa_Presentacion.Modulos.MantPrincipales.Nominas;
-using Capa_Presentacion.Modulos.MantPrincipales.Proveedores;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using DevExpress.DataProcessing;

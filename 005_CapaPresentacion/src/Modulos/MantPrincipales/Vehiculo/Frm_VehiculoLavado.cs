@@ -142,7 +142,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 
                 if (ConsultaConductor.Existe(CodConductor))
                 {
-                    Conductor Conductor = ConsultaConductor.CargarFicha(CodConductor);
+                    Capa_Negocio.Conductor Conductor = ConsultaConductor.CargarFicha(CodConductor);
                     this.TxtDesConductor.Text = Conductor.NOMBRE;
                 }
                 else

@@ -590,7 +590,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 
                 if (conProv.Existe(intCod))
                 {
-                    Proveedor Fic = conProv.CargarFicha(intCod);
+                    Capa_Negocio.Proveedor Fic = conProv.CargarFicha(intCod);
                     TxtDesProveedor.Text = Fic.NOMBRE;
                 }
                 else
@@ -624,7 +624,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 
                 if (conCond.Existe(intCod))
                 {
-                    Conductor Fic = conCond.CargarFicha(intCod);
+                    Capa_Negocio.Conductor Fic = conCond.CargarFicha(intCod);
                     TxtDesConductor.Text = Fic.NOMBRE;
                 }
                 else

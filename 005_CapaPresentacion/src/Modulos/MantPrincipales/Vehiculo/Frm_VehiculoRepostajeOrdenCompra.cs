@@ -127,7 +127,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 
 
                 Capa_Negocio.Vehiculo vehiculo = new ConsultaVehiculo().CargarFicha(ocp.COD_VEHICULO);
-                Conductor conductor = new ConsultaConductor().CargarFicha(ocp.COD_CONDUCTOR);
+                Capa_Negocio.Conductor conductor = new ConsultaConductor().CargarFicha(ocp.COD_CONDUCTOR);
                 TxtCodVehiculo.Text = Convert.ToString(vehiculo.COD_VEHICULO);
                 TxtDesVehiculo.Text = vehiculo.MATRICULA;
 
@@ -141,7 +141,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                 // COD_PROVEEDOR 0 means no supplier, so there is nothing to look up.
                 if (ocp.COD_PROVEEDOR > 0)
                 {
-                    Proveedor proveedor = new ConsultaProveedor().CargarFicha(ocp.COD_PROVEEDOR);
+                    Capa_Negocio.Proveedor proveedor = new ConsultaProveedor().CargarFicha(ocp.COD_PROVEEDOR);
                     TxtCodProveedor.Text = Convert.ToString(proveedor.COD_PROVEEDOR);
                     TxtDesProveedor.Text = Convert.ToString(proveedor.NOMBRE);
                 }
@@ -360,7 +360,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 
                 if (qc.Existe(Codigo))
                 {
-                    Conductor oc = qc.CargarFicha(Codigo);
+                    Capa_Negocio.Conductor oc = qc.CargarFicha(Codigo);
                     TxtDesConductor.Text = oc.NOMBRE;
                 }
                 else
@@ -571,7 +571,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 
                 if (qc.Existe(Codigo))
                 {
-                    Proveedor oc = qc.CargarFicha(Codigo);
+                    Capa_Negocio.Proveedor oc = qc.CargarFicha(Codigo);
                     TxtDesProveedor.Text = oc.NOMBRE;
                 }
                 else

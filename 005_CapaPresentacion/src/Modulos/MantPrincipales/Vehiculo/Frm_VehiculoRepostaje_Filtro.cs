@@ -209,7 +209,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                 ConsultaProveedor clsProveedors = new ConsultaProveedor();
                 if (clsProveedors.Existe(codProveedor))
                 {
-                    Proveedor clsProveedor = clsProveedors.CargarFicha(codProveedor);
+                    Capa_Negocio.Proveedor clsProveedor = clsProveedors.CargarFicha(codProveedor);
                     TxtDescProveedor.Text = clsProveedor.NOMBRE;
                     ContarRegistros();
                 }

@@ -239,7 +239,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                     ConsultaConductor cons = new ConsultaConductor();
                     if (cons.Existe(codigo))
                     {
-                        Conductor Conductor = cons.CargarFicha(codigo);
+                        Capa_Negocio.Conductor Conductor = cons.CargarFicha(codigo);
                         this.TxtDesConductor.Text = Conductor.NOMBRE;
                     }
                     else
@@ -265,7 +265,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                     ConsultaProveedor cons = new ConsultaProveedor();
                     if (cons.Existe(codigo))
                     {
-                        Proveedor Proveedor = cons.CargarFicha(codigo);
+                        Capa_Negocio.Proveedor Proveedor = cons.CargarFicha(codigo);
                         this.TxtDesConductor.Text = Proveedor.NOMBRE;
                     }
                     else
@@ -292,7 +292,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                 ConsultaProveedor cons = new ConsultaProveedor();
                 if (cons.Existe(codigo))
                 {
-                    Proveedor Proveedor = cons.CargarFicha(codigo);
+                    Capa_Negocio.Proveedor Proveedor = cons.CargarFicha(codigo);
                     this.TxtDescProveedor.Text = Proveedor.NOMBRE;
                 }
                 else

@@ -317,7 +317,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                 ConsultaProveedor cPrv = new ConsultaProveedor();
                 if (cPrv.Existe(cod_prov))
                 {
-                    Proveedor prv = cPrv.CargarFicha(cod_prov);
+                    Capa_Negocio.Proveedor prv = cPrv.CargarFicha(cod_prov);
                     TxtDesProveedor.Text = prv.NOMBRE;                  
                 }
                 else

@@ -161,7 +161,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                 ConsultaConductor negocio = new ConsultaConductor();
                 if (negocio.Existe(codigo))
                 {
-                    Conductor conductor = negocio.CargarFicha(codigo);
+                    Capa_Negocio.Conductor conductor = negocio.CargarFicha(codigo);
                     TxtDesConductor.Text = conductor.NOMBRE;
                     ContarRegistros();
                 }
