@@ -234,7 +234,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var loc = GridControl.Grid.PointToClient(Control.MousePosition);
             var dx = new DXMouseEventArgs(m.Button, m.Clicks, loc.X, loc.Y, m.Delta);
             if (rowHandle == GridControl.InvalidRowHandle) return;
-            if (column != null) RowCellClick?.Invoke(this, new RowCellClickEventArgs(dx, rowHandle, column, GetRowCellValue(rowHandle, column)));
+            if (column != null && !IsGroupRow(rowHandle)) RowCellClick?.Invoke(this, new RowCellClickEventArgs(dx, rowHandle, column, GetRowCellValue(rowHandle, column)));
             RowClick?.Invoke(this, new RowClickEventArgs(dx, rowHandle));
         }
 
