@@ -137,12 +137,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Compass
             // Any TABLA value other than "DISCRE" opens the regular reiteration form.
             if (Tipo == "DISCRE")
             {
-                var Frm_Discrecional = new Modulos.Trafico.Discrecional.Frm_Discrecional(CodSev, SerieFact);
+                var Frm_Discrecional = new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional(CodSev, SerieFact);
                 Frm_Discrecional.ShowDialog();
             }
             else
             {
-                var Frm_Reiteracion = new Modulos.Trafico.Regular.Frm_RutasServiciosReiteracion(CodSev);
+                var Frm_Reiteracion = new Capa_Presentacion.Modulos.Trafico.Regular.Frm_RutasServiciosReiteracion(CodSev);
                 Frm_Reiteracion.ShowDialog();
             }
 
@@ -167,12 +167,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Compass
             string SerieFact = Convert.ToString(this.gvServicios.GetRowCellValue(nFilasSeleccionadas[0], "SERIE_FACT"));
             if (Tipo == "DISCRE")
             {
-                var Frm_Cierre = new Modulos.Trafico.Discrecional.Frm_DiscrecionalCierre(CodServ, SerieFact);
+                var Frm_Cierre = new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_DiscrecionalCierre(CodServ, SerieFact);
                 Frm_Cierre.ShowDialog();
             }
             else
             {
-                var Frm_Cierre = new Modulos.Trafico.Regular.Frm_ReiteracionCierre(CodServ);
+                var Frm_Cierre = new Capa_Presentacion.Modulos.Trafico.Regular.Frm_ReiteracionCierre(CodServ);
                 Frm_Cierre.ShowDialog();
             }
 

@@ -84,7 +84,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                         Utilidades.CargarComboValoresFijos(CmbINE, ImgListTotal, 0, "4", "INE");
                     }
                     
-                    Base baseprincipal = new ConsultaBase().CargarFichaBasePrincipal();
+                    Capa_Negocio.Base baseprincipal = new ConsultaBase().CargarFichaBasePrincipal();
                     // Only a positive main-base code is preselected. Otherwise -1 is passed to the
                     // combo loader.
                     if (baseprincipal.COD_BASE > 0) Utilidades.CargarComboBase(CmbBase, ImgListTotal, 0, baseprincipal.COD_BASE);

@@ -387,7 +387,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 ConsultaBase Cs = new ConsultaBase();
                 if (Cs.Existe(IDX))
                 {
-                    Base Ficha = Cs.CargarFicha(IDX);
+                    Capa_Negocio.Base Ficha = Cs.CargarFicha(IDX);
                     TxtDescBase.Text = Ficha.DESCRIPCION;
 
                     ContarRegistros();

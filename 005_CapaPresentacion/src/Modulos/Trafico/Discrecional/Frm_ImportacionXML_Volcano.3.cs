@@ -277,7 +277,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             List<int> codsConductores = new List<int>();
             List<string> codsServiciosTipo = new List<string>();
             // A base code of 0 is stored when there is no principal base with a positive code.
-            Base basePrincipal = new ConsultaBase().CargarFichaBasePrincipal();
+            Capa_Negocio.Base basePrincipal = new ConsultaBase().CargarFichaBasePrincipal();
             int CodBase = 0;
             if (basePrincipal.COD_BASE > 0)
                 CodBase = basePrincipal.COD_BASE;
