@@ -660,7 +660,7 @@ namespace Capa_Presentacion.Base
         /// </summary>
         /// <param name="NombreGrupo">Nombre del grupo que se añade</param>
         /// <param name="Tag">Traduccion que ha de aparecer en la barra</param>
-        protected void AnadirGrupo(string NombreGrupo, string Tag, int IndiceImagen)
+        protected void AnadirGrupo(string NombreGrupo, string Tag, int IndiceImagen = (int)Utilidades.POSIBLES_GRUPOS.seccion)
         {
             NavBarGroup grupo = BarControl.Groups.Add();
             grupo.Name = NombreGrupo;

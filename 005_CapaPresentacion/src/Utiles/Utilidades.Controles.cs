@@ -2,6 +2,7 @@ using Capa_Negocio;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
+using DevExpress.XtraEditors.Repository;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -23,9 +24,14 @@ namespace Capa_Presentacion.Utiles
 
         private static void AplicarMascara(TextEdit txt, MaskType tipo, string mascara)
         {
-            txt.Properties.Mask.MaskType = tipo;
-            txt.Properties.Mask.EditMask = mascara;
-            txt.Properties.Mask.UseMaskAsDisplayFormat = true;
+            AplicarMascara(txt.Properties, tipo, mascara);
+        }
+
+        private static void AplicarMascara(RepositoryItemTextEdit propiedades, MaskType tipo, string mascara)
+        {
+            propiedades.Mask.MaskType = tipo;
+            propiedades.Mask.EditMask = mascara;
+            propiedades.Mask.UseMaskAsDisplayFormat = true;
         }
 
         private static string FormatoFecha => string.IsNullOrEmpty(Globals.AppDateFormat) ? "dd/MM/yyyy" : Globals.AppDateFormat;
@@ -73,6 +79,14 @@ namespace Capa_Presentacion.Utiles
         public static void AplicarMascaraImporte(TextEdit txt)
         {
             AplicarMascara(txt, MaskType.Numeric, "n2");
+        }
+
+        /// <summary>
+        /// La misma máscara para el editor de las celdas de una rejilla.
+        /// </summary>
+        public static void AplicarMascaraImporte(RepositoryItemTextEdit editor)
+        {
+            AplicarMascara(editor, MaskType.Numeric, "n2");
         }
 
         public static void AplicarMascaraDecimal(TextEdit txt)

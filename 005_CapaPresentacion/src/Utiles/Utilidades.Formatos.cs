@@ -179,6 +179,11 @@ namespace Capa_Presentacion.Utiles
             return numero.ToString("#,##0.00");
         }
 
+        public static string NumeroSeparadorDeMillaresConDecimales(decimal numero)
+        {
+            return numero.ToString("#,##0.00");
+        }
+
         public static string SeparadorMillaresToString(int numero)
         {
             return numero.ToString("#,##0");
@@ -302,7 +307,7 @@ namespace Capa_Presentacion.Utiles
         /// <summary>
         /// Los textos separados por comas (para filtros IN).
         /// </summary>
-        public static string ConcatenateStrings(List<string> textos)
+        public static string ConcatenateStrings<T>(IEnumerable<T> textos)
         {
             return string.Join(",", textos);
         }

@@ -22,11 +22,13 @@ namespace Capa_Presentacion.Utiles
         /// Añade a la vista una columna de sólo lectura (campo, título traducido, posición, ancho).
         /// visible/pMostrarEnGvB: se muestra; Totalizar: pie con el recuento; AnchoDinamico: el
         /// ancho puede cambiar; defaultcolumn: se guarda como columna por defecto en su Tag;
-        /// visInCustomization: sale en el formulario de personalización.
+        /// visInCustomization: sale en el formulario de personalización; editable (o readOnly a false):
+        /// se puede escribir en ella.
         /// </summary>
         public static GridColumn AnadirColumna(GridView gv, string campo, string titulo, int posicion = -1, int pAnchoMinimo = 0, bool visible = true, bool readOnly = true,
-            bool Totalizar = false, bool AnchoDinamico = true, bool defaultcolumn = false, bool visInCustomization = true, bool pMostrarEnGvB = true)
+            bool Totalizar = false, bool AnchoDinamico = true, bool defaultcolumn = false, bool visInCustomization = true, bool pMostrarEnGvB = true, bool editable = false)
         {
+            if (editable) readOnly = false;
             GridColumn col = gv.Columns.ColumnByFieldName(campo);
             if (col == null)
             {
@@ -43,6 +45,16 @@ namespace Capa_Presentacion.Utiles
             if (Totalizar) col.Summary.Add(new GridColumnSummaryItem(SummaryItemType.Count, campo, "{0}"));
             col.Visible = visible && pMostrarEnGvB;
             if (col.Visible && posicion >= 0) col.VisibleIndex = posicion;
+            return col;
+        }
+
+        /// <summary>
+        /// Columna alineada a la izquierda o a la derecha, del ancho que le dé la rejilla.
+        /// </summary>
+        public static GridColumn AnadirColumna(GridView gv, string campo, string titulo, int posicion, UtilidadesGrid.enumAlineacionValores alineacion)
+        {
+            GridColumn col = AnadirColumna(gv, campo, titulo, posicion);
+            col.AppearanceCell.TextOptions.HAlignment = alineacion == UtilidadesGrid.enumAlineacionValores.Right ? HorzAlignment.Far : HorzAlignment.Near;
             return col;
         }
 
@@ -128,9 +140,9 @@ namespace Capa_Presentacion.Utiles
 
         /// <summary>
         /// Columna con un botón con imagen en cada fila; el elemento de repositorio se llama como
-        /// el campo (grid.RepositoryItems[campo]) y su evento Click es el del botón.
+        /// el campo (grid.RepositoryItems[campo]) y su evento Click es el del botón; es lo que se devuelve.
         /// </summary>
-        public static GridColumn AnadirColumnaBoton(GridControl grid, GridView gv, string campo, string titulo, int posicion, int ancho, Image imagen)
+        public static RepositoryItemButtonEdit AnadirColumnaBoton(GridControl grid, GridView gv, string campo, string titulo, int posicion, int ancho, Image imagen)
         {
             RepositoryItemButtonEdit bt = new RepositoryItemButtonEdit { Name = campo, TextEditStyle = TextEditStyles.HideTextEditor };
             bt.Buttons.Clear();
@@ -144,7 +156,7 @@ namespace Capa_Presentacion.Utiles
             col.OptionsColumn.FixedWidth = true;
             col.OptionsColumn.AllowSort = DefaultBoolean.False;
             col.OptionsFilter.AllowFilter = false;
-            return col;
+            return bt;
         }
 
         /// <summary>
