@@ -46,6 +46,7 @@ namespace DevExpress.XtraGrid
         object dataSource;
         BaseView mainView;
         bool syncing;
+        readonly Timer filterTimer = new Timer { Interval = 400 };
         GridColumn dragColumn;
         Point dragFrom;
 
@@ -84,6 +85,20 @@ namespace DevExpress.XtraGrid
                     && (ri is RepositoryItemPopupBase || ri is RepositoryItemBaseSpinEdit)) { e.Cancel = true; ShowInplace(e.RowIndex, e.ColumnIndex, ri); }
             };
             Grid.Scroll += (s, e) => CloseInplace(true);
+            // the auto-filter row filters while the user types, a moment after the last key
+            filterTimer.Tick += (s, e) =>
+            {
+                filterTimer.Stop();
+                var cell = Grid.CurrentCell;
+                if (View != null && cell != null && IsFilterRow(cell.RowIndex) && Grid.EditingControl is TextBox t && Column(cell.ColumnIndex) is GridColumn c && c.AutoFilterText != t.Text)
+                    View.SetAutoFilterValue(c, t.Text, c.OptionsFilter.AutoFilterCondition);
+            };
+            Grid.EditingControlShowing += (s, e) =>
+            {
+                if (!(e.Control is TextBox t) || t.Tag == filterTimer) return;
+                t.Tag = filterTimer;
+                t.TextChanged += (s2, e2) => { if (Grid.CurrentCell != null && IsFilterRow(Grid.CurrentCell.RowIndex)) { filterTimer.Stop(); filterTimer.Start(); } };
+            };
             Grid.CurrentCellDirtyStateChanged += (s, e) => { if (Grid.CurrentCell is DataGridViewCheckBoxCell) Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             Grid.DataError += (s, e) => e.ThrowException = false;
             Grid.ColumnHeaderMouseClick += OnHeaderClick;
@@ -302,7 +317,7 @@ namespace DevExpress.XtraGrid
             syncing = true;
             try
             {
-                if (Grid.IsCurrentCellInEditMode) Grid.CancelEdit();
+                if (Grid.IsCurrentCellInEditMode && !IsFilterRow(Grid.CurrentCell.RowIndex)) Grid.CancelEdit();
                 int n = Grid.Columns.Count == 0 ? 0 : view.RowCount + Offset;
                 if (Grid.RowCount != n) Grid.RowCount = n;
                 lastCell = null;
