@@ -366,8 +366,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 
             if (codigo[0] != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
             {
-                string titulo = Capa_Presentacion.Utilidades.Traducir("MAtencion");
-                string mensaje = Capa_Presentacion.Utilidades.Traducir("MQuiereEliminarRegistro");
+                string titulo = Capa_Presentacion.Utiles.Utilidades.Traducir("MAtencion");
+                string mensaje = Capa_Presentacion.Utiles.Utilidades.Traducir("MQuiereEliminarRegistro");
 
                 DialogResult gResf = XtraMessageBox.Show(mensaje, titulo, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                 if (gResf == DialogResult.Yes)
