@@ -172,5 +172,9 @@ namespace Tests
         [Fact]
         public void DepositoDeGasoil() => Entorno.Mantenimiento(new DepositoGasoil { COD_DEPOSITO_GASOIL = new ConsultaDepositoGasoil().RecuperaId() + 1, DESCRIPCION = "DEPOSITO COCHERAS" },
             "COD_DEPOSITO_GASOIL", () => new ConsultaDepositoGasoil().CargarGrid(), "DESCRIPCION", "DEPOSITO NAVE", k => new ConsultaDepositoGasoil().CargarFicha((int)k));
+
+        [Fact]
+        public void Gestor() => Entorno.Mantenimiento(new Gestor { NOMBRE = "GESTORIA", EMAIL = "gestoria@example.com", CONTRA = "clave" },
+            "COD_GESTOR", () => new ConsultaGestor().ConsultaGrid(), "TELEFONO", "975111111", k => new ConsultaGestor().CargarFicha((int)k));
     }
 }

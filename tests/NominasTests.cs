@@ -21,7 +21,7 @@ namespace Tests
             // Frm_Nomina: Insert (next code of the company) with its concept amounts; Frm_Nomina_Filtro counts it and the staff screen lists it; Frm_Nomina_CostesDeNominas sums the months of the period
             var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR NOMINA", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
             Assert.Equal(1, conductor.Insert());
-            var concepto = new NominaConceptoMaestro { COD_NOMINA_CONCEPTO = new ConsultaNominaConceptoMaestro().RecuperaId() + 1, DESCRIPCION = "PLUS NOCTURNIDAD" };
+            var concepto = new NominaConceptoMaestro { COD_NOMINA_CONCEPTO = new ConsultaNominaConceptoMaestro().RecuperaId() + 1, DESCRIPCION = "PLUS NOCTURNIDAD", PERMITIR_MODIFICAR = false };
             Assert.Equal(1, concepto.Insert());
             Func<int, decimal, Nomina> nomina = (mes, importe) =>
             {
@@ -37,7 +37,9 @@ namespace Tests
             var consulta = new ConsultaNomina();
             var filtros = new Dictionary<ConsultaNomina.Filtros, object> { { ConsultaNomina.Filtros.CodEmpresa, Globals.Empresa_Activa }, { ConsultaNomina.Filtros.CodConductor, conductor.COD_CONDUCTOR } };
             Assert.Equal(3, consulta.ContarRegistros(filtros));
-            Assert.Equal(3, consulta.ConsultaGrid(filtros).Rows.Count);
+            DataTable nominas = consulta.ConsultaGrid(filtros);
+            Assert.Equal(3, nominas.Rows.Count);
+            Assert.Equal(400m, nominas.Rows[0]["COSTE_EMPRESA"]);
             DataTable costes = consulta.ConsultaCostesDeNominas(Globals.Empresa_Activa, new DateTime(2026, 1, 31), new DateTime(2026, 3, 1), conductor.COD_CONDUCTOR);
             Assert.Equal(250m, costes.Rows.Cast<DataRow>().Sum(r => (decimal)r["IMPORTE"]));
         }

@@ -126,5 +126,22 @@ namespace Tests
             Assert.Equal(1180m, new ConsultaServicioDiscrecionalCierre().CargarFicha(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT).KMS_FIN);
             servicio.Delete();
         }
+
+        [Fact]
+        public void Bloque_SoloLosDiasQueFuncionaYDentroDeSusFechas()
+        {
+            // Frm_Bloque (BtBloques): a block of routes (ServRutaBloque and its detail); the dietary lists the blocks of a day (ConsultaGrid(Dia))
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA DEL BLOQUE", COD_CLIENTE = Entorno.Cliente(), FECHA_INICIO = Dia, HORA_SALIDA = Dia.AddHours(7), HORA_LLEGADA = Dia.AddHours(8), LUNES = true };
+            Assert.Equal(1, ruta.Insert());
+            var bloque = new ServRutaBloque { COD_SERV_RUTA_BLOQUE = new ConsultaServRutaBloque().RecuperaId() + 1, DESCRIPCION = "BLOQUE MAÑANA", FECHA_INI = Dia, FECHA_FIN = Dia.AddDays(13), LUNES = true };
+            Assert.Equal(1, bloque.Insert());
+            Assert.Equal(1, new ServRutaBloqueDetalle { COD_SERV_RUTA_BLOQUE = bloque.COD_SERV_RUTA_BLOQUE, COD_SERV_RUTA = ruta.COD_SERV_RUTA }.Insert());
+            Func<DateTime, bool> delDia = dia => Entorno.EnGrid(new ConsultaServRutaBloque().ConsultaGrid(dia), "COD_SERV_RUTA_BLOQUE", bloque.COD_SERV_RUTA_BLOQUE);
+            Assert.True(delDia(Dia.AddDays(7)));
+            Assert.False(delDia(Dia.AddDays(8)));
+            Assert.False(delDia(Dia.AddDays(14)));
+            Assert.Equal(1, bloque.Delete());
+            ruta.Delete();
+        }
     }
 }
