@@ -84,5 +84,9 @@ namespace Tests
             Assert.Equal(1, servicio.Delete());
             Assert.False(consulta.Existe(tipo.COD_TARIFA_TIPO_SERVICIO, servicio.COD_TARIFA_SERVICIO));
         }
+
+        [Fact]
+        public void TextoDeReclamacion() => Entorno.Mantenimiento(new ReclamacionTextoDocumento { COD_RECLAMACION_TEXTO_DOCUMENTO = new ConsultaReclamacionTextoDocumento().RecuperaId() + 1, DESCRIPCION = "RESPUESTA", TEXTO = "Lamentamos" },
+            "COD_RECLAMACION_TEXTO_DOCUMENTO", () => new ConsultaReclamacionTextoDocumento().ConsultaGrid(), "TEXTO", "Agradecemos", k => new ConsultaReclamacionTextoDocumento().CargarFicha((int)k));
     }
 }

@@ -176,5 +176,24 @@ namespace Tests
         [Fact]
         public void Gestor() => Entorno.Mantenimiento(new Gestor { NOMBRE = "GESTORIA", EMAIL = "gestoria@example.com", CONTRA = "clave" },
             "COD_GESTOR", () => new ConsultaGestor().ConsultaGrid(), "TELEFONO", "975111111", k => new ConsultaGestor().CargarFicha((int)k));
+
+        [Fact]
+        public void Asociado() => Entorno.Mantenimiento(new Asociado { DESCRIPCION = "EMPRESA ASOCIADA", ALIAS = "ASOC" },
+            "COD_ASOCIADO", () => new ConsultaAsociado().ConsultaGrid(), "ALIAS", "SOCIO", k => new ConsultaAsociado().CargarFicha((int)k));
+
+        [Fact]
+        public void CalendarioGlobal()
+        {
+            // Frm_Calendario_Grid (BtCalendariosGlobales): one calendar a year, its holidays per month; Insert takes the next code
+            var festivos = new ConsultaGeneralFestivo();
+            Assert.False(festivos.Existe(2031));
+            var calendario = new GeneralFestivo { DESCRIPCION = "NACIONAL", ANY_CALENDARIO = "2031", MES1 = "1,6", MES12 = "25" };
+            Assert.Equal(1, calendario.Insert());
+            Assert.True(festivos.Existe(2031));
+            GeneralFestivo ficha = festivos.CargarGrid().Single(f => f.ANY_CALENDARIO == "2031");
+            Assert.Equal("1,6", ficha.MES1);
+            Assert.Equal(1, ficha.Delete());
+            Assert.False(festivos.Existe(2031));
+        }
     }
 }

@@ -143,5 +143,9 @@ namespace Tests
             Assert.Equal(1, bloque.Delete());
             ruta.Delete();
         }
+
+        [Fact]
+        public void EstadoDeServicio() => Entorno.Mantenimiento(new ServicioEstado { COD_SERVICIO_ESTADO = new ConsultaServicioEstado().RecuperaId() + 1, DESCRIPCION = "EN CURSO" },
+            "COD_SERVICIO_ESTADO", () => new ConsultaServicioEstado().CargarGrid(), "COLOR", "-16744448", k => new ConsultaServicioEstado().CargarFicha((int)k));
     }
 }
