@@ -14,7 +14,6 @@ using Capa_Negocio;
 using Capa_Presentacion.Reports;
 using System.Linq;
 using Newtonsoft.Json;
-using Capa_Negocio.Standard.Utilities;
 using Capa_Negocio.Documentos;
 using System.Collections.Generic;
 using Capa_Presentacion.Modulos.Integraciones.B2BRouter;

@@ -7,7 +7,6 @@ using System.IO;
 using System.Windows.Forms;
 using Capa_Negocio;
 using Capa_Negocio.Administracion;
-using Capa_Negocio.Modulos;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using Capa_Presentacion.Comunes;

@@ -2,7 +2,6 @@ using System.IO;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using Capa_Negocio;
-using Capa_Presentacion.Documentos;
 using Capa_Presentacion.Utiles;
 using Capa_Presentacion.UserControls;
 using DevExpress.XtraEditors.Repository;
@@ -20,142 +19,16 @@ using DevExpress.Pdf;
 using DevExpress.XtraEditors.Controls;
 using Image = System.Drawing.Image;
 using Size = System.Drawing.Size;
-using Capa_Presentacion.Modulos.Actividad;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.Utils.Drawing;
 using DevExpress.LookAndFeel;
-using Capa_Presentacion.Modulos.Vehiculos;
-using Capa_Presentacion.Modulos.Conductores;
 
 namespace Capa_Presentacion.Modulos.Gastos
 {
     public partial class Frm_Gasto : DevExpress.XtraEditors.XtraForm
     {
-        //Variables para la entrada por parámetros
-        public int COD_GASTO = 0;
-        /// <summary>
-        /// Passed to the activity dialog; the other lookups take the company from CmbEmpresa
-        /// instead.
-        /// </summary>
-        public int COD_EMPRESA = 0;
-        private string estado = "";
-
-        public string PAGADO;
-
-        /// <summary>
-        /// null means the caller did not preset what the expense applies to.
-        /// </summary>
-        public Aplica? tipologia = null;//Para realizar la comprobación de que el gasto es de un vehiculo, y mostrar las ocultaciones pertinentes
-
-        private Image foto = null;
-
-        private XtraTabPage TabDocumentosRelacionados;
-        public Uc_TextBox TxtDescripcion;
-        public Uc_TextBox TxtCodigo;
-        public Uc_TextBox TxtDes_Proveedor;
-        public Uc_TextBox TxtFactura;
-        private SimpleButton BtModificar_Documentos;
-        private SimpleButton BtEliminar_Documentos;
-        private SimpleButton BtAnadir_Documentos;
-        public Uc_TextBox TxtOrdenTaller;
-        public Uc_TextBox TxtCod_Proveedor;
-        private SimpleButton BtModificar_Vencimiento;
-        private SimpleButton BtEliminar_Vencimiento;
-        private SimpleButton BtAnadir_Vencimiento;
-        private GridControl GridVencimientos;
-        private GridControl GridDocumentos;
-        private GridControl GridGastoTotales;
-        private TextEdit TxtTotal;
-        private TextEdit TxtTotalIVA;
-        private TextEdit TxtBaseImponible;
-        private SimpleButton BtModificarGastoImporte;
-        private SimpleButton BtEliminarGastoImporte;
-        private SimpleButton BtNuevoGastoImporte;
-        private GridControl GridGastoImporte;
-        private DevExpress.Utils.ImageCollection ImgListTotal;
-        private TextEdit TxtSumaImportes;
-        private XtraTabPage TabConceptos;
-        private XtraTabPage TabVencimientos;
-        private MemoEdit MeNotas;
-        public XtraTabControl Tabs;
-        public SimpleButton BtAceptar;
-        public LabelControl LbOrdenTaller;
-        public DateEdit TxtFinGarantia;
-        public DateEdit TxtFacturaFecha;
-        public SimpleButton BtBuscarProveedor;
-        public SimpleButton BtBuscarOrdenTaller;
-        public SimpleButton BtNuevoProveedor;
-        public ImageComboBoxEdit CboTipoGasto;
-        public LabelControl LbEstadoPago;
-        public DateEdit TxtFechaGasto;
-        private SimpleButton BtMostrarFichero;
-        public ImageComboBoxEdit CmbEmpresa;
-        private CheckEdit ChkFechaFinGarantiaActiva;
-        private SimpleButton BtMostrarFicheroGastoPendiente;
-        private SimpleButton BtImprimirBusSur;
-        private SimpleButton BtVerServicio;
-        private CheckEdit ChkPagadoConductor;
-        private DateEdit TxtFechaLiquidadoConductor;
-        private DevExpress.Utils.FlyoutPanelControl PanelGastoOtraEmpresa;
-        private CheckEdit ChkContabilizado;
-        private DateEdit TxtFechaHoraTraspaso;
-        private TextEdit TxtUsuarioTraspaso;
-        private SimpleButton BtDescontabilizar;
-        public Uc_TextBox TxtCodUsuarioTraspaso;
-        private XtraTabPage TabAlbaranes;
-        private XtraTabPage TabActividad;
-        private GridView gvActividad;
-        private CheckEdit ChkTraspasableContabilidad;
-        private LabelControl LblConductorPagado;
-        private XtraTabPage TabVehiculos;
-        private XtraTabPage TabConductores;
-        public Uc_TextBox TxtCodGastoConcepto;
-        public Uc_TextBox TxtDescGastoConcepto;
-        public ImageComboBoxEdit CboTipologia;
-        public LabelControl LbAplicaA;
-        public SimpleButton BtEliminarOrdenTaller;
-        public Uc_TextBox TxtDesCategoria;
-        public Uc_TextBox TxtCodCategoria;
-        private XtraTabPage TabContabilidad;
-
-
-        //Estos ids se rellenan en el momento en el que podemos relacionar un gasto con un servicio discrecional y adjuntarle automáticamente el fichero de la factura
-        public int COD_SERV_DISCRE = -1;
-        public string SERIE_FACT = null;
-        /// <summary>
-        /// -1 means no vehicle or driver was preset.
-        /// </summary>
-        public int cod_vehiculo_inicial = -1;
-        public int cod_conductor_inicial = -1;
-
-        #region Para la carga de gastos pendientes
-        /// <summary>
-        /// -1 means no pending expense; an id of 0 or more makes the form load that pending expense
-        /// when shown.
-        /// </summary>
-        private int gp_ID_REGISTRO = -1;
-        private int gp_COD_SERV_DISCRE = -1;
-        private string gp_SERIE_FACT = null;
-        private int gp_COD_GASTO_CONCEPTO = -1;
-        private int gp_COD_CONDUCTOR = -1;
-        private int gp_COD_CATEGORIA_DOCUMENTO = -1;
-        #endregion
-
-        /// <summary>
-        /// An empty string and DateTime.MinValue mean no movement was given, so nothing is copied
-        /// into the editors.
-        /// </summary>
-        private string _descripcionMovimiento = string.Empty;
-        private DateTime _fechaMovimiento = DateTime.MinValue;
-
-        #region Para la carga de un mantenimiento precargado
-        /// <summary>
-        /// Values above zero open that activity once the form is shown.
-        /// </summary>
-        private int COD_ACTIVIDAD_PRECARGA = 0;
-        #endregion Para la carga de un mantenimiento precargado
 
         /// <summary>
         /// Switches the related tabs, their buttons and grids together; CargarDatos calls it with
@@ -327,7 +200,7 @@ namespace Capa_Presentacion.Modulos.Gastos
                     GridGastoImporte_CargarDatos(); //Cargamos los importes
                     CargarDatosAlbaranesRelacionados(); //Cargamos los albaranes relacionados
 
-                    BtImprimirBusSur.Visible = new ConsultaModulosAcceso().TieneAcceso(Capa_Negocio.Modulos.MODULO.VEHICULOS_ENLACE_BUSSUR, Globals.ID_COMPANY); // Access to BusSur
+                    BtImprimirWellaNia.Visible = new ConsultaModulosAcceso().TieneAcceso(Capa_Negocio.Modulos.MODULO.VEHICULOS_ENLACE_BUSSUR, Globals.ID_COMPANY); // Access to BusSur
 
                     ChkPagadoConductor.Checked = gasto.PAGADO_CONDUCTOR;
                     TxtFechaLiquidadoConductor.DateTime = gasto.FECHA_LIQUIDADO_CONDUCTOR;

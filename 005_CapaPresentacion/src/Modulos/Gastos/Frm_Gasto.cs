@@ -1,4 +1,3 @@
-using BusGpsPruebas;
 using Capa_Negocio;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
@@ -16,18 +15,14 @@ using System.Windows.Forms;
 using HiQPdf;
 using System.Security.Cryptography;
 using Google.Cloud.Storage.V1;
-using HTMLConverter;
 using Rectangle = System.Drawing.Rectangle;
 using Point = System.Drawing.Point;
 using System.Web;
 using Newtonsoft.Json;
 using System.Runtime.Remoting.Contexts;
-using Capa_Presentacion.Modulos.Contrataciones;
 using Capa_Presentacion.Modulos.Taller;
 using DevExpress.XtraSpreadsheet.Menu;
 using DevExpress.XtraBars;
-using Capa_Presentacion.Utiles.ExportarImportar;
-using static Capa_Presentacion.Utiles.ExportarImportar.IImportador;
 using DevExpress.XtraSpreadsheet.Commands;
 
 namespace Capa_Presentacion.Modulos.Gastos

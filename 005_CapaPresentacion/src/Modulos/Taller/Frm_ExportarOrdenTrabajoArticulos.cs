@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Capa_Negocio;
 
-using Capa_Presentacion.Modulos.Informes;
 using Capa_Presentacion.Utiles;
 
 using DevExpress.Utils;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Capa_Presentacion.Utiles;
 using DevExpress.XtraGrid.Views.Grid;
 using Capa_Presentacion.UserControls;
-using Capa_Presentacion.Escritorio;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;

@@ -12,7 +12,6 @@ using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using System.Linq;
 using System.Windows.Forms;
-using Capa_Presentacion.Documentos.Consulta;
 
 namespace Capa_Presentacion.Modulos.Taller
 {

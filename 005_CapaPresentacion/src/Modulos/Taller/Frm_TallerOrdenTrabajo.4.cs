@@ -1,6 +1,4 @@
 using Capa_Negocio;
-using Capa_Negocio.Auditoria;
-using Capa_Negocio.Clases;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;

@@ -18,18 +18,12 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTab;
-using Capa_Negocio.SQLServerGeneric;
-using Capa_Negocio.ServiciosWeb.Velneo.ServVelneo;
-using Capa_Negocio.ServiciosWeb.WinMoon.ENFramework.Engine;
 using Newtonsoft.Json;
-using Capa_Presentacion.Utiles.Ficheros.Sage50;
 using Microsoft.WindowsAzure.Storage.Blob;
 using Microsoft.WindowsAzure.Storage.Auth;
 using Microsoft.WindowsAzure.Storage;
 using Google.Cloud.Storage.V1;
-using Capa_Presentacion.Utiles.Ficheros;
 using CsvHelper.Configuration;
-using Capa_Presentacion.Utiles.Ficheros.A3;
 using System.Security.Principal;
 using static HiQPdf.HtmlToPdf;
 

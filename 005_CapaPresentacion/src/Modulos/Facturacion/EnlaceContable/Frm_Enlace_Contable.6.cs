@@ -7,7 +7,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data;
 using System.Collections.Generic;
-using LightweightExcelReader;
 
 namespace Capa_Presentacion.Modulos.Facturacion.EnlaceContable
 {

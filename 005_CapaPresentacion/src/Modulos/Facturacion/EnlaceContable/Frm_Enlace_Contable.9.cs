@@ -1,5 +1,4 @@
 using Capa_Negocio;
-using Capa_Presentacion.Modulos.Contabilidad.Diario;
 using Capa_Presentacion.UserControls;
 using DevExpress.Pdf.Native;
 using DevExpress.XtraBars;

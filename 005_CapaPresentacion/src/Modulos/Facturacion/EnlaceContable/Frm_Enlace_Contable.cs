@@ -1,8 +1,5 @@
 using Capa_Negocio;
-using Capa_Presentacion.FormAvanzadoBusqueda.helper;
-using Capa_Presentacion.General.Documento;
 using Capa_Presentacion.UserControls;
-using Capa_Presentacion.UserControls.ControlesAvanzados;
 using Capa_Presentacion.Utiles;
 using CsvHelper;
 using CsvHelper.Configuration;

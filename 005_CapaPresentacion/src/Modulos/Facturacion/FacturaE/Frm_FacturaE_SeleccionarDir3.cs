@@ -7,7 +7,6 @@ using DevExpress.XtraEditors.TextEditController;
 using Capa_Negocio;
 using Capa_Presentacion.Utiles;
 using Capa_Presentacion.UserControls;
-using LightweightExcelReader;
 using CsvHelper;
 
 namespace Capa_Presentacion.Modulos.Facturacion.FacturaE
