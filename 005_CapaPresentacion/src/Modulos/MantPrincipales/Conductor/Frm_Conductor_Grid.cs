@@ -22,7 +22,6 @@ using System.Windows.Forms;
 using Capa_Negocio;
 using Capa_Presentacion.Utiles;
 using Capa_Presentacion.UserControls;
-using static Capa_Negocio.Auxiliar_JSon;
 using Capa_Presentacion.Modulos.Exportaciones;
 
 namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor

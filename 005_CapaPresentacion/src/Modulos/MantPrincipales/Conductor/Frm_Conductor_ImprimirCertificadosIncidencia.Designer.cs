@@ -569,6 +569,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         #endregion
 
         private System.Windows.Forms.Panel PanelSuperior;
+        private DevExpress.XtraEditors.SimpleButton BtBorrarMotivo;
         private DevExpress.XtraEditors.SimpleButton BtBuscarConductor;
         private Capa_Presentacion.UserControls.Uc_TextBox TxtConductorDesc;
         private Capa_Presentacion.UserControls.Uc_TextBox TxtCodConductor;

@@ -8,7 +8,6 @@ using Capa_Negocio;
 using Capa_Presentacion.Utiles;
 using Capa_Presentacion.UserControls;
 using DevExpress.XtraGrid.Views.Grid;
-using Capa_Negocio.Modulos.GestionInformes;
 
 
 namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
