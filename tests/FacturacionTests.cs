@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using Capa_Negocio;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>Invoicing: the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), collections (BtGestionCobros) and the checks of Frm_Facturacion before it invoices.</summary>
+    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), collections (BtGestionCobros) and the checks of Frm_Facturacion before it invoices.</summary>
     [Collection("BD")]
     public class FacturacionTests
     {
@@ -115,6 +117,66 @@ namespace Tests
             int auditados = new ConsultaAuditoria().ConsultaGrid(null, "FECHA_HORA", "DESC", 0, int.MaxValue).Rows.Count;
             Assert.Equal(-1, new FacturaCabecera { COD_FACTURA = "NO-EXISTE" }.Delete("", "MOTIVO"));
             Assert.Equal(auditados, new ConsultaAuditoria().ConsultaGrid(null, "FECHA_HORA", "DESC", 0, int.MaxValue).Rows.Count);
+        }
+
+        [Fact]
+        public void PendienteDeFacturar_ServiciosSinFacturaSalvoLosNoFacturables()
+        {
+            // Frm_Pendiente_Facturar (BtPendienteDeFacturar): clients with services of the period and serie not yet invoiced
+            var formaPago = new FormaPago { COD_FORMA_PAGO = new ConsultaFormaPago().RecuperaId() + 1, DESCRIPCION = "CONTADO", NUM_VENCIMIENTO = 1 };
+            Assert.Equal(1, formaPago.Insert());
+            Cliente cliente = new ConsultaCliente().CargarFicha(Entorno.Cliente());
+            cliente.COD_FORMA_PAGO = formaPago.COD_FORMA_PAGO;
+            Assert.Equal(1, cliente.Update());
+            var dia = new DateTime(2026, 7, 7);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "BODA", COD_CLIENTE = cliente.COD_CLIENTE, FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+            Func<bool> pendiente = () => Entorno.EnGrid(new Facturacion().ListadoServiciosPendientesFacturar_Clientes(dia, dia, cliente.COD_CLIENTE, string.Empty, 0), "COD_CLIENTE", cliente.COD_CLIENTE);
+            try
+            {
+                Assert.True(pendiente());
+                servicio.NO_FACTURAR = true;
+                Assert.Equal(1, servicio.Update());
+                Assert.False(pendiente());
+            }
+            finally { servicio.Delete(); }
+        }
+
+        [Fact]
+        public void Facturacion_PrefacturaYFacturaLosServiciosDelPeriodo()
+        {
+            // Frm_Facturacion (BtFacturacionGeneracion): Prefacturacion of a route's services, the pre-invoices shown (ResultadosDelProceso), GenerarFacturacion
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 10", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            var grupo = new ClienteGrupo { COD_CLIENTE_GRUPO = new ConsultaClienteGrupo().RecuperaId() + 1, DESCRIPCION = "FACTURACION" };
+            Assert.Equal(1, grupo.Insert());
+            var cliente = new Cliente { COD_CLIENTE = new ConsultaCliente().RecuperaId() + 1, NIF = "B12345674", NOMBRE = "COLEGIO", COD_CLIENTE_GRUPO = grupo.COD_CLIENTE_GRUPO, COD_EMPRESA_FACT = Globals.Empresa_Activa };
+            Assert.Equal(1, cliente.Insert());
+            var dia = new DateTime(2026, 8, 3);
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA FACTURADA", COD_CLIENTE = cliente.COD_CLIENTE, FECHA_INICIO = dia, HORA_SALIDA = dia.AddHours(8), HORA_LLEGADA = dia.AddHours(9), LUNES = true };
+            Assert.Equal(1, ruta.Insert());
+            Assert.Equal(1, new ServRutaImporte { COD_SERV_RUTA = ruta.COD_SERV_RUTA, CONCEPTO = "VIAJE", IMPORTE = 200m, COD_IVA = iva.COD_IVA }.Insert());
+            var servicios = new ConsultaServReiteracion();
+            Func<DateTime, ServReiteracion> servicio = fecha =>
+            {
+                var s = new ServReiteracion { COD_SERV_REITERACION = servicios.RecuperaId() + 1, COD_SERV_RUTA = ruta.COD_SERV_RUTA, FECHA_SALIDA = fecha, HORA_SALIDA = fecha.AddHours(8), FECHA_LLEGADA = fecha, HORA_LLEGADA = fecha.AddHours(9), ESTADO = "C" };
+                Assert.Equal(1, s.Insert());
+                return s;
+            };
+            ServReiteracion agosto = servicio(dia);
+            ServReiteracion septiembre = servicio(dia.AddMonths(1));
+
+            var facturacion = new Facturacion();
+            Assert.True(facturacion.Prefacturacion(2026, 1, "A", cliente.COD_CLIENTE, new DateTime(2026, 8, 31), false, null, null, "*", true, new DateTime(2026, 8, 1), new DateTime(2026, 8, 31), "*", false, null, null, "*", false, string.Empty));
+            DataRow prefactura = facturacion.ResultadosDelProceso().Rows.Cast<DataRow>().Single();
+            Assert.Equal(220m, prefactura["TOTAL"]);
+            Assert.True(facturacion.GenerarFacturacion());
+
+            string codFactura = (string)prefactura["COD_FACTURA"];
+            Assert.Equal(codFactura, servicios.CargarFicha(agosto.COD_SERV_REITERACION).COD_FACTURA);
+            Assert.Equal(string.Empty, servicios.CargarFicha(septiembre.COD_SERV_REITERACION).COD_FACTURA);
+            Assert.Equal(220m, new ConsultaFacturaCabecera().ConsultaGrid(new Dictionary<string, object> { { "COD_FACTURA", codFactura } }, "COD_FACTURA", "ASC", 0, 50).Rows[0]["TOTAL"]);
+            Assert.Equal(0, facturacion.ResultadosDelProceso().Rows.Count);
         }
     }
 }
