@@ -139,7 +139,7 @@ namespace Capa_Presentacion.Reports
 			// Latin_family module.
 			if (idioma == "es-ES")
 			{
-				if (new ConsultaModulosAcceso().TieneAcceso(Modulos.MODULO.Latin_family, Globals.ID_COMPANY))
+				if (new ConsultaModulosAcceso().TieneAcceso(Capa_Negocio.Modulos.MODULO.Latin_family, Globals.ID_COMPANY))
 					idioma = "es-CO";
 			}
 

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using Capa_Negocio;
 using Capa_Presentacion.Utiles;
-using Capa_Presentacion.HtmlCanvas;
 using HiQPdf;
 
 namespace Capa_Presentacion.Reports

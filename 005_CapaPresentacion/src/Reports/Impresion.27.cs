@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraSpreadsheet.Forms;
-using Interop.WIA;
 using Newtonsoft.Json;
 
 using System;

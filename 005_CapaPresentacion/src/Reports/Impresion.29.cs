@@ -128,7 +128,7 @@ namespace Capa_Presentacion.Reports
 
                 
                 // TICKETBAI
-                Datos.Add("@TIENE_ACCESO_TICKETBAI", (new ConsultaModulosAcceso()).TieneAcceso(Modulos.MODULO.VOLCANO_BBDD_TICKETBAI, Globals.ID_COMPANY)); // Solo se genera QR para TICKETBAI del País Vasco
+                Datos.Add("@TIENE_ACCESO_TICKETBAI", (new ConsultaModulosAcceso()).TieneAcceso(Capa_Negocio.Modulos.MODULO.VOLCANO_BBDD_TICKETBAI, Globals.ID_COMPANY)); // Solo se genera QR para TICKETBAI del País Vasco
                 // These fields are filled whether or not the company has TicketBAI access. The
                 // @TIENE_ACCESO_TICKETBAI flag decides what the template shows.
                 Datos.Add("INVOICE_CODE", this.buscarValorEnXml(xml, pathNodosPadre, "FACTURAE_INVOICECODE"));

@@ -1,6 +1,5 @@
 using Capa_Negocio;
 using Capa_Presentacion.Utiles;
-using Capa_Presentacion_Log;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -8,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using static Capa_Negocio.GALLANEX_Facturas_Objetos;
 
 namespace Capa_Presentacion.Reports
 {
