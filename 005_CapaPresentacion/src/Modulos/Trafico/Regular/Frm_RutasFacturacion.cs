@@ -75,7 +75,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                     }
 
 
-                    EmpresaFicha ficha = new ConsultaEmpresa().CargarFicha(Globals.Empresa_Activa);
+                    Empresa ficha = new ConsultaEmpresa().CargarFicha(Globals.Empresa_Activa);
                     // New lines start on the active company's default tax code.
                     Utilidades.CargarComboIVA(CmbIVA, ImgListTotal, 0, ficha.COD_IVA);                    
 
@@ -150,7 +150,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                         Utilidades.CargarComboBienServicio(CboBienServicio, "S");
                     }
 
-                    EmpresaFicha ficha = new ConsultaEmpresa().CargarFicha(Globals.Empresa_Activa);
+                    Empresa ficha = new ConsultaEmpresa().CargarFicha(Globals.Empresa_Activa);
 
                     Utilidades.CargarComboIVA(CmbIVA, ImgListTotal, 0, ficha.COD_IVA);
                 }
@@ -263,7 +263,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         {
             // Takes the rate of the tax code selected when the button is pressed. Changing CmbIVA
             // afterwards does not recompute ImporteSinIVA.
-            IVAFicha ivaFicha = new ConsultaIVA().CargarFicha(Convert.ToInt32(CmbIVA.EditValue));
+            IVA ivaFicha = new ConsultaIVA().CargarFicha(Convert.ToInt32(CmbIVA.EditValue));
             Comunes.Frm_Calculadora calculadoraInversa = new Comunes.Frm_Calculadora(ivaFicha.POR_IVA, TxtImporte);
             calculadoraInversa.ShowDialog();
             // Overwrites the sentinel every time the calculator closes, so a later Accept saves
