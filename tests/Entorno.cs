@@ -57,6 +57,7 @@ namespace Tests
             Globals.LoggedUserID = usuario.COD_USUARIO;
             Globals.LoggedUser = usuario.USUARIO;
             Globals.LoggedUserName = usuario.NOMBRE;
+            Globals.MaquinaMac = string.Empty;
             Globals.MaquinaNombrePC = Environment.MachineName;
             // Frm_Main_Load
             Globals.ListTablasStoredsReadOnly = new ConsultaAuthTablasStoredsReadonly().ListTablasStoredsReadOnly(ID_COMPANY);

@@ -165,5 +165,32 @@ namespace Tests
                 Entorno.Sql("DELETE FROM EMPRESA WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@P0", otra.COD_EMPRESA);
             }
         }
+
+        [Fact]
+        public void UltimosAccesos_RegistraLaEntradaYOcultaLosUsuariosVolcano()
+        {
+            // Frm_Main_Load records each entry (GALLANEX_Logins.InsertarLog); BtLogsLogins lists them by user, VOLCANO users left out
+            var logins = new GALLANEX_Logins();
+            int antes = logins.ConsultaGrid().Rows.Count;
+            logins.InsertarLog();
+            DataRow ultimo = logins.ConsultaGrid().Rows[0];
+            Assert.Equal(antes + 1, logins.ConsultaGrid().Rows.Count);
+            Assert.Equal("PRUEBAS", ultimo["NOMBRE_USUARIO"]);
+            Assert.Equal(Environment.MachineName, ultimo["NOMBRE_PC"]);
+
+            Usuario soporte = NuevoUsuario("SOPORTE", "clave");
+            soporte.NOMBRE = "SOPORTE VOLCANO";
+            soporte.CONTRA = "";
+            Assert.Equal(1, soporte.Update());
+            int yo = Globals.LoggedUserID;
+            try
+            {
+                Globals.LoggedUserID = soporte.COD_USUARIO;
+                logins.InsertarLog();
+            }
+            finally { Globals.LoggedUserID = yo; }
+            Assert.Equal(antes + 1, logins.ConsultaGrid().Rows.Count);
+            soporte.Delete();
+        }
     }
 }
