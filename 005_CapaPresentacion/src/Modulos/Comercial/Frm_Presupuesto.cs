@@ -1,10 +1,5 @@
 using Capa_Negocio;
-using Capa_Presentacion.Login;
-using Capa_Presentacion.Modales;
-using Capa_Presentacion.Modulos.Auditoria;
-using Capa_Presentacion.Modulos.DatosBasicos;
 using Capa_Presentacion.Reports;
-using Capa_Presentacion.TPV.TPV.Capa_Presentacion;
 using Capa_Presentacion.Utiles;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
@@ -21,10 +16,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime;
 using System.Windows.Forms;
-using Capa_Negocio.Modulos;
-using Capa_Presentacion.Modulos.ProduccionServicios.Modales.Departamentos;
-using Volcano.Capa_Presentacion.Modulos.Comercial.Modales;
-using Volcano.DalnoVel.Capa_Presentacion.Originales_ATrabajarEnIndependiente;
+using static Capa_Negocio.Modulos;
 
 namespace Capa_Presentacion.Modulos.Comercial
 {

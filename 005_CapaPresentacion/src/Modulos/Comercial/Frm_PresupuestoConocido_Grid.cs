@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Capa_Presentacion.Base;
-using Capa_Presentacion.Formularios;
 using DevExpress.XtraEditors;
 using DevExpress.Drawing.Internal.Fonts;
 using DevExpress.XtraPrinting.Export;

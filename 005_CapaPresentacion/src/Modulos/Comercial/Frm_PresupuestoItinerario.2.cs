@@ -95,7 +95,7 @@ namespace Capa_Presentacion.Modulos.Comercial
                 Utilidades.CargarComboValoresFijos(CboTipoServicioParte, ImgListTotal, 0, objCompanyConfig.TIPO_SERVICIO_PARTE_DEFECTO, "TIPO_SERVICIO_PARTE");
 
               
-                Base objBase = new ConsultaBase().CargarFichaBasePrincipal();
+                Capa_Negocio.Base objBase = new ConsultaBase().CargarFichaBasePrincipal();
 
                 // The principal base is preselected only when its code is positive. Otherwise -1
                 // is passed.

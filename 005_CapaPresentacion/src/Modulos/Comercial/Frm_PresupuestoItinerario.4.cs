@@ -8,7 +8,6 @@ using Capa_Presentacion.Utiles;
 using Capa_Negocio;
 using Capa_Negocio.Documentos;
 using Capa_Presentacion.UserControls;
-using Capa_Presentacion.AuxClass;
 namespace Capa_Presentacion.Modulos.Comercial
 {
     public partial class Frm_PresupuestoItinerario : DevExpress.XtraEditors.XtraForm

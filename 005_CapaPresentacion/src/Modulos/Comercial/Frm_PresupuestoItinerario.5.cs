@@ -1,11 +1,10 @@
 using Capa_Negocio;
-using Capa_Negocio.Modulos;
+using static Capa_Negocio.Modulos;
 using Capa_Presentacion.Comunes;
 using Capa_Presentacion.Modulos.Comercial.Tarifas;
 using Capa_Presentacion.Modulos.Facturacion;
 using Capa_Presentacion.Modulos.MantGenerales;
 using Capa_Presentacion.Modulos.Trafico.Discrecional;
-using Capa_Presentacion.Modulos.Trafico.Transporte;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using DevExpress.Utils;

@@ -1,5 +1,4 @@
 using Capa_Negocio;
-using Capa_Presentacion.Modulos.Comercial.CargasTrabajo;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using DevExpress.Utils;

@@ -56,7 +56,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             }
             else if (Estado == "UPDATE")
             {
-                Base serv = gestor.CargarFicha(CodBase);
+                Capa_Negocio.Base serv = gestor.CargarFicha(CodBase);
                 TxtCodigo.Text = Convert.ToString(serv.COD_BASE);
                 TxtDescripcion.Text = serv.DESCRIPCION;
                 ChkBasePrincipal.Checked = serv.BASE_POR_DEFECTO;
@@ -79,7 +79,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                 return;
 
             ConsultaBase gestor = new ConsultaBase();
-            Base serv = new Base();
+            Capa_Negocio.Base serv = new Capa_Negocio.Base();
 
             serv.COD_BASE = Convert.ToInt32(TxtCodigo.Text);
             serv.DESCRIPCION = TxtDescripcion.Text;

@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Capa_Presentacion.Base;
-using Capa_Presentacion.ManejadorHTML;
 using Capa_Presentacion.Utiles;
 using DevExpress.XtraEditors;
-using Capa_Presentacion.ClasesTraducccion;
-using Capa_Presentacion.Ayuda;
 using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;

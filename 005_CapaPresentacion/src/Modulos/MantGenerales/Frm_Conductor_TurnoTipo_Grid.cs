@@ -45,7 +45,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
 
             splitContainerControl1.PanelVisibility = SplitPanelVisibility.Both;
 
-            AnadirGrupo("utilidades", "tUtilidades");
+            AnadirGrupo("utilidades", "tUtilidades", 0);
             AnadirUtilidad("utilidades", "exportar", "tExportar", 1, "ExportarDatos");
             // The string "Imprimir" matches the public method of that name below. Keep the two in
             // step if either is renamed.

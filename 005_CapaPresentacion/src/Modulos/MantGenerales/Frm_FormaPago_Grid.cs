@@ -104,7 +104,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                         // Each code must be a defined PaymentMeansType member. An undefined code
                         // makes GetName return null, Replace then throws, and the whole load ends
                         // in the catch. For example, a member name "A_B" is shown as "A B".
-                        string tipo = Enum.GetName(typeof(FacturaE.PaymentMeansType), Convert.ToInt32(fila["COD_FACTURAE_TIPO"])).Replace("_", " ");
+                        string tipo = Enum.GetName(typeof(Capa_Negocio.FacturaE.PaymentMeansType), Convert.ToInt32(fila["COD_FACTURAE_TIPO"])).Replace("_", " ");
                         fila["FACTURAE_TIPO"] = tipo;
                     }
                 }

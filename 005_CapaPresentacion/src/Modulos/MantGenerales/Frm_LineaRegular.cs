@@ -47,14 +47,14 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             sOrigenError = this.GetType().ToString();
 
             ConsultaModulosAcceso cMA = new ConsultaModulosAcceso();
-            if (cMA.TieneAcceso(Modulos.MODULO.LINEAS_REGULARES_SERVICIOS_VER_IDLINEA, Globals.ID_COMPANY))
+            if (cMA.TieneAcceso(Capa_Negocio.Modulos.MODULO.LINEAS_REGULARES_SERVICIOS_VER_IDLINEA, Globals.ID_COMPANY))
             {
                 // Hidden in the designer and shown only to users with this access.
                 LblIdLinea.Visible = true;
                 TxtIdLinea.Visible = true;
             }
 
-            if (cMA.TieneAcceso(Modulos.MODULO.LINEAS_REGULARES_SERVICIOS_FOMENTO_VER, Globals.ID_COMPANY))
+            if (cMA.TieneAcceso(Capa_Negocio.Modulos.MODULO.LINEAS_REGULARES_SERVICIOS_FOMENTO_VER, Globals.ID_COMPANY))
             {
                 BtFomento.Visible = true;
             }
@@ -121,7 +121,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                 ConsultaModulosAcceso cMA = new ConsultaModulosAcceso();
                 // Users without this access never load the routes grid and never see the subsidy
                 // fields expanded.
-                if (cMA.TieneAcceso(Modulos.MODULO.LINEAS_REGULARES_SERVICIOS_FOMENTO_VER, Globals.ID_COMPANY))
+                if (cMA.TieneAcceso(Capa_Negocio.Modulos.MODULO.LINEAS_REGULARES_SERVICIOS_FOMENTO_VER, Globals.ID_COMPANY))
                 {
 
                     GridRutasFomento_CargarDatos();

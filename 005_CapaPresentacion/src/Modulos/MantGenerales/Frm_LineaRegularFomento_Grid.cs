@@ -1,9 +1,7 @@
 using Capa_Negocio;
 using Capa_Presentacion.Base;
-using Capa_Presentacion.Errores;
 using DevExpress.XtraEditors;
 using System;
-using Capa_Presentacion.Modulos.MantGenerales.Mto_SegCaracteristicasBarco;
 using Capa_Presentacion.Modulos.MantGenerales;
 using Capa_Negocio;
 using Capa_Presentacion.Utiles;

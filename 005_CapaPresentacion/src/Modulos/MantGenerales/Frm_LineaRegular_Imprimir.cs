@@ -159,7 +159,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             Utilidades.AsignarFiltro(filtro, Utilidades.AsignarFiltrosTipo.Booleano, "ACTIVA", ChkMostrarSoloRutasActivas.Checked);
             // The codes skip null and non-positive values, and the set removes duplicates.
             // Selected codes 4, 4, 0 and 9 send 4 and 9.
-            Utilidades.AsignarFiltro(filtro, Utilidades.AsignarFiltrosTipo.Texto, "COD_LINEAS_IN", Utilidades.ConcatenateStrings(codLineasRegulares));
+            Utilidades.AsignarFiltro(filtro, Utilidades.AsignarFiltrosTipo.Texto, "COD_LINEAS_IN", Utilidades.ConcatenateStrings(codLineasRegulares.Select(c => c.ToString()).ToList()));
             DataTable dt = new ConsultaServRutaLineaRegular().ObtenerRutasAgrupadoPorLinea(filtro);
 
             Reports.Frm_AnotacionesImpDatatables frmAnotaciones = new Reports.Frm_AnotacionesImpDatatables();

@@ -1,11 +1,6 @@
 using Capa_Negocio;
 using Capa_Presentacion.Comunes;
-using Capa_Presentacion.Modulos.MantPrincipales.Albaran;
-using Capa_Presentacion.Modulos.MantPrincipales.Asistencias;
 using Capa_Presentacion.Modulos.MantPrincipales.Conductor;
-using Capa_Presentacion.Modulos.MantPrincipales.Presupuesto;
-using Capa_Presentacion.Modulos.MantPrincipales.Vehiculos;
-using Capa_Presentacion.Reports.MetodosInformes;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using DevExpress.Utils.Menu;

@@ -15,7 +15,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 
 using Capa_Presentacion.Utiles;
-using Capa_Presentacion.Utiles.Setting;
 using Capa_Presentacion.Comunes;
 using Capa_Presentacion.UserControls;
 using DevExpress.XtraBars.Docking2010.Views;

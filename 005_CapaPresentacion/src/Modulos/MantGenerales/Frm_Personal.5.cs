@@ -1,5 +1,4 @@
 using Capa_Negocio;
-using Capa_Negocio.Modulos;
 using Capa_Presentacion.Comunes;
 using Capa_Presentacion.Modulos.MantPrincipales.Conductor;
 using Capa_Presentacion.Modulos.Nominas;

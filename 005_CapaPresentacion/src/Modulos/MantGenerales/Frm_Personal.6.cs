@@ -3,7 +3,6 @@ using Capa_Negocio;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using DevExpress.XtraEditors;
-using static Capa_Negocio.LocalLogger;
 namespace Capa_Presentacion.Modulos.MantGenerales
 {
     public partial class Frm_Personal : DevExpress.XtraEditors.XtraForm

@@ -1,7 +1,4 @@
 using Capa_Negocio;
-using Capa_Presentacion.Modulos.Entregas;
-using Capa_Presentacion.Modulos.EntregasProgramadas;
-using Capa_Presentacion.RelatoriosJaspersoft;
 using Capa_Presentacion.Utiles;
 using DevExpress.Spreadsheet.Export;
 using DevExpress.XtraEditors;

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static Capa_Presentacion.Utiles.Main_Intranet;
 
 namespace Capa_Presentacion.Modulos.MantGenerales
 {

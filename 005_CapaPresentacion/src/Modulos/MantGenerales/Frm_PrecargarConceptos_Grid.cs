@@ -1,5 +1,4 @@
 using Capa_Negocio;
-using Capa_Presentacion.Modulos.GestionVentas;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using DevExpress.XtraEditors;
@@ -8,7 +7,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static Capa_Presentacion.Modulos.GestionVentas.Frm_Facturas_New;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 
 namespace Capa_Presentacion.Modulos.MantGenerales

@@ -261,7 +261,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                     return;
                 }
 
-                List<RelacionRetencionGrupo> lista = new List<RelacionRetencionGrupo>();
+                List<RelacionRetencionGrupo> listaRelaciones = new List<RelacionRetencionGrupo>();
 
                 for (int i = 0; i < gvRetenciones.RowCount; i++)
                 {
@@ -278,14 +278,14 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                         // The earlier check guarantees that this cell is not empty.
                         relacion.A_PARTIR_DE = Convert.ToDecimal(gvRetenciones.GetRowCellValue(i, "A_PARTIR_DE"));
 
-                        lista.Add(relacion);
+                        listaRelaciones.Add(relacion);
                     }
                 }
 
                 RelacionRetencionGrupo r = new RelacionRetencionGrupo();
                 // Only checked rows are passed to UpdateRelacion. Unchecked withholdings do not
                 // appear in the list.
-                bool resultadoRelacion = r.UpdateRelacion(CodGrupoRetenciones, lista);
+                bool resultadoRelacion = r.UpdateRelacion(CodGrupoRetenciones, listaRelaciones);
 
                 if (!resultadoRelacion)
                 {

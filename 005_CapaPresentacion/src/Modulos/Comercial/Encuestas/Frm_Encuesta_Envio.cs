@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Comunes;
 using Capa_Presentacion.Reports;
-using Capa_Presentacion.Modulos.Trafico.Almacen;
 using DevExpress.XtraGrid.Columns;
 
 namespace Capa_Presentacion.Modulos.Comercial.Encuestas

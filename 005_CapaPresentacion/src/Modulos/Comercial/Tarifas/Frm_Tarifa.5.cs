@@ -1,5 +1,4 @@
 using Capa_Negocio;
-using Library_Utilidad;
 using Newtonsoft.Json;
 using System.Data;
 using System.Windows.Forms;

@@ -18,7 +18,6 @@ using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Pdf;
 using DevExpress.Spreadsheet;
-using Capa_Presentacion.Aplicacion;
 using DevExpress.XtraRichEdit;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;

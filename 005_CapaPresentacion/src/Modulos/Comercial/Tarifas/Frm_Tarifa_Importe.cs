@@ -1,9 +1,7 @@
 #region 0 - USING
 
 using Capa_Negocio;
-using Capa_Presentacion.APP;
 using Capa_Presentacion.Comunes;
-using Capa_Presentacion.Modulos.Maestros.Almacenes.Productos;
 using Capa_Presentacion.Utiles;
 using DevExpress.XtraRichEdit.Commands;
 using System;
