@@ -34,8 +34,8 @@ namespace Tests
             Assert.Equal(1100m, facturas.ConsultaGrid(filtros, "COD_FACTURA", "ASC", 0, 50).Rows[0]["TOTAL"]);
 
             // A new invoice of serie 1 dated before an existing one is warned about; one dated the same day is not
-            Assert.Equal(1, facturas.ConsultaFacturacionFacturasConFechaPosterior(Globals.Empresa_Activa, 1, fecha.AddDays(-1)).Rows.Count);
-            Assert.Equal(0, facturas.ConsultaFacturacionFacturasConFechaPosterior(Globals.Empresa_Activa, 1, fecha).Rows.Count);
+            Assert.True(Entorno.EnGrid(facturas.ConsultaFacturacionFacturasConFechaPosterior(Globals.Empresa_Activa, 1, fecha.AddDays(-1)), "COD_FACTURA", codFactura));
+            Assert.False(Entorno.EnGrid(facturas.ConsultaFacturacionFacturasConFechaPosterior(Globals.Empresa_Activa, 1, fecha), "COD_FACTURA", codFactura));
 
             // 1100 due and unpaid is over a credit limit of 1000; once collected it is not
             Cliente cliente = new ConsultaCliente().CargarFicha(codCliente);
@@ -177,6 +177,19 @@ namespace Tests
             Assert.Equal(string.Empty, servicios.CargarFicha(septiembre.COD_SERV_REITERACION).COD_FACTURA);
             Assert.Equal(220m, new ConsultaFacturaCabecera().ConsultaGrid(new Dictionary<string, object> { { "COD_FACTURA", codFactura } }, "COD_FACTURA", "ASC", 0, 50).Rows[0]["TOTAL"]);
             Assert.Equal(0, facturacion.ResultadosDelProceso().Rows.Count);
+        }
+
+        [Fact]
+        public void Abono_RectificaLaFacturaConImportesNegativos()
+        {
+            // Frm_Factura's credit note: FacturaCabecera.CrearAbono returns the new code, "" when the invoice is not there
+            string codFactura = NuevaFactura(new DateTime(2026, 4, 4), 250m);
+            var factura = new FacturaCabecera { COD_FACTURA = codFactura, COD_EMPRESA = Globals.Empresa_Activa, SERIE = "A" };
+            string codAbono = factura.CrearAbono(new DateTime(2026, 4, 30), 1, 2026, string.Empty);
+            Assert.NotEqual(string.Empty, codAbono);
+            var facturas = new ConsultaFacturaCabecera();
+            Assert.Equal(-250m, facturas.ConsultaGrid(new Dictionary<string, object> { { "COD_FACTURA", codAbono } }, "COD_FACTURA", "ASC", 0, 50).Rows[0]["TOTAL"]);
+            Assert.Equal(string.Empty, new FacturaCabecera { COD_FACTURA = "NO-EXISTE", COD_EMPRESA = Globals.Empresa_Activa, SERIE = "A" }.CrearAbono(DateTime.Today, 1, 2026, string.Empty));
         }
     }
 }
