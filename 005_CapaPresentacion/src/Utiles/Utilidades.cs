@@ -53,7 +53,7 @@ namespace Capa_Presentacion.Utiles
         /// </summary>
         public static void AplicarIdiomaFormulario(XtraForm formulario)
         {
-            if (formulario.Tag is string tagFormulario && tagFormulario != string.Empty)
+            if (formulario.Tag is string tagFormulario && EsEtiqueta(tagFormulario, formulario.Text))
                 formulario.Text = Traducir(tagFormulario);
             AplicarIdiomaControles(formulario.Controls);
 
@@ -63,13 +63,23 @@ namespace Capa_Presentacion.Utiles
                 object valor = campo.GetValue(formulario);
                 if (valor is BarItem item) TraducirBarItem(item);
                 else if (valor is BarManager manager) foreach (BarItem i in manager.Items) TraducirBarItem(i);
-                else if (valor is ToolStripItem ts && ts.Tag is string tagTs && tagTs != string.Empty) ts.Text = Traducir(tagTs);
+                else if (valor is ToolStripItem ts && ts.Tag is string tagTs && EsEtiqueta(tagTs, ts.Text)) ts.Text = Traducir(tagTs);
             }
         }
 
         private static void TraducirBarItem(BarItem item)
         {
-            if (item.Tag is string tag && tag != string.Empty) item.Caption = Traducir(tag);
+            if (item.Tag is string tag && EsEtiqueta(tag, item.Caption)) item.Caption = Traducir(tag);
+        }
+
+        /// <summary>
+        /// El Tag es una etiqueta de traducción: tEtiqueta o MMensaje, o el texto que el diseñador
+        /// puso igual en Tag y Text. Otros Tag (códigos, acciones) no se tocan.
+        /// </summary>
+        private static bool EsEtiqueta(string tag, string texto)
+        {
+            if (string.IsNullOrEmpty(tag)) return false;
+            return tag == texto || tag.Length > 1 && (tag[0] == 't' || tag[0] == 'M') && char.IsUpper(tag[1]);
         }
 
         private static void AplicarIdiomaControles(Control.ControlCollection controles)
@@ -77,31 +87,28 @@ namespace Capa_Presentacion.Utiles
             foreach (Control c in controles)
             {
                 string tag = c.Tag as string;
-                if (!string.IsNullOrEmpty(tag))
-                {
-                    if (c is CheckEdit chk) chk.Properties.Caption = Traducir(tag);
-                    else if (!(c is BaseEdit) && !(c is TextBoxBase)) c.Text = Traducir(tag);
-                }
+                if (c is CheckEdit chk && EsEtiqueta(tag, chk.Properties.Caption)) chk.Properties.Caption = Traducir(tag);
+                else if (!(c is BaseEdit) && !(c is TextBoxBase) && EsEtiqueta(tag, c.Text)) c.Text = Traducir(tag);
 
                 if (c is RibbonControl ribbon)
                 {
                     foreach (BarItem item in ribbon.Items) TraducirBarItem(item);
                     foreach (RibbonPage pagina in ribbon.Pages)
                     {
-                        if (pagina.Tag is string tagPagina && tagPagina != string.Empty) pagina.Text = Traducir(tagPagina);
+                        if (pagina.Tag is string tagPagina && EsEtiqueta(tagPagina, pagina.Text)) pagina.Text = Traducir(tagPagina);
                         foreach (RibbonPageGroup grupo in pagina.Groups)
-                            if (grupo.Tag is string tagGrupo && tagGrupo != string.Empty) grupo.Text = Traducir(tagGrupo);
+                            if (grupo.Tag is string tagGrupo && EsEtiqueta(tagGrupo, grupo.Text)) grupo.Text = Traducir(tagGrupo);
                     }
                 }
                 else if (c is NavBarControl nav)
                 {
                     foreach (NavBarItem item in nav.Items)
-                        if (item.Tag is string tagItem && tagItem != string.Empty) item.Caption = Traducir(tagItem);
+                        if (item.Tag is string tagItem && EsEtiqueta(tagItem, item.Caption)) item.Caption = Traducir(tagItem);
                 }
                 else if (c is XtraTabControl tabs)
                 {
                     foreach (XtraTabPage pagina in tabs.TabPages)
-                        if (pagina.Tag is string tagPagina && tagPagina != string.Empty) pagina.Text = Traducir(tagPagina);
+                        if (pagina.Tag is string tagPagina && EsEtiqueta(tagPagina, pagina.Text)) pagina.Text = Traducir(tagPagina);
                 }
 
                 if (c.HasChildren) AplicarIdiomaControles(c.Controls);
