@@ -445,7 +445,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             if (!ChkClienteMostrarPorPresupuesto.Checked)
             {
                 int CodCliente = Convert.ToInt32(gvCliente.GetRowCellValue(whereRows[0], "CODIGO"));
-                Modulos.MantPrincipales.Cliente.Frm_Cliente FormCliente = new Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente(CodCliente);
+                Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente FormCliente = new Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente(CodCliente);
                 FormCliente.ShowDialog();
             }
             else
@@ -457,13 +457,13 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 if (CodPresupuesto == DBNull.Value)
                 {
                     int CodCliente = Convert.ToInt32(gvCliente.GetRowCellValue(whereRows[0], "CODIGO"));
-                    Modulos.MantPrincipales.Cliente.Frm_Cliente FormCliente = new Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente(CodCliente);
+                    Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente FormCliente = new Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente(CodCliente);
                     FormCliente.ShowDialog();
                 }
                 else
                 {
                     int CodCliente = Convert.ToInt32(CodPresupuesto);
-                    Modulos.Comercial.Frm_Presupuesto FormCliente = new Capa_Presentacion.Modulos.Comercial.Frm_Presupuesto(CodCliente);
+                    Capa_Presentacion.Modulos.Comercial.Frm_Presupuesto FormCliente = new Capa_Presentacion.Modulos.Comercial.Frm_Presupuesto(CodCliente);
                     FormCliente.ShowDialog();
                 }
             }

@@ -83,7 +83,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 
                         // The download must finish before Process.Start, which opens the file with
                         // its associated program.
-                        Documentos.GestionArchivos.Download("SER_", Ficha.ID_GUID, Ficha.NOMBRE);
+                        Capa_Negocio.Documentos.GestionArchivos.Download("SER_", Ficha.ID_GUID, Ficha.NOMBRE);
                         System.Diagnostics.Process.Start(strPath + Ficha.NOMBRE);
                     }
                     else
@@ -146,7 +146,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                     {
                         int CodDocumento = Convert.ToInt32(gvDocumentos.GetRowCellValue(i, "COD_DOCUMENTO"));
                         ServicioDiscrecionalDocumento Documento = new ConsultaServicioDiscrecionalDocumento().CargarFicha(CodServDiscre, SerieFactura, CodDocumento);
-                        Documentos.GestionArchivos.Download("SER_", Documento.ID_GUID, Documento.NOMBRE);
+                        Capa_Negocio.Documentos.GestionArchivos.Download("SER_", Documento.ID_GUID, Documento.NOMBRE);
                         string rutaCompleta = strPath + Documento.NOMBRE;
                         Frm.AdjuntarArchivo(i + 1, rutaCompleta);
                     }

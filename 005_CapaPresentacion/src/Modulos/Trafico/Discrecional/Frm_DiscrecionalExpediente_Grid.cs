@@ -16,6 +16,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 {
     public partial class Frm_DiscrecionalExpediente_Grid : Frm_Grid_MantGenerales
     {
+        /// <summary>
+        /// Positions in the base grid's ImgColumnas of the images this list shows.
+        /// </summary>
+        private enum ImagenColumna { Si = 1, Cliente = 4, BoletoNoFacturable = 31, ServicioTipo = 35 }
+
         //Parámetros de búsquda que se pueden indicar
         public Frm_DiscrecionalExpedienteFiltro FrmFiltro = null;
         /// <summary>

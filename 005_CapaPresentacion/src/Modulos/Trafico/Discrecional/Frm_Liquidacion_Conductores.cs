@@ -324,5 +324,13 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             Reports.Frm_Report oFrmReport = new Reports.Frm_Report(nombreArchivo);
             oFrmReport.ShowDialog();
         }
+
+        /// <summary>
+        /// Names the columns of ConsultaLiquidacionConductores that this form reads through nameof.
+        /// </summary>
+        private static class SERVICIO
+        {
+            public static object TIPO, LIQUIDADO_CONDUCTOR, SERIE_FACT, CODIGO, FECHA_SALIDA, COD_SERV, DESCRIPCION, NUM_PLAZAS, TIPO_VEHICULO_DESCRIPCION, IMPORTE_CONDUCTOR;
+        }
     }
 }

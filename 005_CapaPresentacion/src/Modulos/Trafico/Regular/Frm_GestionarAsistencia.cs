@@ -2,6 +2,7 @@ using Capa_Negocio;
 using Capa_Presentacion.Utiles;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
+using Capa_Presentacion.UserControls;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
