@@ -191,5 +191,22 @@ namespace Tests
             Assert.Equal(-250m, facturas.ConsultaGrid(new Dictionary<string, object> { { "COD_FACTURA", codAbono } }, "COD_FACTURA", "ASC", 0, 50).Rows[0]["TOTAL"]);
             Assert.Equal(string.Empty, new FacturaCabecera { COD_FACTURA = "NO-EXISTE", COD_EMPRESA = Globals.Empresa_Activa, SERIE = "A" }.CrearAbono(DateTime.Today, 1, 2026, string.Empty));
         }
+
+        [Fact]
+        public void Cobro_PendienteHastaCobrarYAnulacionListada()
+        {
+            // Frm_Cobro: a collection (FacturaCabeceraCobro.Insert); Frm_RepartoCobros shows what is pending; anulled with a reason it goes to BtCobrosAnulados
+            string codFactura = NuevaFactura(new DateTime(2026, 5, 5), 300m);
+            var filtros = new Dictionary<string, object> { { "COD_CLIENTE", Entorno.Cliente() }, { "SERIE", "A" } };
+            Func<DataRow> factura = () => new ConsultaFacturaCabeceraCobro().GestionCobros_FechaFactura(filtros, "RepartoCobros").Rows.Cast<DataRow>().Single(r => (string)r["COD_FACTURA"] == codFactura);
+            var cobro = new FacturaCabeceraCobro { COD_FACTURA = codFactura, COD_EMPRESA = Globals.Empresa_Activa, SERIE = "A", ID_COBRO = 1, COD_FORMA_COBRO = 1, FECHA = new DateTime(2026, 5, 6), IMPORTE = 100m };
+            Assert.Equal(1, cobro.Insert());
+            Assert.Equal(200m, Convert.ToDecimal(factura()["PENDIENTE"]));
+
+            Assert.True(cobro.Delete("COBRO DUPLICADO"));
+            Assert.Equal(1, new ConsultaFacturaCabeceraCobroBorrado().Contar(new Dictionary<string, object> { { "COD_FACTURA", codFactura } }));
+            Assert.Equal(300m, Convert.ToDecimal(factura()["PENDIENTE"]));
+            Assert.False(cobro.Delete("OTRA VEZ"));
+        }
     }
 }
