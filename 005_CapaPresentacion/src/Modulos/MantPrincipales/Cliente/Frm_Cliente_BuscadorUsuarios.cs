@@ -9,7 +9,6 @@ using Capa_Presentacion.Reports;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Comunes;
 using DevExpress.XtraScheduler.Printing;
-using static Capa_Presentacion.ClasesAuxiliares.ClasesPropias;
 
 
 namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente

@@ -2073,6 +2073,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             this.ClientSize = new System.Drawing.Size(920, 640);
             this.Controls.Add(this.TabControl);
             this.Controls.Add(this.PnlBotonesDesigner);
+            this.KeyPreview = true;
             this.Name = "Frm_Vehiculo";
             this.ResumeLayout(false);
         }
