@@ -8,10 +8,11 @@ namespace Tests
 {
     /// <summary>
     /// General tables, each screen a ficha (Frm_X: next code, Insert, Update) over its grid (Frm_X_Grid: the listing and its delete):
-    /// BtIVA, BtFormaCobro, BtFormasDePago, BtTiposDeServicio, BtTiposDeVehiculo, BtGruposDeCliente, BtGruposDeProveedores,
-    /// BtComisionistas, BtDestinosHabituales, BtTiposDeDocumento, BtTiposDeSeguro, BtCompaniasDeSeguro, BtCaracteristicasConductores,
-    /// BtCaracteristicasVehiculos, BtIncidenciasConductores, BtIncidenciasVehiculos, BtTextosEmails and the general tables' gallery
-    /// (driver types, breakdown origins, vehicle checks, shifts, absences, material templates, bases).
+    /// BtIVA, BtFormaCobro, BtFormasDePago, BtTiposDeServicio, BtTiposDeVehiculo, BtGruposDeCliente, BtGruposDeProveedores, BtComisionistas,
+    /// BtDestinosHabituales, BtTiposDeDocumento, BtTiposDeSeguro, BtCompaniasDeSeguro, BtCaracteristicasConductores, BtCaracteristicasVehiculos,
+    /// BtIncidenciasConductores, BtIncidenciasVehiculos, BtTextosEmails, BtTiposRevisionesVisuales, BtDepositos, BtAsistentes, BtAsociado, BtGestor,
+    /// BtCalendariosGlobales and the general tables' gallery (DropDownTablasGenerales: driver types, shifts, absences, checks, washes,
+    /// service incidents, collections, breakdown origins, material templates, lost objects, bases).
     /// </summary>
     [Collection("BD")]
     public class MantGeneralesTests
@@ -195,5 +196,25 @@ namespace Tests
             Assert.Equal(1, ficha.Delete());
             Assert.False(festivos.Existe(2031));
         }
+
+        [Fact]
+        public void Lavado() => Entorno.Mantenimiento(new VehiculoLavadoMaestro { COD_LAVADO = new ConsultaVehiculoLavadoMaestro().RecuperaId() + 1, DESCRIPCION = "EXTERIOR" },
+            "COD_LAVADO", () => new ConsultaVehiculoLavadoMaestro().ConsultaGrid(), "DESCRIPCION", "INTERIOR", k => new ConsultaVehiculoLavadoMaestro().CargarFicha((int)k));
+
+        [Fact]
+        public void TipoDeIncidenciaDeServicios() => Entorno.Mantenimiento(new IncidenciaTipo { COD_INCIDENCIA_TIPO = "RET", DESCRIPCION = "RETRASO" },
+            "COD_INCIDENCIA_TIPO", () => new ConsultaIncidenciaTipo().CargarGrid(), "DESCRIPCION", "AVERIA", k => new ConsultaIncidenciaTipo().CargarFicha((string)k));
+
+        [Fact]
+        public void TipoDeObjetoPerdido() => Entorno.Mantenimiento(new ObjetoPerdidoTipo { COD_OBJETO_PERDIDO_TIPO = new ConsultaObjetoPerdidoTipo().RecuperaId() + 1, DESCRIPCION = "MOCHILA" },
+            "COD_OBJETO_PERDIDO_TIPO", () => new ConsultaObjetoPerdidoTipo().ConsultaGrid("COD_OBJETO_PERDIDO_TIPO", "ASC"), "DESCRIPCION", "PARAGUAS", k => new ConsultaObjetoPerdidoTipo().CargarFicha((int)k));
+
+        [Fact]
+        public void TipoDeRevisionVisual() => Entorno.Mantenimiento(new TallerRevisionVisualTipo { DESCRIPCION = "CARROCERIA" },
+            "COD_REVISION_TIPO", () => new ConsultaTallerRevisionVisualTipo().CargarGrid(), "DESCRIPCION", "NEUMATICOS", k => new ConsultaTallerRevisionVisualTipo().CargarFicha((int)k));
+
+        [Fact]
+        public void ConceptoDeRecaudacion() => Entorno.Mantenimiento(new ServReiteracionRecaudacionConcepto { COD_SERV_REITERACION_RECAUDACION_CONCEPTO = new ConsultaServReiteracionRecaudacionConcepto().RecuperaId() + 1, DESCRIPCION = "BILLETES" },
+            "COD_SERV_REITERACION_RECAUDACION_CONCEPTO", () => new ConsultaServReiteracionRecaudacionConcepto().ConsultaGrid(), "DESCRIPCION", "BONOS", k => new ConsultaServReiteracionRecaudacionConcepto().CargarFicha((int)k));
     }
 }
