@@ -186,7 +186,7 @@ namespace Capa_Presentacion.Reports
 					ldi = "CO";
 				else
 					ldi = "ES";
-				System.Resources.ResourceManager rm = new System.Resources.ResourceManager("Capa_Presentacion.Reports.Etiquetas." + ldi + ".Resource", typeof(Frm_Main).Assembly);
+				System.Resources.ResourceManager rm = new System.Resources.ResourceManager("Capa_Presentacion.Reports.Etiquetas." + ldi + ".Resource", typeof(HtmlTemplates).Assembly);
 				string szLocalized = rm.GetString(Tag);
 				if (szLocalized == null)
 					return szLocalized;

@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using DevExpress.XtraRichEdit;
 using Capa_Presentacion.Utiles;
 
-using LightweightExcelReader;
 using System.Drawing.Imaging;
 using DevExpress.XtraRichEdit.API.Layout;
 using System.Runtime.Remoting.Messaging;

@@ -19,7 +19,7 @@ namespace Capa_Presentacion.Utiles
         {
             get {
                 // The base name must match the embedded resource in Frm_Main's assembly.
-                return (new ResourceManager("Capa_Presentacion.Resources.Etiquetas.Resource", typeof(Frm_Main).Assembly));
+                return (new ResourceManager("Capa_Presentacion.Resources.Etiquetas.Resource", typeof(Datos).Assembly));
             }
         }
     }
