@@ -149,5 +149,30 @@ namespace Tests
             }
             finally { colaborador.Delete(); }
         }
+
+        [Fact]
+        public void Cliente_CambioDeCodigoLlevaSusServiciosYNoPisaOtroCliente()
+        {
+            // Frm_Cliente_CambioCodigo: Cliente.CambiarCodigoCliente (STORED_CAMBIO_CODIGO_CLIENTE in its own transaction)
+            var consulta = new ConsultaCliente();
+            var grupo = new ClienteGrupo { COD_CLIENTE_GRUPO = new ConsultaClienteGrupo().RecuperaId() + 1, DESCRIPCION = "CAMBIO" };
+            Assert.Equal(1, grupo.Insert());
+            var cliente = new Cliente { COD_CLIENTE = consulta.RecuperaId() + 1, NOMBRE = "CAMBIA DE CODIGO", COD_CLIENTE_GRUPO = grupo.COD_CLIENTE_GRUPO };
+            Assert.Equal(1, cliente.Insert());
+            var otro = new Cliente { COD_CLIENTE = cliente.COD_CLIENTE + 1, NOMBRE = "OTRO", COD_CLIENTE_GRUPO = grupo.COD_CLIENTE_GRUPO };
+            Assert.Equal(1, otro.Insert());
+            var dia = new System.DateTime(2026, 9, 9);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "DEL CLIENTE", COD_CLIENTE = cliente.COD_CLIENTE, FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+
+            Assert.False(cliente.CambiarCodigoCliente(otro.COD_CLIENTE));
+            Assert.Equal("OTRO", consulta.CargarFicha(otro.COD_CLIENTE).NOMBRE);
+            int nuevo = otro.COD_CLIENTE + 100;
+            Assert.True(cliente.CambiarCodigoCliente(nuevo));
+            Assert.False(consulta.Existe(cliente.COD_CLIENTE));
+            Assert.Equal("CAMBIA DE CODIGO", consulta.CargarFicha(nuevo).NOMBRE);
+            Assert.Equal(nuevo, new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT).COD_CLIENTE);
+            servicio.Delete();
+        }
     }
 }
