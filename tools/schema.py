@@ -179,7 +179,7 @@ IDENT = re.compile(r"^[A-Za-z_]\w*$")
 class Info:
     def __init__(self):
         self.tables = collections.defaultdict(lambda: {"cols": collections.OrderedDict(), "auth": 0, "comp": 0,
-                                                         "inserted": set(), "keysets": collections.Counter(),
+                                                         "inserted": set(), "keysets": collections.Counter(), "nulls": set(),
                                                          "has_insert": False})
         self.coltypes = collections.defaultdict(collections.Counter)  # column -> Counter(type) from params
         self.readtypes = collections.defaultdict(collections.Counter)  # column -> Counter(type) from readers
@@ -367,6 +367,7 @@ def main():
             info.readtypes[m.group(2).upper()][t] += 1
         for m in re.finditer(r'\[\s*"([a-z]+[A-Z]\w*)"\s*\]', text):
             info.readcase.setdefault(m.group(1).upper(), m.group(1))
+        nulls = {m.group(1).upper() for m in re.finditer(r'"@?(\w+)"\s*,\s*(?:System\.Data\.)?SqlDbType\.\w+\s*,\s*(?:System\.)?DBNull\.Value', text)}
         inserted, filetypes = set(), param_types(text)
         for sql, after, before in sql_texts(text):
             if not re.search(r"\b(SELECT|INSERT|UPDATE|DELETE|EXEC|MERGE)\b", sql, re.I): continue
@@ -382,6 +383,7 @@ def main():
                 inserted |= scan(info, piece, ptypes, auth)
             info.texts.append((os.path.relpath(fn, ROOT), sql, auth, ptypes))
         fills = [m.start() for m in re.finditer(r"void LlenaDatos\s*\(\s*(?:System\.Data\.)?DataRow\s+(\w+)", text)]
+        for t in inserted: info.tables[t]["nulls"] |= nulls  # parameters this file may send as NULL
         stem = os.path.basename(fn).split(".")[0].upper()
         if stem in inserted: inserted = {stem}
         if len(fills) == 1 and len(inserted) == 1:
@@ -437,6 +439,7 @@ def ddl(info, t):
         if d["has_insert"] and d["inserted"]:
             if len(missing) == 1 and missing[0] != "ID_COMPANY": ident = missing[0]
             elif missing: key = []
+        if set(key) & d["nulls"] - {"ID_COMPANY"}: key, ident = [], None  # a key column the code may insert as NULL: no key
         if not ident and d["has_insert"] and d["inserted"] and "ID" in names and "ID" not in d["inserted"]:
             ident = "ID"
             if not key: key = ["ID"]
