@@ -5,7 +5,8 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Commercial: budgets (BtPresupuestos), their contact forms (BtPresupuestosOrigen) and texts (BtPresupuestosTextos), tariffs (BtTarifas), claims (BtReclamacion, BtReclamacionTipo).</summary>
+    /// <summary>Commercial: budgets (BtPresupuestos), their contact forms (BtPresupuestosOrigen) and texts (BtPresupuestosTextos), tariffs (BtTarifas), claims (BtReclamacion, BtReclamacionTipo, BtTextosReclamaciones),
+    /// tariff services (BtTarifaTipoServicio, BtTarifaServicio), surveys (DropDownEncuestas).</summary>
     [Collection("BD")]
     public class ComercialTests
     {
@@ -88,5 +89,27 @@ namespace Tests
         [Fact]
         public void TextoDeReclamacion() => Entorno.Mantenimiento(new ReclamacionTextoDocumento { COD_RECLAMACION_TEXTO_DOCUMENTO = new ConsultaReclamacionTextoDocumento().RecuperaId() + 1, DESCRIPCION = "RESPUESTA", TEXTO = "Lamentamos" },
             "COD_RECLAMACION_TEXTO_DOCUMENTO", () => new ConsultaReclamacionTextoDocumento().ConsultaGrid(), "TEXTO", "Agradecemos", k => new ConsultaReclamacionTextoDocumento().CargarFicha((int)k));
+
+        [Fact]
+        public void Encuesta_ConSusBloquesYPreguntas()
+        {
+            // Frm_Encuesta (DropDownEncuestas): a survey by language, its blocks (Frm_Encuesta_Tipo) and questions (Frm_Encuesta_Tipo_Pregunta), each numbered within its parent
+            var encuesta = new Encuesta { NOMBRE = "SATISFACCION", COD_IDIOMA = "es" };
+            Assert.Equal(1, encuesta.Insert());
+            var bloque = new EncuestaTipo { COD_ENCUESTA = encuesta.COD_ENCUESTA, DESCRIPCION = "CONDUCTOR" };
+            Assert.Equal(1, bloque.Insert());
+            Func<string, EncuestaTipoPregunta> pregunta = texto =>
+            {
+                var p = new EncuestaTipoPregunta { COD_ENCUESTA = encuesta.COD_ENCUESTA, COD_ENCUESTA_TIPO = bloque.COD_ENCUESTA_TIPO, PREGUNTA = texto };
+                Assert.Equal(1, p.Insert());
+                return p;
+            };
+            Assert.Equal(1, pregunta("¿Puntual?").COD_ENCUESTA_TIPO_PREGUNTA);
+            Assert.Equal(2, pregunta("¿Amable?").COD_ENCUESTA_TIPO_PREGUNTA);
+            Assert.True(Entorno.EnGrid(new ConsultaEncuesta().ConsultaGrid("es"), "COD_ENCUESTA", encuesta.COD_ENCUESTA));
+            Assert.False(Entorno.EnGrid(new ConsultaEncuesta().ConsultaGrid("en"), "COD_ENCUESTA", encuesta.COD_ENCUESTA));
+            Assert.Equal(1, new ConsultaEncuestaTipo().ConsultaGrid(encuesta.COD_ENCUESTA).Rows.Count);
+            Assert.Equal(0, new ConsultaEncuesta().ContarEncuestasHechas(encuesta.COD_ENCUESTA));
+        }
     }
 }
