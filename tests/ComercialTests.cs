@@ -111,5 +111,33 @@ namespace Tests
             Assert.Equal(1, new ConsultaEncuestaTipo().ConsultaGrid(encuesta.COD_ENCUESTA).Rows.Count);
             Assert.Equal(0, new ConsultaEncuesta().ContarEncuestasHechas(encuesta.COD_ENCUESTA));
         }
+
+        [Fact]
+        public void Presupuesto_ConfirmarItinerariosGeneraServiciosTodosONinguno()
+        {
+            // Frm_PresupuestoConfirmarServicios: Presupuesto.ConfirmarServicios turns itineraries into discretionary services in one transaction; the budget's state follows
+            var presupuesto = new Presupuesto { ESTADO = "P", CLI_NOMBRE = "BODA", COD_CLIENTE = Entorno.Cliente(), FECHA_ALTA = new DateTime(2026, 5, 4), VER_TOTAL = "S", SEGUIMIENTO = "N", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, presupuesto.Insert());
+            var dia = new DateTime(2026, 6, 20);
+            Func<string, PresupuestoServicio> itinerario = descripcion =>
+            {
+                var i = new PresupuestoServicio { COD_PRESUPUESTO = presupuesto.COD_PRESUPUESTO, DESCRIPCION = descripcion, FECHA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_SALIDA = dia.AddHours(17), HORA_PRESENTACION = dia.AddHours(16), HORA_LLEGADA = dia.AddHours(23), NUM_VEHICULOS = 1, NUM_PLAZAS = 50, ESTADO = "P" };
+                Assert.Equal(1, i.Insert());
+                return i;
+            };
+            PresupuestoServicio ida = itinerario("IGLESIA - FINCA"), vuelta = itinerario("FINCA - HOTEL");
+            var consulta = new ConsultaPresupuesto();
+
+            Assert.False(presupuesto.ConfirmarServicios(new List<int> { ida.COD_SERVICIO, 999 }));
+            Assert.Equal(0, consulta.NumItinerarioConfirmados(presupuesto.COD_PRESUPUESTO));
+            Assert.True(presupuesto.ConfirmarServicios(new List<int> { ida.COD_SERVICIO }));
+            Assert.Equal(1, consulta.NumItinerarioConfirmados(presupuesto.COD_PRESUPUESTO));
+            presupuesto.ActualizarEstadoPresupuestoSegunEstadoItinerarios();
+            Assert.Equal("AP", consulta.CargarFicha(presupuesto.COD_PRESUPUESTO).ESTADO);
+            Assert.True(presupuesto.ConfirmarServicios(new List<int> { vuelta.COD_SERVICIO }));
+            presupuesto.ActualizarEstadoPresupuestoSegunEstadoItinerarios();
+            Assert.Equal("A", consulta.CargarFicha(presupuesto.COD_PRESUPUESTO).ESTADO);
+            Assert.Equal(2, new ConsultaServicioDiscrecional().ContarServicios(new Dictionary<string, object> { { "CodPresupuesto", presupuesto.COD_PRESUPUESTO } }));
+        }
     }
 }
