@@ -399,7 +399,7 @@ def main():
 def coltype(info, t, c, counter):
     typ = coltype1(info, t, c, counter)
     # hours and shift times passed as Date keep their time
-    return "DATETIME" if typ == "DATE" and re.match(r"^(HORA|TIEMPO_|TURNO_\d+_(INI|FIN)$)", c) else typ
+    return "DATETIME" if typ == "DATE" and re.search(r"HORA|^TIEMPO_|^TURNO_\d+_(INI|FIN)$", c) else typ
 
 
 def coltype1(info, t, c, counter):
