@@ -359,7 +359,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             ImprimirFactura(COD_FACTURA, COD_EMPRESA, SERIE, true, false, false, false, false);
         }
 
-        private void ImprimirFactura(string COD_FACTURA, int COD_EMPRESA, string SERIE, bool DESGLOSAR, bool RECIBO, bool RESUMEN, bool soloTotal, bool mostrarCobros)
+        private void ImprimirFactura(string COD_FACTURA, int COD_EMPRESA, string SERIE, bool DESGLOSAR, bool RECIBO = false, bool RESUMEN = false, bool soloTotal = false, bool mostrarCobros = false)
         {
             Impresion Timp = new Impresion();
 
@@ -518,7 +518,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                 if (!string.IsNullOrEmpty(oFac.FACTURAE_INVOICECODE))
                 {
                     // Convert.ToInt32 throws if the stored invoice code is not numeric.
-                    var result = b2brouter.b2brouter.EliminarFactura(Convert.ToInt32(oFac.FACTURAE_INVOICECODE));
+                    var result = Capa_Negocio.b2brouter.b2brouter.EliminarFactura(Convert.ToInt32(oFac.FACTURAE_INVOICECODE));
                     // If removal from the e-invoicing service fails, its messages are shown and
                     // the user may still void locally. Declining leaves both the local and the
                     // remote invoice as they were.

@@ -319,7 +319,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             if (passwordCorrecta)
             {
                 //Muestra el formulario para cambiar el importe
-                Frm_Factura_ModificarImportes frm = new Frm_Factura_ModificarImportes(TxtCodFactura.Text, COD_EMPRESA, SERIE, false);
+                Frm_Factura_ModificarImportes frm = new Frm_Factura_ModificarImportes(TxtCodFactura.Text, COD_EMPRESA, SERIE);
                 frm.ShowDialog();
             }
         }

@@ -478,7 +478,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                 resultado_eliminarOtrosConceptosFacturaImporte >= 0 &&
                 resultado_eliminarFacturaDetalle >= 0 &&
                 resultado_eliminarFacturaDetalleConcepto >= 0 &&
-                resultado_eliminarFacturaDetalleTotalesIva >= 0 &&
+                resultadoEliminarFacturaDetalleTotalesIva >= 0 &&
                 resultado_eliminarFacturaDetalleTotales >= 0 &&
                 resultadoCabeceraTotalesIVA >= 0 &&
                 resultado_eliminarFacturaCabeceraTotales >= 0

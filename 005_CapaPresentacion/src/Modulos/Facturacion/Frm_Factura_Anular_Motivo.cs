@@ -44,8 +44,8 @@ namespace Capa_Presentacion.Modulos.Facturacion
         private void Frm_Factura_Anular_Motivo_Load(object sender, EventArgs e)
         {
             // The Tag is set first because the translated text below is read from it.
-            LblSubtitulo.Tag = tipo == TipoRegistroAnular.FACTURA ? "tIndiqueElMotivoPorElQueQuiereAnularLaFactura" : "tIndiqueElMotivoPorElQueQuiereAnularElCobro";
-            LblWarning.Tag = tipo == TipoRegistroAnular.FACTURA ? "tEsteMotivoQuedaraRegistradoJuntoConLaAnulacionDeLaFactura" : "tEsteMotivoQuedaraRegistradoJuntoConLaAnulacionDelCobro";
+            LblSubtitulo.Tag = tipo == TipoRegistroAnular.Factura ? "tIndiqueElMotivoPorElQueQuiereAnularLaFactura" : "tIndiqueElMotivoPorElQueQuiereAnularElCobro";
+            LblWarning.Tag = tipo == TipoRegistroAnular.Factura ? "tEsteMotivoQuedaraRegistradoJuntoConLaAnulacionDeLaFactura" : "tEsteMotivoQuedaraRegistradoJuntoConLaAnulacionDelCobro";
 
             LblSubtitulo.Text = Utilidades.Traducir(this.LblSubtitulo.Tag.ToString());
             LblWarning.Text = Utilidades.Traducir(this.LblWarning.Tag.ToString());

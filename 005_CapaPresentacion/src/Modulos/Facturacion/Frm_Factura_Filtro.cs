@@ -15,6 +15,8 @@ namespace Capa_Presentacion.Modulos.Facturacion
 {
     public partial class Frm_Factura_Filtro : XtraForm
     {
+        private bool IsActive => Form.ActiveForm == this;
+
         #region Variables Locales
 
         /// <summary>

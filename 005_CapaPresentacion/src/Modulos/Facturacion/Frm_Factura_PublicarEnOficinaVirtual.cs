@@ -363,7 +363,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                     var objFactura = new ConsultaFacturaCabecera().CargarFicha(cod_factura);
                     var imp = new Impresion();
                     var facturas = new string[] { cod_factura };
-                    var urlArchivo = imp.Factura(facturas: facturas, companyId: objFactura.COD_EMPRESA, serie: objFactura.SERIE, tipFor: "FACTURA", Lenguaje: "FACTURA", AutoVer: true, GuardarBBDD: false, GuardarArchivo: false, Silencioso: true);
+                    var urlArchivo = imp.Factura(facturas, objFactura.COD_EMPRESA, objFactura.SERIE, "FACTURA", "FACTURA", true, false, false, false);
                     // The PDF is written next to the generated HTML with the same name, e.g.
                     // "F001.html" becomes "F001.pdf".
                     string rutaPDF = urlArchivo.Replace(".html", ".pdf");

@@ -18,6 +18,8 @@ using Capa_Presentacion.Reports;
 using DevExpress.Utils;
 using DevExpress.Images;
 using Capa_Presentacion.Modulos.Integraciones.B2BRouter;
+using ValidarNifCifNie = Capa_Negocio.ValidarNifCifNie;
+using static Capa_Negocio.Modulos;
 
 namespace Capa_Presentacion.Modulos.Facturacion
 {

@@ -97,7 +97,7 @@ namespace Capa_Presentacion.Modulos.Gastos
             try
             {
                 ConsultaGastoConcepto cons = new ConsultaGastoConcepto();
-                ArrayList result = cons.ConsultaGridListado();
+                var result = cons.ConsultaGridListado();
                 gridControlConsulta.DataSource = result;
             }
             catch (Exception ex)

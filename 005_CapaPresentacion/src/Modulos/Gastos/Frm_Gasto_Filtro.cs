@@ -15,6 +15,8 @@ namespace Capa_Presentacion.Modulos.Gastos
 {
     public partial class Frm_Gasto_Filtro : XtraForm
     {
+        private bool IsActive => Form.ActiveForm == this;
+
         #region VARIABLES
         /// <summary>
         /// Rebuilt from the controls on every ContarRegistros call; its key names are what

@@ -332,6 +332,13 @@ namespace Capa_Presentacion.Modulos.Facturacion.EnlaceContable
            
         }
 
+        private enum DELANTE_DETRAS { DELANTE, DETRAS }
+
+        private string RellenaEspaciosEnBlanco(DELANTE_DETRAS Tipo, string CampoOriginal, int Caracteres)
+        {
+            return RellenaEspaciosEnBlanco(Tipo.ToString(), CampoOriginal, Caracteres);
+        }
+
         /// <summary>
         /// "DETRAS" pads on the right, and any other value pads on the left, e.g. ("DELANTE",
         /// "12.50", 16) gives 11 spaces plus "12.50". Input at or over the width is returned

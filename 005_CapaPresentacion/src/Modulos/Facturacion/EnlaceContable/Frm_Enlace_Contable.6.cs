@@ -442,7 +442,7 @@ namespace Capa_Presentacion.Modulos.Facturacion.EnlaceContable
             if (Utilidades.SoyMaquinaDesarrollo()) CodUsuario = -1;
 
             //Contabiliza los cobros seleccionados
-            bool res = cob.ContabilizarCobros(FiltrosCobros, CodUsuario);
+            cob.ContabilizarCobros(FiltrosCobros, CodUsuario);
 
             //fin proceso
             if (Uc_MessageBox.Confirm("tProcesoFinalizado", "MDeseaAbrirElDirectorioDondeSeHanGeneradoLosArchivos"))
@@ -547,7 +547,7 @@ namespace Capa_Presentacion.Modulos.Facturacion.EnlaceContable
             if (Utilidades.SoyMaquinaDesarrollo()) CodUsuario = -1;
 
             //Contabiliza los cobros seleccionados
-            bool res = sdcob.ContabilizarAnticipos(FiltrosAnticipos, CodUsuario);
+            sdcob.ContabilizarAnticipos(FiltrosAnticipos, CodUsuario);
 
             //fin proceso
             if (Uc_MessageBox.Confirm("tProcesoFinalizado", "MDeseaAbrirElDirectorioDondeSeHanGeneradoLosArchivos"))
@@ -645,7 +645,7 @@ namespace Capa_Presentacion.Modulos.Facturacion.EnlaceContable
                 if (Utilidades.SoyMaquinaDesarrollo()) CodUsuario = -1;
 
                 // Marks by the same Filtros used to build the CSV.
-                bool res = fac.ContabilizarFacturas(Filtros, CodUsuario);
+                fac.ContabilizarFacturas(Filtros, CodUsuario);
                
 
                 //fin proceso

@@ -6,6 +6,7 @@ using System.Linq;
 using Capa_Negocio;
 using Capa_Presentacion.Reports;
 using Capa_Presentacion.Utiles;
+using ValidarNifCifNie = Capa_Negocio.ValidarNifCifNie;
 
 namespace Capa_Presentacion.Modulos.Facturacion.FacturaE
 {
@@ -103,7 +104,7 @@ namespace Capa_Presentacion.Modulos.Facturacion.FacturaE
                 diccionario["@PERSON_TYPE_CODE_J"] = true;
                 diccionario["@PERSON_TYPE_CODE_F"] = false;
             }
-            else if(TipoNif == ValidarNifCifNie.Tipo.NIEE || TipoNif == ValidarNifCifNie.Tipo.NIF)
+            else if(TipoNif == ValidarNifCifNie.Tipo.NIE || TipoNif == ValidarNifCifNie.Tipo.NIF)
             {
                 diccionario["PERSON_TYPE_CODE"] = "F";
                 diccionario["@PERSON_TYPE_CODE_F"] = true;
