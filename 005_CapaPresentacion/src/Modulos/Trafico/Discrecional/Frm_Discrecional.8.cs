@@ -1,0 +1,481 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Capa_Negocio;
+using Capa_Presentacion.UserControls;
+using Capa_Presentacion.Utiles;
+
+namespace Capa_Presentacion.Modulos.Trafico.Discrecional
+{
+    public partial class Frm_Discrecional : DevExpress.XtraEditors.XtraForm
+    {
+        #region Formulario
+
+        /// <summary>
+        /// Set from the owning grid: whether the service shown is its first or last loaded row.
+        /// PageUp and PageDown move to the neighbouring service only when there is one.
+        /// </summary>
+        private bool EsPrimerRegistro = true, EsUltimoRegistro = true;
+
+        private void HabilitarNavegacion(bool primero, bool ultimo)
+        {
+            EsPrimerRegistro = primero;
+            EsUltimoRegistro = ultimo;
+        }
+
+        private void Frm_Discrecional_Shown(object sender, EventArgs e)
+        {
+            if (_sEstado == "INSERT") TxtCodCliente.Focus();
+            else TxtDescripcion.Focus();
+            if (SoloLectura) BtAceptar.Enabled = false;
+        }
+
+        private void Frm_Discrecional_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape) Close();
+            else if (e.KeyCode == Keys.F12 && !SoloLectura) BtAceptar_Click(BtAceptar, EventArgs.Empty);
+            else if ((e.KeyCode == Keys.PageUp && !EsPrimerRegistro) || (e.KeyCode == Keys.PageDown && !EsUltimoRegistro))
+            {
+                if (!(Owner is Frm_Discrecional_Grid grid)) return;
+                object[] registro = e.KeyCode == Keys.PageUp ? grid.RegistroAnterior() : grid.RegistroSiguiente();
+                HabilitarNavegacion((bool)registro[0], (bool)registro[1]);
+                iUltimoIdInsertado = (int)registro[2];
+                sSerieFact = (string)registro[3];
+                LoadDatos();
+            }
+        }
+
+        /// <summary>
+        /// A service being created that was never stored leaves nothing behind; closing needs no
+        /// other check.
+        /// </summary>
+        private void Frm_Discrecional_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            Utilidades.CerrarWaitingForm();
+        }
+
+        private void BtCancelar_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void BtCancelar_Leave(object sender, EventArgs e)
+        {
+            TxtCodCliente.Focus();
+        }
+
+        private void BtDescripcionAmpliacion_Click(object sender, EventArgs e)
+        {
+            PanelDescripcionAmpliacion.Visible = true;
+            PanelDescripcionAmpliacion.BringToFront();
+            TxtDescripcionAmpliacion.Focus();
+        }
+
+        private void BtCerrarDescripcionAmpliacion_Click(object sender, EventArgs e)
+        {
+            PanelDescripcionAmpliacion.Visible = false;
+        }
+
+        #endregion
+
+        #region Buscadores de la cabecera
+
+        /// <summary>
+        /// The form's own search: nothing in read-only mode.
+        /// </summary>
+        private void FormBuscar(TextEdit txtCodigo, TextEdit txtDescripcion, string tabla)
+        {
+            if (SoloLectura) return;
+            Utilidades.FormBuscar(txtCodigo, txtDescripcion, tabla);
+        }
+
+        /// <summary>
+        /// Looks the typed code up. An empty box clears the description; an unknown code is
+        /// reported, both boxes are cleared and focus goes back. True when a record was found.
+        /// </summary>
+        private bool BuscarCodigo(TextEdit txtCodigo, TextEdit txtDescripcion, Func<int, bool> existe, Func<int, string> descripcion)
+        {
+            if (SoloLectura) return false;
+            if (txtCodigo.Text.Length == 0 || txtCodigo.Text == "0")
+            {
+                txtDescripcion.Text = string.Empty;
+                return false;
+            }
+            int codigo = Convert.ToInt32(txtCodigo.Text);
+            if (existe(codigo))
+            {
+                txtDescripcion.Text = descripcion(codigo);
+                return true;
+            }
+            Uc_MessageBox.Alert("tError", "MNoSeHaEncontradoRegistro", Uc_MessageBox.Tipo.Error);
+            txtCodigo.Text = string.Empty;
+            txtDescripcion.Text = string.Empty;
+            txtCodigo.Focus();
+            return false;
+        }
+
+        private void TxtCodCliente_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F3 && !SoloLectura) Utilidades.FormBuscarCliente(TxtCodCliente, TxtDesCliente);
+        }
+
+        private void BtBuscarCliente_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            Utilidades.FormBuscarCliente(TxtCodCliente, TxtDesCliente);
+            TxtCodCliente_Leave(TxtCodCliente, EventArgs.Empty);
+        }
+
+        private void TxtCodCliente_Leave(object sender, EventArgs e)
+        {
+            BuscarCodigo(TxtCodCliente, TxtDesCliente, c => new ConsultaCliente().Existe(c), c => new ConsultaCliente().CargarFicha(c).NOMBRE);
+        }
+
+        private void TxtDesCliente_EditValueChanged(object sender, EventArgs e)
+        {
+            BtAbrirCliente.Enabled = TxtDesCliente.Text.Length > 0;
+        }
+
+        private void TxtCodConductor_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F3 && !SoloLectura) BtBuscarConductor_Click(sender, e);
+        }
+
+        private void BtBuscarConductor_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            Utilidades.FormBuscarConductor(TxtCodConductor, TxtDesConductor);
+            TxtCodConductor_Leave(TxtCodConductor, EventArgs.Empty);
+        }
+
+        private void TxtCodConductor_Leave(object sender, EventArgs e)
+        {
+            if (BuscarCodigo(TxtCodConductor, TxtDesConductor, c => new ConsultaConductor().Existe(c), c => new ConsultaConductor().CargarFicha(c).NOMBRE))
+                Utilidades.MostrarMensajeConductorInactivo(new ConsultaConductor().CargarFicha(Convert.ToInt32(TxtCodConductor.Text)));
+        }
+
+        private void TxtCodConductor2_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F3 && !SoloLectura) BtBuscarConductor2_Click(sender, e);
+        }
+
+        private void BtBuscarConductor2_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            Utilidades.FormBuscarConductor(TxtCodConductor2, TxtDesConductor2);
+            TxtCodConductor2_Leave(TxtCodConductor2, EventArgs.Empty);
+        }
+
+        private void TxtCodConductor2_Leave(object sender, EventArgs e)
+        {
+            if (BuscarCodigo(TxtCodConductor2, TxtDesConductor2, c => new ConsultaConductor().Existe(c), c => new ConsultaConductor().CargarFicha(c).NOMBRE))
+                Utilidades.MostrarMensajeConductorInactivo(new ConsultaConductor().CargarFicha(Convert.ToInt32(TxtCodConductor2.Text)));
+        }
+
+        private void TxtCodVehiculo_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F3 && !SoloLectura) BtBuscar_Vehiculo_Click(sender, e);
+        }
+
+        private void BtBuscar_Vehiculo_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            Utilidades.FormBuscarVehiculo(TxtCodVehiculo, TxtDesVehiculo);
+            TxtCodVehiculo_Leave(TxtCodVehiculo, EventArgs.Empty);
+        }
+
+        private void TxtCodVehiculo_Leave(object sender, EventArgs e)
+        {
+            if (!BuscarCodigo(TxtCodVehiculo, TxtDesVehiculo, c => new ConsultaVehiculo().Existe(c), c => new ConsultaVehiculo().CargarFicha(c).MATRICULA)) return;
+            Vehiculo vehiculo = new ConsultaVehiculo().CargarFicha(Convert.ToInt32(TxtCodVehiculo.Text));
+            Utilidades.MostrarMensajeVehiculoInactivoParaTrafico(vehiculo);
+            Utilidades.MostrarMensajeVehiculoInactivo(vehiculo);
+            // The vehicle's own driver fills an empty driver box; a driver already given stays.
+            if (vehiculo.COD_CONDUCTOR > 0 && TxtCodConductor.Text.Length == 0)
+            {
+                TxtCodConductor.Text = vehiculo.COD_CONDUCTOR.ToString();
+                TxtCodConductor_Leave(TxtCodConductor, EventArgs.Empty);
+            }
+        }
+
+        private void TxtCodTipoServicio_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F3) FormBuscar(TxtCodTipoServicio, TxtDesTipoServicio, "SERVICIO_TIPO");
+        }
+
+        private void BtBuscarTipoServicio_Click(object sender, EventArgs e)
+        {
+            FormBuscar(TxtCodTipoServicio, TxtDesTipoServicio, "SERVICIO_TIPO");
+        }
+
+        private void TxtCodTipoServicio_Leave(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            if (TxtCodTipoServicio.Text.Length == 0)
+            {
+                TxtDesTipoServicio.Text = string.Empty;
+                return;
+            }
+            ConsultaServicioTipo consulta = new ConsultaServicioTipo();
+            if (consulta.Existe(TxtCodTipoServicio.Text))
+                TxtDesTipoServicio.Text = consulta.CargarFicha(TxtCodTipoServicio.Text).DESCRIPCION;
+            else
+            {
+                Uc_MessageBox.Alert("tError", "MNoSeHaEncontradoRegistro", Uc_MessageBox.Tipo.Error);
+                TxtCodTipoServicio.Text = string.Empty;
+                TxtDesTipoServicio.Text = string.Empty;
+                TxtCodTipoServicio.Focus();
+            }
+        }
+
+        private void BtBuscarVehiculoTipo_Click_1(object sender, EventArgs e)
+        {
+            BtBuscarVehiculoTipo_Click(sender, e);
+        }
+
+        #endregion
+
+        #region Fichas relacionadas
+
+        private void BtAbrirCliente_Click(object sender, EventArgs e)
+        {
+            if (TxtCodCliente.Text.Length == 0) return;
+            new Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente(Convert.ToInt32(TxtCodCliente.Text)).ShowDialog();
+        }
+
+        private void BtAbrirVehiculo_Click(object sender, EventArgs e)
+        {
+            if (TxtCodVehiculo.Text.Length == 0) return;
+            new Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.Frm_Vehiculo(Convert.ToInt32(TxtCodVehiculo.Text)).ShowDialog();
+        }
+
+        private void BtAbrirConductor1_Click(object sender, EventArgs e)
+        {
+            if (TxtCodConductor.Text.Length == 0) return;
+            new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_Conductor(Convert.ToInt32(TxtCodConductor.Text)).ShowDialog();
+        }
+
+        private void BtAbrirConductor2_Click(object sender, EventArgs e)
+        {
+            if (TxtCodConductor2.Text.Length == 0) return;
+            new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_Conductor(Convert.ToInt32(TxtCodConductor2.Text)).ShowDialog();
+        }
+
+        /// <summary>
+        /// Creates the record in its own form and, when one was stored, takes its code.
+        /// </summary>
+        private void BtNuevoCliente_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            var frm = new Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente();
+            frm.ShowDialog();
+            if (frm.iUltimoIdInsertado <= 0) return;
+            TxtCodCliente.Text = frm.iUltimoIdInsertado.ToString();
+            TxtCodCliente_Leave(TxtCodCliente, EventArgs.Empty);
+        }
+
+        private void BtNuevoVehiculo_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            var frm = new Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.Frm_Vehiculo();
+            frm.ShowDialog();
+            if (frm.iUltimoIdInsertado <= 0) return;
+            TxtCodVehiculo.Text = frm.iUltimoIdInsertado.ToString();
+            TxtCodVehiculo_Leave(TxtCodVehiculo, EventArgs.Empty);
+        }
+
+        private void BtNuevoConductor_Click(object sender, EventArgs e)
+        {
+            NuevoConductor(TxtCodConductor, TxtCodConductor_Leave);
+        }
+
+        private void BtNuevoConductor2_Click(object sender, EventArgs e)
+        {
+            NuevoConductor(TxtCodConductor2, TxtCodConductor2_Leave);
+        }
+
+        private void NuevoConductor(TextEdit txtCodigo, EventHandler buscar)
+        {
+            if (SoloLectura) return;
+            var frm = new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_Conductor();
+            frm.ShowDialog();
+            if (frm.iUltimoIdInsertado <= 0) return;
+            txtCodigo.Text = frm.iUltimoIdInsertado.ToString();
+            buscar(txtCodigo, EventArgs.Empty);
+        }
+
+        private void BtMostrarExpediente_Click(object sender, EventArgs e)
+        {
+            if (TxtCodExpediente.Text.Length == 0) return;
+            new Frm_DiscrecionalExpediente(Convert.ToInt32(TxtCodExpediente.Text)).ShowDialog();
+        }
+
+        private void BtMostrarPresupuesto_Click(object sender, EventArgs e)
+        {
+            if (TxtCodPresupuesto.Text.Length == 0 || TxtCodPresupuesto.Text == "0") return;
+            new Capa_Presentacion.Modulos.Comercial.Frm_Presupuesto(Convert.ToInt32(TxtCodPresupuesto.Text)).ShowDialog();
+        }
+
+        private void BtRendimiento_Click(object sender, EventArgs e)
+        {
+            if (_sEstado != "UPDATE") return;
+            new Frm_Discrecional_Rendimiento(iUltimoIdInsertado, sSerieFact).ShowDialog();
+        }
+
+        private void BtContacto_Click(object sender, EventArgs e)
+        {
+            if (_sEstado != "UPDATE") return;
+            new Frm_Discrecional_ClienteContacto(iUltimoIdInsertado, sSerieFact).ShowDialog();
+        }
+
+        private void BtCerrarServicio_Click(object sender, EventArgs e)
+        {
+            if (_sEstado != "UPDATE") return;
+            new Frm_DiscrecionalCierre(iUltimoIdInsertado, sSerieFact).ShowDialog();
+            LoadDatos();
+        }
+
+        private void BtAnular_Click(object sender, EventArgs e)
+        {
+            if (_sEstado != "UPDATE" || SoloLectura) return;
+            new Frm_DiscrecionalAnular(iUltimoIdInsertado, sSerieFact).ShowDialog();
+            LoadDatos();
+        }
+
+        private void BtReserva_Click(object sender, EventArgs e)
+        {
+            if (_sEstado != "UPDATE") return;
+            new Frm_DiscrecionalReserva(iUltimoIdInsertado).ShowDialog();
+        }
+
+        #endregion
+
+        #region Incidencias
+
+        private void ModificarIncidencia()
+        {
+            int[] filas = gvIncidencias.GetSelectedRows();
+            if (filas.Length != 1 || filas[0] < 0) return;
+            int idIncidencia = Convert.ToInt32(gvIncidencias.GetRowCellValue(filas[0], "ID_INCIDENCIA"));
+            Frm_DiscrecionalIncidencia frm = new Frm_DiscrecionalIncidencia(iUltimoIdInsertado, sSerieFact, idIncidencia) { Owner = this };
+            frm.ShowDialog();
+            CargarDatosIncidencias(iUltimoIdInsertado, sSerieFact);
+        }
+
+        #endregion
+        #region Aceptar
+
+        private void BtAceptar_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            if (Aceptar()) Close();
+        }
+
+        /// <summary>
+        /// Checks the required fields and stores the service. A new service gets its code when
+        /// stored and the form switches to editing it, so its tabs become usable. True when stored.
+        /// </summary>
+        private bool Aceptar()
+        {
+            if (!ValidarFormularios.ValidarForm(this, new[] { TxtCodCliente.Name, TxtDescripcion.Name, TxtFechaSalida.Name, TxtFechaLlegada.Name, TxtCodTipoServicio.Name })) return false;
+            if (TxtFechaLlegada.DateTime.Date < TxtFechaSalida.DateTime.Date)
+            {
+                Uc_MessageBox.Alert("tError", "MLaFechaDeLlegadaNoPuedeSerAnteriorALaFechaSalida", Uc_MessageBox.Tipo.Error);
+                return false;
+            }
+
+            ServicioDiscrecional servicio = _sEstado == "UPDATE" ? new ConsultaServicioDiscrecional().CargarFicha(iUltimoIdInsertado, sSerieFact) : new ServicioDiscrecional();
+            servicio.SERIE_FACT = sSerieFact;
+            servicio.DESCRIPCION = TxtDescripcion.Text;
+            servicio.DESCRIPCION_AMPLIACION = TxtDescripcionAmpliacion.Text;
+            servicio.ANOTACIONES = TxtAnotaciones.Text;
+            servicio.NOTAS_INTERNAS = TxtAnotacionesInternas.Text;
+            servicio.REFERENCIA = TxtReferencia.Text;
+            servicio.NOMBRE_GRUPO = TxtGrupo.Text;
+            servicio.GRUPO_RESPONSABLE = TxtResponsable.Text;
+            servicio.NUM_VUELO = TxtVuelo.Text;
+            servicio.PLACA = TxtPlaca.Text;
+            servicio.NUM_PLAZAS = Entero(TxtNumPlazas.Text);
+            servicio.KMS = Entero(TxtKms.Text);
+            servicio.FECHA_SALIDA = TxtFechaSalida.DateTime.Date;
+            servicio.FECHA_LLEGADA = TxtFechaLlegada.DateTime.Date;
+            servicio.HORA_SALIDA = TxtHoraSalida.Time;
+            servicio.HORA_LLEGADA = TxtHoraLlegada.Time;
+            servicio.HORA_PRESENTACION = TxtHoraPresentacion.Time;
+            servicio.DESC_ITINERARIO = TxtItinerario.Text;
+            servicio.PARADAS_INTERMEDIAS = TxtParadasIntermedias.Text;
+            servicio.LUGAR_SALIDA = TxtLugarSalida.Text;
+            servicio.LUGAR_LLEGADA = TxtLugarLlegada.Text;
+            servicio.POBLACION_SALIDA = TxtPoblacionSalida.Text;
+            servicio.POBLACION_LLEGADA = TxtPoblacionLlegada.Text;
+            servicio.COOR_X_LUGAR_SALIDA = TxtCoordXSalida.Text;
+            servicio.COOR_Y_LUGAR_SALIDA = TxtCoordYSalida.Text;
+            servicio.COOR_X_LUGAR_LLEGADA = TxtCoordXLlegada.Text;
+            servicio.COOR_Y_LUGAR_LLEGADA = TxtCoordYLlegada.Text;
+            servicio.COD_MUNICIPIO_ORIGEN = Entero(TxtCodMunicipioOrigen.Text);
+            servicio.COD_MUNICIPIO_DESTINO = Entero(TxtCodMunicipioDestino.Text);
+            servicio.POBLACION_LEJANA = poblacionLejana;
+            servicio.LUGAR_LEJANO = lugarLejano;
+            servicio.COD_MUNICIPIO_LEJANO = codMunicipioLejano;
+
+            servicio.COD_CLIENTE = Entero(TxtCodCliente.Text);
+            servicio.COD_CLIENTE_CONTACTO = CodClienteContacto;
+            servicio.COD_VEHICULO = Entero(TxtCodVehiculo.Text);
+            servicio.COD_CONDUCTOR_1 = Entero(TxtCodConductor.Text);
+            servicio.COD_CONDUCTOR_2 = Entero(TxtCodConductor2.Text);
+            servicio.COD_ASISTENTE = Entero(TxtCodAsistente1.Text);
+            servicio.COD_COMISIONISTA = Entero(TxtCodComisionista.Text);
+            servicio.COD_VEHICULO_TIPO = Entero(TxtCodVehiculoTipo.Text);
+            servicio.COD_SERVICIO_TIPO = TxtCodTipoServicio.Text;
+            servicio.COD_INE = Entero(Convert.ToString(CmbINE.EditValue));
+            servicio.COD_BASE = CmbBase.SelectedIndex >= 0 ? Entero(Convert.ToString(CmbBase.EditValue)) : 0;
+            servicio.COD_TIPO_SERVICIO_PARTE = Convert.ToString(CboTipoServicioParte.EditValue);
+            servicio.IMPORTE_COMISIONISTA = Decimal(TxtImporteComisionista.Text);
+            servicio.IMPORTE_CONDUCTOR = Decimal(TxtImporteConductor.Text);
+            servicio.LIQUIDADO_COMISIONISTA = ChkLiquidadoComisionista.Checked ? "S" : "N";
+
+            servicio.IMPRIMIR_CARTEL = ChkImprimirCartelDietario.Checked ? "S" : "N";
+            servicio.INCLUIR_ITINERIO_FACT = ChkIncluirItinerarioEnFactura.Checked ? "S" : "N";
+            servicio.INCLUIR_ITINERARIO_EN_RESERVA = ChkIncluirItinerarioEnReserva.Checked;
+            servicio.UNIFICAR_CONCEPTOS = ChkUnificarConceptos.Checked ? "S" : "N";
+            servicio.UNIFICAR_CONCEPTOS_DESCRIPCION = TxtUnificarConceptosDescripcion.Text;
+            servicio.NO_FACTURAR = ChkNoFacturar.Checked;
+            servicio.SERVICIO_INTERNO = ChkServicioInterno.Checked ? "S" : "N";
+            servicio.AVISO_SERVICIO = ChkPendienteConfirmar.Checked;
+            servicio.AVISO_AL_FACTURAR = TxtAvisoAlFacturar.Text;
+            servicio.FINDER_ACTIVADO_OV = chkFinderActivado_OV.Checked;
+            servicio.PENDIENTE_REVISION_ALTA_OFICINA_VIRTUAL = CboPendienteRevisionAltaOficinaVirtual.Checked;
+
+            Utilidades.MostrarWaitingForm();
+            int resultado = _sEstado == "UPDATE" ? servicio.Update() : servicio.Insert();
+            Utilidades.CerrarWaitingForm();
+            if (resultado == -1)
+            {
+                Uc_MessageBox.Alert("tError", _sEstado == "UPDATE" ? "MErrorAlGuardarRegistro" : "MErrorAlInsertatRegistro", Uc_MessageBox.Tipo.Error);
+                return false;
+            }
+            iUltimoIdInsertado = servicio.COD_SERV_DISCRE;
+            TxtCodigo.Text = servicio.COD_SERV_DISCRE.ToString();
+            if (_sEstado == "INSERT")
+            {
+                _sEstado = "UPDATE";
+                ModoUpdate(true);
+            }
+            return true;
+        }
+
+        private static int Entero(string texto)
+        {
+            decimal.TryParse(texto, out decimal valor);
+            return (int)valor;
+        }
+
+        private static decimal Decimal(string texto)
+        {
+            decimal.TryParse(texto, out decimal valor);
+            return valor;
+        }
+
+        #endregion
+    }
+}
