@@ -363,19 +363,125 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
         }
 
         #endregion
+        #region Facturacion
+
+        private void PestanaFacturacion(int CodServDiscre, string SerieFact)
+        {
+            gvFacturacionCliente.Columns.Clear();
+            Utilidades.AnadirColumna(gvFacturacionCliente, "COD_CONCEPTO", "", 0, 3, false);
+            Utilidades.AnadirColumna(gvFacturacionCliente, "CONCEPTO", Utilidades.Traducir("tConcepto"), 0, 150);
+            Utilidades.AnadirColumna(gvFacturacionCliente, "POR_IVA", Utilidades.Traducir("tIVA"), 1, 50);
+            Utilidades.AnadirColumnaImporte(gvFacturacionCliente, "IMPORTE", Utilidades.Traducir("tImporte"), 2, 50);
+
+            gvFacturacionTotales.Columns.Clear();
+            gvFacturacionTotales.OptionsView.ShowAutoFilterRow = false;
+            Utilidades.AnadirColumnaImporte(gvFacturacionTotales, "IMPORTE_BASE", Utilidades.Traducir("tImporte"), 0, 50);
+            Utilidades.AnadirColumna(gvFacturacionTotales, "POR_IVA", Utilidades.Traducir("tIVA"), 1, 50);
+            Utilidades.AnadirColumnaImporte(gvFacturacionTotales, "IMPORTE_IVA", Utilidades.Traducir("tImporteIVA"), 2, 50);
+
+            CargarDatosFacturacion(CodServDiscre, SerieFact);
+        }
+
+        /// <summary>
+        /// Billing lines, their totals per tax rate and the service totals. An invoiced service
+        /// shows its invoice and its lines can no longer be added, changed or removed.
+        /// </summary>
+        private void CargarDatosFacturacion(int CodServDiscre, string SerieFact)
+        {
+            try
+            {
+                GridFacturacionCliente.DataSource = new ConsultaServicioDiscrecionalImporte().ConsultaGrid(CodServDiscre, SerieFact);
+                GridFacturacionTotales.DataSource = new ConsultaServicioDiscrecionalTotalesIVA().ConsultaGrid(CodServDiscre, SerieFact);
+
+                ServicioDiscrecionalTotales totales = new ConsultaServicioDiscrecionalTotales().CargarFicha(CodServDiscre, SerieFact);
+                TxtTotal.Text = Convert.ToString(totales.TOTAL);
+                TxtTotalIVA.Text = Convert.ToString(totales.TOTAL_IVA);
+                TxtBaseImponible.Text = Convert.ToString(totales.TOTAL_BASE);
+                TxtSumaImportes.Text = Convert.ToString(totales.TOTAL_IMPORTE);
+
+                string codFactura = new ConsultaServicioDiscrecional().CargarFicha(CodServDiscre, SerieFact).COD_FACTURA;
+                bool facturado = !string.IsNullOrEmpty(codFactura);
+                TxtFactura.Text = codFactura;
+                TxtFactura.Visible = LbFactura.Visible = facturado;
+                BtNuevoImporteFactCliente.Enabled = BtModificarImporteFactCliente.Enabled = BtEliminarImporteFactCliente.Enabled = !facturado;
+            }
+            catch (Exception ex)
+            {
+                sErrorAlCargar = ex.Message;
+            }
+        }
+
+        private void PosicionarRegistroFacturacion(int CodConcepto)
+        {
+            int fila = gvFacturacionCliente.LocateByValue("COD_CONCEPTO", CodConcepto);
+            if (fila == int.MinValue) return;
+            gvFacturacionCliente.FocusedRowHandle = fila;
+            gvFacturacionCliente.Focus();
+        }
+
+        #endregion
+
+        #region Fechas y horas
+
+        private void TxtFechaSalida_EditValueChanged(object sender, EventArgs e)
+        {
+            // A return date before the departure follows the departure.
+            if (TxtFechaLlegada.Text.Length == 0 || TxtFechaLlegada.DateTime.Date < TxtFechaSalida.DateTime.Date)
+                TxtFechaLlegada.DateTime = TxtFechaSalida.DateTime;
+        }
+
+        private void TxtFechaLlegada_EditValueChanged(object sender, EventArgs e)
+        {
+            BtPartirServicioCircuito.Visible = _sEstado == "UPDATE" && TxtNumExpediente.Text.Length == 0 && TxtFechaSalida.DateTime.Date != TxtFechaLlegada.DateTime.Date;
+        }
+
+        private void TxtFechaSalida_Leave(object sender, EventArgs e)
+        {
+            TxtFechaSalida_EditValueChanged(sender, e);
+        }
+
+        private void TxtFechaLlegada_Leave(object sender, EventArgs e)
+        {
+            if (TxtFechaLlegada.DateTime.Date < TxtFechaSalida.DateTime.Date)
+            {
+                Uc_MessageBox.Alert("tError", "MLaFechaDeLlegadaNoPuedeSerAnteriorALaFechaSalida", Uc_MessageBox.Tipo.Error);
+                TxtFechaLlegada.DateTime = TxtFechaSalida.DateTime;
+                TxtFechaLlegada.Focus();
+            }
+        }
+
+        /// <summary>
+        /// An empty report time takes the departure time.
+        /// </summary>
+        private void TxtHoraSalida_Leave(object sender, EventArgs e)
+        {
+            if (TxtHoraPresentacion.Text.Length == 0 || TxtHoraPresentacion.Time.TimeOfDay == TimeSpan.Zero)
+                TxtHoraPresentacion.Time = TxtHoraSalida.Time;
+        }
+
+        /// <summary>
+        /// The description is only stored by Aceptar; leaving it checks nothing.
+        /// </summary>
+        private void TxtDescripcion_Leave(object sender, EventArgs e)
+        {
+        }
+
+        #endregion
+
         #region Aceptar
 
         private void BtAceptar_Click(object sender, EventArgs e)
         {
             if (SoloLectura) return;
-            if (Aceptar()) Close();
+            Aceptar(true);
         }
 
         /// <summary>
-        /// Checks the required fields and stores the service. A new service gets its code when
-        /// stored and the form switches to editing it, so its tabs become usable. True when stored.
+        /// Checks the required fields and stores the service, closing the form afterwards when
+        /// cerrar is true. A new service gets its code when stored and the form switches to
+        /// editing it, so its tabs become usable. True when stored.
         /// </summary>
-        private bool Aceptar()
+        private bool Aceptar(bool cerrar)
         {
             if (!ValidarFormularios.ValidarForm(this, new[] { TxtCodCliente.Name, TxtDescripcion.Name, TxtFechaSalida.Name, TxtFechaLlegada.Name, TxtCodTipoServicio.Name })) return false;
             if (TxtFechaLlegada.DateTime.Date < TxtFechaSalida.DateTime.Date)
@@ -461,6 +567,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 _sEstado = "UPDATE";
                 ModoUpdate(true);
             }
+            if (cerrar) Close();
             return true;
         }
 
