@@ -24,7 +24,7 @@ namespace Tests
         public void Dieta_ValidacionListadoTotalesDuplicadoYBaja()
         {
             // Frm_DietaConcepto: next code, Insert. Frm_Dieta: Insert (pending validation until checked), Update.
-            // Frm_Dieta_Grid counts validated allowances only; Frm_Dieta_TotalesPorConductor adds them up; the grid's duplicate and delete
+            // Frm_Dieta_Grid lists validated allowances only; Frm_Dieta_TotalesPorConductor adds them up; the grid's duplicate and delete
             var concepto = new DietaConcepto { COD_DIETA_CONCEPTO = new ConsultaDietaConcepto().RecuperaId() + 1, DESCRIPCION = "COMIDA", PRECIO_UNIDAD = 12.5m };
             Assert.Equal(1, concepto.Insert());
             int codConductor = NuevoConductor();
@@ -38,6 +38,7 @@ namespace Tests
             dieta.CANTIDAD = 3; dieta.IMPORTE = 37.5m; dieta.PENDIENTE_VALIDAR = false;
             Assert.Equal(1, dieta.Update());
             Assert.Equal(1, grid.ContarDietas(filtrosGrid));
+            Assert.Equal("COMIDA", grid.ConsultaGrid(filtrosGrid, "FECHA_DIETA", "DESC", 0, 50).Rows[0]["DESCRIPCION"]);
 
             Assert.Equal(dieta.COD_DIETA + 1, consulta.CargarFicha(dieta.COD_DIETA).Duplicar());
             Assert.Equal(75m, consulta.ConsultaTotalesPorConductor(Dia, Dia, codConductor).Rows[0]["TOTAL_DIETA"]);
