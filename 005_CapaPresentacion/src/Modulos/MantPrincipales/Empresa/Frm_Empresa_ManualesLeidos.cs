@@ -127,7 +127,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
                 int CodConductor = (int)gvManuales.GetRowCellValue(list[0], "COD_CONDUCTOR");
                 int CodManual = (int)gvManuales.GetRowCellValue(list[0], "COD_MANUAL");
 
-                String ds = new Reports.Impresion().ImprimirManualLeido(CodConductor, CodManual);
+                String ds = new Reports.Impresion().ImprimirManualLeido((int)gvManuales.GetRowCellValue(list[0], "COD_EMPRESA"), CodConductor, CodManual);
                 Reports.Frm_Report frm = new Reports.Frm_Report(ds);
                 frm.ShowDialog();
             }

@@ -266,11 +266,11 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
 
                 try
                 {
-                    bool descarga = Capa_Negocio.Documentos.GestionArchivos.Download(Prefijo, this.GUID, this.NombreOriginal);
+                    Capa_Negocio.Documentos.GestionArchivos.Download(Prefijo, this.GUID, this.NombreOriginal);
                 }
                 catch (Exception)
                 {
-                    bool descarga = Capa_Negocio.Documentos.GestionArchivos.Download("MAN_", this.GUID, this.NombreOriginal);
+                    Capa_Negocio.Documentos.GestionArchivos.Download("MAN_", this.GUID, this.NombreOriginal);
                 }
 
                 // The path is joined by plain concatenation, so TEMP_PATH_IMPRESIONES must end
@@ -295,13 +295,13 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
                     try
                     {
                         this.NombreOriginal = Utiles.Utilidades.QuitarCaracteresEspeciales(this.NombreOriginal);
-                        bool descarga = Capa_Negocio.Documentos.GestionArchivos.Download(Prefijo, this.GUID, this.NombreOriginal);
+                        Capa_Negocio.Documentos.GestionArchivos.Download(Prefijo, this.GUID, this.NombreOriginal);
                     }
                     catch (Exception)
                     {
                         if (Prefijo == "MAN_")
                         {
-                            bool descarga = Capa_Negocio.Documentos.GestionArchivos.Download("MAN_", this.GUID, this.NombreOriginal);
+                            Capa_Negocio.Documentos.GestionArchivos.Download("MAN_", this.GUID, this.NombreOriginal);
                         }                        
                     }
                 }
