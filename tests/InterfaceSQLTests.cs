@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
@@ -59,25 +60,42 @@ namespace Tests
             Assert.Equal(ConnectionState.Closed, Globals.sqlConn.State);
         }
 
+        static void Autorizacion(string sql, object fecha)
+        {
+            var p = new ListaParamsProc();
+            p.Add("ID", SqlDbType.Int, Entorno.ID_COMPANY);
+            p.Add("FECHA", SqlDbType.Date, fecha);
+            Assert.NotEqual(-1, InterfaceSQL.EjecutarComandoSQL(sql, p, Globals.sqlConnAuth));
+        }
+
         [Fact]
         public void LicenciaCaducada_NoEscribeEnTablasDeSoloLecturaNiFactura()
         {
+            // Frm_Login: an AUTH row past its FECHA_EXP is an expired licence; its AUTH_TABLAS_STOREDS_READONLY become read-only (InterfaceSQL), invoicing and day services are refused
             int codigo = new ConsultaClienteGrupo().RecuperaId() + 1;
             List<string> antes = Globals.ListTablasStoredsReadOnly;
-            Globals.LicenciaCaducada = true;
-            Globals.ListTablasStoredsReadOnly = new List<string> { "CLIENTE_GRUPO" };
+            var caducidad = DateTime.Today.AddDays(-1);
+            Autorizacion("UPDATE AUTH SET FECHA_EXP=@FECHA WHERE ID_COMPANY=@ID; INSERT INTO AUTH_TABLAS_STOREDS_READONLY (ID_COMPANY, NOMBRE_TABLA) VALUES (@ID, 'CLIENTE_GRUPO');", caducidad);
             try
             {
+                var login = new Login();
+                Globals.LicenciaCaducada = login.LicenciaCaducada(Entorno.COD_EMP);
+                Assert.True(Globals.LicenciaCaducada);
+                Assert.Equal(caducidad, login.FechaExpiracion(Entorno.COD_EMP));
+                Globals.ListTablasStoredsReadOnly = new ConsultaAuthTablasStoredsReadonly().ListTablasStoredsReadOnly(Globals.ID_COMPANY);
+
                 Assert.Equal(1, new ClienteGrupo { COD_CLIENTE_GRUPO = codigo, DESCRIPCION = "CADUCADA" }.Insert());
                 Assert.False(new ConsultaClienteGrupo().Existe(codigo));
+                Assert.Equal(1, new Comisionista { COD_COMISIONISTA = new ConsultaComisionista().RecuperaId() + 1, NOMBRE = "SIGUE ESCRIBIENDO" }.Insert());
 
                 InterfaceSQL.UltimaInstruccion = string.Empty;
-                Assert.False(new Facturacion().Prefacturacion(System.DateTime.Today.Year, 1, "A", null, System.DateTime.Today, true, null, null, "*", false, null, null, "*", false, null, null, "*", false, string.Empty));
-                Assert.False(new Dietario().ProcedureCrearServReiteracion(System.DateTime.Today.ToString("yyyy-MM-dd"), "1"));
+                Assert.False(new Facturacion().Prefacturacion(DateTime.Today.Year, 1, "A", null, DateTime.Today, true, null, null, "*", false, null, null, "*", false, null, null, "*", false, string.Empty));
+                Assert.False(new Dietario().ProcedureCrearServReiteracion(DateTime.Today.ToString("yyyy-MM-dd"), "1"));
                 Assert.Equal(string.Empty, InterfaceSQL.UltimaInstruccion);
             }
             finally
             {
+                Autorizacion("UPDATE AUTH SET FECHA_EXP=@FECHA WHERE ID_COMPANY=@ID; DELETE FROM AUTH_TABLAS_STOREDS_READONLY WHERE ID_COMPANY=@ID;", DateTime.Today.AddYears(1));
                 Globals.LicenciaCaducada = false;
                 Globals.ListTablasStoredsReadOnly = antes;
             }
