@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Capa_Negocio;
@@ -464,6 +465,331 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
         /// </summary>
         private void TxtDescripcion_Leave(object sender, EventArgs e)
         {
+        }
+
+        #endregion
+
+        #region Pestanas
+
+        private void xtraTabControl1_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
+        {
+            CargarPestana(e.Page);
+        }
+
+        /// <summary>
+        /// A new service has nothing to show in its tabs until it is stored.
+        /// </summary>
+        private void xtraTabControl1_SelectedPageChanging(object sender, DevExpress.XtraTab.TabPageChangingEventArgs e)
+        {
+            if (_sEstado == "INSERT" && e.Page != TabItinerario && e.Page != TabAnotacionesInternas) e.Cancel = true;
+        }
+
+        private void xtraTabControl1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void xtraTabControl1_TabIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Each tab's data is read when the tab is opened, so a service opens without waiting
+        /// for every list.
+        /// </summary>
+        private void CargarPestana(DevExpress.XtraTab.XtraTabPage pagina)
+        {
+            if (_sEstado != "UPDATE" || pagina == null) return;
+            Utilidades.MostrarWaitingForm();
+            if (pagina == TabFacturacion) PestanaFacturacion(iUltimoIdInsertado, sSerieFact);
+            else if (pagina == TabGestionCobros) PestanaGestionCobros(iUltimoIdInsertado, sSerieFact);
+            else if (pagina == TabCaracteristicas) GridCaracteristicas_CargarDatos(iUltimoIdInsertado, sSerieFact);
+            else if (pagina == TabFacturacionColaborador) PestanaFacturacionColaborador();
+            else if (pagina == TabIncidencias) PestanaIncidencias(iUltimoIdInsertado, sSerieFact);
+            else if (pagina == TabDietas) PestanaDietas();
+            else if (pagina == TabDocumentacion) PestanaDocumentacion();
+            else if (pagina == TabGastos) PestanaGastos();
+            else if (pagina == TabPasajeros) PestanaPasajeros();
+            else if (pagina == TabParadas) PestanaParadas();
+            else if (pagina == TabVersionesAnteriores) PestanaVersionesAnteriores();
+            Utilidades.CerrarWaitingForm();
+        }
+
+        private int FilaSeleccionada(DevExpress.XtraGrid.Views.Grid.GridView vista)
+        {
+            int[] filas = vista.GetSelectedRows();
+            return filas.Length == 1 && filas[0] >= 0 ? filas[0] : DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+        }
+
+        private static void Posicionar(DevExpress.XtraGrid.Views.Grid.GridView vista, string campo, int valor)
+        {
+            int fila = vista.LocateByValue(campo, valor);
+            if (fila == int.MinValue || fila == DevExpress.XtraGrid.GridControl.InvalidRowHandle) return;
+            vista.FocusedRowHandle = fila;
+            vista.Focus();
+        }
+
+        #endregion
+
+        #region Dietas
+
+        private void PestanaDietas()
+        {
+            gvDietas.Columns.Clear();
+            int c = 0;
+            Utilidades.AnadirColumna(gvDietas, "TIPO_DIETA", string.Empty, c++, 20, false);
+            Utilidades.AnadirColumna(gvDietas, "ID", string.Empty, c++, 20, false);
+            Utilidades.AnadirColumna(gvDietas, "VISTIPO_DIETA", Utilidades.Traducir("tTipoDieta"), c++, 90);
+            Utilidades.AnadirColumnaFecha(gvDietas, "FECHA_DIETA", Utilidades.Traducir("tFecha"), c++, 80);
+            Utilidades.AnadirColumna(gvDietas, "DESCRIPCION", Utilidades.Traducir("tDietaConcepto"), c++, 150);
+            Utilidades.AnadirColumnaImporte(gvDietas, "CANTIDAD", Utilidades.Traducir("tCantidad"), c++, 70);
+            Utilidades.AnadirColumnaImporte(gvDietas, "PRECIO_UNITARIO", Utilidades.Traducir("tPrecio"), c++, 70);
+            Utilidades.AnadirColumnaImporte(gvDietas, "IMPORTE", Utilidades.Traducir("tImporte"), c++, 70);
+            Utilidades.AnadirColumnaImagen(gvDietas, "IMGLIQUIDADO", Utilidades.Traducir("tLiquidado"), c++, 20);
+            Utilidades.AnadirColumna(gvDietas, "NUM_LIQUIDACION", Utilidades.Traducir("tLiquidacion"), c++, 20);
+            CargarDatosDietas();
+        }
+
+        private void CargarDatosDietas()
+        {
+            DataTable dt = new ConsultaVDietaUnificada().ConsultaGridPorServicioDiscrecional(iUltimoIdInsertado, sSerieFact);
+            // The allowance type is shown translated; types not listed stay empty.
+            dt.Columns.Add("VISTIPO_DIETA", typeof(string));
+            foreach (DataRow fila in dt.Rows)
+            {
+                string tipo = Convert.ToString(fila["TIPO_DIETA"]);
+                fila["VISTIPO_DIETA"] = tipo == "DIETA" ? Utilidades.Traducir("tDietas") : tipo == "SERV_DISCRE_DIETA" ? Utilidades.Traducir("tDiscrecional") : tipo == "SERV_REITERA_DIETA" ? Utilidades.Traducir("tReiteracion") : string.Empty;
+            }
+            GridDietas.DataSource = dt;
+        }
+
+        private void gvDietas_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
+        {
+            if (e.Column.FieldName != "IMGLIQUIDADO") return;
+            object liquidacion = gvDietas.GetListSourceRowCellValue(e.ListSourceRowIndex, "NUM_LIQUIDACION");
+            bool liquidada = liquidacion != null && liquidacion != DBNull.Value && Convert.ToInt32(liquidacion) != 0;
+            e.Value = ImgEstadosLiquidado.Images[liquidada ? 1 : 0];
+        }
+
+        private void BtNuevaDieta_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            Frm_DiscrecionalDietas frm = new Frm_DiscrecionalDietas(iUltimoIdInsertado, sSerieFact) { Owner = this, CodConductor = Entero(TxtCodConductor.Text) };
+            frm.ShowDialog();
+            CargarDatosDietas();
+        }
+
+        private void BtModificarDieta_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            int fila = FilaSeleccionada(gvDietas);
+            if (fila == DevExpress.XtraGrid.GridControl.InvalidRowHandle) return;
+            int codDieta = Convert.ToInt32(gvDietas.GetRowCellValue(fila, "ID"));
+            new Frm_DiscrecionalDietas(iUltimoIdInsertado, sSerieFact, codDieta) { Owner = this }.ShowDialog();
+            CargarDatosDietas();
+            Posicionar(gvDietas, "ID", codDieta);
+        }
+
+        private void GridDietas_DoubleClick(object sender, EventArgs e)
+        {
+            BtModificarDieta_Click(sender, e);
+        }
+
+        /// <summary>
+        /// A settled allowance stays; the others are deleted after confirmation.
+        /// </summary>
+        private void BtEliminarDieta_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            int fila = FilaSeleccionada(gvDietas);
+            if (fila == DevExpress.XtraGrid.GridControl.InvalidRowHandle || !Uc_MessageBox.Confirm("MAtencion", "MQuiereEliminarRegistro")) return;
+            int codDieta = Convert.ToInt32(gvDietas.GetRowCellValue(fila, "ID"));
+            if (new ConsultaServicioDiscrecionalDietas().CargarFicha(iUltimoIdInsertado, sSerieFact, codDieta).NUM_LIQUIDACION != 0)
+            {
+                Uc_MessageBox.Alert("tAtencion", "MNoSePuedeEliminarUnaDietaLiquidada", Uc_MessageBox.Tipo.Info);
+                return;
+            }
+            ServicioDiscrecionalDietas dieta = new ServicioDiscrecionalDietas { COD_SERV_DISCRE = iUltimoIdInsertado, SERIE_FACT = sSerieFact, COD_DIETA = codDieta };
+            if (dieta.Delete() == -1) Uc_MessageBox.Alert("tError", "MErrorEliminarRegistro", Uc_MessageBox.Tipo.Error);
+            CargarDatosDietas();
+        }
+
+        #endregion
+
+        #region Documentacion
+
+        private void PestanaDocumentacion()
+        {
+            gvDocumentacion.Columns.Clear();
+            Utilidades.AnadirColumna(gvDocumentacion, "DESCRIPCION", Utilidades.Traducir("tDescripcion"), 0, 50);
+            Utilidades.AnadirColumna(gvDocumentacion, "CATEGORIA", Utilidades.Traducir("tCategoria"), 1, 50);
+            Utilidades.AnadirColumnaFecha(gvDocumentacion, "FECHA", Utilidades.Traducir("tFecha"), 2, 50);
+            Utilidades.AnadirColumnaImagen(gvDocumentacion, "IMG_VISIBLE_DRIVER", Utilidades.Traducir("tVisibleEnDriver"), 3, 150);
+            Utilidades.AnadirColumna(gvDocumentacion, "COD_DOCUMENTO", string.Empty, 10, 10, false);
+            Utilidades.AnadirColumna(gvDocumentacion, "VISIBLE_DRIVER", string.Empty, 0, 0, false);
+            CargarDatosDocumentos();
+        }
+
+        private void CargarDatosDocumentos()
+        {
+            GridDocumentacion.DataSource = Utilidades.AplicarPermisosCategorias(new ConsultaServicioDiscrecionalDocumento().ConsultaGrid(iUltimoIdInsertado, sSerieFact));
+        }
+
+        private void gvDocumentacion_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
+        {
+            if (e.Column.FieldName != "IMG_VISIBLE_DRIVER") return;
+            object visible = gvDocumentacion.GetListSourceRowCellValue(e.ListSourceRowIndex, "VISIBLE_DRIVER");
+            e.Value = ImgEstadosLiquidado.Images[visible != null && visible != DBNull.Value && Convert.ToBoolean(visible) ? 1 : 0];
+        }
+
+        private void BtNuevoDocumento_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            Comunes.Frm_Documento documento = new Comunes.Frm_Documento("SERV_DISCRE", "SER_") { iCod1 = iUltimoIdInsertado, sCod1 = sSerieFact };
+            documento.ShowDialog();
+            CargarDatosDocumentos();
+        }
+
+        private void BtModificarDocumento_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            int fila = FilaSeleccionada(gvDocumentacion);
+            if (fila == DevExpress.XtraGrid.GridControl.InvalidRowHandle) return;
+            int codDocumento = Convert.ToInt32(gvDocumentacion.GetRowCellValue(fila, "COD_DOCUMENTO"));
+            Comunes.Frm_Documento documento = new Comunes.Frm_Documento("SERV_DISCRE", codDocumento, "SER_") { iCod1 = iUltimoIdInsertado, sCod1 = sSerieFact };
+            documento.ShowDialog();
+            CargarDatosDocumentos();
+            Posicionar(gvDocumentacion, "COD_DOCUMENTO", codDocumento);
+        }
+
+        private void GridDocumentacion_DoubleClick(object sender, EventArgs e)
+        {
+            BtModificarDocumento_Click(sender, e);
+        }
+
+        private void BtEliminarDocumento_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            int fila = FilaSeleccionada(gvDocumentacion);
+            if (fila == DevExpress.XtraGrid.GridControl.InvalidRowHandle || !Uc_MessageBox.Confirm("MAtencion", "MQuiereEliminarRegistro")) return;
+            ServicioDiscrecionalDocumento documento = new ServicioDiscrecionalDocumento { COD_SERV_DISCRE = iUltimoIdInsertado, SERIE_FACT = sSerieFact, COD_DOCUMENTO = Convert.ToInt32(gvDocumentacion.GetRowCellValue(fila, "COD_DOCUMENTO")) };
+            if (documento.Delete() == -1) Uc_MessageBox.Alert("tError", "MErrorEliminarDocumento", Uc_MessageBox.Tipo.Error);
+            CargarDatosDocumentos();
+        }
+
+        #endregion
+
+        #region Gastos
+
+        private void PestanaGastos()
+        {
+            gvGastos.Columns.Clear();
+            int c = 0;
+            Utilidades.AnadirColumna(gvGastos, "COD_GASTO", string.Empty, c++, 20, false);
+            Utilidades.AnadirColumna(gvGastos, "COD_EMPRESA", string.Empty, c++, 20, false);
+            Utilidades.AnadirColumna(gvGastos, "DESCRIPCION", Utilidades.Traducir("tDescripcion"), c++, 50);
+            Utilidades.AnadirColumna(gvGastos, "CONCEPTO", Utilidades.Traducir("tConcepto"), c++, 50);
+            Utilidades.AnadirColumnaFecha(gvGastos, "FECHA", Utilidades.Traducir("tFecha"), c++, 80);
+            Utilidades.AnadirColumnaImporte(gvGastos, "TOTAL_IMPORTE", Utilidades.Traducir("tTotalImporte"), c++, 50);
+            CargarDatosGastos();
+        }
+
+        private void CargarDatosGastos()
+        {
+            GridGastos.DataSource = new ConsultaGasto().ConsultaGastosServicioDiscrecional(iUltimoIdInsertado, sSerieFact);
+        }
+
+        private void BtNuevoGasto_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            Gastos.Frm_Gasto frm = new Gastos.Frm_Gasto();
+            frm.IndicarServicioDiscrecional(iUltimoIdInsertado, sSerieFact);
+            frm.Owner = this;
+            frm.ShowDialog();
+            CargarDatosGastos();
+            Posicionar(gvGastos, "COD_GASTO", frm.COD_GASTO);
+        }
+
+        private void BtModificarGasto_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            int fila = FilaSeleccionada(gvGastos);
+            if (fila == DevExpress.XtraGrid.GridControl.InvalidRowHandle) return;
+            int codGasto = Convert.ToInt32(gvGastos.GetRowCellValue(fila, "COD_GASTO"));
+            Gastos.Frm_Gasto frm = new Gastos.Frm_Gasto(codGasto, Convert.ToInt32(gvGastos.GetRowCellValue(fila, "COD_EMPRESA")));
+            frm.IndicarServicioDiscrecional(iUltimoIdInsertado, sSerieFact);
+            frm.Owner = this;
+            frm.ShowDialog();
+            CargarDatosGastos();
+            Posicionar(gvGastos, "COD_GASTO", codGasto);
+        }
+
+        private void GridGastos_DoubleClick(object sender, EventArgs e)
+        {
+            BtModificarGasto_Click(sender, e);
+        }
+
+        private void BtEliminarGasto_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            int fila = FilaSeleccionada(gvGastos);
+            if (fila == DevExpress.XtraGrid.GridControl.InvalidRowHandle || !Uc_MessageBox.Confirm("tAtencion", "MQuiereEliminarRegistro")) return;
+            Gasto gasto = new Gasto { COD_GASTO = Convert.ToInt32(gvGastos.GetRowCellValue(fila, "COD_GASTO")), COD_EMPRESA = Convert.ToInt32(gvGastos.GetRowCellValue(fila, "COD_EMPRESA")) };
+            if (gasto.Delete() == -1) Uc_MessageBox.Alert("tError", "MErrorEliminarRegistro", Uc_MessageBox.Tipo.Error);
+            CargarDatosGastos();
+        }
+
+        #endregion
+
+        #region Pasajeros
+
+        private void PestanaPasajeros()
+        {
+            gvPasajeros.Columns.Clear();
+            int c = 0;
+            Utilidades.AnadirColumna(gvPasajeros, "ID_PASAJERO", string.Empty, c++, 20, false);
+            Utilidades.AnadirColumna(gvPasajeros, "NOMBRE", Utilidades.Traducir("tNombre"), c++, 200);
+            Utilidades.AnadirColumna(gvPasajeros, "EMAIL", Utilidades.Traducir("tEmail"), c++, 150);
+            Utilidades.AnadirColumna(gvPasajeros, "TELEFONO", Utilidades.Traducir("tTelefono"), c++, 100);
+            Utilidades.AnadirColumna(gvPasajeros, "RESPONSABLE", Utilidades.Traducir("tResponsable"), c++, 60);
+            CargarDatosPasajeros();
+        }
+
+        private void CargarDatosPasajeros()
+        {
+            GridPasajeros.DataSource = new ConsultaServDiscrePasajero().ConsultaGrid(iUltimoIdInsertado, sSerieFact);
+        }
+
+        private void BtNuevoPasajero_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            new Frm_Discre_Pasajero(iUltimoIdInsertado, sSerieFact).ShowDialog();
+            CargarDatosPasajeros();
+        }
+
+        private void BtModificarPasajero_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            int fila = FilaSeleccionada(gvPasajeros);
+            if (fila == DevExpress.XtraGrid.GridControl.InvalidRowHandle) return;
+            int idPasajero = Convert.ToInt32(gvPasajeros.GetRowCellValue(fila, "ID_PASAJERO"));
+            new Frm_Discre_Pasajero(iUltimoIdInsertado, sSerieFact, idPasajero).ShowDialog();
+            CargarDatosPasajeros();
+            Posicionar(gvPasajeros, "ID_PASAJERO", idPasajero);
+        }
+
+        private void gvPasajeros_DoubleClick(object sender, EventArgs e)
+        {
+            BtModificarPasajero_Click(sender, e);
+        }
+
+        private void BtEliminarPasajero_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            int fila = FilaSeleccionada(gvPasajeros);
+            if (fila == DevExpress.XtraGrid.GridControl.InvalidRowHandle || !Uc_MessageBox.Confirm("MAtencion", "MQuiereEliminarRegistro")) return;
+            ServDiscrePasajero pasajero = new ServDiscrePasajero { COD_SERV_DISCRE = iUltimoIdInsertado, SERIE_FACT = sSerieFact, ID_PASAJERO = Convert.ToInt32(gvPasajeros.GetRowCellValue(fila, "ID_PASAJERO")) };
+            if (pasajero.Delete() == -1) Uc_MessageBox.Alert("tError", "MErrorEliminarRegistro", Uc_MessageBox.Tipo.Error);
+            CargarDatosPasajeros();
         }
 
         #endregion
