@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Expenses: the expenses' screen (BtGastos), their concepts (BtGastosConceptos) and groups (BtGastosGrupo).</summary>
+    /// <summary>Expenses: the expenses' screen (BtGastos), their concepts (BtGastosConceptos) and groups (BtGastosGrupo), the drivers' pending expenses (BtConfirmacionGastos).</summary>
     [Collection("BD")]
     public class GastosTests
     {
@@ -45,6 +45,34 @@ namespace Tests
             Assert.Equal(1, familia.Insert());
             Entorno.Mantenimiento(new GastoConcepto { COD_GASTO_CONCEPTO = new ConsultaGastoConcepto().RecuperaId() + 1, COD_GASTO_FAMILIA = familia.COD_GASTO_FAMILIA, DESCRIPCION = "GASOIL" },
                 "COD_GASTO_CONCEPTO", () => new ConsultaGastoConcepto().ConsultaGrid(), "DEDICADO_REPOSTAJE", true, k => new ConsultaGastoConcepto().CargarFicha((int)k));
+        }
+
+        [Fact]
+        public void GastoPendiente_ConfirmadoPasaAGastoDelServicio()
+        {
+            // BtConfirmacionGastos: an expense the driver's app leaves on a service (GastoPendiente) is listed; Frm_Gasto saves it as an expense of the service and deletes the pending one
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR GASTOS", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var familia = new GastoFamilia { COD_GASTO_FAMILIA = new ConsultaGastoFamilia().RecuperaId() + 1, DESCRIPCION = "VIAJE" };
+            Assert.Equal(1, familia.Insert());
+            var concepto = new GastoConcepto { COD_GASTO_CONCEPTO = new ConsultaGastoConcepto().RecuperaId() + 1, COD_GASTO_FAMILIA = familia.COD_GASTO_FAMILIA, DESCRIPCION = "PEAJE" };
+            Assert.Equal(1, concepto.Insert());
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "VIAJE CON PEAJE", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = conductor.COD_CONDUCTOR, FECHA_SALIDA = Dia, HORA_SALIDA = Dia, FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia };
+            Assert.Equal(1, servicio.Insert());
+            var pendiente = new GastoPendiente { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, COD_GASTO_CONCEPTO = concepto.COD_GASTO_CONCEPTO, DESCRIPCION = "AUTOPISTA", IMPORTE = 12.4m, FECHA = Dia, COD_CONDUCTOR = conductor.COD_CONDUCTOR };
+            Assert.Equal(1, pendiente.Insert());
+            var pendientes = new ConsultaGastoPendiente();
+            DataRow fila = pendientes.ConsultaGrid().Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["COD_SERV_DISCRE"]) == servicio.COD_SERV_DISCRE);
+            Assert.Equal("CONDUCTOR GASTOS", fila["NOMBRE_CONDUCTOR"]);
+
+            pendiente = pendientes.CargarFicha(Convert.ToInt32(fila["ID_REGISTRO"]), servicio.COD_SERV_DISCRE, servicio.SERIE_FACT);
+            var gasto = new Gasto { COD_EMPRESA = Globals.Empresa_Activa, DESCRIPCION = pendiente.DESCRIPCION, FECHA_GASTO = pendiente.FECHA, FACTURA_FECHA = pendiente.FECHA, COD_SERV_DISCRE = pendiente.COD_SERV_DISCRE, SERIE_FACT = pendiente.SERIE_FACT, COD_GASTO_CONCEPTO = pendiente.COD_GASTO_CONCEPTO, COD_CONDUCTOR = pendiente.COD_CONDUCTOR, APLICA = "E" };
+            Assert.Equal(1, gasto.Insert());
+            Assert.Equal(1, pendiente.Delete());
+            Assert.DoesNotContain(pendientes.ConsultaGrid().Rows.Cast<DataRow>(), r => Convert.ToInt32(r["COD_SERV_DISCRE"]) == servicio.COD_SERV_DISCRE);
+            Gasto guardado = new ConsultaGasto().CargarFicha(gasto.COD_GASTO, gasto.COD_EMPRESA);
+            Assert.Equal(servicio.COD_SERV_DISCRE, guardado.COD_SERV_DISCRE);
+            Assert.Equal(conductor.COD_CONDUCTOR, guardado.COD_CONDUCTOR);
         }
     }
 }
