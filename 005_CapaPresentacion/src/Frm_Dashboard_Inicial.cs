@@ -5,13 +5,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.IO;
-using LightweightExcelReader;
 using DevExpress.XtraEditors;
 
 using Capa_Presentacion.Utiles;
 using Capa_Negocio;
-using Capa_Presentacion.Dialogos;
-using Capa_Presentacion.Frms.WebForms;
 namespace Capa_Presentacion
 {
 	public class Frm_Dashboard_Inicial : DevExpress.XtraEditors.XtraForm

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using Capa_Negocio;
 using Capa_Negocio.Administracion;
 using Capa_Negocio.Documentos;
-using Capa_Negocio.Modulos;
+using static Capa_Negocio.Modulos;
 using Capa_Presentacion.Utiles;
 using DevExpress.Data;
 using DevExpress.XtraEditors;

@@ -73,7 +73,7 @@ namespace Capa_Presentacion.Administracion
                 if (selectedRows[0] != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                 {
                     int intRegistroAEliminar = Convert.ToInt32(gridConsulta.GetRowCellValue(selectedRows[0], "ID_MODULO").ToString());
-                    Modulos modulo = new Modulos();
+                    Capa_Negocio.Modulos modulo = new Capa_Negocio.Modulos();
                     modulo.ID_MODULO = intRegistroAEliminar;
                     int iResultado = modulo.Delete();
                     // Only a result of exactly 1 counts as deleted. Any other value reports the

@@ -296,7 +296,7 @@ namespace Capa_Presentacion.Comunes
                 if (Tabla == "SERV_DISCRE" || Tabla == "SERV_RUTA" || Tabla == "CONDUCTOR" || Tabla == "VEHICULO")
                 {
                     // FIRMA DIGITAL
-                    PnlConductorVisibleDriverFirma.Visible = new ConsultaModulosAcceso().TieneAcceso(Modulos.MODULO.Driver, Globals.ID_COMPANY);
+                    PnlConductorVisibleDriverFirma.Visible = new ConsultaModulosAcceso().TieneAcceso(Capa_Negocio.Modulos.MODULO.Driver, Globals.ID_COMPANY);
 
                     // Variables para mostrar el campo REQUIERE_FIRMA IMPORTANTE,
                     // porque queremos que solo aparezcan en los Conductores
@@ -343,7 +343,7 @@ namespace Capa_Presentacion.Comunes
                     o = cf;
 
                     // FIRMA DIGITAL
-                    PnlConductorVisibleDriverFirma.Visible = new ConsultaModulosAcceso().TieneAcceso(Modulos.MODULO.Driver, Globals.ID_COMPANY);
+                    PnlConductorVisibleDriverFirma.Visible = new ConsultaModulosAcceso().TieneAcceso(Capa_Negocio.Modulos.MODULO.Driver, Globals.ID_COMPANY);
                     // Setting Checked raises CheckedChanged, which ties the enabled state of the
                     // signature and important boxes to it.
                     ChkVisibleDriver.Checked = cf.VISIBLE_DRIVER;
@@ -392,7 +392,7 @@ namespace Capa_Presentacion.Comunes
                     o = o2;
                     
                     // FIRMA DIGITAL
-                    PnlConductorVisibleDriverFirma.Visible = new ConsultaModulosAcceso().TieneAcceso(Modulos.MODULO.Driver, Globals.ID_COMPANY);
+                    PnlConductorVisibleDriverFirma.Visible = new ConsultaModulosAcceso().TieneAcceso(Capa_Negocio.Modulos.MODULO.Driver, Globals.ID_COMPANY);
                     ChkVisibleDriver.Checked = o2.VISIBLE_DRIVER;
 
                     // REQUIERE_FIRMA IMPORTANTE
@@ -480,7 +480,7 @@ namespace Capa_Presentacion.Comunes
                     o = cf;
 
                     // FIRMA DIGITAL
-                    PnlConductorVisibleDriverFirma.Visible = new ConsultaModulosAcceso().TieneAcceso(Modulos.MODULO.Driver, Globals.ID_COMPANY);
+                    PnlConductorVisibleDriverFirma.Visible = new ConsultaModulosAcceso().TieneAcceso(Capa_Negocio.Modulos.MODULO.Driver, Globals.ID_COMPANY);
                     ChkVisibleDriver.Checked = cf.VISIBLE_DRIVER;
 
                     // REQUIERE_FIRMA IMPORTANTE
@@ -504,7 +504,7 @@ namespace Capa_Presentacion.Comunes
                     o = cf;
 
                     // FIRMA DIGITAL
-                    PnlConductorVisibleDriverFirma.Visible = new ConsultaModulosAcceso().TieneAcceso(Modulos.MODULO.Driver, Globals.ID_COMPANY);
+                    PnlConductorVisibleDriverFirma.Visible = new ConsultaModulosAcceso().TieneAcceso(Capa_Negocio.Modulos.MODULO.Driver, Globals.ID_COMPANY);
                     ChkVisibleDriver.Checked = cf.VISIBLE_DRIVER;
 
                     // REQUIERE_FIRMA IMPORTANTE
