@@ -147,5 +147,31 @@ namespace Tests
         [Fact]
         public void EstadoDeServicio() => Entorno.Mantenimiento(new ServicioEstado { COD_SERVICIO_ESTADO = new ConsultaServicioEstado().RecuperaId() + 1, DESCRIPCION = "EN CURSO" },
             "COD_SERVICIO_ESTADO", () => new ConsultaServicioEstado().CargarGrid(), "COLOR", "-16744448", k => new ConsultaServicioEstado().CargarFicha((int)k));
+
+        [Fact]
+        public void Dietario_FestivosObligadosYDiasAnuladosDeLasRutas()
+        {
+            // Frm_Dietario_Grid, before creating a day's services: the client's calendar ('F' holiday), the route's ('O' must run), the route's cancelled days
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA CON CALENDARIO", COD_CLIENTE = Entorno.Cliente(), FECHA_INICIO = Dia, HORA_SALIDA = Dia.AddHours(7), HORA_LLEGADA = Dia.AddHours(8), LUNES = true };
+            Assert.Equal(1, ruta.Insert());
+            string mes = "L".PadRight(31, 'L');
+            Assert.Equal(1, new ClienteFestivo { COD_FESTIVO = 1, COD_CLIENTE = ruta.COD_CLIENTE, ANY_CALENDARIO = "2030", MES3 = mes.Remove(9, 1).Insert(9, "F") }.Insert());
+            Assert.Equal(1, new ServRutaFestivo { COD_FESTIVO = 1, COD_SERV_RUTA = ruta.COD_SERV_RUTA, ANY_CALENDARIO = "2030", MES3 = mes.Remove(15, 1).Insert(15, "O") }.Insert());
+            var anulado = new DateTime(2030, 3, 20);
+            Assert.Equal(1, new ServRutaDiaAnulado { COD_SERV_RUTA = ruta.COD_SERV_RUTA, FECHA = anulado, MOTIVO = "HUELGA" }.Insert());
+
+            var dietario = new Dietario();
+            string codRuta = ruta.COD_SERV_RUTA.ToString(), codCliente = ruta.COD_CLIENTE.ToString();
+            Func<DateTime, bool> festivoCliente = dia => dietario.EsDiaFestivo(dietario.ObtenerDiasFestivos("CLIENTE", dia, codCliente), "CLIENTE", ruta.COD_CLIENTE, dia);
+            Func<DateTime, bool> obligado = dia => dietario.EsDiaObligado(dietario.ObtenerDiasFestivos("RUTA", dia, codRuta), ruta.COD_SERV_RUTA, dia);
+            Func<DateTime, bool> diaAnulado = dia => dietario.EsDiaAnulado(ruta.COD_SERV_RUTA, dietario.ObtenerDiasAnulados(dia, codRuta));
+            Assert.True(festivoCliente(new DateTime(2030, 3, 10)));
+            Assert.False(festivoCliente(new DateTime(2030, 3, 11)));
+            Assert.False(festivoCliente(new DateTime(2031, 3, 10)));
+            Assert.True(obligado(new DateTime(2030, 3, 16)));
+            Assert.False(obligado(new DateTime(2030, 3, 10)));
+            Assert.True(diaAnulado(anulado));
+            Assert.False(diaAnulado(anulado.AddDays(1)));
+        }
     }
 }
