@@ -1,7 +1,4 @@
 using Capa_Negocio;
-using Capa_Negocio.Uploader;
-using Capa_Presentacion.Clases;
-using Capa_Presentacion.Incidencias_Taller;
 using Capa_Presentacion.Utiles;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Capa_Presentacion.Globalizacion;
 using Capa_Presentacion.Utiles;
 
 namespace Capa_Presentacion.Touch

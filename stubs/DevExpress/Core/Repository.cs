@@ -393,7 +393,7 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get => sizeMode; set { sizeMode = value; OnPropertiesChanged(); } }
         public bool ShowMenu { get; set; } = true;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public int ZoomPercent { get; set; } = 100;
+        public double ZoomPercent { get; set; } = 100;
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public Color NullColor { get; set; }
         public event EventHandler ImageChanged;

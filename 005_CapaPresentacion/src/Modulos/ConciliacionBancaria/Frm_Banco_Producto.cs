@@ -15,7 +15,6 @@ using ConsultaBancoMovimiento = Capa_Negocio.ConsultaBancoMovimiento;
 using ConsultaEmpresaConexionBancaria = Capa_Negocio.ConsultaEmpresaConexionBancaria;
 using ConsultaEmpresaConexionBancariaProducto = Capa_Negocio.ConsultaEmpresaConexionBancariaProducto;
 using DevExpress.Utils.Animation;
-using Capa_Presentacion.Cross;
 using DataTable = System.Data.DataTable;
 using System.Linq;
 using System.Drawing.Drawing2D;

@@ -14,7 +14,6 @@ using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Base;
-using Capa_Presentacion.ControlesUsuario;
 
 namespace Capa_Presentacion.Modulos.Estadisticas
 {

@@ -14,14 +14,12 @@ using DevExpress.Pdf;
 using Capa_Presentacion.Base;
 using Newtonsoft.Json;
 using static Capa_Presentacion.Utiles.Utilidades;
-using Capa_Presentacion.Utiles.Clases;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using Capa_Presentacion.Comunes;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Data;
 using DevExpress.UserSkins;
-using Capa_Presentacion.FormacionSeguridad;
 
 namespace Capa_Presentacion.Modulos.GestorDocumental
 {

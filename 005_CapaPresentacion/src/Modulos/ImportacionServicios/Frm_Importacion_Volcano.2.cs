@@ -4,7 +4,6 @@ using Capa_Presentacion.UserControls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Layout.Events;
 using Excel = Microsoft.Office.Interop.Excel;
-using LightweightExcelReader;
 using System;
 using System.Web;
 using System.Xml.Serialization;

@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using Capa_Negocio;
 using Capa_Presentacion.Utiles;
 using Capa_Presentacion.UserControls;
-using Capa_Negocio.DataBusinessObject;
 
 namespace Capa_Presentacion.Modulos.ImportacionServicios
 {

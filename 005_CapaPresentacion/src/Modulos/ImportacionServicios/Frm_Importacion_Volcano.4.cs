@@ -242,7 +242,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             List<String> ListServTipos = new List<String>();
 
             ConsultaBase consultaBase = new ConsultaBase();
-            Base BasePrincipal = consultaBase.CargarFichaBasePrincipal();
+            Capa_Negocio.Base BasePrincipal = consultaBase.CargarFichaBasePrincipal();
             // COD_BASE stays 0 when there is no main base with a positive code.
             Int32 localizacion = 0;
             if(BasePrincipal.COD_BASE > 0)
@@ -273,7 +273,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
 
             ConsultaVehiculo Consulta_vehiculo = new ConsultaVehiculo();
             Consulta_vehiculo.TRANS = trans;
-            DataTable codVehis = Consulta_vehiculo.ConsultaGrid();
+            DataTable codVehis = Consulta_vehiculo.ConsultaGrid(new Dictionary<string, object>());
             foreach (DataRow dr in codVehis.Rows)
             {
                 ListCodVehiAntiguos.Add(Convert.ToInt32(dr["COD_VEHICULO"]));
@@ -281,7 +281,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
 
             ConsultaConductor Consulta_conductor = new ConsultaConductor();
             Consulta_conductor.TRANS = trans;
-            DataTable codConds = Consulta_conductor.ConsultaGrid();
+            DataTable codConds = Consulta_conductor.ConsultaGrid(new Dictionary<string, object>());
             foreach (DataRow dr in codConds.Rows)
             {
                 ListCodCondAntiguos.Add(Convert.ToInt32(dr["COD_CONDUCTOR"]));

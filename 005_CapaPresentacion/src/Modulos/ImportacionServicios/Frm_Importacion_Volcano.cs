@@ -1,5 +1,4 @@
 using Capa_Negocio;
-using Capa_Presentacion.Configuracion;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using DevExpress.LookAndFeel;

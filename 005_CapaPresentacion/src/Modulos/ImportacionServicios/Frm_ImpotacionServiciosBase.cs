@@ -1,4 +1,4 @@
-using Capa_Negocio.Modulos;
+using static Capa_Negocio.Modulos;
 using Capa_Presentacion.Modulos.Integraciones.BookingGo;
 using Capa_Presentacion.Modulos.Integraciones.ShuttleDirect;
 using Capa_Presentacion.UserControls;

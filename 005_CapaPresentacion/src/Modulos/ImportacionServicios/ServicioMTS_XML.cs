@@ -6,7 +6,6 @@ using System.Security.Cryptography.X509Certificates;
 using DevExpress.Spreadsheet;
 using Capa_Negocio;
 using Newtonsoft.Json;
-using Capa_Negocio.PlaceToPay;
 
 namespace Capa_Presentacion.Modulos.ImportacionServicios
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Capa_Presentacion.Utiles;
 
 using Capa_Presentacion.UserControls;
-using Capa_Negocio.Dispositivos.Driver;
 
 using Capa_Presentacion.Comunes;
 

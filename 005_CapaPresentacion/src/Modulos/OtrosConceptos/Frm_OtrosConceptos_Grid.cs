@@ -1,13 +1,11 @@
 using Capa_Negocio;
 using Capa_Presentacion.Base;
-using Capa_Presentacion.Modulos.Anotaciones;
 using Capa_Presentacion.Utiles;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.Data;
-using Capa_Negocio.Utils;
 using Capa_Presentacion.Reports;
 using DevExpress.XtraRichEdit.Utils;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using Capa_Negocio;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using Capa_Negocio.LanguageManagement;
 using DevExpress.XtraEditors.Mask;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;

@@ -3,16 +3,11 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using Capa_Datos;
-using Capa_Datos.EDAI.Siniestros;
-using Capa_Datos.EDAI.Vehiculos;
 using Capa_Negocio;
-using Capa_Negocio.EDAI.Siniestros;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPdfViewer.Native;
-using static Capa_Presentacion.Utilidades;
 
 namespace Capa_Presentacion.Modulos.Siniestros
 {

@@ -10,9 +10,7 @@ using System.Data.SqlClient;
 
 using System.Data.OleDb;
 using Capa_Negocio;
-using Capa_Negocio.Documentos.Imagenes;
 using Capa_Negocio.Documentos;
-using static Capa_Negocio.Global;
 
 namespace Capa_Presentacion.Modulos.Siniestros
 {

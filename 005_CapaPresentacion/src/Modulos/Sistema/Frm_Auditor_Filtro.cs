@@ -1,4 +1,3 @@
-using Capa_Presentacion.Modulos.Compras.Ordenes;
 using System.Windows.Forms;
 
 namespace Capa_Presentacion.Modulos.Sistema

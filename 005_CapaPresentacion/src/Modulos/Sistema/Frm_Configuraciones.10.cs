@@ -9,7 +9,6 @@ using Capa_Presentacion.UserControls;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using DevExpress.XtraGrid.Views.Base;
-using LightweightExcelReader;
 using System.Data.OleDb;
 using Google.Cloud.Storage.V1;
 using Google.Apis.Auth.OAuth2;

@@ -8,12 +8,9 @@ using System.IO.Compression;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using TVehiculos;
 using DevExpress.XtraCharts.ViewModel;
-using static Capa_Presentacion.Modulos.Reservas.Frm_ReservaViaje;
 using DevExpress.XtraPdfViewer.Forms;
 using System.Runtime.CompilerServices;
-using LightweightExcelReader;
 
 namespace Capa_Presentacion.Modulos.Sistema
 {

@@ -13,7 +13,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using HiQPdf;
-using Modulos.Global.Documentos;
 
 
 #endregion

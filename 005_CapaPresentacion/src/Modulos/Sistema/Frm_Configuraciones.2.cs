@@ -11,9 +11,6 @@ using Capa_Negocio.Administracion;
 using DevExpress.Utils;
 using Capa_Negocio.Documentos;
 using System.IO;
-using Capa_Presentacion.Modulos.Integraciones.TomTom;
-using Capa_Negocio.SQL;
-using LightweightExcelReader;
 using System.Data.SqlClient;
 
 namespace Capa_Presentacion.Modulos.Sistema

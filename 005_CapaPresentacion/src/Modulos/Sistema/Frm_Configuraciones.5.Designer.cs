@@ -623,56 +623,6 @@ namespace Capa_Presentacion.Modulos.Sistema
             this.BtPresupuestoAyuda.ImageOptions.Image = ((Image)(resources.GetObject("BtPresupuestoAyuda.ImageOptions.Image")));
         }
 
-        private System.Windows.Forms.TabPage TabLocaliza;
-        private DevExpress.XtraEditors.LabelControl labelControl69;
-        private DevExpress.XtraEditors.TextEdit TxtMinPosteriorRuta;
-        private DevExpress.XtraEditors.LabelControl labelControl70;
-        private DevExpress.XtraEditors.LabelControl labelControl71;
-        private DevExpress.XtraEditors.LabelControl labelControl72;
-        private DevExpress.XtraEditors.TextEdit TxtMinAntesRuta;
-        private DevExpress.XtraEditors.LabelControl labelControl67;
-        private DevExpress.XtraEditors.TextEdit TxtMinPosteriorDiscre;
-        private DevExpress.XtraEditors.LabelControl labelControl65;
-        private DevExpress.XtraEditors.LabelControl labelControl66;
-        private DevExpress.XtraEditors.LabelControl labelControl63;
-        private DevExpress.XtraEditors.TextEdit TxtMinAntesDiscre;
-        private DevExpress.XtraEditors.LabelControl labelControl56;
-        private DevExpress.XtraEditors.LabelControl labelControl61;
-        private DevExpress.XtraEditors.CheckEdit ChkTelConductorFinder;
-        private System.Windows.Forms.TabPage TabOficinaVirtual;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private DevExpress.XtraEditors.LabelControl labelControl93;
-        private DevExpress.XtraEditors.TextEdit TxtTelefonoAvisoAltaServicioOV;
-        private DevExpress.XtraEditors.LabelControl labelControl91;
-        private DevExpress.XtraEditors.LabelControl labelControl92;
-        private DevExpress.XtraEditors.LabelControl labelControl88;
-        private DevExpress.XtraEditors.LabelControl labelControl89;
-        private DevExpress.XtraEditors.ColorPickEdit TxtColorOV;
-        private DevExpress.XtraEditors.LabelControl labelControl90;
-        private DevExpress.XtraEditors.TextEdit TxtEmailAvisoAltaServicioOV;
-        private DevExpress.XtraEditors.LabelControl labelControl85;
-        private DevExpress.XtraEditors.LabelControl labelControl81;
-        private DevExpress.XtraEditors.LabelControl labelControl86;
-        private DevExpress.XtraEditors.LabelControl labelControl79;
-        private DevExpress.XtraEditors.LabelControl labelControl87;
-        private DevExpress.XtraEditors.TextEdit TxtMinutosAntelacionAltaServicioOV;
-        private DevExpress.XtraEditors.TextEdit TxtNumMaxPlazasAltaServicioOV;
-        private DevExpress.XtraEditors.LabelControl labelControl76;
-        private DevExpress.XtraEditors.LabelControl labelControl83;
-        private DevExpress.XtraEditors.LabelControl labelControl75;
-        private DevExpress.XtraEditors.LabelControl labelControl84;
-        private DevExpress.XtraEditors.LabelControl labelControl74;
-        private DevExpress.XtraEditors.LabelControl labelControl82;
-        private DevExpress.XtraEditors.LabelControl labelControl78;
-        private DevExpress.XtraEditors.SimpleButton BtBuscarTipoServicioAltaServicioOV;
-        private DevExpress.XtraEditors.TextEdit TxtMinutosDuracionServicioAltaServicioOV;
-        private DevExpress.XtraEditors.TextEdit TxtDescTipoServicioAltaServicioOV;
-        private DevExpress.XtraEditors.LabelControl labelControl80;
-        private DevExpress.XtraEditors.TextEdit TxtCodTipoServicioAltaServicioOV;
-        private DevExpress.XtraEditors.LabelControl labelControl77;
-        private DevExpress.XtraEditors.LabelControl labelControl73;
-        private System.Windows.Forms.TabPage TabPresupuestoEnvio;
-        private DevExpress.XtraEditors.SimpleButton BtPresupuestoAyuda;
 
 
 

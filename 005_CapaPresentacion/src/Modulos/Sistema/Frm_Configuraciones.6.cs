@@ -1,6 +1,4 @@
 using Capa_Negocio;
-using Capa_Presentacion.Clases;
-using LightweightExcelReader;
 using System;
 using System.Diagnostics;
 using System.Drawing.Imaging;

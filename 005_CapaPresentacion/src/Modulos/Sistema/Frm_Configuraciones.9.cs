@@ -7,11 +7,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraNavBar;
 using Capa_Presentacion.UserControls;
-using Capa_Presentacion.Utilidades;
 using Capa_Negocio;
-using Capa_Presentacion.Modulos.Login;
 using Excel = Microsoft.Office.Interop.Excel;
-using LightweightExcelReader;
 using System.Data;
 
 namespace Capa_Presentacion.Modulos.Sistema {

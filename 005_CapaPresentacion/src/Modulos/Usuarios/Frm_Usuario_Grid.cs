@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Capa_Negocio;
-using Capa_Presentacion.Informes;
 using Capa_Presentacion.Utiles;
 using DevExpress.Data;
 using DevExpress.Utils;

@@ -1,4 +1,4 @@
-using Capa_Negocio.b2brouter.b2brouter;
+using static Capa_Negocio.b2brouter.b2brouter;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using DevExpress.XtraEditors;

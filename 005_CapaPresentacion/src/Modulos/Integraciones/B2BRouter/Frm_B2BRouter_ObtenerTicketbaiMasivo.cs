@@ -1,5 +1,4 @@
 using Capa_Negocio;
-using Capa_Negocio.Contabilidad;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
