@@ -9,7 +9,7 @@ using Capa_Presentacion.Reports;
 
 namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
 {
-    public partial class Frm_Conductor_Chequeo_Grid : Frm_Grid_MantGenerales
+    public partial class Frm_Conductor_Chequeo_Grid : Base.Frm_Grid_MantGenerales
     {
         public Frm_Conductor_Chequeo_Grid()
         {

@@ -32,7 +32,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
         private void Frm_Liquidacion_CalculoMasivo_Load(object sender, EventArgs e)
         {
             Capa_Negocio.ConsultaEmpresa objConEmpresa = new ConsultaEmpresa();
-            Capa_Negocio.FichaEmpresa objFichaEmpresa = objConEmpresa.CargarFicha(Globals.Empresa_Activa);
+            Capa_Negocio.Empresa objFichaEmpresa = objConEmpresa.CargarFicha(Globals.Empresa_Activa);
             // The VAT combo starts on the active company's VAT code.
             Utilidades.CargarComboIVA(CmbIVA, ImgListTotal, 0, objFichaEmpresa.COD_IVA);
         }

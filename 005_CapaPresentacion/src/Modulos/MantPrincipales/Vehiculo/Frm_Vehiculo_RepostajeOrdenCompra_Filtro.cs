@@ -228,4 +228,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             ContarRegistros();
         }
     }
+
+    /// <summary>
+    /// How a filter dialog was closed, as left in its estadoCierre.
+    /// </summary>
+    public enum EstadoCerrarFormulario { Cerrar = 0, Aceptar = 1 }
 }

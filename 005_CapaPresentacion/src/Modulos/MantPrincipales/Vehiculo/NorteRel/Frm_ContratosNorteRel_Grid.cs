@@ -56,9 +56,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.NorteRel
                 "COD_EMPRESA", "EMPRESA_NOMBRE", "ARRENDATARIO_EMPRESA_NOMBRE", "FECHA_INICIO", "FECHA_FINAL", "FECHA_DEVOLUCION" };
 
             AnadirGrupo("UTILIDADES", "tUtilidades");
-            AnadirUtilidad("UTILIDADES", "IMPRIMIR", "tImprimir", funcion: "ImprimirContrato");
-            AnadirUtilidad("UTILIDADES", "EXPORTAR", "tExportar", funcion: "ExportarDatos");
-            AnadirUtilidad("UTILIDADES", "AGREGARINFOVEHICULO", "tDarPrecioVehiculo", funcion: "DarPrecioVehiculo");
+            AnadirUtilidad("UTILIDADES", "IMPRIMIR", "tImprimir", 0, "ImprimirContrato");
+            AnadirUtilidad("UTILIDADES", "EXPORTAR", "tExportar", 0, "ExportarDatos");
+            AnadirUtilidad("UTILIDADES", "AGREGARINFOVEHICULO", "tDarPrecioVehiculo", 0, "DarPrecioVehiculo");
 
             Load += Frm_ContratosNorteRel_Grid_Load;
             KeyDown += Frm_ContratosNorteRel_Grid_KeyDown;
