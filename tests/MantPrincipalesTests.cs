@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -173,6 +174,27 @@ namespace Tests
             Assert.Equal("CAMBIA DE CODIGO", consulta.CargarFicha(nuevo).NOMBRE);
             Assert.Equal(nuevo, new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT).COD_CLIENTE);
             servicio.Delete();
+        }
+
+        [Fact]
+        public void Alarmas_CaducidadesDeLosConductoresActivos()
+        {
+            // Frm_Alarmas_Caducidades (from the main window): licences expiring within the warning days, expired ones too, inactive drivers left out
+            var consulta = new ConsultaConductor();
+            int codigo = consulta.RecuperaId();
+            Func<string, int, string, Conductor> conductor = (nombre, dias, estado) =>
+            {
+                var c = new Conductor { COD_CONDUCTOR = ++codigo, NOMBRE = nombre, TIPO = "P", ESTADO = estado, FECHA_CADUCIDAD_PERMISO = DateTime.Today.AddDays(dias) };
+                Assert.Equal(1, c.Insert());
+                return c;
+            };
+            Conductor pronto = conductor("CADUCA PRONTO", 10, "A"), tarde = conductor("CADUCA TARDE", 90, "A"), caducado = conductor("CADUCADO", -3, "A"), baja = conductor("DE BAJA", 10, "B");
+            DataTable alarmas = new AlarmasConductor().CargarAlarmasCaducidadPermiso(30);
+            Assert.Equal(10, Convert.ToInt32(Fila(alarmas, "COD_CONDUCTOR", pronto.COD_CONDUCTOR)["DIAS"]));
+            Assert.Equal(-3, Convert.ToInt32(Fila(alarmas, "COD_CONDUCTOR", caducado.COD_CONDUCTOR)["DIAS"]));
+            Assert.Null(Fila(alarmas, "COD_CONDUCTOR", tarde.COD_CONDUCTOR));
+            Assert.Null(Fila(alarmas, "COD_CONDUCTOR", baja.COD_CONDUCTOR));
+            foreach (var c in new[] { pronto, tarde, caducado, baja }) c.Delete();
         }
     }
 }
