@@ -794,6 +794,222 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
         #endregion
 
+        #region Estado del formulario
+
+        /// <summary>
+        /// A cancelled service is shown but cannot be edited: every control of the form is
+        /// disabled, and enabled again otherwise.
+        /// </summary>
+        private void HabilitarComponentes(bool habilitar)
+        {
+            foreach (Control control in Controls) control.Enabled = habilitar;
+            BtCancelar.Enabled = true;
+            BtActivarServicio.Visible = !habilitar;
+            BtImprimirAnulado.Visible = !habilitar;
+        }
+
+        /// <summary>
+        /// An internal service is not invoiced, so its billing tab and invoicing button are hidden.
+        /// </summary>
+        private void CambiarVisibilidadServicioInterno(bool visible)
+        {
+            if (_sEstado != "UPDATE") return;
+            TabFacturacion.PageVisible = visible;
+            BtFacturar.Visible = visible && !ChkNoFacturar.Checked;
+        }
+
+        private void ChkServicioInterno_CheckedChanged(object sender, EventArgs e)
+        {
+            CambiarVisibilidadServicioInterno(!ChkServicioInterno.Checked);
+        }
+
+        /// <summary>
+        /// The contact button stands out when the service has a client contact.
+        /// </summary>
+        private void ColorClienteContacto()
+        {
+            BtContacto.Appearance.BackColor = CodClienteContacto > 0 ? System.Drawing.Color.LightGreen : System.Drawing.Color.Empty;
+            BtContacto.Appearance.Options.UseBackColor = CodClienteContacto > 0;
+        }
+
+        /// <summary>
+        /// The pin beside each place shows when the place has coordinates.
+        /// </summary>
+        private void MostrarIconosLugaresGeolocalizados()
+        {
+            ImgLugarSalidaGeolocalizado.Visible = TxtCoordXSalida.Text.Length > 0 && TxtCoordYSalida.Text.Length > 0;
+            ImgLugarLlegadaGeolocalizado.Visible = TxtCoordXLlegada.Text.Length > 0 && TxtCoordYLlegada.Text.Length > 0;
+            BtGoogleDirecciones.Visible = ImgLugarSalidaGeolocalizado.Visible && ImgLugarLlegadaGeolocalizado.Visible;
+        }
+
+        /// <summary>
+        /// Buttons that belong to optional modules show only for companies that have them.
+        /// </summary>
+        private void CheckAccesoModulos()
+        {
+            ConsultaModulosAcceso modulos = new ConsultaModulosAcceso();
+            BtPublicar.Visible = _sEstado == "UPDATE" && modulos.TieneAcceso(Capa_Negocio.Modulos.MODULO.PUBLICAR_VOUCHER, Globals.ID_COMPANY);
+            BtFomentoLejano.Visible = modulos.TieneAcceso(Capa_Negocio.Modulos.MODULO.COLOMBIA, Globals.ID_COMPANY) == false;
+        }
+
+        /// <summary>
+        /// A service created from a quote is edited from the quote: this one is read-only here.
+        /// </summary>
+        private void ServicioPertenecienteAUnPresupuesto()
+        {
+            SoloLectura = true;
+            BtAceptar.Enabled = false;
+        }
+
+        #endregion
+
+        #region Impresion
+
+        private void PopularDropDownVisualizacion()
+        {
+            DevExpress.Utils.Menu.DXPopupMenu menu = new DevExpress.Utils.Menu.DXPopupMenu();
+            void Anadir(string texto, int imagen, Action accion)
+            {
+                DevExpress.Utils.Menu.DXMenuItem item = new DevExpress.Utils.Menu.DXMenuItem(Utilidades.Traducir(texto), (s, e) => accion(), ImgPopUpVisualizacion.Images[imagen]);
+                menu.Items.Add(item);
+            }
+            Anadir("tReserva", 1, () => BtReserva_Click(this, EventArgs.Empty));
+            Anadir("tParteTrabajo", 3, () => BtParte_Click(this, EventArgs.Empty));
+            if (Utilidades.PuedoVerPreciosTrafico())
+            {
+                Anadir("tFactProforma", 5, ProformaClick);
+                Anadir("tRecibo", 5, ReciboClick);
+            }
+            DropDownButtonImprimir.DropDownControl = menu;
+        }
+
+        private void DropDownButtonImprimir_Click(object sender, EventArgs e)
+        {
+            PopularDropDownVisualizacion();
+            DropDownButtonImprimir.ShowDropDown();
+        }
+
+        /// <summary>
+        /// The service's work sheet for its first driver.
+        /// </summary>
+        private void BtParte_Click(object sender, EventArgs e)
+        {
+            if (_sEstado != "UPDATE") return;
+            Utilidades.MostrarWaitingForm();
+            string ruta = new Reports.Impresion().PartesTrabajo(TxtFechaSalida.DateTime.Date, TxtCodConductor.Text, false, iUltimoIdInsertado, sSerieFact, "PARTES-TRABAJO-SERVICIO", false);
+            Utilidades.CerrarWaitingForm();
+            if (string.IsNullOrEmpty(ruta)) Uc_MessageBox.Alert("tAlerta", "MHaOcurridoUnErrorAlGenerarElDocumento", Uc_MessageBox.Tipo.Error);
+            else new Reports.Frm_Report(ruta).ShowDialog();
+        }
+
+        private void BtImprimirAnulado_Click(object sender, EventArgs e)
+        {
+            BtParte_Click(sender, e);
+        }
+
+        #endregion
+
+        #region Otros botones
+
+        /// <summary>
+        /// Brings a cancelled service back into service.
+        /// </summary>
+        private void BtActivarServicio_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura || !Uc_MessageBox.Confirm("tAtencion", "MDeseaActivarElServicio")) return;
+            ServicioDiscrecional servicio = new ConsultaServicioDiscrecional().CargarFicha(iUltimoIdInsertado, sSerieFact);
+            servicio.ESTADO = string.Empty;
+            if (servicio.Update() == -1) Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error);
+            LoadDatos();
+        }
+
+        private void BtFomentoLejano_Click(object sender, EventArgs e)
+        {
+            Frm_Discrecional_FomentoLejano frm = new Frm_Discrecional_FomentoLejano();
+            frm.ShowDialog();
+            if (string.IsNullOrEmpty(frm.poblacion)) return;
+            poblacionLejana = frm.poblacion;
+            lugarLejano = frm.lugar;
+            codMunicipioLejano = frm.codMunicipio;
+        }
+
+        private void BtGoogleDirecciones_Click(object sender, EventArgs e)
+        {
+            new Frm_Discre_GmapsInfoDirecciones(TxtCoordXSalida.Text, TxtCoordYSalida.Text, TxtCoordXLlegada.Text, TxtCoordYLlegada.Text).ShowDialog();
+        }
+
+        private void BtMostrarLocalizacion_Click(object sender, EventArgs e)
+        {
+            BtVerUbicacionVehiculo_Click(sender, e);
+        }
+
+        private void BtCargaTrabajo_Click(object sender, EventArgs e)
+        {
+            new Capa_Presentacion.Modulos.Comercial.Frm_CargaTrabajo().ShowDialog();
+        }
+
+        /// <summary>
+        /// Splits a service that spans several days into one service per day.
+        /// </summary>
+        private void BtPartirServicioCircuito_Click(object sender, EventArgs e)
+        {
+            if (_sEstado != "UPDATE" || SoloLectura) return;
+            new Frm_DiscrecionalExpediente_PartirServicioCircuito(new ConsultaServicioDiscrecional().CargarFicha(iUltimoIdInsertado, sSerieFact)).ShowDialog();
+            LoadDatos();
+        }
+
+        /// <summary>
+        /// Publishes the service to the drivers' mobile app.
+        /// </summary>
+        private void BtPublicar_Click(object sender, EventArgs e)
+        {
+            if (_sEstado != "UPDATE") return;
+            if (new ServicioDiscrecional().PublicarServicioEnMobile(iUltimoIdInsertado, sSerieFact) == -1)
+                Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error);
+            else
+                Uc_MessageBox.Alert("tAtencion", "MProcesoFinalizadoCorrectamente", Uc_MessageBox.Tipo.Info);
+        }
+
+        private void TxtReferencia_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F3) BtBuscarReferencia_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Picks among the client's stored references, plates or contacts; the pick is copied
+        /// into the box. Nothing happens before a client is given.
+        /// </summary>
+        private void BuscarDatoCliente(string tabla, TextEdit destino)
+        {
+            if (SoloLectura || Entero(TxtCodCliente.Text) <= 0) return;
+            using (Comunes.Frm_Buscar frm = new Comunes.Frm_Buscar(tabla, false, false) { iInt1 = Entero(TxtCodCliente.Text) })
+            {
+                frm.ShowDialog();
+                if (!string.IsNullOrEmpty(frm.sDescripcion)) destino.Text = frm.sDescripcion;
+            }
+        }
+
+        private void BtBuscarReferencia_Click(object sender, EventArgs e)
+        {
+            BuscarDatoCliente("CLIENTE_REFERENCIA", TxtReferencia);
+        }
+
+        private void BtBuscarPlaca_Click(object sender, EventArgs e)
+        {
+            BuscarDatoCliente("CLIENTE_PLACA", TxtPlaca);
+        }
+
+        private void BtnBuscar_Responsable_Click(object sender, EventArgs e)
+        {
+            BuscarDatoCliente("CLIENTE_CONTACTO", TxtResponsable);
+        }
+
+        private void ChkIncluirItinerarioEnFactura_Leave(object sender, EventArgs e)
+        {
+        }
+
+        #endregion
+
         #region Aceptar
 
         private void BtAceptar_Click(object sender, EventArgs e)
