@@ -4,6 +4,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Capa_Negocio;
+using Capa_Presentacion.Reports;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 
@@ -12,7 +13,8 @@ namespace Capa_Presentacion.Modulos.Facturacion
     /// <summary>
     /// Gestión de cobros: facturas de la empresa y serie activas con lo cobrado y lo pendiente
     /// (ConsultaFacturaCabeceraCobro.GestionCobros_FechaFactura), filtradas por cliente y fechas.
-    /// Doble clic en una factura abre su cobro.
+    /// Doble clic en una factura abre su cobro. Imprime el detalle de cobros de las facturas
+    /// seleccionadas (todas si no hay selección) y el documento de pendientes de cobro del cliente.
     /// </summary>
     public class Frm_FacturaCobro_Grid : XtraForm
     {
@@ -25,6 +27,8 @@ namespace Capa_Presentacion.Modulos.Facturacion
         public DateEdit TxtFechaFin;
         private SimpleButton BtBuscarCliente;
         private SimpleButton BtBuscar;
+        private SimpleButton BtImprimir;
+        private SimpleButton BtDocumentoPendientes;
         private GridControl GridCobros;
         private GridView gvCobros;
 
@@ -50,6 +54,8 @@ namespace Capa_Presentacion.Modulos.Facturacion
             this.TxtFechaFin = new DateEdit();
             this.BtBuscarCliente = new SimpleButton();
             this.BtBuscar = new SimpleButton();
+            this.BtImprimir = new SimpleButton();
+            this.BtDocumentoPendientes = new SimpleButton();
             this.GridCobros = new GridControl();
             this.gvCobros = new GridView();
             this.SuspendLayout();
@@ -89,15 +95,28 @@ namespace Capa_Presentacion.Modulos.Facturacion
             this.BtBuscar.Tag = "tBuscar";
             this.BtBuscar.Text = "Buscar";
             this.BtBuscar.Click += new System.EventHandler(this.BtBuscar_Click);
+            this.BtImprimir.Location = new System.Drawing.Point(560, 34);
+            this.BtImprimir.Name = "BtImprimir";
+            this.BtImprimir.Size = new System.Drawing.Size(90, 26);
+            this.BtImprimir.Tag = "tImprimir";
+            this.BtImprimir.Text = "Imprimir";
+            this.BtImprimir.Click += new System.EventHandler(this.BtImprimir_Click);
+            this.BtDocumentoPendientes.Location = new System.Drawing.Point(660, 34);
+            this.BtDocumentoPendientes.Name = "BtDocumentoPendientes";
+            this.BtDocumentoPendientes.Size = new System.Drawing.Size(150, 26);
+            this.BtDocumentoPendientes.Tag = "tPendienteDeCobro";
+            this.BtDocumentoPendientes.Text = "Pendiente de cobro";
+            this.BtDocumentoPendientes.Click += new System.EventHandler(this.BtDocumentoPendientes_Click);
             this.GridCobros.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.GridCobros.Location = new System.Drawing.Point(12, 70);
             this.GridCobros.MainView = this.gvCobros;
             this.GridCobros.Name = "GridCobros";
             this.GridCobros.Size = new System.Drawing.Size(876, 418);
             this.gvCobros.OptionsBehavior.Editable = false;
+            this.gvCobros.OptionsSelection.MultiSelect = true;
             this.gvCobros.DoubleClick += new System.EventHandler(this.gvCobros_DoubleClick);
             this.ClientSize = new System.Drawing.Size(900, 500);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.LblCliente, this.TxtCodCliente, this.BtBuscarCliente, this.TxtDesCliente, this.LblFechaIni, this.TxtFechaIni, this.LblFechaFin, this.TxtFechaFin, this.BtBuscar, this.GridCobros });
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.LblCliente, this.TxtCodCliente, this.BtBuscarCliente, this.TxtDesCliente, this.LblFechaIni, this.TxtFechaIni, this.LblFechaFin, this.TxtFechaFin, this.BtBuscar, this.BtImprimir, this.BtDocumentoPendientes, this.GridCobros });
             this.Name = "Frm_FacturaCobro_Grid";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Tag = "tGestionDeCobros";
@@ -106,7 +125,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             this.ResumeLayout(false);
         }
 
-        private void Buscar()
+        private Dictionary<string, object> Filtros()
         {
             Dictionary<string, object> Param = new Dictionary<string, object>();
             Param.Add("SERIE", Globals.SerieFact_Activa);
@@ -115,7 +134,51 @@ namespace Capa_Presentacion.Modulos.Facturacion
             if (TxtCodCliente.Text != string.Empty) Param.Add("COD_CLIENTE", Convert.ToInt32(TxtCodCliente.Text));
             if (TxtFechaIni.Text.Length > 0) Param.Add("FECHA_INI", TxtFechaIni.DateTime);
             if (TxtFechaFin.Text.Length > 0) Param.Add("FECHA_FIN", TxtFechaFin.DateTime);
-            GridCobros.DataSource = new ConsultaFacturaCabeceraCobro().GestionCobros_FechaFactura(Param);
+            return Param;
+        }
+
+        private void Buscar()
+        {
+            GridCobros.DataSource = new ConsultaFacturaCabeceraCobro().GestionCobros_FechaFactura(Filtros());
+        }
+
+        /// <summary>
+        /// Pide las anotaciones del listado; null si se cancela.
+        /// </summary>
+        private string PedirAnotaciones()
+        {
+            Frm_AnotacionesImpDatatables frm = new Frm_AnotacionesImpDatatables();
+            frm.ShowDialog();
+            return frm.cancelado ? null : frm.texto;
+        }
+
+        private void BtImprimir_Click(object sender, EventArgs e)
+        {
+            List<string> facturas = new List<string>();
+            foreach (int fila in gvCobros.GetSelectedRows())
+            {
+                string codFactura = Convert.ToString(gvCobros.GetRowCellValue(fila, "COD_FACTURA"));
+                if (fila >= 0 && !facturas.Contains(codFactura)) facturas.Add(codFactura);
+            }
+            string anotaciones = PedirAnotaciones();
+            if (anotaciones == null) return;
+
+            Utilidades.MostrarWaitingForm();
+            string ruta = new Impresion().GestionCobros_Detalle(Filtros(), anotaciones, string.Join(",", facturas));
+            Utilidades.CerrarWaitingForm();
+            new Frm_Report(ruta).ShowDialog();
+        }
+
+        private void BtDocumentoPendientes_Click(object sender, EventArgs e)
+        {
+            if (!ValidarFormularios.ValidarForm(this, new string[] { TxtCodCliente.Name, TxtFechaIni.Name, TxtFechaFin.Name })) return;
+            string anotaciones = PedirAnotaciones();
+            if (anotaciones == null) return;
+
+            Utilidades.MostrarWaitingForm();
+            string ruta = new Impresion().DocmentoFacturasPendientesDeCobro(Convert.ToInt32(TxtCodCliente.Text), TxtFechaIni.DateTime, TxtFechaFin.DateTime, anotaciones);
+            Utilidades.CerrarWaitingForm();
+            new Frm_Report(ruta).ShowDialog();
         }
 
         private void Frm_FacturaCobro_Grid_Shown(object sender, EventArgs e)
