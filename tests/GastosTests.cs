@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Expenses: the expenses' screen (BtGastos), their concepts (BtGastosConceptos) and groups (BtGastosGrupo), the drivers' pending expenses (BtConfirmacionGastos).</summary>
+    /// <summary>Expenses: the expenses' screen (BtGastos), their concepts (BtGastosConceptos) and groups (BtGastosGrupo), the drivers' pending expenses (BtConfirmacionGastos), the payments' forecast (BtPrevisionPagos).</summary>
     [Collection("BD")]
     public class GastosTests
     {
@@ -73,6 +73,32 @@ namespace Tests
             Gasto guardado = new ConsultaGasto().CargarFicha(gasto.COD_GASTO, gasto.COD_EMPRESA);
             Assert.Equal(servicio.COD_SERV_DISCRE, guardado.COD_SERV_DISCRE);
             Assert.Equal(conductor.COD_CONDUCTOR, guardado.COD_CONDUCTOR);
+        }
+
+        [Fact]
+        public void PrevisionDePagos_VencimientosPendientesDelPeriodo()
+        {
+            // Frm_GastoVencimiento: an expense's due dates; Frm_GastoPagosPrevision_Grid (BtPrevisionPagos) lists the unpaid ones of a period; once the expense is paid the unpaid ones go
+            var proveedor = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = "LEASING" };
+            Assert.Equal(1, proveedor.Insert());
+            var gasto = new Gasto { COD_EMPRESA = Globals.Empresa_Activa, COD_PROVEEDOR = proveedor.COD_PROVEEDOR, DESCRIPCION = "CUOTAS", FACTURA_FECHA = Dia, FECHA_GASTO = Dia, APLICA = "E", PAGADO = "N" };
+            Assert.Equal(1, gasto.Insert());
+            Func<DateTime, string, GastoVencimiento> vencimiento = (fecha, pagado) =>
+            {
+                var v = new GastoVencimiento { COD_GASTO = gasto.COD_GASTO, COD_EMPRESA = gasto.COD_EMPRESA, FECHA = fecha, IMPORTE = 500m, PAGADO = pagado };
+                Assert.Equal(1, v.Insert());
+                return v;
+            };
+            GastoVencimiento pagado = vencimiento(new DateTime(2026, 6, 5), "S"), junio = vencimiento(new DateTime(2026, 6, 20), "N"), julio = vencimiento(new DateTime(2026, 7, 20), "N");
+            Func<int> pendientesDeJunio = () => new ConsultaGastoVencimiento().ConsultaGrid(new Dictionary<string, object> { { "COD_EMPRESA", Globals.Empresa_Activa }, { "PAGADO", "N" }, { "FECHA_MIN", new DateTime(2026, 6, 1) }, { "FECHA_MAX", new DateTime(2026, 6, 30) }, { "COD_PROVEEDOR", proveedor.COD_PROVEEDOR } }).Rows.Count;
+            Assert.Equal(1, pendientesDeJunio());
+
+            gasto.PAGADO = "S";
+            Assert.Equal(1, gasto.Update());
+            new GastoVencimiento().EliminarVencimientosNoPagadosDeUnGastoPagadoEnSuTotalidad(gasto.COD_GASTO, gasto.COD_EMPRESA);
+            Assert.Equal(0, pendientesDeJunio());
+            Assert.True(new ConsultaGastoVencimiento().Existe(gasto.COD_GASTO, gasto.COD_EMPRESA, pagado.ID_VENCIMIENTO));
+            Assert.False(new ConsultaGastoVencimiento().Existe(gasto.COD_GASTO, gasto.COD_EMPRESA, julio.ID_VENCIMIENTO));
         }
     }
 }
