@@ -1303,6 +1303,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
             this.BtAceptar = new SimpleButton();
             this.PnlBotonesDesigner = new System.Windows.Forms.Panel();
             this.SuspendLayout();
+            // The images of the lost resource file are not kept: a blank image stands at each index the code reads.
+            foreach (DevExpress.Utils.ImageCollection coleccion in new DevExpress.Utils.ImageCollection[] { this.ImgListTotal, this.ImgListIdiomaComunicacion_Flechitas })
+                for (int i = 0; i < 32; i++) coleccion.AddImage(new System.Drawing.Bitmap(16, 16));
             this.GridReferencias.MainView = this.gvReferencias;
             this.GridPlacas.MainView = this.gvPlacas;
             this.GridContactos.MainView = this.gvContactos;

@@ -800,6 +800,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.BtInformeLectura = new SimpleButton();
             this.PnlBotonesDesigner = new System.Windows.Forms.Panel();
             this.SuspendLayout();
+            // The images of the lost resource file are not kept: a blank image stands at each index the code reads.
+            foreach (DevExpress.Utils.ImageCollection coleccion in new DevExpress.Utils.ImageCollection[] { this.imgList, this.ImgColumnas, this.ImgEstadosLiquidado, this.ImgListCaracteristicas, this.ImgTacografos, this.ImgSiniestros, this.imageCollection1, this.ImgPopUpVisualizacion, this.ImgGravedadFaltas, this.ImgDocumentacion, this.ImgNominas })
+                for (int i = 0; i < 32; i++) coleccion.AddImage(new System.Drawing.Bitmap(16, 16));
             this.GridDietas.MainView = this.gvDietas;
             this.GridAnticipos.MainView = this.gvAnticipos;
             this.GridMaterial.MainView = this.gvMaterial;

@@ -786,6 +786,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             this.ImgNifPresentacionRVTC = new PictureEdit();
             this.PnlBotonesDesigner = new System.Windows.Forms.Panel();
             this.SuspendLayout();
+            // The images of the lost resource file are not kept: a blank image stands at each index the code reads.
+            foreach (DevExpress.Utils.ImageCollection coleccion in new DevExpress.Utils.ImageCollection[] { this.ImgListTotal, this.ImgColumnas, this.ImgListCaracteristicas, this.ImgTacografos, this.ImgSiniestros, this.ImgAuditoria, this.ImgDocumentacion })
+                for (int i = 0; i < 32; i++) coleccion.AddImage(new System.Drawing.Bitmap(16, 16));
             this.GridDotacion.MainView = this.gvConsultaDotacion;
             this.GridRepostajes.MainView = this.gvConsultaRepostajes;
             this.GridSeguros.MainView = this.gvConsultaSeguros;
