@@ -7,7 +7,9 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Workshop: orders (BtTallerPartesTrabajo), articles and their families, operations, labour, maintenance plans.</summary>
+    /// <summary>Workshop: orders (BtTallerPartesTrabajo), articles and their families (BtTallerArticulos, BtFamiliaArticulos), operations (BtTallerOperaciones),
+    /// labour (BtTallerManosDeObra), maintenance plans (BtTallerMantenimientos), revisions (BtTallerRevisiones), visual checks (BtTallerRevisionesVisuales),
+    /// refuellings (BtTallerRepostajes), orders to suppliers (BtPedidos).</summary>
     [Collection("BD")]
     public class TallerTests
     {
@@ -117,6 +119,24 @@ namespace Tests
             Assert.True(new ConsultaTallerPedidoArticulo().Existe(pedido.COD_TALLER_PEDIDO, 1));
             Assert.Equal(1, pedido.Delete());
             Assert.Equal(0, consulta.Contar(filtros));
+        }
+
+        [Fact]
+        public void RevisionVisual_AltaListadoYCierre()
+        {
+            // Frm_TallerRevisionVisual (BtTallerRevisionesVisuales): a driver's visual check of a vehicle, by type, closed with the actions taken
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701RVV", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            var tipo = new TallerRevisionVisualTipo { DESCRIPCION = "LUNAS" };
+            Assert.Equal(1, tipo.Insert());
+            var revision = new TallerRevisionVisual { COD_VEHICULO = vehiculo.COD_VEHICULO, COD_REVISION_TIPO = tipo.COD_REVISION_TIPO, FECHA = Dia, ESTADO = "P", NOTAS = "IMPACTO EN LA LUNA" };
+            Assert.Equal(1, revision.Insert());
+            Assert.Equal("IMPACTO EN LA LUNA", new ConsultaTallerRevisionVisual().CargarFicha(revision.ID_REV_VISUAL).NOTAS);
+            revision.ESTADO = "C"; revision.CIERRE_FECHA = Dia.AddDays(2); revision.ACCIONES = "LUNA CAMBIADA";
+            Assert.Equal(1, revision.Update());
+            Assert.Equal("LUNA CAMBIADA", new ConsultaTallerRevisionVisual().CargarFicha(revision.ID_REV_VISUAL).ACCIONES);
+            Assert.Equal(1, revision.Delete());
+            Assert.False(new ConsultaTallerRevisionVisual().Existe(revision.ID_REV_VISUAL));
         }
     }
 }
