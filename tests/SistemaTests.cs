@@ -192,5 +192,31 @@ namespace Tests
             Assert.Equal(antes + 1, logins.ConsultaGrid().Rows.Count);
             soporte.Delete();
         }
+
+        [Fact]
+        public void Login_CargaLaConfiguracionDeLaEmpresa()
+        {
+            // Frm_Login's last step, Globals.InicializarVariablesGlobals: CONFIG (authorisation database), COMPANY_CONFIG and DYNVAR
+            var p = new ListaParamsProc();
+            p.Add("ID", System.Data.SqlDbType.Int, Entorno.ID_COMPANY);
+            Assert.NotEqual(-1, InterfaceSQL.EjecutarComandoSQL("UPDATE CONFIG SET sAppVehiculosVisiblesDietario='12', sAppLang='ca-ES', sAppHoraFormat='HH:mm', sCompresionEscaneo='40' WHERE ID_COMPANY=@ID", p, Globals.sqlConnAuth));
+            Entorno.Sql("INSERT INTO COMPANY_CONFIG (ID_COMPANY, NUM_DIAS_SERVICIOS_CERCANOS, NUM_DIAS_AVISO_CADUCIDADES, LITERAL_IMPUESTO, LITERAL_NIF, MONEDA_PREFIJO, MONEDA_SUFIJO, GLOBAL_PASS) VALUES (@ID_COMPANY, 3, 45, 'IGIC', 'CIF', '', ' €', '')");
+            decimal limite = Globals.TimeLimitChivatoSql;
+            try
+            {
+                Globals.InicializarVariablesGlobals();
+                Assert.Equal(12, Globals.AppVehiculosVisiblesDietario);
+                Assert.Equal("ES", Globals.AppCodIdioma);
+                Assert.Equal(45, Globals.AppNumDiasAvisoCaducidades);
+                Assert.Equal("IGIC", Globals.LiteralImpuesto);
+                Assert.Equal(" €", Globals.MonedaSufijo);
+                Assert.True(Globals.TimeLimitChivatoSql > 0);
+            }
+            finally
+            {
+                Globals.TimeLimitChivatoSql = limite;
+                Entorno.Sql("DELETE FROM COMPANY_CONFIG WHERE ID_COMPANY=@ID_COMPANY");
+            }
+        }
     }
 }
