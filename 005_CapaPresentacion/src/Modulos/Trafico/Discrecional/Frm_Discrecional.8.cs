@@ -1010,6 +1010,144 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
         #endregion
 
+        #region Itinerario
+
+        /// <summary>
+        /// The pins beside the places show their coordinates; the other images their own tag.
+        /// </summary>
+        private void ToolTipImagen_GetActiveObjectInfo(object sender, DevExpress.Utils.ToolTipControllerGetActiveObjectInfoEventArgs e)
+        {
+            string texto = null;
+            if (e.SelectedControl == ImgLugarSalidaGeolocalizado) texto = TxtCoordXSalida.Text + ", " + TxtCoordYSalida.Text;
+            else if (e.SelectedControl == ImgLugarLlegadaGeolocalizado) texto = TxtCoordXLlegada.Text + ", " + TxtCoordYLlegada.Text;
+            else if (e.SelectedControl is Control control && control.Tag != null) texto = Utilidades.Traducir(Convert.ToString(control.Tag));
+            if (!string.IsNullOrEmpty(texto)) e.Info = new DevExpress.Utils.ToolTipControlInfo(e.SelectedControl, texto);
+        }
+
+        private void BtBuscarMunicipoOrigen_Click(object sender, EventArgs e)
+        {
+            BuscarMunicipio(TxtCodMunicipioOrigen, TxtPoblacionSalida);
+        }
+
+        private void BtBuscarMunicipoDestino_Click(object sender, EventArgs e)
+        {
+            BuscarMunicipio(TxtCodMunicipioDestino, TxtPoblacionLlegada);
+        }
+
+        /// <summary>
+        /// The town is picked from the official town list; its name fills the town box.
+        /// </summary>
+        private void BuscarMunicipio(TextEdit txtCodigo, TextEdit txtPoblacion)
+        {
+            if (SoloLectura) return;
+            Capa_Presentacion.Comunes.Frm_MunicipiosIne municipios = new Capa_Presentacion.Comunes.Frm_MunicipiosIne();
+            municipios.ShowDialog();
+            if (municipios.codPoblacion <= 0) return;
+            txtCodigo.Text = Convert.ToString(municipios.codPoblacion);
+            txtPoblacion.Text = municipios.descPoblacion;
+        }
+
+        /// <summary>
+        /// Stores the departure and arrival places as the service's first and last stops.
+        /// </summary>
+        private void BtTraspasarAParadas_Click(object sender, EventArgs e)
+        {
+            if (_sEstado != "UPDATE" || SoloLectura) return;
+            foreach (var (lugar, poblacion, x, y, hora) in new[] {
+                (TxtLugarSalida.Text, TxtPoblacionSalida.Text, TxtCoordXSalida.Text, TxtCoordYSalida.Text, TxtHoraSalida.Time),
+                (TxtLugarLlegada.Text, TxtPoblacionLlegada.Text, TxtCoordXLlegada.Text, TxtCoordYLlegada.Text, TxtHoraLlegada.Time) })
+            {
+                if (lugar.Length == 0) continue;
+                ServDiscreParada parada = new ServDiscreParada { COD_SERV_DISCRE = iUltimoIdInsertado, SERIE_FACT = sSerieFact, LUGAR_PARADA = lugar, POBLACION = poblacion, COOR_X = x, COOR_Y = y, HORA_PARADA = hora, NUM_PLAZAS = Entero(TxtNumPlazas.Text) };
+                if (parada.Insert() == -1)
+                {
+                    Uc_MessageBox.Alert("tError", "MErrorAlInsertatRegistro", Uc_MessageBox.Tipo.Error);
+                    break;
+                }
+            }
+            PestanaParadas();
+        }
+
+        #endregion
+
+        #region Orden de Webfleet
+
+        /// <summary>
+        /// The order sent to the vehicle's navigator is named after the service.
+        /// </summary>
+        private string IdOrden => iUltimoIdInsertado + "-" + sSerieFact;
+
+        private Capa_Negocio.TomTom.TomTom_Webfleet_Orden OrdenWebfleet()
+        {
+            CompanyConfig config = new ConsultaCompanyConfig().CargarFicha(Globals.ID_COMPANY);
+            return new Capa_Negocio.TomTom.TomTom_Webfleet_Orden(config.TOM_TOM_WEBFLEET_CUENTA, config.TOM_TOM_WEBFLEET_USUARIO, config.TOM_TOM_WEBFLEET_PASSWORD);
+        }
+
+        /// <summary>
+        /// Sends the service to the vehicle as a destination order: the arrival place, with the
+        /// departure date and time.
+        /// </summary>
+        private void EnviarOrden()
+        {
+            if (_sEstado != "UPDATE" || TxtCodVehiculo.Text.Length == 0) return;
+            Capa_Negocio.TomTom.TomTom_Webfleet_Orden orden = OrdenWebfleet();
+            orden.ObjectNo = TxtDesVehiculo.Text;
+            orden.OrderId = IdOrden;
+            orden.OrderText = TxtDescripcion.Text;
+            orden.Longitude = TxtCoordYLlegada.Text;
+            orden.Latitude = TxtCoordXLlegada.Text;
+            orden.City = TxtPoblacionLlegada.Text;
+            orden.Street = TxtLugarLlegada.Text;
+            orden.OrderDate = Capa_Negocio.TomTom.TomTom_Utilidades.ConvertirFecha_Webfleet(TxtFechaSalida.DateTime);
+            orden.OrderTime = TxtHoraSalida.Time.ToString("HH:mm");
+            orden.Contact = TxtResponsable.Text;
+            XtraMessageBox.Show(orden.EnvioOrden(), Text);
+            ComprobarOrdenExiste();
+        }
+
+        private void BtEnviarOrden2_Click(object sender, EventArgs e)
+        {
+            EnviarOrden();
+        }
+
+        private void BtEliminarOrden_Click(object sender, EventArgs e)
+        {
+            if (_sEstado != "UPDATE" || !Uc_MessageBox.Confirm("MAtencion", "MQuiereEliminarRegistro")) return;
+            XtraMessageBox.Show(OrdenWebfleet().EliminarOrden(IdOrden), Text);
+            ComprobarOrdenExiste();
+        }
+
+        /// <summary>
+        /// Asks the navigator service about the order only while its tab is shown.
+        /// </summary>
+        private void ComprobarOrdenExiste()
+        {
+            if (!TabMierda.PageVisible || _sEstado != "UPDATE") return;
+            BtEliminarOrden.Enabled = OrdenWebfleet().ConsultaOrden(IdOrden).Contains(IdOrden);
+        }
+
+        #endregion
+
+        #region Otras pestanas
+
+        private void gvRVTC_DoubleClick(object sender, EventArgs e)
+        {
+            int fila = FilaSeleccionada(gvRVTC);
+            if (fila == DevExpress.XtraGrid.GridControl.InvalidRowHandle) return;
+            new Frm_Discrecional_RVTC_LogDetalle(gvRVTC.GetDataRow(fila)).ShowDialog();
+        }
+
+        /// <summary>
+        /// Group rows of the card payments list show only the grouped value.
+        /// </summary>
+        private void gvMTS_CustomDrawGroupRow(object sender, DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventArgs e)
+        {
+            if (!(e.Info is DevExpress.XtraGrid.Views.Grid.ViewInfo.GridGroupRowInfo info)) return;
+            info.GroupText = Convert.ToString(gvMTS.GetGroupRowValue(e.RowHandle));
+        }
+
+        #endregion
+
         #region Aceptar
 
         private void BtAceptar_Click(object sender, EventArgs e)
