@@ -7,7 +7,8 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Users and access: the users' screen (BtUsuarios), the login's checks, modules (BtModulos), the audit (BtAuditoria).</summary>
+    /// <summary>Users and access: the users' screen (BtUsuarios), the login's checks and configuration, devices (BtEquipos), modules (BtModulos),
+    /// the audit (BtAuditoria), the last accesses (BtLogsLogins), registering a company (BtAltaCompany), changing company (BtCambioEmpresa).</summary>
     [Collection("BD")]
     public class SistemaTests
     {
