@@ -8,7 +8,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Traffic: discretionary services (BtDiscrecional), their closing (BtCierreServicios), case files (BtExpedientes), routes (BtRutas),
-    /// their regular services (BtServiciosRegulares) created day by day (BtDietario), incidents (BtIncidenciasServicio).</summary>
+    /// their regular services (BtServiciosRegulares) created day by day (BtDietario), incidents (BtIncidenciasServicio), route blocks (BtBloques),
+    /// regular lines (BtLineasRegular), service states (BtEstadoServicios).</summary>
     [Collection("BD")]
     public class TraficoTests
     {
@@ -173,5 +174,9 @@ namespace Tests
             Assert.True(diaAnulado(anulado));
             Assert.False(diaAnulado(anulado.AddDays(1)));
         }
+
+        [Fact]
+        public void LineaRegular() => Entorno.Mantenimiento(new ServRutaLineaRegular { COD_SERV_RUTA_LINEA_REGULAR = new ConsultaServRutaLineaRegular().RecuperaId() + 1, DESCRIPCION = "SORIA - MADRID", ID_LINEA = "VAC-100" },
+            "COD_SERV_RUTA_LINEA_REGULAR", () => new ConsultaServRutaLineaRegular().ConsultaGrid(), "VAC", "VAC100", k => new ConsultaServRutaLineaRegular().CargarFicha((int)k));
     }
 }
