@@ -27,7 +27,7 @@ namespace Capa_Presentacion.Modulos.Sistema
         #region Colaboradores
         private void BtExaminarColaborador_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dlg = new OpenFileDialog();
+            System.Windows.Forms.OpenFileDialog dlg = new System.Windows.Forms.OpenFileDialog();
             dlg.Filter = "Archivos Excel (.xlsx)|*.xlsx|Archivos Excel (.XLSX)|*.XLSX|Archivos Excel (.xls)|*.xls|Archivos Excel (.xls)|*.XLS";
             // FilterIndex is 1-based, so the lowercase .xlsx entry is preselected.
             dlg.FilterIndex = 1;

@@ -239,6 +239,93 @@ namespace Capa_Presentacion.Modulos.Sistema
             try { System.Diagnostics.Process.Start(rutaExcel); }
             catch (System.Exception) { }
         }
+        // The sheet's headers name the route's fields (COD_SERV_RUTA, DESCRIPCION, FECHA_INICIO...),
+        // as in the assistants' import. For regular routes (regular) each row's
+        // COD_SERV_RUTA_LINEA_REGULAR must be an existing line; otherwise nothing is inserted and
+        // the unknown codes are shown.
+        private void ImportarExcelRutas(string Path, ProgressBar BarraProgreso, LabelControl LblProgreso, bool regular)
+        {
+            System.Collections.Generic.List<ServicioRuta> rutas = new System.Collections.Generic.List<ServicioRuta>();
+            BarraProgreso.Minimum = 0;
+            BarraProgreso.Value = 0;
+            BarraProgreso.Visible = true;
+            LblProgreso.Visible = true;
+            try
+            {
+                DataTable dt = Utiles.Utilidades.ExcelToDataTable(Path, true);
+                BarraProgreso.Maximum = dt.Rows.Count;
+                int i = 0;
+                foreach (DataRow item in dt.Rows)
+                {
+                    ServicioRuta r = new ServicioRuta();
+                    r.LlenaDatos(item);
+                    rutas.Add(r);
+
+                    i++;
+                    BarraProgreso.Value = i;
+                    BarraProgreso.Refresh();
+                    LblProgreso.Text = string.Format("Leyendo rutas: {0} / {1}", i, dt.Rows.Count);
+                    LblProgreso.Refresh();
+                }
+            }
+            catch (System.Exception x)
+            {
+                rutas.Clear();
+                MessageBox.Show("Error al leer Excel. ¿Tiene formato correcto?" + System.Environment.NewLine + System.Environment.NewLine + x.Message);
+            }
+            finally
+            {
+                LblProgreso.Visible = false;
+                BarraProgreso.Value = 0;
+                BarraProgreso.Visible = false;
+            }
+            if (rutas.Count == 0) return;
+
+            if (regular)
+            {
+                ConsultaServRutaLineaRegular consultaLinea = new ConsultaServRutaLineaRegular();
+                System.Collections.Generic.List<int> codigosNoExisten = new System.Collections.Generic.List<int>();
+                foreach (ServicioRuta r in rutas)
+                    if (!codigosNoExisten.Contains(r.COD_SERV_RUTA_LINEA_REGULAR) && !consultaLinea.Existe(r.COD_SERV_RUTA_LINEA_REGULAR))
+                        codigosNoExisten.Add(r.COD_SERV_RUTA_LINEA_REGULAR);
+                if (codigosNoExisten.Count > 0)
+                {
+                    MessageBox.Show("Los siguientes códigos de Línea no existen en la base de datos:" + System.Environment.NewLine + string.Join(", ", codigosNoExisten));
+                    return;
+                }
+            }
+
+            BarraProgreso.Maximum = rutas.Count;
+            BarraProgreso.Visible = true;
+            LblProgreso.Visible = true;
+            bool error = false;
+            // One transaction for the whole file: a failed insert saves no route.
+            System.Data.SqlClient.SqlTransaction tran = InterfaceSQL.AbrirTransaccion();
+            for (int i = 0; i < rutas.Count; i++)
+            {
+                rutas[i].TRANS = tran;
+                if (rutas[i].Insert() != 1) error = true;
+
+                BarraProgreso.Value = i + 1;
+                BarraProgreso.Refresh();
+                LblProgreso.Text = string.Format("Insertando: {0} / {1}", i + 1, rutas.Count);
+                LblProgreso.Refresh();
+            }
+            LblProgreso.Visible = false;
+            BarraProgreso.Value = 0;
+            BarraProgreso.Visible = false;
+
+            if (error)
+            {
+                InterfaceSQL.RollbackTransaccion(tran);
+                MessageBox.Show("Error en el proceso");
+            }
+            else
+            {
+                InterfaceSQL.CommitTransaccion(tran);
+                MessageBox.Show("Rutas importadas");
+            }
+        }
         #endregion
     }
 }

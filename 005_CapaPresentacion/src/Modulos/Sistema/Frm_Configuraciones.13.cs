@@ -288,5 +288,111 @@ namespace Capa_Presentacion.Modulos.Sistema
                 ImportarExcelLinea();
         }
 
+        private void BtVerRegularLinea_Click(object sender, EventArgs e)
+        {
+            try { System.Diagnostics.Process.Start(Globals.DirectorioInstalacion + "\\Resources\\lineas_plantilla.xlsx"); }
+            catch (Exception) { }
+        }
+
+        // The regular lines' sheet is read by header name (COD_SERV_RUTA_LINEA_REGULAR,
+        // DESCRIPCION, ID_LINEA, VAC, COD_EMPRESA_FOMENTO); the lines are saved all or none.
+        private void ImportarExcelLinea()
+        {
+            List<ServRutaLineaRegular> lineas = new List<ServRutaLineaRegular>();
+            PBRegularLinea.Minimum = 0;
+            PBRegularLinea.Value = 0;
+            PBRegularLinea.Visible = true;
+            LblProgresoRegularLinea.Visible = true;
+            try
+            {
+                DataTable dt = Utiles.Utilidades.ExcelToDataTable(TxtRutaRegularLinea.Text, true);
+                PBRegularLinea.Maximum = dt.Rows.Count;
+                int i = 0;
+                foreach (DataRow item in dt.Rows)
+                {
+                    ServRutaLineaRegular linea = new ServRutaLineaRegular();
+                    linea.LlenaDatos(item);
+                    lineas.Add(linea);
+
+                    i++;
+                    PBRegularLinea.Value = i;
+                    PBRegularLinea.Refresh();
+                    LblProgresoRegularLinea.Text = string.Format("Leyendo líneas: {0} / {1}", i, dt.Rows.Count);
+                    LblProgresoRegularLinea.Refresh();
+                }
+            }
+            catch (Exception ex)
+            {
+                lineas.Clear();
+                System.Windows.Forms.MessageBox.Show("Error al leer Excel. ¿Tiene formato correcto?" + Environment.NewLine + Environment.NewLine + ex.Message);
+            }
+            finally
+            {
+                LblProgresoRegularLinea.Visible = false;
+                PBRegularLinea.Value = 0;
+                PBRegularLinea.Visible = false;
+            }
+            if (lineas.Count == 0) return;
+
+            bool error = false;
+            System.Data.SqlClient.SqlTransaction Transaction = InterfaceSQL.AbrirTransaccion();
+            foreach (ServRutaLineaRegular linea in lineas)
+            {
+                linea.TRANS = Transaction;
+                if (linea.Insert() != 1) error = true;
+            }
+            if (error)
+            {
+                InterfaceSQL.RollbackTransaccion(Transaction);
+                System.Windows.Forms.MessageBox.Show("Error en el proceso");
+            }
+            else
+            {
+                InterfaceSQL.CommitTransaccion(Transaction);
+                System.Windows.Forms.MessageBox.Show("Líneas importadas");
+            }
+        }
+
+        private void BtExaminarRegularParada_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Filter = "(*.xls, *.XLS, *.xlsx, *.XLSX)|*.xls;*.XLS;*.xlsx;*.XLSX";
+            openFileDialog.FilterIndex = 1;
+            TxtRutaRegularParada.Text = openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK ? openFileDialog.FileName : string.Empty;
+        }
+
+        private void BtImportarRegularParada_Click(object sender, EventArgs e)
+        {
+            if (TxtRutaRegularParada.Text.Trim().Length == 0)
+                System.Windows.Forms.MessageBox.Show("Falta indicar el archivo excel");
+            else
+                ImportarExcelParadas(TxtRutaRegularParada.Text, PBRegularParadas, LblProgresoRegularParada);
+        }
+
+        private void BtVerRegularParada_Click(object sender, EventArgs e)
+        {
+            BtVerParada_Click(sender, e);
+        }
+
+        private void BtExaminarRegularRuta_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Filter = "(*.xls, *.XLS, *.xlsx, *.XLSX)|*.xls;*.XLS;*.xlsx;*.XLSX";
+            openFileDialog.FilterIndex = 1;
+            TxtRutaRegularRuta.Text = openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK ? openFileDialog.FileName : string.Empty;
+        }
+
+        private void BtImportarRegularRuta_Click(object sender, EventArgs e)
+        {
+            if (TxtRutaRegularRuta.Text.Trim().Length == 0)
+                System.Windows.Forms.MessageBox.Show("Falta indicar el archivo excel");
+            else
+                ImportarExcelRutas(TxtRutaRegularRuta.Text, PBRegularRutas, LblProgresoRegularRuta, true);
+        }
+
+        private void BtVerRegularRuta_Click(object sender, EventArgs e)
+        {
+            BtVerRuta_Click(sender, e);
+        }
     }
 }

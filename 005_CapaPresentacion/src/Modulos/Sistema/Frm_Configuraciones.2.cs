@@ -12,6 +12,7 @@ using DevExpress.Utils;
 using Capa_Negocio.Documentos;
 using System.IO;
 using System.Data.SqlClient;
+using Capa_Presentacion.Modulos.Integraciones.TomTom;
 
 namespace Capa_Presentacion.Modulos.Sistema
 {

@@ -3,11 +3,150 @@ using Capa_Presentacion.Utiles;
 using System;
 using System.Collections.Generic;
 using System.Timers;
+using System.Linq;
+using System.Windows.Forms;
+using Capa_Presentacion.UserControls;
 
 namespace Capa_Presentacion.Modulos.Sistema
 {
     public partial class Frm_Configuraciones : DevExpress.XtraEditors.XtraForm
     {
+
+        private System.ComponentModel.IContainer components = null;
+
+        public Frm_Configuraciones()
+        {
+            InitializeComponent();
+            Utilidades.AplicarIdiomaFormulario(this);
+            Utilidades.EstiloFocus(this);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void Frm_Configuraciones_Load(object sender, EventArgs e)
+        {
+            LoadDatos();
+        }
+
+        // Each check of the Driver tab stands just right of the day/number box it governs, on the
+        // same row of the same group.
+        private DevExpress.XtraEditors.TextEdit TxtDeChk(System.Windows.Forms.Control chk)
+        {
+            if (chk.Parent == null) return null;
+            return chk.Parent.Controls.OfType<DevExpress.XtraEditors.TextEdit>()
+                .Where(t => t.Right <= chk.Left + 3 && Math.Abs(t.Top - chk.Top) < chk.Height)
+                .OrderByDescending(t => t.Right).FirstOrDefault();
+        }
+
+        private void Chk_CheckedChanged(object sender, EventArgs e)
+        {
+            DevExpress.XtraEditors.CheckEdit chk = (DevExpress.XtraEditors.CheckEdit)sender;
+            DevExpress.XtraEditors.TextEdit txt = TxtDeChk(chk);
+            // An unchecked warning is saved empty (-1).
+            if (txt != null && !chk.Checked) txt.Text = string.Empty;
+        }
+
+        private void Txt_EditValueChanged(object sender, EventArgs e)
+        {
+            DevExpress.XtraEditors.TextEdit txt = (DevExpress.XtraEditors.TextEdit)sender;
+            if (txt.Parent == null) return;
+            DevExpress.XtraEditors.CheckEdit chk = txt.Parent.Controls.OfType<DevExpress.XtraEditors.CheckEdit>().FirstOrDefault(c => TxtDeChk(c) == txt);
+            if (chk != null) chk.Checked = txt.Text.Length > 0;
+        }
+
+        private void BtBuscarTipoServicioAltaServicioOV_Click(object sender, EventArgs e)
+        {
+            Utilidades.FormBuscar(TxtCodTipoServicioAltaServicioOV, TxtDescTipoServicioAltaServicioOV, "SERVICIO_TIPO");
+        }
+
+        private void TxtCodTipoServicioAltaServicioOV_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F3)
+                Utilidades.FormBuscar(TxtCodTipoServicioAltaServicioOV, TxtDescTipoServicioAltaServicioOV, "SERVICIO_TIPO");
+        }
+
+        private void TxtCodTipoServicioAltaServicioOV_Leave(object sender, EventArgs e)
+        {
+            if (TxtCodTipoServicioAltaServicioOV.Text == string.Empty)
+            {
+                TxtDescTipoServicioAltaServicioOV.Text = string.Empty;
+                return;
+            }
+            ConsultaServicioTipo ol = new ConsultaServicioTipo();
+            if (ol.Existe(TxtCodTipoServicioAltaServicioOV.Text))
+                TxtDescTipoServicioAltaServicioOV.Text = ol.CargarFicha(TxtCodTipoServicioAltaServicioOV.Text).DESCRIPCION;
+            else
+            {
+                Uc_MessageBox.Alert("tError", "MNoSeHaEncontradoRegistro", Uc_MessageBox.Tipo.Error);
+                TxtCodTipoServicioAltaServicioOV.Text = string.Empty;
+                TxtDescTipoServicioAltaServicioOV.Text = string.Empty;
+                TxtCodTipoServicioAltaServicioOV.Focus();
+            }
+        }
+
+        private void BtBuscarVehiculoSinAsignar_Click(object sender, EventArgs e)
+        {
+            Utilidades.FormBuscarVehiculo(TxtCodVehiculoSinAsignar, TxtDescVehiculoSinAsignar);
+        }
+
+        private void TxtCodVehiculoSinAsignar_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F3)
+                Utilidades.FormBuscarVehiculo(TxtCodVehiculoSinAsignar, TxtDescVehiculoSinAsignar);
+        }
+
+        private void TxtCodVehiculoSinAsignar_Leave(object sender, EventArgs e)
+        {
+            if (TxtCodVehiculoSinAsignar.Text == string.Empty)
+            {
+                TxtDescVehiculoSinAsignar.Text = string.Empty;
+                return;
+            }
+            int cod = Convert.ToInt32(TxtCodVehiculoSinAsignar.Text);
+            ConsultaVehiculo objNegocio = new ConsultaVehiculo();
+            if (objNegocio.Existe(cod))
+                TxtDescVehiculoSinAsignar.Text = objNegocio.CargarFicha(cod).MATRICULA;
+            else
+            {
+                Uc_MessageBox.Alert("tError", "MNoSeHaEncontradoRegistro", Uc_MessageBox.Tipo.Error);
+                TxtCodVehiculoSinAsignar.Text = string.Empty;
+                TxtDescVehiculoSinAsignar.Text = string.Empty;
+                TxtCodVehiculoSinAsignar.Focus();
+            }
+        }
+
+        private void BtAbrirVehiculoSinAsignar_Click(object sender, EventArgs e)
+        {
+            if (TxtCodVehiculoSinAsignar.Text.Length == 0) return;
+            new Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.Frm_Vehiculo(Convert.ToInt32(TxtCodVehiculoSinAsignar.Text)).ShowDialog();
+        }
+
+        private void BtPresupuestoAyuda_Click(object sender, EventArgs e)
+        {
+            new Comunes.Frm_AyudaRelacionada("presupuesto").ShowDialog();
+        }
+
+        // Opens the web address given for the quote e-mails.
+        private void BtVerWebPresupuesto_Click(object sender, EventArgs e)
+        {
+            if (TxtURLPoliticaPrivacidadEnvioPresupuesto.Text.Trim().Length == 0) return;
+            try { System.Diagnostics.Process.Start(TxtURLPoliticaPrivacidadEnvioPresupuesto.Text.Trim()); }
+            catch (Exception) { }
+        }
+
+        private void DropDownButtonIntegraciones_Click(object sender, EventArgs e)
+        {
+            ContextMenuStrip menu = new ContextMenuStrip();
+            menu.Items.Add("TomTom Webfleet", null, (s, a) => AbrirTomTom_Webfleet());
+            menu.Show(DropDownButtonIntegraciones, new System.Drawing.Point(0, DropDownButtonIntegraciones.Height));
+        }
 
         private void LoadDatos()
         {
