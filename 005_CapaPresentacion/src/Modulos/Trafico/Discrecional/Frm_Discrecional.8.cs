@@ -511,6 +511,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             else if (pagina == TabPasajeros) PestanaPasajeros();
             else if (pagina == TabParadas) PestanaParadas();
             else if (pagina == TabVersionesAnteriores) PestanaVersionesAnteriores();
+            else if (pagina == TabActividad) CargarDatosActividad();
             Utilidades.CerrarWaitingForm();
         }
 
@@ -1144,6 +1145,151 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
         {
             if (!(e.Info is DevExpress.XtraGrid.Views.Grid.ViewInfo.GridGroupRowInfo info)) return;
             info.GroupText = Convert.ToString(gvMTS.GetGroupRowValue(e.RowHandle));
+        }
+
+        #endregion
+
+        #region Finder y actividad
+
+        /// <summary>
+        /// The finder menu sends the travellers' tracking links of the day's services.
+        /// </summary>
+        private void DrownDownVolcanoFinderVisualizacion()
+        {
+            DevExpress.Utils.Menu.DXPopupMenu menu = new DevExpress.Utils.Menu.DXPopupMenu();
+            menu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem(Utilidades.Traducir("tEnviar"), (s, e) => new Compass.Frm_EnvioFinder().ShowDialog()));
+            DropDownVolcanoFinder.DropDownControl = menu;
+        }
+
+        private void DropDownVolcanoFinder_Click(object sender, EventArgs e)
+        {
+            DrownDownVolcanoFinderVisualizacion();
+            DropDownVolcanoFinder.ShowDropDown();
+        }
+
+        private void CargarDatosActividad()
+        {
+            if (gvActividad.Columns.Count == 0)
+            {
+                Utilidades.AnadirColumna(gvActividad, "COD_ACTIVIDAD", string.Empty, 0, 0, false);
+                Utilidades.AnadirColumna(gvActividad, "DESCRIPCION", Utilidades.Traducir("tDescripcion"), 20, 100);
+                Utilidades.AnadirColumnaFechaYHora(gvActividad, "FECHA_HORA_AVISO", Utilidades.Traducir("tFecha"), 30, 100);
+            }
+            GridActividad.DataSource = new ConsultaServDiscreActividad().ConsultaGrid(iUltimoIdInsertado, sSerieFact);
+        }
+
+        private void BtActividadEliminar_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            int fila = FilaSeleccionada(gvActividad);
+            if (fila == DevExpress.XtraGrid.GridControl.InvalidRowHandle || !Uc_MessageBox.Confirm("MAtencion", "MQuiereEliminarRegistro")) return;
+            ServDiscreActividad actividad = new ServDiscreActividad { COD_SERV_DISCRE = iUltimoIdInsertado, SERIE_FACT = sSerieFact, COD_ACTIVIDAD = Convert.ToInt32(gvActividad.GetRowCellValue(fila, "COD_ACTIVIDAD")) };
+            if (actividad.Delete() == -1) Uc_MessageBox.Alert("tError", "MErrorEliminarRegistro", Uc_MessageBox.Tipo.Error);
+            CargarDatosActividad();
+        }
+
+        #endregion
+
+        #region Lineas de facturacion
+
+        private void BtNuevoImporteFactCliente_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura || !PermitirCambios()) return;
+            new Frm_NuevoConceptoFacturacion(iUltimoIdInsertado, sSerieFact, "CLIENTE").ShowDialog();
+            CargarDatosFacturacion(iUltimoIdInsertado, sSerieFact);
+        }
+
+        private void BtModificarImporteFactCliente_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura || !PermitirCambios()) return;
+            int fila = FilaSeleccionada(gvFacturacionCliente);
+            if (fila == DevExpress.XtraGrid.GridControl.InvalidRowHandle) return;
+            int codConcepto = Convert.ToInt32(gvFacturacionCliente.GetRowCellValue(fila, "COD_CONCEPTO"));
+            new Frm_NuevoConceptoFacturacion(iUltimoIdInsertado, sSerieFact, codConcepto, "CLIENTE").ShowDialog();
+            CargarDatosFacturacion(iUltimoIdInsertado, sSerieFact);
+            PosicionarRegistroFacturacion(codConcepto);
+        }
+
+        private void GridFacturacionCliente_DoubleClick(object sender, EventArgs e)
+        {
+            BtModificarImporteFactCliente_Click(sender, e);
+        }
+
+        private void BtEliminarImporteFactCliente_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura || !PermitirCambios()) return;
+            int fila = FilaSeleccionada(gvFacturacionCliente);
+            if (fila == DevExpress.XtraGrid.GridControl.InvalidRowHandle || !Uc_MessageBox.Confirm("MAtencion", "MQuiereEliminarRegistro")) return;
+            ServicioDiscrecionalImporte importe = new ServicioDiscrecionalImporte { COD_SERV_DISCRE = iUltimoIdInsertado, SERIE_FACT = sSerieFact, COD_CONCEPTO = Convert.ToInt32(gvFacturacionCliente.GetRowCellValue(fila, "COD_CONCEPTO")) };
+            if (importe.Delete() == -1) Uc_MessageBox.Alert("tError", "MErrorEliminarRegistro", Uc_MessageBox.Tipo.Error);
+            CargarDatosFacturacion(iUltimoIdInsertado, sSerieFact);
+        }
+
+        /// <summary>
+        /// The service is stored first, then invoiced through the invoicing access check.
+        /// </summary>
+        private void BtFacturar_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura || ChkNoFacturar.Checked || !Aceptar(false)) return;
+            if (gvFacturacionCliente.RowCount == 0)
+            {
+                Uc_MessageBox.Alert("tError", "MElExpedienteNoTieneConceptosAFacturar", Uc_MessageBox.Tipo.Error);
+                return;
+            }
+            Utilidades.ControlAccesoFacturacion(Utilidades.FacturacionTipo.Discre, iUltimoIdInsertado, sSerieFact);
+            LoadDatos();
+        }
+
+        /// <summary>
+        /// Opens the service's invoice, when it belongs to the active company.
+        /// </summary>
+        private void BtBuscarFactura_Click(object sender, EventArgs e)
+        {
+            AbrirFactura(TxtFactura.Text);
+        }
+
+        private void BtVisualizarFacturaPro_Click(object sender, EventArgs e)
+        {
+            AbrirFactura(TxtFacturaPro.Text);
+        }
+
+        private void AbrirFactura(string codFactura)
+        {
+            if (string.IsNullOrEmpty(codFactura)) return;
+            FacturaCabecera ficha = new ConsultaFacturaCabecera().CargarFicha(codFactura);
+            if (ficha.COD_EMPRESA != Globals.Empresa_Activa)
+            {
+                Uc_MessageBox.AlertMensajeNoTag("tError", Utilidades.Traducir("MNoPuedeAbrirUnRegistroQuePerteneceAOtraEmpresa") + Environment.NewLine + Environment.NewLine + new ConsultaEmpresa().CargarFicha(ficha.COD_EMPRESA).NOMBRE, Uc_MessageBox.Tipo.Error);
+                return;
+            }
+            new Capa_Presentacion.Modulos.Facturacion.Frm_Factura_Resumen(ficha.COD_FACTURA, ficha.COD_EMPRESA, ficha.SERIE).ShowDialog();
+            LoadDatos();
+        }
+
+        #endregion
+
+        #region Asistente
+
+        private void TxtCodAsistente1_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F3) FormBuscar(TxtCodAsistente1, TxtAsistente1Desc, "ASISTENTE");
+        }
+
+        private void TxtCodAsistente1_Leave(object sender, EventArgs e)
+        {
+            if (BuscarCodigo(TxtCodAsistente1, TxtAsistente1Desc, c => new ConsultaAsistente().Existe(c), c => new ConsultaAsistente().CargarFicha(c).NOMBRE))
+                Utilidades.MostrarMensajeAsistenteInactivo(new ConsultaAsistente().CargarFicha(Convert.ToInt32(TxtCodAsistente1.Text)));
+        }
+
+        private void BtAsistente1_Click(object sender, EventArgs e)
+        {
+            FormBuscar(TxtCodAsistente1, TxtAsistente1Desc, "ASISTENTE");
+        }
+
+        private void BtAnyadirAsistente_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            Utilidades.FormBuscar(TxtCodAsistente1, TxtAsistente1Desc, "ASISTENTE", false, true);
         }
 
         #endregion
