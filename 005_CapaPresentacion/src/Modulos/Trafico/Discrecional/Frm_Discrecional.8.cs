@@ -1294,6 +1294,25 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
         #endregion
 
+        #region Llamadas desde otros formularios
+
+        /// <summary>
+        /// A new service opened from a case file starts with the file's client.
+        /// </summary>
+        public void AsignarCliente(int codCliente)
+        {
+            if (codCliente <= 0) return;
+            TxtCodCliente.Text = codCliente.ToString();
+            TxtCodCliente_Leave(TxtCodCliente, EventArgs.Empty);
+        }
+
+        public void AsignarReferencia(string referencia)
+        {
+            TxtReferencia.Text = referencia;
+        }
+
+        #endregion
+
         #region Aceptar
 
         private void BtAceptar_Click(object sender, EventArgs e)
