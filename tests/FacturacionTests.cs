@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), collections (BtGestionCobros) and the checks of Frm_Facturacion before it invoices.</summary>
+    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), collections (BtGestionCobros, BtCobrosAnulados, BtCobrosOnline) and the checks of Frm_Facturacion before it invoices.</summary>
     [Collection("BD")]
     public class FacturacionTests
     {
@@ -207,6 +207,23 @@ namespace Tests
             Assert.Equal(1, new ConsultaFacturaCabeceraCobroBorrado().Contar(new Dictionary<string, object> { { "COD_FACTURA", codFactura } }));
             Assert.Equal(300m, Convert.ToDecimal(factura()["PENDIENTE"]));
             Assert.False(cobro.Delete("OTRA VEZ"));
+        }
+
+        [Fact]
+        public void CobroOnline_PendienteHastaQueSeCobra()
+        {
+            // Frm_CobroOnline (BtCobrosOnline): a payment request; Frm_CobroOnline_Grid splits paid (a payment date) from pending ones
+            var cobro = new CobroOnline { FECHA_HORA = DateTime.Now, NOMBRE = "PASAJERO ONLINE", CONCEPTO = "BILLETE", IMPORTE = 35m, E_MAIL = "pasajero@example.com", TIPO = "T", USUARIO = "PRUEBAS" };
+            Assert.Equal(1, cobro.Insert());
+            var consulta = new ConsultaCobroOnline();
+            Func<string, int> contar = estado => consulta.Contar(new Dictionary<string, object> { { "NOMBRE", "pasajero online" }, { "ESTADO", estado } });
+            Assert.Equal(1, contar("0"));
+            Assert.Equal(0, contar("1"));
+            cobro.FECHA_HORA_COBRO = DateTime.Now;
+            Assert.Equal(1, cobro.Update());
+            Assert.Equal(0, contar("0"));
+            Assert.Equal("BILLETE", consulta.ConsultaGrid(new Dictionary<string, object> { { "ESTADO", "1" }, { "NOMBRE", "pasajero online" } }, "FECHA_HORA", "DESC", 0, 50).Rows[0]["CONCEPTO"]);
+            Assert.Equal(1, cobro.Delete());
         }
     }
 }
