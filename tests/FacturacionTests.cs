@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), collections (BtGestionCobros, BtCobrosAnulados, BtCobrosOnline) and the checks of Frm_Facturacion before it invoices.</summary>
+    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), quarterly invoices (BtExportarFacturas), collections (BtGestionCobros, BtCobrosAnulados, BtCobrosOnline) and the checks of Frm_Facturacion before it invoices.</summary>
     [Collection("BD")]
     public class FacturacionTests
     {
@@ -224,6 +224,17 @@ namespace Tests
             Assert.Equal(0, contar("0"));
             Assert.Equal("BILLETE", consulta.ConsultaGrid(new Dictionary<string, object> { { "ESTADO", "1" }, { "NOMBRE", "pasajero online" } }, "FECHA_HORA", "DESC", 0, 50).Rows[0]["CONCEPTO"]);
             Assert.Equal(1, cobro.Delete());
+        }
+
+        [Fact]
+        public void FacturasTrimestrales_SoloLasDelTrimestre()
+        {
+            // Frm_FacturasTrimestrales (BtExportarFacturas): the invoices of a quarter, 1 April to 30 June for the second
+            string junio = NuevaFactura(new DateTime(2027, 6, 30), 80m), julio = NuevaFactura(new DateTime(2027, 7, 1), 90m);
+            DataTable trimestre = new ConsultaFacturaCabecera().ConsultaFacturasTrimestrales(Globals.Empresa_Activa, new DateTime(2027, 4, 1), new DateTime(2027, 6, 30));
+            Assert.True(Entorno.EnGrid(trimestre, "COD_FACTURA", junio));
+            Assert.False(Entorno.EnGrid(trimestre, "COD_FACTURA", julio));
+            Assert.Equal("CLIENTE", trimestre.Rows.Cast<DataRow>().Single(r => (string)r["COD_FACTURA"] == junio)["CLI_NOMBRE"]);
         }
     }
 }
