@@ -110,7 +110,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
 
         private void Ultramar_Click(object sender, EventArgs e)
         {
-            LlamarForm(new Frm_Importacion_Ultramar());
+            LlamarForm(new Trafico.Discrecional.Frm_Importacion_Ultramar_Jallalor());
         }
 
         private void Suntransfers_Click(object sender, EventArgs e)

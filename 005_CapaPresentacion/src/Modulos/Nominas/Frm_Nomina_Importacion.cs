@@ -618,6 +618,13 @@ namespace Capa_Presentacion.Modulos.Nominas
 
         }
 
+        // Repaints the preview grid at once, so the focused row not found is shown before the
+        // explanation panel appears.
+        private void ForceRefresh()
+        {
+            GridVistaPreviaExcel.Refresh();
+        }
+
         private void MarcarRowsConductoresNoEncontrados(RowStyleEventArgs e)
         {
             // Before the first preview is built the list is empty, and no row is coloured.

@@ -394,7 +394,7 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
 
         public void CuotasWelvatia()
         {
-            Frm_CuotasWelvatia formCuotasWelvatia = new Frm_CuotasWelvatia();
+            Frm_CuotasVolcano formCuotasWelvatia = new Frm_CuotasVolcano();
             formCuotasWelvatia.ShowDialog();
             // The grid is refreshed after the dialog closes, whatever it did.
             Refrescar();
