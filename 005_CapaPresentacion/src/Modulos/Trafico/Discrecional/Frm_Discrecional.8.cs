@@ -1178,6 +1178,29 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             GridActividad.DataSource = new ConsultaServDiscreActividad().ConsultaGrid(iUltimoIdInsertado, sSerieFact);
         }
 
+        private void BtActividadNuevo_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            new Frm_Discrecional_Actividad(iUltimoIdInsertado, sSerieFact).ShowDialog();
+            CargarDatosActividad();
+        }
+
+        private void BtActividadModificar_Click(object sender, EventArgs e)
+        {
+            if (SoloLectura) return;
+            int fila = FilaSeleccionada(gvActividad);
+            if (fila == DevExpress.XtraGrid.GridControl.InvalidRowHandle) return;
+            int codActividad = Convert.ToInt32(gvActividad.GetRowCellValue(fila, "COD_ACTIVIDAD"));
+            new Frm_Discrecional_Actividad(iUltimoIdInsertado, sSerieFact, codActividad).ShowDialog();
+            CargarDatosActividad();
+            Posicionar(gvActividad, "COD_ACTIVIDAD", codActividad);
+        }
+
+        private void gvActividad_DoubleClick(object sender, EventArgs e)
+        {
+            BtActividadModificar_Click(sender, e);
+        }
+
         private void BtActividadEliminar_Click(object sender, EventArgs e)
         {
             if (SoloLectura) return;
