@@ -7,7 +7,8 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Main records: clients, drivers, vehicles, suppliers, companies, staff, mechanics, collaborators (BtCliente, BtConductor, BtVehiculo, BtProveedor, BtEmpresa, BtPersonal, BtMecanicos, BtColaborador).</summary>
+    /// <summary>Main records: clients, drivers, vehicles, suppliers, companies, staff, mechanics, collaborators (BtCliente, BtConductor, BtVehiculo, BtProveedor, BtEmpresa, BtPersonal, BtMecanicos, BtColaborador),
+    /// the drivers' and staff's documents (BtConductorDocumento, BtPersonalDocumento), expiry alarms.</summary>
     [Collection("BD")]
     public class MantPrincipalesTests
     {
@@ -195,6 +196,36 @@ namespace Tests
             Assert.Null(Fila(alarmas, "COD_CONDUCTOR", tarde.COD_CONDUCTOR));
             Assert.Null(Fila(alarmas, "COD_CONDUCTOR", baja.COD_CONDUCTOR));
             foreach (var c in new[] { pronto, tarde, caducado, baja }) c.Delete();
+        }
+
+        [Fact]
+        public void Documentacion_DeConductoresYDePersonalPorSeparado()
+        {
+            // The drivers' documents (BtConductorDocumento) and the staff's (BtPersonalDocumento): Frm_Documento saves a ConductorDocumento,
+            // numbered per person; the document managers list drivers (type 1) or the rest
+            var tipos = new ConsultaConductorTipo();
+            foreach (int tipo in new[] { 1, 5 })
+                if (!Entorno.EnGrid(tipos.ConsultaGrid(), "COD_CONDUCTOR_TIPO", tipo))
+                    Assert.Equal(1, new ConductorTipo { COD_CONDUCTOR_TIPO = tipo, DESCRIPCION = "TIPO " + tipo }.Insert());
+            var categoria = new DocumentoCategoria { COD_CATEGORIA = new ConsultaDocumentoCategoria().RecuperaId() + 1, DESCRIPCION = "CONTRATO" };
+            Assert.Equal(1, categoria.Insert());
+            int codigo = new ConsultaConductor().RecuperaId();
+            var conductor = new Conductor { COD_CONDUCTOR = ++codigo, NOMBRE = "CONDUCTOR CON DOCUMENTOS", TIPO = "P", ESTADO = "A", COD_CONDUCTOR_TIPO = 1 };
+            var oficina = new Conductor { COD_CONDUCTOR = ++codigo, NOMBRE = "OFICINA CON DOCUMENTOS", TIPO = "P", ESTADO = "A", COD_CONDUCTOR_TIPO = 5 };
+            foreach (var persona in new[] { conductor, oficina })
+            {
+                Assert.Equal(1, persona.Insert());
+                for (int i = 0; i < 2; i++)
+                    Assert.Equal(1, new ConductorDocumento { COD_CONDUCTOR = persona.COD_CONDUCTOR, COD_CATEGORIA = categoria.COD_CATEGORIA, DESCRIPCION = "CONTRATO " + i, NOMBRE = "contrato.pdf", FECHA = DateTime.Today, ID_GUID = Guid.NewGuid().ToString() }.Insert());
+            }
+            var documentos = new ConsultaConductorDocumento();
+            Assert.Equal(2, new ConsultaConductorDocumento().RecuperaId(conductor.COD_CONDUCTOR));
+            DataTable deConductores = documentos.ConsultaGridGestorDocumental(new Dictionary<string, object> { { "CONDUCTOR", 0 } });
+            DataTable dePersonal = documentos.ConsultaGridGestorDocumental(new Dictionary<string, object> { { "PERSONAL", 0 } });
+            Assert.Equal(2, deConductores.Rows.Cast<DataRow>().Count(r => Convert.ToInt32(r["COD_CONDUCTOR"]) == conductor.COD_CONDUCTOR));
+            Assert.Null(Fila(deConductores, "COD_CONDUCTOR", oficina.COD_CONDUCTOR));
+            Assert.Equal(2, dePersonal.Rows.Cast<DataRow>().Count(r => Convert.ToInt32(r["COD_CONDUCTOR"]) == oficina.COD_CONDUCTOR));
+            Assert.Null(Fila(dePersonal, "COD_CONDUCTOR", conductor.COD_CONDUCTOR));
         }
     }
 }
