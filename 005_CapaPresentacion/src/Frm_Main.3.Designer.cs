@@ -1,4 +1,3 @@
-using Capa_Datos;
 using Capa_Negocio;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;

@@ -283,7 +283,7 @@ namespace DevExpress.Utils
         public ImageList ImageList => list;
         public void AddImage(Image image) { list.Images.Add(image); }
         public void AddImage(Image image, string name) { list.Images.Add(name, image); }
-        public void InsertImage(Image image, string name, Type t, string resName, int index) { list.Images.Add(name, image); }
+        public void InsertImage(Image image, string name, Type t, int index) { list.Images.Add(name, image); }
         public void InsertGalleryImage(string name, string path, Image image, int index) { list.Images.Add(name, image); }
         public void BeginInit() { }
         public void EndInit() { }
