@@ -1,6 +1,7 @@
 using Capa_Negocio;
 using Capa_Presentacion.Utiles;
 using DevExpress.Utils;
+using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
@@ -124,5 +125,43 @@ namespace Capa_Presentacion.Dashboards
             
         }
 
+        // Fills the six panels with today's figures; each panel's loading image is hidden once
+        // its data is in.
+        private void bw_DoWork(object sender, DoWorkEventArgs e)
+        {
+            DashboardTrafico dashboard = new DashboardTrafico();
+            DateTime hoy = DateTime.Today;
+
+            GridClientesHoy.DataSource = dashboard.ClientesDeHoy(hoy);
+            LblCargandoClientesHoy.Visible = false;
+
+            CargarGrafico(ChartNumServiciosSemana, ViewType.Bar, dashboard.NumeroServiciosSemanaActual(hoy), "FECHA_SALIDA", "VAL");
+            LbCargandoServiciosSemana.Visible = false;
+
+            CargarGrafico(ChartTipoDeCliente, ViewType.Pie, dashboard.QuesitoTipoDeCliente(hoy), "DESCRIPCION", "VAL");
+            CargarGrafico(ChartTipoDeServicio, ViewType.Pie, dashboard.QuesitoTipoDeServicio(hoy), "DESCRIPCION", "VAL");
+            LbCargandoQuesitos.Visible = false;
+
+            CargarGrafico(ChartNumServiciosPorHora, ViewType.Bar, dashboard.NumeroServiciosPorHora(hoy), "PERIODO", "NUM_SERVICIOS");
+            LbCargandoNumServiciosPorHora.Visible = false;
+
+            GridIncidencias.DataSource = dashboard.IncidenciasVehiculoConductor(hoy);
+            LbIncidencias.Visible = false;
+
+            CargarGrafico(ChartTipoVehiculo, ViewType.Bar, dashboard.NumServiciosTipoVehiculo(hoy), "DESCRIPCION", "VAL");
+            LbCargandoTipoVehiculo.Visible = false;
+        }
+
+        private void CargarGrafico(ChartControl grafico, ViewType tipo, System.Data.DataTable datos, string argumento, string valor)
+        {
+            grafico.Series.Clear();
+            Series serie = new Series(string.Empty, tipo);
+            serie.DataSource = datos;
+            serie.ArgumentScaleType = ScaleType.Auto;
+            serie.ArgumentDataMember = argumento;
+            serie.ValueScaleType = ScaleType.Numerical;
+            serie.ValueDataMembers.AddRange(new string[] { valor });
+            grafico.Series.Add(serie);
+        }
     }
 }
