@@ -3,6 +3,7 @@ using Xunit;
 
 namespace Tests
 {
+    /// <summary>The program's encryption (Capa_Negocio.Crypt, as BtEncriptador and the connection strings use it).</summary>
     public class CryptTests
     {
         [Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Allowances: the allowances' screen (BtDietas), their concepts (BtDietasConceptos) and groups (BtDietasGrupo), their settlement (BtDietasCalculoLiquidaciones, BtDietasConsultaLiquidaciones).</summary>
+    /// <summary>Allowances: the allowances' screen (BtDietas) and their validation (BtConfirmacionDietas), their concepts (BtDietasConceptos) and groups (BtDietasGrupo), their settlement (BtDietasCalculoLiquidaciones, BtDietasConsultaLiquidaciones).</summary>
     [Collection("BD")]
     public class DietasTests
     {

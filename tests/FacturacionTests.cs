@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), quarterly invoices (BtExportarFacturas), collections (BtGestionCobros, BtCobrosAnulados, BtCobrosOnline) and the checks of Frm_Facturacion before it invoices.</summary>
+    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), quarterly invoices (BtExportarFacturas), collections (BtGestionCobros, BtRepartoCobros, BtCobrosAnulados, BtCobrosOnline) and the checks of Frm_Facturacion before it invoices.</summary>
     [Collection("BD")]
     public class FacturacionTests
     {

@@ -8,7 +8,7 @@ namespace Tests
 {
     /// <summary>
     /// General tables, each screen a ficha (Frm_X: next code, Insert, Update) over its grid (Frm_X_Grid: the listing and its delete):
-    /// BtIVA, BtFormaCobro, BtFormasDePago, BtTiposDeServicio, BtTiposDeVehiculo, BtGruposDeCliente, BtGruposDeProveedores, BtComisionistas,
+    /// BtIVA, BtFormaCobro, BtFormasDePago, BtTiposDeServicio, BtTiposDeVehiculo (BtVehiculoTipo), BtGruposDeCliente, BtGruposDeProveedores, BtComisionistas,
     /// BtDestinosHabituales, BtTiposDeDocumento, BtTiposDeSeguro, BtCompaniasDeSeguro, BtCaracteristicasConductores, BtCaracteristicasVehiculos,
     /// BtIncidenciasConductores, BtIncidenciasVehiculos, BtTextosEmails, BtTiposRevisionesVisuales, BtDepositos, BtAsistentes, BtAsociado, BtGestor,
     /// BtCalendariosGlobales and the general tables' gallery (DropDownTablasGenerales: driver types, shifts, absences, checks, washes,
