@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Main records: clients, drivers, vehicles, suppliers, companies, staff, mechanics, collaborators (BtCliente, BtConductor, BtVehiculo, BtProveedor, BtEmpresa, BtPersonal, BtMecanicos, BtColaborador),
-    /// the drivers' and staff's documents (BtConductorDocumento, BtPersonalDocumento), expiry alarms.</summary>
+    /// documents (BtConductorDocumento, BtPersonalDocumento, BtVehiculoDocumento, BtEmpresaDocumento, BtCompanyDocumento), expiry alarms.</summary>
     [Collection("BD")]
     public class MantPrincipalesTests
     {
@@ -226,6 +226,28 @@ namespace Tests
             Assert.Null(Fila(deConductores, "COD_CONDUCTOR", oficina.COD_CONDUCTOR));
             Assert.Equal(2, dePersonal.Rows.Cast<DataRow>().Count(r => Convert.ToInt32(r["COD_CONDUCTOR"]) == oficina.COD_CONDUCTOR));
             Assert.Null(Fila(dePersonal, "COD_CONDUCTOR", conductor.COD_CONDUCTOR));
+        }
+
+        [Fact]
+        public void Documentacion_DeVehiculosEmpresasYCompany()
+        {
+            // BtVehiculoDocumento, BtEmpresaDocumento, BtCompanyDocumento: Frm_Documento saves the document (numbered per vehicle, per company, in the whole company);
+            // each document manager lists it with its category
+            var categoria = new DocumentoCategoria { COD_CATEGORIA = new ConsultaDocumentoCategoria().RecuperaId() + 1, DESCRIPCION = "SEGURO" };
+            Assert.Equal(1, categoria.Insert());
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701DOC", TIPO = "P", ESTADO = "A" };
+            Assert.Equal(1, vehiculo.Insert());
+            string guid = Guid.NewGuid().ToString();
+            Assert.Equal(1, new VehiculoDocumento { COD_VEHICULO = vehiculo.COD_VEHICULO, COD_CATEGORIA = categoria.COD_CATEGORIA, DESCRIPCION = "POLIZA", NOMBRE = "poliza.pdf", FECHA = DateTime.Today, ID_GUID = guid }.Insert());
+            Assert.Equal(1, new EmpresaDocumento { COD_EMPRESA = Globals.Empresa_Activa, COD_CATEGORIA = categoria.COD_CATEGORIA, DESCRIPCION = "ESCRITURAS", NOMBRE = "escrituras.pdf", FECHA = DateTime.Today, ID_GUID = guid }.Insert());
+            var general = new CompanyDocumento { COD_CATEGORIA = categoria.COD_CATEGORIA, DESCRIPCION = "PROTOCOLO", NOMBRE = "protocolo.pdf", FECHA = DateTime.Today, ID_GUID = guid };
+            Assert.Equal(1, general.Insert());
+
+            Assert.Equal(1, new ConsultaVehiculoDocumento().RecuperaId(vehiculo.COD_VEHICULO));
+            Assert.Contains(new ConsultaVehiculoDocumento().ConsultaGridGestorDocumental().Rows.Cast<DataRow>(), r => (string)r["DESCRIPCION"] == "POLIZA");
+            Assert.Contains(new ConsultaEmpresaDocumento().ConsultaGridGestorDocumental().Rows.Cast<DataRow>(), r => (string)r["DESCRIPCION"] == "ESCRITURAS");
+            DataRow protocolo = new ConsultaCompanyDocumento().ConsultaGrid().Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["COD_DOCUMENTO"]) == general.COD_DOCUMENTO);
+            Assert.Equal("SEGURO", protocolo["CATEGORIA"]);
         }
     }
 }
