@@ -9,7 +9,7 @@ namespace Tests
 {
     /// <summary>Traffic: discretionary services (BtDiscrecional), their closing (BtCierreServicios), case files (BtExpedientes), routes (BtRutas),
     /// their regular services (BtServiciosRegulares) created day by day (BtDietario), incidents (BtIncidenciasServicio), route blocks (BtBloques),
-    /// regular lines (BtLineasRegular), service states (BtEstadoServicios).</summary>
+    /// regular lines (BtLineasRegular), service states (BtEstadoServicios), closing the drivers' day (BtCerrarJornada).</summary>
     [Collection("BD")]
     public class TraficoTests
     {
@@ -178,5 +178,24 @@ namespace Tests
         [Fact]
         public void LineaRegular() => Entorno.Mantenimiento(new ServRutaLineaRegular { COD_SERV_RUTA_LINEA_REGULAR = new ConsultaServRutaLineaRegular().RecuperaId() + 1, DESCRIPCION = "SORIA - MADRID", ID_LINEA = "VAC-100" },
             "COD_SERV_RUTA_LINEA_REGULAR", () => new ConsultaServRutaLineaRegular().ConsultaGrid(), "VAC", "VAC100", k => new ConsultaServRutaLineaRegular().CargarFicha((int)k));
+
+        [Fact]
+        public void CierreDeJornada_ConductoresYVehiculosDelDia()
+        {
+            // BtCerrarJornada: the drivers who worked a day and the vehicles each one used, from that day's services
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR JORNADA", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701JOR", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            var dia = new DateTime(2026, 10, 5);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "JORNADA", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = conductor.COD_CONDUCTOR, COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(8), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(14) };
+            Assert.Equal(1, servicio.Insert());
+
+            var cierre = new CierreJornada();
+            Assert.True(Entorno.EnGrid(cierre.ObtenerConductoresQueHanTrabajadoElDia(dia, false), "COD_CONDUCTOR", conductor.COD_CONDUCTOR));
+            Assert.False(Entorno.EnGrid(cierre.ObtenerConductoresQueHanTrabajadoElDia(dia.AddDays(1), false), "COD_CONDUCTOR", conductor.COD_CONDUCTOR));
+            Assert.Equal("7701JOR", cierre.ObtenerVehiculosQueHaUtilizadoElConductor(dia, conductor.COD_CONDUCTOR).Rows.Cast<DataRow>().Single()["MATRICULA"]);
+            servicio.Delete();
+        }
     }
 }
