@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), quarterly invoices (BtExportarFacturas), collections (BtGestionCobros, BtRepartoCobros, BtCobrosAnulados, BtCobrosOnline) and the checks of Frm_Facturacion before it invoices.</summary>
+    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), quarterly invoices (BtExportarFacturas), income (BtIngresosVSGastos), collections (BtGestionCobros, BtRepartoCobros, BtCobrosAnulados, BtCobrosOnline) and the checks of Frm_Facturacion before it invoices.</summary>
     [Collection("BD")]
     public class FacturacionTests
     {
@@ -177,6 +177,8 @@ namespace Tests
             Assert.Equal(string.Empty, servicios.CargarFicha(septiembre.COD_SERV_REITERACION).COD_FACTURA);
             Assert.Equal(220m, new ConsultaFacturaCabecera().ConsultaGrid(new Dictionary<string, object> { { "COD_FACTURA", codFactura } }, "COD_FACTURA", "ASC", 0, 50).Rows[0]["TOTAL"]);
             Assert.Equal(0, facturacion.ResultadosDelProceso().Rows.Count);
+            // Frm_IngresosVSGastos (BtIngresosVSGastos): the month's income, before VAT
+            Assert.Equal(200m, new ConsultaFacturaCabecera().ConsultaIngresosVSGastos(Globals.Empresa_Activa, new DateTime(2026, 8, 31), new DateTime(2026, 8, 31)).Rows.Cast<DataRow>().Sum(r => (decimal)r["TOTAL"]));
         }
 
         [Fact]
