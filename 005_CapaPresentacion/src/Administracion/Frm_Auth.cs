@@ -1,7 +1,6 @@
 using Capa_Negocio;
 using Capa_Negocio.Administracion;
 using Capa_Negocio.Documentos;
-using Capa_Presentacion.Comun;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using System;
@@ -784,18 +783,18 @@ namespace Capa_Presentacion.Administracion
         private void BtAccesoATodos_Click(object sender, EventArgs e)
         {
             Utilidades.MostrarWaitingForm();
-            List<Modulos.MODULO> listModulos = new List<Modulos.MODULO>();
-            listModulos.Add(Modulos.MODULO.GESTION_COMERCIAL);
-            listModulos.Add(Modulos.MODULO.GESTION_IMPAGOS);
-            listModulos.Add(Modulos.MODULO.FLOTAS_TRANSPORTES);
-            listModulos.Add(Modulos.MODULO.GESTION_OUTSOURCING);
-            listModulos.Add(Modulos.MODULO.GESTION_RECURSOS_HUMANOS);
-            listModulos.Add(Modulos.MODULO.DIETARIO);
+            List<Capa_Negocio.Modulos.MODULO> listModulos = new List<Capa_Negocio.Modulos.MODULO>();
+            listModulos.Add(Capa_Negocio.Modulos.MODULO.GESTION_COMERCIAL);
+            listModulos.Add(Capa_Negocio.Modulos.MODULO.GESTION_IMPAGOS);
+            listModulos.Add(Capa_Negocio.Modulos.MODULO.FLOTAS_TRANSPORTES);
+            listModulos.Add(Capa_Negocio.Modulos.MODULO.GESTION_OUTSOURCING);
+            listModulos.Add(Capa_Negocio.Modulos.MODULO.GESTION_RECURSOS_HUMANOS);
+            listModulos.Add(Capa_Negocio.Modulos.MODULO.DIETARIO);
 
             ModulosAcceso Objeto;
             ConsultaModulosAcceso Consulta = new ConsultaModulosAcceso();
 
-            foreach (Modulos.MODULO ModuloIter in listModulos)
+            foreach (Capa_Negocio.Modulos.MODULO ModuloIter in listModulos)
             {
                 int iIdModulo = (int)ModuloIter;
                 Objeto = new ModulosAcceso();
