@@ -5,8 +5,6 @@ using System.Net;
 using System.Windows.Forms;
 using Capa_Negocio;
 using Capa_Negocio.Administracion;
-using Capa_Negocio.Mantenimientos;
-using Capa_Negocio.Tablas;
 using Capa_Presentacion.Utiles;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

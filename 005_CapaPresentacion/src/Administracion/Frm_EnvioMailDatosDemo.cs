@@ -8,7 +8,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using static Capa_Presentacion.ClsConstantes;
 namespace Capa_Presentacion.Administracion
 {
     public partial class Frm_EnvioMailDatosDemo : DevExpress.XtraEditors.XtraForm

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using static Capa_Presentacion.ClsConstantes;
 using System.IO.Compression;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraSplashScreen;
