@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using System.Configuration.Install;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using Capa_Negocio;
