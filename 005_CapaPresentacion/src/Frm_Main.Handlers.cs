@@ -843,7 +843,7 @@ namespace Capa_Presentacion
             switch (Convert.ToString(e.Item.Value))
             {
                 case "ENCUESTA_CLIENTE": AbrirFormulario("Frm_Encuesta_Grid", () => new Modulos.Comercial.Encuestas.Frm_Encuesta_Grid()); break;
-                case "ENCUESTA_CLIENTE_ENVIO": AbrirFormulario("Frm_Encuesta_Envio", () => new Modulos.Comercial.Encuestas.Frm_Encuesta_Envio()); break;
+                case "ENCUESTA_CLIENTE_ENVIO": new Modulos.Comercial.Encuestas.Frm_Encuesta_Envio().ShowDialog(); break;
                 case "ENCUESTA_CLIENTE_RESULTADO": AbrirFormulario("Frm_Encuesta_Grid_Resultados", () => new Modulos.Comercial.Encuestas.Frm_Encuesta_Grid_Resultados()); break;
                 case "MEDIAS_SATISFACCION": AbrirFormulario("Frm_Encuesta_MediaEncuesta", () => new Modulos.Comercial.Encuestas.Frm_Encuesta_MediaEncuesta()); break;
                 case "ENCUESTA_USUARIO": AbrirFormulario("Frm_EncuestaUsuario_Grid", () => new Modulos.Comercial.Encuestas.Frm_EncuestaUsuario_Grid()); break;
