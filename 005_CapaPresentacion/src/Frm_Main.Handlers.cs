@@ -13,12 +13,10 @@ namespace Capa_Presentacion
     /// </summary>
     public partial class Frm_Main : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        private void AbrirFormulario(string nombre, Func<Form> crear, string waitingTag = null)
+        private void AbrirFormulario(string nombre, Func<Form> crear)
         {
             if (!Utilidades.FormAbierto(nombre, this))
             {
-                if (waitingTag != null)
-                    Utilidades.MostrarWaitingForm(waitingTag);
                 Form frm = crear();
                 frm.MdiParent = this;
                 frm.Show();
@@ -123,7 +121,7 @@ namespace Capa_Presentacion
 
         private void BtCliente_ItemClick(object sender, ItemClickEventArgs e)
         {
-            AbrirFormulario("Frm_Cliente_Grid", () => new Modulos.MantPrincipales.Cliente.Frm_Cliente_Grid(), "tCargandoClientes");
+            AbrirFormulario("Frm_Cliente_Grid", () => new Modulos.MantPrincipales.Cliente.Frm_Cliente_Grid());
         }
 
         private void BtCobrosAnulados_ItemClick(object sender, ItemClickEventArgs e)
@@ -188,7 +186,7 @@ namespace Capa_Presentacion
 
         private void BtConductor_ItemClick(object sender, ItemClickEventArgs e)
         {
-            AbrirFormulario("Frm_Conductor_Grid", () => new Modulos.MantPrincipales.Conductor.Frm_Conductor_Grid(), "tCargandoConductores");
+            AbrirFormulario("Frm_Conductor_Grid", () => new Modulos.MantPrincipales.Conductor.Frm_Conductor_Grid());
         }
 
         private void BtConfiguraciones_ItemClick(object sender, ItemClickEventArgs e)
