@@ -49,11 +49,6 @@ namespace Capa_Presentacion
             this.Close();
         }
 
-        private void BtAfiliado_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            AbrirFormulario("Frm_EmpresaAfiliado_Filtro", () => new Modulos.MantPrincipales.Empresa.Frm_EmpresaAfiliado_Filtro());
-        }
-
         private void BtAltaCompanyFormaciones_ItemClick(object sender, ItemClickEventArgs e)
         {
             AbrirFormulario("Frm_Formacion_CrearCompanyMasivo", () => new Administracion.Frm_Formacion_CrearCompanyMasivo());
@@ -504,11 +499,6 @@ namespace Capa_Presentacion
             AbrirFormulario("Frm_NominaConceptoMaestro_Grid", () => new Modulos.Nominas.Frm_NominaConceptoMaestro_Grid());
         }
 
-        private void BtNominas_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            AbrirFormulario("Frm_Nomina_Filtro", () => new Modulos.Nominas.Frm_Nomina_Filtro());
-        }
-
         private void BtOtrosConceptos_ItemClick(object sender, ItemClickEventArgs e)
         {
             AbrirFormulario("Frm_OtrosConceptos_Grid", () => new Modulos.OtrosConceptos.Frm_OtrosConceptos_Grid());
@@ -933,6 +923,10 @@ namespace Capa_Presentacion
         // The screens or actions of the items below are in no file of the first commit; each handler
         // is wired by the designer and does nothing until its screen exists.
         private void BtAltaCompany_ItemClick(object sender, ItemClickEventArgs e) { }
+        // The affiliates' and the payrolls' lists (their filters Frm_EmpresaAfiliado_Filtro and
+        // Frm_Nomina_Filtro are kept, waiting for the list that reads them)
+        private void BtAfiliado_ItemClick(object sender, ItemClickEventArgs e) { }
+        private void BtNominas_ItemClick(object sender, ItemClickEventArgs e) { }
         private void BtAsociadoDietario_ItemClick(object sender, ItemClickEventArgs e) { }
         private void BtCerrarJornada_ItemClick(object sender, ItemClickEventArgs e) { }
         private void BtEnlaceOficinaVirtual_ItemClick(object sender, ItemClickEventArgs e) { }
