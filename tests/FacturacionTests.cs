@@ -55,6 +55,19 @@ namespace Tests
         }
 
         [Fact]
+        public void LimiteDeCredito_CadaFacturaUnaVezAunqueTengaVariosCobros()
+        {
+            // 1100 with two collections of 300 leaves 500 pending: under a limit of 1000
+            var cliente = new Cliente { COD_CLIENTE = new ConsultaCliente().RecuperaId() + 1, NIF = "B12345674", NOMBRE = "CLIENTE LIMITE", COD_CLIENTE_GRUPO = new ConsultaCliente().CargarFicha(Entorno.Cliente()).COD_CLIENTE_GRUPO, COD_EMPRESA_FACT = Globals.Empresa_Activa, LIMITE_CREDITO = 1000 };
+            Assert.Equal(1, cliente.Insert());
+            string codFactura = NuevaFactura(new DateTime(2026, 3, 11), 1100m);
+            Entorno.Sql("UPDATE FACTURA_CABECERA SET COD_CLIENTE=@P0 WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@P1", cliente.COD_CLIENTE, codFactura);
+            for (int i = 0; i < 2; i++)
+                Assert.Equal(1, new FacturaCabeceraCobro { COD_FACTURA = codFactura, COD_EMPRESA = Globals.Empresa_Activa, SERIE = "A", COD_FORMA_COBRO = 1, FECHA = new DateTime(2026, 3, 12), IMPORTE = 300m }.Insert());
+            Assert.False(new ConsultaCliente().HaSuperadoLimiteDeCredito(cliente.COD_CLIENTE));
+        }
+
+        [Fact]
         public void Facturacion_PeriodoCerradoYFacturacionOcupadaPorOtroUsuario()
         {
             var fecha = new DateTime(2025, 11, 20);

@@ -43,5 +43,23 @@ namespace Tests
             DataTable costes = consulta.ConsultaCostesDeNominas(Globals.Empresa_Activa, new DateTime(2026, 1, 31), new DateTime(2026, 3, 1), conductor.COD_CONDUCTOR);
             Assert.Equal(250m, costes.Rows.Cast<DataRow>().Sum(r => (decimal)r["IMPORTE"]));
         }
+
+        [Fact]
+        public void Nomina_ListadoSinConceptosOSinConceptosDeCosteEmpresa()
+        {
+            // The company's concepts set aside: with none, and with only one that may be modified, the payslips still list
+            var filtros = new Dictionary<ConsultaNomina.Filtros, object> { { ConsultaNomina.Filtros.CodEmpresa, Globals.Empresa_Activa } };
+            Entorno.Sql("UPDATE NOMINA_CONCEPTO_MAESTRO SET ID_COMPANY=-@ID_COMPANY WHERE ID_COMPANY=@ID_COMPANY");
+            try
+            {
+                Assert.True(new ConsultaNomina().ConsultaGrid(filtros).Columns.Contains("COSTE_EMPRESA"));
+                Assert.Equal(1, new NominaConceptoMaestro { COD_NOMINA_CONCEPTO = 1, DESCRIPCION = "DIETAS", PERMITIR_MODIFICAR = true }.Insert());
+                Assert.True(new ConsultaNomina().ConsultaGrid(filtros).Columns.Contains("COSTE_EMPRESA"));
+            }
+            finally
+            {
+                Entorno.Sql("DELETE FROM NOMINA_CONCEPTO_MAESTRO WHERE ID_COMPANY=@ID_COMPANY; UPDATE NOMINA_CONCEPTO_MAESTRO SET ID_COMPANY=@ID_COMPANY WHERE ID_COMPANY=-@ID_COMPANY");
+            }
+        }
     }
 }

@@ -1833,7 +1833,8 @@ OFFSET @OFFSET ROWS FETCH NEXT @NUMREGISTROS ROWS ONLY ";
 
             
             // TODOS LOS NO COBROS (INCLUYENDO EL ACTUAL)
-            object ObjTotal = dtResult.Compute("SUM(TOTAL)", "PAGADO <> 'S'");
+            // One row per collection: each invoice's TOTAL counts once.
+            object ObjTotal = dtResult.DefaultView.ToTable(true, "COD_FACTURA", "TOTAL", "PAGADO").Compute("SUM(TOTAL)", "PAGADO <> 'S'");
             object ObjCobrado = dtResult.Compute("SUM(COBRADO)", "PAGADO <> 'S'");
 
             decimal total = 0;

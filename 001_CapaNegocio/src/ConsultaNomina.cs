@@ -68,7 +68,9 @@ namespace Capa_Negocio
             // statement is built as text and run through sp_executesql. The {FILTROS} fragment
             // lands inside that inner query and sees only the parameters passed at the end.
             // SUBSTRING(x, 0, LEN(x)) returns LEN-1 characters, which drops the trailing
-            // separator: '[A],[B],' becomes '[A],[B]', and the cost sum loses its final '+'.
+            // separator: '[A],[B],' becomes '[A],[B]'. The aliased list keeps its trailing comma
+            // and the cost sum ends in '+ 0', so a company without such concepts still gets valid
+            // SQL; with no concepts at all the PIVOT gets a placeholder column that no row fills.
             // Pivoted concepts get a '_pivot_' prefix so that a concept named like a fixed column,
             // such as DESCRIPCION, does not clash with it. COSTE_EMPRESA adds only concepts with
             // PERMITIR_MODIFICAR = 0, and a missing amount counts as 0.
@@ -86,6 +88,7 @@ namespace Capa_Negocio
 	                ID_COMPANY = @ID_COMPANY
 
                 SET @COLUMNAS_PIVOT = SUBSTRING(@COLUMNAS_PIVOT, 0, LEN(@COLUMNAS_PIVOT))
+                IF @COLUMNAS_PIVOT = '' SET @COLUMNAS_PIVOT = '[_pivot_]'
 
                 SELECT 
 	                @COLUMNAS_PIVOT_CON_ALIAS = @COLUMNAS_PIVOT_CON_ALIAS + QUOTENAME(DESCRIPCION) + ' AS '+QUOTENAME(CONCAT('_pivot_', DESCRIPCION))+','
@@ -93,8 +96,6 @@ namespace Capa_Negocio
 	                NOMINA_CONCEPTO_MAESTRO
                 WHERE 
 	                ID_COMPANY = @ID_COMPANY
-
-                SET @COLUMNAS_PIVOT_CON_ALIAS = SUBSTRING(@COLUMNAS_PIVOT_CON_ALIAS, 0, LEN(@COLUMNAS_PIVOT_CON_ALIAS))
 
                 SELECT 
 	                @COLUMNAS_SUM_COSTE_EMPRESA = @COLUMNAS_SUM_COSTE_EMPRESA + ' ISNULL('+ QUOTENAME(DESCRIPCION) + ', 0) +'
@@ -104,7 +105,7 @@ namespace Capa_Negocio
 	                ID_COMPANY = @ID_COMPANY
                     AND PERMITIR_MODIFICAR = 0
 
-                SET @COLUMNAS_SUM_COSTE_EMPRESA = SUBSTRING(@COLUMNAS_SUM_COSTE_EMPRESA, 0, LEN(@COLUMNAS_SUM_COSTE_EMPRESA))
+                SET @COLUMNAS_SUM_COSTE_EMPRESA = @COLUMNAS_SUM_COSTE_EMPRESA + ' 0'
 
                 SET @QUERY = 
                 ' SELECT 
@@ -118,7 +119,7 @@ namespace Capa_Negocio
 	                FECHA_LEIDO, 
 	                TIENE_DOCUMENTOS, 
 	                DESCRIPCION, 
-	                ' + @COLUMNAS_PIVOT_CON_ALIAS + ',
+	                ' + @COLUMNAS_PIVOT_CON_ALIAS + '
 	                ' + @COLUMNAS_SUM_COSTE_EMPRESA + ' AS COSTE_EMPRESA
                 FROM (
 	                SELECT 
