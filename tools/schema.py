@@ -41,7 +41,10 @@ KEYS = {
 TYPES = {("USUARIO", "CONTRA"): "VARBINARY(8000)",  # CONTRA = HASHBYTES('SHA1', @CONTRA)
          }
 # Columns the code reads that no statement names (SELECT *, readers): table -> [(column, type)].
-EXTRA = {"SERVIDORES": [("FECHA_CREACION", "DATETIME")]}
+EXTRA = {"SERVIDORES": [("FECHA_CREACION", "DATETIME")],
+         # CompanyConfig.Update adds it after an if; _BookingsDtServices.Insert writes "INSERT\t_BOOKINGS_DT_SERVICES (…)"
+         "COMPANY_CONFIG": [("COGER_KMS_DESDE", "VARCHAR(MAX)")],
+         "_BOOKINGS_DT_SERVICES": [("TIPO", "VARCHAR(MAX)"), ("HOTEL", "VARCHAR(MAX)"), ("JSON_DATA", "VARCHAR(MAX)")]}
 # Views, written by hand in database/company_objects.sql.
 VIEWS = {"V_SERV_UNIFICADA", "V_DIETA_UNIFICADA", "V_INCIDENCIA_UNIFICADA", "V_USUARIOS_OFICINA_VIRTUAL"}
 # Names that look like tables in the SQL but are not (functions, variables, words of the text).
