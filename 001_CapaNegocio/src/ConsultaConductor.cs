@@ -172,7 +172,7 @@ namespace Capa_Negocio
          * Se llama a la sobrecarga completa de ConsultaGrid, devolviendo el máximo de registros.
          * Básicamente se utiliza para la exportación de los registros.
          */
-        public DataTable ConsultaGrid(Dictionary<string, Object> Filtros)
+        public DataTable ConsultaGrid(Dictionary<string, Object> Filtros = null)
         {
             return this.ConsultaGrid(Filtros, "COD_CONDUCTOR", "ASC", 0, Int32.MaxValue);
         }

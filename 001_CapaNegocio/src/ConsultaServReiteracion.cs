@@ -135,6 +135,14 @@ namespace Capa_Negocio
         }
 
         /// <summary>
+        /// Every trip matching the filters, newest departure first, in a single page.
+        /// </summary>
+        public DataTable ConsultaGrid(Dictionary<string, object> Filtros)
+        {
+            return this.ConsultaGrid(Filtros, "FECHA_SALIDA", "DESC", 0, int.MaxValue);
+        }
+
+        /// <summary>
         /// Grid listing without the export layout.
         /// </summary>
         public DataTable ConsultaGrid(Dictionary<string, object> Filtros, string ORDER, string ORDERDIR, int OFFSET, int NUMREGISTROS)

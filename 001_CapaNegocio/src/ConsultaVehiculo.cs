@@ -19,7 +19,7 @@ namespace Capa_Negocio {
         /// Selecciona los vehículos que cumplen los filtros
         /// </summary>
         /// <returns></returns>
-        public DataTable ConsultaGrid(Dictionary<string, object> Filtros) {
+        public DataTable ConsultaGrid(Dictionary<string, object> Filtros = null) {
             // OFFSET 0 with FETCH NEXT Int32.MaxValue rows returns every matching vehicle while
             // using the same paged query as the grid.
             return ConsultaGrid(Filtros, "COD_VEHICULO", "ASC", 0, Int32.MaxValue); ;

@@ -516,7 +516,7 @@ namespace Capa_Negocio
 		/// any failure, the km values are 0, the dates are MinValue, and the last item carries the
 		/// message.
 		/// </summary>
-		public (int, int, DateTime, DateTime, string, string) ObtenerKilometrajesVehiculoDeProveedor(int codVehiculo, DateTime fechaIni, DateTime fechaFin)
+		public (int KmInicio, int KmFin, DateTime, DateTime, string Envio, string Recepcion) ObtenerKilometrajesVehiculoDeProveedor(int codVehiculo, DateTime fechaIni, DateTime fechaFin)
         {
             try
             {

@@ -256,8 +256,8 @@ namespace Capa_Negocio
             return dt;
         }
 
-        public int AsignarVehiculoYConductor(string Tabla, int CodServicio, int CodVehiculo, int CodConductor, string SerieFact, bool ModificarHoras,
-            DateTime HoraPresenta, DateTime HoraSalida, DateTime HoraLlegada, DateTime FechaLlegada)
+        public int AsignarVehiculoYConductor(string Tabla, int CodServicio, int CodVehiculo, int CodConductor, string SerieFact, bool ModificarHoras = false,
+            DateTime HoraPresenta = default(DateTime), DateTime HoraSalida = default(DateTime), DateTime HoraLlegada = default(DateTime), DateTime FechaLlegada = default(DateTime))
         {
             string sSQL = "";
             ListaParamsProc oLista = new ListaParamsProc();
