@@ -57,6 +57,8 @@ namespace DevExpress.XtraEditors
             ApplyAppearance();
         }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (Inner != null && !Inner.Focused && Inner.CanFocus) Inner.Focus(); }
+        // Enter in an editor that moves on to the next field stays with it (its KeyDown moves on) instead of pressing the form's AcceptButton
+        protected override bool ProcessDialogKey(Keys keyData) { return keyData == Keys.Enter && EnterMoveNextControl && !(Inner is TextBox t && t.Multiline) ? false : base.ProcessDialogKey(keyData); }
         protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); props.RaiseKeyDown(this, e); }
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); props.RaiseKeyUp(this, e); }
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); props.RaiseKeyPress(this, e); }
@@ -432,9 +434,17 @@ namespace DevExpress.XtraEditors
             }
             foreach (var i in Properties.Items) list.Items.Add(i);
             list.Width = Math.Max(Width, 60);
-            list.Height = Math.Max(1, Math.Min(Properties.Items.Count, Properties.DropDownRows)) * list.ItemHeight + 4;
+            // sized for the rows shown, again when the popup gives the list its font
+            // (within FontChanged the list's ItemHeight is still the old font's: a list of the new font measures it)
+            EventHandler size = (s, e) => { using (var m = new ListBox { Font = list.Font }) list.Height = Math.Max(1, Math.Min(Properties.Items.Count, Properties.DropDownRows)) * m.ItemHeight + 4; };
+            size(null, null);
+            list.FontChanged += size;
             list.SelectedIndex = SelectedIndex < list.Items.Count ? SelectedIndex : -1;
-            list.MouseClick += (s, e) => { if (list.IndexFromPoint(e.Location) >= 0) ClosePopup(true); };
+            list.MouseClick += (s, e) =>
+            {
+                int i = list.TopIndex + e.Y / list.ItemHeight;
+                if (i < list.Items.Count) { list.SelectedIndex = i; ClosePopup(true); }
+            };
             list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) ClosePopup(true); else if (e.KeyCode == Keys.Escape) ClosePopup(false); };
             return list;
         }
