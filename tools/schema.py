@@ -46,7 +46,8 @@ EXTRA = {"SERVIDORES": [("FECHA_CREACION", "DATETIME")],
          "COMPANY_CONFIG": [("COGER_KMS_DESDE", "VARCHAR(MAX)")],
          "_BOOKINGS_DT_SERVICES": [("TIPO", "VARCHAR(MAX)"), ("HOTEL", "VARCHAR(MAX)"), ("JSON_DATA", "VARCHAR(MAX)")]}
 # Views, written by hand in database/company_objects.sql.
-VIEWS = {"V_SERV_UNIFICADA", "V_DIETA_UNIFICADA", "V_INCIDENCIA_UNIFICADA", "V_USUARIOS_OFICINA_VIRTUAL"}
+VIEWS = {"V_SERV_UNIFICADA", "V_DIETA_UNIFICADA", "V_INCIDENCIA_UNIFICADA", "V_USUARIOS_OFICINA_VIRTUAL",
+         "GASTO_TOTALES", "GASTO_TOTALES_IVA"}  # an expense's totals: read only, summed from its lines (GASTO_IMPORTE)
 # Names that look like tables in the SQL but are not (functions, variables, words of the text).
 NOT_TABLES = set()
 
