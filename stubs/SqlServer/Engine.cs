@@ -633,6 +633,7 @@ public sealed partial class Engine : IDisposable
             // a function created by another connection after this one opened
             var rows = Exec("SELECT name, body FROM __procs WHERE kind = 'F' AND name = @N", Frame1("@N", msg[18..])).rows;
             if (rows.Count > 0) { Functions.RegisterUdf(conn, this, (string)rows[0][0], (string)rows[0][1]); return Exec(sql, f, verb); }
+            throw new SqlError($"'{msg[18..]}' is not a recognized built-in function name.", 195, 15);
         }
         if (rc != raw.SQLITE_OK) throw Error(rc, sql, verb);
         if (!string.IsNullOrWhiteSpace(tail)) { using (stmt) Step(stmt, sql, f, verb); return Exec(tail, f, verb); }

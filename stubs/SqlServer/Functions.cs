@@ -39,6 +39,7 @@ public static class Functions
         c.CreateFunction("suser_sname", () => "sa", false);
         c.CreateFunction("host_name", () => "localhost", false);
         F("tadd", -1, a => Add(N(a[0]), N(a[1])));
+        F("tdiv", 2, a => Arith(AssignmentKind.DivideEquals, N(a[0]), N(a[1])));
         F("tconvert", -1, a => Convert(SqlType.Parse((string)a[0]) ?? throw new SqlError($"Type {a[0]} is not a defined system type.", 243), N(a[1]), N(a[2]) is long s ? (int)s : null));
         F("tdt", -1, a => Convert(SqlType.Of("datetime"), N(a[0]), null));
         F("tdate", -1, a => Convert(SqlType.Of("date"), N(a[0]), null));
@@ -151,6 +152,8 @@ public static class Functions
     {
         if (k == AssignmentKind.AddEquals) return Add(a, b);
         if (a == null || b == null) return null;
+        if (k == AssignmentKind.DivideEquals && (a is string || b is string)) { a = Num(a); b = Num(b); }
+        if (k == AssignmentKind.DivideEquals && TdsWriter.ToDouble(b) == 0) throw new SqlError("Divide by zero error encountered.", 8134);
         if (a is long x && b is long y)
             return k switch { AssignmentKind.SubtractEquals => x - y, AssignmentKind.MultiplyEquals => x * y, AssignmentKind.DivideEquals => x / y, _ => x % y };
         double p = TdsWriter.ToDouble(a), q = TdsWriter.ToDouble(b);
@@ -195,14 +198,21 @@ public static class Functions
         }
     }
 
+    /// <summary>Text to a date as SQL Server reads it: blank is 1900-01-01; numeric day/month dates are dmy under
+    /// styles 3, 4, 5 (103 …) and otherwise follow the session's DATEFORMAT, mdy for us_english.</summary>
     static DateTime ParseDate(object v, int? style)
     {
-        if (v is string s && style != null)
-        {
-            string fmt = (style % 100) switch { 3 => "dd/MM/yyyy", 1 => "MM/dd/yyyy", 4 => "dd.MM.yyyy", 5 => "dd-MM-yyyy", 12 => "yyyyMMdd", _ => null };
-            if (fmt != null && DateTime.TryParseExact(s.Trim().Split(' ')[0], fmt, Inv, DateTimeStyles.None, out var d)) return d;
-        }
-        return Canon.ToDate(v);
+        if (v is not string s) return Canon.ToDate(v);
+        s = s.Trim();
+        if (s.Length == 0) return new DateTime(1900, 1, 1);
+        var m = System.Text.RegularExpressions.Regex.Match(s, @"^(\d{1,2})([/.-])(\d{1,2})\2(\d{4}|\d{2})(?:\s+(.+))?$");
+        if (!m.Success) return Canon.ToDate(s);
+        int a = int.Parse(m.Groups[1].Value), b = int.Parse(m.Groups[3].Value), y = int.Parse(m.Groups[4].Value);
+        if (m.Groups[4].Length == 2) y += y < 50 ? 2000 : 1900;
+        bool dmy = (style ?? 0) % 100 is 3 or 4 or 5;
+        var time = m.Groups[5].Success ? Canon.ToDate(m.Groups[5].Value).TimeOfDay : TimeSpan.Zero;
+        try { return new DateTime(y, dmy ? b : a, dmy ? a : b).Add(time); }
+        catch (ArgumentOutOfRangeException) { throw new SqlError("The conversion of a varchar data type to a datetime data type resulted in an out-of-range value.", 242); }
     }
 
     static string DateStyle(DateTime d, int style) => style switch

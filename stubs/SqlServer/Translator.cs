@@ -198,9 +198,12 @@ public sealed class Translator
             case UnpivotedTableReference up: return Unpivot(up);
             case SchemaObjectFunctionTableReference tf: return TableFunction(tf);
             case QuerySpecification qs: return Spec(qs);
+            case FromClause fr when fr == argsFrom.clause: return "FROM " + argsFrom.table + Default(fr, fr.FirstTokenIndex + 1);
             case BooleanComparisonExpression bc: return Compare(bc, new[] { bc.FirstExpression, bc.SecondExpression });
             case BooleanTernaryExpression bt: return Compare(bt, new[] { bt.FirstExpression, bt.SecondExpression, bt.ThirdExpression });
             case OffsetClause oc: return " LIMIT " + Emit(oc.FetchExpression) + " OFFSET " + Emit(oc.OffsetExpression);
+            case BinaryExpression bd when bd.BinaryExpressionType == BinaryExpressionType.Divide:
+                return "tdiv(" + Emit(bd.FirstExpression) + ", " + Emit(bd.SecondExpression) + ")";
             case BinaryExpression be when be.BinaryExpressionType == BinaryExpressionType.Add:
                 return "tadd(" + Emit(be.FirstExpression) + ", " + Emit(be.SecondExpression) + ")";
             case CastCall cc: return $"tconvert('{TypeText(cc.DataType)}', {Emit(cc.Parameter)}, NULL)";
@@ -367,9 +370,19 @@ public sealed class Translator
         var def = e.Module(name, "F") as FunctionStatementBody ?? throw new SqlError($"Invalid object name '{name}'.", 208);
         int n = Interlocked.Increment(ref tvfCount);
         var map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        // Called with the outer query's columns: an inline body reads its arguments from a derived table of that row.
+        bool correlated = def.ReturnType is SelectFunctionReturnType && tf.Parameters.Any(HasColumn);
+        var args = new List<string>();
         for (int i = 0; i < def.Parameters.Count; i++)
         {
             var p = def.Parameters[i]; string v = "@__F" + n + "_" + p.VariableName.Value.TrimStart('@').ToUpperInvariant();
+            if (correlated)
+            {
+                string arg = i < tf.Parameters.Count && tf.Parameters[i] is not DefaultLiteral ? Emit(tf.Parameters[i]) : p.Value != null ? new Translator(e, frame).Emit(p.Value) : "NULL";
+                map[p.VariableName.Value] = $"[__a{n}].[{p.VariableName.Value[1..]}]";
+                args.Add($"tconvert('{TypeText(p.DataType)}', {arg}, NULL) AS [{p.VariableName.Value[1..]}]");
+                continue;
+            }
             map[p.VariableName.Value] = v;
             var t = SqlType.Parse(TypeText(p.DataType));
             object val = i < tf.Parameters.Count && tf.Parameters[i] is not DefaultLiteral ? e.Eval(tf.Parameters[i], frame) : p.Value != null ? e.Eval(p.Value, frame) : null;
@@ -377,10 +390,13 @@ public sealed class Translator
         }
         string alias = tf.Alias != null ? " AS [" + tf.Alias.Value + "]" : " AS [" + name + "]";
         if (def.ReturnType is SelectFunctionReturnType sr)
-            return "(" + new Translator(e, frame) { rename = map }.Emit(sr.SelectStatement) + ")" + alias;
+            return "(" + new Translator(e, frame) { rename = map, argsFrom = correlated ? (FirstSpec(sr.SelectStatement.QueryExpression)?.FromClause, $"(SELECT {string.Join(", ", args)}) AS [__a{n}], ") : default }.Emit(sr.SelectStatement) + ")" + alias;
         var ret = (TableValuedFunctionReturnType)def.ReturnType;
         return "temp.[" + e.RunTableFunction(def, ret, frame, map, n) + "]" + alias;
     }
+
+    (FromClause clause, string table) argsFrom;
+    static bool HasColumn(TSqlFragment f) => f is ColumnReferenceExpression || Kids(f).Any(HasColumn);
 
     static IEnumerable<NamedTableReference> Tables(FromClause fc)
     {
@@ -491,12 +507,20 @@ public sealed class Translator
             case ColumnReferenceExpression cr: return ColumnType(cr, q);
             case CoalesceExpression co: return co.Expressions.Select(y => Infer(y, q)).FirstOrDefault(t => t != null);
             case SearchedCaseExpression sc: return sc.WhenClauses.Select(w => Infer(w.ThenExpression, q)).FirstOrDefault(t => t != null);
+            case SimpleCaseExpression sc: return sc.WhenClauses.Select(w => Infer(w.ThenExpression, q)).FirstOrDefault(t => t != null);
+            case UnaryExpression u: return Infer(u.Expression, q);
+            case LeftFunctionCall or RightFunctionCall: return SqlType.Of("nvarchar", -1);
+            case IIfCall ii: return Infer(ii.ThenExpression, q) ?? Infer(ii.ElseExpression, q);
+            case ScalarSubquery sq: return FirstSpec(sq.QueryExpression) is { } s && s.SelectElements.FirstOrDefault() is SelectScalarExpression se ? Infer(se.Expression, s) : null;
+            case BinaryExpression b: return Arithmetic(b.BinaryExpressionType, Infer(b.FirstExpression, q), Infer(b.SecondExpression, q));
             case FunctionCall fc:
                 switch (fc.FunctionName.Value.ToUpperInvariant())
                 {
                     case "GETDATE": case "GETUTCDATE": case "SYSDATETIME": case "DATEADD": return SqlType.Of("datetime");
                     case "COUNT": case "LEN": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "CHARINDEX": case "ROW_NUMBER": return SqlType.Of("int");
                     case "COUNT_BIG": return SqlType.Of("bigint");
+                    case "CONCAT": case "REPLACE": case "UPPER": case "LOWER": case "LTRIM": case "RTRIM": case "SUBSTRING": case "FORMAT": case "STUFF": case "STRING_AGG": case "DATENAME":
+                        return SqlType.Of("nvarchar", -1);
                     case "NEWID": return SqlType.Of("uniqueidentifier");
                     case "SCOPE_IDENTITY": case "IDENT_CURRENT": return SqlType.Of("decimal", 0, 38, 0);
                     case "ISNULL": case "MAX": case "MIN": case "ROUND": case "ABS":
@@ -513,6 +537,25 @@ public sealed class Translator
                 return null;
         }
         return null;
+    }
+
+    static readonly string[] precedence = { "nvarchar", "bit", "tinyint", "smallint", "int", "bigint", "money", "decimal", "float" };
+    /// <summary>Type of an arithmetic result, by SQL Server's type precedence (decimal scale as it computes it).</summary>
+    static SqlType Arithmetic(BinaryExpressionType op, SqlType a, SqlType b)
+    {
+        int ra = Array.IndexOf(precedence, a?.Name), rb = Array.IndexOf(precedence, b?.Name);
+        if (ra < 0 || rb < 0) return ra >= 6 ? a : rb >= 6 ? b : null;
+        var t = ra >= rb ? a : b;
+        if (t.Name is "bit" or "tinyint" or "smallint") return SqlType.Of("int");
+        if (t.Name != "decimal") return t;
+        byte sa = a.Name == "decimal" ? a.Scale : (byte)(a.Name == "money" ? 4 : 0), sb = b.Name == "decimal" ? b.Scale : (byte)(b.Name == "money" ? 4 : 0);
+        int scale = op switch
+        {
+            BinaryExpressionType.Multiply => sa + sb,
+            BinaryExpressionType.Divide => Math.Max(6, sa + (b.Name == "decimal" ? b.Precision : 19) + 1),
+            _ => Math.Max(sa, sb)
+        };
+        return SqlType.Of("decimal", 0, 38, (byte)Math.Min(scale, 38));
     }
 
     SqlType ColumnType(ColumnReferenceExpression cr, QuerySpecification q)
