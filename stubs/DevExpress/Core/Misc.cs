@@ -87,7 +87,7 @@ namespace DevExpress.Utils.Menu
     public class DXPopupMenu : DXSubMenuItem, DevExpress.XtraEditors.IDropDownShow
     {
         public DXPopupMenu() { }
-        public DXPopupMenu(EventHandler beforePopup) : base("", beforePopup) { }
+        public DXPopupMenu(DevExpress.Utils.DPI.ScaleHelper scaleHelper) { }
         public event EventHandler CloseUp;
         internal static void Fill(ToolStripItemCollection target, DXMenuItemCollection items)
         {
@@ -562,5 +562,22 @@ namespace DevExpress.Utils
         public object Tag { get; set; }
         public DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions ImageOptions { get; }
         public DevExpress.XtraEditors.ButtonPanel.IButtonProperties Properties => this;
+    }
+}
+
+namespace DevExpress.Utils.DPI
+{
+    // the screen scaling a popup menu is drawn for; the stand-in's menus take the system's
+    public class ScaleHelper { }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum StringId { XtraMessageBoxYesButtonText, XtraMessageBoxNoButtonText }
+
+    // the editors' user-interface texts, which a derived localizer replaces
+    public class Localizer
+    {
+        public virtual string GetLocalizedString(StringId id) { return id == StringId.XtraMessageBoxYesButtonText ? "Yes" : "No"; }
     }
 }

@@ -9,7 +9,6 @@ namespace DevExpress.Drawing.Internal.Fonts { internal static class NamespaceMar
 namespace DevExpress.UserSkins { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Commands { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Controls { internal static class NamespaceMarker { } }
-namespace DevExpress.Utils.DPI { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.DragDrop { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Editors { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Extensions { internal static class NamespaceMarker { } }

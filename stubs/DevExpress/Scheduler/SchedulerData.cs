@@ -284,7 +284,7 @@ namespace DevExpress.XtraScheduler
     }
     public delegate void PersistentObjectCancelEventHandler(object sender, PersistentObjectCancelEventArgs e);
 
-    public class SchedulerDataStorage : Component, ISupportInitialize
+    public class SchedulerDataStorage : Component, ISupportInitialize, DevExpress.Utils.IBatchUpdateable
     {
         public SchedulerDataStorage() { Appointments.Owner = this; Appointments.Changed = Resources.Changed = OnChanged; }
         public SchedulerDataStorage(IContainer container) : this() { container?.Add(this); }
@@ -309,8 +309,11 @@ namespace DevExpress.XtraScheduler
         internal event EventHandler StorageChanged;
         public void BeginInit() { }
         public void EndInit() { }
-        public void BeginUpdate() { Appointments.BeginUpdate(); Resources.BeginUpdate(); }
-        public void EndUpdate() { Resources.EndUpdate(); Appointments.EndUpdate(); }
+        // between BeginUpdate and EndUpdate changes are only noted; EndUpdate shows them at once
+        int updates;
+        bool changed;
+        public void BeginUpdate() { updates++; }
+        public void EndUpdate() { if (--updates <= 0) { updates = 0; if (changed) OnChanged(); } }
         public void RefreshData() { Resources.Reload(); Appointments.Reload(); OnChanged(); }
         public Appointment CreateAppointment(AppointmentType type) { return Appointments.CreateAppointment(type); }
         public Appointment CreateAppointment(AppointmentType type, DateTime start, TimeSpan duration, string subject = null)
@@ -330,7 +333,11 @@ namespace DevExpress.XtraScheduler
         {
             return r.Visible && Raise(FilterResource, r);
         }
-        void OnChanged() { StorageChanged?.Invoke(this, EventArgs.Empty); }
+        void OnChanged()
+        {
+            changed = updates > 0;
+            if (!changed) StorageChanged?.Invoke(this, EventArgs.Empty);
+        }
     }
 
     public class SchedulerStorage : SchedulerDataStorage
