@@ -415,7 +415,8 @@ namespace DevExpress.Utils
         }
         public void ShowHint(ToolTipControlInfo info) { ShowHint(info.Text, info.Title, Cursor.Position); }
         public void ShowHint(string text) { ShowHint(text, Cursor.Position); }
-        // lets a control ask its handlers for the text to show at a point (raises GetActiveObjectInfo and BeforeShow)
+        // lets a control ask its handlers for the text to show at a point (raises GetActiveObjectInfo and BeforeShow);
+        // the tip is shown at the pointer, as the pointer is often over a control the asking one hosts (a grid's cells, an editor's box)
         public void Attach(Control c)
         {
             c.MouseMove += (s, e) =>
@@ -423,12 +424,17 @@ namespace DevExpress.Utils
                 if (GetActiveObjectInfo == null) return;
                 var a = new ToolTipControllerGetActiveObjectInfoEventArgs(c, null, null, e.Location);
                 GetActiveObjectInfo(this, a);
-                ActiveObject = a.Info?.Object ?? a.SelectedObject;
+                var obj = a.Info?.Object ?? a.SelectedObject;
                 var text = a.Info?.Text ?? a.Info?.SuperTip?.ToString();
                 var b = new ToolTipControllerShowEventArgs { SelectedControl = c, SelectedObject = a.SelectedObject, ToolTip = text, Title = a.Info?.Title };
-                BeforeShow?.Invoke(this, b);
-                if (b.Show && tip.GetToolTip(c) != (b.ToolTip ?? "")) tip.SetToolTip(c, b.ToolTip);
+                if (!string.IsNullOrEmpty(text)) BeforeShow?.Invoke(this, b);
+                if (!b.Show || string.IsNullOrEmpty(b.ToolTip)) { if (ActiveObject != null) tip.Hide(c); ActiveObject = null; return; }
+                if (obj != null && obj.Equals(ActiveObject)) return;
+                ActiveObject = obj ?? b.ToolTip;
+                tip.ToolTipTitle = b.Title ?? "";
+                tip.Show(b.ToolTip, c, e.X + 12, e.Y + 20, AutoPopDelay > 0 ? AutoPopDelay : 5000);
             };
+            c.MouseLeave += (s, e) => { if (ActiveObject != null) tip.Hide(c); ActiveObject = null; };
         }
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
@@ -507,6 +513,13 @@ namespace DevExpress.Utils.Paint
 
 namespace DevExpress.Utils
 {
+    // an object whose changes between BeginUpdate and EndUpdate are shown once, at EndUpdate
+    public interface IBatchUpdateable
+    {
+        void BeginUpdate();
+        void EndUpdate();
+    }
+
     public static class ResourceImageHelper
     {
         public static Image CreateImageFromResources(string name, System.Reflection.Assembly asm)
