@@ -44,6 +44,7 @@ TYPES = {("USUARIO", "CONTRA"): "VARBINARY(8000)",  # CONTRA = HASHBYTES('SHA1',
 EXTRA = {"SERVIDORES": [("FECHA_CREACION", "DATETIME")],
          # CompanyConfig.Update adds it after an if; _BookingsDtServices.Insert writes "INSERT\t_BOOKINGS_DT_SERVICES (…)"
          "COMPANY_CONFIG": [("COGER_KMS_DESDE", "VARCHAR(MAX)")],
+         "GALLANEX_VALORES_FIJOS": [("DESCRIPCION_FR", "NVARCHAR(MAX)")],  # DESCRIPCION_{language} (ES, GB, FR)
          "_BOOKINGS_DT_SERVICES": [("TIPO", "VARCHAR(MAX)"), ("HOTEL", "VARCHAR(MAX)"), ("JSON_DATA", "VARCHAR(MAX)")]}
 # Views, written by hand in database/company_objects.sql.
 VIEWS = {"V_SERV_UNIFICADA", "V_DIETA_UNIFICADA", "V_INCIDENCIA_UNIFICADA", "V_USUARIOS_OFICINA_VIRTUAL",
