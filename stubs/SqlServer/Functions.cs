@@ -210,7 +210,8 @@ public static class Functions
         int a = int.Parse(m.Groups[1].Value), b = int.Parse(m.Groups[3].Value), y = int.Parse(m.Groups[4].Value);
         if (m.Groups[4].Length == 2) y += y < 50 ? 2000 : 1900;
         bool dmy = (style ?? 0) % 100 is 3 or 4 or 5;
-        var time = m.Groups[5].Success ? Canon.ToDate(m.Groups[5].Value).TimeOfDay : TimeSpan.Zero;
+        var time = !m.Groups[5].Success ? TimeSpan.Zero : DateTime.TryParse(m.Groups[5].Value, Inv, DateTimeStyles.NoCurrentDateDefault, out var t) ? t.TimeOfDay
+            : throw new SqlError("Conversion failed when converting date and/or time from character string.", 241);
         try { return new DateTime(y, dmy ? b : a, dmy ? a : b).Add(time); }
         catch (ArgumentOutOfRangeException) { throw new SqlError("The conversion of a varchar data type to a datetime data type resulted in an out-of-range value.", 242); }
     }
