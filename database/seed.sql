@@ -22,6 +22,12 @@ VALUES (1, '20', '', 'es-ES', 'dd/MM/yyyy', 'HH:mm', 'ES', '127.0.0.1', 'Volcano
 -- Read by Globals.InicializarVariablesGlobals; a slow-query alert only past 10 minutes.
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'TimeLimitChivatoSql', '600000');
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'TimeLimitFnIncidenciasDietario', '60');
+-- Read by Administracion.Company when it registers a company: the tables that an expired licence
+-- makes read-only (InterfaceSQL skips every command naming them), the invoices and the services,
+-- as invoicing (Facturacion.Prefacturacion) and the route days (Dietario.ProcedureCrearServReiteracion)
+-- are refused then. The demo company holds the rows registering gives it.
+INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'tablas_readonly_licencia_caducada', '["FACTURA_CABECERA","FACTURA_DETALLE","SERV_DISCRE","SERV_REITERACION"]');
+INSERT INTO AUTH_TABLAS_STOREDS_READONLY (ID_COMPANY, NOMBRE_TABLA) VALUES (1, 'FACTURA_CABECERA'), (1, 'FACTURA_DETALLE'), (1, 'SERV_DISCRE'), (1, 'SERV_REITERACION');
 INSERT INTO MODULOS (ID_MODULO, DESCRIPCION) VALUES (1, 'IMPORTACION_XML_IBEROSERVICES'), (2, 'OBBEVIK_ASIGNACION_MASIVA_DIETAS_TARIFA'),
     (4, 'DALVALOR_EMPRESA_TRANSFERS'), (5, 'IMPORTACION_XML_MTS'), (6, 'VOLCANO_TOUCH'), (7, 'ENCUESTAS'), (8, 'VOLCANO_MOBILE'),
     (9, 'OFICINA_VIRTUAL'), (10, 'SINIESTROS_SANCIONES'), (11, 'TOMTOM'), (13, 'TPV_VIRTUAL'), (14, 'TALLER'), (33, 'BASES'),
