@@ -729,5 +729,84 @@ namespace Capa_Negocio
         }
 
         #endregion
+
+        #region Incidencias por tipo
+
+        /// <summary>
+        /// Monthly grid of the year's service incidents per incident type, from one-off services
+        /// (SERV_DISCRE_INCIDENCIA) and repeated services (SERV_REITERACION_INCI) together.
+        /// </summary>
+        public DataTable IncidenciasTipo(int Ano)
+        {
+            return ConsultaPorTipo(Ano, "SELECT IT.COD_INCIDENCIA_TIPO AS CODIGO, IT.COD_INCIDENCIA_TIPO, IT.DESCRIPCION, MONTH(I.FECHA) AS MES " +
+                "FROM (SELECT ID_COMPANY, COD_INCIDENCIA_TIPO, FECHA FROM SERV_DISCRE_INCIDENCIA UNION ALL SELECT ID_COMPANY, COD_INCIDENCIA_TIPO, FECHA FROM SERV_REITERACION_INCI) I " +
+                "JOIN INCIDENCIA_TIPO IT ON (I.ID_COMPANY=IT.ID_COMPANY AND I.COD_INCIDENCIA_TIPO=IT.COD_INCIDENCIA_TIPO) " +
+                "WHERE I.ID_COMPANY=@ID_COMPANY AND I.FECHA >= @DESDE AND I.FECHA <= @HASTA", "COD_INCIDENCIA_TIPO");
+        }
+
+        /// <summary>
+        /// Chart version: ARGUMENTO the incident type, VALOR its incidents in the year.
+        /// </summary>
+        public DataTable IncidenciasTipo_Grafico(int Ano)
+        {
+            return ConsultaPorTipo(Ano, "SELECT IT.DESCRIPCION AS ARGUMENTO, COUNT(*) AS VALOR " +
+                "FROM (SELECT ID_COMPANY, COD_INCIDENCIA_TIPO, FECHA FROM SERV_DISCRE_INCIDENCIA UNION ALL SELECT ID_COMPANY, COD_INCIDENCIA_TIPO, FECHA FROM SERV_REITERACION_INCI) I " +
+                "JOIN INCIDENCIA_TIPO IT ON (I.ID_COMPANY=IT.ID_COMPANY AND I.COD_INCIDENCIA_TIPO=IT.COD_INCIDENCIA_TIPO) " +
+                "WHERE I.ID_COMPANY=@ID_COMPANY AND I.FECHA >= @DESDE AND I.FECHA <= @HASTA GROUP BY IT.DESCRIPCION", null);
+        }
+
+        #endregion
+
+        #region Reclamaciones por tipo
+
+        /// <summary>
+        /// Monthly grid of the year's complaints per complaint type.
+        /// </summary>
+        public DataTable ReclamacionesTipo(int Ano)
+        {
+            return ConsultaPorTipo(Ano, "SELECT RT.COD_RECLAMACION_TIPO AS CODIGO, RT.COD_RECLAMACION_TIPO, RT.DESCRIPCION, MONTH(R.FECHA) AS MES " +
+                "FROM RECLAMACION R JOIN RECLAMACION_TIPO RT ON (R.ID_COMPANY=RT.ID_COMPANY AND R.COD_RECLAMACION_TIPO=RT.COD_RECLAMACION_TIPO) " +
+                "WHERE R.ID_COMPANY=@ID_COMPANY AND R.FECHA >= @DESDE AND R.FECHA <= @HASTA", "COD_RECLAMACION_TIPO");
+        }
+
+        /// <summary>
+        /// Chart version: ARGUMENTO the complaint type, VALOR its complaints in the year.
+        /// </summary>
+        public DataTable ReclamacionesTipo_Grafico(int Ano)
+        {
+            return ConsultaPorTipo(Ano, "SELECT RT.DESCRIPCION AS ARGUMENTO, COUNT(*) AS VALOR " +
+                "FROM RECLAMACION R JOIN RECLAMACION_TIPO RT ON (R.ID_COMPANY=RT.ID_COMPANY AND R.COD_RECLAMACION_TIPO=RT.COD_RECLAMACION_TIPO) " +
+                "WHERE R.ID_COMPANY=@ID_COMPANY AND R.FECHA >= @DESDE AND R.FECHA <= @HASTA GROUP BY RT.DESCRIPCION", null);
+        }
+
+        /// <summary>
+        /// Runs a per-type query over the year (@DESDE 1 January, @HASTA 31 December). With an
+        /// order column, the query (CODIGO, the type's columns, MES) is pivoted into months 1 to
+        /// 12, counting CODIGO; without one it runs as it is. A failure gives an empty table.
+        /// </summary>
+        private DataTable ConsultaPorTipo(int Ano, string sql, string Orden)
+        {
+            ListaParamsProc pLista = new ListaParamsProc();
+            pLista.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
+            pLista.Add("DESDE", SqlDbType.Date, new DateTime(Ano, 1, 1));
+            pLista.Add("HASTA", SqlDbType.Date, new DateTime(Ano, 12, 31));
+
+            if (Orden != null)
+                sql = "SELECT * FROM ( " + sql + " ) AS S PIVOT ( COUNT(S.CODIGO) FOR S.MES IN ([1],[2],[3],[4],[5],[6],[7],[8],[9],[10],[11],[12]) ) AS P ORDER BY " + Orden;
+
+            DataTable dt = new DataTable();
+            try
+            {
+                dt = InterfaceSQL.EjecutarConsultaSQL(sql, pLista);
+            }
+            catch (Exception)
+            {
+
+            }
+
+            return dt;
+        }
+
+        #endregion
     }
 }

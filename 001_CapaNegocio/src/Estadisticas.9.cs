@@ -809,5 +809,30 @@ namespace Capa_Negocio
             return InterfaceSQL.EjecutarConsultaSQL(strQuery, lParams);
         }
         #endregion
+
+        #region TallerOrdenTrabajoTipo
+
+        /// <summary>
+        /// Monthly grid of the year's work orders (by entry date) per workshop type, internal or
+        /// external (TIPO_TALLER), described in the default language.
+        /// </summary>
+        public DataTable TallerOrdenTrabajoTipo(int Ano)
+        {
+            return ConsultaPorTipo(Ano, "SELECT TOT.COD_TALLER_ORDEN_TRABAJO AS CODIGO, Z.DESCRIPCION_" + Globals.AppIdiomaDefecto.Split('-')[1] + " AS TIPO_DESCRIPCION, MONTH(TOT.FECHA_ENTRADA) AS MES " +
+                "FROM TALLER_ORDEN_TRABAJO TOT JOIN GALLANEX_VALORES_FIJOS Z ON (Z.VALOR = TOT.TIPO_TALLER AND Z.TIPO = 'TALLERTIPOTALLER') " +
+                "WHERE TOT.ID_COMPANY=@ID_COMPANY AND TOT.FECHA_ENTRADA >= @DESDE AND TOT.FECHA_ENTRADA <= @HASTA", "TIPO_DESCRIPCION");
+        }
+
+        /// <summary>
+        /// Chart version: ARGUMENTO the workshop type, VALOR its work orders in the year.
+        /// </summary>
+        public DataTable TallerOrdenTrabajoTipo_Grafico(int Ano)
+        {
+            return ConsultaPorTipo(Ano, "SELECT Z.DESCRIPCION_" + Globals.AppIdiomaDefecto.Split('-')[1] + " AS ARGUMENTO, COUNT(*) AS VALOR " +
+                "FROM TALLER_ORDEN_TRABAJO TOT JOIN GALLANEX_VALORES_FIJOS Z ON (Z.VALOR = TOT.TIPO_TALLER AND Z.TIPO = 'TALLERTIPOTALLER') " +
+                "WHERE TOT.ID_COMPANY=@ID_COMPANY AND TOT.FECHA_ENTRADA >= @DESDE AND TOT.FECHA_ENTRADA <= @HASTA GROUP BY Z.DESCRIPCION_" + Globals.AppIdiomaDefecto.Split('-')[1], null);
+        }
+
+        #endregion
     }
 }
