@@ -9,22 +9,26 @@ namespace Capa_Negocio
         private static string NIF_REGEX = "^(\\d{8})([A-Z])$";
         private static string CIF_REGEX = "^([ABCDEFGHJKLMNPQRSUVW])(\\d{7})([0-9A-J])$";
         private static string NIE_REGEX = "^[XYZ]\\d{7,8}[A-Z]$";
+        // A VAT number of the EU: the country's two letters and up to 12 letters or digits.
+        private static string VATID_REGEX = "^[A-Z]{2}[0-9A-Z]{2,12}$";
 
         public enum Tipo
         {
             NIF,
             CIF,
             NIE,
+            VATID,
             INVALID
         }
 
         public static Tipo GetTipo(string str)
         {
-            // The checks run in order NIF, CIF, NIE. Each one strips dashes, spaces and special
+            // The checks run in order NIF, CIF, NIE, VAT number. Each one strips dashes, spaces and special
             // characters first, so formatted input is accepted.
             if (EsTipoNif(str)) return Tipo.NIF;
             else if (EsTipoCif(str)) return Tipo.CIF;
             else if (EsTipoNie(str)) return Tipo.NIE;
+            else if (Regex.IsMatch(Utiles.QuitarCaracteresEspecialesParaCifNifNie(str), VATID_REGEX)) return Tipo.VATID;
             else return Tipo.INVALID;
         }
 
