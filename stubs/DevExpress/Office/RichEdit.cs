@@ -103,4 +103,22 @@ namespace DevExpress.XtraRichEdit.Mail
             message.Body = control.HtmlText;
         }
     }
+
+    // The same export into an Outlook mail item's HTML body.
+    public class RichEditMailMessageExporterOutlook
+    {
+        readonly RichEditControl control;
+        readonly Microsoft.Office.Interop.Outlook.MailItem message;
+
+        public RichEditMailMessageExporterOutlook(RichEditControl control, Microsoft.Office.Interop.Outlook.MailItem message)
+        {
+            this.control = control;
+            this.message = message;
+        }
+
+        public void Export()
+        {
+            message.HTMLBody = control.HtmlText;
+        }
+    }
 }
