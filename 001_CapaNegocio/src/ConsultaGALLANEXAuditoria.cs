@@ -27,6 +27,7 @@ namespace Capa_Negocio
             VALIDACION = HISTORICO,
             DESARROLLO = HISTORICO,
             Test = HISTORICO,
+            AuditoriaAlimentacion = HISTORICO,
             Produccion = PRODUCCION,
         }
         #region Atributos
