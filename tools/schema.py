@@ -488,7 +488,7 @@ def write(info):
 
 def procedures(comp, info):
     """database/company_procedures.sql: the procedures that touch every table holding a code."""
-    tables = {t: list(info.tables[t]["cols"]) for t in comp}
+    tables = {t: list(info.tables[t]["cols"]) + [c for c, _ in EXTRA.get(t, []) if c not in info.tables[t]["cols"]] for t in comp}
 
     def tabs(col, only=None):
         return [t for t in sorted(tables) if col in tables[t] and 'ID_COMPANY' in tables[t] and not t.startswith('_TMP_') and (only is None or only(t))]
