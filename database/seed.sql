@@ -140,3 +140,19 @@ INSERT INTO GALLANEX_VALORES_FIJOS (TIPO, VALOR, DESCRIPCION_ES, DESCRIPCION_GB,
     ('FACTESTADOPAGO', 'S', N'Pagado', 'Paid', 1, 45),
     ('FACTESTADOPAGO', 'N', N'Pendiente de pago', 'Unpaid', 2, 46);
 GO
+-- Kilometres from refuellings or the tachograph (statistics), a service's part type (D, or T for imported
+-- transfers), refuelling I/E, diesel G, the Facturae payment means (04) and administrative centre roles (01-04).
+INSERT INTO GALLANEX_VALORES_FIJOS (TIPO, VALOR, DESCRIPCION_ES, DESCRIPCION_GB, ORDENA, ID_REGISTRO) VALUES
+    ('COGER_KMS_DESDE', 'TACOGRAFO', N'Tacógrafo', 'Tachograph', 1, 47),
+    ('COGER_KMS_DESDE', 'REPOSTAJE', N'Repostajes', 'Refuellings', 2, 48),
+    ('TIPO_SERVICIO_PARTE', 'D', N'Discrecional', 'Private hire', 1, 49),
+    ('TIPO_SERVICIO_PARTE', 'T', N'Transfer', 'Transfer', 2, 50),
+    ('TIPO_REPOSTAJE', 'I', N'Interno', 'Internal', 1, 51),
+    ('TIPO_REPOSTAJE', 'E', N'Externo', 'External', 2, 52),
+    ('TIPO_GASOIL', 'G', N'Gasóleo', 'Diesel', 1, 53),
+    ('FORMAPAGOFACTURAE', '04', N'Transferencia', 'Transfer', 1, 54),
+    ('ROLDIR3', '01', N'Oficina contable', 'Accounting office', 1, 55),
+    ('ROLDIR3', '02', N'Órgano gestor', 'Managing body', 2, 56),
+    ('ROLDIR3', '03', N'Unidad tramitadora', 'Processing unit', 3, 57),
+    ('ROLDIR3', '04', N'Órgano proponente', 'Proposing body', 4, 58);
+GO
