@@ -11,16 +11,17 @@ namespace Capa_Presentacion.Modulos.MantGenerales
 {
     /// <summary>
     /// Ficha de un tipo de incidencia (código de texto y descripción), abierta por Frm_IncidenciaTipo_Grid:
-    /// sin parámetro da de alta, con el código modifica. iUltimoIdInsertado queda con el código grabado.
+    /// sin parámetro da de alta, con el código modifica. iUltimoIdInsertado queda con el código grabado
+    /// (vacío si no se grabó).
     /// </summary>
     public class Frm_IncidenciaTipo : XtraForm
     {
-        public string iUltimoIdInsertado;
+        public string iUltimoIdInsertado = string.Empty;
         private string estado;
         private string codIncidenciaTipo;
 
-        private Uc_TextBox TxtCodigo = new Uc_TextBox();
-        private Uc_TextBox TxtDescripcion = new Uc_TextBox();
+        public Uc_TextBox TxtCodigo = new Uc_TextBox();
+        public Uc_TextBox TxtDescripcion = new Uc_TextBox();
 
         // Sin parámetro --> INSERT
         public Frm_IncidenciaTipo()
