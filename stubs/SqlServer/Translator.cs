@@ -544,17 +544,20 @@ public sealed class Translator
     static SqlType Arithmetic(BinaryExpressionType op, SqlType a, SqlType b)
     {
         int ra = Array.IndexOf(precedence, a?.Name), rb = Array.IndexOf(precedence, b?.Name);
-        if (ra < 0 || rb < 0) return ra >= 6 ? a : rb >= 6 ? b : null;
+        if (ra < 0 || rb < 0) return a == null && rb >= 6 ? b : b == null && ra >= 6 ? a : null;
         var t = ra >= rb ? a : b;
-        if (t.Name is "bit" or "tinyint" or "smallint") return SqlType.Of("int");
+        if (t.Name is "bit" or "tinyint" or "smallint" or "nvarchar") return SqlType.Of(t.Name == "nvarchar" ? "nvarchar" : "int", -1);
         if (t.Name != "decimal") return t;
-        byte sa = a.Name == "decimal" ? a.Scale : (byte)(a.Name == "money" ? 4 : 0), sb = b.Name == "decimal" ? b.Scale : (byte)(b.Name == "money" ? 4 : 0);
-        int scale = op switch
+        int P(SqlType x) => x.Name switch { "decimal" => x.Precision, "money" or "bigint" => 19, "int" => 10, "smallint" => 5, "tinyint" => 3, _ => 1 };
+        int S(SqlType x) => x.Name switch { "decimal" => x.Scale, "money" => 4, _ => 0 };
+        int p1 = P(a), s1 = S(a), p2 = P(b), s2 = S(b);
+        var (prec, scale) = op switch
         {
-            BinaryExpressionType.Multiply => sa + sb,
-            BinaryExpressionType.Divide => Math.Max(6, sa + (b.Name == "decimal" ? b.Precision : 19) + 1),
-            _ => Math.Max(sa, sb)
+            BinaryExpressionType.Multiply => (p1 + p2 + 1, s1 + s2),
+            BinaryExpressionType.Divide => (p1 - s1 + s2 + Math.Max(6, s1 + p2 + 1), Math.Max(6, s1 + p2 + 1)),
+            _ => (Math.Max(p1 - s1, p2 - s2) + Math.Max(s1, s2) + 1, Math.Max(s1, s2))
         };
+        if (prec > 38) scale = Math.Max(Math.Min(scale, 6), scale - (prec - 38));
         return SqlType.Of("decimal", 0, 38, (byte)Math.Min(scale, 38));
     }
 
