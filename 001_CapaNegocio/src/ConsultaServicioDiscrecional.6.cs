@@ -404,5 +404,27 @@ namespace Capa_Negocio
             return Tabla;
         }
 
+        /// <summary>
+        /// The period's discretionary services for the customer's CSV (Frm_Discrecional_Grid):
+        /// code, client, departure date, itinerary, the base written as Spanish money text
+        /// ("125,50 €", the caller drops " €"), its VAT code and the reference.
+        /// </summary>
+        public DataTable ExportacionPina(DateTime FECHA_INI, DateTime FECHA_FIN)
+        {
+            ListaParamsProc Parametros = new ListaParamsProc();
+            Parametros.Add("FECHA_INI", SqlDbType.Date, FECHA_INI);
+            Parametros.Add("FECHA_FIN", SqlDbType.Date, FECHA_FIN);
+            Parametros.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
+
+            string SQL = "SELECT S.COD_SERV_DISCRE, S.COD_CLIENTE, S.FECHA_SALIDA AS FECHA, S.DESC_ITINERARIO, " +
+                         "FORMAT(T.IMPORTE_BASE, 'C', 'es-ES') AS BASE, T.COD_IVA, S.REFERENCIA " +
+                         "FROM SERV_DISCRE S " +
+                         "LEFT JOIN SERV_DISCRE_TOTALES_IVA T ON (S.ID_COMPANY = T.ID_COMPANY AND S.COD_SERV_DISCRE = T.COD_SERV_DISCRE AND S.SERIE_FACT = T.SERIE_FACT) " +
+                         "WHERE S.ID_COMPANY = @ID_COMPANY AND S.FECHA_SALIDA BETWEEN @FECHA_INI AND @FECHA_FIN " +
+                         "ORDER BY S.FECHA_SALIDA, S.COD_SERV_DISCRE";
+
+            return InterfaceSQL.EjecutarConsultaSQL(SQL, Parametros, TRANS);
+        }
+
     }
 }
