@@ -155,7 +155,6 @@ namespace DevExpress.XtraEditors
         }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); FitHeight(); }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitHeight(); }
-        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); FitHeight(); }
         public System.Drawing.Drawing2D.DashStyle LineStyle { get; set; }
         public bool LineVisible { get; set; }
         public bool AllowHtmlString { get; set; }
@@ -178,7 +177,18 @@ namespace DevExpress.XtraEditors
                 if (m.Success) HyperlinkClick(this, new HyperlinkClickEventArgs { Link = m.Groups[1].Value.Trim('"'), Text = m.Groups[2].Value });
             }
         }
-        protected override void OnCreateControl() { base.OnCreateControl(); if (ShowToolTips) Look.Tip(this, ToolTip, SuperTip, ToolTipController); }
+        protected override void OnCreateControl() { base.OnCreateControl(); Uncover(); if (ShowToolTips) Look.Tip(this, ToolTip, SuperTip, ToolTipController); }
+        // an auto-sized label can reach over the field beside it (this system's fonts are wider than the designer's):
+        // that field goes in front of the label, so that it shows whole and takes the clicks
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); FitHeight(); Uncover(); }
+        protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); Uncover(); }
+        void Uncover()
+        {
+            if (Parent == null) return;
+            int me = Parent.Controls.GetChildIndex(this);
+            for (int i = Parent.Controls.Count - 1; i > me; i--)
+                if (Parent.Controls[i] is BaseEdit c && c.Bounds.IntersectsWith(Bounds)) { Parent.Controls.SetChildIndex(c, me); i++; me++; }
+        }
         protected override void OnPaint(PaintEventArgs e)
         {
             var img = ImageOptions.Current;
