@@ -388,11 +388,22 @@ public sealed partial class Engine : IDisposable
             var el = mapped ? (SelectScalarExpression)spec.SelectElements[i] : null;
             string name = r.names[i];
             if (el != null && el.ColumnName == null && el.Expression is not ColumnReferenceExpression) name = "";
-            var t = SqlType.Parse(r.decl[i]) ?? (el != null ? tr.Infer(el.Expression, spec) : null) ?? FromValues(r.rows, i);
+            var inferred = el != null ? Specs(sel.QueryExpression).Select(q => q.SelectElements.Count > i && q.SelectElements[i] is SelectScalarExpression x ? tr.Infer(x.Expression, q) : null).Aggregate((SqlType)null, (a, x) => a == null || Translator.Rank(x) > Translator.Rank(a) || (x?.Name == "decimal" && a.Name == "decimal" && x.Scale > a.Scale) ? x ?? a : a) : null;
+            // a UNION's column takes the highest type of its SELECTs; SQLite declares the first one's
+            var t = (sel.QueryExpression is QuerySpecification ? SqlType.Parse(r.decl[i]) ?? inferred : inferred ?? SqlType.Parse(r.decl[i])) ?? FromValues(r.rows, i);
             cols.Add(new Column { Name = name, Type = t });
         }
         sink.Result(cols, r.rows);
     }
+
+    /// <summary>The SELECTs of a UNION: a column takes the type of highest precedence among them.</summary>
+    static IEnumerable<QuerySpecification> Specs(QueryExpression q) => q switch
+    {
+        QuerySpecification s => new[] { s },
+        BinaryQueryExpression b => Specs(b.FirstQueryExpression).Concat(Specs(b.SecondQueryExpression)),
+        QueryParenthesisExpression p => Specs(p.QueryExpression),
+        _ => Array.Empty<QuerySpecification>()
+    };
 
     static SqlType FromValues(List<object[]> rows, int i)
     {

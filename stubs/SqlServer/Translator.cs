@@ -540,6 +540,7 @@ public sealed class Translator
     }
 
     static readonly string[] precedence = { "nvarchar", "bit", "tinyint", "smallint", "int", "bigint", "money", "decimal", "float" };
+    public static int Rank(SqlType t) => Array.IndexOf(precedence, t?.Name);
     /// <summary>Type of an arithmetic result, by SQL Server's type precedence (decimal scale as it computes it).</summary>
     static SqlType Arithmetic(BinaryExpressionType op, SqlType a, SqlType b)
     {
