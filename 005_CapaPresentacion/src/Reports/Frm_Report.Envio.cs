@@ -15,7 +15,7 @@ namespace Capa_Presentacion.Reports
             Directory.CreateDirectory(Globals.TEMP_PATH_IMPRESIONES);
             string rutaPdf = Path.Combine(Globals.TEMP_PATH_IMPRESIONES, NombrePdf());
             GenerarPdf(rutaPdf);
-            using (Frm_EnvioMail frm = new Frm_EnvioMail(EmailDestino, Text, rutaPdf))
+            using (Frm_EnvioMail_MailBee frm = new Frm_EnvioMail_MailBee(EmailDestino, Text, rutaPdf))
             {
                 if (CodCliente > 0) frm.AsignarCliente(CodCliente);
                 frm.ShowDialog();
