@@ -227,7 +227,7 @@ namespace Capa_Presentacion.Modulos.Nominas
 
             // Newest year and month first, then by driver code. The last argument names
             // FECHA_LEIDO as the date column.
-            string ruta = impresion.ImpresionDataTable(dt, Utilidades.Traducir("tInformeLectura"), ocultarColumnas, "ANO DESC,MES DESC,COD_CONDUCTOR ASC", string.Empty, string.Empty, comentario: comentario, imprimirHorizontal: "Landscape", colOcultarSiFecha: "FECHA_LEIDO");
+            string ruta = impresion.ImpresionDataTable(dt, Utilidades.Traducir("tInformeLectura"), ocultarColumnas, "ANO DESC,MES DESC,COD_CONDUCTOR ASC", string.Empty, string.Empty, anotaciones: comentario, pageOrientation: "Landscape", ColumnasFechaHora: "FECHA_LEIDO");
 
             Utilidades.CerrarWaitingForm();
 

@@ -510,7 +510,6 @@
 			#endregion
 
 			#endregion
-		}
 
 		#region CLASES SCHEDULER
 		/// <summary>
@@ -531,4 +530,5 @@
 			}
 		}
 		#endregion
+		}
 	}

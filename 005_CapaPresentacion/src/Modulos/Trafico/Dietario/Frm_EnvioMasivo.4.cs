@@ -212,7 +212,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             }
 
             ChkAsistenteSeleccionarTodos.Checked = true;
-            DataTable dt = Procesos.EnvioPartes.ObtenerAsistentes(DiaDietario);
+            DataTable dt = Capa_Negocio.Procesos.EnvioPartes.ObtenerAsistentes(DiaDietario);
             // SELECCIONADO does not come from the query. It is added here, and only rows with no
             // ENVIADO value are ticked.
             dt.Columns.Add("SELECCIONADO", typeof(bool));

@@ -939,7 +939,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             }
             else if (hojaRutaColombia)
             {
-                CamposPartes = new Impresion().PartesTrabajoColombia_DISCRECIONAL(DiaDietario);
+                CamposPartes = new Impresion().PartesTrabajoColombia_DISCRECIONAL(DiaDietario, null);
 
             }
 

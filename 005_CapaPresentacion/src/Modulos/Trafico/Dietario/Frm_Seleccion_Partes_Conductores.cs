@@ -842,7 +842,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             // The preview file for the focused driver is also the source that
             // EnviarParteAlConductor converts to PDF and attaches, so the attachment follows
             // whichever row was last focused.
-            ruta = new Capa_Presentacion.Reports.Impresion().PartesTrabajo(DiaDietario, codConductor, false, 0, "", tipo);
+            ruta = new Capa_Presentacion.Reports.Impresion().PartesTrabajo(DiaDietario, codConductor, false, 0, "", tipo, false);
 
             wbParteTrabajo.Navigate(ruta);
             RutaPDFAdjunto = ruta;

@@ -29,6 +29,20 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             if (_sEstado == "INSERT") TxtCodCliente.Focus();
             else TxtDescripcion.Focus();
             if (SoloLectura) BtAceptar.Enabled = false;
+            // An activity preloaded from the agenda opens on the activity tab, its row focused and
+            // its detail shown.
+            if (CodActividadPrecarga > 0)
+            {
+                xtraTabControl1.SelectedTabPage = TabActividad;
+                Posicionar(gvActividad, "COD_ACTIVIDAD", CodActividadPrecarga);
+                new Frm_Discrecional_Actividad(iUltimoIdInsertado, sSerieFact, CodActividadPrecarga).ShowDialog();
+                CargarDatosActividad();
+            }
+        }
+
+        public void PrecargaActividad(int CodActividad)
+        {
+            CodActividadPrecarga = CodActividad;
         }
 
         private void Frm_Discrecional_KeyDown(object sender, KeyEventArgs e)

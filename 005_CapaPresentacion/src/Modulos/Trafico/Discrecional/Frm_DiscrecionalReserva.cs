@@ -46,7 +46,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
             // The proforma call differs only by the extra title key passed last.
             if (esProforma) sRutaFichero = oImpresion.Presupuesto(0, Globals.SerieFact_Activa, "RESERVA", aCodServDV, TxtTextoReserva.Text, TxtPieTextoReserva.Text, ChkImprimirImportes.Checked, "SERVICIO", ChkImprimirTotales.Checked, "tFactProforma");
-            else sRutaFichero = oImpresion.Presupuesto(0, Globals.SerieFact_Activa, "RESERVA", aCodServDV, TxtTextoReserva.Text, TxtPieTextoReserva.Text, ChkImprimirImportes.Checked, "SERVICIO", ChkImprimirTotales.Checked);
+            else sRutaFichero = oImpresion.Presupuesto(0, Globals.SerieFact_Activa, "RESERVA", aCodServDV, TxtTextoReserva.Text, TxtPieTextoReserva.Text, ChkImprimirImportes.Checked, "SERVICIO", ChkImprimirTotales.Checked, string.Empty);
             
 
             Utilidades.CerrarWaitingForm();
