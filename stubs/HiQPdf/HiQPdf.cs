@@ -78,12 +78,14 @@ namespace HiQPdf
                 }
                 else
                     html = "<!DOCTYPE html><html><head><meta charset=\"utf-8\"></head><body>" + html + "</body></html>";
-                string entrada = Path.Combine(carpeta, "documento.html");
+                string entrada = Path.Combine(carpeta, "documento.html"), salida = Path.Combine(carpeta, "documento.pdf");
                 File.WriteAllText(entrada, html, new System.Text.UTF8Encoding(false));
                 Ejecutar("-q --encoding utf-8 --viewport-size " + BrowserWidth + "x800 -O " + doc.PageOrientation
                     + " -T " + Mm(doc.Margins.Top) + " -B " + Mm(doc.Margins.Bottom)
                     + " -L " + Mm(doc.Margins.Left) + " -R " + Mm(doc.Margins.Right)
-                    + " \"" + entrada + "\" \"" + pdfFile + "\"");
+                    + " \"" + entrada + "\" \"" + salida + "\"");
+                // Copied by the runtime, which maps a Windows-style path as the program's other files.
+                File.Copy(salida, pdfFile, true);
             }
             finally
             {
