@@ -22,6 +22,12 @@ public class Conductor: ObjetoTransaccional
 	/// </summary>
 	public enum TipoConductor { CONDUCTOR = 1, MECANICO = 20 }
 
+	/// <summary>
+	/// COD_CONDUCTOR_TIPO que Frm_Personal propone al dar de alta personal o un mecánico (los tipos fijos
+	/// 1, 2 y 20 que Frm_ConductorTipo guarda como no eliminables).
+	/// </summary>
+	public enum DEFECTO { PERSONAL = 2, MECANICO = 20 }
+
 
 #region -------------------------------------VARIABLES----------------------------------
 

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 namespace Capa_Negocio
 {
     /// <summary>
-    /// Queries over ALARMA_TELEFONICA_LLAMADA. Every method except ConsultaUsoVolcanoAlarm is
+    /// Queries over ALARMA_TELEFONICA_LLAMADA. Every method except ConsultaUsoWelvatiaAlarm is
     /// limited to Globals.ID_COMPANY.
     /// </summary>
     public class ConsultaAlarmaTelefonicaLlamada
@@ -131,7 +131,7 @@ namespace Capa_Negocio
         }
 
         //CONSULTA PARA SABER EL USO DEL VOLCANO ALARM
-        public DataTable ConsultaUsoVolcanoAlarm(DateTime FechaHoraIni, DateTime FechaHoraFin, int numLlamadasBaseAlarm)
+        public DataTable ConsultaUsoWelvatiaAlarm(DateTime FechaHoraIni, DateTime FechaHoraFin, int numLlamadasBaseAlarm)
         {
             // There is no company filter. The query runs through EjecutarConsultaSQLAllDatabases,
             // so it covers every company in every database.

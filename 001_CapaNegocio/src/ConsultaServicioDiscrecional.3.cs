@@ -556,5 +556,125 @@ namespace Capa_Negocio
             }
             return oDtRes;
         }
+
+        /// <summary>
+        /// The day's services for the VTC communication register (Frm_RegistroComunicacionVTC), one row each:
+        /// the holder and lessor are the vehicle's company (the chosen one while no vehicle is assigned), the
+        /// lessee the client, the contract the service's creation in the company's town; places as INE
+        /// province and town codes. RVTC_ID and RVTC_INICIADO are what the register answered.
+        /// </summary>
+        public DataTable ConsultaRegistroComunicacionVTC(DateTime FECHA, int COD_EMPRESA, bool TIPO_VTC = false)
+        {
+            DataTable dt;
+            ListaParamsProc lstParams = new ListaParamsProc();
+
+            string sql =
+                "SELECT " +
+                "	S.COD_SERV_DISCRE AS CODIGO, S.SERIE_FACT, S.DESCRIPCION, S.COD_VEHICULO, V.MATRICULA, S.RVTC_ID, S.RVTC_INICIADO, " +
+                "	S.FECHA_SALIDA AS FECHA_INICIO, S.HORA_SALIDA, S.FECHA_LLEGADA AS FECHA_FIN, " +
+                "	E.NIF AS NIF_TITULAR, E.NIF AS NIF_ARRENDADOR, S.COD_CLIENTE AS CODIGO_ARRENDATARIO, C.NOMBRE AS NOMBRE_ARRENDATARIO, S.FECHA_HORA_CREACION AS FECHA_CONTRATO, " +
+                "	MC.COD_PROVINCIA_INE AS PROVINCIA_CONTRATO, PC.DESCRIPCION AS PROVINCIA_CONTRATO_DESC, MC.COD_MUNICIPIO_INE AS MUNICIPIO_CONTRATO, MC.DESCRIPCION AS MUNICIPIO_CONTRATO_DESC, " +
+                "	S.LUGAR_SALIDA AS LUGAR_ORIGEN, MO.COD_PROVINCIA_INE AS PROVINCIA_ORIGEN, PO.DESCRIPCION AS PROVINCIA_ORIGEN_DESC, MO.COD_MUNICIPIO_INE AS MUNICIPIO_ORIGEN, MO.DESCRIPCION AS MUNICIPIO_ORIGEN_DESC, " +
+                "	S.LUGAR_LLEGADA AS LUGAR_DESTINO, MD.COD_PROVINCIA_INE AS PROVINCIA_DESTINO, PD.DESCRIPCION AS PROVINCIA_DESTINO_DESC, MD.COD_MUNICIPIO_INE AS MUNICIPIO_DESTINO, MD.DESCRIPCION AS MUNICIPIO_DESTINO_DESC, " +
+                "	S.LUGAR_LEJANO, ML.COD_MUNICIPIO_INE AS MUNICIPIO_LEJANO, ML.DESCRIPCION AS MUNICIPIO_LEJANO_DESC " +
+                FiltroRegistroComunicacionVTC(lstParams, FECHA, COD_EMPRESA, TIPO_VTC,
+                "	LEFT JOIN EMPRESA E ON (S.ID_COMPANY = E.ID_COMPANY AND E.COD_EMPRESA = COALESCE(V.COD_EMPRESA, @COD_EMPRESA)) " +
+                "	LEFT JOIN CLIENTE C ON (S.ID_COMPANY = C.ID_COMPANY AND S.COD_CLIENTE = C.COD_CLIENTE) " +
+                "	LEFT JOIN GALLANEX_MUNICIPIO_INE MC ON (MC.COD_MUNICIPIO = E.COD_MUNICIPIO) " +
+                "	LEFT JOIN GALLANEX_PROVINCIA_INE PC ON (PC.COD_PROVINCIA_INE = MC.COD_PROVINCIA_INE) " +
+                "	LEFT JOIN GALLANEX_MUNICIPIO_INE MO ON (MO.COD_MUNICIPIO = S.COD_MUNICIPIO_ORIGEN) " +
+                "	LEFT JOIN GALLANEX_PROVINCIA_INE PO ON (PO.COD_PROVINCIA_INE = MO.COD_PROVINCIA_INE) " +
+                "	LEFT JOIN GALLANEX_MUNICIPIO_INE MD ON (MD.COD_MUNICIPIO = S.COD_MUNICIPIO_DESTINO) " +
+                "	LEFT JOIN GALLANEX_PROVINCIA_INE PD ON (PD.COD_PROVINCIA_INE = MD.COD_PROVINCIA_INE) " +
+                "	LEFT JOIN GALLANEX_MUNICIPIO_INE ML ON (ML.COD_MUNICIPIO = S.COD_MUNICIPIO_LEJANO) ") +
+                "ORDER BY S.HORA_SALIDA, S.COD_SERV_DISCRE";
+
+            try
+            {
+                dt = InterfaceSQL.EjecutarConsultaSQL(sql, lstParams, TRANS);
+            }
+            catch (Exception e)
+            {
+                throw new Exception(_sOrigenError + e.Message);
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// The same day's services still without the INE town of origin or destination
+        /// (Frm_RegistroComunicacionVTC_AsignarPoblacion), with the town text typed on the service and, for
+        /// services of a quote's itinerary, the itinerary (COD_PRESUPUESTO, COD_PRESUPUESTO_SERVICIO).
+        /// </summary>
+        public DataTable ConsultaRegistroComunicacionVTCPoblacionVacia(DateTime FECHA, int COD_EMPRESA = 0, bool TIPO_VTC = false)
+        {
+            DataTable dt;
+            ListaParamsProc lstParams = new ListaParamsProc();
+
+            string sql =
+                "SELECT " +
+                "	S.COD_SERV_DISCRE AS CODIGO, S.SERIE_FACT, S.DESCRIPCION, S.COD_PRESUPUESTO, S.COD_PRESUPUESTO_SERVICIO, " +
+                "	S.COD_MUNICIPIO_ORIGEN, MO.DESCRIPCION AS MUNICIPIO_ORIGEN_INE, S.POBLACION_SALIDA AS MUNICIPIO_ORIGEN, " +
+                "	S.COD_MUNICIPIO_DESTINO, MD.DESCRIPCION AS MUNICIPIO_DESTINO_INE, S.POBLACION_LLEGADA AS MUNICIPIO_DESTINO " +
+                FiltroRegistroComunicacionVTC(lstParams, FECHA, COD_EMPRESA, TIPO_VTC,
+                "	LEFT JOIN GALLANEX_MUNICIPIO_INE MO ON (MO.COD_MUNICIPIO = S.COD_MUNICIPIO_ORIGEN) " +
+                "	LEFT JOIN GALLANEX_MUNICIPIO_INE MD ON (MD.COD_MUNICIPIO = S.COD_MUNICIPIO_DESTINO) ") +
+                "	AND (S.COD_MUNICIPIO_ORIGEN IS NULL OR S.COD_MUNICIPIO_DESTINO IS NULL) " +
+                "ORDER BY S.COD_SERV_DISCRE";
+
+            try
+            {
+                dt = InterfaceSQL.EjecutarConsultaSQL(sql, lstParams, TRANS);
+            }
+            catch (Exception e)
+            {
+                throw new Exception(_sOrigenError + e.Message);
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// FROM and WHERE of both register lists: services of the active series leaving on FECHA, not
+        /// cancelled, whose vehicle V belongs to COD_EMPRESA or that have no vehicle yet (COD_EMPRESA 0: any
+        /// company), only VTC vehicles when TIPO_VTC. JOINS are added after the vehicle's.
+        /// </summary>
+        private string FiltroRegistroComunicacionVTC(ListaParamsProc lstParams, DateTime FECHA, int COD_EMPRESA, bool TIPO_VTC, string JOINS)
+        {
+            lstParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
+            lstParams.Add("SERIE_FACT", SqlDbType.VarChar, Globals.SerieFact_Activa);
+            lstParams.Add("FECHA", SqlDbType.Date, FECHA);
+            lstParams.Add("COD_EMPRESA", SqlDbType.Int, COD_EMPRESA);
+
+            return
+                "FROM " +
+                "	SERV_DISCRE S " +
+                "	LEFT JOIN VEHICULO V ON (S.ID_COMPANY = V.ID_COMPANY AND S.COD_VEHICULO = V.COD_VEHICULO) " +
+                JOINS +
+                "WHERE " +
+                "	S.ID_COMPANY = @ID_COMPANY " +
+                "	AND S.SERIE_FACT = @SERIE_FACT " +
+                "	AND S.FECHA_SALIDA = @FECHA " +
+                "	AND (S.ESTADO <> 'A' OR S.ESTADO IS NULL) " +
+                "	AND (@COD_EMPRESA = 0 OR S.COD_VEHICULO IS NULL OR V.COD_EMPRESA = @COD_EMPRESA) " +
+                (TIPO_VTC ? "	AND V.TIPO_VTC = 1 " : string.Empty);
+        }
+
+        /// <summary>
+        /// Services passed to the RVTC register (with an RVTC_ID) per company, leaving between both days, on
+        /// every server, as ConsultaUsoWelvatiaAlarm counts calls (Frm_CuotasDriver bills them).
+        /// </summary>
+        public DataTable ConsultaUsoComunicacionRVTC(DateTime FechaHoraIni, DateTime FechaHoraFin)
+        {
+            string sComandoSQL =
+                "SELECT S.ID_COMPANY, COUNT(*) AS NUM_SERVICIOS_PUBLICADOS " +
+                "FROM SERV_DISCRE S " +
+                "WHERE S.RVTC_ID > 0 AND S.FECHA_SALIDA BETWEEN @FECHA_INI AND @FECHA_FIN " +
+                "GROUP BY S.ID_COMPANY";
+
+            ListaParamsProc sp = new ListaParamsProc();
+            sp.Add("FECHA_INI", SqlDbType.Date, FechaHoraIni);
+            sp.Add("FECHA_FIN", SqlDbType.Date, FechaHoraFin);
+
+            return InterfaceSQL.EjecutarConsultaSQLAllDatabases(sComandoSQL, sp);
+        }
     }
 }
