@@ -80,7 +80,8 @@ namespace HiQPdf
                     html = "<!DOCTYPE html><html><head><meta charset=\"utf-8\"></head><body>" + html + "</body></html>";
                 string entrada = Path.Combine(carpeta, "documento.html"), salida = Path.Combine(carpeta, "documento.pdf");
                 File.WriteAllText(entrada, html, new System.Text.UTF8Encoding(false));
-                Ejecutar("-q --encoding utf-8 --viewport-size " + BrowserWidth + "x800 -O " + doc.PageOrientation
+                // The reports' images (logos, signatures, QR codes) are files the program writes in its print folder.
+                Ejecutar("-q --enable-local-file-access --encoding utf-8 --viewport-size " + BrowserWidth + "x800 -O " + doc.PageOrientation
                     + " -T " + Mm(doc.Margins.Top) + " -B " + Mm(doc.Margins.Bottom)
                     + " -L " + Mm(doc.Margins.Left) + " -R " + Mm(doc.Margins.Right)
                     + " \"" + entrada + "\" \"" + salida + "\"");
