@@ -26,5 +26,14 @@ namespace Capa_Presentacion.Reports
         /// Ancho en píxeles de la página que el conversor HTML a PDF representa.
         /// </summary>
         private readonly int browserWidth = 1200;
+
+        /// <summary>
+        /// Cada informe escribe sus ficheros (HTML, imágenes, PDF) en la carpeta de impresión de la
+        /// sesión, Globals.TEMP_PATH_IMPRESIONES, que se crea al preparar la impresión.
+        /// </summary>
+        public Impresion()
+        {
+            System.IO.Directory.CreateDirectory(Globals.TEMP_PATH_IMPRESIONES);
+        }
     }
 }
