@@ -47,6 +47,18 @@ start)
     exit 1
   fi
   sqlserver_start
+  # The blob emulator (stubs/azurite) on 127.0.0.1:10000, in memory: the demo company's AZURE document storage
+  # (database/seed.sql), whose container the program's own GestionArchivos.CrearContenedor makes, as registration does.
+  [ -d stubs/azurite/node_modules ] || (cd stubs/azurite && npm ci --no-audit --no-fund --loglevel=error)
+  node stubs/azurite/node_modules/azurite/dist/src/blob/main.js --blobHost 127.0.0.1 --blobPort 10000 --inMemoryPersistence \
+    --silent > stubs/azurite/azurite.log 2>&1 &
+  azpid=$!
+  for _ in $(seq 50); do (exec 3<>"/dev/tcp/127.0.0.1/10000") 2>/dev/null && break; sleep 0.2; done
+  bin=005_CapaPresentacion/bin/Debug
+  printf '%s\n' 'using Capa_Negocio; using Capa_Negocio.Administracion; using Capa_Negocio.Documentos;' \
+    "Globals.sqlConnAuth = new System.Data.SqlClient.SqlConnection(\"Data Source=127.0.0.1,${SQLSERVER_PORT:-1433};Initial Catalog=Volcano_Auth;User ID=sa;Password=sa\");" \
+    'GestionArchivos.CrearContenedor(100, new ConsultaAuth().RecuperaServidorAlmacenamiento(100).Rows[0]["CAD_CONN"].ToString());' \
+    | MONO_PATH=$bin csharp -r:$bin/Capa_Negocio.dll -r:System.Data >> stubs/azurite/azurite.log 2>&1
   cfgport="${CONFIGSERVER_PORT:-8780}"
   mono stubs/ConfigServer/bin/Debug/ConfigServerStandIn.exe --port "$cfgport" \
     --conn "Data Source=127.0.0.1,${SQLSERVER_PORT:-1433};Initial Catalog=Volcano_Auth;User ID=sa;Password=sa" \
@@ -57,7 +69,7 @@ start)
   set +e
   http_proxy="http://127.0.0.1:$cfgport" ${run[@]+"${run[@]}"} mono "$exe"
   rc=$?
-  kill $cfgpid 2>/dev/null
+  kill $cfgpid $azpid 2>/dev/null
   exit $rc
   ;;
 esac
