@@ -197,5 +197,30 @@ namespace Tests
             Assert.Equal("7701JOR", cierre.ObtenerVehiculosQueHaUtilizadoElConductor(dia, conductor.COD_CONDUCTOR).Rows.Cast<DataRow>().Single()["MATRICULA"]);
             servicio.Delete();
         }
+
+        [Fact]
+        public void RegistroComunicacionVTC_ServiciosDelDiaYPoblacionVacia()
+        {
+            // Frm_RegistroComunicacionVTC: the day's services of the company's VTC vehicles with the register's data;
+            // Frm_RegistroComunicacionVTC_AsignarPoblacion lists those without an INE town until one is assigned
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701VTC", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa, TIPO_VTC = true };
+            Assert.Equal(1, vehiculo.Insert());
+            var dia = new DateTime(2026, 10, 6);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "TRASLADO VTC", COD_CLIENTE = Entorno.Cliente(), COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(8), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(9), LUGAR_SALIDA = "ATOCHA", COD_MUNICIPIO_ORIGEN = 1 };
+            Assert.Equal(1, servicio.Insert());
+            var consulta = new ConsultaServicioDiscrecional();
+            Func<DataTable, bool> listado = dt => dt.Rows.Cast<DataRow>().Any(r => Convert.ToInt32(r["CODIGO"]) == servicio.COD_SERV_DISCRE);
+
+            DataRow fila = consulta.ConsultaRegistroComunicacionVTC(dia, Globals.Empresa_Activa, true).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "7701VTC", "CLIENTE", "ATOCHA", 28, 79 }, new[] { fila["MATRICULA"], fila["NOMBRE_ARRENDATARIO"], fila["LUGAR_ORIGEN"], Convert.ToInt32(fila["PROVINCIA_ORIGEN"]), Convert.ToInt32(fila["MUNICIPIO_ORIGEN"]) });
+            Assert.NotEqual(DBNull.Value, fila["FECHA_CONTRATO"]);
+            Assert.False(listado(consulta.ConsultaRegistroComunicacionVTC(dia, Globals.Empresa_Activa + 1)));
+
+            Assert.True(listado(consulta.ConsultaRegistroComunicacionVTCPoblacionVacia(dia, Globals.Empresa_Activa, true)));
+            Assert.Equal(1, consulta.UpdateDiscre_CodMunicipioVTC(new List<ServicioDiscrecional> { servicio }, 3, "Toledo", "D"));
+            Assert.False(listado(consulta.ConsultaRegistroComunicacionVTCPoblacionVacia(dia)));
+            Assert.Equal("Toledo", consulta.ConsultaRegistroComunicacionVTC(dia, Globals.Empresa_Activa).Rows[0]["MUNICIPIO_DESTINO_DESC"]);
+            servicio.Delete();
+        }
     }
 }
