@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using Capa_Negocio;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>Commercial: budgets (BtPresupuestos), their contact forms (BtPresupuestosOrigen) and texts (BtPresupuestosTextos), tariffs (BtTarifas), claims (BtReclamacion, BtReclamacionTipo, BtTextosReclamaciones),
-    /// tariff services (BtTarifaTipoServicio, BtTarifaServicio), surveys (DropDownEncuestas).</summary>
+    /// tariff services (BtTarifaTipoServicio, BtTarifaServicio), surveys (DropDownEncuestas), finding budgets' itineraries (BtPresupuestosLocalizar), regularising budgets (BtPresupuestosRegularizar),
+    /// the budgets' board (BtPresupuestoEstados), assigning a tariff to many services (BtTarifasAsignacionMasiva).</summary>
     [Collection("BD")]
     public class ComercialTests
     {
@@ -138,6 +141,97 @@ namespace Tests
             presupuesto.ActualizarEstadoPresupuestoSegunEstadoItinerarios();
             Assert.Equal("A", consulta.CargarFicha(presupuesto.COD_PRESUPUESTO).ESTADO);
             Assert.Equal(2, new ConsultaServicioDiscrecional().ContarServicios(new Dictionary<string, object> { { "CodPresupuesto", presupuesto.COD_PRESUPUESTO } }));
+        }
+
+        static Presupuesto NuevoPresupuesto(string estado, string cliente, DateTime salida)
+        {
+            var presupuesto = new Presupuesto { ESTADO = estado, CLI_NOMBRE = cliente, COD_CLIENTE = Entorno.Cliente(), FECHA_ALTA = new DateTime(2026, 5, 4), VER_TOTAL = "S", SEGUIMIENTO = "N", COD_EMPRESA = Globals.Empresa_Activa, COD_USUARIO = Globals.LoggedUserID };
+            Assert.Equal(1, presupuesto.Insert());
+            Assert.Equal(1, new PresupuestoServicio { COD_PRESUPUESTO = presupuesto.COD_PRESUPUESTO, DESCRIPCION = "EXCURSION " + cliente, LUGAR_SALIDA = "PLAZA MAYOR", FECHA_SALIDA = salida, FECHA_LLEGADA = salida, HORA_SALIDA = salida, HORA_LLEGADA = salida, NUM_VEHICULOS = 1, NUM_PLAZAS = 30, ESTADO = "N" }.Insert());
+            return presupuesto;
+        }
+
+        [Fact]
+        public void Presupuesto_LocalizarItinerarios()
+        {
+            // Frm_PresupuestoLocalizar_Filtro counts the budgets' itineraries matching its fields (ContarServicios); Frm_PresupuestoLocalizar_Grid lists them (ConsultaGridServicios)
+            Presupuesto presupuesto = NuevoPresupuesto("N", "PEÑA CICLISTA", new DateTime(2026, 10, 3));
+            var filtros = new Dictionary<string, object> { { "DESCRIPCION", "CICLISTA" }, { "LUGAR_SALIDA", "MAYOR" }, { "NOMBRE_CLIENTE", "pena" }, { "ESTADO", 0 } };
+            var consulta = new ConsultaPresupuestoServicio();
+            Assert.Equal(1, consulta.ContarServicios(filtros));
+            Assert.Equal(presupuesto.COD_PRESUPUESTO, consulta.ConsultaGridServicios(filtros, "FECHA_SALIDA", "ASC", 0, int.MaxValue).Rows.Cast<DataRow>().Single()["COD_PRESUPUESTO"]);
+            filtros["ESTADO"] = 1;
+            Assert.Equal(0, consulta.ContarServicios(filtros));
+        }
+
+        [Fact]
+        public void Presupuesto_RegularizarLosAbiertosQueSalenPronto()
+        {
+            // Frm_PresupuestoReguralizar: itineraries not confirmed of open budgets leaving within the days given (ServiciosAReguralizar); a budget anulled or
+            // rejected as expired (RechazarPresupuestosCaducados) leaves the list
+            Presupuesto pronto = NuevoPresupuesto("E", "REGULARIZAR PRONTO", DateTime.Today.AddDays(3)), lejos = NuevoPresupuesto("V", "REGULARIZAR LEJOS", DateTime.Today.AddDays(30)),
+                pasado = NuevoPresupuesto("N", "REGULARIZAR PASADO", DateTime.Today.AddDays(-2));
+            Func<int, bool, int[]> aRegularizar = (dias, negativos) => new ConsultaPresupuestoServicio().ServiciosAReguralizar(dias, negativos).Rows.Cast<DataRow>().Select(r => (int)r["COD_PRESUPUESTO"]).ToArray();
+            Assert.Contains(pronto.COD_PRESUPUESTO, aRegularizar(7, false));
+            Assert.DoesNotContain(lejos.COD_PRESUPUESTO, aRegularizar(7, false));
+            Assert.DoesNotContain(pasado.COD_PRESUPUESTO, aRegularizar(7, false));
+            Assert.Contains(pasado.COD_PRESUPUESTO, aRegularizar(7, true));
+
+            Assert.True(new ConsultaPresupuesto().RechazarPresupuestosCaducados());
+            Assert.Equal("R", new ConsultaPresupuesto().CargarFicha(pasado.COD_PRESUPUESTO).ESTADO);
+            Assert.Equal("E", new ConsultaPresupuesto().CargarFicha(pronto.COD_PRESUPUESTO).ESTADO);
+            Assert.Equal(1, new ConsultaPresupuesto().CargarFicha(pronto.COD_PRESUPUESTO).AnularPresupuesto());
+            Assert.DoesNotContain(pronto.COD_PRESUPUESTO, aRegularizar(7, true));
+        }
+
+        [Fact]
+        public void Presupuesto_TableroPorEstadosDelPeriodo()
+        {
+            // Frm_PresupuestoEstados_Kanban: the budgets registered in the period with their state and who attended them (ConsultaPresupuestos_Kanban)
+            Presupuesto presupuesto = NuevoPresupuesto("V", "TABLERO", new DateTime(2026, 10, 10));
+            var periodo = new Dictionary<string, object> { { "FECHA_ALTA_INI", new DateTime(2026, 5, 4) }, { "FECHA_ALTA_FIN", new DateTime(2026, 5, 4) } };
+            DataRow tarjeta = new ConsultaPresupuesto().ConsultaPresupuestos_Kanban(periodo).Rows.Cast<DataRow>().Single(r => (int)r["COD_PRESUPUESTO"] == presupuesto.COD_PRESUPUESTO);
+            Assert.Equal("V", tarjeta["ESTADO"]);
+            Assert.Equal("PRUEBAS", tarjeta["ATENDIDO_POR"]);
+            periodo["FECHA_ALTA_INI"] = periodo["FECHA_ALTA_FIN"] = new DateTime(2026, 5, 5);
+            Assert.DoesNotContain(new ConsultaPresupuesto().ConsultaPresupuestos_Kanban(periodo).Rows.Cast<DataRow>(), r => (int)r["COD_PRESUPUESTO"] == presupuesto.COD_PRESUPUESTO);
+        }
+
+        [Fact]
+        public void Tarifa_AsignacionMasivaCambiaLosImportesDeLosServicios()
+        {
+            // Frm_Tarifa_AsignacionMasiva: the period's services without amounts (CargarGrid); with amounts for the vehicle type (ExisteTarifaConImporte),
+            // bw_DoWork replaces each ticked service's amount lines by the tariff's concepts (RecuperarConceptos) and stamps the tariff on it
+            var dia = new DateTime(2031, 2, 3);
+            var tipo = new TarifaTipoServicio { COD_TARIFA_TIPO_SERVICIO = new ConsultaTarifaTipoServicio().RecuperaId() + 1, DESCRIPCION = "ESTACIONES" };
+            Assert.Equal(1, tipo.Insert());
+            Assert.Equal(1, new TarifaServicio { COD_TARIFA_TIPO_SERVICIO = tipo.COD_TARIFA_TIPO_SERVICIO, COD_TARIFA_SERVICIO = 1, DESCRIPCION = "ESTACION - HOTEL", DURACION = dia }.Insert());
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA TARIFA", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            var tarifa = new Tarifa { COD_TARIFA = new ConsultaTarifa().RecuperaId() + 1, DESCRIPCION = "TARIFA MASIVA", ESTADO = "A" };
+            Assert.Equal(1, tarifa.Insert());
+            Assert.Equal(1, new TarifaImporte { COD_TARIFA = tarifa.COD_TARIFA, COD_TARIFA_TIPO_SERVICIO = tipo.COD_TARIFA_TIPO_SERVICIO, COD_TARIFA_SERVICIO = 1, COD_VEHICULO_TIPO = 2, COD_CONCEPTO = 1, CONCEPTO = "TRASLADO", IMPORTE = 150m, COD_IVA = iva.COD_IVA }.Insert());
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "SIN TARIFA", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+            Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = "A", CONCEPTO = "A MANO", IMPORTE = 90m, COD_IVA = iva.COD_IVA }.Insert());
+            var filtros = new Dictionary<string, object> { { "PeriodoIni", dia }, { "PeriodoFin", dia }, { "BAnulado", 0 }, { "SerieFact", "A" }, { "BImporte", 0 }, { "CodCliente", Entorno.Cliente() } };
+            Assert.True(Entorno.EnGrid(new ConsultaServicioDiscrecional().CargarGrid(filtros, "S.FECHA_SALIDA ASC", "ASC", 0, 9999999), "COD_SERV_DISCRE", servicio.COD_SERV_DISCRE));
+            var importes = new ConsultaTarifaImporte();
+            Assert.False(importes.ExisteTarifaConImporte(tarifa.COD_TARIFA, tipo.COD_TARIFA_TIPO_SERVICIO, 1, 3));
+            Assert.True(importes.ExisteTarifaConImporte(tarifa.COD_TARIFA, tipo.COD_TARIFA_TIPO_SERVICIO, 1, 2));
+
+            ServicioDiscrecional ficha = new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, "A");
+            foreach (DataRow r in new ConsultaServicioDiscrecionalImporte().ConsultaGrid(servicio.COD_SERV_DISCRE, "A").Rows)
+                Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = "A", COD_CONCEPTO = Convert.ToInt32(r["COD_CONCEPTO"]) }.Delete());
+            foreach (DataRow r in importes.RecuperarConceptos(tarifa.COD_TARIFA, tipo.COD_TARIFA_TIPO_SERVICIO, 1, 2).Rows)
+                Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = "A", CONCEPTO = Convert.ToString(r["CONCEPTO"]), IMPORTE = Convert.ToDecimal(r["IMPORTE"]), COD_IVA = Convert.ToInt32(r["COD_IVA"]) }.Insert());
+            ficha.TARIFA_COD_TARIFA = tarifa.COD_TARIFA; ficha.TARIFA_COD_TARIFA_TIPO_SERVICIO = tipo.COD_TARIFA_TIPO_SERVICIO; ficha.TARIFA_COD_TARIFA_SERVICIO = 1; ficha.TARIFA_COD_VEHICULO_TIPO = 2;
+            Assert.Equal(1, ficha.Update());
+
+            DataRow linea = new ConsultaServicioDiscrecionalImporte().ConsultaGrid(servicio.COD_SERV_DISCRE, "A").Rows.Cast<DataRow>().Single();
+            Assert.Equal("TRASLADO", linea["CONCEPTO"]);
+            Assert.Equal(150m, linea["IMPORTE"]);
+            Assert.Equal(2, new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, "A").TARIFA_COD_VEHICULO_TIPO);
         }
     }
 }

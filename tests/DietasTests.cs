@@ -7,7 +7,8 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Allowances: the allowances' screen (BtDietas) and their validation (BtConfirmacionDietas), their concepts (BtDietasConceptos) and groups (BtDietasGrupo), their settlement (BtDietasCalculoLiquidaciones, BtDietasConsultaLiquidaciones).</summary>
+    /// <summary>Allowances: the allowances' screen (BtDietas) and their validation (BtConfirmacionDietas), their concepts (BtDietasConceptos) and groups (BtDietasGrupo), their settlement (BtDietasCalculoLiquidaciones, BtDietasConsultaLiquidaciones),
+    /// their assignment to the day's drivers (BtAsignacionMasivaDietas) and their generation from the services' tariffs (BtGenerarDietas).</summary>
     [Collection("BD")]
     public class DietasTests
     {
@@ -74,6 +75,56 @@ namespace Tests
             DataRow liquidacion = liquidaciones.ConsultaGrid(filtros, "NUM_LIQUIDACION", "DESC", 0, 50).Rows[0];
             Assert.Equal(50m, liquidacion["IMPORTE"]);
             Assert.Equal(2, Liquidadas(codConductor, Convert.ToInt32(liquidacion["NUM_LIQUIDACION"])));
+        }
+
+        static Dictionary<string, object> DelDia(DateTime dia, int codConductor) => new Dictionary<string, object> { { "FECHA_DIETA_INI", dia }, { "FECHA_DIETA_FIN", dia }, { "COD_CONDUCTOR", codConductor } };
+
+        [Fact]
+        public void AsignacionMasiva_UnaDietaACadaConductorDelDiaEnUnaTransaccion()
+        {
+            // Frm_Dieta_AsignacionMasiva2: the drivers working the day (ConsultaConductoresQueTrabajanElDia); bwDietas_DoWork gives each ticked one the same allowance in one transaction
+            var dia = new DateTime(2026, 4, 20);
+            int codConductor = NuevoConductor();
+            var concepto = new DietaConcepto { COD_DIETA_CONCEPTO = new ConsultaDietaConcepto().RecuperaId() + 1, DESCRIPCION = "BOCADILLO" };
+            Assert.Equal(1, concepto.Insert());
+            Assert.Equal(1, new ServicioDiscrecional { DESCRIPCION = "TRASLADO", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = codConductor, FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia }.Insert());
+            Func<DataRow> fila = () => new ConsultaConductor().ConsultaConductoresQueTrabajanElDia(dia, false).Rows.Cast<DataRow>().Single(r => (int)r["COD_CONDUCTOR"] == codConductor);
+            Assert.Equal(0, Convert.ToInt32(fila()["NUM_DIETAS"]));
+
+            var trans = InterfaceSQL.AbrirTransaccion();
+            Conductor conductor = new ConsultaConductor { TRANS = trans }.CargarFicha(codConductor);
+            var dieta = new Dieta { TRANS = trans, COD_DIETA = new ConsultaDieta { TRANS = trans }.RecuperaId() + 1, COD_EMPRESA = conductor.COD_EMPRESA, FECHA_DIETA = dia, COD_CONDUCTOR = codConductor, COD_DIETA_CONCEPTO = concepto.COD_DIETA_CONCEPTO, CANTIDAD = 2, PRECIO_UNITARIO = 4m, IMPORTE = 8m };
+            Assert.Equal(1, dieta.Insert());
+            Assert.True(InterfaceSQL.CommitTransaccion(trans));
+
+            Assert.Equal(1, Convert.ToInt32(fila()["NUM_DIETAS"]));
+            DataRow asignada = new ConsultaVDietaUnificada().ConsultaGrid(DelDia(dia, codConductor)).Rows.Cast<DataRow>().Single();
+            Assert.Equal("DIETA", asignada["TIPO_DIETA"]);
+            Assert.Equal(8m, asignada["IMPORTE"]);
+        }
+
+        [Fact]
+        public void GeneracionDesdeTarifas_LasDietasDeSuTarifaUnaSolaVez()
+        {
+            // Frm_Dieta_AsignacionMasiva (BtGenerarDietas): "check" counts the period's closed services with a tariff;
+            // "generate" (TarifaDieta.TarifaAsignacionDeDietasMasiva) gives their driver the allowances of their tariff service (TarifaDieta), once
+            var dia = new DateTime(2031, 1, 15);
+            int codConductor = NuevoConductor();
+            var concepto = new DietaConcepto { COD_DIETA_CONCEPTO = new ConsultaDietaConcepto().RecuperaId() + 1, DESCRIPCION = "DIETA TARIFA" };
+            Assert.Equal(1, concepto.Insert());
+            int codTarifa = new ConsultaTarifa().RecuperaId() + 1;
+            Assert.Equal(1, new Tarifa { COD_TARIFA = codTarifa, DESCRIPCION = "TARIFA DIETAS", ESTADO = "A" }.Insert());
+            Assert.Equal(1, new TarifaDieta { COD_TARIFA = codTarifa, COD_TARIFA_TIPO_SERVICIO = 1, COD_TARIFA_SERVICIO = 1, COD_VEHICULO_TIPO = 1, COD_DIETA_CONCEPTO = concepto.COD_DIETA_CONCEPTO, CANTIDAD = 1, PRECIO_UNITARIO = 30m, IMPORTE = 30m }.Insert());
+            Assert.Equal(1, new ServicioDiscrecional { DESCRIPCION = "CON TARIFA", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = codConductor, FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia, ESTADO = "C",
+                TARIFA_COD_TARIFA = codTarifa, TARIFA_COD_TARIFA_TIPO_SERVICIO = 1, TARIFA_COD_TARIFA_SERVICIO = 1, TARIFA_COD_VEHICULO_TIPO = 1 }.Insert());
+            var filtros = new Dictionary<string, object> { { "PeriodoIni", dia }, { "PeriodoFin", dia }, { "TieneTarifa", true }, { "Cerrado", "N" } };
+            Assert.Equal(0, new ConsultaServicioDiscrecional().ContarServicios(filtros));
+            filtros["Cerrado"] = "S";
+            Assert.Equal(1, new ConsultaServicioDiscrecional().ContarServicios(filtros));
+
+            Assert.True(new TarifaDieta().TarifaAsignacionDeDietasMasiva(dia, dia));
+            Assert.True(new TarifaDieta().TarifaAsignacionDeDietasMasiva(dia, dia));
+            Assert.Equal(30m, new ConsultaVDietaUnificada().ConsultaGrid(DelDia(dia, codConductor)).Rows.Cast<DataRow>().Single()["IMPORTE"]);
         }
 
         static int Liquidadas(int codConductor, int numLiquidacion) =>

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), quarterly invoices (BtExportarFacturas), income (BtIngresosVSGastos), collections (BtGestionCobros, BtRepartoCobros, BtCobrosAnulados, BtCobrosOnline) and the checks of Frm_Facturacion before it invoices.</summary>
+    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), quarterly invoices (BtExportarFacturas), income (BtIngresosVSGastos), collections (BtGestionCobros, BtRepartoCobros, BtCobrosAnulados, BtCobrosOnline), the invoicing runs (BtUltimasRemesas) and the checks of Frm_Facturacion before it invoices.</summary>
     [Collection("BD")]
     public class FacturacionTests
     {
@@ -250,6 +250,31 @@ namespace Tests
             Assert.True(Entorno.EnGrid(trimestre, "COD_FACTURA", junio));
             Assert.False(Entorno.EnGrid(trimestre, "COD_FACTURA", julio));
             Assert.Equal("CLIENTE", trimestre.Rows.Cast<DataRow>().Single(r => (string)r["COD_FACTURA"] == junio)["CLI_NOMBRE"]);
+        }
+
+        [Fact]
+        public void Remesa_ListadaConSusFacturasYAnuladaEntera()
+        {
+            // Frm_Facturacion stamps a run's invoices with its code (COD_REMESA); Frm_Remesa_Grid (BtUltimasRemesas) lists it and Frm_Remesa its invoices;
+            // its delete: PuedeAnularse (none accounted, credited or related), then Remesa.Anular anuls them all
+            string remesa = "A/" + new Random().Next(100000, 999999);
+            var fecha = new DateTime(2026, 9, 9);
+            string[] facturas = { NuevaFactura(fecha, 100m), NuevaFactura(fecha, 200m) };
+            foreach (string f in facturas)
+                Entorno.Sql("UPDATE FACTURA_CABECERA SET COD_REMESA=@P0, COD_USUARIO=@P1 WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@P2", remesa, Globals.LoggedUserID, f);
+            var consulta = new ConsultaRemesa();
+            Assert.Equal(2, Convert.ToInt32(consulta.ConsultaGrid().Rows.Cast<DataRow>().Single(r => remesa.Equals(r["COD_REMESA"]))["NUM_FACTURAS"]));
+            Assert.Equal("PRUEBAS", consulta.ConsultaFicha(remesa).Rows[0]["USUARIO"]);
+            Assert.Equal(2, new ConsultaFacturaCabecera().ConsultaGrid(new Dictionary<string, object> { { "COD_REMESA", remesa } }, "FECHA", "DESC", 0, int.MaxValue).Rows.Count);
+
+            Func<string, int> contabilizada = valor => Entorno.Sql("UPDATE FACTURA_CABECERA SET CONTABILIZADO=@P0 WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@P1", valor, facturas[0]);
+            contabilizada("S");
+            Assert.False(consulta.PuedeAnularse(remesa));
+            contabilizada("N");
+            Assert.True(consulta.PuedeAnularse(remesa));
+            Assert.True(new Remesa().Anular(remesa));
+            Assert.False(consulta.Existe(remesa));
+            Assert.Equal(1, new ConsultaFacturaCabeceraBorrado().Contar(new Dictionary<string, object> { { "COD_FACTURA", facturas[1] } }));
         }
     }
 }

@@ -7,7 +7,8 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Expenses: the expenses' screen (BtGastos), their concepts (BtGastosConceptos) and groups (BtGastosGrupo), the drivers' pending expenses (BtConfirmacionGastos), the payments' forecast (BtPrevisionPagos).</summary>
+    /// <summary>Expenses: the expenses' screen (BtGastos), their concepts (BtGastosConceptos) and groups (BtGastosGrupo), the drivers' pending expenses (BtConfirmacionGastos), the payments' forecast (BtPrevisionPagos),
+    /// the settlement of what drivers paid (BtLiquidarGastos) and its query (BtConsultaLiquidaciones).</summary>
     [Collection("BD")]
     public class GastosTests
     {
@@ -99,6 +100,32 @@ namespace Tests
             Assert.Equal(0, pendientesDeJunio());
             Assert.True(new ConsultaGastoVencimiento().Existe(gasto.COD_GASTO, gasto.COD_EMPRESA, pagado.ID_VENCIMIENTO));
             Assert.False(new ConsultaGastoVencimiento().Existe(gasto.COD_GASTO, gasto.COD_EMPRESA, julio.ID_VENCIMIENTO));
+        }
+
+        [Fact]
+        public void LiquidacionConductor_LosGastosQuePagoHastaLiquidarlos()
+        {
+            // Frm_Gasto_LiquidacionConductor: the expenses a driver paid on services of the period, pending; BtLiquidar dates each one (FECHA_LIQUIDADO_CONDUCTOR);
+            // Frm_Gasto_ConsultaLiquidaciones lists them settled or not
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR LIQUIDADO", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "VIAJE PAGADO", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = conductor.COD_CONDUCTOR, FECHA_SALIDA = Dia, HORA_SALIDA = Dia, FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia };
+            Assert.Equal(1, servicio.Insert());
+            var gasto = new Gasto { COD_EMPRESA = Globals.Empresa_Activa, DESCRIPCION = "PARKING", FECHA_GASTO = Dia, FACTURA_FECHA = Dia, COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, COD_CONDUCTOR = conductor.COD_CONDUCTOR, PAGADO_CONDUCTOR = true, APLICA = "E" };
+            Assert.Equal(1, gasto.Insert());
+            Assert.Equal(1, new GastoImporte { COD_GASTO = gasto.COD_GASTO, COD_EMPRESA = gasto.COD_EMPRESA, CONCEPTO = "PARKING", IMPORTE = 18m, COD_IVA = -1 }.Insert());
+            var consulta = new ConsultaGasto();
+            Func<DataTable> pendientes = () => consulta.ConsultaGastosPendientesDeLiquidarConConductor(Globals.Empresa_Activa, Dia, Dia, conductor.COD_CONDUCTOR);
+            Func<int, int> liquidados = liquidado => consulta.ConsultaGastosLiquidadosPorConductor(new Dictionary<string, object> { { "FECHA_INI", Dia }, { "FECHA_FIN", Dia }, { "COD_EMPRESA", Globals.Empresa_Activa }, { "LIQUIDADO", liquidado }, { "COD_CONDUCTOR", conductor.COD_CONDUCTOR } }).Rows.Count;
+            Assert.Equal(18m, Convert.ToDecimal(pendientes().Rows.Cast<DataRow>().Single()["TOTAL"]));
+            Assert.Equal(1, liquidados(0));
+
+            Gasto ficha = consulta.CargarFicha(gasto.COD_GASTO, gasto.COD_EMPRESA);
+            ficha.FECHA_LIQUIDADO_CONDUCTOR = DateTime.Now;
+            Assert.Equal(1, ficha.Update());
+            Assert.Equal(0, pendientes().Rows.Count);
+            Assert.Equal(0, liquidados(0));
+            Assert.Equal(1, liquidados(1));
         }
     }
 }
