@@ -28,7 +28,9 @@ test)
   runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
   sqlserver_start
   set +e
-  mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/bin/results.xml | tee tests/bin/results.txt
+  # the screens' tests open forms: under xvfb-run where there is no display
+  run=(); [ -n "${DISPLAY:-}" ] || run=(xvfb-run -a -s "-screen 0 1366x768x24")
+  ${run[@]+"${run[@]}"} mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/bin/results.xml | tee tests/bin/results.txt
   rc=${PIPESTATUS[0]}
   set -e
   python3 - <<'PY'

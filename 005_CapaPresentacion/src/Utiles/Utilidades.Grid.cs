@@ -1,3 +1,4 @@
+using Capa_Negocio;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -320,29 +321,30 @@ namespace Capa_Presentacion.Utiles
         }
 
         /// <summary>
-        /// Guarda la disposición de la rejilla (columnas, anchos, orden) en un fichero XML que elige
-        /// el usuario.
+        /// Guarda la disposición de la rejilla (columnas, anchos, orden) del usuario para esa
+        /// pantalla (GRID_CUSTOM_LAYOUT; Frm_RestaurarColumnas la borra).
         /// </summary>
         public static void ExportarGridLayout(GridView gv, string nombre)
         {
-            using (SaveFileDialog dlg = new SaveFileDialog { Filter = "XML (*.xml)|*.xml", FileName = nombre + ".xml" })
+            var layout = new GridCustomLayout { COD_USUARIO = Globals.LoggedUserID, NOMBRE_GRID = nombre };
+            using (var ms = new System.IO.MemoryStream())
             {
-                if (dlg.ShowDialog() != DialogResult.OK) return;
-                gv.SaveLayoutToXml(dlg.FileName);
+                gv.SaveLayoutToStream(ms);
+                layout.XML_LAYOUT = System.Text.Encoding.UTF8.GetString(ms.ToArray());
             }
-            Capa_Presentacion.UserControls.Uc_MessageBox.Alert("tAtencion", "MArchivoGenerado", Capa_Presentacion.UserControls.Uc_MessageBox.Tipo.Info);
+            if (new ConsultaGridCustomLayout().Existe(layout.COD_USUARIO, nombre)) layout.Update();
+            else layout.Insert();
         }
 
         /// <summary>
-        /// Carga en la rejilla una disposición guardada con ExportarGridLayout.
+        /// Carga en la rejilla la disposición guardada con ExportarGridLayout, si la hay.
         /// </summary>
         public static void ImportarGridLayout(GridView gv, string nombre)
         {
-            using (OpenFileDialog dlg = new OpenFileDialog { Filter = "XML (*.xml)|*.xml", FileName = nombre + ".xml" })
-            {
-                if (dlg.ShowDialog() != DialogResult.OK) return;
-                gv.RestoreLayoutFromXml(dlg.FileName);
-            }
+            var consulta = new ConsultaGridCustomLayout();
+            if (!consulta.Existe(Globals.LoggedUserID, nombre)) return;
+            using (var ms = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(consulta.CargarFicha(Globals.LoggedUserID, nombre).XML_LAYOUT)))
+                gv.RestoreLayoutFromStream(ms);
         }
 
         /// <summary>

@@ -558,7 +558,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 new XAttribute("Name", c.Name ?? ""), new XAttribute("FieldName", c.FieldName),
                 new XAttribute("Visible", c.Visible), new XAttribute("VisibleIndex", c.VisibleIndex), new XAttribute("Width", c.Width))))).Save(stream);
         }
-        void RestoreLayoutFromStream(Stream stream)
+        public void RestoreLayoutFromStream(Stream stream)
         {
             var doc = XDocument.Load(stream);
             BeginUpdate();
