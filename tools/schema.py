@@ -45,6 +45,7 @@ TYPES = {("USUARIO", "CONTRA"): "VARBINARY(8000)",  # CONTRA = HASHBYTES('SHA1',
          }
 # Columns the code reads that no statement names (SELECT *, readers): table -> [(column, type)].
 EXTRA = {"SERVIDORES": [("FECHA_CREACION", "DATETIME")],
+         "SERVIDORES_ALMACENAMIENTO": [("DESCRIPCION", "VARCHAR(MAX)")],  # company registration's storage combo (Frm_Auth)
          # CompanyConfig.Update adds it after an if; _BookingsDtServices.Insert writes "INSERT\t_BOOKINGS_DT_SERVICES (…)"
          "COMPANY_CONFIG": [("COGER_KMS_DESDE", "VARCHAR(MAX)")],
          "GALLANEX_VALORES_FIJOS": [("DESCRIPCION_FR", "NVARCHAR(MAX)")],  # DESCRIPCION_{language} (ES, GB, FR)
