@@ -167,8 +167,8 @@ namespace Capa_Negocio
 
         public static bool AyudaALaTraduccion = false;
 
-        public static string ROOT_TEMP_PATH_IMPRESIONES = Path.GetTempPath() + @"VOLCANO\";
-        public static string TEMP_PATH_IMPRESIONES = ROOT_TEMP_PATH_IMPRESIONES + @"VOLCANO-" + DateTime.Now.ToString("dd-MM-yyyy-HH-mm-ss-fff") + @"\";
+        public static string ROOT_TEMP_PATH_IMPRESIONES = Path.GetTempPath() + "VOLCANO" + Path.DirectorySeparatorChar;
+        public static string TEMP_PATH_IMPRESIONES = ROOT_TEMP_PATH_IMPRESIONES + @"VOLCANO-" + DateTime.Now.ToString("dd-MM-yyyy-HH-mm-ss-fff") + Path.DirectorySeparatorChar;
 
         public static bool OcultarPanelesGrid = false;
         public static string PathLayoutXML = DirectorioInstalacion + "\\Layouts\\";
