@@ -249,7 +249,9 @@ namespace Capa_Presentacion.Utiles
         /// </summary>
         public static void CargarComboValoresFijos(ImageComboBoxEdit combo, object imagenes, int indiceImagen, string valor, string tipo, bool traducir = true)
         {
-            CargarComboTabla(combo, imagenes, indiceImagen, new GALLANEX_ConsultaValoresFijos().ConsultaGrid(tipo), "VALOR", "DESCRIPCION", valor, traducir);
+            // La descripción en el idioma de la aplicación, como la lista de permisos de Frm_Usuario
+            string descripcion = Globals.AppIdiomaDefecto == "en-GB" ? "DESCRIPCION_GB" : Globals.AppIdiomaDefecto == "fr-FR" ? "DESCRIPCION_FR" : "DESCRIPCION_ES";
+            CargarComboTabla(combo, imagenes, indiceImagen, new GALLANEX_ConsultaValoresFijos().ConsultaGrid(tipo), "VALOR", descripcion, valor, traducir);
         }
 
         /// <summary>
