@@ -40,7 +40,7 @@ namespace DevExpress.XtraCharts
 
     public class ValueDataMemberCollection : List<string> { public void AddRange(params string[] members) { base.AddRange(members); } }
 
-    public class SeriesLabelBase
+    public partial class SeriesLabelBase
     {
         public string TextPattern { get; set; }
         public ResolveOverlappingMode ResolveOverlappingMode { get; set; }
@@ -60,7 +60,7 @@ namespace DevExpress.XtraCharts
     public class PointSeriesLabel : SeriesLabelBase { }
     public class PieSeriesLabel : SeriesLabelBase { public PieSeriesLabelPosition Position { get; set; } public int ColumnIndent { get; set; } }
 
-    public class SeriesViewBase
+    public partial class SeriesViewBase
     {
         public Color Color { get; set; }
         public FillStyle2D FillStyle { get; } = new FillStyle2D();
@@ -104,7 +104,7 @@ namespace DevExpress.XtraCharts
     public class LineDrawOptions : DrawOptions { }
     public class AreaDrawOptions : LineDrawOptions { }
 
-    public class Series
+    public partial class Series
     {
         SeriesViewBase view;
         object dataSource;
@@ -223,7 +223,7 @@ namespace DevExpress.XtraCharts
     }
     public class ChartTitleCollection : List<ChartTitle> { }
 
-    public class AxisLabel { public string TextPattern { get; set; } public Font Font { get; set; } }
+    public partial class AxisLabel { public string TextPattern { get; set; } public Font Font { get; set; } }
     public class QualitativeScaleOptions { public bool AutoGrid { get; set; } = true; public double GridSpacing { get; set; } = 1; }
     public class AxisRange
     {
@@ -447,18 +447,27 @@ namespace DevExpress.XtraCharts
             var baseUp = new Dictionary<string, double>(); var baseDown = new Dictionary<string, double>();
             double max = Math.Max(0, vals.DefaultIfEmpty(0).Max()), min = Math.Min(0, vals.DefaultIfEmpty(0).Min());
             XYDiagram xy = Diagram as XYDiagram;
-            if (xy != null && !xy.AxisY.Range.Auto && xy.AxisY.Range.MaxValue != null)
+            bool fixedRange = xy != null && !xy.AxisY.Range.Auto && xy.AxisY.Range.MaxValue != null;
+            if (fixedRange)
             { max = Convert.ToDouble(xy.AxisY.Range.MaxValue); min = Convert.ToDouble(xy.AxisY.Range.MinValue ?? 0); }
             if (max == min) max = min + 1;
+            // Gridlines a round step apart (1, 2 or 5 times a power of ten); an automatic axis ends on whole steps.
+            double tick = (max - min) / 4;
+            if (!fixedRange)
+            {
+                double p10 = Math.Pow(10, Math.Floor(Math.Log10(tick))), r = tick / p10;
+                tick = p10 * (r > 5 ? 10 : r > 2 ? 5 : r > 1 ? 2 : 1);
+                min = Math.Floor(min / tick) * tick; max = Math.Ceiling(max / tick) * tick;
+            }
             RectangleF plot = new RectangleF(area.X + 60, area.Y, area.Width - 60 - (Legend.Visible ? 120 : 0), area.Height - 20);
             if (plot.Width < 10 || args.Count == 0) return;
             Func<double, float> Y = v => plot.Bottom - (float)((v - min) / (max - min)) * plot.Height;
             string yPattern = xy?.AxisY.Label.TextPattern;
-            for (int i = 0; i <= 4; i++)
+            for (int i = 0; min + i * tick <= max + tick / 2; i++)
             {
-                double v = min + (max - min) * i / 4;
+                double v = min + i * tick;
                 g.DrawLine(Pens.Gainsboro, plot.Left, Y(v), plot.Right, Y(v));
-                string txt = Text(yPattern ?? "{V:N0}", null, new SeriesPoint("", v), 0);
+                string txt = Text(yPattern ?? "{V:#,0.##}", null, new SeriesPoint("", v), 0);
                 g.DrawString(txt, xy?.AxisY.Label.Font ?? Font, Brushes.DimGray, area.X, Y(v) - Font.Height / 2);
             }
             g.DrawLine(Pens.Gray, plot.Left, Y(0), plot.Right, Y(0));

@@ -15,8 +15,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
 {
     /// <summary>
     /// Creates route services (one day of a route each) from a semicolon-separated file without
-    /// header: route code; date; vehicle code; driver code. An empty vehicle or driver takes the
-    /// route's own; hours, seats and assistant come from the route. Rows with an unknown route,
+    /// header: route code; date (the company's date format); vehicle code; driver code. An empty
+    /// vehicle or driver takes the route's own; hours, seats and assistant come from the route. Rows with an unknown route,
     /// vehicle or driver, a bad date or a service already on that day are shown in red and block
     /// the import, which is made in one transaction.
     /// </summary>
@@ -126,7 +126,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                     codVehiculo = campos[2].Length == 0 ? ruta.COD_VEHICULO : (int.TryParse(campos[2], out codVehiculo) ? codVehiculo : -1);
                     codConductor = campos[3].Length == 0 ? ruta.COD_CONDUCTOR : (int.TryParse(campos[3], out codConductor) ? codConductor : -1);
                 }
-                if (!DateTime.TryParse(campos[1], out fecha)) error = Utilidades.Traducir("tFecha") + " " + campos[1];
+                if (!DateTime.TryParseExact(campos[1], Globals.AppDateFormat, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out fecha)) error = Utilidades.Traducir("tFecha") + " " + campos[1];
                 else
                 {
                     nueva["FECHA_SALIDA"] = fecha.Date;
@@ -180,16 +180,13 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         /// </summary>
         internal bool Importar(DataTable dt)
         {
-            SqlTransaction trans = InterfaceSQL.AbrirTransaccion();
-            ConsultaServReiteracion consulta = new ConsultaServReiteracion();
-            consulta.TRANS = trans;
-            int id = consulta.RecuperaId();
+            // The routes are read before the transaction opens: a read without it would close the
+            // connection the transaction runs on.
+            List<ServReiteracion> servicios = new List<ServReiteracion>();
             foreach (DataRow row in dt.Rows)
             {
                 ServicioRuta ruta = new ConsultaServicioRuta().CargarFicha(Convert.ToInt32(row["COD_SERV_RUTA"]));
                 ServReiteracion servicio = new ServReiteracion();
-                servicio.TRANS = trans;
-                servicio.COD_SERV_REITERACION = ++id;
                 servicio.COD_SERV_RUTA = ruta.COD_SERV_RUTA;
                 servicio.FECHA_SALIDA = Convert.ToDateTime(row["FECHA_SALIDA"]);
                 servicio.FECHA_LLEGADA = servicio.FECHA_SALIDA;
@@ -200,6 +197,17 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 servicio.COD_ASISTENTE = ruta.COD_ASISTENTE;
                 servicio.COD_VEHICULO = row["COD_VEHICULO"] == DBNull.Value ? 0 : Convert.ToInt32(row["COD_VEHICULO"]);
                 servicio.COD_CONDUCTOR = row["COD_CONDUCTOR"] == DBNull.Value ? 0 : Convert.ToInt32(row["COD_CONDUCTOR"]);
+                servicios.Add(servicio);
+            }
+
+            SqlTransaction trans = InterfaceSQL.AbrirTransaccion();
+            ConsultaServReiteracion consulta = new ConsultaServReiteracion();
+            consulta.TRANS = trans;
+            int id = consulta.RecuperaId();
+            foreach (ServReiteracion servicio in servicios)
+            {
+                servicio.TRANS = trans;
+                servicio.COD_SERV_REITERACION = ++id;
                 if (servicio.Insert() == -1)
                 {
                     InterfaceSQL.RollbackTransaccion(trans);
