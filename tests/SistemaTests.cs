@@ -8,7 +8,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Users and access: the users' screen (BtUsuarios), the login's checks and configuration, devices (BtEquipos), modules (BtModulos),
-    /// the audit (BtAuditoria), the last accesses (BtLogsLogins), registering a company (BtAltaCompany), changing company (BtCambioEmpresa).</summary>
+    /// the audit (BtAuditoria), the last accesses (BtLogsLogins), registering a company (BtAltaCompany), changing company (BtCambioEmpresa),
+    /// the virtual office's accesses (BtLogsAccesos), the data transferred (BtLogTransferencias), SQL statements for every server (BtSQL), restoring grid columns (BtRestaurarColumnas).</summary>
     [Collection("BD")]
     public class SistemaTests
     {
@@ -218,6 +219,82 @@ namespace Tests
                 Globals.TimeLimitChivatoSql = limite;
                 Entorno.Sql("DELETE FROM COMPANY_CONFIG WHERE ID_COMPANY=@ID_COMPANY");
             }
+        }
+
+        static void Autorizacion(string sql, params object[] valores)
+        {
+            var p = new ListaParamsProc();
+            p.Add("ID", SqlDbType.Int, Entorno.ID_COMPANY);
+            for (int i = 0; i < valores.Length; i++) p.Add("P" + i, valores[i] is DateTime ? SqlDbType.DateTime : SqlDbType.NVarChar, valores[i]);
+            Assert.NotEqual(-1, InterfaceSQL.EjecutarComandoSQL(sql, p, Globals.sqlConnAuth));
+        }
+
+        [Fact]
+        public void LogsAccesos_EntradasALaOficinaVirtualPorEmpresaYDiaSinLasDeVolcano()
+        {
+            // Frm_Log_Accesos: one row per company (GetIdCompanyDescripcion) and its accesses of the last 93 days by day and type (GetCompanyFechaAcceso)
+            Autorizacion("INSERT INTO LOG_OV (ID_COMPANY, USUARIO, TIPO, FECHA_HORA) VALUES (@ID, 'ANA', 'LOGIN_OV', @P0), (@ID, 'ANA', 'LOGIN_OV', @P0), (@ID, 'SOPORTE VOLCANO', 'SOPORTE', @P0), (@ID, 'ANA', 'ANTIGUO', @P1)", DateTime.Now, DateTime.Today.AddDays(-100));
+            var login = new Login();
+            Assert.Contains(login.GetIdCompanyDescripcion().Rows.Cast<DataRow>(), r => (int)r["ID_COMPANY"] == Entorno.ID_COMPANY && (string)r["COD_EMP"] == Entorno.COD_EMP);
+            DataRow[] accesos = login.GetCompanyFechaAcceso(DateTime.Now.AddDays(-93), DateTime.Today).Rows.Cast<DataRow>().Where(r => (int)r["ID_COMPANY"] == Entorno.ID_COMPANY).ToArray();
+            Assert.Equal("LOGIN_OV", accesos.Single()["TIPO"]);
+            Assert.Equal(DateTime.Today, accesos[0]["FECHA"]);
+        }
+
+        [Fact]
+        public void LogTransferencias_SumaLoTransferidoPorDiaYMes()
+        {
+            // Frm_Main's five-minute timer saves what InterfaceSQL counted (Log_Transferencias: the day's row, then added to it);
+            // Frm_Log_Transferencia_Grid lists it in MB by day or by month
+            const long MB = 1024 * 1024;
+            var log = new Log_Transferencias();
+            Assert.False(log.ExisteLog());
+            Globals.Transferencia = 2 * MB;
+            log.Insert();
+            Assert.True(Globals.Transferencia < MB);
+            Assert.True(log.ExisteLog());
+            Globals.Transferencia = 3 * MB;
+            log.Update();
+            var filtros = new Dictionary<string, ParamProcedimiento> { { "COD_EMP", new ParamProcedimiento("COD_EMP", SqlDbType.VarChar, Entorno.COD_EMP) }, { "PERIODO_INI", new ParamProcedimiento("PERIODO_INI", SqlDbType.DateTime, DateTime.Today) } };
+            var consulta = new ConsultaLog_Transferencias();
+            Assert.InRange(Convert.ToDouble(consulta.ConsultaGridDias(filtros).Rows.Cast<DataRow>().Single()["TRANSFERENCIA"]), 5, 5.1);
+            DataRow mes = consulta.ConsultaGridMeses(filtros).Rows.Cast<DataRow>().Single();
+            Assert.InRange(Convert.ToDouble(mes["TRANSFERENCIA"]), 5, 5.1);
+            Assert.Equal(DateTime.Today.Month, Convert.ToInt32(mes["MES"]));
+        }
+
+        [Fact]
+        public void SentenciaSql_EjecutadaUnaVezEnCadaServidor()
+        {
+            // Frm_SentenciaSql: CryptSentSQL.Insert, then EjecutarActualizacionesBD runs it on each server created before its date
+            // and logs it there (Frm_SentenciasSql_Grid, LOG_CRYPT_SENT_SQL); a server where it ran is not run again
+            Autorizacion("UPDATE SERVIDORES SET FECHA_CREACION=@P0 WHERE ID=@ID", new DateTime(2020, 1, 1));
+            var grupo = new ClienteGrupo { COD_CLIENTE_GRUPO = new ConsultaClienteGrupo().RecuperaId() + 1, DESCRIPCION = "ANTES" };
+            Assert.Equal(1, grupo.Insert());
+            var sentencia = new Capa_Negocio.Administracion.CryptSentSQL { FECHA_EJECUCION = new DateTime(2023, 6, 1), SENTENCIA = "UPDATE CLIENTE_GRUPO SET DESCRIPCION = 'TRAS SQL' WHERE ID_COMPANY = 7701 AND COD_CLIENTE_GRUPO = " + grupo.COD_CLIENTE_GRUPO };
+            Assert.Equal(1, sentencia.Insert());
+            Assert.Equal(sentencia.SENTENCIA, new Capa_Negocio.Administracion.ConsultaCryptSentSQL().CargarFicha(sentencia.ID).SENTENCIA);
+
+            Assert.True(new Capa_Negocio.Administracion.CryptSentSQL().EjecutarActualizacionesBD(sentencia.ID));
+            Assert.Equal("TRAS SQL", new ConsultaClienteGrupo().CargarFicha(grupo.COD_CLIENTE_GRUPO).DESCRIPCION);
+            Assert.Equal("OK", new Capa_Negocio.Administracion.ConsultaLogCryptSentSQL().ConsultaGrid(sentencia.ID).Rows.Cast<DataRow>().Single(r => r["ID_SERVIDOR"] is int id && id == Entorno.ID_COMPANY)["ESTADO"]);
+            grupo.DESCRIPCION = "DESPUES";
+            Assert.Equal(1, grupo.Update());
+            Assert.True(new Capa_Negocio.Administracion.CryptSentSQL().EjecutarActualizacionesBD(sentencia.ID));
+            Assert.Equal("DESPUES", new ConsultaClienteGrupo().CargarFicha(grupo.COD_CLIENTE_GRUPO).DESCRIPCION);
+        }
+
+        [Fact]
+        public void RestaurarColumnas_BorraLasColumnasGuardadasDelUsuario()
+        {
+            // A grid closing saves its columns per user (GridCustomLayout); Frm_RestaurarColumnas lists the user's screens and deletes the chosen ones
+            var layout = new GridCustomLayout { COD_USUARIO = Globals.LoggedUserID, NOMBRE_GRID = "Frm_Cliente_Grid", XML_LAYOUT = "<XtraSerializer />" };
+            Assert.Equal(1, layout.Insert());
+            Func<bool> listada = () => Entorno.EnGrid(new ConsultaGridCustomLayout().ConsultaGrid(), "NOMBRE_GRID", "Frm_Cliente_Grid");
+            Assert.True(listada());
+            Assert.Equal(1, new GridCustomLayout { COD_USUARIO = Globals.LoggedUserID, NOMBRE_GRID = "Frm_Cliente_Grid" }.Delete());
+            Assert.False(listada());
+            Assert.False(new ConsultaGridCustomLayout().Existe(Globals.LoggedUserID, "Frm_Cliente_Grid"));
         }
     }
 }
