@@ -16,9 +16,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
     /// <summary>
     /// Creates route services (one day of a route each) from a semicolon-separated file without
     /// header: route code; date (the company's date format); vehicle code; driver code. An empty
-    /// vehicle or driver takes the route's own; hours, seats and assistant come from the route. Rows with an unknown route,
-    /// vehicle or driver, a bad date or a service already on that day are shown in red and block
-    /// the import, which is made in one transaction.
+    /// vehicle or driver takes the route's own; hours, seats and assistant come from the route.
+    /// Rows with an unknown route, vehicle or driver, a bad date or a service already on that day
+    /// are shown in red and block the import, which is made in one transaction.
     /// </summary>
     public class Frm_RutasServicios_Importacion : XtraForm
     {
