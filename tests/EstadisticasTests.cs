@@ -6,7 +6,8 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Statistics (BtEstadisticas, BtEstadisticasServicios): Frm_Estadisticas over Capa_Negocio.Estadisticas.</summary>
+    /// <summary>Statistics (BtEstadisticas, BtEstadisticasServicios, BtEstadisticasDietas, BtGastosEstadisticas, BtEstadisticasReclamaciones, BtEstadisticasTAller, BtComercialEstadisticas):
+    /// Frm_Estadisticas over Capa_Negocio.Estadisticas, each node's first statistic by month of a year.</summary>
     [Collection("BD")]
     public class EstadisticasTests
     {
@@ -29,6 +30,65 @@ namespace Tests
             Assert.Equal(2, Convert.ToInt32(fila["3"]));
             Assert.Equal(1, Convert.ToInt32(fila["5"]));
             Assert.Equal(0, Convert.ToInt32(fila["4"]));
+        }
+
+        static int Mes(DataTable dt, string clave, object valor, int mes) => Convert.ToInt32(dt.Rows.Cast<DataRow>().Single(r => r[clave].Equals(valor))[mes.ToString()]);
+
+        [Fact]
+        public void Dietas_ImportePorConductorYMes()
+        {
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR DIETAS 2028", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            foreach (var (mes, importe) in new[] { (2, 20m), (2, 5m), (3, 15m) })
+                Assert.Equal(1, new Dieta { COD_DIETA = new ConsultaDieta().RecuperaId() + 1, COD_EMPRESA = Globals.Empresa_Activa, FECHA_DIETA = new DateTime(2028, mes, 10), COD_CONDUCTOR = conductor.COD_CONDUCTOR, CANTIDAD = 1, PRECIO_UNITARIO = importe, IMPORTE = importe }.Insert());
+            DataTable dt = new Estadisticas().DietasImportePorConductor(2028, Globals.Empresa_Activa);
+            Assert.Equal(25, Mes(dt, "COD_CONDUCTOR", conductor.COD_CONDUCTOR, 2));
+            Assert.Equal(15, Mes(dt, "COD_CONDUCTOR", conductor.COD_CONDUCTOR, 3));
+        }
+
+        [Fact]
+        public void Gastos_PorFamiliaYMes()
+        {
+            var familia = new GastoFamilia { COD_GASTO_FAMILIA = new ConsultaGastoFamilia().RecuperaId() + 1, DESCRIPCION = "SEGUROS" };
+            Assert.Equal(1, familia.Insert());
+            var concepto = new GastoConcepto { COD_GASTO_CONCEPTO = new ConsultaGastoConcepto().RecuperaId() + 1, COD_GASTO_FAMILIA = familia.COD_GASTO_FAMILIA, DESCRIPCION = "POLIZA" };
+            Assert.Equal(1, concepto.Insert());
+            var gasto = new Gasto { COD_EMPRESA = Globals.Empresa_Activa, DESCRIPCION = "POLIZA FLOTA", FACTURA_FECHA = new DateTime(2028, 4, 2), FECHA_GASTO = new DateTime(2028, 4, 2), APLICA = "E" };
+            Assert.Equal(1, gasto.Insert());
+            Assert.Equal(1, new GastoImporte { COD_GASTO = gasto.COD_GASTO, COD_EMPRESA = gasto.COD_EMPRESA, COD_GASTO_CONCEPTO = concepto.COD_GASTO_CONCEPTO, CONCEPTO = "ANUAL", IMPORTE = 900m, COD_IVA = -1 }.Insert());
+            Assert.Equal(900, Mes(new Estadisticas().GastosPorFamilia(2028), "COD_GASTO_FAMILIA", familia.COD_GASTO_FAMILIA, 4));
+        }
+
+        [Fact]
+        public void Reclamaciones_PorTipoYMes()
+        {
+            var tipo = new ReclamacionTipo { COD_RECLAMACION_TIPO = new ConsultaReclamacionTipo().RecuperaId() + 1, DESCRIPCION = "RUIDO" };
+            Assert.Equal(1, tipo.Insert());
+            for (int i = 0; i < 2; i++)
+                Assert.Equal(1, new Reclamacion { COD_RECLAMACION = new ConsultaReclamacion().RecuperaId() + 1, COD_RECLAMACION_TIPO = tipo.COD_RECLAMACION_TIPO, FECHA = new DateTime(2028, 5, 5), ESTADO = "A", RECLAMANTE_NOMBRE = "VECINO", COD_EMPRESA = Globals.Empresa_Activa }.Insert());
+            Assert.Equal(2, Mes(new Estadisticas().ReclamacionesTipo(2028), "COD_RECLAMACION_TIPO", tipo.COD_RECLAMACION_TIPO, 5));
+        }
+
+        [Fact]
+        public void Taller_OrdenesPorTipoDeTallerYMes()
+        {
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "2028TLL", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            foreach (string tipo in new[] { "I", "I", "E" })
+                Assert.Equal(1, new TallerOrdenTrabajo { COD_TALLER_ORDEN_TRABAJO = new ConsultaTallerOrdenTrabajo().RecuperaId() + 1, COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA_ENTRADA = new DateTime(2028, 6, 6), ESTADO = "A", TIPO_TALLER = tipo, PRIORIDAD = "N" }.Insert());
+            DataTable dt = new Estadisticas().TallerOrdenTrabajoTipo(2028);
+            Assert.Equal(2, Mes(dt, "TIPO_DESCRIPCION", "Interno", 6));
+            Assert.Equal(1, Mes(dt, "TIPO_DESCRIPCION", "Externo", 6));
+        }
+
+        [Fact]
+        public void Presupuestos_PorEstadoYMes()
+        {
+            foreach (string estado in new[] { "A", "A", "R" })
+                Assert.Equal(1, new Presupuesto { ESTADO = estado, CLI_NOMBRE = "ESTADISTICA", COD_CLIENTE = Entorno.Cliente(), FECHA_ALTA = new DateTime(2028, 7, 7), VER_TOTAL = "S", SEGUIMIENTO = "N", COD_EMPRESA = Globals.Empresa_Activa }.Insert());
+            DataTable dt = new Estadisticas().EstadosPresupuesto(2028, Globals.Empresa_Activa);
+            Assert.Equal(2, Mes(dt, "DESCRIPCION", "Aceptado", 7));
+            Assert.Equal(1, Mes(dt, "DESCRIPCION", "Rechazado", 7));
         }
     }
 }

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), quarterly invoices (BtExportarFacturas), income (BtIngresosVSGastos), collections (BtGestionCobros, BtRepartoCobros, BtCobrosAnulados, BtCobrosOnline), the invoicing runs (BtUltimasRemesas) and the checks of Frm_Facturacion before it invoices.</summary>
+    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), quarterly invoices (BtExportarFacturas), income (BtIngresosVSGastos), collections (BtGestionCobros, BtRepartoCobros, BtCobrosAnulados, BtCobrosOnline), the invoicing runs (BtUltimasRemesas), the invoicing statistics (BtEstadisticasFacturacion) and the checks of Frm_Facturacion before it invoices.</summary>
     [Collection("BD")]
     public class FacturacionTests
     {
@@ -275,6 +275,17 @@ namespace Tests
             Assert.True(new Remesa().Anular(remesa));
             Assert.False(consulta.Existe(remesa));
             Assert.Equal(1, new ConsultaFacturaCabeceraBorrado().Contar(new Dictionary<string, object> { { "COD_FACTURA", facturas[1] } }));
+        }
+
+        [Fact]
+        public void Estadisticas_FacturacionPorMesSinFacturasAbonadasNiAbonos()
+        {
+            // Frm_Estadisticas' invoicing node (Estadisticas.FacturacionEjercicio): the year's invoices of the serie by month; an invoice credited and its credit note are left out
+            NuevaFactura(new DateTime(2028, 8, 1), 300m);
+            string abonada = NuevaFactura(new DateTime(2028, 8, 2), 50m);
+            Assert.NotEqual(string.Empty, new FacturaCabecera { COD_FACTURA = abonada, COD_EMPRESA = Globals.Empresa_Activa, SERIE = "A" }.CrearAbono(new DateTime(2028, 8, 3), 1, 2028, string.Empty));
+            DataRow agosto = new Estadisticas().FacturacionEjercicio(2028, Globals.Empresa_Activa).Rows.Cast<DataRow>().Single(r => (string)r["PERIODO"] == "2028-08");
+            Assert.Equal(300m, agosto["TOTAL"]);
         }
     }
 }

@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Main records: clients, drivers, vehicles, suppliers, companies, staff, mechanics, collaborators (BtCliente, BtConductor, BtVehiculo, BtProveedor, BtEmpresa, BtPersonal, BtMecanicos, BtColaborador),
-    /// documents (BtConductorDocumento, BtPersonalDocumento, BtVehiculoDocumento, BtEmpresaDocumento, BtCompanyDocumento), expiry alarms.</summary>
+    /// documents (BtConductorDocumento, BtPersonalDocumento, BtVehiculoDocumento, BtEmpresaDocumento, BtCompanyDocumento), expiry alarms, the drivers' app permissions (BtConductorPermisosDriverMasivo).</summary>
     [Collection("BD")]
     public class MantPrincipalesTests
     {
@@ -248,6 +248,45 @@ namespace Tests
             Assert.Contains(new ConsultaEmpresaDocumento().ConsultaGridGestorDocumental().Rows.Cast<DataRow>(), r => (string)r["DESCRIPCION"] == "ESCRITURAS");
             DataRow protocolo = new ConsultaCompanyDocumento().ConsultaGrid().Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["COD_DOCUMENTO"]) == general.COD_DOCUMENTO);
             Assert.Equal("SEGURO", protocolo["CATEGORIA"]);
+        }
+
+        [Fact]
+        public void PermisosDriver_DeUnConductorYDeTodosALaVez()
+        {
+            // Frm_Conductor_PanelExterior creates a driver's app permissions (ConductorPermisosMobile.Insert); Frm_Conductor_PermisosMasivo lists the active drivers with
+            // the panel on (ConsultaGridTodosLosConductores), grants a driver all of them or one permission to everyone, each in one transaction, and makes a traffic manager (Conductor)
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR APP", TIPO = "P", ESTADO = "A", ACTIVAR_PANEL = "S", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            Assert.Equal(1, new ConductorPermisosMobile { COD_CONDUCTOR = conductor.COD_CONDUCTOR }.Insert());
+            var consulta = new ConsultaConductorPermisosMobile();
+            Func<DataRow> fila = () => Fila(consulta.ConsultaGridTodosLosConductores(), "COD_CONDUCTOR", conductor.COD_CONDUCTOR);
+            Assert.Equal(0, Convert.ToInt32(fila()["GPS"]));
+
+            var trans = InterfaceSQL.AbrirTransaccion();
+            ConductorPermisosMobile ficha = new ConsultaConductorPermisosMobile { TRANS = trans }.CargarFicha(conductor.COD_CONDUCTOR);
+            ficha.TRANS = trans;
+            ficha.GPS = ficha.SERVICIOS = 1;
+            Assert.Equal(1, ficha.Update());
+            Assert.True(InterfaceSQL.CommitTransaccion(trans));
+            Assert.Equal(1, Convert.ToInt32(fila()["SERVICIOS"]));
+
+            DataTable todos = consulta.ConsultaGridTodosLosConductores();
+            trans = InterfaceSQL.AbrirTransaccion();
+            foreach (DataRow r in todos.Rows)
+            {
+                ficha = new ConsultaConductorPermisosMobile { TRANS = trans }.CargarFicha(Convert.ToInt32(r["COD_CONDUCTOR"]));
+                ficha.TRANS = trans;
+                ficha.NOMINAS = 1;
+                Assert.NotEqual(-1, ficha.Update());
+            }
+            Assert.True(InterfaceSQL.CommitTransaccion(trans));
+            Assert.Equal(1, Convert.ToInt32(fila()["NOMINAS"]));
+            Assert.Equal(1, Convert.ToInt32(fila()["GPS"]));
+
+            Conductor jefe = new ConsultaConductor().CargarFicha(conductor.COD_CONDUCTOR);
+            jefe.ES_JEFE_DE_TRAFICO = true;
+            Assert.Equal(1, jefe.Update());
+            Assert.True(Convert.ToBoolean(fila()["ES_JEFE_DE_TRAFICO"]));
         }
     }
 }
