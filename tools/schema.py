@@ -48,7 +48,8 @@ EXTRA = {"SERVIDORES": [("FECHA_CREACION", "DATETIME")],
          "SERVIDORES_ALMACENAMIENTO": [("DESCRIPCION", "VARCHAR(MAX)")],  # company registration's storage combo (Frm_Auth)
          # CompanyConfig.Update adds it after an if; _BookingsDtServices.Insert writes "INSERT\t_BOOKINGS_DT_SERVICES (…)"
          "COMPANY_CONFIG": [("COGER_KMS_DESDE", "VARCHAR(MAX)")],
-         "GALLANEX_VALORES_FIJOS": [("DESCRIPCION_FR", "NVARCHAR(MAX)")],  # DESCRIPCION_{language} (ES, GB, FR)
+         # DESCRIPCION_{language} (ES, GB, FR); DATOS: a value's colour "R,G,B" (high-demand calendar legend)
+         "GALLANEX_VALORES_FIJOS": [("DESCRIPCION_FR", "NVARCHAR(MAX)"), ("DATOS", "VARCHAR(MAX)")],
          "_BOOKINGS_DT_SERVICES": [("TIPO", "VARCHAR(MAX)"), ("HOTEL", "VARCHAR(MAX)"), ("JSON_DATA", "VARCHAR(MAX)")]}
 # Views, written by hand in database/company_objects.sql.
 VIEWS = {"V_SERV_UNIFICADA", "V_DIETA_UNIFICADA", "V_INCIDENCIA_UNIFICADA", "V_USUARIOS_OFICINA_VIRTUAL",
