@@ -127,6 +127,28 @@ namespace Tests
             Assert.Equal(30m, new ConsultaVDietaUnificada().ConsultaGrid(DelDia(dia, codConductor)).Rows.Cast<DataRow>().Single()["IMPORTE"]);
         }
 
+        [Fact]
+        public void SegunPasajeros_ElPrecioDeSuNumeroDePlazasSoloALosConductoresMarcados()
+        {
+            // Frm_Dieta_AsignacionMasiva2's "by passengers" (Dieta.GenerarDietas_Sierra): the ticked drivers' services of the day get the price
+            // their tariff service sets for their number of seats (TarifaDietaPasajero, Frm_Tarifa), once
+            var dia = new DateTime(2031, 3, 4);
+            int marcado = NuevoConductor(), otro = NuevoConductor();
+            var concepto = new DietaConcepto { COD_DIETA_CONCEPTO = new ConsultaDietaConcepto().RecuperaId() + 1, DESCRIPCION = "DIETA PAX" };
+            Assert.Equal(1, concepto.Insert());
+            int codTarifa = new ConsultaTarifa().RecuperaId() + 1;
+            Assert.Equal(1, new Tarifa { COD_TARIFA = codTarifa, DESCRIPCION = "TARIFA PAX", ESTADO = "A" }.Insert());
+            Assert.Equal(1, new TarifaDietaPasajero { COD_TARIFA = codTarifa, COD_TARIFA_TIPO_SERVICIO = 1, COD_TARIFA_SERVICIO = 1, COD_VEHICULO_TIPO = 1, COD_DIETA_CONCEPTO = concepto.COD_DIETA_CONCEPTO, PRECIO_PAX_002 = 12m, PRECIO_PAX_003 = 15m }.Insert());
+            foreach (int conductor in new[] { marcado, otro })
+                Assert.Equal(1, new ServicioDiscrecional { DESCRIPCION = "TAXI", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = conductor, NUM_PLAZAS = 3, FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia,
+                    TARIFA_COD_TARIFA = codTarifa, TARIFA_COD_TARIFA_TIPO_SERVICIO = 1, TARIFA_COD_TARIFA_SERVICIO = 1, TARIFA_COD_VEHICULO_TIPO = 1 }.Insert());
+
+            Assert.True(new Dieta().GenerarDietas_Sierra(dia, Globals.Empresa_Activa, marcado.ToString()));
+            Assert.True(new Dieta().GenerarDietas_Sierra(dia, Globals.Empresa_Activa, marcado.ToString()));
+            Assert.Equal(15m, new ConsultaVDietaUnificada().ConsultaGrid(DelDia(dia, marcado)).Rows.Cast<DataRow>().Single()["IMPORTE"]);
+            Assert.Equal(0, new ConsultaVDietaUnificada().ConsultaGrid(DelDia(dia, otro)).Rows.Count);
+        }
+
         static int Liquidadas(int codConductor, int numLiquidacion) =>
             new ConsultaDieta().ConsultaGrid(new Dictionary<string, object> { { "COD_CONDUCTOR", codConductor } }).Rows.Cast<DataRow>().Count(r => r["NUM_LIQUIDACION"] is int n && n == numLiquidacion);
     }

@@ -287,5 +287,35 @@ namespace Tests
             DataRow agosto = new Estadisticas().FacturacionEjercicio(2028, Globals.Empresa_Activa).Rows.Cast<DataRow>().Single(r => (string)r["PERIODO"] == "2028-08");
             Assert.Equal(300m, agosto["TOTAL"]);
         }
+
+        [Fact]
+        public void Facturacion_SoloLosServiciosCerradosSiSePideYConSuRemesa()
+        {
+            // Frm_Facturacion with "only closed services": an open discretionary service of the period stays out of the pre-invoice; the run's invoices carry its remittance code
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 21", POR_IVA = 21m };
+            Assert.Equal(1, iva.Insert());
+            int grupo = new ConsultaCliente().CargarFicha(Entorno.Cliente()).COD_CLIENTE_GRUPO;
+            var cliente = new Cliente { COD_CLIENTE = new ConsultaCliente().RecuperaId() + 1, NIF = "B12345674", NOMBRE = "EXCURSIONES", COD_CLIENTE_GRUPO = grupo, COD_EMPRESA_FACT = Globals.Empresa_Activa };
+            Assert.Equal(1, cliente.Insert());
+            var dia = new DateTime(2026, 11, 16);
+            Func<string, decimal, ServicioDiscrecional> servicio = (estado, importe) =>
+            {
+                var s = new ServicioDiscrecional { DESCRIPCION = "EXCURSION " + estado, COD_CLIENTE = cliente.COD_CLIENTE, ESTADO = estado, FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+                Assert.Equal(1, s.Insert());
+                Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = s.COD_SERV_DISCRE, SERIE_FACT = s.SERIE_FACT, CONCEPTO = "VIAJE", IMPORTE = importe, COD_IVA = iva.COD_IVA }.Insert());
+                return s;
+            };
+            ServicioDiscrecional cerrado = servicio("C", 100m), abierto = servicio(null, 40m);
+            string remesa = "A/" + new Random().Next(100000, 999999);
+
+            var facturacion = new Facturacion();
+            Assert.True(facturacion.Prefacturacion(2026, 1, "A", cliente.COD_CLIENTE, dia, true, dia, dia, "*", false, null, null, "*", false, null, null, "*", true, remesa));
+            Assert.Equal(121m, facturacion.ResultadosDelProceso().Rows.Cast<DataRow>().Single()["TOTAL"]);
+            Assert.True(facturacion.GenerarFacturacion());
+            Assert.Equal(1, Convert.ToInt32(new ConsultaRemesa().ConsultaFicha(remesa).Rows[0]["NUM_FACTURAS"]));
+            var servicios = new ConsultaServicioDiscrecional();
+            Assert.NotEqual(string.Empty, servicios.CargarFicha(cerrado.COD_SERV_DISCRE, "A").COD_FACTURA);
+            Assert.Equal(string.Empty, servicios.CargarFicha(abierto.COD_SERV_DISCRE, "A").COD_FACTURA);
+        }
     }
 }
