@@ -920,26 +920,84 @@ namespace Capa_Presentacion
             new Modulos.Dietas.Frm_Dieta_AsignacionMasiva().ShowDialog();
         }
 
-        // The screens or actions of the items below are in no file of the first commit; each handler
-        // is wired by the designer and does nothing until its screen exists.
-        private void BtAltaCompany_ItemClick(object sender, ItemClickEventArgs e) { }
-        // The affiliates' and the payrolls' lists (their filters Frm_EmpresaAfiliado_Filtro and
-        // Frm_Nomina_Filtro are kept, waiting for the list that reads them)
-        private void BtAfiliado_ItemClick(object sender, ItemClickEventArgs e) { }
-        private void BtNominas_ItemClick(object sender, ItemClickEventArgs e) { }
+        private void BtAltaCompany_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            AbrirFormulario("Frm_Auth_Grid", () => new Administracion.Frm_Auth_Grid());
+        }
+
+        private void BtEstadoVersiones_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            AbrirFormulario("Frm_Actualizacion_Estado", () => new Administracion.Frm_Actualizacion_Estado());
+        }
+
+        private void BtAfiliado_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            AbrirFormulario("Frm_EmpresaAfiliado_Grid", () => new Modulos.MantPrincipales.Empresa.Frm_EmpresaAfiliado_Grid());
+        }
+
+        private void BtNominas_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            AbrirFormulario("Frm_Nomina_Grid", () => new Modulos.Nominas.Frm_Nomina_Grid());
+        }
+
+        private void BtEquipos_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            AbrirFormulario("Frm_GallanexEquipos_Grid", () => new Modulos.Sistema.Frm_GallanexEquipos_Grid());
+        }
+
+        private void BtLogsLogins_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            AbrirFormulario("Frm_GallanexLogins_Grid", () => new Modulos.Sistema.Frm_GallanexLogins_Grid());
+        }
+
+        private void BtExportaciones_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            AbrirFormulario("Frm_ExportacionUsuario_Grid", () => new Modulos.Sistema.Frm_ExportacionUsuario_Grid());
+        }
+
+        // BtTextosEmails ("tTextosDeEmails") is wired by the designer to this handler.
+        private void barButtonItem8_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            AbrirFormulario("Frm_TextoEmail_Grid", () => new Modulos.MantGenerales.Frm_TextoEmail_Grid());
+        }
+
+        /// <summary>
+        /// The drivers' notes of the day in the layout the form keeps for Volcano Alarm, a dialog as
+        /// the day planner opens it.
+        /// </summary>
+        private void BtVolcanoAlarm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            Modulos.Trafico.Dietario.Frm_Dietario_ConductorNotas frm = new Modulos.Trafico.Dietario.Frm_Dietario_ConductorNotas(DateTime.Today);
+            frm.LayoutVolcanoAlarmOnly = true;
+            frm.ShowDialog();
+        }
+
+        /// <summary>
+        /// The touch screens are each a driver's: the driver is chosen with the drivers' lookup and
+        /// the touch menu opens his screens.
+        /// </summary>
+        private void BtVolcanoTOUCH_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (Modulos.MantPrincipales.Conductor.Frm_Conductor_Lupa lupa = new Modulos.MantPrincipales.Conductor.Frm_Conductor_Lupa())
+            {
+                lupa.ShowDialog();
+                if (lupa.sCodigo != string.Empty)
+                    new Touch.Frm_Touch_Menu(Convert.ToInt32(lupa.sCodigo)).ShowDialog();
+            }
+        }
+
+        // No file of the first commit holds what the items below open: the virtual office, remote
+        // support and speed test keep no address anywhere (no DYNVAR key, config column or constant),
+        // the day closing's screen (the drivers who worked a day, CierreJornada) and the partners'
+        // day planner (ConsultaAsociado.ConsultaServiciosAsociados) are missing, BtTest is in no
+        // ribbon group, and the maintenance items name other companies' servers. Each handler is
+        // wired by the designer and does nothing.
         private void BtAsociadoDietario_ItemClick(object sender, ItemClickEventArgs e) { }
         private void BtCerrarJornada_ItemClick(object sender, ItemClickEventArgs e) { }
         private void BtEnlaceOficinaVirtual_ItemClick(object sender, ItemClickEventArgs e) { }
-        private void BtEquipos_ItemClick(object sender, ItemClickEventArgs e) { }
-        private void BtEstadoVersiones_ItemClick(object sender, ItemClickEventArgs e) { }
-        private void BtExportaciones_ItemClick(object sender, ItemClickEventArgs e) { }
-        private void BtLogsLogins_ItemClick(object sender, ItemClickEventArgs e) { }
         private void BtSoporteTeamViewer_ItemClick(object sender, ItemClickEventArgs e) { }
         private void BtSpeedTest_ItemClick(object sender, ItemClickEventArgs e) { }
         private void BtTest_ItemClick(object sender, ItemClickEventArgs e) { }
-        private void barButtonItem8_ItemClick(object sender, ItemClickEventArgs e) { }
-        private void BtVolcanoAlarm_ItemClick(object sender, ItemClickEventArgs e) { }
-        private void BtVolcanoTOUCH_ItemClick(object sender, ItemClickEventArgs e) { }
         private void btMantenimientoDemo_ItemClick(object sender, ItemClickEventArgs e) { }
         private void btMantenimientoSpain01_ItemClick(object sender, ItemClickEventArgs e) { }
         private void btMantenimientoTelberen_ItemClick(object sender, ItemClickEventArgs e) { }
