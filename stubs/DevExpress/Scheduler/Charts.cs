@@ -419,13 +419,16 @@ namespace DevExpress.XtraCharts
             float d = Math.Min(area.Width - (Legend.Visible ? 120 : 0), area.Height);
             RectangleF r = new RectangleF(area.X, area.Y, d, d);
             float start = -90;
+            var labels = new List<Action>();
             for (int i = 0; i < pts.Count; i++)
             {
                 DrawOptions o = Options(s, pts[i], i);
+                SeriesPoint p = pts[i];
                 float sweep = total == 0 ? 0 : (float)(360 * Math.Abs(pts[i].Values.FirstOrDefault()) / total);
                 using (var b = new SolidBrush(o.Color)) if (sweep > 0) g.FillPie(b, r.X, r.Y, r.Width, r.Height, start, sweep);
                 double mid = (start + sweep / 2) * Math.PI / 180;
-                Label(g, s, pts[i], total, new PointF(r.X + d / 2 + (float)Math.Cos(mid) * d * 0.4f, r.Y + d / 2 + (float)Math.Sin(mid) * d * 0.4f + Font.Height / 2));
+                // Labels go on once every slice is drawn, so no later slice covers them.
+                labels.Add(() => Label(g, s, p, total, new PointF(r.X + d / 2 + (float)Math.Cos(mid) * d * 0.4f, r.Y + d / 2 + (float)Math.Sin(mid) * d * 0.4f + Font.Height / 2)));
                 start += sweep;
                 legend.Add(Tuple.Create(pts[i].Argument, o.Color));
             }
@@ -434,6 +437,7 @@ namespace DevExpress.XtraCharts
                 float h = d * dv.HoleRadiusPercent / 100f;
                 using (var b = new SolidBrush(BackColor)) g.FillEllipse(b, r.X + (d - h) / 2, r.Y + (d - h) / 2, h, h);
             }
+            labels.ForEach(l => l());
         }
 
         void DrawXY(Graphics g, List<Series> shown, RectangleF area, List<Tuple<string, Color>> legend)

@@ -573,6 +573,8 @@ namespace DevExpress.XtraScheduler
     public class DateNavigator : DevExpress.XtraEditors.Controls.CalendarControl, ISupportInitialize
     {
         SchedulerControl scheduler;
+        // Mono's month calendar leaves the day grid blank at the default 8.25pt font; at 8pt it draws the days.
+        public DateNavigator() { Font = new Font(Font.FontFamily, 8f); }
         public new bool ShowTodayButton { get { return ShowToday; } set { ShowToday = value; } }
         public Padding CellPadding { get; set; }
         public new DayOfWeek FirstDayOfWeek { get { return (DayOfWeek)(((int)base.FirstDayOfWeek + 1) % 7); } set { base.FirstDayOfWeek = (Day)(((int)value + 6) % 7); } }
