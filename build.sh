@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # ./build.sh          builds the solution (net48 with the dotnet SDK)
 # ./build.sh test     builds, then runs the xunit tests under Mono
-# ./build.sh start    builds, then starts the program under Mono (xvfb-run where there is no display)
+# ./build.sh start    builds, then starts the program under Mono (xvfb-run where there is no display);
+#                     ./build.sh start SubirFacturas 2025-01-01 10 (or BackupPartesTrabajo 5) runs that background process
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
@@ -45,7 +46,7 @@ start)
   # authorisation connection string; the program reaches it through http_proxy, which Mono's WebClient honours.
   exe=005_CapaPresentacion/bin/Debug/Capa_Presentacion.exe
   if [ ! -f "$exe" ]; then
-    echo "Capa_Presentacion is still built as a library: Program.Main stays left out until Frm_Main compiles." >&2
+    echo "$exe was not built." >&2
     exit 1
   fi
   sqlserver_start
@@ -69,7 +70,7 @@ start)
   for _ in $(seq 50); do (exec 3<>"/dev/tcp/127.0.0.1/$cfgport") 2>/dev/null && break; sleep 0.2; done
   run=(); [ -n "${DISPLAY:-}" ] || run=(xvfb-run -a -s "-screen 0 1366x768x24")
   set +e
-  http_proxy="http://127.0.0.1:$cfgport" ${run[@]+"${run[@]}"} mono "$exe"
+  http_proxy="http://127.0.0.1:$cfgport" ${run[@]+"${run[@]}"} mono "$exe" "${@:2}"
   rc=$?
   kill $cfgpid $azpid 2>/dev/null
   exit $rc

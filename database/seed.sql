@@ -27,6 +27,8 @@ VALUES (100, '20', '', 'es-ES', 'dd/MM/yyyy', 'HH:mm', 'ES', '127.0.0.1', 'Volca
 -- Read by Globals.InicializarVariablesGlobals; a slow-query alert only past 10 minutes.
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'TimeLimitChivatoSql', '600000');
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'TimeLimitFnIncidenciasDietario', '60');
+-- the news page the main window asks for when it opens (the configuration server stand-in: no news, "0")
+INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'url_popups', 'http://www.auth-config.example/popups.php?company=%COMPANY%&id_company=%ID_COMPANY%');
 -- Read by Administracion.Company when it registers a company: the tables that an expired licence
 -- makes read-only (InterfaceSQL skips every command naming them), the invoices and the services,
 -- as invoicing (Facturacion.Prefacturacion) and the route days (Dietario.ProcedureCrearServReiteracion)

@@ -10,11 +10,18 @@ namespace Capa_Presentacion
         /// <summary>
         /// Punto de entrada: la pantalla de acceso y, con la sesión iniciada, Frm_Main como ventana
         /// principal (MDI). Al cerrar sesión (BtLogOut pone Globals.Logout y cierra Frm_Main) se
-        /// vuelve a la pantalla de acceso.
+        /// vuelve a la pantalla de acceso. Con argumentos arranca uno de los procesos automáticos de
+        /// Procesos: BackupPartesTrabajo &lt;nº de empresas&gt; | SubirFacturas &lt;fecha de inicio&gt; &lt;nº de facturas&gt;.
         /// </summary>
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
+            if (args.Length > 0)
+            {
+                if (args[0] == "BackupPartesTrabajo") new Procesos.BackupPartesTrabajo().Iniciar(Convert.ToInt32(args[1]));
+                else if (args[0] == "SubirFacturas") new Procesos.SubirFacturas().Iniciar(Convert.ToDateTime(args[1]), Convert.ToInt32(args[2]));
+                return;
+            }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             do

@@ -2,7 +2,8 @@
 // hands the program the authorisation database's connection string, encrypted with the program's own
 // Crypt and Globals.CryptPass, as the login screen and ProcesoBase.SetGlobalsConnAuth read it. The
 // program reaches it through the http_proxy variable (Mono's WebClient honours it): the proxy request
-// for that path is answered here, any other with 404.
+// for that path is answered here, any other with 404. It also stands in for the same server's news page
+// (DYNVAR url_popups, read when the main window opens): this server holds no news, so it answers "0".
 //   mono ConfigServerStandIn.exe [--port 8780] [--conn "Data Source=127.0.0.1,1433;Initial Catalog=Volcano_Auth;…"]
 using System;
 using System.IO;
@@ -40,9 +41,9 @@ namespace ConfigServerStandIn
                     for (string linea = reader.ReadLine(); !string.IsNullOrEmpty(linea); linea = reader.ReadLine()) { }
 
                     // A proxy request names the whole URL (GET http://host/path HTTP/1.1); a direct one the path.
-                    bool encontrada = peticion.Length > 1 && peticion[0] == "GET"
-                        && new Uri(new Uri("http://localhost/"), peticion[1]).AbsolutePath == "/aconn/authconn.php";
-                    byte[] cuerpo = Encoding.UTF8.GetBytes(encontrada ? cifrada : "Not found");
+                    string ruta = peticion.Length > 1 && peticion[0] == "GET" ? new Uri(new Uri("http://localhost/"), peticion[1]).AbsolutePath : null;
+                    bool encontrada = ruta == "/aconn/authconn.php" || ruta == "/popups.php";
+                    byte[] cuerpo = Encoding.UTF8.GetBytes(ruta == "/aconn/authconn.php" ? cifrada : encontrada ? "0" : "Not found");
                     byte[] cabecera = Encoding.ASCII.GetBytes((encontrada ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found")
                         + "\r\nContent-Type: text/plain; charset=utf-8\r\nContent-Length: " + cuerpo.Length + "\r\nConnection: close\r\n\r\n");
                     stream.Write(cabecera, 0, cabecera.Length);
