@@ -9,7 +9,7 @@ namespace Tests
 {
     /// <summary>Commercial: budgets (BtPresupuestos), their contact forms (BtPresupuestosOrigen) and texts (BtPresupuestosTextos), tariffs (BtTarifas), claims (BtReclamacion, BtReclamacionTipo, BtTextosReclamaciones),
     /// tariff services (BtTarifaTipoServicio, BtTarifaServicio), surveys (DropDownEncuestas), finding budgets' itineraries (BtPresupuestosLocalizar), regularising budgets (BtPresupuestosRegularizar),
-    /// the budgets' board (BtPresupuestoEstados), assigning a tariff to many services (BtTarifasAsignacionMasiva).</summary>
+    /// the budgets' board (BtPresupuestoEstados), assigning a tariff to many services (BtTarifasAsignacionMasiva), lost property and its claims (DropDownReclamaciones).</summary>
     [Collection("BD")]
     public class ComercialTests
     {
@@ -232,6 +232,30 @@ namespace Tests
             Assert.Equal("TRASLADO", linea["CONCEPTO"]);
             Assert.Equal(150m, linea["IMPORTE"]);
             Assert.Equal(2, new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, "A").TARIFA_COD_VEHICULO_TIPO);
+        }
+
+        [Fact]
+        public void ObjetoPerdido_ReclamadoQuedaLigadoASuReclamacion()
+        {
+            // Frm_ObjetoPerdido saves an object found (Frm_ObjetoPerdido_Grid lists it); Frm_ObjetoPerdidoReclamacion saves a passenger's claim and
+            // Frm_ObjetoPerdidoReclamacion_ObjetosPerdidos offers the objects not yet claimed, linking the chosen one (which the grid then won't delete)
+            var tipo = new ObjetoPerdidoTipo { COD_OBJETO_PERDIDO_TIPO = new ConsultaObjetoPerdidoTipo().RecuperaId() + 1, DESCRIPCION = "PARAGUAS" };
+            Assert.Equal(1, tipo.Insert());
+            var objeto = new ObjetoPerdido { COD_OBJETO_PERDIDO_TIPO = tipo.COD_OBJETO_PERDIDO_TIPO, FECHA = new DateTime(2026, 9, 1), ESTADO = "CONDUCTOR", NOTAS = "NEGRO" };
+            Assert.Equal(1, objeto.Insert());
+            var consulta = new ConsultaObjetoPerdido();
+            Assert.True(Entorno.EnGrid(consulta.ConsultaGrid(new Dictionary<string, object>(), "OB.FECHA", "DESC"), "COD_OBJETO_PERDIDO", objeto.COD_OBJETO_PERDIDO));
+            var sinReclamar = new Dictionary<string, object> { { "COD_OBJETO_PERDIDO_RECLAMACION_NULL", 0 } };
+            Assert.True(Entorno.EnGrid(consulta.ConsultaGrid(sinReclamar, "COD_OBJETO_PERDIDO", "ASC"), "COD_OBJETO_PERDIDO", objeto.COD_OBJETO_PERDIDO));
+
+            var reclamacion = new ObjetoPerdidoReclamacion { COD_OBJETO_PERDIDO_RECLAMACION = new ConsultaObjetoPerdidoReclamacion().RecuperaId() + 1, COD_OBJETO_PERDIDO_TIPO = tipo.COD_OBJETO_PERDIDO_TIPO, NOMBRE = "VIAJERA", DESCRIPCION = "PARAGUAS NEGRO", FECHA_HORA = new DateTime(2026, 9, 2), ESTADO = "P" };
+            Assert.Equal(1, reclamacion.Insert());
+            Assert.True(Entorno.EnGrid(new ConsultaObjetoPerdidoReclamacion().ConsultaGrid("FECHA_HORA", "DESC"), "COD_OBJETO_PERDIDO_RECLAMACION", reclamacion.COD_OBJETO_PERDIDO_RECLAMACION));
+            ObjetoPerdido encontrado = consulta.CargarFicha(objeto.COD_OBJETO_PERDIDO);
+            encontrado.COD_OBJETO_PERDIDO_RECLAMACION = reclamacion.COD_OBJETO_PERDIDO_RECLAMACION;
+            Assert.Equal(1, encontrado.Update());
+            Assert.False(Entorno.EnGrid(consulta.ConsultaGrid(sinReclamar, "COD_OBJETO_PERDIDO", "ASC"), "COD_OBJETO_PERDIDO", objeto.COD_OBJETO_PERDIDO));
+            Assert.Equal(reclamacion.COD_OBJETO_PERDIDO_RECLAMACION, consulta.CargarFicha(objeto.COD_OBJETO_PERDIDO).COD_OBJETO_PERDIDO_RECLAMACION);
         }
     }
 }
