@@ -28,7 +28,8 @@ namespace DevExpress.XtraCharts
     public class SeriesPoint
     {
         public SeriesPoint() { Values = new double[0]; }
-        public SeriesPoint(object argument, params double[] values) { Argument = Convert.ToString(argument); Values = values; }
+        // A date argument reads as a date (with its time when it has one).
+        public SeriesPoint(object argument, params double[] values) { Argument = argument is DateTime d ? d.ToString(d.TimeOfDay == TimeSpan.Zero ? "d" : "g") : Convert.ToString(argument); Values = values; }
         public SeriesPoint(object argument, params object[] values) : this(argument, values.Select(v => Convert.ToDouble(v)).ToArray()) { }
         public string Argument { get; set; }
         public double[] Values { get; set; }
@@ -455,8 +456,8 @@ namespace DevExpress.XtraCharts
             if (fixedRange)
             { max = Convert.ToDouble(xy.AxisY.Range.MaxValue); min = Convert.ToDouble(xy.AxisY.Range.MinValue ?? 0); }
             if (max == min) max = min + 1;
-            // Gridlines a round step apart (1, 2 or 5 times a power of ten); an automatic axis ends on whole steps.
-            double tick = (max - min) / 4;
+            // Up to four gridlines 30px or more apart, a round step apart (1, 2 or 5 times a power of ten); an automatic axis ends on whole steps.
+            double tick = (max - min) / Math.Max(1, Math.Min(4, (int)(area.Height - 20) / 30));
             if (!fixedRange)
             {
                 double p10 = Math.Pow(10, Math.Floor(Math.Log10(tick))), r = tick / p10;
@@ -476,7 +477,8 @@ namespace DevExpress.XtraCharts
             }
             g.DrawLine(Pens.Gray, plot.Left, Y(0), plot.Right, Y(0));
             float slot = plot.Width / args.Count;
-            int step = Math.Max(1, (int)Math.Ceiling(args.Count * 60 / plot.Width));
+            // Every step-th argument is written, so the widest ones don't run into each other.
+            int step = Math.Max(1, (int)Math.Ceiling(args.Count * (args.Max(a => g.MeasureString(a, xy?.AxisX.Label.Font ?? Font).Width) + 6) / plot.Width));
             for (int i = 0; i < args.Count; i += step)
                 g.DrawString(args[i], xy?.AxisX.Label.Font ?? Font, Brushes.DimGray, plot.Left + i * slot, plot.Bottom + 2);
             // Side-by-side bars get a place each; all stacked bars share one.
