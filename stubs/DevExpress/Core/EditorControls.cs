@@ -92,7 +92,9 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButtonCollection : Collection<EditorButton>
     {
         public event EventHandler CollectionChanged;
-        public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
+        // The button a new editor starts with; a designer's button list takes its place.
+        internal EditorButton Inicial;
+        public void AddRange(EditorButton[] buttons) { if (Count == 1 && this[0] == Inicial) Clear(); Inicial = null; foreach (var b in buttons) Add(b); }
         public EditorButton this[string caption] { get { foreach (var b in this) if (b.Caption == caption) return b; return null; } }
         public int VisibleCount { get { int n = 0; foreach (var b in this) if (b.Visible) n++; return n; } }
         protected override void InsertItem(int index, EditorButton item) { base.InsertItem(index, item); Renumber(); }

@@ -86,6 +86,8 @@ namespace DevExpress.XtraEditors
         public FormBorderEffect FormBorderEffect { get; set; }
         public string HtmlText { get => Text; set => Text = value; }
         protected virtual DevExpress.Skins.XtraForm.FormPainter CreateFormBorderPainter() { return new DevExpress.Skins.XtraForm.FormPainter(this, null); }
+        // A screen may close itself in its Load; Mono's MDI window then still gets the form's first move, after its disposal.
+        protected override void OnLocationChanged(EventArgs e) { if (!IsDisposed) base.OnLocationChanged(e); }
     }
 
     public class FormIconOptions

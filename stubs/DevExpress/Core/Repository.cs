@@ -198,7 +198,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
-        public RepositoryItemButtonEdit() { Buttons.CollectionChanged += (s, e) => OnPropertiesChanged(); }
+        public RepositoryItemButtonEdit() { Buttons.Add(Buttons.Inicial = new EditorButton()); Buttons.CollectionChanged += (s, e) => OnPropertiesChanged(); }
         public override string EditorTypeName => "ButtonEdit";
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         TextEditStyles style;
