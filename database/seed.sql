@@ -27,6 +27,8 @@ VALUES (100, '20', '', 'es-ES', 'dd/MM/yyyy', 'HH:mm', 'ES', '127.0.0.1', 'Volca
 -- Read by Globals.InicializarVariablesGlobals; a slow-query alert only past 10 minutes.
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'TimeLimitChivatoSql', '600000');
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'TimeLimitFnIncidenciasDietario', '60');
+-- Read by the drivers' bulk permissions screen: the columns of CONDUCTOR_PERMISOS_MOBILE that are no permission.
+INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'columnas_ignorar_permisos_conductor_masivo', '["BOOKINGGO_ID","PERMISO","VALOR"]');
 -- the news page the main window asks for when it opens (the configuration server stand-in: no news, "0")
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'url_popups', 'http://www.auth-config.example/popups.php?company=%COMPANY%&id_company=%ID_COMPANY%');
 -- Read by Administracion.Company when it registers a company: the tables that an expired licence
@@ -47,9 +49,9 @@ INSERT INTO COMPANY_CONFIG (ID_COMPANY, NUM_DIAS_SERVICIOS_CERCANOS, NUM_DIAS_AV
     COLOR_COLABORADORES, GLOBAL_PASS, LITERAL_IMPUESTO, LITERAL_NIF, DIETARIO_ACCESO_MULTIPLE, MONEDA_PREFIJO, MONEDA_SUFIJO, TIMEZONE)
 VALUES (100, 7, 30, '-5658199', '-16744448', '-23296', '-8355712', '', 'I.V.A.', 'NIF', 0, '', ' €', 'Romance Standard Time');
 INSERT INTO EMPRESA (ID_COMPANY, COD_EMPRESA, NOMBRE, NIF, ABREVIATURA, DOMICILIO, COD_POSTAL, POBLACION, PROVINCIA, COD_PAIS, TELEFONO_1, EMAIL,
-    EMPRESA_PRINCIPAL, SERIE, COD_IVA, DIGITOS_COD_FACTURA, COD_MUNICIPIO)
+    EMPRESA_PRINCIPAL, SERIE, COD_IVA, DIGITOS_COD_FACTURA, COD_MUNICIPIO, ANY_EJERCICIO)
 VALUES (100, 1, 'Transportes Demo S.L.', 'B00000000', 'DEMO', 'Calle Mayor 1', '28001', 'Madrid', 'Madrid', 'ES', '910000000', 'demo@example.com',
-    1, 'A', 1, 6, 1);
+    1, 'A', 1, 6, 1, YEAR(GETDATE()));
 INSERT INTO EMPRESA_SERIE_FACTURA (ID_COMPANY, COD_EMPRESA, EJERCICIO, SERIE_AGRUPA, DESCRIPCION, SERIE_ABONO, VALOR_A, VALOR_B)
 VALUES (100, 1, YEAR(GETDATE()), 1, 'A', 'R', 0, 0);
 -- Password as ConsultaUsuario.Login checks it: CONTRA = HASHBYTES('SHA1', @CONTRA) with @CONTRA a varchar.
