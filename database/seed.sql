@@ -167,3 +167,56 @@ INSERT INTO GALLANEX_VALORES_FIJOS (TIPO, VALOR, DESCRIPCION_ES, DESCRIPCION_GB,
     ('ROLDIR3', '03', N'Unidad tramitadora', 'Processing unit', 3, 57),
     ('ROLDIR3', '04', N'Órgano proponente', 'Proposing body', 4, 58);
 GO
+-- The codes the code itself sets, compares or defaults to: notices I, purchase orders by litres L, diary coloured by
+-- CLIENTE, driver faults B/M/A, export formats 1-6 (xlsx, xls, txt, pdf, html, csv), INE 4 (discretionary services'
+-- default), lost items CONDUCTOR/ALMACEN/ESPERA/ENTREGADO and their claims A/C, route periodicities (the route
+-- filter's T, L, F, S, D, LS, LD, V; C is never an active route), accidents L/G/MG, P/C, A/C, expenses F/T, Facturae
+-- payment means 04; language levels (mandatory, never named) B/M/A; Facturae tax type 1 (IVA, the XML's code 01).
+INSERT INTO GALLANEX_VALORES_FIJOS (TIPO, VALOR, DESCRIPCION_ES, DESCRIPCION_GB, ORDENA, ID_REGISTRO) VALUES
+    ('APP_TIPO_NOTIF', 'I', N'Información', 'Information', 1, 59),
+    ('CARGA_ORDEN_COMPRA', 'L', N'Litros', 'Litres', 1, 60),
+    ('COLORES_DIETARIO', 'CLIENTE', N'Color del cliente', 'Customer colour', 1, 61),
+    ('FALTA_GRAVEDAD', 'B', N'Baja', 'Low', 1, 62),
+    ('FALTA_GRAVEDAD', 'M', N'Media', 'Medium', 2, 63),
+    ('FALTA_GRAVEDAD', 'A', N'Alta', 'High', 3, 64),
+    ('FORMAT_EXPORT', '1', N'Excel (.xlsx)', 'Excel (.xlsx)', 1, 65),
+    ('FORMAT_EXPORT', '2', N'Excel 97-2003 (.xls)', 'Excel 97-2003 (.xls)', 2, 66),
+    ('FORMAT_EXPORT', '3', N'Texto (.txt)', 'Text (.txt)', 3, 67),
+    ('FORMAT_EXPORT', '4', N'PDF (.pdf)', 'PDF (.pdf)', 4, 68),
+    ('FORMAT_EXPORT', '5', N'HTML (.html)', 'HTML (.html)', 5, 69),
+    ('FORMAT_EXPORT', '6', N'CSV (.csv)', 'CSV (.csv)', 6, 70),
+    ('INE', '4', N'Transporte discrecional', 'Private hire transport', 1, 71),
+    ('NIVELIDIOMA', 'B', N'Bajo', 'Low', 1, 72),
+    ('NIVELIDIOMA', 'M', N'Medio', 'Medium', 2, 73),
+    ('NIVELIDIOMA', 'A', N'Alto', 'High', 3, 74),
+    ('OBJPERDIDOESTADO', 'CONDUCTOR', N'En poder del conductor', 'With the driver', 1, 75),
+    ('OBJPERDIDOESTADO', 'ALMACEN', N'En almacén', 'In storage', 2, 76),
+    ('OBJPERDIDOESTADO', 'ESPERA', N'En espera de entrega', 'Awaiting delivery', 3, 77),
+    ('OBJPERDIDOESTADO', 'ENTREGADO', N'Entregado', 'Delivered', 4, 78),
+    ('OBJRECLAMACIONESTADO', 'A', N'No resuelta', 'Not resolved', 1, 79),
+    ('OBJRECLAMACIONESTADO', 'C', N'Resuelta', 'Resolved', 2, 80),
+    ('PERIODICIDAD', 'T', N'Todos los días', 'Every day', 1, 81),
+    ('PERIODICIDAD', 'L', N'Laborables (lunes a viernes)', 'Weekdays (Monday to Friday)', 2, 82),
+    ('PERIODICIDAD', 'F', N'Festivos (sábado y domingo)', 'Holidays (Saturday and Sunday)', 3, 83),
+    ('PERIODICIDAD', 'S', N'Sábados', 'Saturdays', 4, 84),
+    ('PERIODICIDAD', 'D', N'Domingos', 'Sundays', 5, 85),
+    ('PERIODICIDAD', 'LS', N'Lunes a sábado', 'Monday to Saturday', 6, 86),
+    ('PERIODICIDAD', 'LD', N'Lunes a viernes y domingos', 'Monday to Friday and Sundays', 7, 87),
+    ('PERIODICIDAD', 'V', N'Días a elegir', 'Chosen days', 8, 88),
+    ('PERIODICIDAD', 'C', N'Cancelada', 'Cancelled', 9, 89),
+    ('SINIESTRO_GRAVEDAD', 'L', N'Leve', 'Minor', 1, 90),
+    ('SINIESTRO_GRAVEDAD', 'G', N'Grave', 'Serious', 2, 91),
+    ('SINIESTRO_GRAVEDAD', 'MG', N'Muy grave', 'Very serious', 3, 92),
+    ('SINIESTRO_IMPUTACION', 'P', N'Propio', 'Own', 1, 93),
+    ('SINIESTRO_IMPUTACION', 'C', N'Contrario', 'Other party', 2, 94),
+    ('SINIESTRO_SITUACION', 'A', N'Abierto', 'Open', 1, 95),
+    ('SINIESTRO_SITUACION', 'C', N'Cerrado', 'Closed', 2, 96),
+    ('TIPO_GASTO', 'F', N'Factura', 'Invoice', 1, 97),
+    ('TIPO_GASTO', 'T', N'Ticket', 'Receipt', 2, 98),
+    ('FACTURAE_PAYMENT_MEANS', '04', N'Transferencia', 'Transfer', 1, 99),
+    ('FACTURAE_TAX_TYPE_CODES', '1', N'IVA', 'VAT', 1, 100);
+GO
+-- High-demand days: type A, with the colour (DATOS, R,G,B) the calendar paints it and its legend in.
+INSERT INTO GALLANEX_VALORES_FIJOS (TIPO, VALOR, DESCRIPCION_ES, DESCRIPCION_GB, ORDENA, ID_REGISTRO, DATOS) VALUES
+    ('TIPO_ALTA_DEMANDA', 'A', N'Alta demanda', 'High demand', 1, 101, '255,0,0');
+GO
