@@ -26,7 +26,9 @@ namespace Microsoft.Office.Interop.Excel
 
         public Workbook Open(string Filename, params object[] opciones)
         {
-            Workbook libro = new Workbook(this, new XLWorkbook(Filename));
+            // Read from a stream, so a workbook named .xls (as the program's own exports are) opens too.
+            Workbook libro;
+            using (var datos = System.IO.File.OpenRead(Filename)) libro = new Workbook(this, new XLWorkbook(datos));
             Abiertos.Add(libro);
             return libro;
         }

@@ -32,7 +32,8 @@ namespace DevExpress.XtraGrid
                         else if (v is string s) cell.Value = s;
                         else if (v != null) cell.Value = Convert.ToDouble(v);
                     }
-                wb.SaveAs(filePath);
+                // a stream, so an .xls name also gets the workbook (ClosedXML refuses other extensions)
+                using (var fs = System.IO.File.Create(filePath)) wb.SaveAs(fs);
             }
         }
 
@@ -41,7 +42,8 @@ namespace DevExpress.XtraGrid
             var cols = view.ExportColumns.ToList();
             var rows = new System.Collections.Generic.List<string[]> { cols.Select(c => c.Caption).ToArray() };
             for (int h = 0; h < view.DataRowCount; h++) rows.Add(cols.Select(c => view.GetRowCellDisplayText(h, c)).ToArray());
-            XtraPrinting.Native.TablePdf.Write(filePath, rows, cols.Select(c => (float)c.Width).ToArray());
+            // a column given no width takes the grid's default one, as the shown grid spreads them
+            XtraPrinting.Native.TablePdf.Write(filePath, rows, cols.Select(c => (float)(c.Width > 0 ? c.Width : 75)).ToArray());
         }
     }
 }

@@ -1,0 +1,227 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Capa_Negocio;
+using Capa_Presentacion.Comunes;
+using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
+
+namespace Tests
+{
+    /// <summary>Exports, imports and documents of the screens, with their dialogs answered as the user does.</summary>
+    [Collection("BD")]
+    public class ExportacionTests
+    {
+        static readonly string Carpeta = Path.Combine(Path.GetTempPath(), "exportacion-tests");
+
+        static T Campo<T>(object o, string nombre) => (T)o.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
+        static void Pulsar(object boton) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(boton, new object[] { EventArgs.Empty });
+
+        /// <summary>
+        /// Runs accion; each modal dialog it opens goes once to respuesta (which fills it and returns the button to press, or null to close it).
+        /// The press waits for the timer's tick to end, so the dialogs it opens are answered too.
+        /// </summary>
+        static void Dialogos(Func<Form, Control> respuesta, Action accion)
+        {
+            var vistos = new HashSet<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
+                if (f == null || !vistos.Add(f)) return;
+                var boton = respuesta(f);
+                if (boton == null) f.Close();
+                else f.BeginInvoke((Action)(() => Pulsar(boton)));
+            };
+            timer.Start();
+            try { accion(); }
+            finally { timer.Dispose(); }
+        }
+
+        /// <summary>The open-file dialog (under Mono) given the path and accepted.</summary>
+        static Control ElegirArchivo(Form f, string ruta)
+        {
+            f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = ruta;
+            return (Control)f.AcceptButton;
+        }
+
+        static List<string> Filas(string libro)
+        {
+            var excel = new Excel.Application();
+            var hoja = excel.Workbooks.Open(libro).Worksheets[1].UsedRange;
+            try { return Enumerable.Range(1, hoja.Rows.Count).Select(f => string.Join(";", Enumerable.Range(1, 20).Select(c => hoja.Cells[f, c].Text))).ToList(); }
+            finally { excel.Quit(); }
+        }
+
+        static string TextoPdf(string ruta)
+        {
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(ruta))
+                return string.Join("\n", pdf.GetPages().Select(p => p.Text));
+        }
+
+        [Theory]
+        [InlineData("1", ".xlsx")]
+        [InlineData("2", ".xls")]
+        [InlineData("4", ".pdf")]
+        public void ElGridDeClientesSeExportaConSusFilasYQuedaRegistrado(string formato, string extension)
+        {
+            int cod = Entorno.Cliente();
+            Directory.CreateDirectory(Carpeta);
+            string nombre = "clientes" + formato, ruta = Path.Combine(Carpeta, nombre + extension);
+            File.Delete(ruta);
+            using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente_Grid()))
+                Dialogos(f =>
+                {
+                    if (f is Frm_Exportar exportar)
+                    {
+                        exportar.TxtDirectorio.Text = Carpeta;
+                        exportar.TxtNombreArchivo.Text = nombre;
+                        exportar.CboTipo.EditValue = formato;
+                        return Campo<Control>(exportar, "BtAceptar");
+                    }
+                    if (f is Frm_Motivo)
+                    {
+                        f.Controls.Find("TxtMotivo", true)[0].Text = "AUDITORIA " + formato;
+                        return f.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.DialogResult == DialogResult.None);
+                    }
+                    return null;
+                }, grid.ExportarDatos);
+
+            var cliente = new ConsultaCliente().CargarFicha(cod);
+            string fila = $"{cod};{cliente.NOMBRE};{cliente.NIF}";
+            if (extension == ".pdf") Assert.Contains(cliente.NIF, TextoPdf(ruta));
+            else Assert.Contains(Filas(ruta), f => f.StartsWith(fila));
+            Assert.Contains(new ConsultaExportacionUsuario().ConsultaGrid().Rows.Cast<DataRow>(),
+                r => r["MOTIVO"].Equals("AUDITORIA " + formato) && Convert.ToInt32(r["NUMERO_REGISTROS"]) > 0);
+        }
+
+        [Fact]
+        public void SinMotivoNoSeExportaNiSeRegistra()
+        {
+            Entorno.Cliente();
+            Directory.CreateDirectory(Carpeta);
+            int exportaciones = new ConsultaExportacionUsuario().ConsultaGrid().Rows.Count;
+            using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente_Grid()))
+                Dialogos(f =>
+                {
+                    if (!(f is Frm_Exportar exportar)) return null;
+                    exportar.TxtDirectorio.Text = Carpeta;
+                    exportar.TxtNombreArchivo.Text = "sinmotivo";
+                    return Campo<Control>(exportar, "BtAceptar");
+                }, grid.ExportarDatos);
+            Assert.False(File.Exists(Path.Combine(Carpeta, "sinmotivo.xlsx")));
+            Assert.Equal(exportaciones, new ConsultaExportacionUsuario().ConsultaGrid().Rows.Count);
+        }
+
+        [Fact]
+        public void ElCuadroDeIngresosYGastosSeGuardaConSusCeldas()
+        {
+            Directory.CreateDirectory(Carpeta);
+            string ruta = Path.Combine(Carpeta, "ingresos.xls");
+            File.Delete(ruta);
+            using (var pantalla = new Capa_Presentacion.Modulos.Facturacion.Frm_IngresosVSGastos(Globals.Empresa_Activa))
+            {
+                Dialogos(f =>
+                {
+                    if (!(f is Frm_Exportar exportar)) return null;
+                    exportar.TxtDirectorio.Text = Carpeta;
+                    exportar.TxtNombreArchivo.Text = "ingresos";
+                    exportar.CboTipo.EditValue = "2";
+                    return Campo<Control>(exportar, "BtAceptar");
+                }, () => { Pantallas.Abrir(pantalla); Pulsar(Campo<Control>(pantalla, "BtExportar")); });
+                var hoja = Campo<DevExpress.XtraSpreadsheet.SpreadsheetControl>(pantalla, "spreadsheetIngresosVSGastos").Document.Worksheets[0];
+                var filas = Filas(ruta);
+                Assert.Equal(hoja.GetUsedRange().RowCount, filas.Count);
+                for (int f = 0; f < filas.Count; f++)
+                    Assert.Equal(string.Join(";", Enumerable.Range(0, 20).Select(c => hoja[f, c].Value.ToString())), filas[f]);
+                Assert.Contains(DateTime.Today.Year.ToString(), filas[0]);
+            }
+        }
+
+        [Fact]
+        public void LosAsistentesSeImportanDeUnLibroExcel()
+        {
+            Directory.CreateDirectory(Carpeta);
+            string ruta = Path.Combine(Carpeta, "asistentes.xlsx");
+            int cod = new ConsultaAsistente().RecuperaId() + 1;
+            // The workbook is written as the import reads it: the first sheet, headers in row 1.
+            var libro = new DevExpress.Spreadsheet.Workbook();
+            libro.Worksheets[0].Import(new object[,] {
+                { "COD_ASISTENTE", "NIF", "NOMBRE", "DOMICILIO", "COD_POSTAL", "POBLACION", "PROVINCIA", "TELEFONO_1", "TELEFONO_2", "NUM_SEGURIDAD_SOCIAL", "E_MAIL" },
+                { cod, "33333333P", "ASISTENTE IMPORTADO", null, 28001, "MADRID", null, null, null, null, null } }, 0, 0);
+            libro.SaveDocument(ruta, DevExpress.Spreadsheet.DocumentFormat.Xlsx);
+
+            Entorno.Sql("INSERT INTO COMPANY_CONFIG (ID_COMPANY, COLOR_PROPIOS, COLOR_AGREGADOS, COLOR_COLABORADORES) VALUES (@ID_COMPANY, '-16744448', '-23296', '-8355712')");
+            try
+            {
+                using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.Sistema.Frm_Configuraciones()))
+                {
+                    Campo<Control>(pantalla, "TxtRutaAsistente").Text = ruta;
+                    Dialogos(f => null, () => Pulsar(Campo<Control>(pantalla, "BtImportarAsistente")));
+                }
+            }
+            finally { Entorno.Sql("DELETE FROM COMPANY_CONFIG WHERE ID_COMPANY=@ID_COMPANY"); }
+            var asistente = new ConsultaAsistente().CargarFicha(cod);
+            Assert.Equal("ASISTENTE IMPORTADO", asistente.NOMBRE);
+            Assert.Equal("28001", asistente.COD_POSTAL);
+            Assert.Equal("A", asistente.ESTADO);
+        }
+
+        [Fact]
+        public void LasNominasDeUnPdfSeSeparanPorElNifDeCadaConductor()
+        {
+            Directory.CreateDirectory(Carpeta);
+            Directory.CreateDirectory(Globals.TEMP_PATH_IMPRESIONES);
+            int tipo = new ConsultaConductorTipo().RecuperaId() + 1, cod = new ConsultaConductor().RecuperaId() + 1;
+            Assert.Equal(1, new ConductorTipo { COD_CONDUCTOR_TIPO = tipo, DESCRIPCION = "NOMINAS" }.Insert());
+            string[] nifs = { "48151623K", "42424242Y", "31415926B" };
+            for (int i = 0; i < nifs.Length; i++)
+                Assert.Equal(1, new Conductor { COD_CONDUCTOR = cod + i, NOMBRE = "CONDUCTOR NOMINA " + i, NIF = nifs[i], TIPO = "P", ESTADO = "A", COD_CONDUCTOR_TIPO = tipo, COD_EMPRESA = Globals.Empresa_Activa }.Insert());
+            // Three payslip pages: two of the first driver, one of the second, none of the third.
+            string ruta = Path.Combine(Carpeta, "nominas.pdf");
+            DevExpress.XtraPrinting.Native.SystemFonts.Register();
+            var pdf = new PdfSharp.Pdf.PdfDocument();
+            foreach (var texto in new[] { "NIF 48151623K hoja 1", "NIF 42424242Y", "NIF 48151623K hoja 2" })
+                using (var g = PdfSharp.Drawing.XGraphics.FromPdfPage(pdf.AddPage()))
+                    g.DrawString(texto, new PdfSharp.Drawing.XFont("Arial", 12), PdfSharp.Drawing.XBrushes.Black, 50, 100);
+            pdf.Save(ruta);
+            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_PublicarNominas()))
+            {
+                Dialogos(f => ElegirArchivo(f, ruta), () => Pulsar(Campo<Control>(pantalla, "BtSeleccionarArchivo")));
+                var filas = ((DataTable)Campo<DevExpress.XtraGrid.GridControl>(pantalla, "GridConductores").DataSource).Rows.Cast<DataRow>()
+                    .Where(r => Convert.ToInt32(r["COD_CONDUCTOR"]) >= cod).OrderBy(r => r["COD_CONDUCTOR"]).Select(r => r["NOMINA"]).ToList();
+                Assert.Equal(2, PdfSharp.Pdf.IO.PdfReader.Open((string)filas[0], PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);
+                Assert.Equal(new[] { "hoja 1", "hoja 2" }, TextoPdf((string)filas[0]).Split('\n').Select(t => t.Substring(t.Length - 6)));
+                Assert.Equal("NIF 42424242Y", TextoPdf((string)filas[1]));
+                Assert.Equal(DBNull.Value, filas[2]);
+            }
+        }
+
+        [Fact]
+        public void LaFirmaDelCorreoSeMuestraSeEditaYSeGuarda()
+        {
+            var cuenta = new EmpresaConfigMail { COD_EMPRESA = Globals.Empresa_Activa, DESCRIPCION = "CUENTA FIRMA", CORREO = "envios@example.com", USAR_OUTLOOK = true, CONTRASENA = "",
+                SERVIDOR_SALIDA = "", NOMBRE = "", USUARIO = "", DIRECCION_ENVIO_COPIA = "", FIRMA = "<html><body><p>Un saludo,<br><b>Transportes Prueba</b></p></body></html>" };
+            Assert.Equal(1, cuenta.Insert());
+            int id = new ConsultaEmpresaConfigMail().RecuperaId(Globals.Empresa_Activa);
+            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Empresa.Frm_Empresa_ConfigMail(Globals.Empresa_Activa, id)))
+            {
+                Assert.Equal("Un saludo,\nTransportes Prueba", pantalla.TxtFirmaMail.Text);
+                Dialogos(f =>
+                {
+                    var editor = (Frm_Texto_RichEdit)f;
+                    Assert.Equal(pantalla.TxtFirmaMail.Text, editor.TxtTexto.Text);
+                    editor.TxtTexto.AppendText("\nReservas");
+                    return f.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.DialogResult == DialogResult.None);
+                }, () => Pulsar(Campo<Control>(pantalla, "BtModificarCuentaCorreo")));
+                Pulsar(Campo<Control>(pantalla, "BtAceptar"));
+            }
+            string firma = new ConsultaEmpresaConfigMail().CargarFicha(Globals.Empresa_Activa, id).FIRMA;
+            Assert.Contains("Transportes Prueba<br>Reservas", firma);
+        }
+    }
+}
