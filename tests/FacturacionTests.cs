@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), quarterly invoices (BtExportarFacturas), income (BtIngresosVSGastos), collections (BtGestionCobros, BtRepartoCobros, BtCobrosAnulados, BtCobrosOnline), the invoicing runs (BtUltimasRemesas), the invoicing statistics (BtEstadisticasFacturacion) and the checks of Frm_Facturacion before it invoices.</summary>
+    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), quarterly invoices (BtExportarFacturas), income (BtIngresosVSGastos), collections (BtGestionCobros, BtRepartoCobros, BtCobrosAnulados, BtCobrosOnline), the invoicing runs (BtUltimasRemesas), the invoicing statistics (BtEstadisticasFacturacion), invoicing between companies (BtFacturacionEntreEmpresas) and the checks of Frm_Facturacion before it invoices.</summary>
     [Collection("BD")]
     public class FacturacionTests
     {
@@ -316,6 +316,27 @@ namespace Tests
             var servicios = new ConsultaServicioDiscrecional();
             Assert.NotEqual(string.Empty, servicios.CargarFicha(cerrado.COD_SERV_DISCRE, "A").COD_FACTURA);
             Assert.Equal(string.Empty, servicios.CargarFicha(abierto.COD_SERV_DISCRE, "A").COD_FACTURA);
+        }
+
+        [Fact]
+        public void EntreEmpresas_ServiciosConVehiculosPropiosFacturadosPorOtraHastaMarcarlos()
+        {
+            // FrmFacturacionEntreEmpresas: the period's services done with this company's vehicles and invoiced by another (its abbreviation opens the invoice code),
+            // pending until MarcarComoLiquidados marks the chosen ones
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701EMP", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            var dia = new DateTime(2026, 10, 20);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "PRESTADO", COD_CLIENTE = Entorno.Cliente(), COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+            Entorno.Sql("UPDATE SERV_DISCRE SET COD_FACTURA='DST2026-01-00007' WHERE ID_COMPANY=@ID_COMPANY AND COD_SERV_DISCRE=@P0", servicio.COD_SERV_DISCRE);
+            var facturacion = new Facturacion();
+            Func<bool, bool> listado = pendientes => Entorno.EnGrid(facturacion.FacturacionEntreEmpresas(Globals.Empresa_Activa, "DST", dia, dia, pendientes), "CODIGO", servicio.COD_SERV_DISCRE);
+            Assert.True(listado(true));
+            Assert.False(Entorno.EnGrid(facturacion.FacturacionEntreEmpresas(Globals.Empresa_Activa, "OTR", dia, dia, true), "CODIGO", servicio.COD_SERV_DISCRE));
+
+            Assert.True(facturacion.MarcarComoLiquidados(Globals.Empresa_Activa, "DST", dia, dia, true, new List<int> { servicio.COD_SERV_DISCRE }, new List<int>()));
+            Assert.False(listado(true));
+            Assert.True(listado(false));
         }
     }
 }

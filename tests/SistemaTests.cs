@@ -237,8 +237,8 @@ namespace Tests
             var login = new Login();
             Assert.Contains(login.GetIdCompanyDescripcion().Rows.Cast<DataRow>(), r => (int)r["ID_COMPANY"] == Entorno.ID_COMPANY && (string)r["COD_EMP"] == Entorno.COD_EMP);
             DataRow[] accesos = login.GetCompanyFechaAcceso(DateTime.Now.AddDays(-93), DateTime.Today).Rows.Cast<DataRow>().Where(r => (int)r["ID_COMPANY"] == Entorno.ID_COMPANY).ToArray();
-            Assert.Equal("LOGIN_OV", accesos.Single()["TIPO"]);
-            Assert.Equal(DateTime.Today, accesos[0]["FECHA"]);
+            Assert.Equal(DateTime.Today, accesos.Single(r => (string)r["TIPO"] == "LOGIN_OV")["FECHA"]);
+            Assert.DoesNotContain(accesos, r => (string)r["TIPO"] == "SOPORTE" || (string)r["TIPO"] == "ANTIGUO");
         }
 
         [Fact]

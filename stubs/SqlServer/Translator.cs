@@ -317,9 +317,16 @@ public sealed class Translator
         // SQLite: UPDATE T AS a SET col = … FROM (the other tables) WHERE (join conditions) AND (where).
         var sets = string.Join(", ", up.SetClauses.OfType<AssignmentSetClause>().Select(sc =>
             "[" + sc.Column.MultiPartIdentifier.Identifiers.Last().Value + "] = " + Emit(sc.NewValue)));
+        string alias = aliased.Alias?.Value ?? aliased.SchemaObject.BaseIdentifier.Value;
+        // The target on the kept side of an outer join can't leave the FROM: when SET reads the target alone,
+        // its rows are picked by rowid from the whole FROM, as DELETE does.
+        if (UnderOuterJoin(up.FromClause, aliased) && up.SetClauses.OfType<AssignmentSetClause>().All(sc => Descendants(sc.NewValue).Prepend(sc.NewValue).OfType<ColumnReferenceExpression>()
+                .All(c => c.MultiPartIdentifier == null || c.MultiPartIdentifier.Count == 1 || c.MultiPartIdentifier.Identifiers[^2].Value.Equals(alias, StringComparison.OrdinalIgnoreCase))))
+            return $"UPDATE {TableName(aliased.SchemaObject)} AS [{alias}] SET {sets} WHERE rowid IN (SELECT [{alias}].rowid FROM {string.Join(", ", up.FromClause.TableReferences.Select(Emit))}"
+                + (up.WhereClause != null ? " WHERE " + Emit(up.WhereClause.SearchCondition) : "") + ")";
         var (from, cond) = FromWithout(up.FromClause, aliased);
         string where = string.Join(" AND ", new[] { cond, up.WhereClause != null ? "(" + Emit(up.WhereClause.SearchCondition) + ")" : null }.Where(x => x != null));
-        return $"UPDATE {TableName(aliased.SchemaObject)} AS [{aliased.Alias?.Value ?? aliased.SchemaObject.BaseIdentifier.Value}] SET {sets}"
+        return $"UPDATE {TableName(aliased.SchemaObject)} AS [{alias}] SET {sets}"
             + (from != null ? " FROM " + from : "") + (where.Length > 0 ? " WHERE " + where : "");
     }
 
@@ -397,6 +404,22 @@ public sealed class Translator
 
     (FromClause clause, string table) argsFrom;
     static bool HasColumn(TSqlFragment f) => f is ColumnReferenceExpression || Kids(f).Any(HasColumn);
+    static IEnumerable<TSqlFragment> Descendants(TSqlFragment f) => Kids(f).SelectMany(k => Descendants(k).Prepend(k));
+
+    /// <summary>Whether the table sits in an outer join other than as its first side itself (which FromWithout takes out).</summary>
+    static bool UnderOuterJoin(FromClause fc, NamedTableReference target)
+    {
+        bool Has(TableReference r) => r == target || (r is JoinTableReference j && (Has(j.FirstTableReference) || Has(j.SecondTableReference)))
+            || (r is JoinParenthesisTableReference p && Has(p.Join));
+        bool Walk(TableReference r) => r switch
+        {
+            QualifiedJoin q when q.QualifiedJoinType != QualifiedJoinType.Inner => (q.FirstTableReference != target && Has(q.FirstTableReference)) || Has(q.SecondTableReference),
+            JoinTableReference j => Walk(j.FirstTableReference) || Walk(j.SecondTableReference),
+            JoinParenthesisTableReference p => Walk(p.Join),
+            _ => false
+        };
+        return fc.TableReferences.Any(Walk);
+    }
 
     static IEnumerable<NamedTableReference> Tables(FromClause fc)
     {
