@@ -31,9 +31,12 @@ namespace Capa_Presentacion.Utiles
             return Traducir(tag, Globals.AppIdiomaDefecto);
         }
 
+        static readonly System.Resources.ResourceManager EtiquetasES = new System.Resources.ResourceManager("Capa_Presentacion.Reports.Etiquetas.ES.Resource", typeof(Utilidades).Assembly);
+
         /// <summary>
-        /// Traduce una etiqueta al idioma indicado (es-ES, en-GB...) con las traducciones que ha
-        /// cargado la capa de negocio; si no hay traducción cargada devuelve la propia etiqueta.
+        /// Traduce una etiqueta al idioma indicado (es-ES, en-GB...): el inglés con las traducciones que
+        /// ha cargado la capa de negocio, los demás con las etiquetas españolas (Reports/Etiquetas/ES,
+        /// como HtmlTemplates); si no hay traducción devuelve la propia etiqueta.
         /// </summary>
         public static string Traducir(string tag, string idioma)
         {
@@ -41,6 +44,8 @@ namespace Capa_Presentacion.Utiles
             string texto = null;
             if (idioma != null && idioma.StartsWith("en", StringComparison.OrdinalIgnoreCase) && Globals.listaTraduccionesENG != null)
                 Globals.listaTraduccionesENG.TryGetValue(tag, out texto);
+            else
+                texto = EtiquetasES.GetString(tag);
             if (string.IsNullOrEmpty(texto)) return tag;
             if (Globals.LiteralImpuesto != null) texto = texto.Replace("%IMPUESTO%", Globals.LiteralImpuesto);
             if (Globals.LiteralNIF != null) texto = texto.Replace("%NIF%", Globals.LiteralNIF);

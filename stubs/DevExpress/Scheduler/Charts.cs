@@ -307,6 +307,7 @@ namespace DevExpress.XtraCharts
         public ChartControl()
         {
             DoubleBuffered = true;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             BackColor = Color.White;
             Series.Changed = Invalidate;
         }
