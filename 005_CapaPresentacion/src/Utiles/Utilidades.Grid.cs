@@ -330,7 +330,8 @@ namespace Capa_Presentacion.Utiles
             using (var ms = new System.IO.MemoryStream())
             {
                 gv.SaveLayoutToStream(ms);
-                layout.XML_LAYOUT = System.Text.Encoding.UTF8.GetString(ms.ToArray());
+                // without the UTF-8 byte order mark, which the VARCHAR column would keep as '?'
+                layout.XML_LAYOUT = System.Text.Encoding.UTF8.GetString(ms.ToArray()).TrimStart('\uFEFF');
             }
             if (new ConsultaGridCustomLayout().Existe(layout.COD_USUARIO, nombre)) layout.Update();
             else layout.Insert();
