@@ -32,7 +32,7 @@ namespace Tests
             Auth("DELETE FROM AUTH WHERE ID_COMPANY=@ID; DELETE FROM SERVIDORES WHERE ID=@ID; DELETE FROM SERVIDORES_ALMACENAMIENTO WHERE ID=@ID; DELETE FROM CONFIG WHERE ID_COMPANY=@ID;");
             Auth("INSERT INTO SERVIDORES (ID, DESCRIPCION, CAD_CONN, TIPO) VALUES (@ID, 'PRUEBAS', @CAD_CONN, 'SQL');"
                 + "INSERT INTO SERVIDORES_ALMACENAMIENTO (ID, CAD_CONN, TIPO) VALUES (@ID, '', 'LOCAL');"
-                + "INSERT INTO CONFIG (ID_COMPANY, sAppDateFormat, sAppLang) VALUES (@ID, 'dd/MM/yyyy', 'es-ES');"
+                + "INSERT INTO CONFIG (ID_COMPANY, sAppDateFormat, sAppLang, sAppHoraFormat, sAppPaisDefecto, sAppVehiculosVisiblesDietario, sCompresionEscaneo, sAppServiciosCercanos, sAppNumDiasAvisoCaducidades) VALUES (@ID, 'dd/MM/yyyy', 'es-ES', 'HH:mm', 'ES', '20', '50', '7', '30');"
                 + "INSERT INTO AUTH (ID_COMPANY, COD_EMP, ID_SERVIDOR, ID_SERVIDOR_ALMACENAMIENTO, FECHA_EXP, TIPO_EMPRESA) VALUES (@ID, @COD_EMP, @ID, @ID, @FECHA_EXP, 'E');",
                 Crypt.Encrypt(servidor + "Volcano_Demo", Globals.CryptPass));
 
@@ -46,7 +46,10 @@ namespace Tests
             Globals.AppDateFormat = Convert.ToString(dt_conn.Rows[0]["sAppDateFormat"]);
 
             if (!new ConsultaEmpresa().Existe(1))
-                Sql("INSERT INTO EMPRESA (ID_COMPANY, COD_EMPRESA, NOMBRE, EMPRESA_PRINCIPAL) VALUES (@ID_COMPANY, 1, 'EMPRESA DE PRUEBAS', 1);");
+                Sql("INSERT INTO EMPRESA (ID_COMPANY, COD_EMPRESA, NOMBRE, EMPRESA_PRINCIPAL, ANY_EJERCICIO) VALUES (@ID_COMPANY, 1, 'EMPRESA DE PRUEBAS', 1, YEAR(GETDATE()));"
+                    // the company's settings, as the demo company's in database/seed.sql
+                    + "INSERT INTO COMPANY_CONFIG (ID_COMPANY, NUM_DIAS_SERVICIOS_CERCANOS, NUM_DIAS_AVISO_CADUCIDADES, COLOR_DIETARIO, COLOR_PROPIOS, COLOR_AGREGADOS, COLOR_COLABORADORES, LITERAL_IMPUESTO, LITERAL_NIF, DIETARIO_ACCESO_MULTIPLE, MONEDA_SUFIJO) "
+                    + "VALUES (@ID_COMPANY, 7, 30, '-5658199', '-16744448', '-23296', '-8355712', 'I.V.A.', 'NIF', 0, ' €');");
             Globals.Empresa_Activa = new ConsultaEmpresa().CargarFichaEmpresaPrincipal().COD_EMPRESA;
             Globals.SerieFact_Activa = "A";
             // Frm_Login: the session's user and machine

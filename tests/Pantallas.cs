@@ -41,8 +41,8 @@ namespace Tests
             typeof(Control).GetMethod("OnDoubleClick", flags).Invoke(tabla, new object[] { new MouseEventArgs(MouseButtons.Left, 2, rect.X + 2, rect.Y + 2, 0) });
         }
 
-        /// <summary>Runs accion and returns the first TDialogo it shows modally, closed once shown.</summary>
-        public static TDialogo Dialogo<TDialogo>(Action accion) where TDialogo : Form
+        /// <summary>Runs accion and returns the first TDialogo it shows modally, closed once shown (alMostrar sees it open).</summary>
+        public static TDialogo Dialogo<TDialogo>(Action accion, Action<TDialogo> alMostrar = null) where TDialogo : Form
         {
             TDialogo abierto = null;
             var timer = new Timer { Interval = 50 };
@@ -51,6 +51,7 @@ namespace Tests
                 abierto = Application.OpenForms.OfType<TDialogo>().FirstOrDefault(f => f.Visible);
                 if (abierto == null) return;
                 timer.Stop();
+                alMostrar?.Invoke(abierto);
                 abierto.Close();
             };
             timer.Start();

@@ -366,9 +366,9 @@ namespace Capa_Presentacion.Agenda
 
         private void Frm_Agenda_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            // Closing is always cancelled, so the form stays open; the designer also hides the
-            // control box.
-            e.Cancel = true;
+            // The user can't close it (the designer also hides the control box); it closes with the
+            // main window, which a cancelled child would keep open.
+            e.Cancel = e.CloseReason != System.Windows.Forms.CloseReason.MdiFormClosing;
         }
 
         private void ChkVerTodos_CheckedChanged(object sender, EventArgs e)

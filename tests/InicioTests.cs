@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using Capa_Negocio;
+using Capa_Presentacion;
+using Capa_Presentacion.Inicio;
+using Capa_Presentacion.UserControls;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The start: the login screen and the main window, as Program.Main joins them, under Xvfb.</summary>
+    [Collection("BD")]
+    public class InicioTests
+    {
+        static bool servidorIniciado;
+
+        /// <summary>The configuration server stand-in, reached through the proxy as http_proxy makes ./build.sh start reach it.</summary>
+        static void ServidorDeConfiguracion()
+        {
+            if (servidorIniciado) return;
+            var libre = new TcpListener(IPAddress.Loopback, 0);
+            libre.Start();
+            int puerto = ((IPEndPoint)libre.LocalEndpoint).Port;
+            libre.Stop();
+            string auth = "Data Source=127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433") + ";Initial Catalog=Volcano_Auth;User ID=sa;Password=sa";
+            new Thread(() => ConfigServerStandIn.Program.Main(new[] { "--port", puerto.ToString(), "--conn", auth })) { IsBackground = true }.Start();
+            for (int i = 0; i < 50 && !Conecta(puerto); i++) Thread.Sleep(100);
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + puerto);
+            servidorIniciado = true;
+        }
+
+        static bool Conecta(int puerto)
+        {
+            try { using (new TcpClient("127.0.0.1", puerto)) return true; }
+            catch (SocketException) { return false; }
+        }
+
+        static string Entrar(Frm_Login login, string empresa, string usuario, string contrasena)
+        {
+            login.Controls.Find("TxtCodEmpresa", true)[0].Text = empresa;
+            login.Controls.Find("TxtUsuario", true)[0].Text = usuario;
+            login.Controls.Find("TxtContrasena", true)[0].Text = contrasena;
+            string aviso = null;
+            Pantallas.Dialogo<Uc_MessageBox>(() => ((Button)login.Controls.Find("BtAceptar", true)[0]).PerformClick(), m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
+            return aviso;
+        }
+
+        [Fact]
+        public void ElAccesoCompruebaEmpresaYContrasenaYDejaLaSesionAbierta()
+        {
+            ServidorDeConfiguracion();
+            using (var login = Pantallas.Abrir(new Frm_Login()))
+            {
+                Assert.Equal("MCodigoEmpresaNoExiste", Entrar(login, "NOEXISTE", "PRUEBAS", "pruebas"));
+                Assert.Equal("MUsuarioOContrasenaIncorrectos", Entrar(login, Entorno.COD_EMP, "PRUEBAS", "otra"));
+                Assert.NotEqual(DialogResult.OK, login.DialogResult);
+
+                Assert.Null(Entrar(login, Entorno.COD_EMP, "PRUEBAS", "pruebas"));
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+                Assert.Equal(Entorno.ID_COMPANY, Globals.ID_COMPANY);
+                Assert.Equal("PRUEBAS", Globals.LoggedUser);
+            }
+        }
+
+        /// <summary>Every item of every ribbon page, clicked as the user clicks it; the dialogs it opens are closed once shown.</summary>
+        [Fact]
+        public void LaVentanaPrincipalAbreLaPantallaDeCadaBotonYCierraLaSesion()
+        {
+            ServidorDeConfiguracion();
+            var fallos = new List<string>();
+            ThreadExceptionEventHandler error = (s, e) => fallos.Add(e.Exception.ToString());
+            Application.ThreadException += error;
+            var cerrar = new System.Windows.Forms.Timer { Interval = 100 };
+            cerrar.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) f.Close(); };
+            cerrar.Start();
+            var principal = Pantallas.Abrir(new Frm_Main());
+            try
+            {
+                var paginas = principal.Controls.OfType<Control>().SelectMany(Todos).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Where(b => b.Tag is DevExpress.XtraBars.Ribbon.RibbonPage).ToList();
+                Assert.NotEmpty(paginas);
+                foreach (var pagina in paginas.Where(p => p.Visible))
+                {
+                    pagina.PerformClick();
+                    Application.DoEvents();
+                    var botones = principal.Controls.OfType<Control>().SelectMany(Todos).OfType<GroupBox>().Where(g => g.Visible)
+                        .SelectMany(g => g.Controls.OfType<ToolStrip>()).SelectMany(t => t.Items.OfType<ToolStripItem>()).ToList();
+                    foreach (var boton in botones.Where(b => b.Available && b.Enabled).SelectMany(Clicables).ToList())
+                    {
+                        try { boton.PerformClick(); Application.DoEvents(); }
+                        // a browser or an outside program (videos, remote support) is not on the test machine
+                        catch (Exception ex) when (!ex.StackTrace.Contains("System.Diagnostics.Process.Start")) { fallos.Add(pagina.Text + " / " + boton.Text + ": " + ex); }
+                        catch (Exception) { }
+                        foreach (Form hijo in principal.MdiChildren.Where(h => !(h is Capa_Presentacion.Agenda.Frm_Agenda))) hijo.Close();
+                    }
+                }
+                Assert.True(fallos.Count == 0, string.Join(Environment.NewLine, fallos));
+
+                var salir = principal.Controls.OfType<Control>().SelectMany(Todos).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripItem>()).First(b => b.Text == "Logout");
+                Assert.True(salir.Enabled);
+                salir.PerformClick();
+                Application.DoEvents();
+                Assert.True(Globals.Logout);
+                Assert.False(principal.Visible, string.Join(", ", principal.MdiChildren.Select(h => h.GetType().Name)));
+            }
+            finally
+            {
+                cerrar.Dispose();
+                Application.ThreadException -= error;
+                Globals.Logout = false;
+                if (!principal.IsDisposed) principal.Dispose();
+            }
+        }
+
+        /// <summary>The item, or the items its drop-down shows (galleries and sub-menus fill it as it opens).</summary>
+        static IEnumerable<ToolStripItem> Clicables(ToolStripItem item)
+        {
+            if (!(item is ToolStripDropDownItem menu)) return new[] { item };
+            menu.ShowDropDown();
+            Application.DoEvents();
+            var items = menu.DropDownItems.OfType<ToolStripItem>().Where(i => i.Available && i.Enabled && !(i is ToolStripSeparator) && !(i is ToolStripLabel)).ToList();
+            menu.HideDropDown();
+            return items.SelectMany(Clicables);
+        }
+
+        static IEnumerable<Control> Todos(Control c) => new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(Todos));
+    }
+}
