@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Main records: clients, drivers, vehicles, suppliers, companies, staff, mechanics, collaborators (BtCliente, BtConductor, BtVehiculo, BtProveedor, BtEmpresa, BtPersonal, BtMecanicos, BtColaborador),
-    /// documents (BtConductorDocumento, BtPersonalDocumento, BtVehiculoDocumento, BtEmpresaDocumento, BtCompanyDocumento), expiry alarms, the drivers' app permissions (BtConductorPermisosDriverMasivo).</summary>
+    /// documents (BtConductorDocumento, BtPersonalDocumento, BtVehiculoDocumento, BtEmpresaDocumento, BtCompanyDocumento), expiry alarms, the drivers' app permissions (BtConductorPermisosDriverMasivo), checking the drivers' timesheets (BtComprobarRegistroHorario).</summary>
     [Collection("BD")]
     public class MantPrincipalesTests
     {
@@ -287,6 +287,33 @@ namespace Tests
             jefe.ES_JEFE_DE_TRAFICO = true;
             Assert.Equal(1, jefe.Update());
             Assert.True(Convert.ToBoolean(fila()["ES_JEFE_DE_TRAFICO"]));
+        }
+
+        [Fact]
+        public void RegistroHorario_JornadasDelPeriodoYLasVerificadas()
+        {
+            // Frm_Conductor_RegistroHorario: each active driver's working days of the period and how many are verified (ConsultaConductoresCierresJornada);
+            // Frm_CambiarHoraJornada saves a day (ConductorJornada, numbered per driver) and verifies it
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR JORNADAS", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var inicio = new DateTime(2026, 2, 1);
+            Func<int, ConductorJornada> jornada = dia =>
+            {
+                var j = new ConductorJornada { COD_CONDUCTOR = conductor.COD_CONDUCTOR, FECHA_JORNADA = inicio.AddDays(dia), TURNO_1_INI = inicio.AddDays(dia).AddHours(8), TURNO_1_FIN = inicio.AddDays(dia).AddHours(16) };
+                Assert.Equal(1, j.Insert());
+                return j;
+            };
+            ConductorJornada primera = jornada(0);
+            jornada(27);
+            jornada(28);
+            Assert.Equal(primera.ID_JORNADA + 2, new ConsultaConductorJornada().RecuperaId(conductor.COD_CONDUCTOR));
+            Func<DataRow> fila = () => new ConsultaConductorJornada().ConsultaConductoresCierresJornada(conductor.COD_CONDUCTOR, 0, inicio, inicio.AddDays(27)).Rows.Cast<DataRow>().Single();
+            Assert.Equal(2, Convert.ToInt32(fila()["TOTAL_JORNADAS"]));
+            Assert.Equal(0, Convert.ToInt32(fila()["TOTAL_VERIFICADO"]));
+
+            primera.VERIFICADO = true;
+            Assert.Equal(1, primera.Update());
+            Assert.Equal(1, Convert.ToInt32(fila()["TOTAL_VERIFICADO"]));
         }
     }
 }

@@ -202,7 +202,11 @@ namespace Tests
             var p = new ListaParamsProc();
             p.Add("ID", System.Data.SqlDbType.Int, Entorno.ID_COMPANY);
             Assert.NotEqual(-1, InterfaceSQL.EjecutarComandoSQL("UPDATE CONFIG SET sAppVehiculosVisiblesDietario='12', sAppLang='ca-ES', sAppHoraFormat='HH:mm', sCompresionEscaneo='40' WHERE ID_COMPANY=@ID", p, Globals.sqlConnAuth));
-            Entorno.Sql("INSERT INTO COMPANY_CONFIG (ID_COMPANY, NUM_DIAS_SERVICIOS_CERCANOS, NUM_DIAS_AVISO_CADUCIDADES, LITERAL_IMPUESTO, LITERAL_NIF, MONEDA_PREFIJO, MONEDA_SUFIJO, GLOBAL_PASS) VALUES (@ID_COMPANY, 3, 45, 'IGIC', 'CIF', '', ' €', '')");
+            CompanyConfig antes = new ConsultaCompanyConfig().CargarFicha(Entorno.ID_COMPANY);
+            const string cambio = "UPDATE COMPANY_CONFIG SET NUM_DIAS_AVISO_CADUCIDADES=@P0, LITERAL_IMPUESTO=@P1, MONEDA_SUFIJO=' €' WHERE ID_COMPANY=@ID_COMPANY";
+            bool habia = Entorno.Sql(cambio, 45, "IGIC") == 1;
+            if (!habia)
+                Entorno.Sql("INSERT INTO COMPANY_CONFIG (ID_COMPANY, NUM_DIAS_SERVICIOS_CERCANOS, NUM_DIAS_AVISO_CADUCIDADES, LITERAL_IMPUESTO, LITERAL_NIF, MONEDA_PREFIJO, MONEDA_SUFIJO, GLOBAL_PASS) VALUES (@ID_COMPANY, 3, 45, 'IGIC', 'CIF', '', ' €', '')");
             decimal limite = Globals.TimeLimitChivatoSql;
             try
             {
@@ -217,7 +221,8 @@ namespace Tests
             finally
             {
                 Globals.TimeLimitChivatoSql = limite;
-                Entorno.Sql("DELETE FROM COMPANY_CONFIG WHERE ID_COMPANY=@ID_COMPANY");
+                if (habia) Entorno.Sql(cambio, antes.NUM_DIAS_AVISO_CADUCIDADES, antes.LITERAL_IMPUESTO);
+                else Entorno.Sql("DELETE FROM COMPANY_CONFIG WHERE ID_COMPANY=@ID_COMPANY");
             }
         }
 

@@ -459,6 +459,8 @@ public sealed partial class Engine : IDisposable
         try
         {
             string name = proc.Split('.').Last().Trim('[', ']');
+            // SQL Server matches parameter names ignoring trailing spaces ("@A " is @A).
+            foreach (var a in args) a.Name = a.Name.TrimEnd();
             var frame = new Frame();
             if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
             {
