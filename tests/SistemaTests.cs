@@ -9,7 +9,7 @@ namespace Tests
 {
     /// <summary>Users and access: the users' screen (BtUsuarios), the login's checks and configuration, devices (BtEquipos), modules (BtModulos),
     /// the audit (BtAuditoria), the last accesses (BtLogsLogins), registering a company (BtAltaCompany), changing company (BtCambioEmpresa),
-    /// the virtual office's accesses (BtLogsAccesos), the data transferred (BtLogTransferencias), SQL statements for every server (BtSQL), restoring grid columns (BtRestaurarColumnas).</summary>
+    /// the virtual office's accesses (BtLogsAccesos), the data transferred (BtLogTransferencias), SQL statements for every server (BtSQL), restoring grid columns (BtRestaurarColumnas), the drivers' app tokens (BtConductorTokens).</summary>
     [Collection("BD")]
     public class SistemaTests
     {
@@ -300,6 +300,19 @@ namespace Tests
             Assert.Equal(1, new GridCustomLayout { COD_USUARIO = Globals.LoggedUserID, NOMBRE_GRID = "Frm_Cliente_Grid" }.Delete());
             Assert.False(listada());
             Assert.False(new ConsultaGridCustomLayout().Existe(Globals.LoggedUserID, "Frm_Cliente_Grid"));
+        }
+
+        [Fact]
+        public void TokensConductor_ListadosConSuConductorYBorrados()
+        {
+            // The driver's app registers its notification token; Frm_ConductorToken_Grid lists it with the driver's name and its delete removes it (ConductorTokenNotificacion.Delete)
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR MOVIL", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            Entorno.Sql("INSERT INTO CONDUCTOR_TOKEN_NOTIFICACION (ID_COMPANY, COD_CONDUCTOR, COD_TOKEN_NOTIFICACION, FECHA_HORA_REGISTRO, ORIGEN, TOKEN) VALUES (@ID_COMPANY, @P0, 1, @P1, 'ANDROID', 'tok-123')", conductor.COD_CONDUCTOR, DateTime.Now);
+            Func<DataRow> fila = () => new ConsultaConductorTokenNotificacion().ConsultaGrid().Rows.Cast<DataRow>().SingleOrDefault(r => Convert.ToInt32(r["COD_CONDUCTOR"]) == conductor.COD_CONDUCTOR);
+            Assert.Equal("CONDUCTOR MOVIL", fila()["CONDUCTOR"]);
+            Assert.Equal(1, new ConductorTokenNotificacion { COD_CONDUCTOR = conductor.COD_CONDUCTOR, COD_TOKEN_NOTIFICACION = 1 }.Delete());
+            Assert.Null(fila());
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Tests
 {
     /// <summary>Workshop: orders (BtTallerPartesTrabajo), articles and their families (BtTallerArticulos, BtFamiliaArticulos), operations (BtTallerOperaciones),
     /// labour (BtTallerManosDeObra), maintenance plans (BtTallerMantenimientos), revisions (BtTallerRevisiones), visual checks (BtTallerRevisionesVisuales),
-    /// refuellings (BtTallerRepostajes), orders to suppliers (BtPedidos).</summary>
+    /// refuellings (BtTallerRepostajes), orders to suppliers (BtPedidos), the vehicles' day (BtTallerDietario).</summary>
     [Collection("BD")]
     public class TallerTests
     {
@@ -137,6 +137,28 @@ namespace Tests
             Assert.Equal("LUNA CAMBIADA", new ConsultaTallerRevisionVisual().CargarFicha(revision.ID_REV_VISUAL).ACCIONES);
             Assert.Equal(1, revision.Delete());
             Assert.False(new ConsultaTallerRevisionVisual().Existe(revision.ID_REV_VISUAL));
+        }
+
+        [Fact]
+        public void DietarioTaller_ServiciosDeCadaVehiculoEnLosDiasQueDuran()
+        {
+            // Frm_Taller_Dietario: the day's discretionary services (Dietario.ObtenerServiciosDiscrecionales) on their vehicle's row, from their presentation time; anulled ones left out
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701DIE", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            var dia = new DateTime(2026, 12, 1);
+            Func<string, ServicioDiscrecional> servicio = estado =>
+            {
+                var s = new ServicioDiscrecional { DESCRIPCION = "VIAJE DOS DIAS", COD_CLIENTE = Entorno.Cliente(), COD_VEHICULO = vehiculo.COD_VEHICULO, ESTADO = estado, FECHA_SALIDA = dia, HORA_PRESENTACION = dia.AddHours(7.75), HORA_SALIDA = dia.AddHours(8), FECHA_LLEGADA = dia.AddDays(1), HORA_LLEGADA = dia.AddDays(1).AddHours(20) };
+                Assert.Equal(1, s.Insert());
+                return s;
+            };
+            ServicioDiscrecional vigente = servicio(null), anulado = servicio("A");
+            Func<DateTime, DataRow[]> delDia = d => new Dietario().ObtenerServiciosDiscrecionales(d).Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["COD_VEHICULO"]) == vehiculo.COD_VEHICULO).ToArray();
+            DataRow fila = delDia(dia).Single();
+            Assert.Equal(vigente.COD_SERV_DISCRE, Convert.ToInt32(fila["COD_SERV"]));
+            Assert.Equal(new TimeSpan(7, 45, 0), Convert.ToDateTime(fila["HORA_PRESENTACION"]).TimeOfDay);
+            Assert.Single(delDia(dia.AddDays(1)));
+            Assert.Empty(delDia(dia.AddDays(2)));
         }
     }
 }
