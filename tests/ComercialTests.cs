@@ -9,7 +9,7 @@ namespace Tests
 {
     /// <summary>Commercial: budgets (BtPresupuestos), their contact forms (BtPresupuestosOrigen) and texts (BtPresupuestosTextos), tariffs (BtTarifas), claims (BtReclamacion, BtReclamacionTipo, BtTextosReclamaciones),
     /// tariff services (BtTarifaTipoServicio, BtTarifaServicio), surveys (DropDownEncuestas), finding budgets' itineraries (BtPresupuestosLocalizar), regularising budgets (BtPresupuestosRegularizar),
-    /// the budgets' board (BtPresupuestoEstados), assigning a tariff to many services (BtTarifasAsignacionMasiva), lost property and its claims (DropDownReclamaciones).</summary>
+    /// the budgets' board (BtPresupuestoEstados), assigning a tariff to many services (BtTarifasAsignacionMasiva), lost property and its claims (DropDownReclamaciones), a client's survey answers and their average (DropDownEncuestas' results).</summary>
     [Collection("BD")]
     public class ComercialTests
     {
@@ -256,6 +256,30 @@ namespace Tests
             Assert.Equal(1, encontrado.Update());
             Assert.False(Entorno.EnGrid(consulta.ConsultaGrid(sinReclamar, "COD_OBJETO_PERDIDO", "ASC"), "COD_OBJETO_PERDIDO", objeto.COD_OBJETO_PERDIDO));
             Assert.Equal(reclamacion.COD_OBJETO_PERDIDO_RECLAMACION, consulta.CargarFicha(objeto.COD_OBJETO_PERDIDO).COD_OBJETO_PERDIDO_RECLAMACION);
+        }
+
+        [Fact]
+        public void EncuestaCliente_MediaDeLasPreguntasValoradas()
+        {
+            // Frm_Encuesta_Resultado saves a client's answered survey (EncuestaCliente), Frm_Encuesta_Resultado_Valorar each question's mark (0 to 10);
+            // its average (CalcularMedia) leaves the questions not marked out; Frm_Encuesta_Grid_Resultados lists it
+            var encuesta = new Encuesta { NOMBRE = "CALIDAD", COD_IDIOMA = "es" };
+            Assert.Equal(1, encuesta.Insert());
+            var bloque = new EncuestaTipo { COD_ENCUESTA = encuesta.COD_ENCUESTA, DESCRIPCION = "VEHICULO" };
+            Assert.Equal(1, bloque.Insert());
+            foreach (string pregunta in new[] { "¿Limpio?", "¿Cómodo?", "¿Puntual?" })
+                Assert.Equal(1, new EncuestaTipoPregunta { COD_ENCUESTA = encuesta.COD_ENCUESTA, COD_ENCUESTA_TIPO = bloque.COD_ENCUESTA_TIPO, PREGUNTA = pregunta }.Insert());
+            var dia = new DateTime(2026, 9, 14);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "ENCUESTADO", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+            var respuesta = new EncuestaCliente { COD_ENCUESTA = encuesta.COD_ENCUESTA, FECHA = dia.AddDays(1), COD_CLIENTE = Entorno.Cliente(), TIPO_SERVICIO = "DISCRE", CODIGO_SERVICIO = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT };
+            Assert.Equal(1, respuesta.Insert());
+            int codRespuesta = new ConsultaEncuestaCliente().RecuperaId();
+            for (int pregunta = 1; pregunta <= 2; pregunta++)
+                Assert.Equal(1, new EncuestaClienteDetalle { COD_ENCUESTA_CLIENTE = codRespuesta, COD_ENCUESTA_TIPO = bloque.COD_ENCUESTA_TIPO, COD_ENCUESTA_TIPO_PREGUNTA = pregunta, VALOR = 6 + pregunta }.Insert());
+            Assert.Equal(7.5m, new ConsultaEncuestaCliente().CalcularMedia(codRespuesta));
+            Assert.Equal(7.5m, new ConsultaEncuestaCliente().ConsultaGrid(new Dictionary<string, object>(), "FECHA", "DESC", 0, int.MaxValue).Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["COD_ENCUESTA_CLIENTE"]) == codRespuesta)["NOTA"]);
+            Assert.Equal(1, new ConsultaEncuesta().ContarEncuestasHechas(encuesta.COD_ENCUESTA));
         }
     }
 }
