@@ -27,12 +27,17 @@ namespace Tests
         /// </summary>
         static void Dialogos(Func<Form, Control> respuesta, Action accion)
         {
-            var vistos = new HashSet<Form>();
+            var vistos = new Dictionary<Form, int>();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
-                if (f == null || !vistos.Add(f)) return;
+                if (f == null) return;
+                vistos.TryGetValue(f, out int veces);
+                vistos[f] = veces + 1;
+                // a dialog still open 2 s after its answer (e.g. refused input) is closed, so the test fails instead of waiting
+                if (veces == 40) f.Close();
+                if (veces > 0) return;
                 var boton = respuesta(f);
                 if (boton == null) f.Close();
                 else f.BeginInvoke((Action)(() => Pulsar(boton)));
@@ -155,16 +160,11 @@ namespace Tests
                 { cod, "33333333P", "ASISTENTE IMPORTADO", null, 28001, "MADRID", null, null, null, null, null } }, 0, 0);
             libro.SaveDocument(ruta, DevExpress.Spreadsheet.DocumentFormat.Xlsx);
 
-            Entorno.Sql("INSERT INTO COMPANY_CONFIG (ID_COMPANY, COLOR_PROPIOS, COLOR_AGREGADOS, COLOR_COLABORADORES) VALUES (@ID_COMPANY, '-16744448', '-23296', '-8355712')");
-            try
+            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.Sistema.Frm_Configuraciones()))
             {
-                using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.Sistema.Frm_Configuraciones()))
-                {
-                    Campo<Control>(pantalla, "TxtRutaAsistente").Text = ruta;
-                    Dialogos(f => null, () => Pulsar(Campo<Control>(pantalla, "BtImportarAsistente")));
-                }
+                Campo<Control>(pantalla, "TxtRutaAsistente").Text = ruta;
+                Dialogos(f => null, () => Pulsar(Campo<Control>(pantalla, "BtImportarAsistente")));
             }
-            finally { Entorno.Sql("DELETE FROM COMPANY_CONFIG WHERE ID_COMPANY=@ID_COMPANY"); }
             var asistente = new ConsultaAsistente().CargarFicha(cod);
             Assert.Equal("ASISTENTE IMPORTADO", asistente.NOMBRE);
             Assert.Equal("28001", asistente.COD_POSTAL);
