@@ -174,7 +174,10 @@ namespace Tests
         [Fact]
         public void LasNominasDeUnPdfSeSeparanPorElNifDeCadaConductor()
         {
-            Directory.CreateDirectory(Carpeta);
+            // the pages go to a print folder of this test, outside the one other runs of the program empty
+            string raiz = Globals.ROOT_TEMP_PATH_IMPRESIONES, impresiones = Globals.TEMP_PATH_IMPRESIONES;
+            Globals.ROOT_TEMP_PATH_IMPRESIONES = Path.Combine(Carpeta, "impresiones") + Path.DirectorySeparatorChar;
+            Globals.TEMP_PATH_IMPRESIONES = Path.Combine(Globals.ROOT_TEMP_PATH_IMPRESIONES, "sesion") + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(Globals.TEMP_PATH_IMPRESIONES);
             int tipo = new ConsultaConductorTipo().RecuperaId() + 1, cod = new ConsultaConductor().RecuperaId() + 1;
             Assert.Equal(1, new ConductorTipo { COD_CONDUCTOR_TIPO = tipo, DESCRIPCION = "NOMINAS" }.Insert());
@@ -189,16 +192,20 @@ namespace Tests
                 using (var g = PdfSharp.Drawing.XGraphics.FromPdfPage(pdf.AddPage()))
                     g.DrawString(texto, new PdfSharp.Drawing.XFont("Arial", 12), PdfSharp.Drawing.XBrushes.Black, 50, 100);
             pdf.Save(ruta);
-            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_PublicarNominas()))
+            try
             {
-                Dialogos(f => ElegirArchivo(f, ruta), () => Pulsar(Campo<Control>(pantalla, "BtSeleccionarArchivo")));
-                var filas = ((DataTable)Campo<DevExpress.XtraGrid.GridControl>(pantalla, "GridConductores").DataSource).Rows.Cast<DataRow>()
-                    .Where(r => Convert.ToInt32(r["COD_CONDUCTOR"]) >= cod).OrderBy(r => r["COD_CONDUCTOR"]).Select(r => r["NOMINA"]).ToList();
-                Assert.Equal(2, PdfSharp.Pdf.IO.PdfReader.Open((string)filas[0], PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);
-                Assert.Equal(new[] { "hoja 1", "hoja 2" }, TextoPdf((string)filas[0]).Split('\n').Select(t => t.Substring(t.Length - 6)));
-                Assert.Equal("NIF 42424242Y", TextoPdf((string)filas[1]));
-                Assert.Equal(DBNull.Value, filas[2]);
+                using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_PublicarNominas()))
+                {
+                    Dialogos(f => ElegirArchivo(f, ruta), () => Pulsar(Campo<Control>(pantalla, "BtSeleccionarArchivo")));
+                    var filas = ((DataTable)Campo<DevExpress.XtraGrid.GridControl>(pantalla, "GridConductores").DataSource).Rows.Cast<DataRow>()
+                        .Where(r => Convert.ToInt32(r["COD_CONDUCTOR"]) >= cod).OrderBy(r => r["COD_CONDUCTOR"]).Select(r => r["NOMINA"]).ToList();
+                    Assert.Equal(2, PdfSharp.Pdf.IO.PdfReader.Open((string)filas[0], PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);
+                    Assert.Equal(new[] { "hoja 1", "hoja 2" }, TextoPdf((string)filas[0]).Split('\n').Select(t => t.Substring(t.Length - 6)));
+                    Assert.Equal("NIF 42424242Y", TextoPdf((string)filas[1]));
+                    Assert.Equal(DBNull.Value, filas[2]);
+                }
             }
+            finally { Globals.ROOT_TEMP_PATH_IMPRESIONES = raiz; Globals.TEMP_PATH_IMPRESIONES = impresiones; }
         }
 
         [Fact]
