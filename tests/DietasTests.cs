@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Allowances: the allowances' screen (BtDietas) and their validation (BtConfirmacionDietas), their concepts (BtDietasConceptos) and groups (BtDietasGrupo), their settlement (BtDietasCalculoLiquidaciones, BtDietasConsultaLiquidaciones),
-    /// their assignment to the day's drivers (BtAsignacionMasivaDietas) and their generation from the services' tariffs (BtGenerarDietas).</summary>
+    /// their assignment to the day's drivers (BtAsignacionMasivaDietas) and their generation from the services' tariffs (BtGenerarDietas), the drivers' summary of days and allowances (BtServiciosIncidenciasDietasConductor).</summary>
     [Collection("BD")]
     public class DietasTests
     {
@@ -147,6 +147,25 @@ namespace Tests
             Assert.True(new Dieta().GenerarDietas_Sierra(dia, Globals.Empresa_Activa, marcado.ToString()));
             Assert.Equal(15m, new ConsultaVDietaUnificada().ConsultaGrid(DelDia(dia, marcado)).Rows.Cast<DataRow>().Single()["IMPORTE"]);
             Assert.Equal(0, new ConsultaVDietaUnificada().ConsultaGrid(DelDia(dia, otro)).Rows.Count);
+        }
+
+        [Fact]
+        public void ResumenConductores_DiasConServicioEImportePorConcepto()
+        {
+            // Frm_Conductor_ExcelServiciosIncidenciasPorConductor: each driver's services of the period (a service over two days counts both) and,
+            // for the concepts with amounts in it, his allowances summed by concept
+            var ini = new DateTime(2031, 5, 1);
+            int codConductor = NuevoConductor();
+            var concepto = new DietaConcepto { COD_DIETA_CONCEPTO = new ConsultaDietaConcepto().RecuperaId() + 1, DESCRIPCION = "CENA RESUMEN" };
+            Assert.Equal(1, concepto.Insert());
+            Assert.Equal(1, new ServicioDiscrecional { DESCRIPCION = "DOS DIAS", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = codConductor, FECHA_SALIDA = ini.AddDays(2), HORA_SALIDA = ini, FECHA_LLEGADA = ini.AddDays(3), HORA_LLEGADA = ini }.Insert());
+            foreach (decimal importe in new[] { 10m, 14m })
+                Assert.Equal(1, new Dieta { COD_DIETA = new ConsultaDieta().RecuperaId() + 1, COD_EMPRESA = Globals.Empresa_Activa, FECHA_DIETA = ini.AddDays(2), COD_CONDUCTOR = codConductor, COD_DIETA_CONCEPTO = concepto.COD_DIETA_CONCEPTO, CANTIDAD = 1, PRECIO_UNITARIO = importe, IMPORTE = importe }.Insert());
+            DataRow servicio = new ConsultaVServUnificada().ConductoresDiasTrabajados_ExcelIncidenciasDietas(ini, ini.AddDays(30)).Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["COD_CONDUCTOR"]) == codConductor);
+            Assert.Equal(ini.AddDays(3), Convert.ToDateTime(servicio["FECHA_LLEGADA"]));
+            var dietas = new ConsultaVDietaUnificada();
+            Assert.Equal("CENA RESUMEN", dietas.ConsultaObtenerDietasConceptoEnUnPeriodo(ini, ini.AddDays(30), codConductor.ToString()).Rows.Cast<DataRow>().Single()["DESCRIPCION"]);
+            Assert.Equal(24m, dietas.ObtenerContadoresPorDietaConceptoEnUnPeriodo(ini, ini.AddDays(30), "[CENA RESUMEN]", codConductor.ToString()).Rows.Cast<DataRow>().Single()["CENA RESUMEN"]);
         }
 
         static int Liquidadas(int codConductor, int numLiquidacion) =>
