@@ -991,12 +991,15 @@ namespace Capa_Presentacion
             AbrirFormulario("Frm_CierreJornada_Grid", () => new Modulos.Trafico.CierreJornadas.Frm_CierreJornada_Grid());
         }
 
+        private void BtAsociadoDietario_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            AbrirFormulario("Frm_Asociado_Dietario", () => new Modulos.MantGenerales.Asociado.Frm_Asociado_Dietario());
+        }
+
         // No file of the first commit holds what the items below open: the virtual office, remote
         // support and speed test keep no address anywhere (no DYNVAR key, config column or constant),
-        // the partners' day planner (ConsultaAsociado.ConsultaServiciosAsociados) has no screen,
         // BtTest is in no ribbon group, and the maintenance items name other companies' servers.
         // Each handler is wired by the designer and does nothing.
-        private void BtAsociadoDietario_ItemClick(object sender, ItemClickEventArgs e) { }
         private void BtEnlaceOficinaVirtual_ItemClick(object sender, ItemClickEventArgs e) { }
         private void BtSoporteTeamViewer_ItemClick(object sender, ItemClickEventArgs e) { }
         private void BtSpeedTest_ItemClick(object sender, ItemClickEventArgs e) { }
