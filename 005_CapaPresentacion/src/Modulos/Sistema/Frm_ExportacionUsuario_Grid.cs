@@ -18,6 +18,7 @@ namespace Capa_Presentacion.Modulos.Sistema
         {
             InitializeComponent();
             Utilidades.AplicarIdiomaFormulario(this);
+            _columnaID = "ID_EXPORTACION";
             splitContainerControl1.PanelVisibility = SplitPanelVisibility.Panel2;
             Load += Frm_ExportacionUsuario_Grid_Load;
         }

@@ -19,6 +19,7 @@ namespace Capa_Presentacion.Modulos.Sistema
         {
             InitializeComponent();
             Utilidades.AplicarIdiomaFormulario(this);
+            _columnaID = "NOMBRE_PC";
             splitContainerControl1.PanelVisibility = SplitPanelVisibility.Panel2;
             Load += Frm_GallanexEquipos_Grid_Load;
         }

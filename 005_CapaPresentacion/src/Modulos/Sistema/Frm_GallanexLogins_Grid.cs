@@ -17,6 +17,7 @@ namespace Capa_Presentacion.Modulos.Sistema
         {
             InitializeComponent();
             Utilidades.AplicarIdiomaFormulario(this);
+            _columnaID = "COD_USUARIO";
             splitContainerControl1.PanelVisibility = SplitPanelVisibility.Panel2;
             Load += Frm_GallanexLogins_Grid_Load;
         }

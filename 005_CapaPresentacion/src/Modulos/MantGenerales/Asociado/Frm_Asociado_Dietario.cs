@@ -20,6 +20,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales.Asociado
         {
             InitializeComponent();
             Utilidades.AplicarIdiomaFormulario(this);
+            _columnaID = "COD_SERV";
             splitContainerControl1.PanelVisibility = SplitPanelVisibility.Panel2;
             Load += Frm_Asociado_Dietario_Load;
         }

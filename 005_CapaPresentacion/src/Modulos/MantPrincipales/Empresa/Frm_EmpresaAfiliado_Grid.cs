@@ -19,6 +19,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
         {
             InitializeComponent();
             Utilidades.AplicarIdiomaFormulario(this);
+            _columnaID = "COD_EMPRESA";
             splitContainerControl1.PanelVisibility = SplitPanelVisibility.Panel2;
             Load += Frm_EmpresaAfiliado_Grid_Load;
         }
