@@ -178,6 +178,7 @@ namespace Tests
             string raiz = Globals.ROOT_TEMP_PATH_IMPRESIONES, impresiones = Globals.TEMP_PATH_IMPRESIONES;
             Globals.ROOT_TEMP_PATH_IMPRESIONES = Path.Combine(Carpeta, "impresiones") + Path.DirectorySeparatorChar;
             Globals.TEMP_PATH_IMPRESIONES = Path.Combine(Globals.ROOT_TEMP_PATH_IMPRESIONES, "sesion") + Path.DirectorySeparatorChar;
+            if (Directory.Exists(Globals.TEMP_PATH_IMPRESIONES)) Directory.Delete(Globals.TEMP_PATH_IMPRESIONES, true);  // pages of an earlier run
             Directory.CreateDirectory(Globals.TEMP_PATH_IMPRESIONES);
             int tipo = new ConsultaConductorTipo().RecuperaId() + 1, cod = new ConsultaConductor().RecuperaId() + 1;
             Assert.Equal(1, new ConductorTipo { COD_CONDUCTOR_TIPO = tipo, DESCRIPCION = "NOMINAS" }.Insert());

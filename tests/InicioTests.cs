@@ -54,7 +54,9 @@ namespace Tests
         public void ElAccesoCompruebaEmpresaYContrasenaYDejaLaSesionAbierta()
         {
             ServidorDeConfiguracion();
+            string mac = Globals.MaquinaMac;
             using (var login = Pantallas.Abrir(new Frm_Login()))
+            try
             {
                 Assert.Equal("MCodigoEmpresaNoExiste", Entrar(login, "NOEXISTE", "PRUEBAS", "pruebas"));
                 Assert.Equal("MUsuarioOContrasenaIncorrectos", Entrar(login, Entorno.COD_EMP, "PRUEBAS", "otra"));
@@ -65,6 +67,12 @@ namespace Tests
                 Assert.Equal(Entorno.ID_COMPANY, Globals.ID_COMPANY);
                 Assert.Equal("PRUEBAS", Globals.LoggedUser);
             }
+            finally
+            {
+                // the device the login registered as the company's first goes, and the session stays on the other tests' machine name
+                new GALLANEX_Equipos { ID_COMPANY = Globals.ID_COMPANY, MAC = Globals.MaquinaMac, NOMBRE_PC = Globals.MaquinaNombrePC }.Delete();
+                Globals.MaquinaMac = mac;
+            }
         }
 
         /// <summary>Every item of every ribbon page, clicked as the user clicks it; the dialogs it opens are closed once shown.</summary>
@@ -73,6 +81,7 @@ namespace Tests
         {
             ServidorDeConfiguracion();
             var fallos = new List<string>();
+            DateTime inicio = DateTime.Now;
             ThreadExceptionEventHandler error = (s, e) => fallos.Add(e.Exception.ToString());
             Application.ThreadException += error;
             var cerrar = new System.Windows.Forms.Timer { Interval = 100 };
@@ -98,6 +107,18 @@ namespace Tests
                         foreach (Form hijo in principal.MdiChildren.Where(h => !(h is Capa_Presentacion.Agenda.Frm_Agenda))) hijo.Close();
                     }
                 }
+                // the errors the screens showed and wrote to their log (Utiles/Mensajes.ShowErrorWriteLog)
+                if (System.IO.Directory.Exists("Log"))
+                    foreach (string f in System.IO.Directory.GetFiles("Log"))
+                    {
+                        bool nueva = false;
+                        foreach (string l in System.IO.File.ReadAllLines(f))
+                        {
+                            if (l.Length >= 19 && DateTime.TryParseExact(l.Substring(0, 19), "dd/MM/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime cuando))
+                                nueva = cuando >= inicio.AddSeconds(-1);
+                            if (nueva) fallos.Add(l);
+                        }
+                    }
                 Assert.True(fallos.Count == 0, string.Join(Environment.NewLine, fallos));
 
                 var salir = principal.Controls.OfType<Control>().SelectMany(Todos).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripItem>()).First(b => b.Text == "Logout");

@@ -475,12 +475,12 @@ namespace Capa_Presentacion.Utiles
 
         public static void CargarComboFacturaePaymentMeans(ImageComboBoxEdit combo, string valor)
         {
-            CargarComboTabla(combo, null, -1, new GALLANEX_ConsultaValoresFijos().ConsultaGrid("FACTURAE_PAYMENT_MEANS"), "VALOR", "DESCRIPCION", valor);
+            CargarComboValoresFijos(combo, null, -1, valor, "FACTURAE_PAYMENT_MEANS", false);
         }
 
         public static void CargarComboFacturaeTaxTypeCodes(ImageComboBoxEdit combo, string valor)
         {
-            CargarComboTabla(combo, null, -1, new GALLANEX_ConsultaValoresFijos().ConsultaGrid("FACTURAE_TAX_TYPE_CODES"), "VALOR", "DESCRIPCION", valor);
+            CargarComboValoresFijos(combo, null, -1, valor, "FACTURAE_TAX_TYPE_CODES", false);
         }
 
         /// <summary>

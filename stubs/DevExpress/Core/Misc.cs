@@ -510,6 +510,8 @@ namespace DevExpress.XtraEditors.Controls
     {
         public CalendarControl()
         {
+            // Mono's month calendar leaves the day grid blank at the default 8.25pt font; at 8pt it draws the days.
+            Font = new Font(Font.FontFamily, 8f);
             MaxSelectionCount = 1;
             DateChanged += (s, e) =>
             {
