@@ -189,10 +189,12 @@ namespace Tests
         {
             // Frm_PresupuestoEstados_Kanban: the budgets registered in the period with their state and who attended them (ConsultaPresupuestos_Kanban)
             Presupuesto presupuesto = NuevoPresupuesto("V", "TABLERO", new DateTime(2026, 10, 10));
+            Assert.Equal(1, new PresupuestoServicioImporte { COD_PRESUPUESTO = presupuesto.COD_PRESUPUESTO, COD_SERVICIO = 1, CONCEPTO = "EXCURSION", IMPORTE = 300m, COD_IVA = -1 }.Insert());
             var periodo = new Dictionary<string, object> { { "FECHA_ALTA_INI", new DateTime(2026, 5, 4) }, { "FECHA_ALTA_FIN", new DateTime(2026, 5, 4) } };
             DataRow tarjeta = new ConsultaPresupuesto().ConsultaPresupuestos_Kanban(periodo).Rows.Cast<DataRow>().Single(r => (int)r["COD_PRESUPUESTO"] == presupuesto.COD_PRESUPUESTO);
             Assert.Equal("V", tarjeta["ESTADO"]);
             Assert.Equal("PRUEBAS", tarjeta["ATENDIDO_POR"]);
+            Assert.Equal(300m, Convert.ToDecimal(tarjeta["TOTAL"]));
             periodo["FECHA_ALTA_INI"] = periodo["FECHA_ALTA_FIN"] = new DateTime(2026, 5, 5);
             Assert.DoesNotContain(new ConsultaPresupuesto().ConsultaPresupuestos_Kanban(periodo).Rows.Cast<DataRow>(), r => (int)r["COD_PRESUPUESTO"] == presupuesto.COD_PRESUPUESTO);
         }

@@ -120,11 +120,15 @@ namespace Tests
             var filtros = new Dictionary<string, object> { { "PeriodoIni", dia }, { "PeriodoFin", dia }, { "TieneTarifa", true }, { "Cerrado", "N" } };
             Assert.Equal(0, new ConsultaServicioDiscrecional().ContarServicios(filtros));
             filtros["Cerrado"] = "S";
+            filtros["HaPasadoElProcesoDeAsignacionMasivaDeDietas"] = false;
             Assert.Equal(1, new ConsultaServicioDiscrecional().ContarServicios(filtros));
 
             Assert.True(new TarifaDieta().TarifaAsignacionDeDietasMasiva(dia, dia));
             Assert.True(new TarifaDieta().TarifaAsignacionDeDietasMasiva(dia, dia));
-            Assert.Equal(30m, new ConsultaVDietaUnificada().ConsultaGrid(DelDia(dia, codConductor)).Rows.Cast<DataRow>().Single()["IMPORTE"]);
+            Assert.Equal(0, new ConsultaServicioDiscrecional().ContarServicios(filtros));
+            DataRow generada = new ConsultaVDietaUnificada().ConsultaGrid(DelDia(dia, codConductor)).Rows.Cast<DataRow>().Single();
+            Assert.Equal(30m, generada["IMPORTE"]);
+            Assert.Equal("SERV_DISCRE_DIETA", generada["TIPO_DIETA"]);
         }
 
         [Fact]
@@ -138,9 +142,9 @@ namespace Tests
             Assert.Equal(1, concepto.Insert());
             int codTarifa = new ConsultaTarifa().RecuperaId() + 1;
             Assert.Equal(1, new Tarifa { COD_TARIFA = codTarifa, DESCRIPCION = "TARIFA PAX", ESTADO = "A" }.Insert());
-            Assert.Equal(1, new TarifaDietaPasajero { COD_TARIFA = codTarifa, COD_TARIFA_TIPO_SERVICIO = 1, COD_TARIFA_SERVICIO = 1, COD_VEHICULO_TIPO = 1, COD_DIETA_CONCEPTO = concepto.COD_DIETA_CONCEPTO, PRECIO_PAX_002 = 12m, PRECIO_PAX_003 = 15m }.Insert());
+            Assert.Equal(1, new TarifaDietaPasajero { COD_TARIFA = codTarifa, COD_TARIFA_TIPO_SERVICIO = 1, COD_TARIFA_SERVICIO = 1, COD_VEHICULO_TIPO = 1, COD_DIETA_CONCEPTO = concepto.COD_DIETA_CONCEPTO, PRECIO_PAX_002 = 12m, PRECIO_PAX_040 = 15m }.Insert());
             foreach (int conductor in new[] { marcado, otro })
-                Assert.Equal(1, new ServicioDiscrecional { DESCRIPCION = "TAXI", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = conductor, NUM_PLAZAS = 3, FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia,
+                Assert.Equal(1, new ServicioDiscrecional { DESCRIPCION = "TAXI", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = conductor, NUM_PLAZAS = 40, FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia,
                     TARIFA_COD_TARIFA = codTarifa, TARIFA_COD_TARIFA_TIPO_SERVICIO = 1, TARIFA_COD_TARIFA_SERVICIO = 1, TARIFA_COD_VEHICULO_TIPO = 1 }.Insert());
 
             Assert.True(new Dieta().GenerarDietas_Sierra(dia, Globals.Empresa_Activa, marcado.ToString()));

@@ -95,9 +95,15 @@ namespace Tests
             Assert.Equal(1, consulta.Contar(pendientes));
             Assert.Equal("ITV", consulta.ConsultaGrid(pendientes, "MANTENIMIENTO", "", 0, 50).Rows[0]["MANTENIMIENTO"]);
             Assert.Equal(0, consulta.Contar(realizadas));
+            // Frm_Alarmas_Revisiones (BtTallerAvisos): the pending revision whose warning day has come, with the days left
+            Func<DataRow[]> avisos = () => new AlarmasVehiculo().CargarAlarmasComponentesVehiculos().Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["COD_VEHICULO"]) == vehiculo.COD_VEHICULO).ToArray();
+            DataRow aviso = avisos().Single();
+            Assert.Equal("ITV", aviso["MANTENIMIENTO_DESCRIPCION"]);
+            Assert.Equal((Dia - DateTime.Today).Days, Convert.ToInt32(aviso["FALTAN"]));
 
             revision.REALIZADO = true;
             Assert.Equal(1, revision.Update());
+            Assert.Empty(avisos());
             Assert.Equal(0, consulta.Contar(pendientes));
             Assert.Equal(1, consulta.Contar(realizadas));
             Assert.Equal(1, revision.Delete());

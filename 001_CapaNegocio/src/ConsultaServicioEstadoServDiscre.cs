@@ -559,7 +559,7 @@ namespace Capa_Negocio
                 {
                     if (!Convert.ToBoolean(Filtros["HaPasadoElProcesoDeAsignacionMasivaDeDietas"]))
                     {
-                        sWHERE += " AND (SDD.ASIGNACION_MASIVA IS NULL OR SD.ASIGNACION_MASIVA=0) ";
+                        sWHERE += " AND (SDD.ASIGNACION_MASIVA IS NULL OR SDD.ASIGNACION_MASIVA=0) ";
                     }
                 }
                 if (Filtros.ContainsKey("Empresa"))

@@ -50,7 +50,7 @@ namespace Capa_Negocio.Procesos
                 "COUNT(*) AS NUM_SERVICIOS " +
                 "FROM V_SERV_UNIFICADA S " +
                 "JOIN CLIENTE CL ON (S.ID_COMPANY = CL.ID_COMPANY AND S.COD_CLIENTE = CL.COD_CLIENTE) " +
-                "LEFT JOIN SERV_DISCRE SD ON (S.TIPO = 'D' AND S.ID_COMPANY = SD.ID_COMPANY AND S.COD_SERV = SD.COD_SERV_DISCRE AND S.SERIE_FACT = SD.SERIE_FACT) " +
+                "LEFT JOIN SERV_DISCRE SD ON (S.TIPO = 'DISCRE' AND S.ID_COMPANY = SD.ID_COMPANY AND S.COD_SERV = SD.COD_SERV_DISCRE AND S.SERIE_FACT = SD.SERIE_FACT) " +
                 "LEFT JOIN CLIENTE_CONTACTO CC ON (SD.ID_COMPANY = CC.ID_COMPANY AND SD.COD_CLIENTE = CC.COD_CLIENTE AND SD.COD_CLIENTE_CONTACTO = CC.ID_CONTACTO) " +
                 "WHERE " + SERVICIOS_DEL_DIA +
                 "GROUP BY CL.COD_CLIENTE, CL.NOMBRE, CL.E_MAIL, " + agrupacion + (PorPresupuesto ? "" : ", CC.EMAIL") +
@@ -66,7 +66,7 @@ namespace Capa_Negocio.Procesos
         {
             string servicio = string.Empty;
             if (CodServDiscre > 0 && SerieFact != string.Empty)
-                servicio = " AND S.TIPO = 'D' AND S.COD_SERV = @COD_SERV_DISCRE AND S.SERIE_FACT = @SERIE_FACT ";
+                servicio = " AND S.TIPO = 'DISCRE' AND S.COD_SERV = @COD_SERV_DISCRE AND S.SERIE_FACT = @SERIE_FACT ";
             string sql = "SELECT X.*, X.CODIGO AS COD_PROVEEDOR, " + ENVIADO + " FROM ( " +
                 "SELECT P.COD_PROVEEDOR AS CODIGO, P.NOMBRE, P.E_MAIL, COUNT(*) AS NUM_SERVICIOS " +
                 "FROM V_SERV_UNIFICADA S " +
