@@ -94,6 +94,35 @@ namespace Tests
         }
 
         [Fact]
+        public void Dietario_ListaDelDiaConSusHoras()
+        {
+            // Frm_Dietario_Grid lists the day's services and reads their date-and-time columns with Convert.ToDateTime
+            var servicio = new ServicioDiscrecional { COD_SERV_DISCRE = new ConsultaServicioDiscrecional().RecuperaId() + 1, SERIE_FACT = "A", DESCRIPCION = "TRASLADO", FECHA_SALIDA = Dia, HORA_PRESENTACION = Dia.AddHours(8.5), HORA_SALIDA = Dia.AddHours(9), FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia.AddHours(18), COD_CLIENTE = Entorno.Cliente() };
+            Assert.Equal(1, servicio.Insert());
+            var fila = new Dietario().GridObtenerServiciosDiscrecionales(Dia).Select("COD_SERV = " + servicio.COD_SERV_DISCRE).Single();
+            Assert.Equal(Dia.AddHours(8.5), Convert.ToDateTime(fila["HORA_PRESENTACION"]));
+            Assert.Equal(Dia.AddHours(18), Convert.ToDateTime(fila["HORA_LLEGADA"]));
+            Assert.Equal(1, servicio.Delete());
+        }
+
+        [Fact]
+        public void PartesDeTrabajo_LosServiciosDeCadaConductor()
+        {
+            // Frm_Seleccion_Partes_Conductores lists the day's drivers; the work reports (Impresion.PartesTrabajo …) read each one's services
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR PARTE", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var dia = new DateTime(2026, 11, 9);
+            var servicio = new ServicioDiscrecional { COD_SERV_DISCRE = new ConsultaServicioDiscrecional().RecuperaId() + 1, SERIE_FACT = "A", DESCRIPCION = "PARTE", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = conductor.COD_CONDUCTOR, FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(8), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(14) };
+            Assert.Equal(1, servicio.Insert());
+            var partes = new ConsultasReports();
+            Assert.Equal(1, Convert.ToInt32(partes.ConductoresCountServicios(dia, -1).Select("CONDUCTOR_NOMBRE = 'CONDUCTOR PARTE'").Single()["NUM_SERVICIOS"]));
+            var fila = partes.ListadoImpresionPartes_TMP_DIETARIO_CONDUCTOR(dia, conductor.COD_CONDUCTOR.ToString()).Rows.Cast<DataRow>().Single();
+            Assert.Equal("CLIENTE", fila["SERVICIO_DESC_CLIENTE"]);
+            Assert.Equal(dia.AddHours(8), Convert.ToDateTime(fila["SERVICIO_HORA_SALIDA"]));
+            Assert.Equal(1, servicio.Delete());
+        }
+
+        [Fact]
         public void Incidencia_AltaListadoYSolucion()
         {
             // Frm_Incidencia: Insert takes the next id; Frm_IncidenciasGrid counts the unified incidents by state; its delete

@@ -44,6 +44,7 @@ public static class Functions
         F("tdt", -1, a => Convert(SqlType.Of("datetime"), N(a[0]), null));
         F("tdate", -1, a => Convert(SqlType.Of("date"), N(a[0]), null));
         F("ttime", -1, a => Convert(SqlType.Of("time"), N(a[0]), null));
+        F("ttext", 2, a => N(a[1]) == null ? null : Canon.TryDate(a[1], out var d) ? DateText((string)a[0], d) : TdsWriter.Text(a[1]));
         F("tguid", -1, a => N(a[0]) is string g ? g.ToUpperInvariant() : N(a[0]));
         F("tlen", -1, a => N(a[0]) == null ? null : (long)TdsWriter.Text(a[0]).TrimEnd(' ').Length);
         F("tright", -1, a => N(a[0]) == null ? null : TdsWriter.Text(a[0]) is var s && (int)TdsWriter.ToLong(a[1]) is var n && n < s.Length ? s[^Math.Max(n, 0)..] : TdsWriter.Text(a[0]));
@@ -216,6 +217,13 @@ public static class Functions
         catch (ArgumentOutOfRangeException) { throw new SqlError("The conversion of a varchar data type to a datetime data type resulted in an out-of-range value.", 242); }
     }
 
+    /// <summary>A date or time as text with no style: date yyyy-MM-dd, time and datetime2 with 7 decimals, datetime as style 0.</summary>
+    static string DateText(string type, DateTime d) => type switch
+    {
+        "date" => d.ToString("yyyy-MM-dd", Inv), "time" => d.ToString("HH:mm:ss.fffffff", Inv),
+        "datetime2" => d.ToString("yyyy-MM-dd HH:mm:ss.fffffff", Inv), _ => DateStyle(d, 0)
+    };
+
     static string DateStyle(DateTime d, int style) => style switch
     {
         101 => d.ToString("MM/dd/yyyy", Inv), 1 => d.ToString("MM/dd/yy", Inv),
@@ -225,7 +233,7 @@ public static class Functions
         114 => d.ToString("HH:mm:ss:fff", Inv), 120 or 20 => d.ToString("yyyy-MM-dd HH:mm:ss", Inv),
         121 or 21 => d.ToString("yyyy-MM-dd HH:mm:ss.fff", Inv), 126 => d.ToString("yyyy-MM-ddTHH:mm:ss.fff", Inv),
         23 => d.ToString("yyyy-MM-dd", Inv),
-        _ => d.ToString("MMM d yyyy h:mmtt", Inv)
+        _ => d.ToString("MMM ", Inv) + d.Day.ToString(Inv).PadLeft(2) + d.ToString(" yyyy ", Inv) + d.ToString("h:mmtt", Inv).PadLeft(7)
     };
 
     static string Format(object v, string fmt, string culture)

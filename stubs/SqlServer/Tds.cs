@@ -27,7 +27,9 @@ public sealed class SqlType
             case "decimal": case "numeric": t.Name = "decimal"; t.Precision = (byte)(n > 0 ? n : 18); t.Scale = byte.TryParse(m.Groups[3].Value, out var s) ? s : (byte)0; break;
             case "smallmoney": t.Name = "money"; break;
             case "real": t.Name = "float"; break;
-            case "datetime2": case "smalldatetime": case "datetimeoffset": t.Name = "datetime"; break;
+            // datetime2 keeps its fractional-second digits as scale (7 by default), as its TDS parameters do
+            case "datetime2": t.Name = "datetime"; t.Scale = (byte)(m.Groups[2].Success ? n : 7); break;
+            case "smalldatetime": case "datetimeoffset": t.Name = "datetime"; break;
             case "char": case "varchar": case "nchar": case "nvarchar": case "sysname": t.Name = "nvarchar"; t.Length = n == 0 ? 30 : n; break;
             case "text": case "ntext": case "xml": t.Name = "nvarchar"; t.Length = -1; break;
             case "binary": case "varbinary": t.Name = "varbinary"; t.Length = n == 0 ? 30 : n; break;
@@ -219,14 +221,14 @@ public static class Canon
     public static string Date(DateTime d) => DateTime(d.Date);
     public static string Time(TimeSpan t) => new System.DateTime(2000, 1, 1).Add(t).ToString("HH:mm:ss", CultureInfo.InvariantCulture);
     static readonly string[] formats = { "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy-MM-dd", "yyyyMMdd", "yyyyMMdd HH:mm:ss.FFF", "yyyy-MM-dd HH:mm", "yyyyMMdd HH:mm", "dd/MM/yyyy", "dd/MM/yyyy HH:mm:ss", "dd/MM/yyyy H:mm:ss", "d/M/yyyy H:mm:ss", "d/M/yyyy",
-        "MM/dd/yyyy HH:mm:ss", "M/d/yyyy h:mm:ss tt", "M/d/yyyy", "HH:mm:ss.FFFFFFF", "HH:mm", "H:mm:ss", "H:mm" };
+        "MM/dd/yyyy HH:mm:ss", "M/d/yyyy h:mm:ss tt", "M/d/yyyy", "MMM d yyyy h:mmtt", "HH:mm:ss.FFFFFFF", "HH:mm", "H:mm:ss", "H:mm" };
     public static bool TryDate(object v, out DateTime d)
     {
         d = default;
         if (v is string s)
         {
             s = s.Trim();
-            if (System.DateTime.TryParseExact(s, formats, CultureInfo.InvariantCulture, DateTimeStyles.NoCurrentDateDefault, out d))
+            if (System.DateTime.TryParseExact(s, formats, CultureInfo.InvariantCulture, DateTimeStyles.NoCurrentDateDefault | DateTimeStyles.AllowInnerWhite, out d))
             { if (d.Year == 1 && s.Contains(':') && !s.Contains('-') && !s.Contains('/')) d = new System.DateTime(1900, 1, 1).Add(d.TimeOfDay); return true; }
             return false;
         }

@@ -206,10 +206,10 @@ public sealed class Translator
                 return "tdiv(" + Emit(bd.FirstExpression) + ", " + Emit(bd.SecondExpression) + ")";
             case BinaryExpression be when be.BinaryExpressionType == BinaryExpressionType.Add:
                 return "tadd(" + Emit(be.FirstExpression) + ", " + Emit(be.SecondExpression) + ")";
-            case CastCall cc: return $"tconvert('{TypeText(cc.DataType)}', {Emit(cc.Parameter)}, NULL)";
-            case TryCastCall tc: return $"tconvert('{TypeText(tc.DataType)}', {Emit(tc.Parameter)}, NULL)";
-            case ConvertCall cv: return $"tconvert('{TypeText(cv.DataType)}', {Emit(cv.Parameter)}, {(cv.Style != null ? Emit(cv.Style) : "NULL")})";
-            case TryConvertCall tv: return $"tconvert('{TypeText(tv.DataType)}', {Emit(tv.Parameter)}, {(tv.Style != null ? Emit(tv.Style) : "NULL")})";
+            case CastCall cc: return $"tconvert('{TypeText(cc.DataType)}', {Cast(cc.DataType, cc.Parameter)}, NULL)";
+            case TryCastCall tc: return $"tconvert('{TypeText(tc.DataType)}', {Cast(tc.DataType, tc.Parameter)}, NULL)";
+            case ConvertCall cv: return $"tconvert('{TypeText(cv.DataType)}', {(cv.Style != null ? Emit(cv.Parameter) : Cast(cv.DataType, cv.Parameter))}, {(cv.Style != null ? Emit(cv.Style) : "NULL")})";
+            case TryConvertCall tv: return $"tconvert('{TypeText(tv.DataType)}', {(tv.Style != null ? Emit(tv.Parameter) : Cast(tv.DataType, tv.Parameter))}, {(tv.Style != null ? Emit(tv.Style) : "NULL")})";
             case LeftFunctionCall l: return $"substr({Emit(l.Parameters[0])}, 1, {Emit(l.Parameters[1])})";
             case RightFunctionCall r: return $"tright({Emit(r.Parameters[0])}, {Emit(r.Parameters[1])})";
             case ParameterlessCall pc: return pc.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp ? "getdate()" : "'dbo'";
@@ -235,6 +235,11 @@ public sealed class Translator
         }
     }
 
+    /// <summary>A date, time or datetime turned into text (CONCAT, CAST/CONVERT to a string type) as SQL Server writes it.</summary>
+    string AsText(ScalarExpression x) => Infer(x, null) is { Name: "date" or "time" or "datetime" } t
+        ? $"ttext('{(t.Name == "datetime" && t.Scale > 0 ? "datetime2" : t.Name)}', {Emit(x)})" : Emit(x);
+    string Cast(DataTypeReference dt, ScalarExpression x) => SqlType.Parse(TypeText(dt))?.Name == "nvarchar" ? AsText(x) : Emit(x);
+
     string Func(FunctionCall fc)
     {
         string name = fc.FunctionName.Value.ToUpperInvariant();
@@ -257,6 +262,7 @@ public sealed class Translator
             case "QUOTENAME": return $"('[' || replace({Arg(0)}, ']', ']]') || ']')";
             case "HASHBYTES": return $"hashbytes({Arg(0)}, {Arg(1)})";
             case "SUBSTRING": return $"substr({Arg(0)}, {Arg(1)}, {Arg(2)})";
+            case "CONCAT": return "concat(" + string.Join(", ", ps.Select(AsText)) + ")";
         }
         // Other built-ins (COUNT, SUM, MAX, ROUND, UPPER, REPLACE, CONCAT, ROW_NUMBER …) and user functions
         // keep their own text, without the dbo. prefix.
@@ -539,6 +545,7 @@ public sealed class Translator
             case FunctionCall fc:
                 switch (fc.FunctionName.Value.ToUpperInvariant())
                 {
+                    case "DATEADD" when fc.Parameters.Count > 2 && Infer(fc.Parameters[2], q) is { Name: "date" or "time" or "datetime" } dt: return dt;
                     case "GETDATE": case "GETUTCDATE": case "SYSDATETIME": case "DATEADD": return SqlType.Of("datetime");
                     case "COUNT": case "LEN": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "CHARINDEX": case "ROW_NUMBER": return SqlType.Of("int");
                     case "COUNT_BIG": return SqlType.Of("bigint");
