@@ -17,7 +17,7 @@ namespace Capa_Presentacion.Modulos.Comercial.Encuestas
         /// Folder of the default poster pictures; the header and description defaults are appended
         /// to it by file name.
         /// </summary>
-        private string basePathTemplates = Globals.DirectorioInstalacion.Replace("\\", "\\\\") + "\\\\Reports\\\\Impresiones\\\\img\\\\";
+        private string basePathTemplates = System.IO.Path.Combine(Globals.DirectorioInstalacion, "Reports", "Impresiones", "img") + System.IO.Path.DirectorySeparatorChar;
 
         public Frm_EncuestaUsuario_Cartel()
         {
