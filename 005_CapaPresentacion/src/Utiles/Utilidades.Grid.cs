@@ -291,13 +291,21 @@ namespace Capa_Presentacion.Utiles
         }
 
         /// <summary>
-        /// Devuelve los datos de la rejilla con una fila de totales (porColumna) o una columna TOTAL
-        /// por fila, sumando las columnas numéricas desde columnaInicio.
+        /// Devuelve los datos de la rejilla con una columna TOTAL por fila y, si porColumna, una fila de
+        /// totales, sumando las columnas numéricas desde columnaInicio.
         /// </summary>
         public static DataTable CalcularTotalesGrid(GridControl grid, GridView gv, int columnaInicio, bool porColumna)
         {
             DataTable dt = (grid.DataSource as DataTable ?? RowsVisiblesToDataTable(gv)).Copy();
             List<DataColumn> numericas = dt.Columns.Cast<DataColumn>().Where(c => c.Ordinal >= columnaInicio && EsNumerica(c.DataType)).ToList();
+            // la columna TOTAL de cada fila, que la rejilla de cada informe tiene
+            if (!dt.Columns.Contains("TOTAL"))
+            {
+                DataColumn colTotal = dt.Columns.Add("TOTAL", typeof(decimal));
+                foreach (DataRow r in dt.Rows)
+                    r[colTotal] = numericas.Where(c => r[c] != DBNull.Value).Sum(c => Convert.ToDecimal(r[c]));
+                numericas.Add(colTotal);
+            }
             if (porColumna)
             {
                 DataRow total = dt.NewRow();
@@ -305,12 +313,6 @@ namespace Capa_Presentacion.Utiles
                 foreach (DataColumn c in numericas)
                     total[c] = dt.AsEnumerable().Where(r => r[c] != DBNull.Value).Sum(r => Convert.ToDecimal(r[c]));
                 dt.Rows.Add(total);
-            }
-            else
-            {
-                DataColumn colTotal = dt.Columns.Add("TOTAL", typeof(decimal));
-                foreach (DataRow r in dt.Rows)
-                    r[colTotal] = numericas.Where(c => r[c] != DBNull.Value).Sum(c => Convert.ToDecimal(r[c]));
             }
             return dt;
         }
