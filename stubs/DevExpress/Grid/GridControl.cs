@@ -346,6 +346,7 @@ namespace DevExpress.XtraGrid
                 }
             }
             catch (InvalidOperationException) { }
+            catch (ArgumentOutOfRangeException) { }  // Mono's DataGridView refusing the cell while it lays out its rows
             finally { syncing = false; }
         }
 
