@@ -251,5 +251,149 @@ namespace Tests
             Assert.Equal("Toledo", consulta.ConsultaRegistroComunicacionVTC(dia, Globals.Empresa_Activa).Rows[0]["MUNICIPIO_DESTINO_DESC"]);
             servicio.Delete();
         }
+
+        /// <summary>The vehicles' positions: the GPS feed writes them into VEHICULO_LOCALIZACION of the GPS database
+        /// (Globals.sqlConnGPS, the company's database here); the program reads them.</summary>
+        static int Vehiculo(string matricula, params DateTime[] posiciones)
+        {
+            Globals.sqlConnGPS = new System.Data.SqlClient.SqlConnection(Globals.sqlConn.ConnectionString);
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = matricula, TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            for (int i = 0; i < posiciones.Length; i++)
+                Entorno.Sql("INSERT INTO VEHICULO_LOCALIZACION (ID_COMPANY, COD_VEHICULO, FECHA_HORA, LATITUD, LONGITUD, ORIGEN) VALUES (@ID_COMPANY, @P0, @P1, @P2, '-3.70', 'GPS')", vehiculo.COD_VEHICULO, posiciones[i], "40.4" + i);
+            return vehiculo.COD_VEHICULO;
+        }
+
+        static void DynVar(string clave, string valor)
+        {
+            var p = new ListaParamsProc();
+            p.Add("CLAVE", SqlDbType.VarChar, clave);
+            p.Add("VALOR", SqlDbType.VarChar, valor);
+            Assert.NotEqual(-1, InterfaceSQL.EjecutarComandoSQL("DELETE FROM DYNVAR WHERE CLAVE=@CLAVE; INSERT INTO DYNVAR (CLAVE, VALOR) VALUES (@CLAVE, @VALOR);", p, Globals.sqlConnAuth));
+        }
+
+        [Fact]
+        public void VisualizarServiciosMapa_RecorridoDelServicioGuardadoEnLaRuta()
+        {
+            // Frm_VisualizarServiciosMapa: the day's route services; the track of the service's vehicle between its hours; BtGuardarRecorrido keeps it as the route's path
+            var dia = new DateTime(2026, 4, 6);
+            int vehiculo = Vehiculo("7701MAP", dia.AddHours(8.2), dia.AddHours(8.5), dia.AddHours(10));
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA DEL MAPA", COD_CLIENTE = Entorno.Cliente(), FECHA_INICIO = dia, HORA_SALIDA = dia.AddHours(8), HORA_LLEGADA = dia.AddHours(9), LUNES = true };
+            Assert.Equal(1, ruta.Insert());
+            Assert.Equal(1, new ServReiteracion { COD_SERV_REITERACION = new ConsultaServReiteracion().RecuperaId() + 1, COD_SERV_RUTA = ruta.COD_SERV_RUTA, COD_VEHICULO = vehiculo, FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(8), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(9), ESTADO = "A" }.Insert());
+            Func<DataRow> fila = () => new ConsultaVServUnificada().ConsultaCierreServiciosMasivo(dia, dia, false, true, false, 0).Select("CODIGO_DISPLAY = " + ruta.COD_SERV_RUTA).Single();
+            Assert.Equal(new object[] { "RUTA", vehiculo, 0 }, new[] { fila()["TIPO"], Convert.ToInt32(fila()["COD_VEHICULO"]), Convert.ToInt32(fila()["RECORRIDO_GUARDADO"]) });
+
+            DataTable trayecto = new ConsultaVehiculoLocalizacion().ObtenerRecorridoVehiculo(vehiculo, dia.AddHours(8), dia.AddHours(9));
+            Assert.Equal(new[] { "40.40", "40.41" }, trayecto.Rows.Cast<DataRow>().Select(r => r["LATITUD"]));
+            foreach (DataRow r in trayecto.Rows)
+                Assert.Equal(1, new ServRutaRecorrido { COD_SERV_RUTA = ruta.COD_SERV_RUTA, LAT = (string)r["LATITUD"], LONG = (string)r["LONGITUD"], FECHA_HORA = (DateTime)r["FECHA_HORA"] }.Insert());
+            Assert.True(new ConsultaServRutaRecorrido().Existe(ruta.COD_SERV_RUTA));
+            Assert.Equal(2, new ConsultaServRutaRecorrido().ConsultaGrid(ruta.COD_SERV_RUTA).Rows.Count);
+            Assert.Equal(1, Convert.ToInt32(fila()["RECORRIDO_GUARDADO"]));
+        }
+
+        [Fact]
+        public void GeoLocalizacion_UltimaPosicionDeCadaVehiculo()
+        {
+            // Frm_GeoLocalizacion: each vehicle's last position of the last 30 days with its plate, active when under 5 minutes old
+            int antiguo = Vehiculo("7701GEO", DateTime.Now.AddDays(-2), DateTime.Now.AddHours(-1)), activo = Vehiculo("7702GEO", DateTime.Now.AddMinutes(-1)), viejo = Vehiculo("7703GEO", DateTime.Now.AddDays(-40));
+            DataTable dt = new ConsultaVehiculoLocalizacion().ObtenerUltimaLocalizacion("COD_VEHICULO");
+            DataRow fila = dt.Select("COD_VEHICULO = " + antiguo).Single();
+            Assert.Equal(new object[] { "7701GEO", "40.41", 0 }, new[] { fila["MATRICULA"], fila["LATITUD"], fila["ACTIVO"] });
+            Assert.Equal(1, dt.Select("COD_VEHICULO = " + activo).Single()["ACTIVO"]);
+            Assert.Empty(dt.Select("COD_VEHICULO = " + viejo));
+        }
+
+        [Fact]
+        public void EnvioFinder_ServiciosDelDiaYSuEnlaceDeLocalizacion()
+        {
+            // Frm_EnvioFinder: the day's services not cancelled; the email sent to the client carries the service's location link (DYNVAR url_locdiscres_v2)
+            var dia = new DateTime(2026, 4, 7);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "FINDER", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(9), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(10) };
+            Assert.Equal(1, servicio.Insert());
+            var filtros = new Dictionary<string, object> { { "PeriodoIni", dia }, { "PeriodoFin", dia }, { "BAnulado", 0 } };
+            DynVar("url_locdiscres_v2", "http://localhost/finder?c={COMPANY}&s={COD_SERV_DISCRE}&f={FECHA_SALIDA}");
+            Assert.True(Entorno.EnGrid(new ConsultaServicioDiscrecional().CargarGrid(filtros, "COD_SERV_DISCRE", "ASC", 0, int.MaxValue), "COD_SERV_DISCRE", servicio.COD_SERV_DISCRE));
+            Assert.Contains("/finder?c=" + Entorno.COD_EMP + "&s=" + servicio.COD_SERV_DISCRE + "&f=2026-04-07", new Capa_Presentacion.Reports.Impresion().EmailVolcanoFinder(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT));
+            servicio.Delete();
+        }
+
+        [Fact]
+        public void EnRuta_SitioConSusRutasYAvisos()
+        {
+            // Frm_EnRuta_Grid / Frm_EnRuta: the travellers' app site, its routes (added once) and a notice for some of them (Frm_EnRuta_Notificacion)
+            var sitio = new EnRuta { COD_ENRUTA = new ConsultaEnRuta().RecuperaId() + 1, DESCRIPCION = "COLEGIO", USUARIO = "colegio", PASS = "clave" };
+            Assert.Equal(1, sitio.Insert());
+            Assert.True(Entorno.EnGrid(new ConsultaEnRuta().ConsultaGrid(), "COD_ENRUTA", sitio.COD_ENRUTA));
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA DEL COLEGIO", COD_CLIENTE = Entorno.Cliente(), FECHA_INICIO = Dia, HORA_SALIDA = Dia.AddHours(8), HORA_LLEGADA = Dia.AddHours(9) };
+            Assert.Equal(1, ruta.Insert());
+            Assert.True(new EnRutaRutas().AnadirRutas(sitio.COD_ENRUTA, new List<int> { ruta.COD_SERV_RUTA, ruta.COD_SERV_RUTA }));
+            Assert.True(new EnRutaRutas().AnadirRutas(sitio.COD_ENRUTA, new List<int> { ruta.COD_SERV_RUTA }));
+            Assert.Equal("CLIENTE", new ConsultaEnRutaRutas().ConsultaGrid(sitio.COD_ENRUTA).Rows.Cast<DataRow>().Single()["NOMBRE"]);
+
+            Assert.Equal(1, new EnRutaNotificaciones { COD_ENRUTA = sitio.COD_ENRUTA, TIPO = "I", NOTIFICACION = "SIN CLASE EL LUNES", FECHA_INI_PUBLICACION = Dia }.Insert());
+            int aviso = new ConsultaEnRutaNotificaciones().RecuperaId(sitio.COD_ENRUTA);
+            Assert.True(new EnRutaNotificacionesRutas { COD_ENRUTA = sitio.COD_ENRUTA, COD_NOTIFICACION = aviso }.InsertRutas(new List<int> { ruta.COD_SERV_RUTA }));
+            Assert.Equal(1, new ConsultaEnRutaNotificacionesRutas().ConsultaGrid(sitio.COD_ENRUTA, aviso).Rows[0]["SELECCIONADO"]);
+            Assert.Equal(1, sitio.Delete());
+            Assert.False(Entorno.EnGrid(new ConsultaEnRuta().ConsultaGrid(), "COD_ENRUTA", sitio.COD_ENRUTA));
+        }
+
+        [Fact]
+        public void PuntualidadParadas_PasoDelVehiculoPorCadaParada()
+        {
+            // Frm_PuntualidadParadas_Masivo (BtPasoPorParada): for each day's service of the chosen routes, when its vehicle passed each stop
+            // (the first position within the company's radius, STORED_PASO_POR_PARADA) and the minutes against the stop's time, printed
+            var dia = new DateTime(2026, 4, 13);
+            int vehiculo = Vehiculo("7701PAR", dia.AddHours(8.2), dia.AddHours(8.4));
+            Entorno.Sql("UPDATE COMPANY_CONFIG SET RADIO_METROS = 100 WHERE ID_COMPANY = @ID_COMPANY");
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA PUNTUAL", COD_CLIENTE = Entorno.Cliente(), FECHA_INICIO = dia, HORA_SALIDA = dia.AddHours(8), HORA_LLEGADA = dia.AddHours(9), LUNES = true };
+            Assert.Equal(1, ruta.Insert());
+            Assert.Equal(1, new ServRutaParada { COD_SERV_RUTA = ruta.COD_SERV_RUTA, NUM_PARADA = 1, HORA_PARADA = dia.AddHours(8).AddMinutes(10), LUGAR_PARADA = "PLAZA", COOR_X = "40.4000", COOR_Y = "-3.7003" }.Insert());
+            Assert.Equal(1, new ServRutaParada { COD_SERV_RUTA = ruta.COD_SERV_RUTA, NUM_PARADA = 2, HORA_PARADA = dia.AddHours(8).AddMinutes(40), LUGAR_PARADA = "COLEGIO", COOR_X = "40.50", COOR_Y = "-3.70" }.Insert());
+            Assert.Equal(1, new ServReiteracion { COD_SERV_REITERACION = new ConsultaServReiteracion().RecuperaId() + 1, COD_SERV_RUTA = ruta.COD_SERV_RUTA, COD_VEHICULO = vehiculo, FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(8), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(9), ESTADO = "A" }.Insert());
+
+            DataRow[] pasos = new Geolocalizacion().PasoPorParada(ruta.COD_SERV_RUTA, dia, dia.AddDays(6)).Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new object[] { dia, "PLAZA", "08:10", dia.AddHours(8.2) }, new[] { pasos[0]["FECHA"], pasos[0]["DESCRIPCION"], pasos[0]["HORA_PARADA"], pasos[0]["FECHA_HORA"] });
+            Assert.Equal(DBNull.Value, pasos[1]["FECHA_HORA"]);
+            string informe = new Capa_Presentacion.Reports.Impresion().PasoPorParadaMasivo(new List<int> { ruta.COD_SERV_RUTA }, dia, dia.AddDays(6), "CLIENTE", "", 0);
+            Assert.Contains("<td>08:12</td><td>-2</td>", System.IO.File.ReadAllText(informe));
+        }
+
+        [Fact]
+        public void RegistroComunicacionVTC_AltaEnviadaAlServicioWeb()
+        {
+            // Frm_RegistroComunicacionVTC (BtComunicarFomento, Btn_Alta_Servicio): each ticked service goes to the company web service
+            // (DYNVAR url_API, a local listener here) as OP SERV_DISCRE_RVTC_ALTA with the company's account; the register's id comes back
+            var libre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            libre.Start();
+            string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)libre.LocalEndpoint).Port + "/";
+            libre.Stop();
+            var web = new System.Net.HttpListener();
+            web.Prefixes.Add(url);
+            web.Start();
+            var recibido = System.Threading.Tasks.Task.Run(() =>
+            {
+                var peticion = web.GetContext();
+                string cuerpo = new System.IO.StreamReader(peticion.Request.InputStream).ReadToEnd();
+                byte[] respuesta = System.Text.Encoding.UTF8.GetBytes("{\"estado\":\"ok\",\"resultados\":[{\"RVTC_ID\":\"RVTC-1\"}]}");
+                peticion.Response.OutputStream.Write(respuesta, 0, respuesta.Length);
+                peticion.Response.Close();
+                return cuerpo.Split('&').Select(c => c.Split('=')).ToDictionary(c => c[0], c => Uri.UnescapeDataString(c[1]));
+            });
+            DynVar("url_API", url);
+            try
+            {
+                Assert.Equal("RVTC-1", new API().RVTC_AltaServicio(42, "A")["resultados"][0]["RVTC_ID"].ToString());
+            }
+            finally
+            {
+                DynVar("url_API", "http://www.api.example/api.php");
+                web.Stop();
+            }
+            var campos = recibido.Result;
+            Assert.Equal(new[] { "SERV_DISCRE_RVTC_ALTA", "7701", "42", "A", Entorno.COD_EMP }, new[] { campos["OP"], campos["ID_COMPANY"], campos["COD_SERV_DISCRE"], campos["SERIE_FACT"], campos["COMPANY"] });
+        }
     }
 }
