@@ -2,12 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Capa_Negocio;
+using Capa_Presentacion.Modulos.Nominas;
+using Capa_Presentacion.UserControls;
+using UglyToad.PdfPig.Writer;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>Payslips: their concepts (BtNominaConceptoMaestro), the payslips' screen (BtNominas) and the payroll costs (BtCostesNominas).</summary>
+    /// <summary>Payslips: their concepts (BtNominaConceptoMaestro), the payslips' screen (BtNominas), the payroll costs (BtCostesNominas) and the import (BtImportarNominas).</summary>
     [Collection("BD")]
     public class NominasTests
     {
@@ -60,6 +66,83 @@ namespace Tests
             {
                 Entorno.Sql("DELETE FROM NOMINA_CONCEPTO_MAESTRO WHERE ID_COMPANY=@ID_COMPANY; UPDATE NOMINA_CONCEPTO_MAESTRO SET ID_COMPANY=@ID_COMPANY WHERE ID_COMPANY=-@ID_COMPANY");
             }
+        }
+
+        [Fact]
+        public void ImportacionDeNominas_DesdeExcelYPdf()
+        {
+            // Frm_Nomina_Importacion: an .xlsx of amounts per NIF (read through the Excel interop) with its columns linked to the concepts; concepts 1-4 add up,
+            // unsigned, to the company cost; the payslips' PDF is split by page and each page goes to the driver whose NIF it holds; the import saves payslip, concepts and document
+            if (!new ConsultaConductorTipo().Existe(1)) Assert.Equal(1, new ConductorTipo { COD_CONDUCTOR_TIPO = 1, DESCRIPCION = "CONDUCTOR" }.Insert());
+            foreach (int c in new[] { 1, 2, 9 })
+                if (!new ConsultaNominaConceptoMaestro().Existe(c)) Assert.Equal(1, new NominaConceptoMaestro { COD_NOMINA_CONCEPTO = c, DESCRIPCION = "CONCEPTO " + c, PERMITIR_MODIFICAR = true }.Insert());
+            int dni = new Random().Next(10000000, 99999999);
+            string nif = dni + "TRWAGMYFPDXBNJZSQVHLCKE"[dni % 23].ToString();
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR IMPORTADO", NIF = nif, TIPO = "P", ESTADO = "A", COD_CONDUCTOR_TIPO = 1, COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var categoria = new DocumentoCategoria { COD_CATEGORIA = new ConsultaDocumentoCategoria().RecuperaId() + 1, DESCRIPCION = "NOMINAS" };
+            Assert.Equal(1, categoria.Insert());
+
+            string dir = Path.Combine(Path.GetTempPath(), "h7nom" + dni), excel = Path.Combine(dir, "costes.xlsx"), pdf = Path.Combine(dir, "nominas.pdf");
+            Directory.CreateDirectory(dir);
+            var conceptos = new ConsultaNominaConceptoMaestro().ConsultaGrid().Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["COD_NOMINA_CONCEPTO"])).ToList();
+            using (var libro = new ClosedXML.Excel.XLWorkbook())
+            {
+                var hoja = libro.AddWorksheet("Hoja1");
+                hoja.Cell(1, 1).Value = "DNI";
+                hoja.Cell(2, 1).Value = nif;
+                for (int i = 0; i < conceptos.Count; i++)
+                {
+                    hoja.Cell(1, i + 2).Value = "C" + conceptos[i];
+                    hoja.Cell(2, i + 2).Value = conceptos[i] == 1 ? 1000 : conceptos[i] == 2 ? -300 : conceptos[i] == 9 ? 50 : 0;
+                }
+                libro.SaveAs(excel);
+            }
+            var builder = new PdfDocumentBuilder();
+            var fuente = builder.AddStandard14Font(UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font.Helvetica);
+            foreach (string texto in new[] { "NOMINA DE OTRO 00000000T", "NOMINA DE " + nif })
+                builder.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText(texto, 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700), fuente);
+            File.WriteAllBytes(pdf, builder.Build());
+
+            using (var form = Pantallas.Abrir(new Frm_Nomina_Importacion()))
+            {
+                Func<string, object> campo = n => typeof(Frm_Nomina_Importacion).GetField(n, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
+                Action<string> llamar = n => typeof(Frm_Nomina_Importacion).GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                form.TxtExcelImputacionCostes.Text = excel;
+                form.TxtPdfNominas.Text = pdf;
+                llamar("CargarVistaPreviaExcel");
+                // The columns dropped on their concepts (GvVistaPreviaExcel_DragObjectDrop)
+                foreach (DataRow r in ((DataTable)((DevExpress.XtraGrid.GridControl)campo("GridColumnas")).DataSource).Rows)
+                    r["INDICE_COLUMNA"] = (string)r["COD_ELEMENTO"] == "NIF" ? "DNI" : "C" + ((string)r["COD_ELEMENTO"]).Replace("COD_NOMINA_CONCEPTO_", "");
+                llamar("CargarVistaPreviaNominas");
+                DataRow previa = ((DataTable)((DevExpress.XtraGrid.GridControl)campo("GridVistaPreviaNominas")).DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal(conductor.COD_CONDUCTOR, previa["COD_CONDUCTOR"]);
+                Assert.Equal(1300m, previa["COSTE_EMPRESA"]);
+                Assert.Equal(300m, previa["COD_NOMINA_CONCEPTO_2"]);
+
+                var pasos = (DevExpress.XtraTab.XtraTabControl)campo("xtraTabControl1");
+                pasos.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)campo("TabPaso2");
+                ((Control)campo("TxtDescripcion")).Text = "NOMINA IMPORTADA";
+                ((Control)campo("TxtCodCategoria")).Text = categoria.COD_CATEGORIA.ToString();
+                ((Control)campo("TxtDesCategoria")).Text = categoria.DESCRIPCION;
+                ((DevExpress.XtraEditors.DateEdit)campo("TxtFechaPublicacion")).DateTime = DateTime.Today;
+                pasos.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)campo("TabPaso3");
+                DataRow final = ((DataTable)((DevExpress.XtraGrid.GridControl)campo("GridFinal")).DataSource).Rows.Cast<DataRow>().Single();
+                Assert.EndsWith("nomina_1.pdf", (string)final["NOMINA"]);
+
+                Pantallas.Dialogo<Uc_MessageBox>(() =>
+                {
+                    ((Button)campo("BtImportar")).PerformClick();
+                    for (var fin = DateTime.Now.AddSeconds(30); !form.IsDisposed && DateTime.Now < fin; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                });
+            }
+            var filtros = new Dictionary<ConsultaNomina.Filtros, object> { { ConsultaNomina.Filtros.CodEmpresa, Globals.Empresa_Activa }, { ConsultaNomina.Filtros.CodConductor, conductor.COD_CONDUCTOR } };
+            DataRow nomina = new ConsultaNomina().ConsultaGrid(filtros).Rows.Cast<DataRow>().Single();
+            Assert.Equal("NOMINA IMPORTADA", nomina["DESCRIPCION"]);
+            int codNomina = Convert.ToInt32(nomina["COD_NOMINA"]);
+            Assert.Equal(50m, new ConsultaNominaConcepto().CargarFicha(Globals.Empresa_Activa, codNomina, 9).IMPORTE);
+            Assert.Equal(300m, new ConsultaNominaConcepto().CargarFicha(Globals.Empresa_Activa, codNomina, 2).IMPORTE);
+            Assert.Equal("nomina_1.pdf", new ConsultaNominaDocumento().ConsultaGrid(Globals.Empresa_Activa, codNomina).Rows.Cast<DataRow>().Single()["NOMBRE"]);
         }
     }
 }

@@ -856,6 +856,7 @@ namespace Capa_Presentacion.Modulos.Nominas
         private void SepararPaginasPDF()
         {
             // Eliminamos las páginas y uniones de importaciones anteriores para que no se vinculen a ningún conductor
+            Directory.CreateDirectory(Globals.TEMP_PATH_IMPRESIONES);
             foreach (string anterior in Directory.GetFiles(Globals.TEMP_PATH_IMPRESIONES, "nomina_*.pdf"))
             {
                 // Delete errors are swallowed so one file that cannot be removed does not stop the
