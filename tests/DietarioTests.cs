@@ -1,0 +1,229 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Capa_Negocio;
+using Capa_Presentacion.Modulos.Trafico.Dietario;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The day planner's other views: arrivals and departures (BtDietarioEntradaSalida), the month (BtDietarioMes, tDietarioMes),
+    /// on time (BtDietarioOnTime), the drivers' alarms and notes (BtVolcanoAlarm), the traffic dashboard (BtPanelControl), the workload (tCargaTrabajo, tOcupacion), the high-demand calendar (tPrevisionDemanda),
+    /// the partners' planner (BtAsociadoDietario) and the drivers' touch screens (BtVolcanoTOUCH).</summary>
+    [Collection("BD")]
+    public class DietarioTests
+    {
+        static T Control<T>(Form f, string nombre) where T : Control => (T)f.Controls.Find(nombre, true).Single();
+        static DataTable Tabla(Form f, string grid) => (DataTable)Control<DevExpress.XtraGrid.GridControl>(f, grid).DataSource;
+        static void Pulsar(Form f, string boton) => Pulsar(Control<Control>(f, boton));
+        static void Pulsar(Control boton) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(boton, new object[] { EventArgs.Empty });
+
+        static ServicioDiscrecional Servicio(DateTime salida, DateTime llegada, string descripcion, int vehiculo = 0, int conductor = 0)
+        {
+            var s = new ServicioDiscrecional { DESCRIPCION = descripcion, COD_CLIENTE = Entorno.Cliente(), COD_VEHICULO = vehiculo, COD_CONDUCTOR_1 = conductor, FECHA_SALIDA = salida.Date, HORA_PRESENTACION = salida.AddMinutes(-30), HORA_SALIDA = salida, FECHA_LLEGADA = llegada.Date, HORA_LLEGADA = llegada };
+            Assert.Equal(1, s.Insert());
+            return s;
+        }
+
+        static int Vehiculo(string matricula, int tipo = 0)
+        {
+            var v = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = matricula, TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa, COD_VEHICULO_TIPO = tipo };
+            Assert.Equal(1, v.Insert());
+            return v.COD_VEHICULO;
+        }
+
+        static int Conductor(string nombre)
+        {
+            var c = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = nombre, TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, c.Insert());
+            return c.COD_CONDUCTOR;
+        }
+
+        static int TipoDeVehiculo(string descripcion)
+        {
+            var t = new VehiculoTipo { COD_VEHICULO_TIPO = new ConsultaVehiculoTipo().RecuperaId() + 1, DESCRIPCION = descripcion };
+            Assert.Equal(1, t.Insert());
+            return t.COD_VEHICULO_TIPO;
+        }
+
+        [Fact]
+        public void EntradaSalida_LlegadasYSalidasPorSuTipoDeServicio()
+        {
+            // Frm_Dietario_EntradaSalida: the services of the next hours (Dietario.ESObtenerServicios) split by the company's arrival and departure types
+            Assert.Equal(1, new ServicioTipo { COD_SERVICIO_TIPO = "LLEG", DESCRIPCION = "LLEGADA" }.Insert());
+            Assert.Equal(1, new ServicioTipo { COD_SERVICIO_TIPO = "SAL", DESCRIPCION = "SALIDA" }.Insert());
+            Entorno.Sql("UPDATE COMPANY_CONFIG SET COD_SERVICIO_TIPO_ENTRADA = 'LLEG', COD_SERVICIO_TIPO_SALIDA = 'SAL' WHERE ID_COMPANY = @ID_COMPANY");
+            Func<string, int> servicio = tipo =>
+            {
+                var s = new ServicioDiscrecional { DESCRIPCION = tipo, COD_SERVICIO_TIPO = tipo, COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = DateTime.Today, HORA_SALIDA = DateTime.Now, FECHA_LLEGADA = DateTime.Today, HORA_LLEGADA = DateTime.Now };
+                Assert.Equal(1, s.Insert());
+                return s.COD_SERV_DISCRE;
+            };
+            int llegada = servicio("LLEG"), salida = servicio("SAL");
+            using (var f = Pantallas.Abrir(new Frm_Dietario_EntradaSalida()))
+            {
+                Func<string, int[]> codigos = grid => Tabla(f, grid).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["COD_SERV"])).ToArray();
+                Assert.Contains(llegada, codigos("GridServiciosEntrada"));
+                Assert.DoesNotContain(salida, codigos("GridServiciosEntrada"));
+                Assert.Contains(salida, codigos("GridServiciosSalidas"));
+            }
+        }
+
+        [Fact]
+        public void DietarioMes_CadaVehiculoConSusServiciosDiaADia()
+        {
+            // Frm_DietarioMes, as Frm_DietarioMes_PanelInicial's Aceptar opens it: a row per vehicle with each service on the days it lasts, the unassigned below
+            int vehiculo = Vehiculo("7701MES");
+            DateTime manana = DateTime.Today.AddDays(1);
+            var gira = Servicio(manana.AddHours(8), manana.AddDays(1).AddHours(20), "GIRA", vehiculo, Conductor("CONDUCTOR MES"));
+            var libre = Servicio(manana.AddHours(10), manana.AddHours(12), "SIN VEHICULO");
+            DataTable mes, sinAsignar;
+            using (var f = Pantallas.Abrir(new Frm_DietarioMes(DateTime.Today, DateTime.Today.AddDays(30), Frm_DietarioMes.TipoVisualizacion.Vehiculo) { VehiculosVisibles = new ConsultaVehiculo().ObtenerCodVehiculoConCaracteristicas(new List<int>()) }))
+            {
+                mes = Tabla(f, "GridDietarioMes");
+                sinAsignar = Tabla(f, "GridSinAsignar");
+            }
+            DataRow fila = mes.Select("COD = " + vehiculo).Single();
+            string texto = gira.COD_SERV_DISCRE + " CLIENTE - GIRA";
+            Assert.Equal(new object[] { DBNull.Value, "07:30 " + texto, texto, DBNull.Value }, new[] { fila["D0"], fila["D1"], fila["D2"], fila["D3"] });
+            Assert.Contains(libre.COD_SERV_DISCRE, sinAsignar.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["COD_SERV"])));
+            gira.Delete();
+            libre.Delete();
+        }
+
+        [Fact]
+        public void OnTime_TardeHastaQueElCierreTraeLaHora()
+        {
+            // Frm_Dietario_OnTime: the services around now; a stage whose time has passed with no closing shows "late", then the closing's time
+            var servicio = Servicio(DateTime.Now.AddMinutes(-10), DateTime.Now.AddHours(1), "PUNTUAL", Vehiculo("7701OT"), Conductor("CONDUCTOR ONTIME"));
+            Entorno.Sql("DELETE FROM SERV_DISCRE_CIERRE WHERE ID_COMPANY = @ID_COMPANY AND COD_SERV_DISCRE = @P0", servicio.COD_SERV_DISCRE);
+            using (var f = Pantallas.Abrir(new Frm_Dietario_OnTime()))
+            {
+                Func<DataRow> fila = () => Tabla(f, "GridServicios").Select("COD_SERV = " + servicio.COD_SERV_DISCRE).Single();
+                string tarde = Capa_Presentacion.Utiles.Utilidades.Traducir("tTarde");
+                Assert.Equal(new object[] { tarde, tarde, DBNull.Value }, new[] { fila()["TXT_CIERRE_HORA_PRESENTA"], fila()["TXT_CIERRE_HORA_SALIDA"], fila()["TXT_CIERRE_HORA_LLEGADA"] });
+                DateTime presentado = DateTime.Today.AddHours(DateTime.Now.Hour).AddMinutes(DateTime.Now.Minute - 35);
+                Assert.Equal(1, new ServicioDiscrecionalCierre { FECHA_INI = servicio.FECHA_SALIDA, FECHA_FIN = servicio.FECHA_LLEGADA, HORA_PRESENTA = presentado, HORA_SALIDA = presentado.AddMinutes(5) }.Insert(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT));
+                Pulsar(f, "BtRefresh");
+                Assert.Equal(new object[] { presentado.ToString("HH:mm"), presentado.AddMinutes(5).ToString("HH:mm") }, new[] { fila()["TXT_CIERRE_HORA_PRESENTA"], fila()["TXT_CIERRE_HORA_SALIDA"] });
+            }
+        }
+
+        [Fact]
+        public void VolcanoAlarm_AlarmasYNotasDeLosConductoresDelDia()
+        {
+            // Frm_Dietario_ConductorNotas (BtVolcanoAlarm): the day's drivers with their alarm (AlarmaTelefonica, set and removed in
+            // Frm_Dietario_ConductorNotas_Individual) and the presentation time and notes its Aceptar saves (STORED_CONDUCTOR_DIETARIO_NOTAS)
+            var dia = new DateTime(2027, 2, 3);
+            int conductor = Conductor("CONDUCTOR ALARMA");
+            Servicio(dia.AddHours(8), dia.AddHours(12), "ALARMA", 0, conductor);
+            var alarma = new AlarmaTelefonica { FECHA_HORA_ALARMA = dia.AddHours(6.5), FECHA_HORA_ALARMA_PK = dia.AddHours(6.5), COD_CONDUCTOR = conductor, COD_JEFE_TRAFICO = 1, FECHA_DIETARIO = dia };
+            Assert.Equal(1, alarma.Insert());
+            var notas = new ConductorDietarioNotas();
+            Assert.True(notas.ProcedureConductorDietarioNotas(dia, conductor + "$07:15$LLAMAR ANTES%"));
+            Func<DataRow> fila = () => new ConsultaConductorDietarioNotas().ConsultaGrid(dia).Select("COD_CONDUCTOR = " + conductor).Single();
+            Assert.Equal(new object[] { "07:30", "07:15", "LLAMAR ANTES", dia.AddHours(6.5) }, new[] { fila()["HORA_SALIDA"], fila()["HORA_PRESENTACION"], fila()["NOTAS"], fila()["FECHA_HORA_ALARMA"] });
+            Assert.Equal(1, alarma.Delete());
+            Assert.True(notas.ProcedureConductorDietarioNotas(dia, conductor + "$07:00$NO_INSERTAR%"));
+            Assert.Equal(new object[] { "07:00", DBNull.Value, DBNull.Value }, new[] { fila()["HORA_PRESENTACION"], fila()["NOTAS"], fila()["FECHA_HORA_ALARMA"] });
+        }
+
+        [Fact]
+        public void PanelDeControl_ServiciosDelDiaPorClienteHoraYTipoDeVehiculo()
+        {
+            // Frm_Dashboard_Trafico (BtPanelControl) fills its grids and charts from DashboardTrafico for the day
+            var dia = new DateTime(2027, 2, 10);
+            int vehiculo = Vehiculo("7701PC", TipoDeVehiculo("MICROBUS"));
+            Servicio(dia.AddHours(8), dia.AddHours(9), "PANEL 1", vehiculo);
+            Servicio(dia.AddHours(8.5), dia.AddHours(10), "PANEL 2", vehiculo);
+            var panel = new DashboardTrafico();
+            Assert.Equal(2, Convert.ToInt32(panel.ClientesDeHoy(dia).Select("NOMBRE = 'CLIENTE'").Single()["NUM_SERVICIOS"]));
+            Assert.Equal(new[] { 0, 0, 2, 0, 0, 0, 0 }, panel.NumeroServiciosSemanaActual(dia).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["VAL"])));
+            Assert.Equal(2, Convert.ToInt32(panel.NumeroServiciosPorHora(dia).Select("PERIODO = 8").Single()["NUM_SERVICIOS"]));
+            Assert.Equal(2, Convert.ToInt32(panel.NumServiciosTipoVehiculo(dia).Select("DESCRIPCION = 'MICROBUS'").Single()["VAL"]));
+        }
+
+        [Fact]
+        public void CargaTrabajo_ServiciosYPresupuestosEnviadosYLaOcupacionDelDia()
+        {
+            // Frm_CargaTrabajo (tCargaTrabajo) lists the week's services and sent budgets (CargaTrabajo); a double click opens the day's
+            // occupation, Frm_CargaTrabajo_TipoVehiculo (tOcupacion), with each service's code taken from its ID
+            DateTime dia = DateTime.Today.AddDays(3);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "CARGA", COD_CLIENTE = Entorno.Cliente(), COD_VEHICULO_TIPO = TipoDeVehiculo("MIDIBUS"), FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(9), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(13) };
+            Assert.Equal(1, servicio.Insert());
+            var enviado = new Presupuesto { ESTADO = "E", CLI_NOMBRE = "CARGA", COD_CLIENTE = Entorno.Cliente(), FECHA_ALTA = DateTime.Today, VER_TOTAL = "S", SEGUIMIENTO = "N", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, enviado.Insert());
+            Assert.Equal(1, new PresupuestoServicio { COD_PRESUPUESTO = enviado.COD_PRESUPUESTO, DESCRIPCION = "PRESUPUESTADO", FECHA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_SALIDA = dia.AddHours(10), HORA_LLEGADA = dia.AddHours(11), NUM_VEHICULOS = 1, NUM_PLAZAS = 30, ESTADO = "N", MOSTRAR_EN_CARGA_DE_TRABAJO = true }.Insert());
+            string id = "DISCRECIONAL-" + servicio.COD_SERV_DISCRE + "-" + servicio.SERIE_FACT;
+            DataTable ocupacion = null;
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Frm_CargaTrabajo()))
+            {
+                var grid = f.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single();
+                var vista = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                DataRow fila = ((DataTable)grid.DataSource).Select("ID = '" + id + "'").Single();
+                Assert.Equal(dia.AddHours(13), fila["LLEGADA"]);
+                Assert.Single(((DataTable)grid.DataSource).Select("DESCRIPCION = 'PRESUPUESTADO'"));
+                Pantallas.Dialogo<Capa_Presentacion.Modulos.Comercial.Frm_CargaTrabajo_TipoVehiculo>(() => Pantallas.DobleClic(grid, Enumerable.Range(0, vista.RowCount).Single(i => (string)vista.GetRowCellValue(i, "ID") == id)), o => ocupacion = Tabla(o, "GridServicios"));
+            }
+            DataRow ocupado = ocupacion.Select("ID = '" + id + "'").Single();
+            Assert.Equal(new object[] { servicio.COD_SERV_DISCRE, "MIDIBUS" }, new[] { ocupado["COD_SERVICIO"], ocupado["DESC_VEHICULO_TIPO"] });
+            Assert.Equal(enviado.COD_PRESUPUESTO, ocupacion.Select("DESCRIPCION = 'PRESUPUESTADO'").Single()["COD_SERVICIO"]);
+            servicio.Delete();
+        }
+
+        [Fact]
+        public void PrevisionDemanda_CadaDiaMarcadoConElColorDeSuTipo()
+        {
+            // Frm_CalendarioAltaDemanda (tPrevisionDemanda): the year's days of high demand (DiaAltaDemanda) in their type's colour (TIPO_ALTA_DEMANDA)
+            var dia = new DiaAltaDemanda { FECHA = new DateTime(DateTime.Today.Year, 6, 10), COD_TIPO_ALTA_DEMANDA = "A", NOTAS = "FERIA" };
+            Assert.Equal(1, dia.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Frm_CalendarioAltaDemanda()))
+                Assert.Equal(new[] { System.Drawing.Color.Red.ToArgb(), System.Drawing.Color.White.ToArgb() }, new[] { "6_10", "6_11" }.Select(d => Control<Control>(f, d).BackColor.ToArgb()));
+            Assert.Equal(1, dia.Delete());
+        }
+
+        [Fact]
+        public void AsociadoDietario_LosVehiculosDeLosAsociadosConNuestraClaveYSusServicios()
+        {
+            // Frm_Asociado_Dietario: the vehicles of the partners that carry our key (ConsultaAsociado.VerMiClave) and their services of the day
+            var asociado = new Asociado { DESCRIPCION = "SOCIO", ALIAS = "SOCIO DIETARIO", CLAVE_RECEPTOR = new ConsultaAsociado().VerMiClave() };
+            Assert.Equal(1, asociado.Insert());
+            int vehiculo = Vehiculo("7701ASO", TipoDeVehiculo("MINIBUS"));
+            Assert.Equal(1, new AsociadoVehiculo { COD_ASOCIADO = asociado.COD_ASOCIADO, COD_VEHICULO = vehiculo }.Insert());
+            var servicio = Servicio(DateTime.Today.AddHours(9), DateTime.Today.AddHours(11), "ASOCIADO", vehiculo);
+            servicio.POBLACION_SALIDA = "SORIA";
+            Assert.Equal(1, servicio.Update());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Asociado.Frm_Asociado_Dietario()))
+            {
+                DataRow fila = Tabla(f, "gridControl").Select("COD_VEHICULO = " + vehiculo).First();
+                Assert.Equal(new object[] { "SOCIO DIETARIO", "MINIBUS", "SORIA" }, new[] { fila["ALIAS"], fila["TIPO_VEHICULO"], fila["POBLACION_SALIDA"] });
+            }
+            servicio.Delete();
+            asociado.Delete();
+        }
+
+        [Fact]
+        public void Touch_ElConductorCierraSuServicioDelDia()
+        {
+            // Frm_Touch_Menu (BtVolcanoTOUCH): the driver's services of the day (Frm_Touch_CierreServicios, CierreJornada.ObtenerRelacionServicios);
+            // Frm_Touch_CierreServiciosDetalle saves the closing with the service's times and the kilometres typed
+            int conductor = Conductor("CONDUCTOR TACTIL");
+            var servicio = Servicio(DateTime.Today.AddHours(7), DateTime.Today.AddHours(9), "TACTIL", 0, conductor);
+            DataTable servicios = null;
+            using (var menu = Pantallas.Abrir(new Capa_Presentacion.Touch.Frm_Touch_Menu(conductor)))
+                Pantallas.Dialogo<Capa_Presentacion.Touch.Frm_Touch_CierreServicios>(() => Pulsar(menu.Controls[0].Controls.Cast<Control>().Single(c => (string)c.Tag == "tCierreServicios")), f => servicios = Tabla(f, "GridServicios"));
+            Assert.Equal(servicio.COD_SERV_DISCRE, Convert.ToInt32(servicios.Rows.Cast<DataRow>().Single()["CODIGO"]));
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Touch.Frm_Touch_CierreServiciosDetalle(conductor, "DISCRE", servicio.COD_SERV_DISCRE, servicio.SERIE_FACT)))
+            {
+                Control<Control>(f, "TxtKmsIniciales").Text = "1000";
+                Control<Control>(f, "TxtKmsFinales").Text = "1085";
+                Pulsar(f, "BtAceptar");
+            }
+            var cierre = new ConsultaServicioDiscrecionalCierre().CargarFicha(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT);
+            Assert.Equal(new object[] { DateTime.Today.AddHours(9), 1085m }, new object[] { cierre.HORA_LLEGADA, cierre.KMS_FIN });
+        }
+    }
+}
