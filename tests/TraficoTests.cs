@@ -395,5 +395,85 @@ namespace Tests
             var campos = recibido.Result;
             Assert.Equal(new[] { "SERV_DISCRE_RVTC_ALTA", "7701", "42", "A", Entorno.COD_EMP }, new[] { campos["OP"], campos["ID_COMPANY"], campos["COD_SERV_DISCRE"], campos["SERIE_FACT"], campos["COMPANY"] });
         }
+
+        [Fact]
+        public void LineaRegularFomento_RutasDeLaLineaNumeradasEnElla()
+        {
+            // Frm_LineaRegularFomento_Grid (BtRegularFomento) / Frm_LineaRegularFomento: the ministry's routes of a regular line, numbered within the line; a code taken is refused (Existe)
+            var consulta = new ConsultaServRutaLineaRegularRutaFomento();
+            const int linea = 7701;
+            var ruta = new ServRutaLineaRegularRutaFomento { COD_SERV_RUTA_LINEA_REGULAR = linea, COD_SERV_RUTA_LINEA_REGULAR_RUTA_FOMENTO = consulta.RecuperaId(linea) + 1, DESCRIPCION = "VAC-100 SORIA - MADRID" };
+            Assert.Equal(1, ruta.Insert());
+            Assert.True(consulta.Existe(linea, ruta.COD_SERV_RUTA_LINEA_REGULAR_RUTA_FOMENTO));
+            Assert.Equal(ruta.COD_SERV_RUTA_LINEA_REGULAR_RUTA_FOMENTO + 1, consulta.RecuperaId(linea) + 1);
+            Assert.Equal(1, consulta.RecuperaId(linea + 1) + 1);
+            ruta.DESCRIPCION = "VAC-100 POR ALMAZAN";
+            Assert.Equal(1, ruta.Update());
+            Assert.Equal("VAC-100 POR ALMAZAN", consulta.CargarGrid().Single(r => r.COD_SERV_RUTA_LINEA_REGULAR == linea).DESCRIPCION);
+            Assert.Equal(1, ruta.Delete());
+            Assert.Empty(consulta.CargarGrid(linea));
+        }
+
+        [Fact]
+        public void RutaLargoRecorrido_SoloLasRutasDeLineasRegulares()
+        {
+            // Frm_RutaLineaRegular_Grid (BtRutaLargoRecorrido): the routes of a regular line (filter ES_LINEA) with the line's name; Frm_RutasGrid's filter leaves them out
+            var linea = new ServRutaLineaRegular { COD_SERV_RUTA_LINEA_REGULAR = new ConsultaServRutaLineaRegular().RecuperaId() + 1, DESCRIPCION = "SORIA - MADRID", ID_LINEA = "VAC-101" };
+            Assert.Equal(1, linea.Insert());
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "SORIA 8:00", COD_CLIENTE = Entorno.Cliente(), COD_SERV_RUTA_LINEA_REGULAR = linea.COD_SERV_RUTA_LINEA_REGULAR, FECHA_INICIO = Dia, HORA_SALIDA = Dia.AddHours(8), HORA_LLEGADA = Dia.AddHours(11) };
+            Assert.Equal(1, ruta.Insert());
+            var consulta = new ConsultaServicioRuta();
+            Func<bool, Dictionary<string, object>> filtros = esLinea => new Dictionary<string, object> { { "ES_LINEA", esLinea }, { "COD_SERV_RUTA", ruta.COD_SERV_RUTA } };
+            Assert.Equal(1, consulta.ContarRutas(filtros(true)));
+            Assert.Equal("SORIA - MADRID", consulta.ConsultaGrid(filtros(true), "COD_SERV_RUTA", "ASC", 0, 50).Rows[0]["DESC_LINEA_REGULAR"]);
+            Assert.Equal(0, consulta.ContarRutas(filtros(false)));
+            Assert.Equal(1, ruta.Delete());
+        }
+
+        [Fact]
+        public void ListadoAsistencia_SubidasDeCadaUsuarioEnSuParada()
+        {
+            // Frm_ListadoAsistencia_Mobile (BtListadoAsistencia): the month's list of each route's stops, their riders and the days each one boarded (the app's SERV_REITERACION_USUARIO)
+            var dia = new DateTime(2026, 5, 4);
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA ESCOLAR ASISTENCIA", COD_CLIENTE = Entorno.Cliente(), FECHA_INICIO = dia, HORA_SALIDA = dia.AddHours(8), HORA_LLEGADA = dia.AddHours(9), LUNES = true };
+            Assert.Equal(1, ruta.Insert());
+            Assert.Equal(1, new ServRutaParada { COD_SERV_RUTA = ruta.COD_SERV_RUTA, NUM_PARADA = 1, HORA_PARADA = dia.AddHours(8.25), LUGAR_PARADA = "PLAZA MAYOR" }.Insert());
+            var alumno = new ClienteUsuario { COD_CLIENTE = ruta.COD_CLIENTE, COD_USUARIO = new ConsultaClienteUsuario().RecuperaId() + 1, NOMBRE = "LUCIA" };
+            Assert.Equal(1, alumno.Insert());
+            Assert.Equal(1, new ServRutaParadaAlumno { COD_SERV_RUTA = ruta.COD_SERV_RUTA, NUM_PARADA = 1, COD_USUARIO = alumno.COD_USUARIO }.Insert());
+            for (int i = 0; i < 2; i++)
+            {
+                var servicio = new ServReiteracion { COD_SERV_REITERACION = new ConsultaServReiteracion().RecuperaId() + 1, COD_SERV_RUTA = ruta.COD_SERV_RUTA, FECHA_SALIDA = dia.AddDays(7 * i), HORA_SALIDA = dia.AddHours(8), FECHA_LLEGADA = dia.AddDays(7 * i), HORA_LLEGADA = dia.AddHours(9), ESTADO = "A" };
+                Assert.Equal(1, servicio.Insert());
+                if (i == 1) Assert.Equal(1, new ServReiteracionUsuario { COD_SERV_REITERACION = servicio.COD_SERV_REITERACION, COD_CLIENTE = ruta.COD_CLIENTE, COD_USUARIO = alumno.COD_USUARIO }.Insert());
+            }
+            string listado = System.IO.File.ReadAllText(new Capa_Presentacion.Reports.Impresion().AppSchoolsListadoAsistencia(new List<int> { ruta.COD_SERV_RUTA }, 5, 2026, "MAYO"));
+            Assert.Contains("PLAZA MAYOR", listado);
+            Assert.Contains("<td>LUCIA</td>", listado);
+            Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(listado, "<td>X</td>").Count);
+        }
+
+        [Fact]
+        public void InformeFinServicio_HoraDeLlegadaDeCadaRutaDelCliente()
+        {
+            // Frm_FinDeServicio (BtInformeFinServicio): the client's route services of a day between two hours, each with the driver's arrival from its closing (or "--"), printed
+            var dia = new DateTime(2026, 5, 5);
+            int cliente = Entorno.Cliente();
+            var servicios = new[] { 8, 15, 20 }.Select(hora =>
+            {
+                var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA DE LAS " + hora, COD_CLIENTE = cliente, FECHA_INICIO = dia, HORA_SALIDA = dia.AddHours(hora), HORA_LLEGADA = dia.AddHours(hora + 1) };
+                Assert.Equal(1, ruta.Insert());
+                var servicio = new ServReiteracion { COD_SERV_REITERACION = new ConsultaServReiteracion().RecuperaId() + 1, COD_SERV_RUTA = ruta.COD_SERV_RUTA, FECHA_SALIDA = dia, HORA_SALIDA = ruta.HORA_SALIDA, FECHA_LLEGADA = dia, HORA_LLEGADA = ruta.HORA_LLEGADA, ESTADO = "A" };
+                Assert.Equal(1, servicio.Insert());
+                return servicio;
+            }).ToArray();
+            Assert.Equal(1, new ServReiteracionCierre { COD_SERV_REITERACION = servicios[0].COD_SERV_REITERACION, FECHA_INI = dia, FECHA_FIN = dia, HORA_SALIDA = dia.AddHours(8), HORA_LLEGADA = dia.AddHours(9.25) }.Insert());
+
+            DataTable dt = new ConsultaServicioRuta().ConsultaImpresionAppSchoolsListadoFinDeServicio(dia, cliente, dia, dia.AddHours(16));
+            Assert.Equal(new object[] { "RUTA DE LAS 8", "RUTA DE LAS 15" }, dt.Rows.Cast<DataRow>().Select(r => r["DESCRIPCION"]));
+            string informe = System.IO.File.ReadAllText(new Capa_Presentacion.Reports.Impresion().AppSchoolsInformeFinServicio(dia, cliente, dt.Select()));
+            Assert.Contains("<td>RUTA DE LAS 8</td><td>09:15</td>", informe);
+            Assert.Contains("<td>RUTA DE LAS 15</td><td>--</td>", informe);
+        }
     }
 }
