@@ -67,4 +67,130 @@ namespace Tests
             Globals.TipoContenedor = conexion.Rows[0]["TIPO_CONTENEDOR"].ToString();
         }
     }
+
+    /// <summary>The accounting link (DropDownEnlaceContable): tEnlaceContable opens Frm_Enlace_Contable, tHistorico the older Frm_EnlaceContable;
+    /// both list the invoices of the dates not yet posted and write them for the company's accounting program into the folder chosen, then mark them posted.</summary>
+    [Collection("BD")]
+    public class EnlaceContableTests
+    {
+        static readonly System.Reflection.BindingFlags Campos = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+
+        /// <summary>An invoice of 100 + 21% VAT on a day of its own; the company set up for the program; returns the invoice's code.</summary>
+        static string Factura(string programa, DateTime dia, string cuentaCliente, out Capa_Negocio.Cliente cliente)
+        {
+            Entorno.Sql("UPDATE EMPRESA SET SOFT_CONTABILIDAD=@P0, CUENTA_CONTABLE_VENTAS='70500000', CUENTA_CONTABLE_TIPO='E', DIGITOS_COD_FACTURA=6 WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@P1", programa, Globals.Empresa_Activa);
+            var grupo = new ClienteGrupo { COD_CLIENTE_GRUPO = new ConsultaClienteGrupo().RecuperaId() + 1, DESCRIPCION = "CONTABLE" };
+            Assert.Equal(1, grupo.Insert());
+            cliente = new Capa_Negocio.Cliente { COD_CLIENTE = new ConsultaCliente().RecuperaId() + 1, NIF = "B12345674", NOMBRE = "CLIENTE CONTABLE", COD_CLIENTE_GRUPO = grupo.COD_CLIENTE_GRUPO, CUENTA_CONTABLE = cuentaCliente };
+            Assert.Equal(1, cliente.Insert());
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "GENERAL", POR_IVA = 21m, CUENTA_CONTABLE = "47700021" };
+            Assert.Equal(1, iva.Insert());
+            string codigo = "0012020-" + new Random().Next(100000, 999999);
+            Entorno.Sql("INSERT INTO FACTURA_CABECERA (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, FECHA, FECHA_VCTO, COD_CLIENTE, CLI_NOMBRE, PAGADO) VALUES (@ID_COMPANY, @P0, @P1, 'A', @P2, @P2, @P3, 'CLIENTE CONTABLE', 'N');"
+                + "INSERT INTO FACTURA_CABECERA_TOTALES (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, TOTAL_BASE, TOTAL_IVA, TOTAL_IMPORTE, TOTAL) VALUES (@ID_COMPANY, @P0, @P1, 'A', 100, 21, 100, 121);"
+                + "INSERT INTO FACTURA_CABECERA_TOTALES_IVA (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, COD_IVA, IMPORTE_BASE, IMPORTE_IVA) VALUES (@ID_COMPANY, @P0, @P1, 'A', @P4, 100, 21);",
+                codigo, Globals.Empresa_Activa, dia, cliente.COD_CLIENTE, iva.COD_IVA);
+            return codigo;
+        }
+
+        /// <summary>Runs accion answering the dialogs it opens: the folder dialog with carpeta, each message box closed.</summary>
+        static void Responder(System.Windows.Forms.Form pantalla, Action accion, string carpeta)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible && f != pantalla).ToList())
+                {
+                    var carpetas = f.GetType().GetField("owner", Campos)?.GetValue(f) as System.Windows.Forms.FolderBrowserDialog;
+                    if (carpetas != null) carpetas.SelectedPath = carpeta;
+                    f.DialogResult = System.Windows.Forms.DialogResult.OK;
+                    if (carpetas == null) f.Close();
+                }
+            };
+            timer.Start();
+            try { accion(); }
+            finally { timer.Dispose(); }
+        }
+
+        static object Campo(object form, string nombre) => form.GetType().GetField(nombre, Campos).GetValue(form);
+
+        static void Buscar(System.Windows.Forms.Form form, DateTime dia)
+        {
+            ((DevExpress.XtraEditors.DateEdit)Campo(form, "TxtFechaIni")).DateTime = dia;
+            ((DevExpress.XtraEditors.DateEdit)Campo(form, "TxtFechaFin")).DateTime = dia;
+            ((System.Windows.Forms.Button)Campo(form, "BtBuscar")).PerformClick();
+        }
+
+        [Fact]
+        public void EnlaceContable_Sage50_SoloConCuentasYUnaVez()
+        {
+            // Frm_Enlace_Contable for Sage 50: an invoice whose client has no account is refused; once it has one, Sage_50.txt gets the entry
+            // (client debit of the total, sales credit of the base, VAT credit; the slashes of the date blanked as every special character) and the invoice is posted, so the next search leaves it out
+            var dia = new DateTime(2020, 3, 11);
+            string carpeta = Path.Combine(Path.GetTempPath(), "h7enlace" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(carpeta);
+            string codigo = Factura("Sage50", dia, "", out Capa_Negocio.Cliente cliente);
+            try
+            {
+                using (var form = Pantallas.Abrir(new Capa_Presentacion.Modulos.Facturacion.EnlaceContable.Frm_Enlace_Contable()))
+                {
+                    Buscar(form, dia);
+                    var facturas = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(form, "gvFacturas");
+                    Assert.Equal(1, facturas.RowCount);
+                    Assert.Equal("N", facturas.GetRowCellValue(0, "CC_CLIENTE"));
+                    var traspasar = (System.Windows.Forms.Button)Campo(form, "BtTraspasarFacturas");
+                    Responder(form, traspasar.PerformClick, carpeta);
+                    Assert.False(File.Exists(carpeta + "\\Sage_50.txt"));
+
+                    cliente.CUENTA_CONTABLE = "43000001";
+                    Assert.Equal(1, cliente.Update());
+                    Buscar(form, dia);
+                    Responder(form, traspasar.PerformClick, carpeta);
+                }
+                string[] asiento = File.ReadAllLines(carpeta + "\\Sage_50.txt");
+                Assert.Equal(3, asiento.Length);
+                Assert.StartsWith("10000|11 03 2020|43000001|" + codigo + "|D|121.00|", asiento[0]);
+                Assert.StartsWith("10000|11 03 2020|70500000|" + codigo + "|H|100.00|", asiento[1]);
+                Assert.StartsWith("10000|11 03 2020|47700021|" + codigo + "|H|21.00|", asiento[2]);
+                using (var form = Pantallas.Abrir(new Capa_Presentacion.Modulos.Facturacion.EnlaceContable.Frm_Enlace_Contable()))
+                {
+                    Buscar(form, dia);
+                    Assert.Equal(0, ((DevExpress.XtraGrid.Views.Grid.GridView)Campo(form, "gvFacturas")).RowCount);
+                }
+            }
+            finally { Entorno.Sql("UPDATE EMPRESA SET SOFT_CONTABILIDAD=NULL WHERE ID_COMPANY=@ID_COMPANY"); }
+        }
+
+        [Fact]
+        public void EnlaceContableHistorico_Contaplus()
+        {
+            // Frm_EnlaceContable (tHistorico) for Contaplus 2012: BtTraspasar keeps the folder for the company, writes the client's subaccount (XSubCta.txt)
+            // and the invoice's journal lines (XDiario.txt: client for the total, sales for the base, VAT with its rate) and posts the invoice
+            var dia = new DateTime(2020, 3, 12);
+            string carpeta = Path.Combine(Path.GetTempPath(), "h7enlace" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(carpeta);
+            Factura("CONTAPLUS_2012", dia, "43000002", out Capa_Negocio.Cliente cliente);
+            try
+            {
+                using (var form = Pantallas.Abrir(new Capa_Presentacion.Modulos.Facturacion.EnlaceContable.Frm_EnlaceContable()))
+                {
+                    Buscar(form, dia);
+                    Assert.Equal(1, ((DevExpress.XtraGrid.Views.Grid.GridView)Campo(form, "gvConsulta")).RowCount);
+                    ((System.Windows.Forms.Control)Campo(form, "TxtRutaDirectorioEnlaceContable")).Text = carpeta;
+                    Responder(form, ((System.Windows.Forms.Button)Campo(form, "BtTraspasar")).PerformClick, carpeta);
+                }
+                Assert.Equal(carpeta, new ConsultaEmpresa().RecuperarPathTraspasoContable(Globals.Empresa_Activa));
+                Assert.StartsWith("43000002    CLIENTE CONTABLE  ", File.ReadAllLines(carpeta + "\\XSubCta.txt").Single());
+                string[] diario = File.ReadAllLines(carpeta + "\\XDiario.txt");
+                Assert.Equal(3, diario.Length);
+                Assert.StartsWith("00000120200312" + "43000002    ", diario[0]);
+                Assert.Contains("2          121.00", diario[0]);
+                Assert.StartsWith("00000120200312" + "70500000    ", diario[1]);
+                Assert.StartsWith("00000120200312" + "47700021    43000002    ", diario[2]);
+                Assert.Contains("21.00", diario[2]);
+                Assert.Equal(0, new ConsultaFacturaCabecera().ConsultaGrid(new System.Collections.Generic.Dictionary<string, object> { { "FECHA_MIN", dia }, { "FECHA_MAX", dia }, { "BCONTABILIZADAS", false } }).Rows.Count);
+            }
+            finally { Entorno.Sql("UPDATE EMPRESA SET SOFT_CONTABILIDAD=NULL WHERE ID_COMPANY=@ID_COMPANY"); }
+        }
+    }
 }
