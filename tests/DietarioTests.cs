@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Capa_Negocio;
 using Capa_Presentacion.Modulos.Trafico.Dietario;
+using Capa_Presentacion.Touch;
 using Xunit;
 
 namespace Tests
@@ -213,10 +214,10 @@ namespace Tests
             int conductor = Conductor("CONDUCTOR TACTIL");
             var servicio = Servicio(DateTime.Today.AddHours(7), DateTime.Today.AddHours(9), "TACTIL", 0, conductor);
             DataTable servicios = null;
-            using (var menu = Pantallas.Abrir(new Capa_Presentacion.Touch.Frm_Touch_Menu(conductor)))
-                Pantallas.Dialogo<Capa_Presentacion.Touch.Frm_Touch_CierreServicios>(() => Pulsar(menu.Controls[0].Controls.Cast<Control>().Single(c => (string)c.Tag == "tCierreServicios")), f => servicios = Tabla(f, "GridServicios"));
+            using (var menu = Pantallas.Abrir(new Frm_Touch_Menu(conductor)))
+                Pantallas.Dialogo<Frm_Touch_CierreServicios>(() => Pulsar(menu.Controls[0].Controls.Cast<Control>().Single(c => (string)c.Tag == "tCierreServicios")), f => servicios = Tabla(f, "GridServicios"));
             Assert.Equal(servicio.COD_SERV_DISCRE, Convert.ToInt32(servicios.Rows.Cast<DataRow>().Single()["CODIGO"]));
-            using (var f = Pantallas.Abrir(new Capa_Presentacion.Touch.Frm_Touch_CierreServiciosDetalle(conductor, "DISCRE", servicio.COD_SERV_DISCRE, servicio.SERIE_FACT)))
+            using (var f = Pantallas.Abrir(new Frm_Touch_CierreServiciosDetalle(conductor, "DISCRE", servicio.COD_SERV_DISCRE, servicio.SERIE_FACT)))
             {
                 Control<Control>(f, "TxtKmsIniciales").Text = "1000";
                 Control<Control>(f, "TxtKmsFinales").Text = "1085";
@@ -224,6 +225,110 @@ namespace Tests
             }
             var cierre = new ConsultaServicioDiscrecionalCierre().CargarFicha(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT);
             Assert.Equal(new object[] { DateTime.Today.AddHours(9), 1085m }, new object[] { cierre.HORA_LLEGADA, cierre.KMS_FIN });
+        }
+
+        /// <summary>Frm_Touch_SeleccionVehiculo, opened by the touch screen's button: the vehicle's row and Aceptar.</summary>
+        static void ElegirVehiculo(Form f, string boton, int vehiculo) => Pantallas.Dialogo<Frm_Touch_SeleccionVehiculo>(() => Pulsar(f, boton), s =>
+        {
+            var vista = (DevExpress.XtraGrid.Views.Grid.GridView)Control<DevExpress.XtraGrid.GridControl>(s, "GridVehiculos").MainView;
+            vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(i => Convert.ToInt32(vista.GetRowCellValue(i, "COD_VEHICULO")) == vehiculo);
+            Pulsar(s, "BtAceptar");
+        });
+
+        [Fact]
+        public void TouchMarcajeHorario_JornadaPartidaConSusDosTurnos()
+        {
+            // Frm_Touch_MarcajeHorario: the driver's day, whole or split ("P", with the afternoon shift), saved as his ConductorJornada
+            int conductor = Conductor("CONDUCTOR MARCAJE");
+            DateTime hoy = DateTime.Today;
+            using (var f = Pantallas.Abrir(new Frm_Touch_MarcajeHorario(conductor)))
+            {
+                Pulsar(f, "checkButton2");
+                string[] horas = { "TxtTurno1HoraIni", "TxtTurno1HoraFin", "TxtTurno2HoraIni", "TxtTurno2HoraFin" };
+                for (int i = 0; i < 4; i++) Control<DevExpress.XtraEditors.TimeEdit>(f, horas[i]).Time = hoy.AddHours(7 + 4 * i);
+                Pulsar(f, "BtAceptar");
+            }
+            ConductorJornada jornada = new ConsultaConductorJornada().CargarFicha(conductor, hoy);
+            Assert.Equal(new object[] { "P", hoy.AddHours(7), hoy.AddHours(11), hoy.AddHours(15), hoy.AddHours(19) }, new object[] { jornada.TIPO_JORNADA, jornada.TURNO_1_INI, jornada.TURNO_1_FIN, jornada.TURNO_2_INI, jornada.TURNO_2_FIN });
+        }
+
+        [Fact]
+        public void TouchCierreDiscos_KilometrosDelVehiculoQueUsoElDia()
+        {
+            // Frm_Touch_CierreDiscos: the vehicles the driver used today; Frm_Touch_CierreDiscos_Kms totals and saves their kilometres (ConductorDisco), shown when reopened
+            int conductor = Conductor("CONDUCTOR DISCOS"), vehiculo = Vehiculo("7701DIS");
+            Servicio(DateTime.Today.AddHours(6), DateTime.Today.AddHours(8), "DISCOS", vehiculo, conductor);
+            using (var f = Pantallas.Abrir(new Frm_Touch_CierreDiscos(conductor)))
+                Assert.Equal(vehiculo, Convert.ToInt32(Tabla(f, "GridVehiculos").Rows.Cast<DataRow>().Single()["COD_VEHICULO"]));
+            using (var f = Pantallas.Abrir(new Frm_Touch_CierreDiscos_Kms(conductor, vehiculo, "7701DIS", DateTime.Today)))
+            {
+                f.TxtKmsIniciales.Text = "20000";
+                f.TxtKmsFinales.Text = "20150";
+                Assert.Equal("150", f.TxtKmsTotal.Text);
+                Pulsar(f, "BtAceptar");
+            }
+            using (var f = Pantallas.Abrir(new Frm_Touch_CierreDiscos_Kms(conductor, vehiculo, "7701DIS", DateTime.Today)))
+                Assert.Equal("20150", f.TxtKmsFinales.Text);
+        }
+
+        [Fact]
+        public void TouchLavados_CadaPulsacionAnotaOQuitaElLavado()
+        {
+            // Frm_Touch_Lavados: the chosen vehicle's washings; a click on one records it for the driver and the day, a second click removes it
+            int conductor = Conductor("CONDUCTOR LAVADOS"), vehiculo = Vehiculo("7701LAV");
+            var lavado = new VehiculoLavadoMaestro { COD_LAVADO = new ConsultaVehiculoLavadoMaestro().RecuperaId() + 1, DESCRIPCION = "EXTERIOR" };
+            Assert.Equal(1, lavado.Insert());
+            Func<bool> lavadoHoy = () => new ConsultaVehiculoLavado().Existe(vehiculo, lavado.COD_LAVADO, DateTime.Today, conductor);
+            using (var f = Pantallas.Abrir(new Frm_Touch_Lavados(conductor)))
+            {
+                ElegirVehiculo(f, "BtTipoJornadaPartida", vehiculo);
+                var vista = (DevExpress.XtraGrid.Views.Grid.GridView)Control<DevExpress.XtraGrid.GridControl>(f, "GridLavados").MainView;
+                vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(i => Convert.ToInt32(vista.GetRowCellValue(i, "COD_LAVADO")) == lavado.COD_LAVADO);
+                Action clic = () => typeof(Frm_Touch_Lavados).GetMethod("gvLavados_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { vista, EventArgs.Empty });
+                clic();
+                Assert.True(lavadoHoy());
+                clic();
+                Assert.False(lavadoHoy());
+            }
+        }
+
+        [Fact]
+        public void TouchRevisionVehiculo_ElConductorAnotaUnaRevisionPendiente()
+        {
+            // Frm_Touch_RevisionVehiculo: the driver's notes on the chosen vehicle, saved as a pending visual check (VehiculoRevisionVisual)
+            int conductor = Conductor("CONDUCTOR REVISION"), vehiculo = Vehiculo("7701REV");
+            using (var f = Pantallas.Abrir(new Frm_Touch_RevisionVehiculo(conductor)))
+            {
+                ElegirVehiculo(f, "BtBuscarVehiculo", vehiculo);
+                Control<Control>(f, "TxtNotas").Text = "RETROVISOR ROTO";
+                Pulsar(f, "BtAceptar");
+            }
+            DataRow fila = new ConsultaVehiculoRevisionVisual().ConsultaGrid().Select("NOTAS = 'RETROVISOR ROTO'").Single();
+            Assert.Equal(new object[] { vehiculo, conductor, "P" }, new[] { Convert.ToInt32(fila["COD_VEHICULO"]), Convert.ToInt32(fila["COD_CONDUCTOR"]), fila["ESTADO"] });
+        }
+
+        [Fact]
+        public void TouchRepostaje_ElRepostajeDelConductorEnSuListaDelDia()
+        {
+            // Frm_Touch_Repostaje_Grid: the driver's refuellings of the day; its Nuevo, Frm_Touch_Repostaje, saves one at the company's tank (VehiculoRepostaje)
+            int conductor = Conductor("CONDUCTOR REPOSTAJE"), vehiculo = Vehiculo("7701REP");
+            var deposito = new DepositoGasoil { COD_DEPOSITO_GASOIL = 77, DESCRIPCION = "DEPOSITO COCHERAS" };
+            Assert.Equal(1, deposito.Insert());
+            using (var f = Pantallas.Abrir(new Frm_Touch_Repostaje(conductor)))
+            {
+                f.TxtFecha.DateTime = DateTime.Today;
+                Control<DevExpress.XtraEditors.TimeEdit>(f, "TxtHoraSalida").Time = DateTime.Today.AddHours(6);
+                ElegirVehiculo(f, "BtBuscarVehiculo", vehiculo);
+                Control<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CboDepositoOProveedor").EditValue = "77";
+                f.TxtKms.Text = "150000";
+                f.TxtLitros.Text = "60";
+                Pulsar(f, "BtAceptar");
+            }
+            using (var f = Pantallas.Abrir(new Frm_Touch_Repostaje_Grid(conductor)))
+            {
+                DataRow fila = Tabla(f, "GridRepostajes").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { vehiculo, 60m, "I", 77 }, new object[] { Convert.ToInt32(fila["COD_VEHICULO"]), Convert.ToDecimal(fila["LITROS"]), fila["TIPO_REPOSTAJE"], Convert.ToInt32(fila["COD_DEPOSITO_GASOIL"]) });
+            }
         }
     }
 }
