@@ -31,6 +31,30 @@ namespace Tests
         }
 
         [Fact]
+        public void PlantillaComercial_ListadaConSuCategoriaYAbiertaSiElUsuarioTienePermiso()
+        {
+            // Frm_EmailDocumento_Grid (BtPlantillasComerciales): the templates Frm_Documento saves as Documento (numbered in the company), listed with their category;
+            // opened (Base_AbrirFicha) in Frm_Documento, which refuses a category the user has no permission for
+            var categoria = new DocumentoCategoria { COD_CATEGORIA = new ConsultaDocumentoCategoria().RecuperaId() + 1, DESCRIPCION = "OFERTAS" };
+            Assert.Equal(1, categoria.Insert());
+            int codigo = new ConsultaDocumento().RecuperaId() + 1;
+            var plantilla = new Documento { DESCRIPCION = "OFERTA VERANO", NOMBRE = "oferta.docx", COD_CATEGORIA = categoria.COD_CATEGORIA, FECHA = DateTime.Today, ID_GUID = Guid.NewGuid().ToString() };
+            Assert.Equal(1, plantilla.Insert());
+            Assert.Equal(codigo, plantilla.COD_DOCUMENTO);
+            using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Frm_EmailDocumento_Grid()))
+                Assert.Equal("OFERTAS", grid.gvConsulta.GetRowCellValue(grid.gvConsulta.LocateByValue("COD_DOCUMENTO", codigo), "DESC_CATEGORIA"));
+            Func<Capa_Presentacion.Comunes.Frm_Documento> ficha = () => new Capa_Presentacion.Comunes.Frm_Documento("DOCUMENTO", codigo, "EMD");
+            string aviso = null;
+            Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => ficha().ShowDialog(), m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
+            Assert.Equal("MNoTienesPermisosEnEstaCategoria", aviso);
+            Assert.Equal(1, new UsuarioPermisoCategoria { COD_USUARIO = Globals.LoggedUserID, COD_CATEGORIA = categoria.COD_CATEGORIA }.Insert());
+            Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Documento>(() => ficha().ShowDialog(), f => aviso = f.TxtDescripcion.Text + " " + f.TxtDesCategoria.Text);
+            Assert.Equal("OFERTA VERANO OFERTAS", aviso);
+            Assert.Equal(1, plantilla.Delete());
+            Assert.False(new ConsultaDocumento().Existe(codigo));
+        }
+
+        [Fact]
         public void FormaDeContacto() => Entorno.Mantenimiento(new PresupuestoFormaContacto { COD_FORMA_CONTACTO = new ConsultaPresupuestoFormaContacto().RecuperaId() + 1, DESCRIPCION = "TELEFONO" },
             "COD_FORMA_CONTACTO", () => new ConsultaPresupuestoFormaContacto().CargarGrid(), "DESCRIPCION", "WEB", k => new ConsultaPresupuestoFormaContacto().CargarFicha((int)k));
 
