@@ -9,7 +9,7 @@ namespace Tests
 {
     /// <summary>Commercial: budgets (BtPresupuestos), their contact forms (BtPresupuestosOrigen) and texts (BtPresupuestosTextos), tariffs (BtTarifas), claims (BtReclamacion, BtReclamacionTipo, BtTextosReclamaciones),
     /// tariff services (BtTarifaTipoServicio, BtTarifaServicio), surveys (DropDownEncuestas), finding budgets' itineraries (BtPresupuestosLocalizar), regularising budgets (BtPresupuestosRegularizar),
-    /// the budgets' board (BtPresupuestoEstados), assigning a tariff to many services (BtTarifasAsignacionMasiva), lost property and its claims (DropDownReclamaciones), a client's survey answers and their average (DropDownEncuestas' results).</summary>
+    /// the budgets' board (BtPresupuestoEstados), assigning a tariff to many services (BtTarifasAsignacionMasiva), lost property and its claims (DropDownReclamaciones), a client's survey answers and their average (DropDownEncuestas' results and satisfaction averages), the commercial templates (BtPlantillasComerciales).</summary>
     [Collection("BD")]
     public class ComercialTests
     {
@@ -306,6 +306,45 @@ namespace Tests
             Assert.Equal(7.5m, new ConsultaEncuestaCliente().CalcularMedia(codRespuesta));
             Assert.Equal(7.5m, new ConsultaEncuestaCliente().ConsultaGrid(new Dictionary<string, object>(), "FECHA", "DESC", 0, int.MaxValue).Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["COD_ENCUESTA_CLIENTE"]) == codRespuesta)["NOTA"]);
             Assert.Equal(1, new ConsultaEncuesta().ContarEncuestasHechas(encuesta.COD_ENCUESTA));
+            // Frm_Encuesta_MediaEncuesta (DropDownEncuestas' satisfaction averages): each marked question's average over the answers of the period
+            DataRow[] medias = new ConsultaEncuesta().ConsutaMediaEncuestaGrupos(dia, dia.AddDays(1), 0, encuesta.COD_ENCUESTA, true).Select();
+            Assert.Equal(2, medias.Length);
+            Assert.Equal(7m, Convert.ToDecimal(medias.Single(r => (string)r["PREGUNTA"] == "¿Limpio?")["MEDIA"]));
+            Assert.Empty(new ConsultaEncuesta().ConsutaMediaEncuestaGrupos(dia.AddDays(2), DateTime.MinValue, 0, encuesta.COD_ENCUESTA, true).Rows);
+        }
+
+        [Fact]
+        public void EncuestaUsuario_NotaDeCadaRespuestaYLaActivaNoSeBorra()
+        {
+            // Frm_EncuestaUsuario (DropDownEncuestas' passengers' surveys) saves the survey, its blocks and questions; Frm_EncuestaUsuario_Grid_Resultados lists the
+            // passengers' answers with their mark (questions left unanswered out) and filters them by mark; Frm_EncuestaUsuario_Grid won't delete the active survey
+            var encuesta = new EncuestaUsuario { NOMBRE = "PASAJEROS", IDIOMA_ES = true, ENCUESTA_ACTIVA = true, PERFIL_DISCRE = true };
+            Assert.Equal(1, encuesta.Insert());
+            Assert.Equal(1, new EncuestaUsuarioTipo { COD_ENCUESTA = encuesta.COD_ENCUESTA, COD_ENCUESTA_TIPO = 1, DESCRIPCION_ES = "CONDUCTOR" }.Insert());
+            for (int p = 1; p <= 2; p++)
+                Assert.Equal(1, new EncuestaUsuarioTipoPregunta { COD_ENCUESTA = encuesta.COD_ENCUESTA, COD_ENCUESTA_TIPO = 1, COD_ENCUESTA_TIPO_PREGUNTA = p, PREGUNTA_ES = "PREGUNTA " + p }.Insert());
+            var dia = new DateTime(2026, 9, 21);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "VALORADO", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+            var respuesta = new EncuestaUsuarioRespuesta { COD_ENCUESTA = encuesta.COD_ENCUESTA, FECHA_HORA = dia.AddHours(20), TIPO_SERVICIO = "D", COD_SERVICIO = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT };
+            Assert.Equal(1, respuesta.Insert());
+            Assert.Equal(1, new EncuestaUsuarioRespuestaDetalles { COD_ENCUESTA = encuesta.COD_ENCUESTA, COD_ENCUESTA_RESPUESTA = respuesta.COD_ENCUESTA_RESPUESTA, COD_ENCUESTA_TIPO = 1, COD_ENCUESTA_TIPO_PREGUNTA = 1, VALOR = 9 }.Insert());
+            var filtros = new Dictionary<string, object> { { "COD_ENCUESTA", encuesta.COD_ENCUESTA } };
+            var consulta = new ConsultaEncuestaUsuarioRespuesta();
+            Assert.Equal(1, consulta.Contar(filtros));
+            Assert.Equal(9m, Convert.ToDecimal(consulta.ConsultaGrid(filtros, "FECHA_HORA", "DESC", 0, 50).Rows[0]["NOTA"]));
+            filtros["PUNTUACION_FIN"] = 5;
+            Assert.Equal(0, consulta.ConsultaGrid(filtros, "FECHA_HORA", "DESC", 0, 50).Rows.Count);
+
+            using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Encuestas.Frm_EncuestaUsuario_Grid()))
+            {
+                grid.gvConsulta.FocusedRowHandle = grid.gvConsulta.LocateByValue("COD_ENCUESTA", encuesta.COD_ENCUESTA);
+                string aviso = null;
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => grid.GetType().GetMethod("Base_Eliminar", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, null),
+                    m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
+                Assert.Equal("MEsUnaEncuestaActiva", aviso);
+            }
+            Assert.True(new ConsultaEncuestaUsuario().Existe(encuesta.COD_ENCUESTA));
         }
     }
 }
