@@ -332,9 +332,16 @@ namespace Tests
             Assert.True(new EnRutaRutas().AnadirRutas(sitio.COD_ENRUTA, new List<int> { ruta.COD_SERV_RUTA }));
             Assert.Equal("CLIENTE", new ConsultaEnRutaRutas().ConsultaGrid(sitio.COD_ENRUTA).Rows.Cast<DataRow>().Single()["NOMBRE"]);
 
-            Assert.Equal(1, new EnRutaNotificaciones { COD_ENRUTA = sitio.COD_ENRUTA, TIPO = "I", NOTIFICACION = "SIN CLASE EL LUNES", FECHA_INI_PUBLICACION = Dia }.Insert());
+            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Compass.Frm_EnRuta_Notificacion(sitio.COD_ENRUTA)))
+            {
+                Func<string, object> campo = nombre => pantalla.GetType().GetField(nombre, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pantalla);
+                ((DevExpress.XtraEditors.MemoEdit)campo("TxtNotificacion")).Text = "SIN CLASE EL LUNES";
+                ((DevExpress.XtraEditors.CheckEdit)campo("ChkNotificacionGenerica")).Checked = false;
+                ((DevExpress.XtraGrid.Views.Grid.GridView)campo("gvRutas")).SetRowCellValue(0, "SELECCIONADO", 1);
+                ((DevExpress.XtraEditors.SimpleButton)campo("BtAceptar")).PerformClick();
+            }
             int aviso = new ConsultaEnRutaNotificaciones().RecuperaId(sitio.COD_ENRUTA);
-            Assert.True(new EnRutaNotificacionesRutas { COD_ENRUTA = sitio.COD_ENRUTA, COD_NOTIFICACION = aviso }.InsertRutas(new List<int> { ruta.COD_SERV_RUTA }));
+            Assert.Equal("SIN CLASE EL LUNES", new ConsultaEnRutaNotificaciones().CargarFicha(sitio.COD_ENRUTA, aviso).NOTIFICACION);
             Assert.Equal(1, new ConsultaEnRutaNotificacionesRutas().ConsultaGrid(sitio.COD_ENRUTA, aviso).Rows[0]["SELECCIONADO"]);
             Assert.Equal(1, sitio.Delete());
             Assert.False(Entorno.EnGrid(new ConsultaEnRuta().ConsultaGrid(), "COD_ENRUTA", sitio.COD_ENRUTA));

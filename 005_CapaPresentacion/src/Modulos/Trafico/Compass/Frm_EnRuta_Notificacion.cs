@@ -153,6 +153,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Compass
                 else if (Estado == "INSERT")
                 {
                     int resultado = Enconstencia.Insert();
+                    CodNotificacion = new ConsultaEnRutaNotificaciones().RecuperaId(CodEnruta);
                     VincularRutas();
                     if (resultado == 1)
                         this.Close();
