@@ -206,7 +206,7 @@ namespace Tests
 
         [Fact]
         public void LineaRegular() => Entorno.Mantenimiento(new ServRutaLineaRegular { COD_SERV_RUTA_LINEA_REGULAR = new ConsultaServRutaLineaRegular().RecuperaId() + 1, DESCRIPCION = "SORIA - MADRID", ID_LINEA = "VAC-100" },
-            "COD_SERV_RUTA_LINEA_REGULAR", () => new ConsultaServRutaLineaRegular().ConsultaGrid(), "VAC", "VAC100", k => new ConsultaServRutaLineaRegular().CargarFicha((int)k));
+            "COD_SERV_RUTA_LINEA_REGULAR", () => new ConsultaServRutaLineaRegular().CargarGrid(), "VAC", "VAC100", k => new ConsultaServRutaLineaRegular().CargarFicha((int)k));
 
         [Fact]
         public void CierreDeJornada_ConductoresYVehiculosDelDia()
