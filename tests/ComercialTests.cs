@@ -346,5 +346,22 @@ namespace Tests
             }
             Assert.True(new ConsultaEncuestaUsuario().Existe(encuesta.COD_ENCUESTA));
         }
+
+        [Fact]
+        public void EncuestaUsuario_CartelGuardaSusTextosYLosImprime()
+        {
+            // Frm_EncuestaUsuario_Cartel (DropDownEncuestas' poster): the company's poster (copied from the template company with the company) loaded,
+            // its title saved by BtAceptar and printed by Impresion.EncuestaUsuarioCartel
+            if (new ConsultaEncuestaUsuarioCartel().ConsultaGrid().Rows.Count == 0)
+                Assert.Equal(1, new EncuestaUsuarioCartel { COD_ENCUESTA_CARTEL = 1, TITULO = "VALÓRANOS", DESCRIPCION = "Tu opinión cuenta", TEXTO_QR = "Escanea" }.Insert());
+            using (var cartel = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Encuestas.Frm_EncuestaUsuario_Cartel()))
+            {
+                Assert.Equal(new ConsultaEncuestaUsuarioCartel().CargarFicha().TITULO, cartel.TxtTitulo.Text);
+                cartel.TxtTitulo.Text = "¿QUÉ TAL EL VIAJE?";
+                ((System.Windows.Forms.Button)cartel.Controls.Find("BtAceptar", true)[0]).PerformClick();
+            }
+            Assert.Equal("¿QUÉ TAL EL VIAJE?", new ConsultaEncuestaUsuarioCartel().CargarFicha().TITULO);
+            Assert.Contains("¿QUÉ TAL EL VIAJE?", System.IO.File.ReadAllText(new Capa_Presentacion.Reports.Impresion().EncuestaUsuarioCartel(null)));
+        }
     }
 }
