@@ -75,7 +75,7 @@ namespace Tests
     {
         static readonly System.Reflection.BindingFlags Campos = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
 
-        /// <summary>An invoice of 100 + 21% VAT on a day of its own; the company set up for the program; returns the invoice's code.</summary>
+        /// <summary>An invoice of 100 + 21% VAT on a day of its own (a random one: runs on the same database leave theirs); the company set up for the program; returns the invoice's code.</summary>
         static string Factura(string programa, DateTime dia, string cuentaCliente, out Capa_Negocio.Cliente cliente)
         {
             Entorno.Sql("UPDATE EMPRESA SET SOFT_CONTABILIDAD=@P0, CUENTA_CONTABLE_VENTAS='70500000', CUENTA_CONTABLE_TIPO='E', DIGITOS_COD_FACTURA=6 WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@P1", programa, Globals.Empresa_Activa);
@@ -126,7 +126,7 @@ namespace Tests
         {
             // Frm_Enlace_Contable for Sage 50: an invoice whose client has no account is refused; once it has one, Sage_50.txt gets the entry
             // (client debit of the total, sales credit of the base, VAT credit; the slashes of the date blanked as every special character) and the invoice is posted, so the next search leaves it out
-            var dia = new DateTime(2020, 3, 11);
+            var dia = new DateTime(2001, 1, 1).AddDays(new Random().Next(3650));
             string carpeta = Path.Combine(Path.GetTempPath(), "h7enlace" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(carpeta);
             string codigo = Factura("Sage50", dia, "", out Capa_Negocio.Cliente cliente);
@@ -149,9 +149,9 @@ namespace Tests
                 }
                 string[] asiento = File.ReadAllLines(carpeta + "\\Sage_50.txt");
                 Assert.Equal(3, asiento.Length);
-                Assert.StartsWith("10000|11 03 2020|43000001|" + codigo + "|D|121.00|", asiento[0]);
-                Assert.StartsWith("10000|11 03 2020|70500000|" + codigo + "|H|100.00|", asiento[1]);
-                Assert.StartsWith("10000|11 03 2020|47700021|" + codigo + "|H|21.00|", asiento[2]);
+                Assert.StartsWith("10000|" + dia.ToString("dd MM yyyy") + "|43000001|" + codigo + "|D|121.00|", asiento[0]);
+                Assert.StartsWith("10000|" + dia.ToString("dd MM yyyy") + "|70500000|" + codigo + "|H|100.00|", asiento[1]);
+                Assert.StartsWith("10000|" + dia.ToString("dd MM yyyy") + "|47700021|" + codigo + "|H|21.00|", asiento[2]);
                 using (var form = Pantallas.Abrir(new Capa_Presentacion.Modulos.Facturacion.EnlaceContable.Frm_Enlace_Contable()))
                 {
                     Buscar(form, dia);
@@ -166,7 +166,7 @@ namespace Tests
         {
             // Frm_EnlaceContable (tHistorico) for Contaplus 2012: BtTraspasar keeps the folder for the company, writes the client's subaccount (XSubCta.txt)
             // and the invoice's journal lines (XDiario.txt: client for the total, sales for the base, VAT with its rate) and posts the invoice
-            var dia = new DateTime(2020, 3, 12);
+            var dia = new DateTime(2001, 1, 1).AddDays(new Random().Next(3650));
             string carpeta = Path.Combine(Path.GetTempPath(), "h7enlace" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(carpeta);
             Factura("CONTAPLUS_2012", dia, "43000002", out Capa_Negocio.Cliente cliente);
@@ -183,10 +183,10 @@ namespace Tests
                 Assert.StartsWith("43000002    CLIENTE CONTABLE  ", File.ReadAllLines(carpeta + "\\XSubCta.txt").Single());
                 string[] diario = File.ReadAllLines(carpeta + "\\XDiario.txt");
                 Assert.Equal(3, diario.Length);
-                Assert.StartsWith("00000120200312" + "43000002    ", diario[0]);
+                Assert.StartsWith("000001" + dia.ToString("yyyyMMdd") + "43000002    ", diario[0]);
                 Assert.Contains("2          121.00", diario[0]);
-                Assert.StartsWith("00000120200312" + "70500000    ", diario[1]);
-                Assert.StartsWith("00000120200312" + "47700021    43000002    ", diario[2]);
+                Assert.StartsWith("000001" + dia.ToString("yyyyMMdd") + "70500000    ", diario[1]);
+                Assert.StartsWith("000001" + dia.ToString("yyyyMMdd") + "47700021    43000002    ", diario[2]);
                 Assert.Contains("21.00", diario[2]);
                 Assert.Equal(0, new ConsultaFacturaCabecera().ConsultaGrid(new System.Collections.Generic.Dictionary<string, object> { { "FECHA_MIN", dia }, { "FECHA_MAX", dia }, { "BCONTABILIZADAS", false } }).Rows.Count);
             }

@@ -12,7 +12,7 @@ namespace Tests
     /// BtDestinosHabituales, BtTiposDeDocumento, BtTiposDeSeguro, BtCompaniasDeSeguro, BtCaracteristicasConductores, BtCaracteristicasVehiculos,
     /// BtIncidenciasConductores, BtIncidenciasVehiculos, BtTextosEmails, BtTiposRevisionesVisuales, BtDepositos, BtAsistentes, BtAsociado, BtGestor,
     /// BtCalendariosGlobales and the general tables' gallery (DropDownTablasGenerales: driver types, shifts, absences, checks, washes,
-    /// service incidents, collections, breakdown origins, material templates, lost objects, bases).
+    /// drivers' checks, service incidents, collections, breakdown origins, material templates, lost objects, bases).
     /// </summary>
     [Collection("BD")]
     public class MantGeneralesTests
@@ -124,6 +124,10 @@ namespace Tests
             Assert.Equal(1, turno.Delete());
             Assert.False(enGrid());
         }
+
+        [Fact]
+        public void ChequeoDeConductores() => Entorno.Mantenimiento(new ConductorLavadoMaestro { COD_LAVADO = new ConsultaConductorLavadoMaestro().RecuperaId() + 1, DESCRIPCION = "UNIFORME" },
+            "COD_LAVADO", () => new ConsultaConductorLavadoMaestro().ConsultaGrid(), "DESCRIPCION", "DOCUMENTACION", k => new ConsultaConductorLavadoMaestro().CargarFicha((int)k));
 
         [Fact]
         public void TipoDeFalta() => Entorno.Mantenimiento(new FaltaTipo { COD_FALTA_TIPO = new ConsultaFaltaTipo().RecuperaId() + 1, DESCRIPCION = "LEVE" },

@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Main records: clients, drivers, vehicles, suppliers, companies, staff, mechanics, collaborators (BtCliente, BtConductor, BtVehiculo, BtProveedor, BtEmpresa, BtPersonal, BtMecanicos, BtColaborador),
-    /// documents (BtConductorDocumento, BtPersonalDocumento, BtVehiculoDocumento, BtEmpresaDocumento, BtCompanyDocumento), expiry alarms, the drivers' app permissions (BtConductorPermisosDriverMasivo), checking the drivers' timesheets (BtComprobarRegistroHorario).</summary>
+    /// documents (BtConductorDocumento, BtPersonalDocumento, BtVehiculoDocumento, BtEmpresaDocumento, BtCompanyDocumento, BtClienteDocumento, BtAsistentesDocumento), the affiliates (BtAfiliado), expiry alarms, the drivers' app permissions (BtConductorPermisosDriverMasivo), checking the drivers' timesheets (BtComprobarRegistroHorario).</summary>
     [Collection("BD")]
     public class MantPrincipalesTests
     {
@@ -314,6 +314,54 @@ namespace Tests
             primera.VERIFICADO = true;
             Assert.Equal(1, primera.Update());
             Assert.Equal(1, Convert.ToInt32(fila()["TOTAL_VERIFICADO"]));
+        }
+
+        [Fact]
+        public void Documentacion_DeClientesYAsistentes()
+        {
+            // BtClienteDocumento, BtAsistentesDocumento: Frm_Documento saves the document numbered per client / per attendee; each document manager lists it with its owner's name and category
+            var categoria = new DocumentoCategoria { COD_CATEGORIA = new ConsultaDocumentoCategoria().RecuperaId() + 1, DESCRIPCION = "AUTORIZACION" };
+            Assert.Equal(1, categoria.Insert());
+            int cliente = Entorno.Cliente();
+            var asistente = new Asistente { NOMBRE = "MONITOR CON DOCUMENTOS", ESTADO = "A" };
+            Assert.Equal(1, asistente.Insert());
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.Equal(1, new ClienteDocumento { COD_CLIENTE = cliente, COD_CATEGORIA = categoria.COD_CATEGORIA, DESCRIPCION = "CONTRATO " + i, NOMBRE = "contrato.pdf", FECHA = DateTime.Today, ID_GUID = Guid.NewGuid().ToString() }.Insert());
+                Assert.Equal(1, new AsistenteDocumento { COD_ASISTENTE = asistente.COD_ASISTENTE, COD_CATEGORIA = categoria.COD_CATEGORIA, DESCRIPCION = "PERMISO " + i, NOMBRE = "permiso.pdf", FECHA = DateTime.Today, ID_GUID = Guid.NewGuid().ToString() }.Insert());
+            }
+            Assert.Equal(2, new ConsultaAsistenteDocumento().RecuperaId(asistente.COD_ASISTENTE));
+            DataRow deCliente = new ConsultaClienteDocumento().ConsultaGridGestorDocumental().Rows.Cast<DataRow>().Single(r => (string)r["DESCRIPCION"] == "CONTRATO 1" && Convert.ToInt32(r["COD_CLIENTE"]) == cliente);
+            Assert.Equal(new[] { "AUTORIZACION", "CLIENTE" }, new[] { deCliente["CATEGORIA"], deCliente["NOMBRE"] });
+            DataRow deAsistente = new ConsultaAsistenteDocumento().ConsultaGridGestorDocumental().Rows.Cast<DataRow>().Single(r => (string)r["DESCRIPCION"] == "PERMISO 1" && Convert.ToInt32(r["COD_ASISTENTE"]) == asistente.COD_ASISTENTE);
+            Assert.Equal(2, Convert.ToInt32(deAsistente["COD_DOCUMENTO"]));
+            Assert.Equal("MONITOR CON DOCUMENTOS", deAsistente["NOMBRE"]);
+        }
+
+        [Fact]
+        public void Afiliado_BuscadoPorProvinciaEnTodasLasBasesDeDatos()
+        {
+            // Frm_EmpresaAfiliado (BtAfiliado): the company's card in the affiliates' network and its provinces (Frm_EmpresaAfiliado_Provincia);
+            // Frm_EmpresaAfiliado_Grid searches every company's database, by province name or by INE code
+            var afiliado = new EmpresaAfiliado { COD_EMPRESA = Globals.Empresa_Activa, NOMBRE = "AUTOCARES AFILIADOS", POBLACION = "TALAVERA", FLOTA = "12" };
+            Assert.Equal(1, afiliado.Insert());
+            var provincia = new EmpresaAfiliadoProvincia { COD_EMPRESA = Globals.Empresa_Activa, COD_PROVINCIA_INE = 45 };
+            Assert.Equal(1, provincia.Insert());
+            try
+            {
+                var consulta = new ConsultaEmpresaAfiliado();
+                Func<string, object, DataRow[]> buscar = (filtro, valor) => consulta.ConsultaGrid(new Dictionary<string, object> { { filtro, valor } }, "NOMBRE", "ASC", 0, 50).Rows.Cast<DataRow>().ToArray();
+                DataRow[] enToledo = buscar("PROVINCIAS", "toledo");
+                Assert.Equal("Toledo", enToledo.First(r => Convert.ToInt32(r["ID_COMPANY"]) == Entorno.ID_COMPANY)["PROVINCIAS"]);
+                Assert.Equal(enToledo.Length, consulta.ContarEmpresasAfiliado(new Dictionary<string, object> { { "PROVINCIAS", "toledo" } }));
+                Assert.Contains(buscar("CODIGOS_PROVINCIA_INE", "45, 28"), r => (string)r["NOMBRE"] == "AUTOCARES AFILIADOS");
+                Assert.DoesNotContain(buscar("CODIGOS_PROVINCIA_INE", "28"), r => (string)r["NOMBRE"] == "AUTOCARES AFILIADOS");
+            }
+            finally
+            {
+                provincia.Delete();
+                afiliado.Delete();
+            }
         }
     }
 }
