@@ -172,6 +172,31 @@ namespace Tests
             Assert.Equal(24m, dietas.ObtenerContadoresPorDietaConceptoEnUnPeriodo(ini, ini.AddDays(30), "[CENA RESUMEN]", codConductor.ToString()).Rows.Cast<DataRow>().Single()["CENA RESUMEN"]);
         }
 
+        [Fact]
+        public void Confirmacion_LasPendientesDeSusServiciosHastaConfirmarlasODescartarlas()
+        {
+            // Frm_Dieta_ConfirmarTOUCH (BtConfirmacionDietas): the allowances pending validation, those of services too (ConsultaDietasPendientesValidar);
+            // confirming one (by its row's TIPO_DIETA, COD_SERVICIO, SERIE, ID) clears PENDIENTE_VALIDAR so it reaches the allowances' grid, discarding one deletes it
+            var dia = new DateTime(2031, 7, 7);
+            int codConductor = NuevoConductor();
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "CON DIETAS", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = codConductor, FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+            foreach (decimal importe in new[] { 9m, 11m })
+                Assert.Equal(1, new ServicioDiscrecionalDietas { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, COD_EMPRESA = Globals.Empresa_Activa, FECHA_DIETA = dia, COD_CONDUCTOR = codConductor, CANTIDAD = 1, PRECIO_UNITARIO = importe, IMPORTE = importe, PENDIENTE_VALIDAR = true }.Insert());
+            Func<DataRow[]> pendientes = () => new ConsultaVDietaUnificada().ConsultaDietasPendientesValidar().Rows.Cast<DataRow>().Where(r => r["COD_CONDUCTOR"] is int c && c == codConductor).ToArray();
+            DataRow[] filas = pendientes();
+            Assert.Equal(new[] { "SERV_DISCRE_DIETA", "SERV_DISCRE_DIETA" }, filas.Select(r => r["TIPO_DIETA"]));
+            Assert.Equal("CON DIETAS", filas[0]["DESC_SERVICIO"]);
+            Func<decimal, ServicioDiscrecionalDietas> ficha = importe => filas.Where(r => Convert.ToDecimal(r["IMPORTE"]) == importe)
+                .Select(r => new ConsultaServicioDiscrecionalDietas().CargarFicha(Convert.ToInt32(r["COD_SERVICIO"]), Convert.ToString(r["SERIE"]), Convert.ToInt32(r["ID"]))).Single();
+            ServicioDiscrecionalDietas confirmada = ficha(9m);
+            confirmada.PENDIENTE_VALIDAR = false;
+            Assert.Equal(1, confirmada.Update());
+            Assert.Equal(1, ficha(11m).Delete());
+            Assert.Empty(pendientes());
+            Assert.Equal(9m, Convert.ToDecimal(new ConsultaVDietaUnificada().ConsultaGrid(DelDia(dia, codConductor)).Rows.Cast<DataRow>().Single()["IMPORTE"]));
+        }
+
         static int Liquidadas(int codConductor, int numLiquidacion) =>
             new ConsultaDieta().ConsultaGrid(new Dictionary<string, object> { { "COD_CONDUCTOR", codConductor } }).Rows.Cast<DataRow>().Count(r => r["NUM_LIQUIDACION"] is int n && n == numLiquidacion);
     }

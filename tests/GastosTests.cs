@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using Capa_Negocio;
 using Xunit;
 
@@ -142,6 +143,40 @@ namespace Tests
             DataRow fila = new ConsultaVServUnificada().ConsultaLiquidacionColaborador(colaborador.COD_PROVEEDOR, Dia, Dia, true).Rows.Cast<DataRow>().Single();
             Assert.Equal(servicio.COD_SERV_DISCRE, Convert.ToInt32(fila["COD_SERV"]));
             Assert.Equal(80m, Convert.ToDecimal(fila["TOTAL_IMPORTE_COLABORADOR"]));
+        }
+
+        [Fact]
+        public void BeneficioColaborador_DiferenciaYSuPorcentajeSobreLoQuePagaElCliente()
+        {
+            // Frm_LiquidacionColaborador_Beneficio (BtBeneficioColaborador): per collaborator, the client amounts of his vehicles' services (SERV_DISCRE_TOTALES),
+            // what he charges, the difference and its share; the totals row's share is the total difference over the clients' total
+            var dia = new DateTime(2032, 2, 2);
+            Action<string, decimal, decimal> colaborador = (nombre, cliente, suyo) =>
+            {
+                var p = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = nombre, COD_PROVEEDOR_GRUPO = 1 };
+                Assert.Equal(1, p.Insert());
+                var v = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = nombre, TIPO = "C", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa, COD_PROVEEDOR = p.COD_PROVEEDOR };
+                Assert.Equal(1, v.Insert());
+                var s = new ServicioDiscrecional { DESCRIPCION = "BENEFICIO", COD_CLIENTE = Entorno.Cliente(), COD_VEHICULO = v.COD_VEHICULO, FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+                Assert.Equal(1, s.Insert());
+                Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = s.COD_SERV_DISCRE, SERIE_FACT = s.SERIE_FACT, CONCEPTO = "TRASLADO", IMPORTE = cliente }.Insert());
+                Assert.Equal(1, new ServicioDiscrecionalImporteProveedor { COD_SERV_DISCRE = s.COD_SERV_DISCRE, SERIE_FACT = s.SERIE_FACT, CONCEPTO = "TRASLADO", IMPORTE = suyo }.Insert());
+            };
+            colaborador("BENEFICIO A", 200m, 150m);
+            colaborador("BENEFICIO B", 100m, 90m);
+            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Proveedor.Frm_LiquidacionColaborador_Beneficio()))
+            {
+                Func<string, Control> control = n => pantalla.Controls.Find(n, true)[0];
+                ((DevExpress.XtraEditors.DateEdit)control("TxtFechaIni")).DateTime = dia;
+                ((DevExpress.XtraEditors.DateEdit)control("TxtFechaFin")).DateTime = dia;
+                ((DevExpress.XtraEditors.SimpleButton)control("BtConsultar")).PerformClick();
+                DataRowCollection filas = ((DataTable)((DevExpress.XtraGrid.GridControl)control("GridFacturacionColaborador")).DataSource).Rows;
+                Assert.Equal(3, filas.Count);
+                Assert.Equal("BENEFICIO A", filas[0]["NOMBRE"]);
+                Assert.Equal(new[] { 200m, 150m, 50m, 25m }, new[] { "TOTAL_CLIENTE", "TOTAL_COLABORADOR", "DIFERENCIA", "PORCENTAJE" }.Select(c => Convert.ToDecimal(filas[0][c])));
+                Assert.Equal(60m, Convert.ToDecimal(filas[2]["DIFERENCIA"]));
+                Assert.Equal(20m, Convert.ToDecimal(filas[2]["PORCENTAJE"]));
+            }
         }
     }
 }
