@@ -363,5 +363,25 @@ namespace Tests
             Assert.Equal("¿QUÉ TAL EL VIAJE?", new ConsultaEncuestaUsuarioCartel().CargarFicha().TITULO);
             Assert.Contains("¿QUÉ TAL EL VIAJE?", System.IO.File.ReadAllText(new Capa_Presentacion.Reports.Impresion().EncuestaUsuarioCartel(null)));
         }
+
+        [Fact]
+        public void EncuestaUsuario_QRDeLosVehiculosPropiosEnActivo()
+        {
+            // Frm_EncuestaUsuario_ImprimirQR (DropDownEncuestas' QR printing): lists the own vehicles in service; BtImportar saves each ticked one's QR as its plate's .jpg in the folder given
+            int codigo = new ConsultaVehiculo().RecuperaId();
+            Assert.Equal(1, new Vehiculo { COD_VEHICULO = ++codigo, MATRICULA = "1234-QRA", TIPO = "P", ESTADO = "A" }.Insert());
+            Assert.Equal(1, new Vehiculo { COD_VEHICULO = codigo + 1, MATRICULA = "1234-QRB", TIPO = "P", ESTADO = "B" }.Insert());
+            string carpeta = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "qr" + Guid.NewGuid())).FullName;
+            using (var qr = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Encuestas.Frm_EncuestaUsuario_ImprimirQR()))
+            {
+                var vehiculos = (DataTable)((DevExpress.XtraGrid.GridControl)qr.Controls.Find("GridVehiculos", true)[0]).DataSource;
+                Assert.Empty(vehiculos.Select("MATRICULA = '1234-QRB'"));
+                vehiculos.Select("COD_VEHICULO = " + codigo)[0]["SELECCIONADO"] = 1;
+                qr.Controls.Find("TxtRutaDirectorio", true)[0].Text = carpeta;
+                try { ((System.Windows.Forms.Button)qr.Controls.Find("BtImportar", true)[0]).PerformClick(); }
+                catch (System.ComponentModel.Win32Exception) { } // it then opens the folder in explorer.exe, which isn't here
+            }
+            Assert.Equal(new[] { "1234_QRA.jpg" }, System.IO.Directory.GetFiles(carpeta).Select(System.IO.Path.GetFileName));
+        }
     }
 }
