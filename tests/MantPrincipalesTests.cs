@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Main records: clients, drivers, vehicles, suppliers, companies, staff, mechanics, collaborators (BtCliente, BtConductor, BtVehiculo, BtProveedor, BtEmpresa, BtPersonal, BtMecanicos, BtColaborador),
-    /// documents (BtConductorDocumento, BtPersonalDocumento, BtVehiculoDocumento, BtEmpresaDocumento, BtCompanyDocumento, BtClienteDocumento, BtAsistentesDocumento), the affiliates (BtAfiliado), expiry alarms, the drivers' app permissions (BtConductorPermisosDriverMasivo), checking the drivers' timesheets (BtComprobarRegistroHorario).</summary>
+    /// documents (BtConductorDocumento, BtPersonalDocumento, BtVehiculoDocumento, BtEmpresaDocumento, BtCompanyDocumento, BtClienteDocumento, BtAsistentesDocumento), the affiliates (BtAfiliado), the bank accounts (btBancos), expiry alarms, the drivers' app permissions (BtConductorPermisosDriverMasivo), checking the drivers' timesheets (BtComprobarRegistroHorario).</summary>
     [Collection("BD")]
     public class MantPrincipalesTests
     {
@@ -362,6 +362,24 @@ namespace Tests
                 provincia.Delete();
                 afiliado.Delete();
             }
+        }
+
+        [Fact]
+        public void Bancos_CuentasEnlazadasConSuSaldoYLoPendienteDeConciliar()
+        {
+            // Frm_Bancos_Grid (btBancos): the company's bank accounts linked through the bank connection, each with the balance of its newest movement
+            // and how many movements are not fully reconciled; an account not linked stays out
+            var conexion = new EmpresaConexionBancaria { COD_EMPRESA = Globals.Empresa_Activa, SERVICIO = "banco" + Guid.NewGuid().ToString("N"), TOKEN = "t", FECHA_CONSENTIMIENTO = DateTime.Today };
+            Assert.Equal(1, conexion.Insert());
+            foreach (var cuenta in new[] { "ES0001", "ES0002" })
+                Assert.Equal(1, new EmpresaConexionBancariaProducto { COD_EMPRESA = Globals.Empresa_Activa, COD_EMPRESA_CONEXION_BANCARIA = conexion.COD_EMPRESA_CONEXION_BANCARIA, PRODUCTO = cuenta, IBAN = cuenta, DESCRIPCION = "CUENTA " + cuenta, ENLAZADO = cuenta == "ES0001", FECHA_UTC_SINCRONIZACION = DateTime.UtcNow }.Insert());
+            Func<string, int, decimal, decimal, BancoMovimiento> movimiento = (id, dia, importe, conciliado) => new BancoMovimiento { BANCO = conexion.SERVICIO, PRODUCTO = "ES0001", ID_TRANSACCION = id, FECHA_MOVIMIENTO = new DateTime(2026, 5, dia), FECHA_VALOR = new DateTime(2026, 5, dia), IMPORTE = importe, BALANCE = 100m + (dia == 2 ? importe : 0), IMPORTE_CONCILIADO = conciliado, COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, movimiento("T1", 1, 100m, 100m).Insert());
+            Assert.Equal(1, movimiento("T2", 2, -20m, 5m).Insert());
+            DataRow fila = new ConsultaEmpresaConexionBancariaProducto().ConsultaProductosEnlazados(Globals.Empresa_Activa).Rows.Cast<DataRow>().Single(r => (string)r["SERVICIO"] == conexion.SERVICIO);
+            Assert.Equal("ES0001", fila["IBAN"]);
+            Assert.Equal(80m, Convert.ToDecimal(fila["BALANCE"]));
+            Assert.Equal(1, Convert.ToInt32(fila["NUM_MOVIMIENTOS_PENDIENTES_CONCILIAR"]));
         }
     }
 }
