@@ -76,17 +76,15 @@ namespace Tests
         [Fact]
         public void DietarioMes_CadaVehiculoConSusServiciosDiaADia()
         {
-            // Frm_DietarioMes, as Frm_DietarioMes_PanelInicial's Aceptar opens it: a row per vehicle with each service on the days it lasts, the unassigned below
+            // Frm_DietarioMes_PanelInicial's Aceptar opens Frm_DietarioMes from today: a row per vehicle with each service on the days it lasts, the unassigned below
             int vehiculo = Vehiculo("7701MES");
             DateTime manana = DateTime.Today.AddDays(1);
             var gira = Servicio(manana.AddHours(8), manana.AddDays(1).AddHours(20), "GIRA", vehiculo, Conductor("CONDUCTOR MES"));
             var libre = Servicio(manana.AddHours(10), manana.AddHours(12), "SIN VEHICULO");
-            DataTable mes, sinAsignar;
-            using (var f = Pantallas.Abrir(new Frm_DietarioMes(DateTime.Today, DateTime.Today.AddDays(30), Frm_DietarioMes.TipoVisualizacion.Vehiculo) { VehiculosVisibles = new ConsultaVehiculo().ObtenerCodVehiculoConCaracteristicas(new List<int>()) }))
-            {
-                mes = Tabla(f, "GridDietarioMes");
-                sinAsignar = Tabla(f, "GridSinAsignar");
-            }
+            Frm_DietarioMes f = null;
+            using (var panel = Pantallas.Abrir(new Frm_DietarioMes_PanelInicial()))
+                Pantallas.Dialogo<Frm_DietarioMes>(() => Pulsar(panel, "BtAceptar"), m => f = m);
+            DataTable mes = Tabla(f, "GridDietarioMes"), sinAsignar = Tabla(f, "GridSinAsignar");
             DataRow fila = mes.Select("COD = " + vehiculo).Single();
             string texto = gira.COD_SERV_DISCRE + " CLIENTE - GIRA";
             Assert.Equal(new object[] { DBNull.Value, "07:30 " + texto, texto, DBNull.Value }, new[] { fila["D0"], fila["D1"], fila["D2"], fila["D3"] });
