@@ -383,5 +383,22 @@ namespace Tests
             }
             Assert.Equal(new[] { "1234_QRA.jpg" }, System.IO.Directory.GetFiles(carpeta).Select(System.IO.Path.GetFileName));
         }
+
+        [Fact]
+        public void ObjetoPerdido_LocalizarElServicioDelDia()
+        {
+            // Frm_ObjetoPerdido_Servicio (DropDownReclamaciones' finding): the day's services (ConsultaCierreServiciosMasivo); the one picked gives its code, series and type
+            var dia = new DateTime(2026, 9, 28);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "OLVIDO EN BUS", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(9), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(12) };
+            Assert.Equal(1, servicio.Insert());
+            using (var localizar = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Objetos_Perdidos.Frm_ObjetoPerdido_Servicio()))
+            {
+                ((DevExpress.XtraEditors.DateEdit)localizar.Controls.Find("TxtFecha", true)[0]).DateTime = dia;
+                var vista = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)localizar.Controls.Find("gridServicio", true)[0]).MainView;
+                vista.FocusedRowHandle = vista.LocateByValue("DESCRIPCION", "OLVIDO EN BUS");
+                ((System.Windows.Forms.Button)localizar.Controls.Find("BtAnadirServicio", true)[0]).PerformClick();
+                Assert.Equal((servicio.COD_SERV_DISCRE, servicio.SERIE_FACT, "DISCRE"), (localizar.codServicio, localizar.serieFact, localizar.tipo));
+            }
+        }
     }
 }
