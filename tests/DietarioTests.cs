@@ -236,7 +236,7 @@ namespace Tests
         [Fact]
         public void TouchMarcajeHorario_JornadaPartidaConSusDosTurnos()
         {
-            // Frm_Touch_MarcajeHorario: the driver's day, whole or split ("P", with the afternoon shift), saved as his ConductorJornada
+            // Frm_Touch_MarcajeHorario: the driver's day, whole or split ("P", with the afternoon shift), saved as his ConductorJornada; the office's closing of the day (Frm_CierreJornada_Conductor) shows it
             int conductor = Conductor("CONDUCTOR MARCAJE");
             DateTime hoy = DateTime.Today;
             using (var f = Pantallas.Abrir(new Frm_Touch_MarcajeHorario(conductor)))
@@ -248,12 +248,14 @@ namespace Tests
             }
             ConductorJornada jornada = new ConsultaConductorJornada().CargarFicha(conductor, hoy);
             Assert.Equal(new object[] { "P", hoy.AddHours(7), hoy.AddHours(11), hoy.AddHours(15), hoy.AddHours(19) }, new object[] { jornada.TIPO_JORNADA, jornada.TURNO_1_INI, jornada.TURNO_1_FIN, jornada.TURNO_2_INI, jornada.TURNO_2_FIN });
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.CierreJornadas.Frm_CierreJornada_Conductor(hoy, conductor)))
+                Assert.Equal(new object[] { true, hoy.AddHours(15) }, new object[] { Control<CheckBox>(f, "ChkJornadaPartida").Checked, Control<DevExpress.XtraEditors.TimeEdit>(f, "TxtTurno2HoraIni").Time });
         }
 
         [Fact]
         public void TouchCierreDiscos_KilometrosDelVehiculoQueUsoElDia()
         {
-            // Frm_Touch_CierreDiscos: the vehicles the driver used today; Frm_Touch_CierreDiscos_Kms totals and saves their kilometres (ConductorDisco), shown when reopened
+            // Frm_Touch_CierreDiscos: the vehicles the driver used today; Frm_Touch_CierreDiscos_Kms totals and saves their kilometres (ConductorDisco), shown when reopened and in the day's closing (Frm_CierreJornada_Grid)
             int conductor = Conductor("CONDUCTOR DISCOS"), vehiculo = Vehiculo("7701DIS");
             Servicio(DateTime.Today.AddHours(6), DateTime.Today.AddHours(8), "DISCOS", vehiculo, conductor);
             using (var f = Pantallas.Abrir(new Frm_Touch_CierreDiscos(conductor)))
@@ -267,6 +269,7 @@ namespace Tests
             }
             using (var f = Pantallas.Abrir(new Frm_Touch_CierreDiscos_Kms(conductor, vehiculo, "7701DIS", DateTime.Today)))
                 Assert.Equal("20150", f.TxtKmsFinales.Text);
+            Assert.Equal(1, Convert.ToInt32(new CierreJornada().ObtenerConductoresQueHanTrabajadoElDia(DateTime.Today, false).Select("COD_CONDUCTOR = " + conductor).Single()["CIERRE_KMS"]));
         }
 
         [Fact]
