@@ -72,7 +72,7 @@ namespace Tests
         public void ImportacionDeNominas_DesdeExcelYPdf()
         {
             // Frm_Nomina_Importacion: an .xlsx of amounts per NIF (read through the Excel interop) with its columns linked to the concepts; concepts 1-4 add up,
-            // unsigned, to the company cost; the payslips' PDF is split by page and each page goes to the driver whose NIF it holds; the import saves payslip, concepts and document
+            // unsigned, to the company cost; the payslips' PDF is split by page, each page goes to the driver whose NIF it holds and a driver's pages are joined; the import saves payslip, concepts and document
             if (!new ConsultaConductorTipo().Existe(1)) Assert.Equal(1, new ConductorTipo { COD_CONDUCTOR_TIPO = 1, DESCRIPCION = "CONDUCTOR" }.Insert());
             foreach (int c in new[] { 1, 2, 9 })
                 if (!new ConsultaNominaConceptoMaestro().Existe(c)) Assert.Equal(1, new NominaConceptoMaestro { COD_NOMINA_CONCEPTO = c, DESCRIPCION = "CONCEPTO " + c, PERMITIR_MODIFICAR = true }.Insert());
@@ -100,7 +100,7 @@ namespace Tests
             }
             var builder = new PdfDocumentBuilder();
             var fuente = builder.AddStandard14Font(UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font.Helvetica);
-            foreach (string texto in new[] { "NOMINA DE OTRO 00000000T", "NOMINA DE " + nif })
+            foreach (string texto in new[] { "NOMINA DE OTRO 00000000T", "NOMINA DE " + nif, "HOJA 2 DE " + nif })
                 builder.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText(texto, 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700), fuente);
             File.WriteAllBytes(pdf, builder.Build());
 
@@ -128,7 +128,9 @@ namespace Tests
                 ((DevExpress.XtraEditors.DateEdit)campo("TxtFechaPublicacion")).DateTime = DateTime.Today;
                 pasos.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)campo("TabPaso3");
                 DataRow final = ((DataTable)((DevExpress.XtraGrid.GridControl)campo("GridFinal")).DataSource).Rows.Cast<DataRow>().Single();
-                Assert.EndsWith("nomina_1.pdf", (string)final["NOMINA"]);
+                Assert.Equal(Path.Combine(Globals.TEMP_PATH_IMPRESIONES, "nomina_1_union.pdf"), final["NOMINA"]);
+                using (var unidas = UglyToad.PdfPig.PdfDocument.Open((string)final["NOMINA"]))
+                    Assert.Equal(new[] { "NOMINA DE " + nif, "HOJA 2 DE " + nif }, unidas.GetPages().Select(pagina => pagina.Text));
 
                 Pantallas.Dialogo<Uc_MessageBox>(() =>
                 {
@@ -142,7 +144,7 @@ namespace Tests
             int codNomina = Convert.ToInt32(nomina["COD_NOMINA"]);
             Assert.Equal(50m, new ConsultaNominaConcepto().CargarFicha(Globals.Empresa_Activa, codNomina, 9).IMPORTE);
             Assert.Equal(300m, new ConsultaNominaConcepto().CargarFicha(Globals.Empresa_Activa, codNomina, 2).IMPORTE);
-            Assert.Equal("nomina_1.pdf", new ConsultaNominaDocumento().ConsultaGrid(Globals.Empresa_Activa, codNomina).Rows.Cast<DataRow>().Single()["NOMBRE"]);
+            Assert.Equal("nomina_1_union.pdf", new ConsultaNominaDocumento().ConsultaGrid(Globals.Empresa_Activa, codNomina).Rows.Cast<DataRow>().Single()["NOMBRE"]);
         }
     }
 }

@@ -894,6 +894,7 @@ namespace Capa_Presentacion.Modulos.Nominas
 
             // Cargamos todos los pdf en memoria
             string[] archivos = Directory.GetFiles(Globals.TEMP_PATH_IMPRESIONES, "nomina_*.pdf");
+            Array.Sort(archivos);
             foreach (string pdf in archivos)
             {
                 // Cleared above, so each path is added once and Add cannot meet a duplicate key.
@@ -947,7 +948,7 @@ namespace Capa_Presentacion.Modulos.Nominas
         /// </summary>
         private string UnirPaginas(List<string> Archivos)
         {
-            string rutaPdf = Path.GetDirectoryName(Archivos[0]) + "\\" + Path.GetFileNameWithoutExtension(Archivos[0]) + "_union.pdf";
+            string rutaPdf = Path.Combine(Path.GetDirectoryName(Archivos[0]), Path.GetFileNameWithoutExtension(Archivos[0]) + "_union.pdf");
             if (File.Exists(rutaPdf)) File.Delete(rutaPdf);
 
             using (PdfDocumentProcessor documentoUnion = new PdfDocumentProcessor())
