@@ -49,6 +49,16 @@ namespace Tests
         }
 
         [Fact]
+        public void ConceptoDeDieta()
+        {
+            // Frm_DietaConcepto_Grid lists the concepts with their group
+            var familia = new DietaFamilia { COD_DIETA_FAMILIA = new ConsultaDietaFamilia().RecuperaId() + 1, DESCRIPCION = "DESAYUNOS" };
+            Assert.Equal(1, familia.Insert());
+            Entorno.Mantenimiento(new DietaConcepto { COD_DIETA_CONCEPTO = new ConsultaDietaConcepto().RecuperaId() + 1, COD_DIETA_FAMILIA = familia.COD_DIETA_FAMILIA, DESCRIPCION = "DESAYUNO", PRECIO_UNIDAD = 5m },
+                "COD_DIETA_CONCEPTO", () => new ConsultaDietaConcepto().ConsultaGrid(), "PRECIO_UNIDAD", 6.5m, k => new ConsultaDietaConcepto().CargarFicha((int)k));
+        }
+
+        [Fact]
         public void GrupoDeDietas() => Entorno.Mantenimiento(new DietaFamilia { COD_DIETA_FAMILIA = new ConsultaDietaFamilia().RecuperaId() + 1, DESCRIPCION = "MANUTENCION" },
             "COD_DIETA_FAMILIA", () => new ConsultaDietaFamilia().CargarGrid(), "DESCRIPCION", "ALOJAMIENTO", k => new ConsultaDietaFamilia().CargarFicha((int)k));
 

@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Workshop: orders (BtTallerPartesTrabajo), articles and their families (BtTallerArticulos, BtFamiliaArticulos), operations (BtTallerOperaciones),
-    /// labour (BtTallerManosDeObra), maintenance plans (BtTallerMantenimientos), revisions (BtTallerRevisiones), visual checks (BtTallerRevisionesVisuales),
+    /// labour (BtTallerManosDeObra), maintenance plans (BtTallerMantenimientos), revisions (BtTallerRevisiones), visual checks and their types (BtTallerRevisionesVisuales, barButtonItem12),
     /// refuellings (BtTallerRepostajes), orders to suppliers (BtPedidos), the vehicles' day (BtTallerDietario).</summary>
     [Collection("BD")]
     public class TallerTests
@@ -130,20 +130,25 @@ namespace Tests
         [Fact]
         public void RevisionVisual_AltaListadoYCierre()
         {
-            // Frm_TallerRevisionVisual (BtTallerRevisionesVisuales): a driver's visual check of a vehicle, by type, closed with the actions taken
+            // Frm_TallerRevisionVisual (BtTallerRevisionesVisuales): a driver's visual check of a vehicle, by type, on Frm_TallerRevisionVisual_Grid with its state, closed with the actions taken
             var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701RVV", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
             Assert.Equal(1, vehiculo.Insert());
             var tipo = new TallerRevisionVisualTipo { DESCRIPCION = "LUNAS" };
             Assert.Equal(1, tipo.Insert());
             var revision = new TallerRevisionVisual { COD_VEHICULO = vehiculo.COD_VEHICULO, COD_REVISION_TIPO = tipo.COD_REVISION_TIPO, FECHA = Dia, ESTADO = "P", NOTAS = "IMPACTO EN LA LUNA" };
             Assert.Equal(1, revision.Insert());
-            Assert.Equal("IMPACTO EN LA LUNA", new ConsultaTallerRevisionVisual().CargarFicha(revision.ID_REV_VISUAL).NOTAS);
+            DataRow fila = new ConsultaTallerRevisionVisual().ConsultaGrid(new Dictionary<string, object> { { "COD_VEHICULO", vehiculo.COD_VEHICULO } }, "FECHA", "DESC", 0, 50).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "IMPACTO EN LA LUNA", "LUNAS", "Pendiente" }, new[] { "NOTAS", "TIPO", "ESTADO_DESCRIPCION" }.Select(c => fila[c]));
             revision.ESTADO = "C"; revision.CIERRE_FECHA = Dia.AddDays(2); revision.ACCIONES = "LUNA CAMBIADA";
             Assert.Equal(1, revision.Update());
             Assert.Equal("LUNA CAMBIADA", new ConsultaTallerRevisionVisual().CargarFicha(revision.ID_REV_VISUAL).ACCIONES);
             Assert.Equal(1, revision.Delete());
             Assert.False(new ConsultaTallerRevisionVisual().Existe(revision.ID_REV_VISUAL));
         }
+
+        [Fact]
+        public void TipoDeRevisionVisual() => Entorno.Mantenimiento(new TallerRevisionVisualTipo { DESCRIPCION = "RETROVISORES" },
+            "COD_REVISION_TIPO", () => new ConsultaTallerRevisionVisualTipo().CargarGrid(), "DESCRIPCION", "ESPEJOS", k => new ConsultaTallerRevisionVisualTipo().CargarFicha((int)k));
 
         [Fact]
         public void DietarioTaller_ServiciosDeCadaVehiculoEnLosDiasQueDuran()
