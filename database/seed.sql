@@ -15,12 +15,13 @@
 -- the program runs behind its own expired-licence path.
 USE [Volcano_Auth];
 GO
+-- Server 1082: one of those the background processes (Procesos, ConsultaAuth) serve.
 INSERT INTO SERVIDORES (ID, DESCRIPCION, CAD_CONN, TIPO, FECHA_CREACION)
-VALUES (1, 'SQL Server 127.0.0.1', '0278t/4WmRGBkb7tc0+Xr2GTYnfh9lgMHSmqKwjNXeRFnRIvdi14NfY/VHN8bc1yG9wN0hDLA9cYkGkWqForXsG1RIqpTuQd0KZu5T6ZuCufsjoNA174iYGzITQlue5K', 'SQLSERVER', '2024-01-01');
+VALUES (1082, 'SQL Server 127.0.0.1', '0278t/4WmRGBkb7tc0+Xr2GTYnfh9lgMHSmqKwjNXeRFnRIvdi14NfY/VHN8bc1yG9wN0hDLA9cYkGkWqForXsG1RIqpTuQd0KZu5T6ZuCufsjoNA174iYGzITQlue5K', 'SQLSERVER', '2024-01-01');
 INSERT INTO SERVIDORES_ALMACENAMIENTO (ID, DESCRIPCION, CAD_CONN, TIPO)
 VALUES (1, 'Carpeta local', 'ME3q5fdA7s2aw7Yzeh2WYJ4TIXSTEm0tuLFSD+iBdiw=', 'LOCAL'), (2, 'Azure 127.0.0.1:10000', 'klWM6OmAdNaK1foHpEsrGgPSdcBj0p7ffp5cQMccsn7+mlmJ+vjEd1XkjkLPupqCz/+EiR2SOnq57Us/0mlpNJtDGzNpOQ05jyTzlWfpgKiypQexEsL0MUB/ZX6tVbyMNhtaETaCfYv0RbzCZ0Wu1/1834rJnOWw2mGCAnA47V91vTCwb1USt1t4UVMoCf2h6T/H3dU8EsJbcpapCirHIpsuqj11Yd3QnqI9nbZJsrQwFQvNxiyOE5l29SEgHVeVJulPfX/iqhXEfreK9iSXvq0VfhtQfWDGTnXAoiw3+Uo=', 'AZURE');
 INSERT INTO AUTH (ID_COMPANY, COD_EMP, ID_SERVIDOR, FECHA_EXP, TIPO_EMPRESA, PAIS, ID_SERVIDOR_ALMACENAMIENTO, ID_SERVIDOR_OV, NUMERO_FLOTA, SEGUIMIENTO, REVISADO)
-VALUES (100, 'DEMO', 1, '2024-12-31', 'DEMO', 'ES', 2, NULL, 10, 0, 0);
+VALUES (100, 'DEMO', 1082, '2024-12-31', 'DEMO', 'ES', 2, NULL, 10, 0, 0);
 INSERT INTO CONFIG (ID_COMPANY, sAppVehiculosVisiblesDietario, sAppURLGoogleMap, sAppLang, sAppDateFormat, sAppHoraFormat, sAppPaisDefecto,
     sReportServerName, sReportDBName, sReportUsername, sReportPassword, sCompresionEscaneo, sAppServiciosCercanos, sAppNumDiasAvisoCaducidades)
 VALUES (100, '20', '', 'es-ES', 'dd/MM/yyyy', 'HH:mm', 'ES', '127.0.0.1', 'Volcano_Demo', 'sa', '', '50', '7', '30');
@@ -31,6 +32,8 @@ INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'TimeLimitFnIncidenc
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'columnas_ignorar_permisos_conductor_masivo', '["BOOKINGGO_ID","PERMISO","VALOR"]');
 -- the news page the main window asks for when it opens (the configuration server stand-in: no news, "0")
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'url_popups', 'http://www.auth-config.example/popups.php?company=%COMPANY%&id_company=%ID_COMPANY%');
+-- the company web service (Capa_Negocio.API: the backup's notification e-mail), answered by the same stand-in
+INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'url_API', 'http://www.api.example/api.php');
 -- Read by Administracion.Company when it registers a company: the tables that an expired licence
 -- makes read-only (InterfaceSQL skips every command naming them), the invoices and the services,
 -- as invoicing (Facturacion.Prefacturacion) and the route days (Dietario.ProcedureCrearServReiteracion)

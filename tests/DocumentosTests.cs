@@ -2,9 +2,13 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
+using System.Net;
 using Capa_Negocio;
+using Capa_Negocio.Administracion;
 using Capa_Negocio.Documentos;
+using Capa_Presentacion.Procesos;
 using Capa_Presentacion.Reports;
 using Xunit;
 
@@ -18,18 +22,9 @@ namespace Tests
         [Fact]
         public void Factura_EnPdfSubidaAlAlmacenamientoAzureYDescargada()
         {
-            string emulador = Path.Combine(Globals.DirectorioInstalacion, "../../../stubs/azurite/node_modules/azurite/dist/src/blob/main.js");
-            Assert.True(File.Exists(emulador), "npm ci in stubs/azurite");
-            var azurite = Process.Start(new ProcessStartInfo("node", "\"" + emulador + "\" --blobHost 127.0.0.1 --blobPort 0 --inMemoryPersistence --silent")
-            { UseShellExecute = false, RedirectStandardOutput = true });
+            var azurite = Azurite();
             try
             {
-                string linea;
-                while ((linea = azurite.StandardOutput.ReadLine()) != null && !linea.Contains("listens on http://")) { }
-                Assert.NotNull(linea);
-                // The company's storage row is AZURE, read as ProcesoBase.InicializarCompany reads it; its container made as Frm_Auth makes it
-                Almacenamiento("AZURE", Crypt.Encrypt("DefaultEndpointsProtocol=http;AccountName=devstoreaccount1;AccountKey=Eby8vdM02xNOcqFlqUwJPLlmEtlCDXJ1OUzFT50uSRZ6IFsuFq2UVErCz4I6tq/K1SZFPTOtr/KBHBeksoGMGw==;BlobEndpoint="
-                    + linea.Substring(linea.IndexOf("http://")) + "/devstoreaccount1;", Globals.CryptPass));
                 Assert.True(GestionArchivos.CrearContenedor(Entorno.ID_COMPANY, Globals.ContenedorDocumentos));
 
                 string codFactura = "0012026-01-" + new Random().Next(10000, 99999);
@@ -53,6 +48,88 @@ namespace Tests
                 Almacenamiento("LOCAL", "");
                 azurite.Kill();
             }
+        }
+
+        [Fact]
+        public void BackupPartesTrabajo_ZipDelDiaEnAzureYDiaHecho()
+        {
+            // Program.Main's BackupPartesTrabajo as build.sh start runs it: the authorisation connection and the company web service
+            // (the notification e-mail) from the configuration server stand-in through the proxy
+            var azurite = Azurite();
+            Process api = null;
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            int usuario = Globals.LoggedUserID;
+            DateTime hoy = DateTime.Today;
+            try
+            {
+                api = Servidor("mono", Path.Combine(Globals.DirectorioInstalacion, "../../../stubs/ConfigServer/bin/Debug/ConfigServerStandIn.exe") + "\" --port 0 --conn \"Data Source=127.0.0.1,"
+                    + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433") + ";Initial Catalog=Volcano_Auth;User ID=sa;Password=sa\"", out string url);
+                WebRequest.DefaultWebProxy = new WebProxy(url);
+                // the company on a server the process serves; the demo company's day already done
+                Autorizacion("INSERT INTO SERVIDORES (ID, CAD_CONN) SELECT 1083, CAD_CONN FROM SERVIDORES WHERE ID=@ID; UPDATE AUTH SET ID_SERVIDOR=1083 WHERE ID_COMPANY=@ID;"
+                    + "INSERT INTO COMPANY_PARTE_TRABAJO_BACKUP VALUES (100, @HOY, 1);");
+                var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR:BACKUP", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+                Assert.Equal(1, conductor.Insert());
+                var servicio = new ServicioDiscrecional { COD_SERV_DISCRE = new ConsultaServicioDiscrecional().RecuperaId() + 1, SERIE_FACT = "A", DESCRIPCION = "SERVICIO BACKUP", COD_CLIENTE = Entorno.Cliente(),
+                    COD_CONDUCTOR_1 = conductor.COD_CONDUCTOR, FECHA_SALIDA = hoy, HORA_SALIDA = hoy.AddHours(8), FECHA_LLEGADA = hoy, HORA_LLEGADA = hoy.AddHours(14) };
+                Assert.Equal(1, servicio.Insert());
+
+                // no container yet: the upload fails and the day stays pending; the next run uploads it and marks that same record done
+                new BackupPartesTrabajo().Iniciar(1);
+                Assert.False(new ConsultaCompanyParteTrabajoBackup().CargarFicha(Entorno.ID_COMPANY, hoy).ESTADO);
+                Assert.True(GestionArchivos.CrearContenedor(Entorno.ID_COMPANY, Globals.ContenedorDocumentos));
+                new BackupPartesTrabajo().Iniciar(1);
+                Assert.Equal(true, new ConsultaCompanyParteTrabajoBackup().ConsultaFicha(Entorno.ID_COMPANY, hoy).Rows.Cast<DataRow>().Single()["ESTADO"]);
+
+                Directory.CreateDirectory(Globals.TEMP_PATH_IMPRESIONES);  // the process ends by removing it
+                GestionArchivos.Download("", "Backup servicios - " + Entorno.COD_EMP + " - " + hoy.ToString("yyyy-MM-dd") + ".zip", "backup.zip");
+                using (var zip = new ZipArchive(File.OpenRead(Globals.TEMP_PATH_IMPRESIONES + "backup.zip")))
+                {
+                    Assert.NotNull(zip.GetEntry(conductor.COD_CONDUCTOR + " - CONDUCTOR BACKUP.pdf"));
+                    using (var csv = new StreamReader(zip.GetEntry("Servicios dietario - " + hoy.ToString("dd-MM-yyyy") + ".csv").Open()))
+                        Assert.Contains("SERVICIO BACKUP", csv.ReadToEnd());
+                }
+                Assert.Equal(1, servicio.Delete());
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
+                Globals.LoggedUserID = usuario;
+                Autorizacion("UPDATE AUTH SET ID_SERVIDOR=@ID WHERE ID_COMPANY=@ID; DELETE FROM SERVIDORES WHERE ID=1083;");
+                Almacenamiento("LOCAL", "");
+                azurite.Kill();
+                api?.Kill();
+            }
+        }
+
+        /// <summary>The blob emulator on a free port, the company's storage row AZURE on it, read as ProcesoBase.InicializarCompany reads it.</summary>
+        static Process Azurite()
+        {
+            string emulador = Path.Combine(Globals.DirectorioInstalacion, "../../../stubs/azurite/node_modules/azurite/dist/src/blob/main.js");
+            Assert.True(File.Exists(emulador), "npm ci in stubs/azurite");
+            var azurite = Servidor("node", emulador + "\" --blobHost 127.0.0.1 --blobPort 0 --inMemoryPersistence --silent", out string url);
+            Almacenamiento("AZURE", Crypt.Encrypt("DefaultEndpointsProtocol=http;AccountName=devstoreaccount1;AccountKey=Eby8vdM02xNOcqFlqUwJPLlmEtlCDXJ1OUzFT50uSRZ6IFsuFq2UVErCz4I6tq/K1SZFPTOtr/KBHBeksoGMGw==;BlobEndpoint="
+                + url + "/devstoreaccount1;", Globals.CryptPass));
+            return azurite;
+        }
+
+        /// <summary>Starts a stand-in server and reads the address it says it listens on.</summary>
+        static Process Servidor(string programa, string argumentos, out string url)
+        {
+            var servidor = Process.Start(new ProcessStartInfo(programa, "\"" + argumentos) { UseShellExecute = false, RedirectStandardOutput = true });
+            string linea;
+            while ((linea = servidor.StandardOutput.ReadLine()) != null && !linea.Contains("listen")) { }
+            Assert.NotNull(linea);
+            url = "http://" + linea.Substring(linea.LastIndexOf(' ') + 1).Replace("http://", "");
+            return servidor;
+        }
+
+        static void Autorizacion(string sql)
+        {
+            var p = new ListaParamsProc();
+            p.Add("ID", SqlDbType.Int, Entorno.ID_COMPANY);
+            p.Add("HOY", SqlDbType.Date, DateTime.Today);
+            Assert.NotEqual(-1, InterfaceSQL.EjecutarComandoSQL(sql, p, Globals.sqlConnAuth));
         }
 
         static void Almacenamiento(string tipo, string cadConn)

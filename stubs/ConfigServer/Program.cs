@@ -4,6 +4,9 @@
 // program reaches it through the http_proxy variable (Mono's WebClient honours it): the proxy request
 // for that path is answered here, any other with 404. It also stands in for the same server's news page
 // (DYNVAR url_popups, read when the main window opens): this server holds no news, so it answers "0".
+// And for the company web service (DYNVAR url_API, Capa_Negocio.API: a form POST told apart by OP, answered
+// in JSON): ENVIAR_EMAIL writes the e-mail here instead of sending it and answers {"estado":"ok"}; any other
+// POST (AZURE_SAS_CREATE: this server holds no storage key to sign a link with; the program's error reports) {"estado":"error"}.
 //   mono ConfigServerStandIn.exe [--port 8780] [--conn "Data Source=127.0.0.1,1433;Initial Catalog=Volcano_Auth;…"]
 using System;
 using System.IO;
@@ -29,7 +32,7 @@ namespace ConfigServerStandIn
 
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
-            Console.WriteLine("Configuration server stand-in listening on 127.0.0.1:" + port);
+            Console.WriteLine("Configuration server stand-in listening on 127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);  // --port 0: a free one
             while (true)
             {
                 using (TcpClient client = listener.AcceptTcpClient())
@@ -38,20 +41,38 @@ namespace ConfigServerStandIn
                 {
                     var reader = new StreamReader(stream, Encoding.ASCII);
                     string[] peticion = (reader.ReadLine() ?? string.Empty).Split(' ');
-                    for (string linea = reader.ReadLine(); !string.IsNullOrEmpty(linea); linea = reader.ReadLine()) { }
+                    int largo = 0;
+                    for (string linea = reader.ReadLine(); !string.IsNullOrEmpty(linea); linea = reader.ReadLine())
+                        if (linea.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)) largo = int.Parse(linea.Substring(15).Trim());
+                        else if (linea.StartsWith("Expect:", StringComparison.OrdinalIgnoreCase)) stream.Write(Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n"), 0, 25);
+                    if (peticion[0] == "POST")
+                    {
+                        var datos = new char[largo];
+                        for (int leidos = 0; leidos < largo; ) leidos += reader.Read(datos, leidos, largo - leidos);
+                        var campos = System.Web.HttpUtility.ParseQueryString(new string(datos));
+                        if (campos["OP"] == "ENVIAR_EMAIL")
+                            Console.WriteLine("E-mail to " + campos["DESTINATARIOS"] + " from " + campos["ALIAS"] + ": " + campos["ASUNTO"] + "\n" + campos["CONTENIDO"]);
+                        Responder(stream, "200 OK", "application/json", campos["OP"] == "ENVIAR_EMAIL" ? "{\"estado\":\"ok\"}" : "{\"estado\":\"error\"}");
+                        Console.WriteLine(peticion[1] + " OP=" + campos["OP"]);
+                        continue;
+                    }
 
                     // A proxy request names the whole URL (GET http://host/path HTTP/1.1); a direct one the path.
                     string ruta = peticion.Length > 1 && peticion[0] == "GET" ? new Uri(new Uri("http://localhost/"), peticion[1]).AbsolutePath : null;
                     bool encontrada = ruta == "/aconn/authconn.php" || ruta == "/popups.php";
-                    byte[] cuerpo = Encoding.UTF8.GetBytes(ruta == "/aconn/authconn.php" ? cifrada : encontrada ? "0" : "Not found");
-                    byte[] cabecera = Encoding.ASCII.GetBytes((encontrada ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found")
-                        + "\r\nContent-Type: text/plain; charset=utf-8\r\nContent-Length: " + cuerpo.Length + "\r\nConnection: close\r\n\r\n");
-                    stream.Write(cabecera, 0, cabecera.Length);
-                    stream.Write(cuerpo, 0, cuerpo.Length);
+                    Responder(stream, encontrada ? "200 OK" : "404 Not Found", "text/plain", ruta == "/aconn/authconn.php" ? cifrada : encontrada ? "0" : "Not found");
                     Console.WriteLine((peticion.Length > 1 ? peticion[1] : "?") + (encontrada ? " 200" : " 404"));
                 }
                 catch (Exception e) { Console.WriteLine(e.Message); }  // e.g. a client that closes at once (a readiness check)
             }
+        }
+
+        static void Responder(Stream stream, string estado, string tipo, string texto)
+        {
+            byte[] cuerpo = Encoding.UTF8.GetBytes(texto);
+            byte[] cabecera = Encoding.ASCII.GetBytes("HTTP/1.1 " + estado + "\r\nContent-Type: " + tipo + "; charset=utf-8\r\nContent-Length: " + cuerpo.Length + "\r\nConnection: close\r\n\r\n");
+            stream.Write(cabecera, 0, cabecera.Length);
+            stream.Write(cuerpo, 0, cuerpo.Length);
         }
     }
 }
