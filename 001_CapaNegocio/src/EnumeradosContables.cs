@@ -11,7 +11,9 @@ namespace Capa_Negocio
         Contaplus, ContaPlus = Contaplus, CONTAPLUS = Contaplus, CONTAPLUS_CP,
         Contasol, CONTASOL = Contasol,
         A3, A3Conta, A3ECO, VisualA3, AUTOSMEDITERRANEO, Anfix, Cegid, Holded, Murano, Navision,
-        Sage50, SagePopular, SiigoLA, TicketBAI, TownSoft, Unedisoft, WebContaPropia, ZucchettiAlterPop
+        Sage50, SagePopular, SiigoLA, TicketBAI, TownSoft, Unedisoft, WebContaPropia, ZucchettiAlterPop,
+        // los que el enlace historico (Frm_EnlaceContable) y la ficha del vehiculo leen
+        CONTAPLUS_2012, EUROWIN, VOLCANO
     }
 
     /// <summary>Que se exporta en un enlace contable (EnlaceContableLog.TIPO).</summary>
