@@ -146,6 +146,32 @@ namespace Tests
         }
 
         [Fact]
+        public void LiquidacionColaborador_CalculoMasivo_ElTotalDelClienteMenosElMargen()
+        {
+            // Frm_Liquidacion_CalculoMasivo: each service of the collaborator's vehicles gets one amount, its client total less the margin; only those without amounts,
+            // unless it deletes the existing ones first (EliminarImportes)
+            var dia = new DateTime(2032, 3, 3);
+            var colaborador = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = "COLABORADOR MASIVO" };
+            Assert.Equal(1, colaborador.Insert());
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701MAS", TIPO = "C", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa, COD_PROVEEDOR = colaborador.COD_PROVEEDOR };
+            Assert.Equal(1, vehiculo.Insert());
+            foreach (var (cliente, suyo) in new[] { (200m, 0m), (100m, 95m) })
+            {
+                var s = new ServicioDiscrecional { DESCRIPCION = "MASIVO", COD_CLIENTE = Entorno.Cliente(), COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours((double)cliente / 100), FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+                Assert.Equal(1, s.Insert());
+                Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = s.COD_SERV_DISCRE, SERIE_FACT = s.SERIE_FACT, CONCEPTO = "TRASLADO", IMPORTE = cliente }.Insert());
+                if (suyo > 0) Assert.Equal(1, new ServicioDiscrecionalImporteProveedor { COD_SERV_DISCRE = s.COD_SERV_DISCRE, SERIE_FACT = s.SERIE_FACT, CONCEPTO = "PACTADO", IMPORTE = suyo }.Insert());
+            }
+            Func<decimal[]> importes = () => new ConsultaVServUnificada().ConsultaLiquidacionColaborador(colaborador.COD_PROVEEDOR, dia, dia, true).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["TOTAL_IMPORTE_COLABORADOR"])).ToArray();
+            var calculo = new ServicioDiscrecionalImporteProveedor();
+            Assert.True(calculo.CalculoMasivoImportes(colaborador.COD_PROVEEDOR, dia, dia, "TRASLADO", 15, 1));
+            Assert.Equal(new[] { 95m, 170m }, importes());
+            Assert.True(calculo.EliminarImportes(colaborador.COD_PROVEEDOR, dia, dia));
+            Assert.True(calculo.CalculoMasivoImportes(colaborador.COD_PROVEEDOR, dia, dia, "TRASLADO", 15, 1));
+            Assert.Equal(new[] { 85m, 170m }, importes());
+        }
+
+        [Fact]
         public void BeneficioColaborador_DiferenciaYSuPorcentajeSobreLoQuePagaElCliente()
         {
             // Frm_LiquidacionColaborador_Beneficio (BtBeneficioColaborador): per collaborator, the client amounts of his vehicles' services (SERV_DISCRE_TOTALES),
