@@ -400,5 +400,21 @@ namespace Tests
                 Assert.Equal((servicio.COD_SERV_DISCRE, servicio.SERIE_FACT, "DISCRE"), (localizar.codServicio, localizar.serieFact, localizar.tipo));
             }
         }
+
+        [Fact]
+        public void ReclamacionDePasajero_ListadaYAbiertaConDobleClic()
+        {
+            // Frm_Reclamacion_Pasajero_Grid (DropDownReclamaciones' passengers' claims): the claims passengers file, with their company; a double click shows one in Frm_Reclamacion_Pasajero
+            var reclamacion = new ReclamacionPasajero { COD_RECLAMACION_PASAJERO = new ConsultaReclamacionPasajero().RecuperaId() + 1, NOMBRE = "VIAJERO", APELLIDOS = "QUEJOSO", COD_EMPRESA = Globals.Empresa_Activa, FECHA_HORA = new DateTime(2026, 9, 29, 8, 30, 0) };
+            Assert.Equal(1, reclamacion.Insert());
+            using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.Reclamaciones.ReclamacionesPasajeros.Frm_Reclamacion_Pasajero_Grid()))
+            {
+                int fila = grid.gvConsulta.LocateByValue("COD_RECLAMACION_PASAJERO", reclamacion.COD_RECLAMACION_PASAJERO);
+                Assert.Equal("EMPRESA DE PRUEBAS", grid.gvConsulta.GetRowCellValue(fila, "EMPRESA"));
+                string nombre = null;
+                Pantallas.Dialogo<Capa_Presentacion.Modulos.Reclamaciones.ReclamacionesPasajeros.Frm_Reclamacion_Pasajero>(() => Pantallas.DobleClic(grid.gridControlConsulta, fila), f => nombre = f.Controls.Find("TxtApellidos", true)[0].Text);
+                Assert.Equal("QUEJOSO", nombre);
+            }
+        }
     }
 }
