@@ -128,6 +128,39 @@ namespace Tests
         }
 
         [Fact]
+        public void Pedido_RecepcionesSumanLoRecibidoYSubenElStock()
+        {
+            // Frm_TallerPedido_Recepcion: a receipt of part of an order (its line, the supplier's purchase at the order's price, the article's stock raised);
+            // Frm_TallerPedido adds up each article's receipts against the units asked
+            var proveedor = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = "RECAMBIOS PARCIALES" };
+            Assert.Equal(1, proveedor.Insert());
+            var articulo = new TallerArticulo { COD_ARTICULO = new ConsultaTallerArticulo().RecuperaId() + 1, DESCRIPCION = "ESCOBILLAS", STOCK_REAL = 2 };
+            Assert.Equal(1, articulo.Insert());
+            int cod = articulo.COD_ARTICULO;
+            var pedido = new TallerPedido { FECHA = Dia, COD_PROVEEDOR = proveedor.COD_PROVEEDOR, ESTADO = "S", DESCRIPCION = "ESCOBILLAS", COD_USUARIO = Globals.LoggedUserID };
+            Assert.Equal(1, pedido.Insert());
+            Assert.Equal(1, new TallerPedidoArticulo { COD_TALLER_PEDIDO = pedido.COD_TALLER_PEDIDO, COD_ARTICULO = cod, UNIDADES = 10, IMPORTE = 7m }.Insert());
+            var stock = new ConsultaTallerArticulo();
+            Func<int, int> recibir = unidades =>
+            {
+                var recepcion = new TallerPedidoRecepcion { COD_TALLER_PEDIDO = pedido.COD_TALLER_PEDIDO, COD_TALLER_RECEPCION = new ConsultaTallerPedidoRecepcion().RecuperaId(pedido.COD_TALLER_PEDIDO) + 1, FECHA = Dia, NUM_ALBARAN = "ALB" + unidades, COD_EMPRESA = Globals.Empresa_Activa };
+                Assert.Equal(1, recepcion.Insert());
+                Assert.Equal(1, new TallerPedidoRecepcionArticulos { COD_TALLER_PEDIDO = pedido.COD_TALLER_PEDIDO, COD_TALLER_RECEPCION = recepcion.COD_TALLER_RECEPCION, COD_ARTICULO = cod, UNIDADES_RECIBIDAS = unidades }.Insert());
+                Assert.Equal(1, new TallerArticuloProveedor { ID_REGISTRO = new ConsultaTallerArticuloProveedor().RecuperaId(cod) + 1, COD_ARTICULO = cod, COD_PROVEEDOR = proveedor.COD_PROVEEDOR, UNIDADES = unidades, DOCUMENTO = recepcion.NUM_ALBARAN, FECHA_COMPRA = Dia,
+                    IMPORTE_UNIDAD = new ConsultaTallerPedidoArticulo().CargarFicha(pedido.COD_TALLER_PEDIDO, cod).IMPORTE }.Insert());
+                TallerArticulo ficha = stock.CargarFicha(cod);
+                ficha.STOCK_REAL = stock.ObtenerStock(cod, "STOCK_REAL") + unidades;
+                Assert.Equal(1, ficha.Update());
+                DataRow fila = new ConsultaTallerPedidoRecepcionArticulos().ConsultaGridTotalRecibidos(pedido.COD_TALLER_PEDIDO).Rows.Cast<DataRow>().Single();
+                Assert.Equal(10, Convert.ToInt32(fila["UNIDADES_SOLICITADAS"]));
+                return Convert.ToInt32(fila["TOTAL_UNIDADES_RECIBIDAS"]);
+            };
+            Assert.Equal(4, recibir(4));
+            Assert.Equal(10, recibir(6));
+            Assert.Equal(12m, stock.ObtenerStock(cod, "STOCK_REAL"));
+        }
+
+        [Fact]
         public void RevisionVisual_AltaListadoYCierre()
         {
             // Frm_TallerRevisionVisual (BtTallerRevisionesVisuales): a driver's visual check of a vehicle, by type, on Frm_TallerRevisionVisual_Grid with its state, closed with the actions taken
