@@ -331,5 +331,57 @@ namespace Tests
                 Assert.Equal(new object[] { vehiculo, 60m, "I", 77 }, new object[] { Convert.ToInt32(fila["COD_VEHICULO"]), Convert.ToDecimal(fila["LITROS"]), fila["TIPO_REPOSTAJE"], Convert.ToInt32(fila["COD_DEPOSITO_GASOIL"]) });
             }
         }
+
+        [Fact]
+        public void TouchDietas_ElConductorAnotaSuDietaYLaLiquidadaNoSeBorra()
+        {
+            // Frm_Touch_CierreServiciosDetalle_DietasConcepto prices the concept by its unit price and saves the allowance pending validation;
+            // Frm_Touch_CierreServiciosDetalle_Dietas lists the service's validated ones and its Eliminar refuses a settled one (NUM_LIQUIDACION)
+            int conductor = Conductor("CONDUCTOR DIETAS");
+            var servicio = Servicio(new DateTime(2027, 2, 15, 8, 0, 0), new DateTime(2027, 2, 15, 16, 0, 0), "DIETAS", 0, conductor);
+            var familia = new DietaFamilia { COD_DIETA_FAMILIA = new ConsultaDietaFamilia().RecuperaId() + 1, DESCRIPCION = "TACTIL" };
+            Assert.Equal(1, familia.Insert());
+            var concepto = new DietaConcepto { COD_DIETA_CONCEPTO = new ConsultaDietaConcepto().RecuperaId() + 1, COD_DIETA_FAMILIA = familia.COD_DIETA_FAMILIA, DESCRIPCION = "COMIDA TACTIL", PRECIO_UNIDAD = 12.5m };
+            Assert.Equal(1, concepto.Insert());
+            using (var f = Pantallas.Abrir(new Frm_Touch_CierreServiciosDetalle_DietasConcepto(conductor, "DISCRE", servicio.COD_SERV_DISCRE, servicio.SERIE_FACT)))
+            {
+                Control<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CboDietaConcepto").EditValue = concepto.COD_DIETA_CONCEPTO;
+                Control<Control>(f, "TxtCantidad").Text = "2";
+                Assert.Equal(25m, Convert.ToDecimal(Control<Control>(f, "TxtTotal").Text));
+                Pulsar(f, "BtAceptar");
+            }
+            Func<int, int> validarYLiquidar = n => Entorno.Sql("UPDATE SERV_DISCRE_DIETA SET PENDIENTE_VALIDAR = 0, NUM_LIQUIDACION = @P0 WHERE ID_COMPANY = @ID_COMPANY AND COD_SERV_DISCRE = @P1", n, servicio.COD_SERV_DISCRE);
+            Func<Form> dietas = () => Pantallas.Abrir(new Frm_Touch_CierreServiciosDetalle_Dietas(conductor, "DISCRE", servicio.COD_SERV_DISCRE, servicio.SERIE_FACT));
+            using (var f = dietas())
+                Assert.Empty(Tabla(f, "GridDietas").Rows);
+            validarYLiquidar(5);
+            using (var f = dietas())
+            {
+                DataRow dieta = Tabla(f, "GridDietas").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { 25m, conductor }, new object[] { Convert.ToDecimal(dieta["IMPORTE"]), Convert.ToInt32(dieta["COD_CONDUCTOR"]) });
+                Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pulsar(f, "BtEliminar")));
+                Assert.Single(Tabla(f, "GridDietas").Rows);
+                validarYLiquidar(0);
+                Pulsar(f, "BtEliminar");
+                Assert.Empty(Tabla(f, "GridDietas").Rows);
+            }
+        }
+
+        [Fact]
+        public void TouchIncidencias_ElConductorAnotaUnaIncidenciaPendienteDelServicio()
+        {
+            // Frm_Touch_CierreServiciosDetalle_Incidencias: an incident of the service on its day, of the chosen type, pending (ServicioDiscrecionalIncidencia)
+            int conductor = Conductor("CONDUCTOR INCIDENCIAS");
+            var servicio = Servicio(new DateTime(2027, 2, 16, 8, 0, 0), new DateTime(2027, 2, 16, 10, 0, 0), "INCIDENCIAS", 0, conductor);
+            Assert.Equal(1, new IncidenciaTipo { COD_INCIDENCIA_TIPO = "RETR", DESCRIPCION = "RETRASO" }.Insert());
+            using (var f = Pantallas.Abrir(new Frm_Touch_CierreServiciosDetalle_Incidencias(conductor, "DISCRE", servicio.COD_SERV_DISCRE, servicio.SERIE_FACT)))
+            {
+                Control<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CboTipoIncidencia").EditValue = "RETR";
+                Control<Control>(f, "TxtIncidencia").Text = "ATASCO EN LA A-2";
+                Pulsar(f, "BtAceptar");
+            }
+            DataRow fila = new ConsultaServicioDiscrecionalIncidencia().ConsultaGrid(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "RETR", "ATASCO EN LA A-2", "P", servicio.FECHA_SALIDA }, new[] { fila["COD_INCIDENCIA_TIPO"], fila["DESCRIPCION"], fila["ESTADO"], Convert.ToDateTime(fila["FECHA"]) });
+        }
     }
 }
