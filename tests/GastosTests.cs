@@ -18,7 +18,7 @@ namespace Tests
         [Fact]
         public void Gasto_AltaImporteFacturaRepetidaListadoYBaja()
         {
-            // Frm_Gasto: the repeated supplier invoice check, Insert, an amount line (Frm_GastoImporte); Frm_Gasto_Grid.CargarDatos; its delete
+            // Frm_Gasto: the repeated supplier invoice check, Insert, an amount line with its VAT (Frm_GastoImporte); Frm_Gasto_Grid.CargarDatos with the totals; its delete
             var proveedor = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = "TALLERES", NIF = "A58818501" };
             Assert.Equal(1, proveedor.Insert());
             var consulta = new ConsultaGasto();
@@ -26,11 +26,15 @@ namespace Tests
             var gasto = new Gasto { COD_EMPRESA = Globals.Empresa_Activa, COD_PROVEEDOR = proveedor.COD_PROVEEDOR, DESCRIPCION = "NEUMATICOS", FACTURA_NUM = "F-77", FACTURA_FECHA = Dia, FECHA_GASTO = Dia, TIPO_GASTO = "G", APLICA = "E" };
             Assert.Equal(1, gasto.Insert());
             Assert.True(consulta.BuscarGastoPorProveedorYFactura("F-77", proveedor.COD_PROVEEDOR));
-            Assert.Equal(1, new GastoImporte { COD_GASTO = gasto.COD_GASTO, COD_EMPRESA = gasto.COD_EMPRESA, CONCEPTO = "4 RUEDAS", IMPORTE = 800m, COD_IVA = -1 }.Insert());
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA GASTOS", POR_IVA = 21m };
+            Assert.Equal(1, iva.Insert());
+            Assert.Equal(1, new GastoImporte { COD_GASTO = gasto.COD_GASTO, COD_EMPRESA = gasto.COD_EMPRESA, CONCEPTO = "4 RUEDAS", IMPORTE = 800m, COD_IVA = iva.COD_IVA }.Insert());
 
             var filtros = new Dictionary<string, object> { { "COD_GASTO", gasto.COD_GASTO }, { "COD_EMPRESA", gasto.COD_EMPRESA } };
             Assert.Equal(1, consulta.Contar(filtros));
-            Assert.Equal("NEUMATICOS", consulta.ConsultaGrid(filtros, "FECHA_GASTO", "DESC", 0, 50).Rows[0]["DESCRIPCION"]);
+            DataRow fila = consulta.ConsultaGrid(filtros, "FECHA_GASTO", "DESC", 0, 50).Rows[0];
+            Assert.Equal("NEUMATICOS", fila["DESCRIPCION"]);
+            Assert.Equal(new[] { 800m, 168m, 968m }, new[] { "TOTAL_BASE", "TOTAL_IVA", "TOTAL" }.Select(c => Convert.ToDecimal(fila[c])));
 
             Assert.Equal(1, gasto.Delete());
             Assert.Equal(0, consulta.Contar(filtros));
