@@ -226,7 +226,7 @@ namespace Tests
         [Fact]
         public void Tarifa_AsignacionMasivaCambiaLosImportesDeLosServicios()
         {
-            // Frm_Tarifa_AsignacionMasiva: the period's services without amounts (CargarGrid); with amounts for the vehicle type (ExisteTarifaConImporte),
+            // Frm_Tarifa_AsignacionMasiva: the period's services with amounts or, unticked, without (CargarGrid); with amounts for the vehicle type (ExisteTarifaConImporte),
             // bw_DoWork replaces each ticked service's amount lines by the tariff's concepts (RecuperarConceptos) and stamps the tariff on it
             var dia = new DateTime(2031, 2, 3);
             var tipo = new TarifaTipoServicio { COD_TARIFA_TIPO_SERVICIO = new ConsultaTarifaTipoServicio().RecuperaId() + 1, DESCRIPCION = "ESTACIONES" };
@@ -240,8 +240,11 @@ namespace Tests
             var servicio = new ServicioDiscrecional { DESCRIPCION = "SIN TARIFA", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
             Assert.Equal(1, servicio.Insert());
             Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = "A", CONCEPTO = "A MANO", IMPORTE = 90m, COD_IVA = iva.COD_IVA }.Insert());
-            var filtros = new Dictionary<string, object> { { "PeriodoIni", dia }, { "PeriodoFin", dia }, { "BAnulado", 0 }, { "SerieFact", "A" }, { "BImporte", 0 }, { "CodCliente", Entorno.Cliente() } };
-            Assert.True(Entorno.EnGrid(new ConsultaServicioDiscrecional().CargarGrid(filtros, "S.FECHA_SALIDA ASC", "ASC", 0, 9999999), "COD_SERV_DISCRE", servicio.COD_SERV_DISCRE));
+            var filtros = new Dictionary<string, object> { { "PeriodoIni", dia }, { "PeriodoFin", dia }, { "BAnulado", 0 }, { "SerieFact", "A" }, { "BImporte", 1 }, { "CodCliente", Entorno.Cliente() } };
+            Func<bool> listado = () => Entorno.EnGrid(new ConsultaServicioDiscrecional().CargarGrid(filtros, "S.FECHA_SALIDA ASC", "ASC", 0, 9999999), "COD_SERV_DISCRE", servicio.COD_SERV_DISCRE);
+            Assert.True(listado());
+            filtros["BImporte"] = 0;
+            Assert.False(listado());
             var importes = new ConsultaTarifaImporte();
             Assert.False(importes.ExisteTarifaConImporte(tarifa.COD_TARIFA, tipo.COD_TARIFA_TIPO_SERVICIO, 1, 3));
             Assert.True(importes.ExisteTarifaConImporte(tarifa.COD_TARIFA, tipo.COD_TARIFA_TIPO_SERVICIO, 1, 2));
@@ -395,7 +398,7 @@ namespace Tests
             {
                 ((DevExpress.XtraEditors.DateEdit)localizar.Controls.Find("TxtFecha", true)[0]).DateTime = dia;
                 var vista = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)localizar.Controls.Find("gridServicio", true)[0]).MainView;
-                vista.FocusedRowHandle = vista.LocateByValue("DESCRIPCION", "OLVIDO EN BUS");
+                vista.FocusedRowHandle = vista.LocateByValue("COD_SERVICIO", servicio.COD_SERV_DISCRE);
                 ((System.Windows.Forms.Button)localizar.Controls.Find("BtAnadirServicio", true)[0]).PerformClick();
                 Assert.Equal((servicio.COD_SERV_DISCRE, servicio.SERIE_FACT, "DISCRE"), (localizar.codServicio, localizar.serieFact, localizar.tipo));
             }
