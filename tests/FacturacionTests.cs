@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), quarterly invoices (BtExportarFacturas), income (BtIngresosVSGastos), collections (BtGestionCobros, BtRepartoCobros, BtCobrosAnulados, BtCobrosOnline), the invoicing runs (BtUltimasRemesas), the invoicing statistics (BtEstadisticasFacturacion), invoicing between companies (BtFacturacionEntreEmpresas) and the checks of Frm_Facturacion before it invoices.</summary>
+    /// <summary>Invoicing: invoicing (BtFacturacionGeneracion), the invoices' screen (BtFacturacionConsulta), anulled invoices (BtFacturasAnuladas), other concepts (BtOtrosConceptos), pending to invoice (BtPendienteDeFacturar), quarterly invoices (BtExportarFacturas), income (BtIngresosVSGastos), collections (BtGestionCobros, BtRepartoCobros, BtCobrosAnulados, BtCobrosOnline), the invoicing runs (BtUltimasRemesas), the invoicing statistics (BtEstadisticasFacturacion), invoicing between companies (BtFacturacionEntreEmpresas), collaborators' invoices (BtFacturasColaboradores), the invoice publishing process (SubirFacturas) and the checks of Frm_Facturacion before it invoices.</summary>
     [Collection("BD")]
     public class FacturacionTests
     {
@@ -337,6 +337,79 @@ namespace Tests
             Assert.True(facturacion.MarcarComoLiquidados(Globals.Empresa_Activa, "DST", dia, dia, true, new List<int> { servicio.COD_SERV_DISCRE }, new List<int>()));
             Assert.False(listado(true));
             Assert.True(listado(false));
+        }
+
+        [Fact]
+        public void FacturasColaborador_LiquidacionListadaYAnuladaLiberaElServicio()
+        {
+            // Frm_Facturacion for a collaborator (PrefacturacionPRO, GenerarFacturacionPRO): his vehicles' services with his amounts; Frm_Factura_Colaborador_Grid (BtFacturasColaboradores) lists the invoice; Frm_Factura_Colaborador's delete frees the service
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 10", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            var colaborador = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = "AUTOCARES LIQUIDADOS", COD_PROVEEDOR_GRUPO = 1 };
+            Assert.Equal(1, colaborador.Insert());
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701LIQ", TIPO = "C", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa, COD_PROVEEDOR = colaborador.COD_PROVEEDOR };
+            Assert.Equal(1, vehiculo.Insert());
+            var dia = new DateTime(2026, 12, 1);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "SUBCONTRATADO", COD_CLIENTE = Entorno.Cliente(), COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+            Assert.Equal(1, new ServicioDiscrecionalImporteProveedor { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, CONCEPTO = "TRASLADO", IMPORTE = 80m, COD_IVA = iva.COD_IVA }.Insert());
+            var facturacion = new Facturacion();
+            Func<bool> liquidar = () => facturacion.PrefacturacionPRO(Globals.Empresa_Activa, 2026, dia, 1, "A", colaborador.COD_PROVEEDOR, dia, dia, "C/" + new Random().Next(100000, 999999), "*", "*");
+            Assert.True(liquidar());
+            Assert.True(facturacion.GenerarFacturacionPRO());
+
+            var consulta = new ConsultaFacturaCabeceraPro();
+            var filtros = new Dictionary<string, object> { { "COD_CLIENTE", colaborador.COD_PROVEEDOR } };
+            Assert.Equal(1, consulta.ContarFacturas(filtros));
+            DataRow factura = consulta.ConsultaGrid(filtros, "FECHA", "DESC", 0, 50).Rows[0];
+            Assert.Equal(88m, factura["TOTAL"]);
+            string codFactura = (string)factura["COD_FACTURA"];
+            Func<string> liquidado = () => new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, "A").COD_FACTURA_PRO;
+            Assert.Equal(codFactura, liquidado());
+            // settled once: a second run leaves it out
+            Assert.True(liquidar());
+            Assert.True(facturacion.GenerarFacturacionPRO());
+            Assert.Equal(1, consulta.ContarFacturas(filtros));
+
+            Assert.Equal(1, new FacturaCabeceraPro { COD_FACTURA = codFactura }.Delete());
+            Assert.Equal(0, consulta.ContarFacturas(filtros));
+            Assert.Equal(string.Empty, liquidado());
+        }
+
+        [Fact]
+        public void GestionCobros_CadaCobroConLoPendienteYSuDetalleImpreso()
+        {
+            // Frm_FacturaCobro_Grid (BtGestionCobros): the client's invoices of the dates, a row per collection with what is left; its print of the collections' detail
+            string codFactura = NuevaFactura(new DateTime(2029, 3, 3), 300m), fuera = NuevaFactura(new DateTime(2029, 4, 4), 10m);
+            foreach (decimal importe in new[] { 100m, 50m })
+                Assert.Equal(1, new FacturaCabeceraCobro { COD_FACTURA = codFactura, COD_EMPRESA = Globals.Empresa_Activa, SERIE = "A", COD_FORMA_COBRO = 1, FECHA = new DateTime(2029, 3, 4), IMPORTE = importe }.Insert());
+            var filtros = new Dictionary<string, object> { { "SERIE", "A" }, { "COD_EMPRESA", Globals.Empresa_Activa }, { "COD_CLIENTE", Entorno.Cliente() }, { "FECHA_INI", new DateTime(2029, 3, 1) }, { "FECHA_FIN", new DateTime(2029, 3, 31) } };
+            DataTable cobros = new ConsultaFacturaCabeceraCobro().GestionCobros_FechaFactura(filtros);
+            Assert.False(Entorno.EnGrid(cobros, "COD_FACTURA", fuera));
+            var filas = cobros.Rows.Cast<DataRow>().Where(r => (string)r["COD_FACTURA"] == codFactura).ToList();
+            Assert.Equal(new[] { 50m, 100m }, filas.Select(r => Convert.ToDecimal(r["COBRADO"])).OrderBy(c => c));
+            Assert.All(filas, r => Assert.Equal(150m, Convert.ToDecimal(r["PENDIENTE"])));
+            string detalle = System.IO.File.ReadAllText(new Capa_Presentacion.Reports.Impresion().GestionCobros_Detalle(filtros, string.Empty, codFactura));
+            Assert.Contains(codFactura, detalle);
+            Assert.DoesNotContain(fuera, detalle);
+        }
+
+        [Fact]
+        public void SubirFacturas_LasNoPublicadasDesdeLaFechaSinTicketBai()
+        {
+            // Procesos.SubirFacturas: the invoices from the start date not yet published (FACTURA_EN_OV) nor under TicketBAI; once uploaded it marks them published
+            string antes = NuevaFactura(new DateTime(2031, 1, 10), 10m), codFactura = NuevaFactura(new DateTime(2031, 2, 1), 20m);
+            var consulta = new ConsultaFacturaCabecera();
+            Func<string, bool> aSubir = f => Entorno.EnGrid(consulta.ConsultaGridProcesoSubirFacturas(new DateTime(2031, 1, 15), 1000), "COD_FACTURA", f);
+            Assert.True(aSubir(codFactura));
+            Assert.False(aSubir(antes));
+            Entorno.Sql("UPDATE EMPRESA SET TICKETBAI_FECHA_INICIO=@P0 WHERE ID_COMPANY=@ID_COMPANY", new DateTime(2031, 1, 1));
+            try { Assert.False(aSubir(codFactura)); }
+            finally { Entorno.Sql("UPDATE EMPRESA SET TICKETBAI_FECHA_INICIO=NULL WHERE ID_COMPANY=@ID_COMPANY"); }
+            FacturaCabecera cabecera = consulta.CargarFicha(codFactura);
+            cabecera.FACTURA_EN_OV = true;
+            Assert.Equal(1, cabecera.Update());
+            Assert.False(aSubir(codFactura));
         }
     }
 }
