@@ -419,5 +419,23 @@ namespace Tests
                 Assert.Equal("QUEJOSO", nombre);
             }
         }
+
+        [Fact]
+        public void Encuesta_EnvioAlClienteQuedaAnotado()
+        {
+            // Frm_Encuesta_Envio (DropDownEncuestas' sending): the services arriving on the day (ConsultaGridServDiscre); the survey's mail (Impresion.EmailEnvioEncuesta)
+            // goes through the mail dialog, and once sent an EncuestaEnvio records when and by whom
+            var encuesta = new Encuesta { NOMBRE = "ENVIADA", COD_IDIOMA = "es-ES" };
+            Assert.Equal(1, encuesta.Insert());
+            var dia = new DateTime(2026, 10, 5);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "CONGRESO", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(8), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(18) };
+            Assert.Equal(1, servicio.Insert());
+            var filtros = new Dictionary<string, object> { { "PeriodoIniLlegada", dia }, { "PeriodoFinLlegada", dia }, { "SerieFact", servicio.SERIE_FACT }, { "BAnulado", 0 } };
+            Func<DataRow> fila = () => new ConsultaEncuestaEnvio().ConsultaGridServDiscre(filtros).Select("COD_SERV_DISCRE = " + servicio.COD_SERV_DISCRE).Single();
+            Assert.Equal(DBNull.Value, fila()["ENCUESTA_ENVIADA_FECHA_HORA"]);
+            Assert.Contains("CONGRESO", new Capa_Presentacion.Reports.Impresion().EmailEnvioEncuesta(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT, encuesta.COD_ENCUESTA));
+            Assert.Equal(1, new EncuestaEnvio { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, ENCUESTA_ENVIADA_FECHA_HORA = dia.AddDays(1).AddHours(9), TIPO = "S", COD_USUARIO = Globals.LoggedUserID }.Insert());
+            Assert.Equal(("PRUEBAS", "09:00"), ((string)fila()["USUARIO"], (string)fila()["ENCUESTA_ENVIADA_HORA"]));
+        }
     }
 }
