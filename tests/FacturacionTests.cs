@@ -342,7 +342,7 @@ namespace Tests
         [Fact]
         public void FacturasColaborador_LiquidacionListadaYAnuladaLiberaElServicio()
         {
-            // Frm_Facturacion for a collaborator (PrefacturacionPRO, GenerarFacturacionPRO): his vehicles' services with his amounts; Frm_Factura_Colaborador_Grid (BtFacturasColaboradores) lists the invoice; Frm_Factura_Colaborador's delete frees the service
+            // Frm_Facturacion for a collaborator (PrefacturacionPRO, GenerarFacturacionPRO): his vehicles' services with his amounts; Frm_Factura_Colaborador_Grid (BtFacturasColaboradores) lists the invoice; Frm_Factura_Colaborador turns it into an expense, its delete frees the service
             var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 10", POR_IVA = 10m };
             Assert.Equal(1, iva.Insert());
             var colaborador = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = "AUTOCARES LIQUIDADOS", COD_PROVEEDOR_GRUPO = 1 };
@@ -370,6 +370,10 @@ namespace Tests
             Assert.True(liquidar());
             Assert.True(facturacion.GenerarFacturacionPRO());
             Assert.Equal(1, consulta.ContarFacturas(filtros));
+            // Frm_Factura_Colaborador_Generar_Gasto: the invoice becomes an expense with its lines
+            int codGasto = consulta.CargarFicha(codFactura, Globals.Empresa_Activa, "A").GenerarGasto(1);
+            DataRow gasto = new ConsultaGasto().ConsultaGrid(new Dictionary<string, object> { { "COD_GASTO", codGasto }, { "COD_EMPRESA", Globals.Empresa_Activa } }, "FECHA_GASTO", "DESC", 0, 50).Rows[0];
+            Assert.Equal(new[] { 80m, 88m }, new[] { "TOTAL_BASE", "TOTAL" }.Select(c => Convert.ToDecimal(gasto[c])));
 
             Assert.Equal(1, new FacturaCabeceraPro { COD_FACTURA = codFactura }.Delete());
             Assert.Equal(0, consulta.ContarFacturas(filtros));
