@@ -9,7 +9,8 @@ namespace Tests
 {
     /// <summary>Commercial: budgets (BtPresupuestos), their contact forms (BtPresupuestosOrigen) and texts (BtPresupuestosTextos), tariffs (BtTarifas), claims (BtReclamacion, BtReclamacionTipo, BtTextosReclamaciones),
     /// tariff services (BtTarifaTipoServicio, BtTarifaServicio), surveys (DropDownEncuestas), finding budgets' itineraries (BtPresupuestosLocalizar), regularising budgets (BtPresupuestosRegularizar),
-    /// the budgets' board (BtPresupuestoEstados), assigning a tariff to many services (BtTarifasAsignacionMasiva), lost property and its claims (DropDownReclamaciones), a client's survey answers and their average (DropDownEncuestas' results and satisfaction averages), the commercial templates (BtPlantillasComerciales).</summary>
+    /// the budgets' board (BtPresupuestoEstados), assigning a tariff to many services (BtTarifasAsignacionMasiva), lost property and its claims (DropDownReclamaciones), a client's survey answers and their average (DropDownEncuestas' results and satisfaction averages), sending surveys, the passengers' surveys (their answers, statistics, poster and QR codes),
+    /// finding a lost object's service and the passengers' claims (DropDownReclamaciones), the commercial templates (BtPlantillasComerciales).</summary>
     [Collection("BD")]
     public class ComercialTests
     {
@@ -338,6 +339,8 @@ namespace Tests
             Assert.Equal(9m, Convert.ToDecimal(consulta.ConsultaGrid(filtros, "FECHA_HORA", "DESC", 0, 50).Rows[0]["NOTA"]));
             filtros["PUNTUACION_FIN"] = 5;
             Assert.Equal(0, consulta.ConsultaGrid(filtros, "FECHA_HORA", "DESC", 0, 50).Rows.Count);
+            // their statistics (DropDownEncuestas' statistics, NodoEncuestaUsuario): each survey's answers a month
+            Assert.Equal(1, Convert.ToInt32(new Estadisticas().EncuestaUsuarioRespuesta(2026).Select("COD_ENCUESTA = " + encuesta.COD_ENCUESTA).Single()["9"]));
 
             using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Encuestas.Frm_EncuestaUsuario_Grid()))
             {
