@@ -1,18 +1,38 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Capa_Negocio;
+using DevExpress.XtraEditors;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>Users and access: the users' screen (BtUsuarios), the login's checks and configuration, devices (BtEquipos), modules (BtModulos),
     /// the audit (BtAuditoria), the last accesses (BtLogsLogins), registering a company (BtAltaCompany), changing company (BtCambioEmpresa),
-    /// the virtual office's accesses (BtLogsAccesos), the data transferred (BtLogTransferencias), SQL statements for every server (BtSQL), restoring grid columns (BtRestaurarColumnas), the drivers' app tokens (BtConductorTokens).</summary>
+    /// the virtual office's accesses (BtLogsAccesos), the data transferred (BtLogTransferencias), SQL statements for every server (BtSQL), restoring grid columns (BtRestaurarColumnas), the drivers' app tokens (BtConductorTokens),
+    /// the settings (BtConfiguraciones), training companies (BtAltaCompanyFormaciones), missing translations (BtnRecursosRestantes), the invoices of the program's provider (BtMisFacturas),
+    /// the anti-fraud audit (DropDownLeyAntifraude), the versions in use (BtEstadoVersiones), the GDPR document (DropDownDocumentosVolcano), the documentation index (BtDocumentacion).</summary>
     [Collection("BD")]
     public class SistemaTests
     {
+        static T Campo<T>(object o, string nombre) => (T)o.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        /// <summary>Runs accion closing the messages it shows.</summary>
+        static T Cerrando<T>(Func<T> accion)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList().ForEach(f => f.Close());
+            timer.Start();
+            try { return accion(); }
+            finally { timer.Dispose(); }
+        }
+
+        static void Pulsar(Form pantalla, string boton) => Cerrando(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Campo<Control>(pantalla, boton), new object[] { EventArgs.Empty }));
+
         static Usuario NuevoUsuario(string nombre, string contra)
         {
             var usuario = new Usuario { COD_USUARIO = new ConsultaUsuario().RecuperaId() + 1, USUARIO = nombre, CONTRA = contra, NOMBRE = nombre, TIPO = "N" };
@@ -313,6 +333,192 @@ namespace Tests
             Assert.Equal("CONDUCTOR MOVIL", fila()["CONDUCTOR"]);
             Assert.Equal(1, new ConductorTokenNotificacion { COD_CONDUCTOR = conductor.COD_CONDUCTOR, COD_TOKEN_NOTIFICACION = 1 }.Delete());
             Assert.Null(fila());
+        }
+
+        [Fact]
+        public void Configuraciones_GuardaEmpresaYDriverYRecargaLasGlobales()
+        {
+            // Frm_Configuraciones' Aceptar: CompanyConfig.Update from the screen, the globals reloaded, then the Driver tab (an empty warning saved empty)
+            CompanyConfig antes = new ConsultaCompanyConfig().CargarFicha(Entorno.ID_COMPANY);
+            decimal limite = Globals.TimeLimitChivatoSql;
+            try
+            {
+                var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.Sistema.Frm_Configuraciones());
+                Campo<TextEdit>(pantalla, "TxtLiteralImpuesto").Text = "IGIC";
+                Campo<TextEdit>(pantalla, "TxtDiasConductorDni").Text = "";
+                Campo<TextEdit>(pantalla, "TxtDiasConductorPenales").Text = "15";
+                Pulsar(pantalla, "BtAceptar");
+                Assert.True(pantalla.IsDisposed);
+                CompanyConfig guardada = new ConsultaCompanyConfig().CargarFicha(Entorno.ID_COMPANY);
+                Assert.Equal("IGIC", guardada.LITERAL_IMPUESTO);
+                Assert.Equal("IGIC", Globals.LiteralImpuesto);
+                CompanyConfigDriver driver = new ConsultaCompanyConfigDriver().CargarFicha();
+                Assert.Equal(0, driver.CADUCIDADES_CONDUCTOR_CADUCIDAD_DNI);
+                Assert.Equal(15, driver.CADUCIDADES_CONDUCTOR_FECHA_CADUCIDAD_PENALES);
+            }
+            finally
+            {
+                antes.Update();
+                Globals.LiteralImpuesto = antes.LITERAL_IMPUESTO;
+                Globals.TimeLimitChivatoSql = limite;
+            }
+        }
+
+        static string Libro(string nombre, object[,] celdas)
+        {
+            string ruta = Path.Combine(Path.GetTempPath(), "sistema-" + nombre + ".xlsx");
+            var libro = new DevExpress.Spreadsheet.Workbook();
+            libro.Worksheets[0].Import(celdas, 0, 0);
+            libro.SaveDocument(ruta, DevExpress.Spreadsheet.DocumentFormat.Xlsx);
+            return ruta;
+        }
+
+        [Fact]
+        public void Configuraciones_ImportaLineasYRutasRegularesSoloDeLineasExistentes()
+        {
+            // Frm_Configuraciones' imports of regular lines and routes (Utilidades.ExcelToDataTable): routes only when every line they name exists
+            int linea = new ConsultaServRutaLineaRegular().RecuperaId() + 1, ruta = new ConsultaServicioRuta().RecuperaId() + 1;
+            string lineas = Libro("lineas", new object[,] { { "COD_SERV_RUTA_LINEA_REGULAR", "DESCRIPCION", "ID_LINEA", "VAC" }, { linea, "LINEA IMPORTADA", "L1", "VAC1" } });
+            string rutas = Libro("rutas", new object[,] { { "COD_SERV_RUTA", "DESCRIPCION", "COD_SERV_RUTA_LINEA_REGULAR" }, { ruta, "RUTA IMPORTADA", linea } });
+            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.Sistema.Frm_Configuraciones()))
+            {
+                Campo<Control>(pantalla, "TxtRutaRegularRuta").Text = rutas;
+                Pulsar(pantalla, "BtImportarRegularRuta");
+                Assert.False(new ConsultaServicioRuta().Existe(ruta));
+                Campo<Control>(pantalla, "TxtRutaRegularLinea").Text = lineas;
+                Pulsar(pantalla, "BtImportarRegularLinea");
+                Pulsar(pantalla, "BtImportarRegularRuta");
+            }
+            Assert.Equal("LINEA IMPORTADA", new ConsultaServRutaLineaRegular().CargarFicha(linea).DESCRIPCION);
+            ServicioRuta importada = new ConsultaServicioRuta().CargarFicha(ruta);
+            Assert.Equal("RUTA IMPORTADA", importada.DESCRIPCION);
+            Assert.Equal(linea, importada.COD_SERV_RUTA_LINEA_REGULAR);
+        }
+
+        [Fact]
+        public void MisFacturas_LasDeSusClientesEnLaEmpresaDelProveedor()
+        {
+            // Frm_MisFacturas: the company's client codes at the provider (AUTH.LIST_COD_CLIENTE_OBMERIX) pick their invoices in company 101's database
+            Autorizacion("DELETE FROM AUTH WHERE ID_COMPANY=101; INSERT INTO AUTH (ID_COMPANY, COD_EMP, ID_SERVIDOR) VALUES (101, 'PROVEEDOR', @ID); UPDATE AUTH SET LIST_COD_CLIENTE_OBMERIX='501,502' WHERE ID_COMPANY=@ID");
+            const string facturas = "DELETE FROM FACTURA_CABECERA WHERE ID_COMPANY=101; DELETE FROM FACTURA_CABECERA_TOTALES WHERE ID_COMPANY=101;";
+            Entorno.Sql(facturas + "INSERT INTO FACTURA_CABECERA (ID_COMPANY, COD_CLIENTE, COD_FACTURA, COD_EMPRESA, SERIE, FECHA, CLI_NOMBRE, PAGADO, FACTURA_EN_OV) VALUES (101, 501, 'F501', 1, 'A', @P0, 'NOSOTROS', 'N', 0), (101, 503, 'F503', 1, 'A', @P0, 'OTRO', 'N', 0);"
+                + "INSERT INTO FACTURA_CABECERA_TOTALES (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, TOTAL) VALUES (101, 'F501', 1, 'A', 121), (101, 'F503', 1, 'A', 50)", DateTime.Today);
+            try
+            {
+                using (var pantalla = Cerrando(() => Pantallas.Abrir(new Capa_Presentacion.Modulos.Sistema.Frm_MisFacturas())))
+                {
+                    DataRow factura = ((DataTable)Campo<DevExpress.XtraGrid.GridControl>(pantalla, "GridFacturas").DataSource).Rows.Cast<DataRow>().Single();
+                    Assert.Equal("F501", factura["COD_FACTURA"]);
+                    Assert.Equal(121m, Convert.ToDecimal(factura["TOTAL"]));
+                }
+            }
+            finally
+            {
+                Autorizacion("DELETE FROM AUTH WHERE ID_COMPANY=101; UPDATE AUTH SET LIST_COD_CLIENTE_OBMERIX=NULL WHERE ID_COMPANY=@ID");
+                Entorno.Sql(facturas);
+            }
+        }
+
+        [Fact]
+        public void Traducciones_CsvConLasEtiquetasQueFaltanOSobranEnElIdioma()
+        {
+            // Frm_Traducciones lists the label files of the installation folder (Resources\Etiquetas); for the one chosen it writes a CSV with
+            // the Spanish labels it lacks (with their Spanish text) and those it has that Spanish doesn't
+            string raiz = Path.Combine(Path.GetTempPath(), "sistema-traducciones"), etiquetas = Path.Combine(raiz, "Resources", "Etiquetas");
+            if (Directory.Exists(raiz)) Directory.Delete(raiz, true);
+            Directory.CreateDirectory(etiquetas);
+            Directory.CreateDirectory(Path.Combine(raiz, "Reports", "Etiquetas"));
+            foreach (var (idioma, textos) in new[] { ("es-ES", new[] { "tA", "Hola", "tB", "Adios" }), ("en-GB", new[] { "tA", "Hello", "tC", "Extra" }) })
+                using (var resx = new System.Resources.ResXResourceWriter(Path.Combine(etiquetas, idioma + ".resx")))
+                    for (int i = 0; i < textos.Length; i += 2) resx.AddResource(textos[i], textos[i + 1]);
+            string actual = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(raiz);
+            try
+            {
+                using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Administracion.Frm_Traducciones()))
+                {
+                    var idiomas = (DataTable)Campo<DevExpress.XtraGrid.GridControl>(pantalla, "GridIdiomas").DataSource;
+                    Assert.Equal(new[] { "en-GB.resx", "es-ES.resx" }, idiomas.Rows.Cast<DataRow>().Select(r => (string)r["ARCHIVO"]).OrderBy(a => a));
+                    idiomas.Rows.Cast<DataRow>().Single(r => (string)r["ARCHIVO"] == "en-GB.resx")["SELECCIONADO"] = 1;
+                    Campo<TextEdit>(pantalla, "TxtRutaArchivoXML").Text = raiz;
+                    // the folder is then shown by the desktop's file manager, which this machine lacks
+                    Assert.IsType<System.ComponentModel.Win32Exception>(Record.Exception(() => Pulsar(pantalla, "BtAceptar")).InnerException);
+                }
+            }
+            finally { Directory.SetCurrentDirectory(actual); }
+            Assert.Equal(new[] { "tB;;Adios", "tC;;" }, File.ReadAllLines(Path.Combine(raiz, "en-GB.resx.csv")).OrderBy(l => l));
+        }
+
+        [Fact]
+        public void EstadoVersiones_CadaUsuarioConLaUltimaVersionConQueEntro()
+        {
+            // Frm_Main_Load records each entry with the program's version (Login.RegistrarSesion); Frm_Actualizacion_Estado lists the
+            // users of each company by it, ACTUALIZADO from the version asked for
+            Usuario antiguo = NuevoUsuario("PRUEBA_VERSION", "clave");
+            string version = Globals.Version;
+            try
+            {
+                Globals.Version = "24.01.0001";
+                Assert.True(new Login().RegistrarSesion(antiguo.COD_USUARIO, "AA0000000009", "PC9"));
+                Globals.Version = version;
+                Assert.True(new Login().RegistrarSesion(Globals.LoggedUserID, Globals.MaquinaMac, Globals.MaquinaNombrePC));
+            }
+            finally
+            {
+                Globals.Version = version;
+                antiguo.Delete();
+            }
+            DataRow[] usuarios = new Capa_Negocio.Administracion.ConsultaAuth().ConsultaEstadoActualizacion(version, 30).Rows.Cast<DataRow>().Where(r => (string)r["COMPANY"] == Entorno.COD_EMP).ToArray();
+            Assert.Equal("ACTUALIZADO", usuarios.Single(r => (string)r["USUARIO"] == "PRUEBAS")["ESTADO"]);
+            Assert.Equal("", usuarios.Single(r => (string)r["USUARIO"] == "PRUEBA_VERSION")["ESTADO"]);
+        }
+
+        [Fact]
+        public void DocumentosVolcano_ElGdprConLosDatosDeLaEmpresaActiva()
+        {
+            // DropDownDocumentosVolcano: the GDPR text, read from the address in DYNVAR url_GDPR_volcano, filled with the active company's name
+            var escucha = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            escucha.Start();
+            string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)escucha.LocalEndpoint).Port + "/";
+            escucha.Stop();
+            var web = new System.Net.HttpListener();
+            web.Prefixes.Add(url);
+            web.Start();
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                var peticion = web.GetContext();
+                byte[] texto = System.Text.Encoding.UTF8.GetBytes("Responsable: %NOMBRE_EMPRESA%.");
+                peticion.Response.OutputStream.Write(texto, 0, texto.Length);
+                peticion.Response.Close();
+            });
+            Autorizacion("DELETE FROM DYNVAR WHERE CLAVE='url_GDPR_volcano'; INSERT INTO DYNVAR (CLAVE, VALOR) VALUES ('url_GDPR_volcano', @P0)", url);
+            try
+            {
+                string documento = File.ReadAllText(new Capa_Presentacion.Reports.Impresion().GDPR(Globals.Empresa_Activa));
+                Assert.Contains("Responsable: " + new ConsultaEmpresa().CargarFicha(Globals.Empresa_Activa).NOMBRE + ".", documento);
+            }
+            finally
+            {
+                web.Close();
+                Autorizacion("DELETE FROM DYNVAR WHERE CLAVE='url_GDPR_volcano'");
+            }
+        }
+
+        [Fact]
+        public void AuditoriaAntifraude_UnaEntradaPorSegundoYSinLasDeVolcano()
+        {
+            // DropDownLeyAntifraude's audit (Frm_GallanexAuditoria_Grid, recent entries): the same user's changes of a record in one second listed
+            // once (the last), VOLCANO users' left out, the count as the grid
+            DateTime hora = DateTime.Today.AddHours(10);
+            Entorno.Sql("DELETE FROM GALLANEX_AUDITORIA WHERE ID_COMPANY=@ID_COMPANY AND CODIGO='F77'; INSERT INTO GALLANEX_AUDITORIA (ID_REGISTRO, FECHA_HORA, COD_USER, TABLA, CODIGO, ACCION, DATA, MAC_PC, ID_COMPANY) VALUES "
+                + "(770101, @P0, 'ANA', 'FACTURA', 'F77', 'UPDATE', '<a/>', 'MAC1', @ID_COMPANY), (770102, @P1, 'ANA', 'FACTURA', 'F77', 'UPDATE', '<b/>', 'MAC1', @ID_COMPANY), "
+                + "(770103, @P0, 'SOPORTE VOLCANO', 'FACTURA', 'F77', 'UPDATE', '<c/>', 'MAC2', @ID_COMPANY)", hora.AddMilliseconds(120), hora.AddMilliseconds(870));
+            var filtros = new Dictionary<string, object> { { "CODIGO", "F77" } };
+            var auditoria = new ConsultaGALLANEXAuditoria();
+            DataRow entrada = auditoria.ConsultaGrid(ConsultaGALLANEXAuditoria.Servidor.PRODUCCION, filtros, 0, 50, "A.FECHA_HORA", "DESC").Rows.Cast<DataRow>().Single();
+            Assert.Equal("<b/>", entrada["DATA"]);
+            Assert.Equal("ANA", entrada["USUARIO"]);
+            Assert.Equal(1, auditoria.ContarRegistros(ConsultaGALLANEXAuditoria.Servidor.PRODUCCION, filtros));
         }
     }
 }
