@@ -2,7 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.ComponentModel;
+using System.Reflection;
+using System.Windows.Forms;
 using Capa_Negocio;
+using Capa_Presentacion.Modulos.Facturacion;
 using Xunit;
 
 namespace Tests
@@ -414,6 +418,46 @@ namespace Tests
             cabecera.FACTURA_EN_OV = true;
             Assert.Equal(1, cabecera.Update());
             Assert.False(aSubir(codFactura));
+        }
+
+        [Fact]
+        public void RepartoCobros_ElImporteCubreLasFacturasEnOrdenYSeCobra()
+        {
+            // Frm_RepartoCobros (BtRepartoCobros): the client's unpaid invoices oldest first; 150 shared over 100 and 200 pays the first (S) and part of the second (P); Aceptar saves the collections and states
+            int grupo = new ConsultaCliente().CargarFicha(Entorno.Cliente()).COD_CLIENTE_GRUPO;
+            var cliente = new Cliente { COD_CLIENTE = new ConsultaCliente().RecuperaId() + 1, NIF = "B12345674", NOMBRE = "CLIENTE REPARTO", COD_CLIENTE_GRUPO = grupo, COD_EMPRESA_FACT = Globals.Empresa_Activa };
+            Assert.Equal(1, cliente.Insert());
+            string nueva = NuevaFactura(new DateTime(2026, 1, 20), 200m), vieja = NuevaFactura(new DateTime(2026, 1, 5), 100m);
+            Entorno.Sql("UPDATE FACTURA_CABECERA SET COD_CLIENTE=@P0 WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA IN (@P1, @P2)", cliente.COD_CLIENTE, vieja, nueva);
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            using (var frm = Pantallas.Abrir(new Frm_RepartoCobros()))
+            {
+                Func<string, object> campo = n => frm.GetType().GetField(n, flags).GetValue(frm);
+                Action<string> pulsar = n => typeof(Control).GetMethod("OnClick", flags).Invoke(campo(n), new object[] { EventArgs.Empty });
+                ((Control)campo("TxtCodCliente")).Text = cliente.COD_CLIENTE.ToString();
+                ((Control)campo("TxtDesCliente")).Text = cliente.NOMBRE;
+                pulsar("BtBuscar");
+                var vista = (DevExpress.XtraGrid.Views.Grid.GridView)campo("gvFacturas");
+                var dt = (DataTable)vista.GridControl.DataSource;
+                Assert.Equal(new[] { vieja, nueva }, dt.Rows.Cast<DataRow>().Select(r => (string)r["COD_FACTURA"]));
+                ((Control)campo("TxtImporte")).Text = "150";
+                for (int fila = 0; fila < 2; fila++)
+                {
+                    // a tick in the check column: the grid raises the column's CheckedChanged with its in-place CheckEdit
+                    vista.FocusedRowHandle = fila;
+                    vista.SetRowCellValue(fila, "SELECCIONADO", true);
+                    frm.GetType().GetMethod("chk_CheckedChanged", flags).Invoke(frm, new object[] { new DevExpress.XtraEditors.CheckEdit { Checked = true }, EventArgs.Empty });
+                }
+                Assert.Equal(new object[] { "S", 100m, "P", 50m }, dt.Rows.Cast<DataRow>().SelectMany(r => new[] { r["PAGADO_RESULTADO"], Convert.ToDecimal(r["REPARTIDO_RESULTADO"]) }));
+
+                ((Control)campo("TxtCodFormaCobro")).Text = "1";
+                ((DevExpress.XtraEditors.DateEdit)campo("TxtFechaCobro")).DateTime = new DateTime(2026, 2, 1);
+                pulsar("BtAceptar");
+                while (((BackgroundWorker)campo("bw")).IsBusy) Application.DoEvents();
+            }
+            var consulta = new ConsultaFacturaCabecera();
+            Assert.Equal(new[] { "S", "P" }, new[] { vieja, nueva }.Select(f => consulta.CargarFicha(f).PAGADO));
+            Assert.Equal(50m, new ConsultaFacturaCabeceraCobro().ImporteCobrado(nueva, Globals.Empresa_Activa, "A"));
         }
     }
 }
