@@ -440,5 +440,31 @@ namespace Tests
             Assert.Equal(1, new EncuestaEnvio { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, ENCUESTA_ENVIADA_FECHA_HORA = dia.AddDays(1).AddHours(9), TIPO = "S", COD_USUARIO = Globals.LoggedUserID }.Insert());
             Assert.Equal(("PRUEBAS", "09:00"), ((string)fila()["USUARIO"], (string)fila()["ENCUESTA_ENVIADA_HORA"]));
         }
+
+        [Fact]
+        public void Presupuesto_DescuentoSobreLosConceptosMarcados()
+        {
+            // Frm_PresupuestoServicioImporteAplicarDescuento (Frm_Presupuesto's itinerary amounts): a new line worth the percentage of the ticked lines' total; none ticked is refused
+            Presupuesto presupuesto = NuevoPresupuesto("P", "DESCUENTO", new DateTime(2026, 10, 12));
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA VIAJES", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            foreach (decimal importe in new[] { 200m, 50m, 100m })
+                Assert.Equal(1, new PresupuestoServicioImporte { COD_PRESUPUESTO = presupuesto.COD_PRESUPUESTO, COD_SERVICIO = 1, CONCEPTO = "TRAMO", IMPORTE = importe, COD_IVA = iva.COD_IVA }.Insert());
+            using (var descuento = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Frm_PresupuestoServicioImporteAplicarDescuento(presupuesto.COD_PRESUPUESTO, 1)))
+            {
+                descuento.Controls.Find("TxtConcepto", true)[0].Text = "DESCUENTO GRUPO";
+                descuento.Controls.Find("TxtDescuento", true)[0].Text = "-10";
+                ((DevExpress.XtraEditors.ImageComboBoxEdit)descuento.Controls.Find("CmbIVA", true)[0]).EditValue = iva.COD_IVA;
+                var aceptar = (System.Windows.Forms.Button)descuento.Controls.Find("BtAceptar", true)[0];
+                string aviso = null;
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(aceptar.PerformClick, m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
+                Assert.Equal("MDebeSeleccionarAlmenosUnConcepto", aviso);
+                var lineas = (DataTable)((DevExpress.XtraGrid.GridControl)descuento.Controls.Find("GridImportes", true)[0]).DataSource;
+                foreach (DataRow r in lineas.Select("IMPORTE < 100")) r["SEL"] = 1;
+                lineas.Select("IMPORTE = 200")[0]["SEL"] = 1;
+                aceptar.PerformClick();
+            }
+            Assert.Equal(-25m, Convert.ToDecimal(new ConsultaPresupuestoServicioImporte().ConsultaGrid(presupuesto.COD_PRESUPUESTO, 1).Select("CONCEPTO = 'DESCUENTO GRUPO'").Single()["IMPORTE"]));
+        }
     }
 }
