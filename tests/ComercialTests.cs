@@ -466,5 +466,22 @@ namespace Tests
             }
             Assert.Equal(-25m, Convert.ToDecimal(new ConsultaPresupuestoServicioImporte().ConsultaGrid(presupuesto.COD_PRESUPUESTO, 1).Select("CONCEPTO = 'DESCUENTO GRUPO'").Single()["IMPORTE"]));
         }
+
+        [Fact]
+        public void Tarifa_DuplicarYDuplicarConIncremento()
+        {
+            // Frm_Tarifa_Grid's utilities: Duplicar copies a tariff with its amounts under the next code; Frm_DuplicarTarifa_SubirPorcentaje's copy raises them by the percentage
+            var tarifa = new Tarifa { COD_TARIFA = new ConsultaTarifa().RecuperaId() + 1, DESCRIPCION = "TARIFA BASE", ESTADO = "A" };
+            Assert.Equal(1, tarifa.Insert());
+            Assert.Equal(1, new TarifaImporte { COD_TARIFA = tarifa.COD_TARIFA, COD_TARIFA_TIPO_SERVICIO = 1, COD_TARIFA_SERVICIO = 1, COD_VEHICULO_TIPO = 1, COD_CONCEPTO = 1, CONCEPTO = "TRASLADO", IMPORTE = 150m, COD_IVA = 1 }.Insert());
+            Func<int, decimal> importe = cod => (decimal)new ConsultaTarifaImporte().RecuperarConceptos(cod, 1, 1, 1).Rows.Cast<DataRow>().Single()["IMPORTE"];
+            Assert.True(tarifa.Duplicar(tarifa.COD_TARIFA));
+            Assert.Equal("TARIFA BASE (2)", new ConsultaTarifa().CargarFicha(tarifa.COD_TARIFA + 1).DESCRIPCION);
+            Assert.Equal(150m, importe(tarifa.COD_TARIFA + 1));
+            Assert.True(tarifa.DuplicarConIncremento(tarifa.COD_TARIFA, "TARIFA +10%", 10m));
+            Assert.Equal("TARIFA +10%", new ConsultaTarifa().CargarFicha(tarifa.COD_TARIFA + 2).DESCRIPCION);
+            Assert.Equal(165m, importe(tarifa.COD_TARIFA + 2));
+            Assert.False(tarifa.Duplicar(tarifa.COD_TARIFA + 99));
+        }
     }
 }
