@@ -520,5 +520,57 @@ namespace Tests
             Assert.Equal("ANA", entrada["USUARIO"]);
             Assert.Equal(1, auditoria.ContarRegistros(ConsultaGALLANEXAuditoria.Servidor.PRODUCCION, filtros));
         }
+
+        [Fact]
+        public void AltaCompanyFormaciones_RechazaRepetidasYExistentesYDaDeBaja()
+        {
+            // Frm_Formacion_CrearCompanyMasivo (administration company 9999): pasted e-mails give a FORMACION_ company each, none created while one
+            // repeats or already exists; the second tab lists the training companies (ID over 900000) and removes them from both databases
+            var auth = new Capa_Negocio.Administracion.ConsultaAuth();
+            int id = auth.RecuperaIdFormacion() + 1;
+            Autorizacion("INSERT INTO AUTH (ID_COMPANY, COD_EMP, ID_SERVIDOR, ID_SERVIDOR_ALMACENAMIENTO, FECHA_EXP, TIPO_EMPRESA) VALUES (@P0, 'FORMACION_ANA', @ID, @ID, @P1, 'FORMACION'); INSERT INTO CONFIG (ID_COMPANY) VALUES (@P0)", id.ToString(), DateTime.Today);
+            Entorno.Sql("INSERT INTO EMPRESA (ID_COMPANY, COD_EMPRESA, NOMBRE, EMPRESA_PRINCIPAL) VALUES (@P0, 1, 'FORMACION', 1)", id);
+            Globals.ID_COMPANY = 9999;
+            try
+            {
+                using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Administracion.Frm_Formacion_CrearCompanyMasivo()))
+                {
+                    Func<string, bool> pegar = texto =>
+                    {
+                        Clipboard.SetText(texto.Replace("|", Environment.NewLine));
+                        typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { new KeyEventArgs(Keys.Control | Keys.V) });
+                        return Campo<Panel>(pantalla, "PnlMsgError").Visible;
+                    };
+                    Assert.True(pegar("Luis\tluis@example.com|Otro\tLUIS@example.com"));
+                    Assert.False(pegar("Ana\tana@example.com|Luis\tluis@example.com"));
+                    Pulsar(pantalla, "BtAceptar");
+                    Assert.True(Campo<Panel>(pantalla, "PnlMsgError").Visible);
+                    Assert.Equal(id, auth.RecuperaIdFormacion());
+                    Assert.Contains(((DataTable)Campo<DevExpress.XtraGrid.GridControl>(pantalla, "GridBajaAlumnos").DataSource).Rows.Cast<DataRow>(), r => Convert.ToInt32(r["ID_COMPANY"]) == id);
+                    Pulsar(pantalla, "BtBajaCompany");
+                }
+                Assert.False(auth.Existe(id));
+                Globals.ID_COMPANY = id;
+                Assert.False(new ConsultaEmpresa().Existe(1));
+            }
+            finally { Globals.ID_COMPANY = Entorno.ID_COMPANY; }
+        }
+
+        [Fact]
+        public void Documentacion_IndiceDeLasPantallasConPaginaDeAyuda()
+        {
+            // Frm_Documentacion (BtDocumentacion) with no page given: the help index, the screens of AYUDA (Ayuda.Insert) that have a page
+            foreach (var ayuda in new[] { new Ayuda { FORM = "Frm_Prueba_Con", URL = "http://127.0.0.1/ayuda" }, new Ayuda { FORM = "Frm_Prueba_Sin", URL = "" } })
+            {
+                ayuda.Delete();
+                Assert.Equal(1, ayuda.Insert());
+            }
+            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Frm_Documentacion()))
+            {
+                var indice = Campo<ListBox>(pantalla, "LstAyuda").Items.Cast<Ayuda>().Select(a => a.FORM).ToList();
+                Assert.Contains("Frm_Prueba_Con", indice);
+                Assert.DoesNotContain("Frm_Prueba_Sin", indice);
+            }
+        }
     }
 }
