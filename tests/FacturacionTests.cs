@@ -370,6 +370,18 @@ namespace Tests
             string codFactura = (string)factura["COD_FACTURA"];
             Func<string> liquidado = () => new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, "A").COD_FACTURA_PRO;
             Assert.Equal(codFactura, liquidado());
+            // Frm_Factura_Colaborador (the list's double-click): marked received on a date and saved
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            using (var ficha = Pantallas.Abrir(new Frm_Factura_Colaborador(codFactura, Globals.Empresa_Activa, "A")))
+            {
+                Func<string, object> campo = n => ficha.GetType().GetField(n, flags).GetValue(ficha);
+                Assert.Equal(colaborador.NOMBRE, ((Control)campo("TxtCliNombre")).Text);
+                ((DevExpress.XtraEditors.CheckEdit)campo("ChkRecibida")).Checked = true;
+                ((DevExpress.XtraEditors.DateEdit)campo("TxtFechaRecepcion")).DateTime = dia.AddDays(9);
+                typeof(Control).GetMethod("OnClick", flags).Invoke(campo("BtAceptar"), new object[] { EventArgs.Empty });
+            }
+            Assert.Equal(dia.AddDays(9), consulta.CargarFicha(codFactura, Globals.Empresa_Activa, "A").FECHA_RECEPCION);
+            Assert.Equal(1, consulta.ContarFacturas(new Dictionary<string, object>(filtros) { { "PAGADO", "S" } }));
             // settled once: a second run leaves it out
             Assert.True(liquidar());
             Assert.True(facturacion.GenerarFacturacionPRO());
