@@ -482,5 +482,41 @@ namespace Tests
             Assert.Contains("<td>RUTA DE LAS 8</td><td>09:15</td>", informe);
             Assert.Contains("<td>RUTA DE LAS 15</td><td>--</td>", informe);
         }
+
+        [Fact]
+        public void RegistroComunicacionVTC_FicheroDelRegistroYDatosQueFaltan()
+        {
+            // Frm_RegistroComunicacionVTC (BtExport, for companies that don't send through the web service): a ticked service missing
+            // data is refused, naming it; the ticked services are written one line each in the register's file
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7702VTC", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa, TIPO_VTC = true };
+            Assert.Equal(1, vehiculo.Insert());
+            var dia = new DateTime(2026, 10, 7);
+            var servicios = new[] { "BARAJAS", "" }.Select(destino => new ServicioDiscrecional { DESCRIPCION = "VTC", COD_CLIENTE = Entorno.Cliente(), COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(8), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(9), LUGAR_SALIDA = "ATOCHA", LUGAR_LLEGADA = destino, COD_MUNICIPIO_ORIGEN = 1, COD_MUNICIPIO_DESTINO = 1 }).ToArray();
+            foreach (var servicio in servicios) Assert.Equal(1, servicio.Insert());
+            Func<object, object, int> empresa = (nif, municipio) => Entorno.Sql("UPDATE EMPRESA SET NIF = @P0, COD_MUNICIPIO = @P1 WHERE ID_COMPANY = @ID_COMPANY AND COD_EMPRESA = @P2", nif, municipio, Globals.Empresa_Activa);
+            empresa("B12345674", 1);
+            string fichero = System.IO.Path.GetTempFileName(), aviso = null;
+            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.Integraciones.Fomento.Frm_RegistroComunicacionVTC()))
+            {
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                Func<string, object> campo = nombre => pantalla.GetType().GetField(nombre, flags).GetValue(pantalla);
+                pantalla.TxtFecha.DateTime = dia;
+                ((DevExpress.XtraEditors.SimpleButton)campo("BtBuscar")).PerformClick();
+                var vista = (DevExpress.XtraGrid.Views.Grid.GridView)campo("gvServicios");
+                Action<int, int> marcar = (i, valor) => vista.SetRowCellValue(Enumerable.Range(0, vista.RowCount).Single(f => Convert.ToInt32(vista.GetRowCellValue(f, "CODIGO")) == servicios[i].COD_SERV_DISCRE), "SELECCIONADO", valor);
+                marcar(0, 1);
+                marcar(1, 1);
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Assert.False((bool)pantalla.GetType().GetMethod("ComprobarRowsLesFaltaInformacion", flags).Invoke(pantalla, null)), m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
+                marcar(1, 0);
+                Assert.Null(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Assert.True((bool)pantalla.GetType().GetMethod("ComprobarRowsLesFaltaInformacion", flags).Invoke(pantalla, null)), m => aviso += m.Controls.Find("LblMensaje", true)[0].Text));
+                pantalla.ruta = fichero;
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => pantalla.GetType().GetMethod("ExportarDocumento", flags).Invoke(pantalla, null));
+            }
+            empresa(null, null);
+            Assert.Contains(" " + servicios[1].COD_SERV_DISCRE + ":", aviso);
+            string[] linea = System.IO.File.ReadAllLines(fichero).Single().Split(',');
+            Assert.Equal(new[] { servicios[0].COD_SERV_DISCRE.ToString(), "7702VTC", "B12345674", "" }, linea.Take(4));
+            Assert.Equal(new[] { "28", "079", "28", "079", "ATOCHA", "07/10/2026 08:00", "28", "079", "BARAJAS", "07/10/2026", "28", "079", "BARAJAS", "S" }, linea.Skip(5));
+        }
     }
 }
