@@ -136,17 +136,28 @@ namespace Tests
         [Fact]
         public void LiquidacionColaborador_ServiciosDeSusVehiculosConSuImporte()
         {
-            // Frm_LiquidacionColaborador (BtLiquidColabora): the services done with a collaborator's vehicle, not invoiced by him, with what he charges (SERV_DISCRE_IMPORTE_PROVEEDOR)
+            // Frm_LiquidacionColaborador (BtLiquidColabora), its Consultar: the services done with a collaborator's vehicle, not invoiced by him, with what he charges
+            // (SERV_DISCRE_IMPORTE_PROVEEDOR), their code in COD_, and the period's sums of the client's, his and the difference
             var colaborador = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = "AUTOCARES COLABORADOR", COD_PROVEEDOR_GRUPO = 1 };
             Assert.Equal(1, colaborador.Insert());
             var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701COL", TIPO = "C", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa, COD_PROVEEDOR = colaborador.COD_PROVEEDOR };
             Assert.Equal(1, vehiculo.Insert());
             var servicio = new ServicioDiscrecional { DESCRIPCION = "SUBCONTRATADO", COD_CLIENTE = Entorno.Cliente(), COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA_SALIDA = Dia, HORA_SALIDA = Dia, FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia };
             Assert.Equal(1, servicio.Insert());
+            Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, CONCEPTO = "TRASLADO", IMPORTE = 100m }.Insert());
             Assert.Equal(1, new ServicioDiscrecionalImporteProveedor { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, CONCEPTO = "TRASLADO", IMPORTE = 80m }.Insert());
-            DataRow fila = new ConsultaVServUnificada().ConsultaLiquidacionColaborador(colaborador.COD_PROVEEDOR, Dia, Dia, true).Rows.Cast<DataRow>().Single();
-            Assert.Equal(servicio.COD_SERV_DISCRE, Convert.ToInt32(fila["COD_SERV"]));
-            Assert.Equal(80m, Convert.ToDecimal(fila["TOTAL_IMPORTE_COLABORADOR"]));
+            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Proveedor.Frm_LiquidacionColaborador()))
+            {
+                Func<string, Control> control = n => pantalla.Controls.Find(n, true)[0];
+                control("TxtCodColaborador").Text = colaborador.COD_PROVEEDOR.ToString();
+                ((DevExpress.XtraEditors.DateEdit)control("TxtFechaSalida")).DateTime = Dia;
+                ((DevExpress.XtraEditors.DateEdit)control("TxtFechaLlegada")).DateTime = Dia;
+                ((DevExpress.XtraEditors.SimpleButton)control("BtConsultar")).PerformClick();
+                DataRow fila = ((DataTable)((DevExpress.XtraGrid.GridControl)control("GridFacturacionColaborador")).DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal(servicio.COD_SERV_DISCRE.ToString(), fila["COD_"]);
+                Assert.Equal(80m, Convert.ToDecimal(fila["TOTAL_IMPORTE_COLABORADOR"]));
+                Assert.Equal(new[] { 100m, 80m, 20m }.Select(d => string.Format("{0:f2}", d)), new[] { "LbSumaCliente", "LbSumaColaborador", "LbDiferencia" }.Select(n => control(n).Text));
+            }
         }
 
         [Fact]
