@@ -308,13 +308,15 @@ namespace Tests
         [Fact]
         public void EnvioFinder_ServiciosDelDiaYSuEnlaceDeLocalizacion()
         {
-            // Frm_EnvioFinder: the day's services not cancelled; the email sent to the client carries the service's location link (DYNVAR url_locdiscres_v2)
+            // Frm_EnvioFinder: the day's services, not the cancelled ones; the email sent to the client carries the service's location link (DYNVAR url_locdiscres_v2)
             var dia = new DateTime(2026, 4, 7);
-            var servicio = new ServicioDiscrecional { DESCRIPCION = "FINDER", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(9), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(10) };
-            Assert.Equal(1, servicio.Insert());
+            var servicios = new[] { "", "A" }.Select(estado => new ServicioDiscrecional { DESCRIPCION = "FINDER", ESTADO = estado, COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(9), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(10) }).ToArray();
+            foreach (var s in servicios) Assert.Equal(1, s.Insert());
+            var servicio = servicios[0];
             var filtros = new Dictionary<string, object> { { "PeriodoIni", dia }, { "PeriodoFin", dia }, { "BAnulado", 0 } };
             DynVar("url_locdiscres_v2", "http://localhost/finder?c={COMPANY}&s={COD_SERV_DISCRE}&f={FECHA_SALIDA}");
-            Assert.True(Entorno.EnGrid(new ConsultaServicioDiscrecional().CargarGrid(filtros, "COD_SERV_DISCRE", "ASC", 0, int.MaxValue), "COD_SERV_DISCRE", servicio.COD_SERV_DISCRE));
+            DataTable delDia = new ConsultaServicioDiscrecional().CargarGrid(filtros, "COD_SERV_DISCRE", "ASC", 0, int.MaxValue);
+            Assert.Equal(new[] { true, false }, servicios.Select(s => Entorno.EnGrid(delDia, "COD_SERV_DISCRE", s.COD_SERV_DISCRE)));
             Assert.Contains("/finder?c=" + Entorno.COD_EMP + "&s=" + servicio.COD_SERV_DISCRE + "&f=2026-04-07", new Capa_Presentacion.Reports.Impresion().EmailVolcanoFinder(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT));
             servicio.Delete();
         }
