@@ -311,7 +311,7 @@ namespace Tests
         [Fact]
         public void TouchRepostaje_ElRepostajeDelConductorEnSuListaDelDia()
         {
-            // Frm_Touch_Repostaje_Grid: the driver's refuellings of the day; its Nuevo, Frm_Touch_Repostaje, saves one at the company's tank (VehiculoRepostaje)
+            // Frm_Touch_Repostaje_Grid: the driver's refuellings of the day; its Nuevo, Frm_Touch_Repostaje, saves one at the company's tank (VehiculoRepostaje); its Eliminar
             int conductor = Conductor("CONDUCTOR REPOSTAJE"), vehiculo = Vehiculo("7701REP");
             var deposito = new DepositoGasoil { COD_DEPOSITO_GASOIL = 77, DESCRIPCION = "DEPOSITO COCHERAS" };
             Assert.Equal(1, deposito.Insert());
@@ -329,6 +329,8 @@ namespace Tests
             {
                 DataRow fila = Tabla(f, "GridRepostajes").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { vehiculo, 60m, "I", 77 }, new object[] { Convert.ToInt32(fila["COD_VEHICULO"]), Convert.ToDecimal(fila["LITROS"]), fila["TIPO_REPOSTAJE"], Convert.ToInt32(fila["COD_DEPOSITO_GASOIL"]) });
+                Pulsar(f, "BtEliminar");
+                Assert.Empty(Tabla(f, "GridRepostajes").Rows);
             }
         }
 
