@@ -137,15 +137,16 @@ namespace Tests
         public void LiquidacionColaborador_ServiciosDeSusVehiculosConSuImporte()
         {
             // Frm_LiquidacionColaborador (BtLiquidColabora), its Consultar: the services done with a collaborator's vehicle, not invoiced by him, with what he charges
-            // (SERV_DISCRE_IMPORTE_PROVEEDOR), their code in COD_, and the period's sums of the client's, his and the difference
+            // (SERV_DISCRE_IMPORTE_PROVEEDOR), their code in COD_, and the period's sums of the client's (without VAT), his and the difference
             var colaborador = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = "AUTOCARES COLABORADOR", COD_PROVEEDOR_GRUPO = 1 };
             Assert.Equal(1, colaborador.Insert());
             var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701COL", TIPO = "C", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa, COD_PROVEEDOR = colaborador.COD_PROVEEDOR };
             Assert.Equal(1, vehiculo.Insert());
             var servicio = new ServicioDiscrecional { DESCRIPCION = "SUBCONTRATADO", COD_CLIENTE = Entorno.Cliente(), COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA_SALIDA = Dia, HORA_SALIDA = Dia, FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia };
             Assert.Equal(1, servicio.Insert());
-            Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, CONCEPTO = "TRASLADO", IMPORTE = 100m }.Insert());
-            Assert.Equal(1, new ServicioDiscrecionalImporteProveedor { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, CONCEPTO = "TRASLADO", IMPORTE = 80m }.Insert());
+            Func<decimal, int> iva = por => { var i = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA " + por, POR_IVA = por }; Assert.Equal(1, i.Insert()); return i.COD_IVA; };
+            Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, CONCEPTO = "TRASLADO", IMPORTE = 100m, COD_IVA = iva(10m) }.Insert());
+            Assert.Equal(1, new ServicioDiscrecionalImporteProveedor { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, CONCEPTO = "TRASLADO", IMPORTE = 80m, COD_IVA = iva(21m) }.Insert());
             using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Proveedor.Frm_LiquidacionColaborador()))
             {
                 Func<string, Control> control = n => pantalla.Controls.Find(n, true)[0];
@@ -158,6 +159,9 @@ namespace Tests
                 Assert.Equal(80m, Convert.ToDecimal(fila["TOTAL_IMPORTE_COLABORADOR"]));
                 Assert.Equal(new[] { 100m, 80m, 20m }.Select(d => string.Format("{0:f2}", d)), new[] { "LbSumaCliente", "LbSumaColaborador", "LbDiferencia" }.Select(n => control(n).Text));
             }
+            // Frm_Liquidacion_ListaConceptos (the row's double click): both sides' amounts with their VAT
+            using (var conceptos = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Proveedor.Frm_Liquidacion_ListaConceptos(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT, "DISCRE")))
+                Assert.Equal(new[] { 110m, 10m, 96.8m, 16.8m }, new[] { "TxtTotalCliente", "TxtTotalIVACliente", "TxtTotal", "TxtTotalIVA" }.Select(n => Convert.ToDecimal(conceptos.Controls.Find(n, true)[0].Text)));
         }
 
         [Fact]
