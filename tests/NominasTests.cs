@@ -71,7 +71,7 @@ namespace Tests
         [Fact]
         public void ImportacionDeNominas_DesdeExcelYPdf()
         {
-            // Frm_Nomina_Importacion: an .xlsx of amounts per NIF (read through the Excel interop) with its columns linked to the concepts; concepts 1-4 add up,
+            // Frm_Nomina_Importacion: an .xlsx of amounts per NIF (read through the Excel interop) with its columns linked to the concepts, refused while two drivers share a NIF; concepts 1-4 add up,
             // unsigned, to the company cost; the payslips' PDF is split by page, each page goes to the driver whose NIF it holds and a driver's pages are joined; the import saves payslip, concepts and document
             if (!new ConsultaConductorTipo().Existe(1)) Assert.Equal(1, new ConductorTipo { COD_CONDUCTOR_TIPO = 1, DESCRIPCION = "CONDUCTOR" }.Insert());
             foreach (int c in new[] { 1, 2, 9 })
@@ -80,6 +80,8 @@ namespace Tests
             string nif = dni + "TRWAGMYFPDXBNJZSQVHLCKE"[dni % 23].ToString();
             var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR IMPORTADO", NIF = nif, TIPO = "P", ESTADO = "A", COD_CONDUCTOR_TIPO = 1, COD_EMPRESA = Globals.Empresa_Activa };
             Assert.Equal(1, conductor.Insert());
+            var duplicado = new Conductor { COD_CONDUCTOR = conductor.COD_CONDUCTOR + 1, NOMBRE = "MISMO NIF", NIF = nif, TIPO = "P", ESTADO = "A", COD_CONDUCTOR_TIPO = 1, COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, duplicado.Insert());
             var categoria = new DocumentoCategoria { COD_CATEGORIA = new ConsultaDocumentoCategoria().RecuperaId() + 1, DESCRIPCION = "NOMINAS" };
             Assert.Equal(1, categoria.Insert());
 
@@ -115,12 +117,17 @@ namespace Tests
                 foreach (DataRow r in ((DataTable)((DevExpress.XtraGrid.GridControl)campo("GridColumnas")).DataSource).Rows)
                     r["INDICE_COLUMNA"] = (string)r["COD_ELEMENTO"] == "NIF" ? "DNI" : "C" + ((string)r["COD_ELEMENTO"]).Replace("COD_NOMINA_CONCEPTO_", "");
                 llamar("CargarVistaPreviaNominas");
+                // Two drivers with the same NIF: the second step is refused until one is left
+                var pasos = (DevExpress.XtraTab.XtraTabControl)campo("xtraTabControl1");
+                Assert.NotNull(Pantallas.Dialogo<Uc_MessageBox>(() => pasos.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)campo("TabPaso2")));
+                Assert.Same(campo("TabPaso1"), pasos.SelectedTabPage);
+                Assert.Equal(1, duplicado.Delete());
+                llamar("CargarVistaPreviaNominas");
                 DataRow previa = ((DataTable)((DevExpress.XtraGrid.GridControl)campo("GridVistaPreviaNominas")).DataSource).Rows.Cast<DataRow>().Single();
                 Assert.Equal(conductor.COD_CONDUCTOR, previa["COD_CONDUCTOR"]);
                 Assert.Equal(1300m, previa["COSTE_EMPRESA"]);
                 Assert.Equal(300m, previa["COD_NOMINA_CONCEPTO_2"]);
 
-                var pasos = (DevExpress.XtraTab.XtraTabControl)campo("xtraTabControl1");
                 pasos.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)campo("TabPaso2");
                 ((Control)campo("TxtDescripcion")).Text = "NOMINA IMPORTADA";
                 ((Control)campo("TxtCodCategoria")).Text = categoria.COD_CATEGORIA.ToString();
