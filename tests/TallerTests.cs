@@ -134,7 +134,8 @@ namespace Tests
             // Frm_TallerPedido adds up each article's receipts against the units asked
             var proveedor = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = "RECAMBIOS PARCIALES" };
             Assert.Equal(1, proveedor.Insert());
-            var articulo = new TallerArticulo { COD_ARTICULO = new ConsultaTallerArticulo().RecuperaId() + 1, DESCRIPCION = "ESCOBILLAS", STOCK_REAL = 2 };
+            // (+2: a deleted order leaves its lines, here Pedido_AltaArticuloListadoYBaja's of article 1, to the next order taking its number)
+            var articulo = new TallerArticulo { COD_ARTICULO = new ConsultaTallerArticulo().RecuperaId() + 2, DESCRIPCION = "ESCOBILLAS", STOCK_REAL = 2 };
             Assert.Equal(1, articulo.Insert());
             int cod = articulo.COD_ARTICULO;
             var pedido = new TallerPedido { FECHA = Dia, COD_PROVEEDOR = proveedor.COD_PROVEEDOR, ESTADO = "S", DESCRIPCION = "ESCOBILLAS", COD_USUARIO = Globals.LoggedUserID };
@@ -151,7 +152,7 @@ namespace Tests
                 TallerArticulo ficha = stock.CargarFicha(cod);
                 ficha.STOCK_REAL = stock.ObtenerStock(cod, "STOCK_REAL") + unidades;
                 Assert.Equal(1, ficha.Update());
-                DataRow fila = new ConsultaTallerPedidoRecepcionArticulos().ConsultaGridTotalRecibidos(pedido.COD_TALLER_PEDIDO).Rows.Cast<DataRow>().Single();
+                DataRow fila = new ConsultaTallerPedidoRecepcionArticulos().ConsultaGridTotalRecibidos(pedido.COD_TALLER_PEDIDO).Rows.Cast<DataRow>().Single(r => (int)r["COD_ARTICULO"] == cod);
                 Assert.Equal(10, Convert.ToInt32(fila["UNIDADES_SOLICITADAS"]));
                 return Convert.ToInt32(fila["TOTAL_UNIDADES_RECIBIDAS"]);
             };
