@@ -238,7 +238,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 return e.Value;
             }
             if (item is DataRowView drv)
-                return drv.Row.Table.Columns.Contains(field) && drv.Row.RowState != DataRowState.Deleted && drv.Row.RowState != DataRowState.Detached ? drv.Row[field] : null;
+                return field != null && drv.Row.Table.Columns.Contains(field) && drv.Row.RowState != DataRowState.Deleted && drv.Row.RowState != DataRowState.Detached ? drv.Row[field] : null;
             return props?.Find(field, true)?.GetValue(item);
         }
 
