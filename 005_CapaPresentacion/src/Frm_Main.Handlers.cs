@@ -803,6 +803,7 @@ namespace Capa_Presentacion
                 case "FORMA_PAGO": AbrirFormulario("Frm_FormaPago_Grid", () => new Modulos.MantGenerales.Frm_FormaPago_Grid()); break;
                 case "FORMA_COBRO": AbrirFormulario("Frm_FormaCobro_Grid", () => new Modulos.MantGenerales.Frm_FormaCobro_Grid()); break;
                 case "TIPO_DOCUMENTO": AbrirFormulario("Frm_DocumentoCategoria_Grid", () => new Modulos.MantGenerales.Frm_DocumentoCategoria_Grid()); break;
+                case "TEXTO_EMAILS": AbrirFormulario("Frm_TextoEmail_Grid", () => new Modulos.MantGenerales.Frm_TextoEmail_Grid()); break;
                 case "BASE": AbrirFormulario("Frm_Base_Grid", () => new Modulos.MantGenerales.Frm_Base_Grid()); break;
                 case "REVISION_VISUAL_TIPO": AbrirFormulario("Frm_TallerRevisionVisualTipo_Grid", () => new Modulos.MantGenerales.Frm_TallerRevisionVisualTipo_Grid()); break;
                 case "TALLER_ORIGEN_AVERIA": AbrirFormulario("Frm_OrigenAveria_Grid", () => new Modulos.MantGenerales.Frm_OrigenAveria_Grid()); break;
