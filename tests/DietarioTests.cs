@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Capa_Negocio;
+using Capa_Presentacion.Modulos.Trafico.CierreJornadas;
 using Capa_Presentacion.Modulos.Trafico.Dietario;
 using Capa_Presentacion.Touch;
 using Xunit;
@@ -384,6 +385,25 @@ namespace Tests
             }
             DataRow fila = new ConsultaServicioDiscrecionalIncidencia().ConsultaGrid(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "RETR", "ATASCO EN LA A-2", "P", servicio.FECHA_SALIDA }, new[] { fila["COD_INCIDENCIA_TIPO"], fila["DESCRIPCION"], fila["ESTADO"], Convert.ToDateTime(fila["FECHA"]) });
+        }
+
+        [Fact]
+        public void CierreServiciosVisionGlobal_DuracionesYKilometrosDelClienteYDelConductor()
+        {
+            // Frm_CierreServicios_VisionGlobal: each service of the days with the client's and the driver's (its closing) times and kilometres, and their differences
+            var dia = new DateTime(2027, 2, 4);
+            var servicio = Servicio(dia.AddHours(9), dia.AddHours(11), "VISION GLOBAL");
+            servicio.KMS = 100;
+            Assert.Equal(1, servicio.Update());
+            Assert.Equal(1, new ServicioDiscrecionalCierre { FECHA_INI = dia, FECHA_FIN = dia, HORA_PRESENTA = dia.AddHours(8.5), HORA_SALIDA = dia.AddHours(9), HORA_LLEGADA = dia.AddHours(11.5), KMS_INICIO = 1000, KMS_FIN = 1120 }.Insert(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT));
+            using (var f = Pantallas.Abrir(new Frm_CierreServicios_VisionGlobal()))
+            {
+                Control<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaFin").DateTime = dia;
+                Control<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaIni").DateTime = dia;
+                DataRow fila = Tabla(f, "GridServicios").Select("COD_SERVICIO = " + servicio.COD_SERV_DISCRE).Single();
+                Assert.Equal("00:30", fila["DIFERENCIA_DURACION"]);
+                Assert.Equal(20m, Convert.ToDecimal(fila["DIFERENCIA_KILOMETROS"]));
+            }
         }
     }
 }
