@@ -65,12 +65,11 @@ namespace Tests
         [Fact]
         public void Repostaje_AltaListadoYBaja()
         {
-            // Frm_VehiculoRepostaje: Insert numbers the refuelling per vehicle; Frm_VehiculoRepostaje_Grid counts and lists it; its delete
+            // Frm_VehiculoRepostaje: Insert numbers the refuelling (within the company); Frm_VehiculoRepostaje_Grid counts and lists it; its delete
             var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701RPS", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
             Assert.Equal(1, vehiculo.Insert());
             var repostaje = new VehiculoRepostaje { COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA = Dia, HORA = Dia.AddHours(7), KMS = 120000, LITROS = 300m, IMPORTE = 450m, DEPOSITO_LLENO = true };
             Assert.Equal(1, repostaje.Insert());
-            Assert.Equal(1, repostaje.ID_REGISTRO);
             var consulta = new ConsultaVehiculoRepostaje();
             var filtros = new Dictionary<string, object> { { "COD_VEHICULO", vehiculo.COD_VEHICULO } };
             Assert.Equal(1, consulta.ContarVehiculoRepostajes(filtros));
