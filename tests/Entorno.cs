@@ -43,6 +43,7 @@ namespace Tests
             DataTable dt_conn = new Login().RecuperarDatosConexion(Globals.Empresa_Alias);
             Globals.TipoEmpresa = dt_conn.Rows[0]["TIPO_EMPRESA"].ToString();
             Globals.sqlConn = new SqlConnection(Crypt.Decrypt(new ConsultaServidor().CargarFicha(company.ID_SERVIDOR).CAD_CONN, Globals.CryptPass));
+            Globals.sqlConnGPS = new SqlConnection(Globals.sqlConn.ConnectionString);
             Globals.AppDateFormat = Convert.ToString(dt_conn.Rows[0]["sAppDateFormat"]);
 
             if (!new ConsultaEmpresa().Existe(1))

@@ -256,7 +256,6 @@ namespace Tests
         /// (Globals.sqlConnGPS, the company's database here); the program reads them.</summary>
         static int Vehiculo(string matricula, params DateTime[] posiciones)
         {
-            Globals.sqlConnGPS = new System.Data.SqlClient.SqlConnection(Globals.sqlConn.ConnectionString);
             var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = matricula, TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
             Assert.Equal(1, vehiculo.Insert());
             for (int i = 0; i < posiciones.Length; i++)

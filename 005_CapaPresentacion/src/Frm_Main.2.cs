@@ -544,6 +544,7 @@ namespace Capa_Presentacion
 
         private void EjecutarActualizacionesBD()
         {
+            new SentenciasSql().EjecutarActualizacionesBD();
         }
 
         private void Frm_Main_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)

@@ -105,7 +105,7 @@ namespace Capa_Presentacion.Administracion
                         // The grid shows the name of the file's folder, not the file. Two .resx
                         // files in one folder therefore share ARCHIVO and are written to the same
                         // CSV path.
-                        var split = Path.GetDirectoryName(imp).Split('\\');
+                        var split = Path.GetDirectoryName(imp).Split('\\', '/');
                         rowImpresion["ARCHIVO"] = split[split.Length - 1];
                         dataTableImpresiones.Rows.Add(rowImpresion);
                     }

@@ -83,6 +83,8 @@ namespace Capa_Presentacion.Inicio
             Globals.AppDateFormat = Convert.ToString(dtConn.Rows[0]["sAppDateFormat"]);
             Globals.tmpconnstring = Crypt.Decrypt(dtConn.Rows[0]["CAD_CONN"].ToString(), Globals.CryptPass);
             Globals.sqlConn = new SqlConnection(Globals.tmpconnstring);
+            // GPS positions and the historical audit: no server of their own is configured, so the company's database
+            Globals.sqlConnGPS = new SqlConnection(Globals.tmpconnstring);
             Globals.LicenciaCaducada = login.LicenciaCaducada(codEmpresa);
             // Con la licencia caducada las escrituras en estas tablas no se hacen (InterfaceSQL)
             Globals.ListTablasStoredsReadOnly = new ConsultaAuthTablasStoredsReadonly().ListTablasStoredsReadOnly(Globals.ID_COMPANY);
