@@ -194,6 +194,8 @@ namespace Tests
             Assert.Equal(string.Empty, servicios.CargarFicha(septiembre.COD_SERV_REITERACION).COD_FACTURA);
             Assert.Equal(220m, new ConsultaFacturaCabecera().ConsultaGrid(new Dictionary<string, object> { { "COD_FACTURA", codFactura } }, "COD_FACTURA", "ASC", 0, 50).Rows[0]["TOTAL"]);
             Assert.Equal(0, facturacion.ResultadosDelProceso().Rows.Count);
+            // its print (Frm_Factura, Procesos.SubirFacturas) shows the route's service
+            Assert.Contains("RUTA FACTURADA", System.IO.File.ReadAllText(new Capa_Presentacion.Reports.Impresion().Factura(new[] { codFactura }, Globals.Empresa_Activa, "A", "FACTURA", "FACTURA", true, false, false, true)));
             // Frm_IngresosVSGastos (BtIngresosVSGastos): the month's income, before VAT
             Assert.Equal(200m, new ConsultaFacturaCabecera().ConsultaIngresosVSGastos(Globals.Empresa_Activa, new DateTime(2026, 8, 31), new DateTime(2026, 8, 31)).Rows.Cast<DataRow>().Sum(r => (decimal)r["TOTAL"]));
         }
@@ -470,6 +472,46 @@ namespace Tests
             var consulta = new ConsultaFacturaCabecera();
             Assert.Equal(new[] { "S", "P" }, new[] { vieja, nueva }.Select(f => consulta.CargarFicha(f).PAGADO));
             Assert.Equal(50m, new ConsultaFacturaCabeceraCobro().ImporteCobrado(nueva, Globals.Empresa_Activa, "A"));
+        }
+
+        [Fact]
+        public void Facturacion_PantallaPrefacturaLosServiciosDelClienteEnSuSerie()
+        {
+            // Frm_Facturacion driven as the user does (it takes the invoicing control on entering): invoice date, a series of the year, the client, its discretionary services of the month; the pre-invoice list printed
+            int ano = new ConsultaEmpresa().ObtenerEjercicioEmpresa(Globals.Empresa_Activa);
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 21", POR_IVA = 21m };
+            Assert.Equal(1, iva.Insert());
+            Assert.Equal(1, new EmpresaSerieFactura { COD_EMPRESA = Globals.Empresa_Activa, EJERCICIO = ano, SERIE_AGRUPA = 7, DESCRIPCION = "SERIE SIETE" }.Insert());
+            int grupo = new ConsultaCliente().CargarFicha(Entorno.Cliente()).COD_CLIENTE_GRUPO;
+            var cliente = new Cliente { COD_CLIENTE = new ConsultaCliente().RecuperaId() + 1, NIF = "B12345674", NOMBRE = "AYUNTAMIENTO", COD_CLIENTE_GRUPO = grupo, COD_EMPRESA_FACT = Globals.Empresa_Activa };
+            Assert.Equal(1, cliente.Insert());
+            var dia = new DateTime(ano, 5, 12);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "FIESTAS", COD_CLIENTE = cliente.COD_CLIENTE, ESTADO = "C", FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+            Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, CONCEPTO = "VIAJE", IMPORTE = 100m, COD_IVA = iva.COD_IVA }.Insert());
+
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            using (var frm = Pantallas.Abrir(new Frm_Facturacion()))
+            {
+                Func<string, object> campo = n => frm.GetType().GetField(n, flags).GetValue(frm);
+                Action<string, string> salir = (n, texto) => { ((Control)campo(n)).Text = texto; frm.GetType().GetMethod(n + "_Leave", flags).Invoke(frm, new[] { campo(n), EventArgs.Empty }); };
+                ((DevExpress.XtraEditors.DateEdit)campo("TxtFechaFactura")).DateTime = new DateTime(ano, 5, 31);
+                salir("TxtCodSerieFactura", "7");
+                salir("TxtCodCliente", cliente.COD_CLIENTE.ToString());
+                ((DevExpress.XtraEditors.CheckEdit)campo("ChkDiscrecionales")).Checked = true;
+                // the pre-invoice list (or a refusal) is shown and closed
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && f.Modal).ToList()) f.DialogResult = DialogResult.Cancel; };
+                    timer.Start();
+                    typeof(Control).GetMethod("OnClick", flags).Invoke(campo("BtListadoDePrefacturacion"), new object[] { EventArgs.Empty });
+                }
+                Assert.Equal("PREFACTURACION", frm.GetType().GetField("Estado", flags).GetValue(frm));
+                frm.Close();
+            }
+            DataRow prefactura = new Facturacion().ResultadosDelProceso().Rows.Cast<DataRow>().Single();
+            Assert.Equal("07", ((string)prefactura["COD_FACTURA"]).Substring(8, 2));
+            Assert.Equal(121m, prefactura["TOTAL"]);
         }
     }
 }

@@ -159,6 +159,10 @@ namespace Capa_Presentacion.Modulos.Facturacion
             
             private void Frm_Facturacion_Load(object sender, EventArgs e)
             {
+                // Entering invoicing takes its control when no other user holds it; FormClosing gives it back.
+                Capa_Negocio.Facturacion _fact = new Capa_Negocio.Facturacion();
+                if (!_fact.FacturacionOcupada(true)) _fact.BloquearFacturacion(System.Environment.MachineName);
+
                 LoadDatos();
 
                 Empresa O = new ConsultaEmpresa().CargarFicha(Globals.Empresa_Activa);
