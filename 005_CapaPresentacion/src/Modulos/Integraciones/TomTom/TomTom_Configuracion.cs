@@ -8,8 +8,8 @@ using DevExpress.XtraEditors;
 namespace Capa_Presentacion.Modulos.Integraciones.TomTom
 {
     /// <summary>
-    /// The company's Webfleet account, user and password (CompanyConfig.TOM_TOM_WEBFLEET_*), which
-    /// the settings form carries over unchanged.
+    /// The company's Webfleet account, user and password (CompanyConfig.TOM_TOM_WEBFLEET_*, saved by
+    /// UpdateConfigWebfleet), which the settings form carries over unchanged.
     /// </summary>
     public class TomTom_Configuracion : XtraForm
     {
@@ -58,13 +58,12 @@ namespace Capa_Presentacion.Modulos.Integraciones.TomTom
 
         private void BtAceptar_Click(object sender, EventArgs e)
         {
-            // The rest of the stored configuration is written back as it is.
             CompanyConfig cc = new ConsultaCompanyConfig().CargarFicha(Globals.ID_COMPANY);
             cc.ID_COMPANY = Globals.ID_COMPANY;
             cc.TOM_TOM_WEBFLEET_CUENTA = TxtCuenta.Text;
             cc.TOM_TOM_WEBFLEET_USUARIO = TxtUsuario.Text;
             cc.TOM_TOM_WEBFLEET_PASSWORD = TxtPassword.Text;
-            if (cc.Update() == 1) Close();
+            if (cc.UpdateConfigWebfleet() == 1) Close();
             else Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error);
         }
     }
