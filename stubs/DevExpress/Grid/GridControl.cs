@@ -473,7 +473,9 @@ namespace DevExpress.XtraGrid
             if (!v.RaiseValidating(ref value)) return;
             try { v.SetRowCellValue(h, c, value); }
             catch (Exception ex) when (ex is FormatException || ex is ArgumentException || ex is InvalidCastException) { return; }
-            if (IsCheck(c) && c.ColumnEdit is RepositoryItemCheckEdit rc) rc.RaiseCheckedChanged(v);
+            // the handlers get the cell's in-place check box, as the grid's editor, with the new state
+            if (IsCheck(c) && c.ColumnEdit is RepositoryItemCheckEdit rc)
+                using (var editor = new DevExpress.XtraEditors.CheckEdit()) { editor.Checked = rc.CheckStateOf(value) == CheckState.Checked; rc.RaiseCheckedChanged(editor); }
         }
 
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
