@@ -20,8 +20,7 @@ namespace Tests
     {
         static T Control<T>(Form f, string nombre) where T : Control => (T)f.Controls.Find(nombre, true).Single();
         static DataTable Tabla(Form f, string grid) => (DataTable)Control<DevExpress.XtraGrid.GridControl>(f, grid).DataSource;
-        static void Pulsar(Form f, string boton) => Pulsar(Control<Control>(f, boton));
-        static void Pulsar(Control boton) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(boton, new object[] { EventArgs.Empty });
+        static void Pulsar(Form f, string boton) => Pantallas.Pulsar(Control<Control>(f, boton));
 
         static ServicioDiscrecional Servicio(DateTime salida, DateTime llegada, string descripcion, int vehiculo = 0, int conductor = 0)
         {
@@ -214,7 +213,7 @@ namespace Tests
             var servicio = Servicio(DateTime.Today.AddHours(7), DateTime.Today.AddHours(9), "TACTIL", 0, conductor);
             DataTable servicios = null;
             using (var menu = Pantallas.Abrir(new Frm_Touch_Menu(conductor)))
-                Pantallas.Dialogo<Frm_Touch_CierreServicios>(() => Pulsar(menu.Controls[0].Controls.Cast<Control>().Single(c => (string)c.Tag == "tCierreServicios")), f => servicios = Tabla(f, "GridServicios"));
+                Pantallas.Dialogo<Frm_Touch_CierreServicios>(() => Pantallas.Pulsar(menu.Controls[0].Controls.Cast<Control>().Single(c => (string)c.Tag == "tCierreServicios")), f => servicios = Tabla(f, "GridServicios"));
             Assert.Equal(servicio.COD_SERV_DISCRE, Convert.ToInt32(servicios.Rows.Cast<DataRow>().Single()["CODIGO"]));
             using (var f = Pantallas.Abrir(new Frm_Touch_CierreServiciosDetalle(conductor, "DISCRE", servicio.COD_SERV_DISCRE, servicio.SERIE_FACT)))
             {

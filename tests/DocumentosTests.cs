@@ -189,13 +189,11 @@ namespace Tests
             finally { timer.Dispose(); }
         }
 
-        static object Campo(object form, string nombre) => form.GetType().GetField(nombre, Campos).GetValue(form);
-
         static void Buscar(System.Windows.Forms.Form form, DateTime dia)
         {
-            ((DevExpress.XtraEditors.DateEdit)Campo(form, "TxtFechaIni")).DateTime = dia;
-            ((DevExpress.XtraEditors.DateEdit)Campo(form, "TxtFechaFin")).DateTime = dia;
-            ((System.Windows.Forms.Button)Campo(form, "BtBuscar")).PerformClick();
+            Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(form, "TxtFechaIni").DateTime = dia;
+            Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(form, "TxtFechaFin").DateTime = dia;
+            Pantallas.Campo<System.Windows.Forms.Button>(form, "BtBuscar").PerformClick();
         }
 
         [Fact]
@@ -212,10 +210,10 @@ namespace Tests
                 using (var form = Pantallas.Abrir(new Capa_Presentacion.Modulos.Facturacion.EnlaceContable.Frm_Enlace_Contable()))
                 {
                     Buscar(form, dia);
-                    var facturas = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(form, "gvFacturas");
+                    var facturas = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvFacturas");
                     Assert.Equal(1, facturas.RowCount);
                     Assert.Equal("N", facturas.GetRowCellValue(0, "CC_CLIENTE"));
-                    var traspasar = (System.Windows.Forms.Button)Campo(form, "BtTraspasarFacturas");
+                    var traspasar = Pantallas.Campo<System.Windows.Forms.Button>(form, "BtTraspasarFacturas");
                     Responder(form, traspasar.PerformClick, carpeta);
                     Assert.False(File.Exists(carpeta + "\\Sage_50.txt"));
 
@@ -232,7 +230,7 @@ namespace Tests
                 using (var form = Pantallas.Abrir(new Capa_Presentacion.Modulos.Facturacion.EnlaceContable.Frm_Enlace_Contable()))
                 {
                     Buscar(form, dia);
-                    Assert.Equal(0, ((DevExpress.XtraGrid.Views.Grid.GridView)Campo(form, "gvFacturas")).RowCount);
+                    Assert.Equal(0, Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvFacturas").RowCount);
                 }
             }
             finally { Entorno.Sql("UPDATE EMPRESA SET SOFT_CONTABILIDAD=NULL WHERE ID_COMPANY=@ID_COMPANY"); }
@@ -252,9 +250,9 @@ namespace Tests
                 using (var form = Pantallas.Abrir(new Capa_Presentacion.Modulos.Facturacion.EnlaceContable.Frm_EnlaceContable()))
                 {
                     Buscar(form, dia);
-                    Assert.Equal(1, ((DevExpress.XtraGrid.Views.Grid.GridView)Campo(form, "gvConsulta")).RowCount);
-                    ((System.Windows.Forms.Control)Campo(form, "TxtRutaDirectorioEnlaceContable")).Text = carpeta;
-                    Responder(form, ((System.Windows.Forms.Button)Campo(form, "BtTraspasar")).PerformClick, carpeta);
+                    Assert.Equal(1, Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvConsulta").RowCount);
+                    Pantallas.Campo<System.Windows.Forms.Control>(form, "TxtRutaDirectorioEnlaceContable").Text = carpeta;
+                    Responder(form, Pantallas.Campo<System.Windows.Forms.Button>(form, "BtTraspasar").PerformClick, carpeta);
                 }
                 Assert.Equal(carpeta, new ConsultaEmpresa().RecuperarPathTraspasoContable(Globals.Empresa_Activa));
                 Assert.StartsWith("43000002    CLIENTE CONTABLE  ", File.ReadAllLines(carpeta + "\\XSubCta.txt").Single());

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Capa_Negocio;
 using Capa_Presentacion.Comunes;
@@ -18,8 +17,6 @@ namespace Tests
     {
         static readonly string Carpeta = Path.Combine(Path.GetTempPath(), "exportacion-tests");
 
-        static T Campo<T>(object o, string nombre) => (T)o.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
-        static void Pulsar(object boton) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(boton, new object[] { EventArgs.Empty });
 
         /// <summary>
         /// Runs accion; each modal dialog it opens goes once to respuesta (which fills it and returns the button to press, or null to close it).
@@ -40,7 +37,7 @@ namespace Tests
                 if (veces > 0) return;
                 var boton = respuesta(f);
                 if (boton == null) f.Close();
-                else f.BeginInvoke((Action)(() => Pulsar(boton)));
+                else f.BeginInvoke((Action)(() => Pantallas.Pulsar(boton)));
             };
             timer.Start();
             try { accion(); }
@@ -86,7 +83,7 @@ namespace Tests
                         exportar.TxtDirectorio.Text = Carpeta;
                         exportar.TxtNombreArchivo.Text = nombre;
                         exportar.CboTipo.EditValue = formato;
-                        return Campo<Control>(exportar, "BtAceptar");
+                        return Pantallas.Campo<Control>(exportar, "BtAceptar");
                     }
                     if (f is Frm_Motivo)
                     {
@@ -116,7 +113,7 @@ namespace Tests
                     if (!(f is Frm_Exportar exportar)) return null;
                     exportar.TxtDirectorio.Text = Carpeta;
                     exportar.TxtNombreArchivo.Text = "sinmotivo";
-                    return Campo<Control>(exportar, "BtAceptar");
+                    return Pantallas.Campo<Control>(exportar, "BtAceptar");
                 }, grid.ExportarDatos);
             Assert.False(File.Exists(Path.Combine(Carpeta, "sinmotivo.xlsx")));
             Assert.Equal(exportaciones, new ConsultaExportacionUsuario().ConsultaGrid().Rows.Count);
@@ -136,9 +133,9 @@ namespace Tests
                     exportar.TxtDirectorio.Text = Carpeta;
                     exportar.TxtNombreArchivo.Text = "ingresos";
                     exportar.CboTipo.EditValue = "2";
-                    return Campo<Control>(exportar, "BtAceptar");
-                }, () => { Pantallas.Abrir(pantalla); Pulsar(Campo<Control>(pantalla, "BtExportar")); });
-                var hoja = Campo<DevExpress.XtraSpreadsheet.SpreadsheetControl>(pantalla, "spreadsheetIngresosVSGastos").Document.Worksheets[0];
+                    return Pantallas.Campo<Control>(exportar, "BtAceptar");
+                }, () => { Pantallas.Abrir(pantalla); Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtExportar")); });
+                var hoja = Pantallas.Campo<DevExpress.XtraSpreadsheet.SpreadsheetControl>(pantalla, "spreadsheetIngresosVSGastos").Document.Worksheets[0];
                 var filas = Filas(ruta);
                 Assert.Equal(hoja.GetUsedRange().RowCount, filas.Count);
                 for (int f = 0; f < filas.Count; f++)
@@ -162,8 +159,8 @@ namespace Tests
 
             using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.Sistema.Frm_Configuraciones()))
             {
-                Campo<Control>(pantalla, "TxtRutaAsistente").Text = ruta;
-                Dialogos(f => null, () => Pulsar(Campo<Control>(pantalla, "BtImportarAsistente")));
+                Pantallas.Campo<Control>(pantalla, "TxtRutaAsistente").Text = ruta;
+                Dialogos(f => null, () => Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtImportarAsistente")));
             }
             var asistente = new ConsultaAsistente().CargarFicha(cod);
             Assert.Equal("ASISTENTE IMPORTADO", asistente.NOMBRE);
@@ -197,8 +194,8 @@ namespace Tests
             {
                 using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_PublicarNominas()))
                 {
-                    Dialogos(f => ElegirArchivo(f, ruta), () => Pulsar(Campo<Control>(pantalla, "BtSeleccionarArchivo")));
-                    var filas = ((DataTable)Campo<DevExpress.XtraGrid.GridControl>(pantalla, "GridConductores").DataSource).Rows.Cast<DataRow>()
+                    Dialogos(f => ElegirArchivo(f, ruta), () => Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtSeleccionarArchivo")));
+                    var filas = ((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(pantalla, "GridConductores").DataSource).Rows.Cast<DataRow>()
                         .Where(r => Convert.ToInt32(r["COD_CONDUCTOR"]) >= cod).OrderBy(r => r["COD_CONDUCTOR"]).Select(r => r["NOMINA"]).ToList();
                     Assert.Equal(2, PdfSharp.Pdf.IO.PdfReader.Open((string)filas[0], PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);
                     Assert.Equal(new[] { "hoja 1", "hoja 2" }, TextoPdf((string)filas[0]).Split('\n').Select(t => t.Substring(t.Length - 6)));
@@ -225,8 +222,8 @@ namespace Tests
                     Assert.Equal(pantalla.TxtFirmaMail.Text, editor.TxtTexto.Text);
                     editor.TxtTexto.AppendText("\nReservas");
                     return f.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.DialogResult == DialogResult.None);
-                }, () => Pulsar(Campo<Control>(pantalla, "BtModificarCuentaCorreo")));
-                Pulsar(Campo<Control>(pantalla, "BtAceptar"));
+                }, () => Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtModificarCuentaCorreo")));
+                Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtAceptar"));
             }
             string firma = new ConsultaEmpresaConfigMail().CargarFicha(Globals.Empresa_Activa, id).FIRMA;
             Assert.Contains("Transportes Prueba<br>Reservas", firma);

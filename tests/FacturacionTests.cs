@@ -373,14 +373,12 @@ namespace Tests
             Func<string> liquidado = () => new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, "A").COD_FACTURA_PRO;
             Assert.Equal(codFactura, liquidado());
             // Frm_Factura_Colaborador (the list's double-click): marked received on a date and saved
-            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
             using (var ficha = Pantallas.Abrir(new Frm_Factura_Colaborador(codFactura, Globals.Empresa_Activa, "A")))
             {
-                Func<string, object> campo = n => ficha.GetType().GetField(n, flags).GetValue(ficha);
-                Assert.Equal(colaborador.NOMBRE, ((Control)campo("TxtCliNombre")).Text);
-                ((DevExpress.XtraEditors.CheckEdit)campo("ChkRecibida")).Checked = true;
-                ((DevExpress.XtraEditors.DateEdit)campo("TxtFechaRecepcion")).DateTime = dia.AddDays(9);
-                typeof(Control).GetMethod("OnClick", flags).Invoke(campo("BtAceptar"), new object[] { EventArgs.Empty });
+                Assert.Equal(colaborador.NOMBRE, Pantallas.Campo<Control>(ficha, "TxtCliNombre").Text);
+                Pantallas.Campo<DevExpress.XtraEditors.CheckEdit>(ficha, "ChkRecibida").Checked = true;
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(ficha, "TxtFechaRecepcion").DateTime = dia.AddDays(9);
+                Pantallas.Pulsar(Pantallas.Campo<Control>(ficha, "BtAceptar"));
             }
             Assert.Equal(dia.AddDays(9), consulta.CargarFicha(codFactura, Globals.Empresa_Activa, "A").FECHA_RECEPCION);
             Assert.Equal(1, consulta.ContarFacturas(new Dictionary<string, object>(filtros) { { "PAGADO", "S" } }));
@@ -446,15 +444,14 @@ namespace Tests
             var flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
             using (var frm = Pantallas.Abrir(new Frm_RepartoCobros()))
             {
-                Func<string, object> campo = n => frm.GetType().GetField(n, flags).GetValue(frm);
-                Action<string> pulsar = n => typeof(Control).GetMethod("OnClick", flags).Invoke(campo(n), new object[] { EventArgs.Empty });
-                ((Control)campo("TxtCodCliente")).Text = cliente.COD_CLIENTE.ToString();
-                ((Control)campo("TxtDesCliente")).Text = cliente.NOMBRE;
+                Action<string> pulsar = n => Pantallas.Pulsar(Pantallas.Campo<Control>(frm, n));
+                Pantallas.Campo<Control>(frm, "TxtCodCliente").Text = cliente.COD_CLIENTE.ToString();
+                Pantallas.Campo<Control>(frm, "TxtDesCliente").Text = cliente.NOMBRE;
                 pulsar("BtBuscar");
-                var vista = (DevExpress.XtraGrid.Views.Grid.GridView)campo("gvFacturas");
+                var vista = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gvFacturas");
                 var dt = (DataTable)vista.GridControl.DataSource;
                 Assert.Equal(new[] { vieja, nueva }, dt.Rows.Cast<DataRow>().Select(r => (string)r["COD_FACTURA"]));
-                ((Control)campo("TxtImporte")).Text = "150";
+                Pantallas.Campo<Control>(frm, "TxtImporte").Text = "150";
                 for (int fila = 0; fila < 2; fila++)
                 {
                     // a tick in the check column: the grid raises the column's CheckedChanged with its in-place CheckEdit
@@ -464,10 +461,10 @@ namespace Tests
                 }
                 Assert.Equal(new object[] { "S", 100m, "P", 50m }, dt.Rows.Cast<DataRow>().SelectMany(r => new[] { r["PAGADO_RESULTADO"], Convert.ToDecimal(r["REPARTIDO_RESULTADO"]) }));
 
-                ((Control)campo("TxtCodFormaCobro")).Text = "1";
-                ((DevExpress.XtraEditors.DateEdit)campo("TxtFechaCobro")).DateTime = new DateTime(2026, 2, 1);
+                Pantallas.Campo<Control>(frm, "TxtCodFormaCobro").Text = "1";
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(frm, "TxtFechaCobro").DateTime = new DateTime(2026, 2, 1);
                 pulsar("BtAceptar");
-                while (((BackgroundWorker)campo("bw")).IsBusy) Application.DoEvents();
+                while (Pantallas.Campo<BackgroundWorker>(frm, "bw").IsBusy) Application.DoEvents();
             }
             var consulta = new ConsultaFacturaCabecera();
             Assert.Equal(new[] { "S", "P" }, new[] { vieja, nueva }.Select(f => consulta.CargarFicha(f).PAGADO));
@@ -493,20 +490,19 @@ namespace Tests
             var flags = BindingFlags.Instance | BindingFlags.NonPublic;
             using (var frm = Pantallas.Abrir(new Frm_Facturacion()))
             {
-                Func<string, object> campo = n => frm.GetType().GetField(n, flags).GetValue(frm);
-                Action<string, string> salir = (n, texto) => { ((Control)campo(n)).Text = texto; frm.GetType().GetMethod(n + "_Leave", flags).Invoke(frm, new[] { campo(n), EventArgs.Empty }); };
-                ((DevExpress.XtraEditors.DateEdit)campo("TxtFechaFactura")).DateTime = new DateTime(ano, 5, 31);
+                Action<string, string> salir = (n, texto) => { var c = Pantallas.Campo<Control>(frm, n); c.Text = texto; frm.GetType().GetMethod(n + "_Leave", flags).Invoke(frm, new object[] { c, EventArgs.Empty }); };
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(frm, "TxtFechaFactura").DateTime = new DateTime(ano, 5, 31);
                 salir("TxtCodSerieFactura", "7");
                 salir("TxtCodCliente", cliente.COD_CLIENTE.ToString());
-                ((DevExpress.XtraEditors.CheckEdit)campo("ChkDiscrecionales")).Checked = true;
+                Pantallas.Campo<DevExpress.XtraEditors.CheckEdit>(frm, "ChkDiscrecionales").Checked = true;
                 // the pre-invoice list (or a refusal) is shown and closed
                 using (var timer = new Timer { Interval = 100 })
                 {
                     timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && f.Modal).ToList()) f.DialogResult = DialogResult.Cancel; };
                     timer.Start();
-                    typeof(Control).GetMethod("OnClick", flags).Invoke(campo("BtListadoDePrefacturacion"), new object[] { EventArgs.Empty });
+                    Pantallas.Pulsar(Pantallas.Campo<Control>(frm, "BtListadoDePrefacturacion"));
                 }
-                Assert.Equal("PREFACTURACION", frm.GetType().GetField("Estado", flags).GetValue(frm));
+                Assert.Equal("PREFACTURACION", Pantallas.Campo<string>(frm, "Estado"));
                 frm.Close();
             }
             DataRow prefactura = new Facturacion().ResultadosDelProceso().Rows.Cast<DataRow>().Single();

@@ -108,40 +108,39 @@ namespace Tests
 
             using (var form = Pantallas.Abrir(new Frm_Nomina_Importacion()))
             {
-                Func<string, object> campo = n => typeof(Frm_Nomina_Importacion).GetField(n, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
                 Action<string> llamar = n => typeof(Frm_Nomina_Importacion).GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
                 form.TxtExcelImputacionCostes.Text = excel;
                 form.TxtPdfNominas.Text = pdf;
                 llamar("CargarVistaPreviaExcel");
                 // The columns dropped on their concepts (GvVistaPreviaExcel_DragObjectDrop)
-                foreach (DataRow r in ((DataTable)((DevExpress.XtraGrid.GridControl)campo("GridColumnas")).DataSource).Rows)
+                foreach (DataRow r in ((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(form, "GridColumnas").DataSource).Rows)
                     r["INDICE_COLUMNA"] = (string)r["COD_ELEMENTO"] == "NIF" ? "DNI" : "C" + ((string)r["COD_ELEMENTO"]).Replace("COD_NOMINA_CONCEPTO_", "");
                 llamar("CargarVistaPreviaNominas");
                 // Two drivers with the same NIF: the second step is refused until one is left
-                var pasos = (DevExpress.XtraTab.XtraTabControl)campo("xtraTabControl1");
-                Assert.NotNull(Pantallas.Dialogo<Uc_MessageBox>(() => pasos.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)campo("TabPaso2")));
-                Assert.Same(campo("TabPaso1"), pasos.SelectedTabPage);
+                var pasos = Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
+                Assert.NotNull(Pantallas.Dialogo<Uc_MessageBox>(() => pasos.SelectedTabPage = Pantallas.Campo<DevExpress.XtraTab.XtraTabPage>(form, "TabPaso2")));
+                Assert.Same(Pantallas.Campo<object>(form, "TabPaso1"), pasos.SelectedTabPage);
                 Assert.Equal(1, duplicado.Delete());
                 llamar("CargarVistaPreviaNominas");
-                DataRow previa = ((DataTable)((DevExpress.XtraGrid.GridControl)campo("GridVistaPreviaNominas")).DataSource).Rows.Cast<DataRow>().Single();
+                DataRow previa = ((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(form, "GridVistaPreviaNominas").DataSource).Rows.Cast<DataRow>().Single();
                 Assert.Equal(conductor.COD_CONDUCTOR, previa["COD_CONDUCTOR"]);
                 Assert.Equal(1300m, previa["COSTE_EMPRESA"]);
                 Assert.Equal(300m, previa["COD_NOMINA_CONCEPTO_2"]);
 
-                pasos.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)campo("TabPaso2");
-                ((Control)campo("TxtDescripcion")).Text = "NOMINA IMPORTADA";
-                ((Control)campo("TxtCodCategoria")).Text = categoria.COD_CATEGORIA.ToString();
-                ((Control)campo("TxtDesCategoria")).Text = categoria.DESCRIPCION;
-                ((DevExpress.XtraEditors.DateEdit)campo("TxtFechaPublicacion")).DateTime = DateTime.Today;
-                pasos.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)campo("TabPaso3");
-                DataRow final = ((DataTable)((DevExpress.XtraGrid.GridControl)campo("GridFinal")).DataSource).Rows.Cast<DataRow>().Single();
+                pasos.SelectedTabPage = Pantallas.Campo<DevExpress.XtraTab.XtraTabPage>(form, "TabPaso2");
+                Pantallas.Campo<Control>(form, "TxtDescripcion").Text = "NOMINA IMPORTADA";
+                Pantallas.Campo<Control>(form, "TxtCodCategoria").Text = categoria.COD_CATEGORIA.ToString();
+                Pantallas.Campo<Control>(form, "TxtDesCategoria").Text = categoria.DESCRIPCION;
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(form, "TxtFechaPublicacion").DateTime = DateTime.Today;
+                pasos.SelectedTabPage = Pantallas.Campo<DevExpress.XtraTab.XtraTabPage>(form, "TabPaso3");
+                DataRow final = ((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(form, "GridFinal").DataSource).Rows.Cast<DataRow>().Single();
                 Assert.Equal(Path.Combine(Globals.TEMP_PATH_IMPRESIONES, "nomina_1_union.pdf"), final["NOMINA"]);
                 using (var unidas = UglyToad.PdfPig.PdfDocument.Open((string)final["NOMINA"]))
                     Assert.Equal(new[] { "NOMINA DE " + nif, "HOJA 2 DE " + nif }, unidas.GetPages().Select(pagina => pagina.Text));
 
                 Pantallas.Dialogo<Uc_MessageBox>(() =>
                 {
-                    ((Button)campo("BtImportar")).PerformClick();
+                    Pantallas.Campo<Button>(form, "BtImportar").PerformClick();
                     for (var fin = DateTime.Now.AddSeconds(30); !form.IsDisposed && DateTime.Now < fin; System.Threading.Thread.Sleep(20)) Application.DoEvents();
                 });
             }

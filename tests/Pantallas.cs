@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Capa_Negocio;
 using Capa_Presentacion.Modulos.MantPrincipales.Cliente;
@@ -17,6 +18,12 @@ namespace Tests
             Application.DoEvents();
             return form;
         }
+
+        /// <summary>The object's field (a screen's control, usually private) by its name.</summary>
+        public static T Campo<T>(object o, string nombre) => (T)o.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
+
+        /// <summary>Clicks the control through its OnClick, as a click of the mouse does.</summary>
+        public static void Pulsar(Control boton) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(boton, new object[] { EventArgs.Empty });
 
         /// <summary>Double-clicks the row's first visible cell, as the mouse does on the grid.</summary>
         public static void DobleClic(DevExpress.XtraGrid.GridControl grid, int fila)

@@ -335,11 +335,10 @@ namespace Tests
 
             using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Compass.Frm_EnRuta_Notificacion(sitio.COD_ENRUTA)))
             {
-                Func<string, object> campo = nombre => pantalla.GetType().GetField(nombre, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pantalla);
-                ((DevExpress.XtraEditors.MemoEdit)campo("TxtNotificacion")).Text = "SIN CLASE EL LUNES";
-                ((DevExpress.XtraEditors.CheckEdit)campo("ChkNotificacionGenerica")).Checked = false;
-                ((DevExpress.XtraGrid.Views.Grid.GridView)campo("gvRutas")).SetRowCellValue(0, "SELECCIONADO", 1);
-                ((DevExpress.XtraEditors.SimpleButton)campo("BtAceptar")).PerformClick();
+                Pantallas.Campo<DevExpress.XtraEditors.MemoEdit>(pantalla, "TxtNotificacion").Text = "SIN CLASE EL LUNES";
+                Pantallas.Campo<DevExpress.XtraEditors.CheckEdit>(pantalla, "ChkNotificacionGenerica").Checked = false;
+                Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(pantalla, "gvRutas").SetRowCellValue(0, "SELECCIONADO", 1);
+                Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(pantalla, "BtAceptar").PerformClick();
             }
             int aviso = new ConsultaEnRutaNotificaciones().RecuperaId(sitio.COD_ENRUTA);
             Assert.Equal("SIN CLASE EL LUNES", new ConsultaEnRutaNotificaciones().CargarFicha(sitio.COD_ENRUTA, aviso).NOTIFICACION);
@@ -500,10 +499,9 @@ namespace Tests
             using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.Integraciones.Fomento.Frm_RegistroComunicacionVTC()))
             {
                 var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                Func<string, object> campo = nombre => pantalla.GetType().GetField(nombre, flags).GetValue(pantalla);
                 pantalla.TxtFecha.DateTime = dia;
-                ((DevExpress.XtraEditors.SimpleButton)campo("BtBuscar")).PerformClick();
-                var vista = (DevExpress.XtraGrid.Views.Grid.GridView)campo("gvServicios");
+                Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(pantalla, "BtBuscar").PerformClick();
+                var vista = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(pantalla, "gvServicios");
                 Action<int, int> marcar = (i, valor) => vista.SetRowCellValue(Enumerable.Range(0, vista.RowCount).Single(f => Convert.ToInt32(vista.GetRowCellValue(f, "CODIGO")) == servicios[i].COD_SERV_DISCRE), "SELECCIONADO", valor);
                 marcar(0, 1);
                 marcar(1, 1);
