@@ -164,6 +164,34 @@ namespace Tests
         }
 
         [Fact]
+        public void AltaCompany_CreaLaCompanyEnAmbasBasesDeDatos()
+        {
+            // Frm_Auth.Aceptar (BtAltaCompany, company 9999): Company.Insert writes AUTH, CONFIG and the read-only tables in one transaction
+            // on the authorisation database while STORED_ALTA_COMPANY creates the company in its own database in another; then Company.Delete
+            var company = new Capa_Negocio.Administracion.Company { ID_COMPANY = 7703, PAIS = "ES" };
+            company.AUTH.ID_COMPANY = company.CONFIG.ID_COMPANY = 7703; company.AUTH.COD_EMP = "NUEVA7703"; company.AUTH.TIPO_EMPRESA = "E";
+            company.AUTH.ID_SERVIDOR = company.AUTH.ID_SERVIDOR_ALMACENAMIENTO = Entorno.ID_COMPANY; company.AUTH.FECHA_EXP = DateTime.Today.AddYears(1);
+            Globals.ID_COMPANY = 9999;
+            try
+            {
+                Assert.True(company.Insert(true, false, null));
+                Assert.True(new Login().ExisteCodEmpresa("NUEVA7703"));
+                Assert.Contains("FACTURA_CABECERA", new ConsultaAuthTablasStoredsReadonly().ListTablasStoredsReadOnly(7703));
+                Assert.Equal("LOCAL", new Capa_Negocio.Administracion.ConsultaAuth().RecuperaServidorAlmacenamiento(7703).Rows[0]["TIPO"]);
+                Globals.ID_COMPANY = 7703;
+                Assert.True(new ConsultaEmpresa().Existe(1));
+                Globals.ID_COMPANY = 9999;
+                Assert.True(company.Delete());
+                Assert.False(new Login().ExisteCodEmpresa("NUEVA7703"));
+            }
+            finally
+            {
+                Globals.ID_COMPANY = Entorno.ID_COMPANY;
+                Autorizacion("DELETE FROM AUTH_TABLAS_STOREDS_READONLY WHERE ID_COMPANY=7703; DELETE FROM CONFIG WHERE ID_COMPANY=7703; DELETE FROM AUTH WHERE ID_COMPANY=7703");
+            }
+        }
+
+        [Fact]
         public void CambioEmpresa_NoOfreceLasEmpresasProhibidasAlUsuario()
         {
             // Frm_Usuario's forbidden companies (UsuarioEmpresaProhibida); the company list of the login and BtCambioEmpresa (ConsultaEmpresa.CargarGrid(user))

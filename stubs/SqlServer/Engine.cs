@@ -172,7 +172,13 @@ public sealed partial class Engine : IDisposable
                 if (th.Message == null) throw LastError ?? new SqlError("THROW without a caught error.");
                 throw new SqlError(TdsWriter.Text(Eval(th.Message, f)), (int)TdsWriter.ToLong(Eval(th.ErrorNumber, f)));
             case BeginTransactionStatement:
-                if (tranCount++ == 0) { Exec("BEGIN IMMEDIATE", f); TransactionId = Interlocked.Increment(ref txCounter); }
+                // the write lock is taken on the connection's own database at once, on an attached one when written (BEGIN IMMEDIATE would lock them all)
+                if (tranCount++ == 0)
+                {
+                    Exec("BEGIN", f);
+                    try { Exec("DELETE FROM main.__identity WHERE 0", f); } catch { Exec("ROLLBACK", f); tranCount = 0; throw; }
+                    TransactionId = Interlocked.Increment(ref txCounter);
+                }
                 return Flow.Next;
             case CommitTransactionStatement:
                 if (tranCount == 0) throw new SqlError("The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.", 3902);
