@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Capa_Negocio;
 using DevExpress.XtraEditors;
 using Xunit;
+using static Tests.Pantallas;
 
 namespace Tests
 {
@@ -19,8 +20,6 @@ namespace Tests
     [Collection("BD")]
     public class SistemaTests
     {
-        static T Campo<T>(object o, string nombre) => (T)o.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-
         /// <summary>Runs accion closing the messages it shows.</summary>
         static T Cerrando<T>(Func<T> accion)
         {
@@ -31,7 +30,7 @@ namespace Tests
             finally { timer.Dispose(); }
         }
 
-        static void Pulsar(Form pantalla, string boton) => Cerrando(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Campo<Control>(pantalla, boton), new object[] { EventArgs.Empty }));
+        static void Pulsar(Form pantalla, string boton) => Cerrando(() => { Pantallas.Pulsar(Campo<Control>(pantalla, boton)); return 0; });
 
         static Usuario NuevoUsuario(string nombre, string contra)
         {
@@ -599,6 +598,45 @@ namespace Tests
                 Assert.Contains("Frm_Prueba_Con", indice);
                 Assert.DoesNotContain("Frm_Prueba_Sin", indice);
             }
+        }
+
+        [Fact]
+        public void ActualizacionesBD_LasPendientesDelServidorUnaVez()
+        {
+            // BtActualizarBD and the main window's start (Frm_Main.EjecutarActualizacionesBD): SentenciasSql runs the statements dated since the
+            // server's creation that its log lacks, in one transaction, and logs them for the server; the next run finds none pending
+            Autorizacion("UPDATE SERVIDORES SET FECHA_CREACION=@P0 WHERE ID=@ID", new DateTime(2020, 1, 1));
+            var grupo = new ClienteGrupo { COD_CLIENTE_GRUPO = new ConsultaClienteGrupo().RecuperaId() + 1, DESCRIPCION = "ANTES" };
+            Assert.Equal(1, grupo.Insert());
+            Autorizacion("INSERT INTO SENTENCIAS_SQL (ID, FECHA_EJECUCION, SENTENCIA) SELECT ISNULL(MAX(ID), 0) + 1, @P0, @P1 FROM SENTENCIAS_SQL", new DateTime(2023, 6, 1),
+                "UPDATE CLIENTE_GRUPO SET DESCRIPCION = 'TRAS SQL' WHERE ID_COMPANY = 7701 AND COD_CLIENTE_GRUPO = " + grupo.COD_CLIENTE_GRUPO);
+            int servidor = Globals.ServerID;
+            Globals.ServerID = Entorno.ID_COMPANY;
+            try
+            {
+                new Capa_Negocio.Administracion.SentenciasSql().EjecutarActualizacionesBD();
+                Assert.Equal("TRAS SQL", new ConsultaClienteGrupo().CargarFicha(grupo.COD_CLIENTE_GRUPO).DESCRIPCION);
+                grupo.DESCRIPCION = "DESPUES";
+                Assert.Equal(1, grupo.Update());
+                new Capa_Negocio.Administracion.SentenciasSql().EjecutarActualizacionesBD();
+                Assert.Equal("DESPUES", new ConsultaClienteGrupo().CargarFicha(grupo.COD_CLIENTE_GRUPO).DESCRIPCION);
+            }
+            finally { Globals.ServerID = servidor; }
+        }
+
+        [Fact]
+        public void Webfleet_SuAceptarGuardaLaCuenta()
+        {
+            // TomTom_Configuracion (the settings' Webfleet button): Aceptar saves the company's account, user and password
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Integraciones.TomTom.TomTom_Configuracion()))
+            {
+                Campo<TextEdit>(f, "TxtCuenta").Text = "CUENTA77";
+                Campo<TextEdit>(f, "TxtUsuario").Text = "USUARIO77";
+                Campo<TextEdit>(f, "TxtPassword").Text = "CLAVE77";
+                Pulsar(f, "BtAceptar");
+            }
+            CompanyConfig cc = new ConsultaCompanyConfig().CargarFicha(Globals.ID_COMPANY);
+            Assert.Equal(new[] { "CUENTA77", "USUARIO77", "CLAVE77" }, new[] { cc.TOM_TOM_WEBFLEET_CUENTA, cc.TOM_TOM_WEBFLEET_USUARIO, cc.TOM_TOM_WEBFLEET_PASSWORD });
         }
     }
 }
