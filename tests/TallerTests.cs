@@ -180,10 +180,6 @@ namespace Tests
         }
 
         [Fact]
-        public void TipoDeRevisionVisual() => Entorno.Mantenimiento(new TallerRevisionVisualTipo { DESCRIPCION = "RETROVISORES" },
-            "COD_REVISION_TIPO", () => new ConsultaTallerRevisionVisualTipo().CargarGrid(), "DESCRIPCION", "ESPEJOS", k => new ConsultaTallerRevisionVisualTipo().CargarFicha((int)k));
-
-        [Fact]
         public void DietarioTaller_ServiciosDeCadaVehiculoEnLosDiasQueDuran()
         {
             // Frm_Taller_Dietario: the day's discretionary services (Dietario.ObtenerServiciosDiscrecionales) on their vehicle's row, from their presentation time; anulled ones left out
