@@ -88,6 +88,7 @@ namespace Tests
             cerrar.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) f.Close(); };
             cerrar.Start();
             var principal = Pantallas.Abrir(new Frm_Main());
+            ThreadPool.GetAvailableThreads(out int libres, out _);
             try
             {
                 var paginas = principal.Controls.OfType<Control>().SelectMany(Todos).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Where(b => b.Tag is DevExpress.XtraBars.Ribbon.RibbonPage).ToList();
@@ -100,7 +101,7 @@ namespace Tests
                         .SelectMany(g => g.Controls.OfType<ToolStrip>()).SelectMany(t => t.Items.OfType<ToolStripItem>()).ToList();
                     foreach (var boton in botones.Where(b => b.Available && b.Enabled).SelectMany(Clicables).ToList())
                     {
-                        try { boton.PerformClick(); Application.DoEvents(); }
+                        try { boton.PerformClick(); Application.DoEvents(); Esperar(libres); }
                         // a browser or an outside program (videos, remote support) is not on the test machine
                         catch (Exception ex) when (!ex.StackTrace.Contains("System.Diagnostics.Process.Start")) { fallos.Add(pagina.Text + " / " + boton.Text + ": " + ex); }
                         catch (Exception) { }
@@ -134,6 +135,20 @@ namespace Tests
                 Application.ThreadException -= error;
                 Globals.Logout = false;
                 if (!principal.IsDisposed) principal.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Until a screen's background work (a BackgroundWorker, on the thread pool) is done, as a user waits for a screen to fill:
+        /// it queries on Globals.sqlConn, the connection the next screen's queries share.
+        /// </summary>
+        static void Esperar(int libres)
+        {
+            for (var hasta = DateTime.Now.AddSeconds(30); DateTime.Now < hasta; Thread.Sleep(20))
+            {
+                Application.DoEvents();
+                ThreadPool.GetAvailableThreads(out int ahora, out _);
+                if (ahora >= libres) break;
             }
         }
 

@@ -299,6 +299,7 @@ namespace Tests
             // Frm_Main's five-minute timer saves what InterfaceSQL counted (Log_Transferencias: the day's row, then added to it);
             // Frm_Log_Transferencia_Grid lists it in MB by day or by month
             const long MB = 1024 * 1024;
+            Autorizacion("DELETE FROM LOG_TRANSFERENCIA WHERE ID_COMPANY=@ID");  // the day's row of a session opened by another test
             var log = new Log_Transferencias();
             Assert.False(log.ExisteLog());
             Globals.Transferencia = 2 * MB;
