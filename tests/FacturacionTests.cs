@@ -221,12 +221,19 @@ namespace Tests
             var filtros = new Dictionary<string, object> { { "COD_CLIENTE", Entorno.Cliente() }, { "SERIE", "A" } };
             Func<DataRow> factura = () => new ConsultaFacturaCabeceraCobro().GestionCobros_FechaFactura(filtros, "RepartoCobros").Rows.Cast<DataRow>().Single(r => (string)r["COD_FACTURA"] == codFactura);
             var cobro = new FacturaCabeceraCobro { COD_FACTURA = codFactura, COD_EMPRESA = Globals.Empresa_Activa, SERIE = "A", ID_COBRO = 1, COD_FORMA_COBRO = 1, FECHA = new DateTime(2026, 5, 6), IMPORTE = 100m };
+            // Frm_Factura.ActualizarEstadoCobro: the invoice's paid state, as the database keeps it after each collection
+            Func<string> pagado = () => new ConsultaFacturaCabecera().CargarFicha(codFactura, Globals.Empresa_Activa, "A").PAGADO;
             Assert.Equal(1, cobro.Insert());
             Assert.Equal(200m, Convert.ToDecimal(factura()["PENDIENTE"]));
+            Assert.Equal("P", pagado());
+            cobro.IMPORTE = 300m;
+            Assert.Equal(1, cobro.Update());
+            Assert.Equal("S", pagado());
 
             Assert.True(cobro.Delete("COBRO DUPLICADO"));
             Assert.Equal(1, new ConsultaFacturaCabeceraCobroBorrado().Contar(new Dictionary<string, object> { { "COD_FACTURA", codFactura } }));
             Assert.Equal(300m, Convert.ToDecimal(factura()["PENDIENTE"]));
+            Assert.Equal("N", pagado());
             Assert.False(cobro.Delete("OTRA VEZ"));
         }
 

@@ -1,5 +1,5 @@
 // Stands in for SQL Server: runs T-SQL batches (parsed by ScriptDom) statement by statement on SQLite,
-// keeping variables, control flow, transactions, stored procedures and functions as SQL Server does.
+// keeping variables, control flow, transactions, stored procedures, functions and AFTER triggers as SQL Server does.
 using Microsoft.Data.Sqlite;
 using Microsoft.SqlServer.TransactSql.ScriptDom;
 using SQLitePCL;
@@ -201,6 +201,7 @@ public sealed partial class Engine : IDisposable
                 Functions.RegisterUdf(conn, this, fb.Name.BaseIdentifier.Value, Translator.Text(st));
                 return Flow.Next;
             case CreateTypeTableStatement ctt: SaveModule(ctt.Name.BaseIdentifier.Value, "T", st); return Flow.Next;
+            case CreateTriggerStatement ctr: SaveModule(ctr.TriggerObject.Name.BaseIdentifier.Value, "R", st); return Flow.Next;
             case CreateTypeStatement: return Flow.Next;
             case DropProcedureStatement dp:
                 foreach (var o in dp.Objects) Exec("DELETE FROM __procs WHERE name = @N", Frame1("@N", o.BaseIdentifier.Value));
@@ -255,7 +256,7 @@ public sealed partial class Engine : IDisposable
                     Exec($"CREATE {(ci.Unique ? "UNIQUE " : "")}INDEX IF NOT EXISTS [{table}_{ci.Name.Value}] ON {tr.TableName(ci.OnName)} ({string.Join(", ", ci.Columns.Select(c => "[" + c.Column.MultiPartIdentifier.Identifiers.Last().Value + "]" + (c.SortOrder == SortOrder.Descending ? " DESC" : "")))})", f);
                     return Flow.Next;
                 }
-            case DropIndexStatement: case CreateStatisticsStatement: case UpdateStatisticsStatement: case CreateTriggerStatement: case CreateSchemaStatement: case GrantStatement: case DenyStatement:
+            case DropIndexStatement: case CreateStatisticsStatement: case UpdateStatisticsStatement: case CreateSchemaStatement: case GrantStatement: case DenyStatement:
                 return Flow.Next;
             case DropTableStatement dtb:
                 foreach (var o in dtb.Objects)
@@ -283,7 +284,9 @@ public sealed partial class Engine : IDisposable
             case InsertStatement or UpdateStatement or DeleteStatement:
                 {
                     var sql = tr.Emit(st);
-                    var r = Exec(sql, f, st is DeleteStatement ? "DELETE" : st is UpdateStatement ? "UPDATE" : "INSERT");
+                    string verb = st is DeleteStatement ? "DELETE" : st is UpdateStatement ? "UPDATE" : "INSERT";
+                    var trigger = Trigger(st, tr);
+                    var r = trigger == null ? Exec(sql, f, verb) : Capturing(trigger.Value.table, verb, () => Exec(sql, f, verb));
                     RowCount = r.changes;
                     if (st is InsertStatement ins && ins.InsertSpecification.Target is NamedTableReference nt)
                     {
@@ -291,6 +294,7 @@ public sealed partial class Engine : IDisposable
                         if (col != null && r.changes > 0)
                             LastIdentity = TdsWriter.ToLong(Exec($"SELECT [{col}] FROM {tr.TableName(nt.SchemaObject)} WHERE rowid = last_insert_rowid()", f).rows[0][0]);
                     }
+                    if (trigger != null) Fire(trigger.Value.body);
                     sink.Count(noCount ? null : r.changes);
                     return Flow.Next;
                 }
@@ -327,6 +331,46 @@ public sealed partial class Engine : IDisposable
     {
         var f = Frame1("@N", name); f.Vars["@K"] = new Var { Value = kind }; f.Vars["@B"] = new Var { Value = Translator.Text(st) };
         Exec("INSERT OR REPLACE INTO __procs(name, kind, body) VALUES (@N, @K, @B)", f);
+    }
+
+    // ---------------------------------------------------------------- triggers
+
+    /// <summary>The AFTER trigger of a statement's target table (kept in __procs, kind 'R', under the table's name).</summary>
+    (string table, string body)? Trigger(TSqlStatement st, Translator tr)
+    {
+        var (target, from) = st switch
+        {
+            InsertStatement i => (i.InsertSpecification.Target, (FromClause)null),
+            UpdateStatement u => (u.UpdateSpecification.Target, u.UpdateSpecification.FromClause),
+            _ => (((DeleteStatement)st).DeleteSpecification.Target, ((DeleteStatement)st).DeleteSpecification.FromClause)
+        };
+        if (target is not NamedTableReference nt) return null;
+        var so = (from == null ? null : Translator.Tables(from).FirstOrDefault(x => x.Alias?.Value.Equals(nt.SchemaObject.BaseIdentifier.Value, StringComparison.OrdinalIgnoreCase) == true)?.SchemaObject) ?? nt.SchemaObject;
+        if (so.DatabaseIdentifier != null && !so.DatabaseIdentifier.Value.Equals(Database, StringComparison.OrdinalIgnoreCase)) return null;
+        var rows = Exec("SELECT body FROM __procs WHERE name = @N AND kind = 'R'", Frame1("@N", so.BaseIdentifier.Value)).rows;
+        return rows.Count == 0 ? null : (so.BaseIdentifier.Value, (string)rows[0][0]);
+    }
+
+    /// <summary>Runs a statement on a table with a trigger: a SQLite temp trigger copies the rows it changes
+    /// into the temp tables [inserted] (new rows) and [deleted] (old rows).</summary>
+    T Capturing<T>(string table, string verb, Func<T> run)
+    {
+        var cols = Columns(table);
+        string Copy(string row, string into) => $"INSERT INTO [{into}] SELECT {string.Join(", ", cols.Select(c => row + ".[" + c.name + "]"))};";
+        string def = string.Join(", ", cols.Select(c => $"[{c.name}] {c.type}"));
+        Exec($"DROP TABLE IF EXISTS temp.[inserted]; DROP TABLE IF EXISTS temp.[deleted]; CREATE TEMP TABLE [inserted] ({def}); CREATE TEMP TABLE [deleted] ({def}); " +
+            $"CREATE TEMP TRIGGER [__capture] AFTER {verb} ON [{table}] BEGIN {(verb != "DELETE" ? Copy("NEW", "inserted") : "")} {(verb != "INSERT" ? Copy("OLD", "deleted") : "")} END", null);
+        columnCache.Remove("inserted"); columnCache.Remove("deleted");
+        try { return run(); }
+        finally { Exec("DROP TRIGGER temp.[__capture]", null); }
+    }
+
+    /// <summary>A trigger's body, run once after its statement; it leaves @@ROWCOUNT, SCOPE_IDENTITY and NOCOUNT as they were.</summary>
+    void Fire(string body)
+    {
+        var (rc, id, nc, prev) = (RowCount, LastIdentity, noCount, sink); sink = new NullSink();
+        try { ExecList(((TriggerStatementBody)Translator.ParseOne(body)).StatementList.Statements, new Frame()); }
+        finally { (RowCount, LastIdentity, noCount, sink) = (rc, id, nc, prev); }
     }
 
     public string IdentityColumn(SchemaObjectName so)

@@ -142,6 +142,7 @@ public sealed class Translator
         switch (t.TokenType)
         {
             case TSqlTokenType.SingleLineComment: case TSqlTokenType.MultilineComment: return " ";
+            case TSqlTokenType.Exists: return " "; // written by its ExistsPredicate, which starts after it
             case TSqlTokenType.Variable when Live != null && Live.Contains(t.Text): return "tvar('" + t.Text + "')";
             case TSqlTokenType.Variable: return rename != null && rename.TryGetValue(t.Text, out var r) ? r : t.Text.ToUpperInvariant();
             case TSqlTokenType.UnicodeStringLiteral: return t.Text.Substring(1);
@@ -166,6 +167,7 @@ public sealed class Translator
         switch (f)
         {
             case SchemaObjectName so: return TableName(so);
+            case ExistsPredicate ep: return "EXISTS " + Default(ep);
             case NamedTableReference nt: return TableName(nt.SchemaObject) + (nt.Alias != null ? " AS [" + nt.Alias.Value + "]" : "");
             case ColumnReferenceExpression c when c.MultiPartIdentifier?.Count > 2:
                 return string.Join(".", c.MultiPartIdentifier.Identifiers.TakeLast(2).Select(x => "[" + x.Value + "]"));
@@ -427,7 +429,7 @@ public sealed class Translator
         return fc.TableReferences.Any(Walk);
     }
 
-    static IEnumerable<NamedTableReference> Tables(FromClause fc)
+    internal static IEnumerable<NamedTableReference> Tables(FromClause fc)
     {
         IEnumerable<NamedTableReference> Walk(TableReference r) => r switch
         {
