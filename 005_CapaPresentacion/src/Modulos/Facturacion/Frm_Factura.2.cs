@@ -330,7 +330,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
 
             if (objFactura.PAGADO == "P")
                 LbCobrada.Text = Utilidades.Traducir("tPagadoParcialmente");
-            else
+            else if (objFactura.PAGADO != "S")
                 LbCobrada.Text = Utilidades.Traducir("tPendienteDePago");
         }
 
