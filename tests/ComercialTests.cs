@@ -180,6 +180,7 @@ namespace Tests
         public void Presupuesto_LocalizarItinerarios()
         {
             // Frm_PresupuestoLocalizar_Filtro counts the budgets' itineraries matching its fields (ContarServicios); Frm_PresupuestoLocalizar_Grid lists them (ConsultaGridServicios)
+            Entorno.Sql("DELETE FROM PRESUPUESTO_SERVICIO WHERE ID_COMPANY = @ID_COMPANY AND DESCRIPCION = 'EXCURSION PEÑA CICLISTA'");
             Presupuesto presupuesto = NuevoPresupuesto("N", "PEÑA CICLISTA", new DateTime(2026, 10, 3));
             var filtros = new Dictionary<string, object> { { "DESCRIPCION", "CICLISTA" }, { "LUGAR_SALIDA", "MAYOR" }, { "NOMBRE_CLIENTE", "pena" }, { "ESTADO", 0 } };
             var consulta = new ConsultaPresupuestoServicio();

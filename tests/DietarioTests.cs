@@ -54,6 +54,7 @@ namespace Tests
         public void EntradaSalida_LlegadasYSalidasPorSuTipoDeServicio()
         {
             // Frm_Dietario_EntradaSalida: the services of the next hours (Dietario.ESObtenerServicios) split by the company's arrival and departure types
+            Entorno.Sql("DELETE FROM SERVICIO_TIPO WHERE ID_COMPANY = @ID_COMPANY AND COD_SERVICIO_TIPO IN ('LLEG', 'SAL')");
             Assert.Equal(1, new ServicioTipo { COD_SERVICIO_TIPO = "LLEG", DESCRIPCION = "LLEGADA" }.Insert());
             Assert.Equal(1, new ServicioTipo { COD_SERVICIO_TIPO = "SAL", DESCRIPCION = "SALIDA" }.Insert());
             Entorno.Sql("UPDATE COMPANY_CONFIG SET COD_SERVICIO_TIPO_ENTRADA = 'LLEG', COD_SERVICIO_TIPO_SALIDA = 'SAL' WHERE ID_COMPANY = @ID_COMPANY");
@@ -135,6 +136,7 @@ namespace Tests
         {
             // Frm_Dashboard_Trafico (BtPanelControl) fills its grids and charts from DashboardTrafico for the day
             var dia = new DateTime(2027, 2, 10);
+            Entorno.Sql("DELETE FROM SERV_DISCRE WHERE ID_COMPANY = @ID_COMPANY AND FECHA_SALIDA BETWEEN @P0 AND @P1", dia.AddDays(-2), dia.AddDays(4));
             int vehiculo = Vehiculo("7701PC", TipoDeVehiculo("MICROBUS"));
             Servicio(dia.AddHours(8), dia.AddHours(9), "PANEL 1", vehiculo);
             Servicio(dia.AddHours(8.5), dia.AddHours(10), "PANEL 2", vehiculo);
@@ -151,6 +153,7 @@ namespace Tests
             // Frm_CargaTrabajo (tCargaTrabajo) lists the week's services and sent budgets (CargaTrabajo); a double click opens the day's
             // occupation, Frm_CargaTrabajo_TipoVehiculo (tOcupacion), with each service's code taken from its ID
             DateTime dia = DateTime.Today.AddDays(3);
+            Entorno.Sql("DELETE FROM PRESUPUESTO_SERVICIO WHERE ID_COMPANY = @ID_COMPANY AND DESCRIPCION = 'PRESUPUESTADO'");
             var servicio = new ServicioDiscrecional { DESCRIPCION = "CARGA", COD_CLIENTE = Entorno.Cliente(), COD_VEHICULO_TIPO = TipoDeVehiculo("MIDIBUS"), FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(9), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(13) };
             Assert.Equal(1, servicio.Insert());
             var enviado = new Presupuesto { ESTADO = "E", CLI_NOMBRE = "CARGA", COD_CLIENTE = Entorno.Cliente(), FECHA_ALTA = DateTime.Today, VER_TOTAL = "S", SEGUIMIENTO = "N", COD_EMPRESA = Globals.Empresa_Activa };
@@ -178,6 +181,7 @@ namespace Tests
         {
             // Frm_CalendarioAltaDemanda (tPrevisionDemanda): the year's days of high demand (DiaAltaDemanda) in their type's colour (TIPO_ALTA_DEMANDA)
             var dia = new DiaAltaDemanda { FECHA = new DateTime(DateTime.Today.Year, 6, 10), COD_TIPO_ALTA_DEMANDA = "A", NOTAS = "FERIA" };
+            dia.Delete();
             Assert.Equal(1, dia.Insert());
             using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Frm_CalendarioAltaDemanda()))
                 Assert.Equal(new[] { System.Drawing.Color.Red.ToArgb(), System.Drawing.Color.White.ToArgb() }, new[] { "6_10", "6_11" }.Select(d => Control<Control>(f, d).BackColor.ToArgb()));
@@ -298,6 +302,7 @@ namespace Tests
         {
             // Frm_Touch_RevisionVehiculo: the driver's notes on the chosen vehicle, saved as a pending visual check (VehiculoRevisionVisual)
             int conductor = Conductor("CONDUCTOR REVISION"), vehiculo = Vehiculo("7701REV");
+            Entorno.Sql("DELETE FROM VEHICULO_REVISION_VISUAL WHERE ID_COMPANY = @ID_COMPANY AND NOTAS = 'RETROVISOR ROTO'");
             using (var f = Pantallas.Abrir(new Frm_Touch_RevisionVehiculo(conductor)))
             {
                 ElegirVehiculo(f, "BtBuscarVehiculo", vehiculo);
@@ -313,6 +318,7 @@ namespace Tests
         {
             // Frm_Touch_Repostaje_Grid: the driver's refuellings of the day; its Nuevo, Frm_Touch_Repostaje, saves one at the company's tank (VehiculoRepostaje); its Eliminar
             int conductor = Conductor("CONDUCTOR REPOSTAJE"), vehiculo = Vehiculo("7701REP");
+            Entorno.Sql("DELETE FROM DEPOSITO_GASOIL WHERE ID_COMPANY = @ID_COMPANY AND COD_DEPOSITO_GASOIL = 77");
             var deposito = new DepositoGasoil { COD_DEPOSITO_GASOIL = 77, DESCRIPCION = "DEPOSITO COCHERAS" };
             Assert.Equal(1, deposito.Insert());
             using (var f = Pantallas.Abrir(new Frm_Touch_Repostaje(conductor)))
@@ -375,6 +381,7 @@ namespace Tests
             // Frm_Touch_CierreServiciosDetalle_Incidencias: an incident of the service on its day, of the chosen type, pending (ServicioDiscrecionalIncidencia)
             int conductor = Conductor("CONDUCTOR INCIDENCIAS");
             var servicio = Servicio(new DateTime(2027, 2, 16, 8, 0, 0), new DateTime(2027, 2, 16, 10, 0, 0), "INCIDENCIAS", 0, conductor);
+            Entorno.Sql("DELETE FROM INCIDENCIA_TIPO WHERE ID_COMPANY = @ID_COMPANY AND COD_INCIDENCIA_TIPO = 'RETR'");
             Assert.Equal(1, new IncidenciaTipo { COD_INCIDENCIA_TIPO = "RETR", DESCRIPCION = "RETRASO" }.Insert());
             using (var f = Pantallas.Abrir(new Frm_Touch_CierreServiciosDetalle_Incidencias(conductor, "DISCRE", servicio.COD_SERV_DISCRE, servicio.SERIE_FACT)))
             {

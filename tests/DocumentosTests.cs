@@ -67,7 +67,7 @@ namespace Tests
                 WebRequest.DefaultWebProxy = new WebProxy(url);
                 // the company on a server the process serves; the demo company's day already done
                 Autorizacion("INSERT INTO SERVIDORES (ID, CAD_CONN) SELECT 1083, CAD_CONN FROM SERVIDORES WHERE ID=@ID; UPDATE AUTH SET ID_SERVIDOR=1083 WHERE ID_COMPANY=@ID;"
-                    + "INSERT INTO COMPANY_PARTE_TRABAJO_BACKUP VALUES (100, @HOY, 1);");
+                    + "DELETE FROM COMPANY_PARTE_TRABAJO_BACKUP WHERE FECHA=@HOY; INSERT INTO COMPANY_PARTE_TRABAJO_BACKUP VALUES (100, @HOY, 1);");
                 var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR:BACKUP", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
                 Assert.Equal(1, conductor.Insert());
                 var servicio = new ServicioDiscrecional { COD_SERV_DISCRE = new ConsultaServicioDiscrecional().RecuperaId() + 1, SERIE_FACT = "A", DESCRIPCION = "SERVICIO BACKUP", COD_CLIENTE = Entorno.Cliente(),

@@ -72,6 +72,7 @@ namespace Tests
         [Fact]
         public void Taller_OrdenesPorTipoDeTallerYMes()
         {
+            Entorno.Sql("DELETE FROM TALLER_ORDEN_TRABAJO WHERE ID_COMPANY=@ID_COMPANY AND FECHA_ENTRADA=@P0", new DateTime(2028, 6, 6));
             var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "2028TLL", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
             Assert.Equal(1, vehiculo.Insert());
             foreach (string tipo in new[] { "I", "I", "E" })
@@ -84,6 +85,7 @@ namespace Tests
         [Fact]
         public void Presupuestos_PorEstadoYMes()
         {
+            Entorno.Sql("DELETE FROM PRESUPUESTO WHERE ID_COMPANY=@ID_COMPANY AND CLI_NOMBRE='ESTADISTICA'");
             foreach (string estado in new[] { "A", "A", "R" })
                 Assert.Equal(1, new Presupuesto { ESTADO = estado, CLI_NOMBRE = "ESTADISTICA", COD_CLIENTE = Entorno.Cliente(), FECHA_ALTA = new DateTime(2028, 7, 7), VER_TOTAL = "S", SEGUIMIENTO = "N", COD_EMPRESA = Globals.Empresa_Activa }.Insert());
             DataTable dt = new Estadisticas().EstadosPresupuesto(2028, Globals.Empresa_Activa);

@@ -196,6 +196,7 @@ namespace Tests
             // Frm_LiquidacionColaborador_Beneficio (BtBeneficioColaborador): per collaborator, the client amounts of his vehicles' services (SERV_DISCRE_TOTALES),
             // what he charges, the difference and its share; the totals row's share is the total difference over the clients' total
             var dia = new DateTime(2032, 2, 2);
+            Entorno.Sql("DELETE FROM SERV_DISCRE WHERE ID_COMPANY=@ID_COMPANY AND FECHA_SALIDA=@P0", dia);
             Action<string, decimal, decimal> colaborador = (nombre, cliente, suyo) =>
             {
                 var p = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = nombre, COD_PROVEEDOR_GRUPO = 1 };

@@ -21,6 +21,7 @@ namespace Tests
         public void Cliente_AltaListadoModificacionYBaja()
         {
             // Frm_ClienteGrupo, then Frm_Cliente: the next code, Insert; Frm_Cliente_Grid.CargarDatos; Base_Eliminar sets ESTADO "I"
+            Entorno.Sql("DELETE FROM CLIENTE WHERE ID_COMPANY=@ID_COMPANY AND NOMBRE='CLIENTE PRUEBA'");
             var grupo = new ClienteGrupo { COD_CLIENTE_GRUPO = new ConsultaClienteGrupo().RecuperaId() + 1, DESCRIPCION = "GRUPO PRUEBA" };
             Assert.Equal(1, grupo.Insert());
             var consulta = new ConsultaCliente();

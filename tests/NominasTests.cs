@@ -27,6 +27,7 @@ namespace Tests
             // Frm_Nomina: Insert (next code of the company) with its concept amounts; Frm_Nomina_Filtro counts it and the staff screen lists it; Frm_Nomina_CostesDeNominas sums the months of the period
             var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR NOMINA", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
             Assert.Equal(1, conductor.Insert());
+            Entorno.Sql("DELETE FROM NOMINA_CONCEPTO_MAESTRO WHERE ID_COMPANY=@ID_COMPANY AND DESCRIPCION='PLUS NOCTURNIDAD'");
             var concepto = new NominaConceptoMaestro { COD_NOMINA_CONCEPTO = new ConsultaNominaConceptoMaestro().RecuperaId() + 1, DESCRIPCION = "PLUS NOCTURNIDAD", PERMITIR_MODIFICAR = false };
             Assert.Equal(1, concepto.Insert());
             Func<int, decimal, Nomina> nomina = (mes, importe) =>
