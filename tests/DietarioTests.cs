@@ -98,7 +98,9 @@ namespace Tests
         public void OnTime_TardeHastaQueElCierreTraeLaHora()
         {
             // Frm_Dietario_OnTime: the services around now; a stage whose time has passed with no closing shows "late", then the closing's time
-            var servicio = Servicio(DateTime.Now.AddMinutes(-10), DateTime.Now.AddHours(1), "PUNTUAL", Vehiculo("7701OT"), Conductor("CONDUCTOR ONTIME"));
+            DateTime salida = DateTime.Now.AddMinutes(-10);
+            if (salida.AddMinutes(-30).Date != salida.Date) salida = DateTime.Today.AddMinutes(-1);  // the screen puts the presentation on the departure's day
+            var servicio = Servicio(salida, DateTime.Now.AddHours(1), "PUNTUAL", Vehiculo("7701OT"), Conductor("CONDUCTOR ONTIME"));
             Entorno.Sql("DELETE FROM SERV_DISCRE_CIERRE WHERE ID_COMPANY = @ID_COMPANY AND COD_SERV_DISCRE = @P0", servicio.COD_SERV_DISCRE);
             using (var f = Pantallas.Abrir(new Frm_Dietario_OnTime()))
             {
