@@ -42,7 +42,8 @@ namespace Tests
             Globals.Empresa_Alias = company.COD_EMP;
             DataTable dt_conn = new Login().RecuperarDatosConexion(Globals.Empresa_Alias);
             Globals.TipoEmpresa = dt_conn.Rows[0]["TIPO_EMPRESA"].ToString();
-            Globals.sqlConn = new SqlConnection(Crypt.Decrypt(new ConsultaServidor().CargarFicha(company.ID_SERVIDOR).CAD_CONN, Globals.CryptPass));
+            Globals.tmpconnstring = Crypt.Decrypt(new ConsultaServidor().CargarFicha(company.ID_SERVIDOR).CAD_CONN, Globals.CryptPass);
+            Globals.sqlConn = new SqlConnection(Globals.tmpconnstring);
             Globals.sqlConnGPS = new SqlConnection(Globals.sqlConn.ConnectionString);
             Globals.AppDateFormat = Convert.ToString(dt_conn.Rows[0]["sAppDateFormat"]);
 

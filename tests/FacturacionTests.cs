@@ -62,7 +62,8 @@ namespace Tests
         public void LimiteDeCredito_CadaFacturaUnaVezAunqueTengaVariosCobros()
         {
             // 1100 with two collections of 300 leaves 500 pending: under a limit of 1000
-            var cliente = new Cliente { COD_CLIENTE = new ConsultaCliente().RecuperaId() + 1, NIF = "B12345674", NOMBRE = "CLIENTE LIMITE", COD_CLIENTE_GRUPO = new ConsultaCliente().CargarFicha(Entorno.Cliente()).COD_CLIENTE_GRUPO, COD_EMPRESA_FACT = Globals.Empresa_Activa, LIMITE_CREDITO = 1000 };
+            int grupo = new ConsultaCliente().CargarFicha(Entorno.Cliente()).COD_CLIENTE_GRUPO;  // the shared client first: it takes the next code
+            var cliente = new Cliente { COD_CLIENTE = new ConsultaCliente().RecuperaId() + 1, NIF = "B12345674", NOMBRE = "CLIENTE LIMITE", COD_CLIENTE_GRUPO = grupo, COD_EMPRESA_FACT = Globals.Empresa_Activa, LIMITE_CREDITO = 1000 };
             Assert.Equal(1, cliente.Insert());
             string codFactura = NuevaFactura(new DateTime(2026, 3, 11), 1100m);
             Entorno.Sql("UPDATE FACTURA_CABECERA SET COD_CLIENTE=@P0 WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@P1", cliente.COD_CLIENTE, codFactura);
@@ -230,8 +231,10 @@ namespace Tests
             Assert.Equal(1, cobro.Update());
             Assert.Equal("S", pagado());
 
+            Func<int> anulados = () => new ConsultaFacturaCabeceraCobroBorrado().Contar(new Dictionary<string, object> { { "COD_FACTURA", codFactura } });
+            int antes = anulados();
             Assert.True(cobro.Delete("COBRO DUPLICADO"));
-            Assert.Equal(1, new ConsultaFacturaCabeceraCobroBorrado().Contar(new Dictionary<string, object> { { "COD_FACTURA", codFactura } }));
+            Assert.Equal(antes + 1, anulados());
             Assert.Equal(300m, Convert.ToDecimal(factura()["PENDIENTE"]));
             Assert.Equal("N", pagado());
             Assert.False(cobro.Delete("OTRA VEZ"));

@@ -285,7 +285,7 @@ namespace Tests
         public void LogsAccesos_EntradasALaOficinaVirtualPorEmpresaYDiaSinLasDeVolcano()
         {
             // Frm_Log_Accesos: one row per company (GetIdCompanyDescripcion) and its accesses of the last 93 days by day and type (GetCompanyFechaAcceso)
-            Autorizacion("INSERT INTO LOG_OV (ID_COMPANY, USUARIO, TIPO, FECHA_HORA) VALUES (@ID, 'ANA', 'LOGIN_OV', @P0), (@ID, 'ANA', 'LOGIN_OV', @P0), (@ID, 'SOPORTE VOLCANO', 'SOPORTE', @P0), (@ID, 'ANA', 'ANTIGUO', @P1)", DateTime.Now, DateTime.Today.AddDays(-100));
+            Autorizacion("DELETE FROM LOG_OV WHERE ID_COMPANY=@ID; INSERT INTO LOG_OV (ID_COMPANY, USUARIO, TIPO, FECHA_HORA) VALUES (@ID, 'ANA', 'LOGIN_OV', @P0), (@ID, 'ANA', 'LOGIN_OV', @P0), (@ID, 'SOPORTE VOLCANO', 'SOPORTE', @P0), (@ID, 'ANA', 'ANTIGUO', @P1)", DateTime.Now, DateTime.Today.AddDays(-100));
             var login = new Login();
             Assert.Contains(login.GetIdCompanyDescripcion().Rows.Cast<DataRow>(), r => (int)r["ID_COMPANY"] == Entorno.ID_COMPANY && (string)r["COD_EMP"] == Entorno.COD_EMP);
             DataRow[] accesos = login.GetCompanyFechaAcceso(DateTime.Now.AddDays(-93), DateTime.Today).Rows.Cast<DataRow>().Where(r => (int)r["ID_COMPANY"] == Entorno.ID_COMPANY).ToArray();
