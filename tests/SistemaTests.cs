@@ -54,6 +54,7 @@ namespace Tests
 
             Assert.Equal(1, usuario.Delete());
             Assert.False(new ConsultaUsuario().Existe(usuario.COD_USUARIO));
+            Assert.False(permisos.ExisteRelacion(usuario.COD_USUARIO, UsuarioMantenimiento.PERMISO.CLIENTES));
         }
 
         [Fact]

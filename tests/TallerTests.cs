@@ -31,8 +31,10 @@ namespace Tests
             orden.ESTADO = "C";
             Assert.Equal(1, orden.Update());
             Assert.Equal("C", consulta.CargarFicha(orden.COD_TALLER_ORDEN_TRABAJO).ESTADO);
+            Assert.Equal(1, new TallerOrdenTrabajoOperacion { COD_TALLER_ORDEN_TRABAJO = orden.COD_TALLER_ORDEN_TRABAJO, DESCRIPCION = "PASTILLAS" }.Insert());
             Assert.Equal(1, orden.Delete());
             Assert.Equal(0, consulta.Contar(filtros));
+            Assert.Equal(0, new ConsultaTallerOrdenTrabajoOperacion().RecuperaId(orden.COD_TALLER_ORDEN_TRABAJO));
         }
 
         [Fact]
@@ -124,6 +126,7 @@ namespace Tests
             Assert.True(new ConsultaTallerPedidoArticulo().Existe(pedido.COD_TALLER_PEDIDO, 1));
             Assert.Equal(1, pedido.Delete());
             Assert.Equal(0, consulta.Contar(filtros));
+            Assert.False(new ConsultaTallerPedidoArticulo().Existe(pedido.COD_TALLER_PEDIDO, 1));
         }
 
         [Fact]
@@ -133,8 +136,7 @@ namespace Tests
             // Frm_TallerPedido adds up each article's receipts against the units asked
             var proveedor = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = "RECAMBIOS PARCIALES" };
             Assert.Equal(1, proveedor.Insert());
-            // (+2: a deleted order leaves its lines, here Pedido_AltaArticuloListadoYBaja's of article 1, to the next order taking its number)
-            var articulo = new TallerArticulo { COD_ARTICULO = new ConsultaTallerArticulo().RecuperaId() + 2, DESCRIPCION = "ESCOBILLAS", STOCK_REAL = 2 };
+            var articulo = new TallerArticulo { COD_ARTICULO = new ConsultaTallerArticulo().RecuperaId() + 1, DESCRIPCION = "ESCOBILLAS", STOCK_REAL = 2 };
             Assert.Equal(1, articulo.Insert());
             int cod = articulo.COD_ARTICULO;
             var pedido = new TallerPedido { FECHA = Dia, COD_PROVEEDOR = proveedor.COD_PROVEEDOR, ESTADO = "S", DESCRIPCION = "ESCOBILLAS", COD_USUARIO = Globals.LoggedUserID };

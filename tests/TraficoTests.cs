@@ -325,7 +325,6 @@ namespace Tests
         {
             // Frm_EnRuta_Grid / Frm_EnRuta: the travellers' app site, its routes (added once) and a notice for some of them (Frm_EnRuta_Notificacion)
             var sitio = new EnRuta { COD_ENRUTA = new ConsultaEnRuta().RecuperaId() + 1, DESCRIPCION = "COLEGIO", USUARIO = "colegio", PASS = "clave" };
-            Entorno.Sql("DELETE FROM ENRUTA_RUTAS WHERE ID_COMPANY=@ID_COMPANY AND COD_ENRUTA=@P0", sitio.COD_ENRUTA);  // left by a site deleted before (EnRuta.Delete keeps them)
             Assert.Equal(1, sitio.Insert());
             Assert.True(Entorno.EnGrid(new ConsultaEnRuta().ConsultaGrid(), "COD_ENRUTA", sitio.COD_ENRUTA));
             var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA DEL COLEGIO", COD_CLIENTE = Entorno.Cliente(), FECHA_INICIO = Dia, HORA_SALIDA = Dia.AddHours(8), HORA_LLEGADA = Dia.AddHours(9) };
@@ -346,6 +345,7 @@ namespace Tests
             Assert.Equal(1, new ConsultaEnRutaNotificacionesRutas().ConsultaGrid(sitio.COD_ENRUTA, aviso).Rows[0]["SELECCIONADO"]);
             Assert.Equal(1, sitio.Delete());
             Assert.False(Entorno.EnGrid(new ConsultaEnRuta().ConsultaGrid(), "COD_ENRUTA", sitio.COD_ENRUTA));
+            Assert.Equal(0, new ConsultaEnRutaRutas().ConsultaGrid(sitio.COD_ENRUTA).Rows.Count);
         }
 
         [Fact]
