@@ -48,7 +48,7 @@ namespace Tests
             string aviso = null;
             Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => ficha().ShowDialog(), m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
             Assert.Equal("MNoTienesPermisosEnEstaCategoria", aviso);
-            Assert.Equal(1, new UsuarioPermisoCategoria { COD_USUARIO = Globals.LoggedUserID, COD_CATEGORIA = categoria.COD_CATEGORIA }.Insert());
+            new UsuarioPermisoCategoria().AsignarPermisosDeLaCategoriaATodosLosUsuarios(categoria.COD_CATEGORIA, true);  // Frm_DocumentoCategoria's "all users"
             Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Documento>(() => ficha().ShowDialog(), f => aviso = f.TxtDescripcion.Text + " " + f.TxtDesCategoria.Text);
             Assert.Equal("OFERTA VERANO OFERTAS", aviso);
             Assert.Equal(1, plantilla.Delete());
