@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # ./build.sh          builds the solution (net48 with the dotnet SDK)
-# ./build.sh test     builds, then runs the xunit tests under Mono
+# ./build.sh test     builds, then runs the xunit tests under Mono (./build.sh test -class Tests.X: the runner's own filters)
 # ./build.sh start    builds, then starts the program under Mono (xvfb-run where there is no display);
 #                     ./build.sh start SubirFacturas 2025-01-01 10 (or BackupPartesTrabajo 5) runs that background process
 set -euo pipefail
@@ -31,7 +31,7 @@ test)
   set +e
   # the screens' tests open forms: under xvfb-run where there is no display
   run=(); [ -n "${DISPLAY:-}" ] || run=(xvfb-run -a -s "-screen 0 1366x768x24")
-  ${run[@]+"${run[@]}"} mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/bin/results.xml | tee tests/bin/results.txt
+  ${run[@]+"${run[@]}"} mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/bin/results.xml "${@:2}" | tee tests/bin/results.txt
   rc=${PIPESTATUS[0]}
   set -e
   python3 - <<'PY'
