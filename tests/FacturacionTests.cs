@@ -519,5 +519,27 @@ namespace Tests
             Assert.Equal("07", ((string)prefactura["COD_FACTURA"]).Substring(8, 2));
             Assert.Equal(121m, prefactura["TOTAL"]);
         }
+
+        [Fact]
+        public void Facturacion_PrefacturaFacturaEImprimeUnServicioConVehiculo()
+        {
+            // Frm_Facturacion: a service with a vehicle pre-invoiced (its list printed), invoiced and printed; the print finds the vehicle
+            // by its code in the invoices' vehicles (SELECT DISTINCT(V.COD_VEHICULO), …)
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "4321-FAC", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 10", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            var dia = new DateTime(2026, 6, 9);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "EXCURSION CON BUS", COD_CLIENTE = Entorno.Cliente(), COD_VEHICULO = vehiculo.COD_VEHICULO, ESTADO = "C", FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+            Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, CONCEPTO = "VIAJE", IMPORTE = 100m, COD_IVA = iva.COD_IVA }.Insert());
+            var facturacion = new Facturacion();
+            Assert.True(facturacion.Prefacturacion(2026, 1, "A", servicio.COD_CLIENTE, dia, true, dia, dia, servicio.COD_SERV_DISCRE.ToString(), false, null, null, "*", false, null, null, "*", false, string.Empty));
+            string codFactura = (string)facturacion.ResultadosDelProceso().Rows.Cast<DataRow>().Single()["COD_FACTURA"];
+            var impresion = new Capa_Presentacion.Reports.Impresion();
+            Assert.Contains("EXCURSION CON BUS", System.IO.File.ReadAllText(impresion.Factura(new[] { codFactura }, Globals.Empresa_Activa, "A", "PREFACTURA", "FACTURA", true, false, false, true)));
+            Assert.True(facturacion.GenerarFacturacion());
+            Assert.Contains("EXCURSION CON BUS", System.IO.File.ReadAllText(impresion.Factura(new[] { codFactura }, Globals.Empresa_Activa, "A", "FACTURA", "FACTURA", true, false, false, true)));
+        }
     }
 }

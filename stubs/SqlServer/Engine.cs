@@ -439,7 +439,7 @@ public sealed partial class Engine : IDisposable
         {
             var el = mapped ? (SelectScalarExpression)spec.SelectElements[i] : null;
             string name = r.names[i];
-            if (el != null && el.ColumnName == null && el.Expression is not ColumnReferenceExpression) name = "";
+            if (el != null && el.ColumnName == null && el.Expression is not (ColumnReferenceExpression or ParenthesisExpression { Expression: ColumnReferenceExpression })) name = "";
             var inferred = el != null || starOver != null ? Specs(starOver ?? sel.QueryExpression).Select(q => q.SelectElements.Count > i && q.SelectElements[i] is SelectScalarExpression x ? tr.Infer(x.Expression, q) : null).Aggregate((SqlType)null, (a, x) => a == null || Translator.Rank(x) > Translator.Rank(a) || (x?.Name == "decimal" && a.Name == "decimal" && x.Scale > a.Scale) ? x ?? a : a) : null;
             // a UNION's column takes the highest type of its SELECTs; SQLite declares the first one's
             var t = (sel.QueryExpression is QuerySpecification ? SqlType.Parse(r.decl[i]) ?? inferred : inferred ?? SqlType.Parse(r.decl[i])) ?? FromValues(r.rows, i);
