@@ -307,15 +307,6 @@ BEGIN
 END
 GO
 
--- Binary data as hexadecimal text.
-CREATE FUNCTION [dbo].[FN_VARBINTOHEXSTR] (@VALOR VARBINARY(MAX))
-RETURNS VARCHAR(MAX)
-AS
-BEGIN
-    RETURN CONVERT(VARCHAR(MAX), @VALOR, 2);
-END
-GO
-
 -- The expense booked for a refuelling: an expense of the vehicle on the refuelling's day whose
 -- concept is a fuel concept.
 CREATE FUNCTION [dbo].[FN_REPOSTAJE_TIENE_GASTO_RELACIONADO] (@ID_COMPANY INT, @COD_VEHICULO INT, @ID_REGISTRO INT)

@@ -220,5 +220,14 @@ namespace Tests
         [Fact]
         public void ConceptoDeRecaudacion() => Entorno.Mantenimiento(new ServReiteracionRecaudacionConcepto { COD_SERV_REITERACION_RECAUDACION_CONCEPTO = new ConsultaServReiteracionRecaudacionConcepto().RecuperaId() + 1, DESCRIPCION = "BILLETES" },
             "COD_SERV_REITERACION_RECAUDACION_CONCEPTO", () => new ConsultaServReiteracionRecaudacionConcepto().ConsultaGrid(), "DESCRIPCION", "BONOS", k => new ConsultaServReiteracionRecaudacionConcepto().CargarFicha((int)k));
+
+        [Fact]
+        public void Asociado_MiClaveEsLaDeSqlServer()
+        {
+            // Frm_Asociado_Grid's VerMiClave: the SHA-512 of the company id as NVARCHAR (its UTF-16 bytes), in lower-case hex without "0x"
+            var hash = System.Security.Cryptography.SHA512.Create().ComputeHash(System.Text.Encoding.Unicode.GetBytes(Entorno.ID_COMPANY.ToString()));
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Asociado.Frm_Asociado_VerClave()))
+                Assert.Equal(string.Concat(hash.Select(b => b.ToString("x2"))), Pantallas.Campo<DevExpress.XtraEditors.MemoEdit>(f, "TxtClave").Text);
+        }
     }
 }

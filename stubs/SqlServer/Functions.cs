@@ -56,7 +56,7 @@ public static class Functions
         F("datediff", -1, a => N(a[1]) == null || N(a[2]) == null ? null : DateDiff((string)a[0], Canon.ToDate(a[1]), Canon.ToDate(a[2])));
         F("datepart", -1, a => N(a[1]) == null ? null : DatePart((string)a[0], Canon.ToDate(a[1])));
         F("datename", -1, a => N(a[1]) == null ? null : ((string)a[0] is "month" or "mm" or "m" ? Canon.ToDate(a[1]).ToString("MMMM", Inv) : (string)a[0] is "weekday" or "dw" ? Canon.ToDate(a[1]).DayOfWeek.ToString() : TdsWriter.Text(DatePart((string)a[0], Canon.ToDate(a[1])))));
-        F("hashbytes", -1, a => N(a[1]) == null ? null : HashBytes(TdsWriter.Text(a[0]).ToUpperInvariant(), a[1] as byte[] ?? TdsReader.Ansi.GetBytes(TdsWriter.Text(a[1])))); 
+        F("hashbytes", -1, a => N(a[1]) == null ? null : HashBytes(TdsWriter.Text(a[0]).ToUpperInvariant(), a[1] as byte[] ?? (TdsWriter.ToLong(a[2]) == 1 ? System.Text.Encoding.Unicode : TdsReader.Ansi).GetBytes(TdsWriter.Text(a[1])))); 
         F("fn_varbintohexstr", 1, a => N(a[0]) is byte[] b ? "0x" + System.Convert.ToHexString(b).ToLowerInvariant() : null);
         F("tvar", 1, a => e.LiveVar((string)a[0]).Value);
         F("tassign", 2, a => { var v = e.LiveVar((string)a[0]); return v.Value = Convert(v.Type, N(a[1]), null); });

@@ -9,7 +9,7 @@ namespace SqlServerStandIn;
 /// <summary>A column's SQL Server type: its name (int, nvarchar, decimal …), length, precision and scale.</summary>
 public sealed class SqlType
 {
-    public string Name = "nvarchar"; public int Length = 4000; public byte Precision = 38, Scale; public string TypeName;
+    public string Name = "nvarchar"; public int Length = 4000; public byte Precision = 38, Scale; public string TypeName; public bool Ansi; // Ansi: declared char, varchar or text (held as nvarchar)
     public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
     public static SqlType Of(string name, int length = 0, byte prec = 0, byte scale = 0) => new() { Name = name.ToLowerInvariant(), Length = length, Precision = prec, Scale = scale };
 
@@ -30,8 +30,8 @@ public sealed class SqlType
             // datetime2 keeps its fractional-second digits as scale (7 by default), as its TDS parameters do
             case "datetime2": t.Name = "datetime"; t.Scale = (byte)(m.Groups[2].Success ? n : 7); break;
             case "smalldatetime": case "datetimeoffset": t.Name = "datetime"; break;
-            case "char": case "varchar": case "nchar": case "nvarchar": case "sysname": t.Name = "nvarchar"; t.Length = n == 0 ? 30 : n; break;
-            case "text": case "ntext": case "xml": t.Name = "nvarchar"; t.Length = -1; break;
+            case "char": case "varchar": case "nchar": case "nvarchar": case "sysname": t.Ansi = t.Name is "char" or "varchar"; t.Name = "nvarchar"; t.Length = n == 0 ? 30 : n; break;
+            case "text": case "ntext": case "xml": t.Ansi = t.Name == "text"; t.Name = "nvarchar"; t.Length = -1; break;
             case "binary": case "varbinary": t.Name = "varbinary"; t.Length = n == 0 ? 30 : n; break;
             case "image": case "rowversion": case "timestamp": t.Name = "varbinary"; t.Length = -1; break;
             case "int": case "bigint": case "smallint": case "tinyint": case "bit": case "money": case "float": case "datetime": case "date": case "time": case "uniqueidentifier": break;
@@ -99,7 +99,7 @@ public sealed class TdsReader
             case 0x28: t = SqlType.Of("date"); break;
             case 0x29: t = SqlType.Of("time", 0, 0, U8()); break;
             case 0x2A: case 0x2B: t = SqlType.Of("datetime", 0, 0, U8()); break;
-            case 0xA7: case 0xAF: case 0xE7: case 0xEF: maxLen = U16(); Pos += 5; t = SqlType.Of("nvarchar", maxLen == 0xFFFF ? -1 : (id >= 0xE7 ? maxLen / 2 : maxLen)); break;
+            case 0xA7: case 0xAF: case 0xE7: case 0xEF: maxLen = U16(); Pos += 5; t = SqlType.Of("nvarchar", maxLen == 0xFFFF ? -1 : (id >= 0xE7 ? maxLen / 2 : maxLen)); t.Ansi = id < 0xE7; break;
             case 0xA5: case 0xAD: maxLen = U16(); t = SqlType.Of("varbinary", maxLen == 0xFFFF ? -1 : maxLen); break;
             case 0x23: case 0x63: maxLen = I32(); Pos += 5; t = SqlType.Of("nvarchar", -1); break;
             case 0x22: maxLen = I32(); t = SqlType.Of("varbinary", -1); break;

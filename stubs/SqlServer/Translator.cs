@@ -262,7 +262,8 @@ public sealed class Translator
             case "STRING_AGG": return $"group_concat({Arg(0)}, {Arg(1)}{(fc.WithinGroupClause != null ? " " + Emit(fc.WithinGroupClause.OrderByClause) : "")})";
             case "CHARINDEX": return ps.Count > 2 ? $"tcharindex({Arg(0)}, {Arg(1)}, {Arg(2)})" : $"tcharindex({Arg(0)}, {Arg(1)}, 1)";
             case "QUOTENAME": return $"('[' || replace({Arg(0)}, ']', ']]') || ']')";
-            case "HASHBYTES": return $"hashbytes({Arg(0)}, {Arg(1)})";
+            // an NVARCHAR is hashed as its UTF-16 bytes, a VARCHAR as its code page's
+            case "HASHBYTES": return $"hashbytes({Arg(0)}, {Arg(1)}, {((ps[1] is StringLiteral sl ? sl.IsNational : Infer(ps[1], null) is { Name: "nvarchar", Ansi: false }) ? 1 : 0)})";
             case "SUBSTRING": return $"substr({Arg(0)}, {Arg(1)}, {Arg(2)})";
             case "CONCAT": return "concat(" + string.Join(", ", ps.Select(AsText)) + ")";
         }
