@@ -640,5 +640,29 @@ namespace Tests
             CompanyConfig cc = new ConsultaCompanyConfig().CargarFicha(Globals.ID_COMPANY);
             Assert.Equal(new[] { "CUENTA77", "USUARIO77", "CLAVE77" }, new[] { cc.TOM_TOM_WEBFLEET_CUENTA, cc.TOM_TOM_WEBFLEET_USUARIO, cc.TOM_TOM_WEBFLEET_PASSWORD });
         }
+
+        [Fact]
+        public void AltaCompany_DesdeUnaPlantillaTomaSusDatos()
+        {
+            // Frm_Auth.Aceptar (BtAltaCompany) copying a template, as the training companies screen always registers: STORED_ALTA_COMPANY gives the
+            // company its settings and company, then CLONAR_DATOS_DEMO copies the template's (here the tests' company) in their place
+            var company = new Capa_Negocio.Administracion.Company { ID_COMPANY = 7704, PAIS = "ES" };
+            company.AUTH.ID_COMPANY = company.CONFIG.ID_COMPANY = 7704; company.AUTH.COD_EMP = "NUEVA7704"; company.AUTH.TIPO_EMPRESA = "FORMACION";
+            company.AUTH.ID_SERVIDOR = company.AUTH.ID_SERVIDOR_ALMACENAMIENTO = Entorno.ID_COMPANY; company.AUTH.FECHA_EXP = DateTime.Today.AddYears(1);
+            Globals.ID_COMPANY = 9999;
+            try
+            {
+                Assert.True(company.Insert(false, true, Entorno.ID_COMPANY));
+                Globals.ID_COMPANY = 7704;
+                Assert.Equal("EMPRESA DE PRUEBAS", new ConsultaEmpresa().CargarFicha(1).NOMBRE);
+                Globals.ID_COMPANY = 9999;
+                Assert.True(company.Delete());
+            }
+            finally
+            {
+                Globals.ID_COMPANY = Entorno.ID_COMPANY;
+                Autorizacion("DELETE FROM AUTH_TABLAS_STOREDS_READONLY WHERE ID_COMPANY=7704; DELETE FROM CONFIG WHERE ID_COMPANY=7704; DELETE FROM AUTH WHERE ID_COMPANY=7704");
+            }
+        }
     }
 }

@@ -617,8 +617,10 @@ def procedures(comp, info):
         copy(t, {"COD_GASTO": "@COD_GASTO_NEW"}, w)
     out.append("END\nGO\n")
     head("CLONAR_DATOS_DEMO", "@ID_COMPANY_PLANTILLA INT, @ID_COMPANY_COPIA INT, @PROCESO_CORRECTO BIT OUTPUT",
-         "A new company gets a copy of every row of the template company.")
+         "A new company gets a copy of every row of the template company (its settings, companies, taxes and payment\n-- and collection methods in place of those its registration gave it, where the template has them).")
     for t in tabs("ID_COMPANY"):
+        if t in ("COMPANY_CONFIG", "EMPRESA", "IVA", "FORMA_PAGO", "FORMA_COBRO"):  # STORED_ALTA_COMPANY's rows give way to the template's
+            out.append("    DELETE FROM [%s] WHERE ID_COMPANY = @ID_COMPANY_COPIA AND EXISTS (SELECT 1 FROM [%s] WHERE ID_COMPANY = @ID_COMPANY_PLANTILLA);" % (t, t))
         copy(t, {"ID_COMPANY": "@ID_COMPANY_COPIA"}, "ID_COMPANY = @ID_COMPANY_PLANTILLA")
     out.append("    SET @PROCESO_CORRECTO = 1;\nEND\nGO\n")
     # invoicing: the invoices the pre-invoicing left in the _TMP_ tables become invoices
