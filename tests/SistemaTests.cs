@@ -664,5 +664,23 @@ namespace Tests
                 Autorizacion("DELETE FROM AUTH_TABLAS_STOREDS_READONLY WHERE ID_COMPANY=7704; DELETE FROM CONFIG WHERE ID_COMPANY=7704; DELETE FROM AUTH WHERE ID_COMPANY=7704");
             }
         }
+
+        [Fact]
+        public void MisFacturas_LaFacturaDeLaFacturacionNoEstaEnLaOficinaVirtual()
+        {
+            // an invoice of the program's invoicing (Facturacion) as Frm_MisFacturas reads it at its provider: FACTURA_EN_OV through Convert.ToBoolean
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 10", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            var dia = new DateTime(2026, 7, 7);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "TRASLADO", COD_CLIENTE = Entorno.Cliente(), ESTADO = "C", FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+            Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, CONCEPTO = "VIAJE", IMPORTE = 80m, COD_IVA = iva.COD_IVA }.Insert());
+            var facturacion = new Facturacion();
+            Assert.True(facturacion.Prefacturacion(2026, 1, "A", servicio.COD_CLIENTE, dia, true, dia, dia, servicio.COD_SERV_DISCRE.ToString(), false, null, null, "*", false, null, null, "*", false, string.Empty));
+            Assert.True(facturacion.GenerarFacturacion());
+            string codFactura = new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT).COD_FACTURA;
+            DataRow factura = new ConsultaFacturaCabecera().ConsultaMisFacturas(Entorno.ID_COMPANY, new List<int> { servicio.COD_CLIENTE }).Select("COD_FACTURA = '" + codFactura + "'").Single();
+            Assert.False(Convert.ToBoolean(factura["FACTURA_EN_OV"]));
+        }
     }
 }
