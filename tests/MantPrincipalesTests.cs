@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Capa_Negocio;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Tests
@@ -381,6 +382,35 @@ namespace Tests
             Assert.Equal("ES0001", fila["IBAN"]);
             Assert.Equal(80m, Convert.ToDecimal(fila["BALANCE"]));
             Assert.Equal(1, Convert.ToInt32(fila["NUM_MOVIMIENTOS_PENDIENTES_CONCILIAR"]));
+        }
+
+        [Fact]
+        public void Conductor_SeHaceSeReabreYSeCambiaEnSuFicha()
+        {
+            // tNuevo on the drivers' grid opens Frm_Conductor: its labels carry their keys, BtAceptar inserts a driver (listed with type 1) and closes;
+            // reopened by its code it shows its values, and a change is saved over it
+            Entorno.Sql("DELETE FROM CONDUCTOR WHERE ID_COMPANY=@ID_COMPANY AND NOMBRE LIKE 'CONDUCTOR FICHA%'");
+            int cod;
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_Conductor()))
+            {
+                Assert.Equal("tNombre", Pantallas.Campo<Control>(ficha, "labelControl4").Text);
+                cod = Convert.ToInt32(ficha.TxtCodigo.Text);
+                ficha.TxtNombre.Text = "CONDUCTOR FICHA";
+                Pantallas.Campo<Control>(ficha, "TxtPoblacion").Text = "SORIA";
+                Pantallas.Pulsar(Pantallas.Campo<Control>(ficha, "BtAceptar"));
+                Assert.False(ficha.Visible);
+            }
+            var filtros = new Dictionary<string, object> { { "NOMBRE", "conductor ficha" }, { "COD_CONDUCTOR_TIPO", 1 } };
+            Assert.NotNull(Fila(new ConsultaConductor().ConsultaGrid(filtros, "TIPO", "ASC", 0, 50), "COD_CONDUCTOR", cod));
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_Conductor(cod)))
+            {
+                Assert.Equal("SORIA", Pantallas.Campo<Control>(ficha, "TxtPoblacion").Text);
+                ficha.TxtNombre.Text = "CONDUCTOR FICHA 2";
+                Pantallas.Pulsar(Pantallas.Campo<Control>(ficha, "BtAceptar"));
+            }
+            Conductor conductor = new ConsultaConductor().CargarFicha(cod);
+            Assert.Equal(new object[] { "CONDUCTOR FICHA 2", "SORIA", "A" }, new object[] { conductor.NOMBRE, conductor.POBLACION, conductor.ESTADO });
+            Assert.Equal(1, conductor.Delete());
         }
     }
 }

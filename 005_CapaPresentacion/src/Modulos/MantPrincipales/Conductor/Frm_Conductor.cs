@@ -486,6 +486,146 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             }
         }
 
+        /// <summary>
+        /// Fills the driver's own fields: a new driver starts from the next code, type P, active and
+        /// in the active company; an existing one from its record. Closes the wait form Init opened.
+        /// </summary>
+        private void Frm_Conductor_Load(object sender, EventArgs e)
+        {
+            ConsultaConductor oCons_Conductor = new ConsultaConductor();
+            Capa_Negocio.Conductor oConductor = _sEstado == "UPDATE" ? oCons_Conductor.CargarFicha(iCodConductor)
+                : new Capa_Negocio.Conductor { COD_CONDUCTOR = oCons_Conductor.RecuperaId() + 1, TIPO = "P", ESTADO = "A", COD_EMPRESA = Capa_Negocio.Globals.Empresa_Activa };
+            TxtCodigo.Text = oConductor.COD_CONDUCTOR.ToString();
+            TxtNIF.Text = oConductor.NIF;
+            TxtAbreviatura.Text = oConductor.ALIAS;
+            TxtNombre.Text = oConductor.NOMBRE;
+            TxtDomicilio.Text = oConductor.DOMICILIO;
+            TxtCodPostal.Text = oConductor.COD_POSTAL;
+            TxtPoblacion.Text = oConductor.POBLACION;
+            TxtProvincia.Text = oConductor.PROVINCIA;
+            TxtPais.Text = oConductor.COD_PAIS;
+            if (oConductor.COD_PAIS.Length > 0) TxtPaisDesc.Text = new ConsultaPais().CargarFicha(oConductor.COD_PAIS).NOMBRE;
+            Utilidades.CargarComboValoresFijos(CmbTipo, imgList, 0, oConductor.TIPO, "TIPCON1");
+            Utilidades.CargarComboValoresFijos(CmbEstado, imgList, 0, oConductor.ESTADO, "ESTADO_CONDUCTOR");
+            Utilidades.CargarComboEmpresas(CmbEmpresa, imgList, 0, oConductor.COD_EMPRESA);
+            Utilidades.CargarComboBase(CmbBase, imgList, 0, oConductor.COD_BASE);
+            if (oConductor.COD_PROVEEDOR > 0)
+            {
+                TxtCodColaborador.Text = oConductor.COD_PROVEEDOR.ToString();
+                TxtDesColaborador.Text = new ConsultaProveedor().CargarFicha(oConductor.COD_PROVEEDOR).NOMBRE;
+            }
+            TxtTelefono1.Text = oConductor.TELEFONO_1;
+            TxtTelefono2.Text = oConductor.TELEFONO_2;
+            TxtTelefono3.Text = oConductor.TELEFONO_3;
+            TxtMail.Text = oConductor.E_MAIL;
+            TxtClasePermiso.Text = oConductor.CLASE_PERMISO;
+            TxtNotas.Text = oConductor.OBSERVACIONES;
+            TxtNumSegSocial.Text = oConductor.NUM_SEG_SOCIAL;
+            TxtCuentaBancaria.Text = oConductor.NUM_CCC;
+            TxtNumLicencia.Text = oConductor.NUM_LICENCIA;
+            TxtMinutosAntelacionAlarma.Text = oConductor.MINUTOS_VOLCANO_ALARMA.ToString();
+            TxtHorasJornada.Text = oConductor.HORAS_JORNADA.ToString();
+            TxtMaxHorasMensuales.Text = oConductor.TOTAL_HORAS_MES.ToString();
+            TxtPrecioHoraExtra.Text = oConductor.PRECIO_HORA_EXTRA.ToString();
+            TxtPrecioHoraExtraFestivo.Text = oConductor.PRECIO_HORA_EXTRA_FESTIVO.ToString();
+            TxtPrecioHoraTaller.Text = oConductor.PRECIO_HORA_TALLER.ToString();
+            TxtHorasJornada_HHMM.Text = Utilidades.HoraDecimalToHHMM(oConductor.HORAS_JORNADA);
+            TxtMaxHorasMensuales_HHMM.Text = Utilidades.HoraDecimalToHHMM(oConductor.TOTAL_HORAS_MES);
+            // DateTime.MinValue is a date not stored: its editor stays empty.
+            if (oConductor.FECHA_NACIMIENTO != DateTime.MinValue) TxtFechaNacimiento.DateTime = oConductor.FECHA_NACIMIENTO;
+            if (oConductor.FECHA_ALTA_EMPRESA != DateTime.MinValue) TxtAltaEmpresa.DateTime = oConductor.FECHA_ALTA_EMPRESA;
+            if (oConductor.FECHA_BAJA_EMPRESA != DateTime.MinValue) TxtBajaEmpresa.DateTime = oConductor.FECHA_BAJA_EMPRESA;
+            if (oConductor.FECHA_CADUCIDAD_PERMISO != DateTime.MinValue) TxtCaducidadPermiso.DateTime = oConductor.FECHA_CADUCIDAD_PERMISO;
+            if (oConductor.FECHA_CADUCIDAD_TACOGRAFO != DateTime.MinValue) TxtCaducidadTacografo.DateTime = oConductor.FECHA_CADUCIDAD_TACOGRAFO;
+            if (oConductor.FECHA_DESC_TACOGRAFO != DateTime.MinValue) TxtDescargaTacografo.DateTime = oConductor.FECHA_DESC_TACOGRAFO;
+            if (oConductor.FECHA_FINCAP != DateTime.MinValue) TxtCAP.DateTime = oConductor.FECHA_FINCAP;
+            if (oConductor.FECHA_FINPRUEBAS != DateTime.MinValue) TxtPeriodoPruebas.DateTime = oConductor.FECHA_FINPRUEBAS;
+            if (oConductor.FECHA_FIN_CONTRATO != DateTime.MinValue) TxtFinalizacionContrato.DateTime = oConductor.FECHA_FIN_CONTRATO;
+            if (oConductor.FECHA_REVISION_MEDICA != DateTime.MinValue) TxtRevisionMedica.DateTime = oConductor.FECHA_REVISION_MEDICA;
+            if (oConductor.FECHA_CERTIFICADO_EXTRACOMUNITARIO != DateTime.MinValue) TxtFechaCertificadoExtracomunitario.DateTime = oConductor.FECHA_CERTIFICADO_EXTRACOMUNITARIO;
+            if (oConductor.FECHA_CADUCIDAD_PENALES != DateTime.MinValue) TxtFechaCaducidadPenales.DateTime = oConductor.FECHA_CADUCIDAD_PENALES;
+            if (oConductor.CADUCIDAD_DNI != DateTime.MinValue) TxtCaducidadDNI.DateTime = oConductor.CADUCIDAD_DNI;
+            if (oConductor.FECHA_TARJETA_SANITARIA_EUROPEA != DateTime.MinValue) TxtFechaTarjetaSanitariaEuropea.DateTime = oConductor.FECHA_TARJETA_SANITARIA_EUROPEA;
+            if (oConductor.FECHA_PASAPORTE != DateTime.MinValue) TxtFechaPasaporte.DateTime = oConductor.FECHA_PASAPORTE;
+            Utilidades.CerrarWaitingForm();
+        }
+
+        /// <summary>
+        /// Checks the required fields and saves the driver: a new one as a driver (COD_CONDUCTOR_TIPO 1,
+        /// the drivers' list) unless its code exists; an existing one over its record, so the columns
+        /// this form doesn't show keep their values. Closes when saved.
+        /// </summary>
+        private void BtAceptar_Click(object sender, EventArgs e)
+        {
+            if (!ValidarFormularios.ValidarForm(this, new[] { TxtCodigo.Name, TxtNombre.Name, CmbTipo.Name, CmbEstado.Name })) return;
+            ConsultaConductor oConsultaConductor = new ConsultaConductor();
+            Capa_Negocio.Conductor oConductor = _sEstado == "UPDATE" ? oConsultaConductor.CargarFicha(iCodConductor)
+                : new Capa_Negocio.Conductor { COD_CONDUCTOR_TIPO = (int)Capa_Negocio.Conductor.TipoConductor.CONDUCTOR };
+            oConductor.COD_CONDUCTOR = Convert.ToInt32(TxtCodigo.Text);
+            oConductor.NIF = TxtNIF.Text;
+            oConductor.ALIAS = TxtAbreviatura.Text;
+            oConductor.NOMBRE = TxtNombre.Text;
+            oConductor.DOMICILIO = TxtDomicilio.Text;
+            oConductor.COD_POSTAL = TxtCodPostal.Text;
+            oConductor.POBLACION = TxtPoblacion.Text;
+            oConductor.PROVINCIA = TxtProvincia.Text;
+            oConductor.COD_PAIS = TxtPais.Text.ToUpper();
+            oConductor.TIPO = Convert.ToString(CmbTipo.EditValue);
+            oConductor.ESTADO = Convert.ToString(CmbEstado.EditValue);
+            oConductor.COD_EMPRESA = Convert.ToInt32(CmbEmpresa.EditValue);
+            oConductor.COD_BASE = CmbBase.SelectedIndex != -1 ? Convert.ToInt32(CmbBase.EditValue) : 0;
+            oConductor.COD_PROVEEDOR = TxtCodColaborador.Text.Length > 0 ? Convert.ToInt32(TxtCodColaborador.Text) : 0;
+            oConductor.TELEFONO_1 = TxtTelefono1.Text;
+            oConductor.TELEFONO_2 = TxtTelefono2.Text;
+            oConductor.TELEFONO_3 = TxtTelefono3.Text;
+            oConductor.E_MAIL = TxtMail.Text;
+            oConductor.CLASE_PERMISO = TxtClasePermiso.Text;
+            oConductor.OBSERVACIONES = TxtNotas.Text;
+            oConductor.NUM_SEG_SOCIAL = TxtNumSegSocial.Text;
+            oConductor.NUM_CCC = TxtCuentaBancaria.Text;
+            oConductor.NUM_LICENCIA = TxtNumLicencia.Text;
+            oConductor.MINUTOS_VOLCANO_ALARMA = TxtMinutosAntelacionAlarma.Text.Length > 0 ? Convert.ToInt32(TxtMinutosAntelacionAlarma.Text) : 0;
+            oConductor.HORAS_JORNADA = TxtHorasJornada.Text.Length > 0 ? Convert.ToDecimal(TxtHorasJornada.Text) : Decimal.Zero;
+            oConductor.TOTAL_HORAS_MES = TxtMaxHorasMensuales.Text.Length > 0 ? Convert.ToDecimal(TxtMaxHorasMensuales.Text) : Decimal.Zero;
+            oConductor.PRECIO_HORA_EXTRA = TxtPrecioHoraExtra.Text.Length > 0 ? Convert.ToDecimal(TxtPrecioHoraExtra.Text) : Decimal.Zero;
+            oConductor.PRECIO_HORA_EXTRA_FESTIVO = TxtPrecioHoraExtraFestivo.Text.Length > 0 ? Convert.ToDecimal(TxtPrecioHoraExtraFestivo.Text) : Decimal.Zero;
+            oConductor.PRECIO_HORA_TALLER = TxtPrecioHoraTaller.Text.Length > 0 ? Convert.ToDecimal(TxtPrecioHoraTaller.Text) : Decimal.Zero;
+            oConductor.FECHA_NACIMIENTO = TxtFechaNacimiento.DateTime;
+            oConductor.FECHA_ALTA_EMPRESA = TxtAltaEmpresa.DateTime;
+            oConductor.FECHA_BAJA_EMPRESA = TxtBajaEmpresa.DateTime;
+            oConductor.FECHA_CADUCIDAD_PERMISO = TxtCaducidadPermiso.DateTime;
+            oConductor.FECHA_CADUCIDAD_TACOGRAFO = TxtCaducidadTacografo.DateTime;
+            oConductor.FECHA_DESC_TACOGRAFO = TxtDescargaTacografo.DateTime;
+            oConductor.FECHA_FINCAP = TxtCAP.DateTime;
+            oConductor.FECHA_FINPRUEBAS = TxtPeriodoPruebas.DateTime;
+            oConductor.FECHA_FIN_CONTRATO = TxtFinalizacionContrato.DateTime;
+            oConductor.FECHA_REVISION_MEDICA = TxtRevisionMedica.DateTime;
+            oConductor.FECHA_CERTIFICADO_EXTRACOMUNITARIO = TxtFechaCertificadoExtracomunitario.DateTime;
+            oConductor.FECHA_CADUCIDAD_PENALES = TxtFechaCaducidadPenales.DateTime;
+            oConductor.CADUCIDAD_DNI = TxtCaducidadDNI.DateTime;
+            oConductor.FECHA_TARJETA_SANITARIA_EUROPEA = TxtFechaTarjetaSanitariaEuropea.DateTime;
+            oConductor.FECHA_PASAPORTE = TxtFechaPasaporte.DateTime;
+
+            if (_sEstado == "INSERT" && oConsultaConductor.Existe(oConductor.COD_CONDUCTOR))
+            {
+                Uc_MessageBox.Alert("tAtencion", "MYaExisteRegistroConCodigo", Uc_MessageBox.Tipo.Error);
+                return;
+            }
+            if ((_sEstado == "INSERT" ? oConductor.Insert() : oConductor.Update()) == -1)
+            {
+                Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error);
+                return;
+            }
+            // The caller's grid positions itself on the saved driver.
+            iUltimoIdInsertado = oConductor.COD_CONDUCTOR;
+            Close();
+        }
+
+        private void BtCancelar_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         private System.Windows.Forms.Panel PnlBotonesDesigner;
 
         /// <summary>
@@ -824,6 +964,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.GridFaltas.MainView = this.gvFaltas;
             this.labelControl6.Location = new System.Drawing.Point(8, 8);
             this.labelControl6.Name = "labelControl6";
+            this.labelControl6.Tag = "tProvincia";
             this.labelControl6.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl6);
             this.TxtProvincia.Location = new System.Drawing.Point(134, 8);
@@ -832,6 +973,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtProvincia);
             this.labelControl12.Location = new System.Drawing.Point(310, 8);
             this.labelControl12.Name = "labelControl12";
+            this.labelControl12.Tag = "tMail";
             this.labelControl12.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl12);
             this.TxtMail.Location = new System.Drawing.Point(436, 8);
@@ -840,6 +982,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtMail);
             this.labelControl10.Location = new System.Drawing.Point(612, 8);
             this.labelControl10.Name = "labelControl10";
+            this.labelControl10.Tag = "tTelefono";
             this.labelControl10.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl10);
             this.TxtTelefono1.Location = new System.Drawing.Point(8, 36);
@@ -852,6 +995,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtPoblacion);
             this.labelControl8.Location = new System.Drawing.Point(360, 36);
             this.labelControl8.Name = "labelControl8";
+            this.labelControl8.Tag = "tPoblacion";
             this.labelControl8.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl8);
             this.TxtCodPostal.Location = new System.Drawing.Point(486, 36);
@@ -860,6 +1004,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtCodPostal);
             this.labelControl7.Location = new System.Drawing.Point(662, 36);
             this.labelControl7.Name = "labelControl7";
+            this.labelControl7.Tag = "tDomicilio";
             this.labelControl7.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl7);
             this.TxtDomicilio.Location = new System.Drawing.Point(8, 64);
@@ -868,6 +1013,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtDomicilio);
             this.labelControl4.Location = new System.Drawing.Point(184, 64);
             this.labelControl4.Name = "labelControl4";
+            this.labelControl4.Tag = "tNombre";
             this.labelControl4.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl4);
             this.TxtAbreviatura.Location = new System.Drawing.Point(310, 64);
@@ -876,10 +1022,12 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtAbreviatura);
             this.labelControl3.Location = new System.Drawing.Point(486, 64);
             this.labelControl3.Name = "labelControl3";
+            this.labelControl3.Tag = "tAlias";
             this.labelControl3.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl3);
             this.labelControl2.Location = new System.Drawing.Point(612, 64);
             this.labelControl2.Name = "labelControl2";
+            this.labelControl2.Tag = "tNIF";
             this.labelControl2.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl2);
             this.TxtNIF.Location = new System.Drawing.Point(8, 92);
@@ -888,6 +1036,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtNIF);
             this.labelControl1.Location = new System.Drawing.Point(184, 92);
             this.labelControl1.Name = "labelControl1";
+            this.labelControl1.Tag = "tCodigo";
             this.labelControl1.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl1);
             this.BtBuscarPais.Location = new System.Drawing.Point(310, 92);
@@ -901,6 +1050,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtPaisDesc);
             this.labelControl29.Location = new System.Drawing.Point(602, 92);
             this.labelControl29.Name = "labelControl29";
+            this.labelControl29.Tag = "tPais";
             this.labelControl29.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl29);
             this.TxtPais.Location = new System.Drawing.Point(728, 92);
@@ -909,10 +1059,12 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtPais);
             this.labelControl5.Location = new System.Drawing.Point(8, 120);
             this.labelControl5.Name = "labelControl5";
+            this.labelControl5.Tag = "tEstado";
             this.labelControl5.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl5);
             this.labelControl9.Location = new System.Drawing.Point(134, 120);
             this.labelControl9.Name = "labelControl9";
+            this.labelControl9.Tag = "tMovilEmpresa";
             this.labelControl9.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl9);
             this.TxtTelefono2.Location = new System.Drawing.Point(260, 120);
@@ -921,6 +1073,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtTelefono2);
             this.labelControl11.Location = new System.Drawing.Point(436, 120);
             this.labelControl11.Name = "labelControl11";
+            this.labelControl11.Tag = "tMovilPersonal";
             this.labelControl11.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl11);
             this.TxtTelefono3.Location = new System.Drawing.Point(562, 120);
@@ -929,6 +1082,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtTelefono3);
             this.labelControl13.Location = new System.Drawing.Point(738, 120);
             this.labelControl13.Name = "labelControl13";
+            this.labelControl13.Tag = "tFNacimiento";
             this.labelControl13.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl13);
             this.TxtFechaNacimiento.Location = new System.Drawing.Point(8, 148);
@@ -937,6 +1091,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtFechaNacimiento);
             this.labelControl31.Location = new System.Drawing.Point(184, 148);
             this.labelControl31.Name = "labelControl31";
+            this.labelControl31.Tag = "tNotas";
             this.labelControl31.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl31);
             this.Btn28DiasMas.Location = new System.Drawing.Point(310, 148);
@@ -946,6 +1101,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.Btn28DiasMas);
             this.labelControl28.Location = new System.Drawing.Point(426, 148);
             this.labelControl28.Name = "labelControl28";
+            this.labelControl28.Tag = "tClasePermiso";
             this.labelControl28.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl28);
             this.TxtClasePermiso.Location = new System.Drawing.Point(552, 148);
@@ -959,7 +1115,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.labdescargatacografo.Location = new System.Drawing.Point(8, 176);
             this.labdescargatacografo.Name = "labdescargatacografo";
             this.labdescargatacografo.Size = new System.Drawing.Size(120, 22);
-            this.labdescargatacografo.Text = "labdescargatacografo";
+            this.labdescargatacografo.Tag = "tDescargaTacografo";
             this.TabInformacion.Controls.Add(this.labdescargatacografo);
             this.TxtCAP.Location = new System.Drawing.Point(134, 176);
             this.TxtCAP.Name = "TxtCAP";
@@ -975,14 +1131,17 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtCaducidadTacografo);
             this.labelControl24.Location = new System.Drawing.Point(662, 176);
             this.labelControl24.Name = "labelControl24";
+            this.labelControl24.Tag = "tCAP";
             this.labelControl24.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl24);
             this.labelControl25.Location = new System.Drawing.Point(8, 204);
             this.labelControl25.Name = "labelControl25";
+            this.labelControl25.Tag = "tCaducidadPermiso";
             this.labelControl25.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl25);
             this.labelControl26.Location = new System.Drawing.Point(134, 204);
             this.labelControl26.Name = "labelControl26";
+            this.labelControl26.Tag = "tCaducidadTacografo";
             this.labelControl26.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl26);
             this.TxtPeriodoPruebas.Location = new System.Drawing.Point(260, 204);
@@ -999,18 +1158,22 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtRevisionMedica);
             this.labelControl21.Location = new System.Drawing.Point(8, 232);
             this.labelControl21.Name = "labelControl21";
+            this.labelControl21.Tag = "tPeriodoPruebas";
             this.labelControl21.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl21);
             this.labelControl22.Location = new System.Drawing.Point(134, 232);
             this.labelControl22.Name = "labelControl22";
+            this.labelControl22.Tag = "tFinalizacionContrato";
             this.labelControl22.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl22);
             this.labelControl23.Location = new System.Drawing.Point(260, 232);
             this.labelControl23.Name = "labelControl23";
+            this.labelControl23.Tag = "tRevisionMedica";
             this.labelControl23.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl23);
             this.labelControl17.Location = new System.Drawing.Point(386, 232);
             this.labelControl17.Name = "labelControl17";
+            this.labelControl17.Tag = "tEmpresa";
             this.labelControl17.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl17);
             this.TxtBajaEmpresa.Location = new System.Drawing.Point(512, 232);
@@ -1023,10 +1186,12 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtAltaEmpresa);
             this.labelControl15.Location = new System.Drawing.Point(8, 260);
             this.labelControl15.Name = "labelControl15";
+            this.labelControl15.Tag = "tBajaEmpresa";
             this.labelControl15.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl15);
             this.labelControl14.Location = new System.Drawing.Point(134, 260);
             this.labelControl14.Name = "labelControl14";
+            this.labelControl14.Tag = "tAltaEmpresa";
             this.labelControl14.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl14);
             this.TxtCuentaBancaria.Location = new System.Drawing.Point(260, 260);
@@ -1035,6 +1200,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtCuentaBancaria);
             this.labelControl33.Location = new System.Drawing.Point(436, 260);
             this.labelControl33.Name = "labelControl33";
+            this.labelControl33.Tag = "tCuentaBancaria";
             this.labelControl33.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl33);
             this.TxtNumSegSocial.Location = new System.Drawing.Point(562, 260);
@@ -1043,6 +1209,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtNumSegSocial);
             this.labelControl32.Location = new System.Drawing.Point(738, 260);
             this.labelControl32.Name = "labelControl32";
+            this.labelControl32.Tag = "tNumSegSocial";
             this.labelControl32.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl32);
             this.TxtNotas.Location = new System.Drawing.Point(8, 288);
@@ -1102,10 +1269,12 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.GridFormacion);
             this.labelControl19.Location = new System.Drawing.Point(8, 628);
             this.labelControl19.Name = "labelControl19";
+            this.labelControl19.Tag = "tFormacion";
             this.labelControl19.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl19);
             this.labelControl18.Location = new System.Drawing.Point(134, 628);
             this.labelControl18.Name = "labelControl18";
+            this.labelControl18.Tag = "tRelacionDeEmpresas";
             this.labelControl18.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl18);
             this.BtAnadirRelacionEmpresa.Location = new System.Drawing.Point(260, 628);
@@ -1167,6 +1336,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.GridTacografos);
             this.labelControl27.Location = new System.Drawing.Point(8, 1136);
             this.labelControl27.Name = "labelControl27";
+            this.labelControl27.Tag = "tConocimientoIdiomas";
             this.labelControl27.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl27);
             this.BtAnadirConocimientoIdiomas.Location = new System.Drawing.Point(134, 1136);
@@ -1248,6 +1418,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.CmbEstado);
             this.labelControl16.Location = new System.Drawing.Point(184, 1644);
             this.labelControl16.Name = "labelControl16";
+            this.labelControl16.Tag = "tTipo";
             this.labelControl16.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl16);
             this.CmbTipo.Location = new System.Drawing.Point(310, 1644);
@@ -1289,10 +1460,12 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtPrecioHoraExtra);
             this.labelControl38.Location = new System.Drawing.Point(360, 2124);
             this.labelControl38.Name = "labelControl38";
+            this.labelControl38.Tag = "tPrecioHoraExtraFestivo";
             this.labelControl38.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl38);
             this.labelControl37.Location = new System.Drawing.Point(486, 2124);
             this.labelControl37.Name = "labelControl37";
+            this.labelControl37.Tag = "tPrecioHoraExtra";
             this.labelControl37.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl37);
             this.CmbAnyo.Location = new System.Drawing.Point(612, 2124);
@@ -1306,14 +1479,17 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.BtLiquidacionHoras);
             this.labelControl36.Location = new System.Drawing.Point(8, 2152);
             this.labelControl36.Name = "labelControl36";
+            this.labelControl36.Tag = "tJornadaLaboral";
             this.labelControl36.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl36);
             this.labelControl34.Location = new System.Drawing.Point(134, 2152);
             this.labelControl34.Name = "labelControl34";
+            this.labelControl34.Tag = "tLiquidacionDeHoras";
             this.labelControl34.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl34);
             this.labelControl20.Location = new System.Drawing.Point(260, 2152);
             this.labelControl20.Name = "labelControl20";
+            this.labelControl20.Tag = "tLiquidacionDeHoras";
             this.labelControl20.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl20);
             this.BtAnadirDieta.Location = new System.Drawing.Point(386, 2152);
@@ -1333,6 +1509,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.BtEliminarDieta);
             this.labelControl35.Location = new System.Drawing.Point(734, 2152);
             this.labelControl35.Name = "labelControl35";
+            this.labelControl35.Tag = "tDietas";
             this.labelControl35.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl35);
             this.lbTituloGraficas.Location = new System.Drawing.Point(8, 2180);
@@ -1423,6 +1600,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtCodColaborador);
             this.LblColaborador.Location = new System.Drawing.Point(602, 2744);
             this.LblColaborador.Name = "LblColaborador";
+            this.LblColaborador.Tag = "tColaborador";
             this.LblColaborador.Size = new System.Drawing.Size(120, 22);
             this.LblColaborador.Text = "Colaborador";
             this.TabInformacion.Controls.Add(this.LblColaborador);
@@ -1437,10 +1615,11 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.LbAnyosConductor.Location = new System.Drawing.Point(184, 2772);
             this.LbAnyosConductor.Name = "LbAnyosConductor";
             this.LbAnyosConductor.Size = new System.Drawing.Size(120, 22);
-            this.LbAnyosConductor.Text = "LbAnyosConductor";
+            this.LbAnyosConductor.Tag = "tAnyosConductor";
             this.TabInformacion.Controls.Add(this.LbAnyosConductor);
             this.labelControl44.Location = new System.Drawing.Point(310, 2772);
             this.labelControl44.Name = "labelControl44";
+            this.labelControl44.Tag = "tDiasTrabajados";
             this.labelControl44.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl44);
             this.pictureEdit20.Location = new System.Drawing.Point(436, 2772);
@@ -1453,6 +1632,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.pictureEdit1);
             this.labelControl45.Location = new System.Drawing.Point(8, 2800);
             this.labelControl45.Name = "labelControl45";
+            this.labelControl45.Tag = "tMes";
             this.labelControl45.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl45);
             this.pictureEdit12.Location = new System.Drawing.Point(134, 2800);
@@ -1487,6 +1667,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.BtCalendario);
             this.labelControl30.Location = new System.Drawing.Point(300, 2828);
             this.labelControl30.Name = "labelControl30";
+            this.labelControl30.Tag = "tTotalHoras";
             this.labelControl30.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl30);
             this.TxtTotalHorasExtra.Location = new System.Drawing.Point(426, 2828);
@@ -1503,10 +1684,12 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtTotalHoras);
             this.labelControl47.Location = new System.Drawing.Point(184, 2856);
             this.labelControl47.Name = "labelControl47";
+            this.labelControl47.Tag = "tHorasExtra";
             this.labelControl47.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl47);
             this.labelControl46.Location = new System.Drawing.Point(310, 2856);
             this.labelControl46.Name = "labelControl46";
+            this.labelControl46.Tag = "tHorasParticion";
             this.labelControl46.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl46);
             this.BtCerrarJornada.Location = new System.Drawing.Point(436, 2856);
@@ -1520,6 +1703,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtPrecioHoraTaller);
             this.labelControl48.Location = new System.Drawing.Point(728, 2856);
             this.labelControl48.Name = "labelControl48";
+            this.labelControl48.Tag = "tPrecioHoraTaller";
             this.labelControl48.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl48);
             this.pictureEdit14.Location = new System.Drawing.Point(8, 2884);
@@ -1532,6 +1716,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtFechaCertificadoExtracomunitario);
             this.labelControl49.Location = new System.Drawing.Point(360, 2884);
             this.labelControl49.Name = "labelControl49";
+            this.labelControl49.Tag = "tCertificadoExtracomunitario";
             this.labelControl49.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl49);
             this.BtEliminarImagen.Location = new System.Drawing.Point(486, 2884);
@@ -1553,6 +1738,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.pictureEdit15);
             this.labelControl50.Location = new System.Drawing.Point(360, 2912);
             this.labelControl50.Name = "labelControl50";
+            this.labelControl50.Tag = "tCaducidadPenales";
             this.labelControl50.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl50);
             this.TxtFechaCaducidadPenales.Location = new System.Drawing.Point(486, 2912);
@@ -1569,6 +1755,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtCaducidadDNI);
             this.labelControl51.Location = new System.Drawing.Point(184, 2940);
             this.labelControl51.Name = "labelControl51";
+            this.labelControl51.Tag = "tCaducidadDNI";
             this.labelControl51.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl51);
             this.GridSiniestros.Location = new System.Drawing.Point(8, 8);
@@ -1591,6 +1778,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtMaxHorasMensuales);
             this.labelControl53.Location = new System.Drawing.Point(602, 2940);
             this.labelControl53.Name = "labelControl53";
+            this.labelControl53.Tag = "tMaxHorasMensuales";
             this.labelControl53.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl53);
             this.CmbBase.Location = new System.Drawing.Point(728, 2940);
@@ -1599,6 +1787,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.CmbBase);
             this.LblBase.Location = new System.Drawing.Point(8, 2968);
             this.LblBase.Name = "LblBase";
+            this.LblBase.Tag = "tBase";
             this.LblBase.Size = new System.Drawing.Size(120, 22);
             this.LblBase.Text = "Base";
             this.TabInformacion.Controls.Add(this.LblBase);
@@ -1613,6 +1802,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtNumLicencia);
             this.LblNumLicencia.Location = new System.Drawing.Point(426, 2968);
             this.LblNumLicencia.Name = "LblNumLicencia";
+            this.LblNumLicencia.Tag = "tNumLicencia";
             this.LblNumLicencia.Size = new System.Drawing.Size(120, 22);
             this.LblNumLicencia.Text = "NumLicencia";
             this.TabInformacion.Controls.Add(this.LblNumLicencia);
@@ -1626,6 +1816,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtFechaTarjetaSanitariaEuropea);
             this.labelControl40.Location = new System.Drawing.Point(8, 2996);
             this.labelControl40.Name = "labelControl40";
+            this.labelControl40.Tag = "tTarjetaSanitaria";
             this.labelControl40.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl40);
             this.pictureEdit16.Location = new System.Drawing.Point(134, 2996);
@@ -1638,6 +1829,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtFechaPasaporte);
             this.labelControl39.Location = new System.Drawing.Point(486, 2996);
             this.labelControl39.Name = "labelControl39";
+            this.labelControl39.Tag = "tPasaporte";
             this.labelControl39.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl39);
             this.BtEliminarJornada.Location = new System.Drawing.Point(612, 2996);
@@ -1647,6 +1839,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.BtEliminarJornada);
             this.LblMinutosAntelacionAlarma.Location = new System.Drawing.Point(728, 2996);
             this.LblMinutosAntelacionAlarma.Name = "LblMinutosAntelacionAlarma";
+            this.LblMinutosAntelacionAlarma.Tag = "tMinutosAntelacionAlarma";
             this.LblMinutosAntelacionAlarma.Size = new System.Drawing.Size(120, 22);
             this.LblMinutosAntelacionAlarma.Text = "MinutosAntelacionAlarma";
             this.TabInformacion.Controls.Add(this.LblMinutosAntelacionAlarma);
@@ -1656,6 +1849,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtMinutosAntelacionAlarma);
             this.labelControl41.Location = new System.Drawing.Point(184, 3024);
             this.labelControl41.Name = "labelControl41";
+            this.labelControl41.Tag = "tLiteralAlarmasCaducadas";
             this.labelControl41.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl41);
             this.pictureEdit18.Location = new System.Drawing.Point(310, 3024);
@@ -1752,14 +1946,17 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.PnlHorasFormatoHHMM);
             this.labelControl42.Location = new System.Drawing.Point(8, 3532);
             this.labelControl42.Name = "labelControl42";
+            this.labelControl42.Tag = "tJornadaLaboral";
             this.labelControl42.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl42);
             this.labelControl43.Location = new System.Drawing.Point(134, 3532);
             this.labelControl43.Name = "labelControl43";
+            this.labelControl43.Tag = "tLiquidacionDeHoras";
             this.labelControl43.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl43);
             this.labelControl52.Location = new System.Drawing.Point(260, 3532);
             this.labelControl52.Name = "labelControl52";
+            this.labelControl52.Tag = "tMaxHorasMensuales";
             this.labelControl52.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl52);
             this.TxtMaxHorasMensuales_HHMM.Location = new System.Drawing.Point(386, 3532);
@@ -1768,10 +1965,12 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtMaxHorasMensuales_HHMM);
             this.labelControl54.Location = new System.Drawing.Point(562, 3532);
             this.labelControl54.Name = "labelControl54";
+            this.labelControl54.Tag = "tPrecioHoraExtra";
             this.labelControl54.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl54);
             this.labelControl55.Location = new System.Drawing.Point(688, 3532);
             this.labelControl55.Name = "labelControl55";
+            this.labelControl55.Tag = "tPrecioHoraExtraFestivo";
             this.labelControl55.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl55);
             this.TxtPrecioHoraExtra_HHMM.Location = new System.Drawing.Point(8, 3560);
@@ -1792,18 +1991,22 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.TabInformacion.Controls.Add(this.TxtPrecioHoraTaller_HHMM);
             this.labelControl56.Location = new System.Drawing.Point(712, 3560);
             this.labelControl56.Name = "labelControl56";
+            this.labelControl56.Tag = "tPrecioHoraTaller";
             this.labelControl56.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl56);
             this.labelControl57.Location = new System.Drawing.Point(8, 3588);
             this.labelControl57.Name = "labelControl57";
+            this.labelControl57.Tag = "tTotalHoras";
             this.labelControl57.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl57);
             this.labelControl58.Location = new System.Drawing.Point(134, 3588);
             this.labelControl58.Name = "labelControl58";
+            this.labelControl58.Tag = "tHorasExtra";
             this.labelControl58.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl58);
             this.labelControl59.Location = new System.Drawing.Point(260, 3588);
             this.labelControl59.Name = "labelControl59";
+            this.labelControl59.Tag = "tHorasParticion";
             this.labelControl59.Size = new System.Drawing.Size(120, 22);
             this.TabInformacion.Controls.Add(this.labelControl59);
             this.TxtTotalHorasExtra_HHMM.Location = new System.Drawing.Point(386, 3588);
@@ -1990,7 +2193,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             this.BtPanelExterior.Click += this.BtPanelExterior_Click;
             this.BtMostrarJornada.Click += this.BtMostrarJornada_Click;
             this.BtEliminarJornada.Click += this.BtEliminarJornada_Click;
+            this.Load += this.Frm_Conductor_Load;
             this.Shown += this.Frm_Conductor_Shown;
+            this.BtAceptar.Click += this.BtAceptar_Click;
+            this.BtCancelar.Click += this.BtCancelar_Click;
             this.DropDownButtonDocumento_Material.Click += this.DropDownButtonDocumento_Material_Click;
             this.BtIncidenciasAgrupadas.Click += this.BtIncidenciasAgrupadas_Click;
             this.CmbTipo.SelectedIndexChanged += this.CmbTipo_SelectedIndexChanged;
