@@ -387,13 +387,14 @@ namespace Tests
         [Fact]
         public void Conductor_SeHaceSeReabreYSeCambiaEnSuFicha()
         {
-            // tNuevo on the drivers' grid opens Frm_Conductor: its labels carry their keys, BtAceptar inserts a driver (listed with type 1) and closes;
+            // tNuevo on the drivers' grid opens Frm_Conductor: its labels carry their keys, code and name stand at the top, BtAceptar inserts a driver (listed with type 1) and closes;
             // reopened by its code it shows its values, and a change is saved over it
             Entorno.Sql("DELETE FROM CONDUCTOR WHERE ID_COMPANY=@ID_COMPANY AND NOMBRE LIKE 'CONDUCTOR FICHA%'");
             int cod;
             using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_Conductor()))
             {
                 Assert.Equal("tNombre", Pantallas.Campo<Control>(ficha, "labelControl4").Text);
+                Assert.True(ficha.TxtCodigo.Top < 100 && ficha.TxtNombre.Top < 100);
                 cod = Convert.ToInt32(ficha.TxtCodigo.Text);
                 ficha.TxtNombre.Text = "CONDUCTOR FICHA";
                 Pantallas.Campo<Control>(ficha, "TxtPoblacion").Text = "SORIA";
@@ -412,5 +413,6 @@ namespace Tests
             Assert.Equal(new object[] { "CONDUCTOR FICHA 2", "SORIA", "A" }, new object[] { conductor.NOMBRE, conductor.POBLACION, conductor.ESTADO });
             Assert.Equal(1, conductor.Delete());
         }
+
     }
 }
