@@ -414,5 +414,35 @@ namespace Tests
             Assert.Equal(1, conductor.Delete());
         }
 
+        [Fact]
+        public void Vehiculo_LaFichaAbreConSusEtiquetasYSusDatosPrincipalesDelanteYGuarda()
+        {
+            // tNuevo on the vehicles' grid opens Frm_Vehiculo: its labels carry their keys, code and plate stand at the top of its first tab
+            // (Informacion, the only one shown while inserting), and BtAceptar inserts the vehicle
+            Entorno.Sql("DELETE FROM VEHICULO WHERE ID_COMPANY=@ID_COMPANY AND MATRICULA='7701FICHA'");
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.MANT_VEHICULOS))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.MANT_VEHICULOS }.Insert();
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR VEHICULO", TIPO = "P", ESTADO = "A" };
+            Assert.Equal(1, conductor.Insert());
+            if (new ConsultaVehiculoTipo().ConsultaGrid().Rows.Count == 0) new VehiculoTipo { COD_VEHICULO_TIPO = 1, DESCRIPCION = "AUTOCAR" }.Insert();
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.Frm_Vehiculo()))
+            {
+                Assert.Equal("tMatricula", Pantallas.Campo<Control>(ficha, "labelControl2").Text);
+                Assert.Same(Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(ficha, "TabControl").TabPages[0], ficha.TxtMatricula.Parent);
+                Assert.True(ficha.TxtCodigo.Top < 100 && ficha.TxtMatricula.Top < 100);
+                ficha.TxtMatricula.Text = "7701FICHA";
+                Pantallas.Campo<Control>(ficha, "TxtPlazas").Text = "55";
+                Pantallas.Campo<Control>(ficha, "TxtCodConductor").Text = conductor.COD_CONDUCTOR.ToString();
+                Pantallas.Campo<Control>(ficha, "TxtDesConductor").Text = conductor.NOMBRE;
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(ficha, "CboTipoVehiculo").SelectedIndex = 0;
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(ficha, "TxtProximaITV").DateTime = DateTime.Today.AddYears(1);
+                Pantallas.Campo<DevExpress.XtraEditors.CheckEdit>(ficha, "ChkInhabilitarTrafico").Checked = true; // not counted against the licence's vehicles
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(ficha, "BtAceptar")));
+            }
+            var filtros = new Dictionary<string, object> { { "MATRICULA", "7701FICHA" } };
+            Assert.Equal(1, new ConsultaVehiculo().ContarVehiculos(filtros));
+            Entorno.Sql("DELETE FROM VEHICULO WHERE ID_COMPANY=@ID_COMPANY AND MATRICULA='7701FICHA'");
+            conductor.Delete();
+        }
     }
 }
