@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Capa_Negocio;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Tests
@@ -381,6 +382,67 @@ namespace Tests
             Assert.Equal("ES0001", fila["IBAN"]);
             Assert.Equal(80m, Convert.ToDecimal(fila["BALANCE"]));
             Assert.Equal(1, Convert.ToInt32(fila["NUM_MOVIMIENTOS_PENDIENTES_CONCILIAR"]));
+        }
+
+        [Fact]
+        public void Conductor_SeHaceSeReabreYSeCambiaEnSuFicha()
+        {
+            // tNuevo on the drivers' grid opens Frm_Conductor: its labels carry their keys, code and name stand at the top, BtAceptar inserts a driver (listed with type 1) and closes;
+            // reopened by its code it shows its values, and a change is saved over it
+            Entorno.Sql("DELETE FROM CONDUCTOR WHERE ID_COMPANY=@ID_COMPANY AND NOMBRE LIKE 'CONDUCTOR FICHA%'");
+            int cod;
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_Conductor()))
+            {
+                Assert.Equal("tNombre", Pantallas.Campo<Control>(ficha, "labelControl4").Text);
+                Assert.True(ficha.TxtCodigo.Top < 100 && ficha.TxtNombre.Top < 100);
+                cod = Convert.ToInt32(ficha.TxtCodigo.Text);
+                ficha.TxtNombre.Text = "CONDUCTOR FICHA";
+                Pantallas.Campo<Control>(ficha, "TxtPoblacion").Text = "SORIA";
+                Pantallas.Pulsar(Pantallas.Campo<Control>(ficha, "BtAceptar"));
+                Assert.False(ficha.Visible);
+            }
+            var filtros = new Dictionary<string, object> { { "NOMBRE", "conductor ficha" }, { "COD_CONDUCTOR_TIPO", 1 } };
+            Assert.NotNull(Fila(new ConsultaConductor().ConsultaGrid(filtros, "TIPO", "ASC", 0, 50), "COD_CONDUCTOR", cod));
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_Conductor(cod)))
+            {
+                Assert.Equal("SORIA", Pantallas.Campo<Control>(ficha, "TxtPoblacion").Text);
+                ficha.TxtNombre.Text = "CONDUCTOR FICHA 2";
+                Pantallas.Pulsar(Pantallas.Campo<Control>(ficha, "BtAceptar"));
+            }
+            Conductor conductor = new ConsultaConductor().CargarFicha(cod);
+            Assert.Equal(new object[] { "CONDUCTOR FICHA 2", "SORIA", "A" }, new object[] { conductor.NOMBRE, conductor.POBLACION, conductor.ESTADO });
+            Assert.Equal(1, conductor.Delete());
+        }
+
+        [Fact]
+        public void Vehiculo_LaFichaAbreConSusEtiquetasYSusDatosPrincipalesDelanteYGuarda()
+        {
+            // tNuevo on the vehicles' grid opens Frm_Vehiculo: its labels carry their keys, code and plate stand at the top of its first tab
+            // (Informacion, the only one shown while inserting), and BtAceptar inserts the vehicle
+            Entorno.Sql("DELETE FROM VEHICULO WHERE ID_COMPANY=@ID_COMPANY AND MATRICULA='7701FICHA'");
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.MANT_VEHICULOS))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.MANT_VEHICULOS }.Insert();
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR VEHICULO", TIPO = "P", ESTADO = "A" };
+            Assert.Equal(1, conductor.Insert());
+            if (new ConsultaVehiculoTipo().ConsultaGrid().Rows.Count == 0) new VehiculoTipo { COD_VEHICULO_TIPO = 1, DESCRIPCION = "AUTOCAR" }.Insert();
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.Frm_Vehiculo()))
+            {
+                Assert.Equal("tMatricula", Pantallas.Campo<Control>(ficha, "labelControl2").Text);
+                Assert.Same(Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(ficha, "TabControl").TabPages[0], ficha.TxtMatricula.Parent);
+                Assert.True(ficha.TxtCodigo.Top < 100 && ficha.TxtMatricula.Top < 100);
+                ficha.TxtMatricula.Text = "7701FICHA";
+                Pantallas.Campo<Control>(ficha, "TxtPlazas").Text = "55";
+                Pantallas.Campo<Control>(ficha, "TxtCodConductor").Text = conductor.COD_CONDUCTOR.ToString();
+                Pantallas.Campo<Control>(ficha, "TxtDesConductor").Text = conductor.NOMBRE;
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(ficha, "CboTipoVehiculo").SelectedIndex = 0;
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(ficha, "TxtProximaITV").DateTime = DateTime.Today.AddYears(1);
+                Pantallas.Campo<DevExpress.XtraEditors.CheckEdit>(ficha, "ChkInhabilitarTrafico").Checked = true; // not counted against the licence's vehicles
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(ficha, "BtAceptar")));
+            }
+            var filtros = new Dictionary<string, object> { { "MATRICULA", "7701FICHA" } };
+            Assert.Equal(1, new ConsultaVehiculo().ContarVehiculos(filtros));
+            Entorno.Sql("DELETE FROM VEHICULO WHERE ID_COMPANY=@ID_COMPANY AND MATRICULA='7701FICHA'");
+            conductor.Delete();
         }
     }
 }
