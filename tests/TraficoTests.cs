@@ -518,5 +518,26 @@ namespace Tests
             Assert.Equal(new[] { servicios[0].COD_SERV_DISCRE.ToString(), "7702VTC", "B12345674", "" }, linea.Take(4));
             Assert.Equal(new[] { "28", "079", "28", "079", "ATOCHA", "07/10/2026 08:00", "28", "079", "BARAJAS", "07/10/2026", "28", "079", "BARAJAS", "S" }, linea.Skip(5));
         }
+
+        [Fact]
+        public void Rutas_PideLaFechaFinYLaRutaGuardadaSeLista()
+        {
+            // Frm_Rutas (BtRutas → tNuevo) asks for the route's end date, which the routes' list filters on (FECHA_FIN from the filter's day); Frm_RutasGrid lists it
+            int cod = new ConsultaServicioRuta().RecuperaId() + 1;
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_Rutas()))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCodigo").Text = cod.ToString();
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtDescripcion").Text = "RUTA SIN FIN";
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCliente").Text = Entorno.Cliente().ToString();
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(ficha, "CmbPeriodicidad").EditValue = "S";
+                var aceptar = Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(ficha, "BtAceptar");
+                Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(aceptar.PerformClick));
+                Assert.False(new ConsultaServicioRuta().Existe(cod));
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(ficha, "TxtFechaFin").DateTime = DateTime.Today.AddMonths(6);
+                aceptar.PerformClick();
+            }
+            using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_RutasGrid()))
+                Assert.Contains(Enumerable.Range(0, grid.gvConsulta.RowCount), f => Convert.ToInt32(grid.gvConsulta.GetRowCellValue(f, "COD_SERV_RUTA")) == cod);
+        }
     }
 }
