@@ -640,5 +640,14 @@ namespace Tests
             CompanyConfig cc = new ConsultaCompanyConfig().CargarFicha(Globals.ID_COMPANY);
             Assert.Equal(new[] { "CUENTA77", "USUARIO77", "CLAVE77" }, new[] { cc.TOM_TOM_WEBFLEET_CUENTA, cc.TOM_TOM_WEBFLEET_USUARIO, cc.TOM_TOM_WEBFLEET_PASSWORD });
         }
+
+        [Fact]
+        public void Modulos_SuFichaNoDejaLaEsperaAbierta()
+        {
+            // Frm_Modulos (BtModulos → tNuevo) opens the "tCargando" wait box in its constructor and nothing of it closes it: it closes once the program waits for the user
+            using (var grid = Pantallas.Abrir(new Capa_Presentacion.Administracion.Frm_Modulos_grid()))
+                Assert.NotNull(Dialogo<Capa_Presentacion.Administracion.Frm_Modulos>(() => grid.GetType().GetMethod("Base_Nuevo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, null)));
+            Assert.DoesNotContain(Application.OpenForms.OfType<Capa_Presentacion.Frm_Wait>(), f => f.Visible);
+        }
     }
 }

@@ -276,7 +276,8 @@ namespace Capa_Presentacion.Utiles
         #region Formulario de espera
 
         /// <summary>
-        /// Muestra el formulario de espera con el texto de la etiqueta indicada.
+        /// Muestra el formulario de espera con el texto de la etiqueta indicada; se cierra al
+        /// cerrarlo la pantalla o, si no lo cierra, en cuanto el programa queda a la espera del usuario.
         /// </summary>
         public static void MostrarWaitingForm(string tag = "tCargando")
         {
@@ -284,10 +285,15 @@ namespace Capa_Presentacion.Utiles
                 SplashScreenManager.ShowForm(Form.ActiveForm, typeof(Frm_Wait), true, true, false);
             SplashScreenManager.Default?.SetWaitFormCaption(Traducir(tag));
             SplashScreenManager.Default?.SetWaitFormDescription(Traducir("tPorFavorEspere"));
+            Application.Idle -= CerrarWaitingForm;
+            Application.Idle += CerrarWaitingForm;
         }
+
+        private static void CerrarWaitingForm(object sender, EventArgs e) => CerrarWaitingForm();
 
         public static void CerrarWaitingForm()
         {
+            Application.Idle -= CerrarWaitingForm;
             if (SplashScreenManager.Default != null) SplashScreenManager.CloseForm(false);
         }
 
