@@ -519,5 +519,24 @@ namespace Tests
             Assert.Equal("07", ((string)prefactura["COD_FACTURA"]).Substring(8, 2));
             Assert.Equal(121m, prefactura["TOTAL"]);
         }
+
+        [Fact]
+        public void Resumen_SuNuevoAnadeUnCobro()
+        {
+            // Frm_Factura_Resumen (BtFacturacionConsulta, double-click): tNuevo adds a collection through Frm_Cobro; a print preview released meanwhile
+            // (Frm_Report's browser) left under Mono the summary's preview without its browser: Navigate and the disabling for the dialog failed
+            string codFactura = NuevaFactura(new DateTime(2026, 6, 5), 300m);
+            using (var frm = new Frm_Factura_Resumen(codFactura, Globals.Empresa_Activa, "A"))
+            {
+                new Capa_Presentacion.Reports.Frm_Report(string.Empty).Dispose();
+                Pantallas.Abrir(frm);
+                Pantallas.Dialogo<Frm_Cobro>(() => Pantallas.Pulsar(frm.Controls.Find("BtNuevoCobro", true)[0]), cobro =>
+                {
+                    Pantallas.Campo<Control>(cobro, "TxtCodFormaCobro").Text = "1";
+                    Pantallas.Pulsar(Pantallas.Campo<Control>(cobro, "BtAceptar"));
+                });
+            }
+            Assert.Equal(300m, new ConsultaFacturaCabeceraCobro().ImporteCobrado(codFactura, Globals.Empresa_Activa, "A"));
+        }
     }
 }

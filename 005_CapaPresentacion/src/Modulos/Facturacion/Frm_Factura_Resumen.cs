@@ -50,6 +50,9 @@ namespace Capa_Presentacion.Modulos.Facturacion
             this.SerieFact = SerieFact;
 
             wbVistaPrevia.DocumentCompleted += WbVistaPrevia_DocumentCompleted;
+            // The preview takes its browser engine now: under Mono a browser released meanwhile
+            // (a closed print preview) leaves one not yet used without it.
+            wbVistaPrevia.Navigate("about:blank");
 
             GenerarDropdownFacturaE();
         }
