@@ -484,5 +484,20 @@ namespace Tests
             Assert.Equal(165m, importe(tarifa.COD_TARIFA + 2));
             Assert.False(tarifa.Duplicar(tarifa.COD_TARIFA + 99));
         }
+
+        [Fact]
+        public void Encuesta_GuardaElIdiomaElegido()
+        {
+            // Frm_Encuesta (DropDownEncuestas → tEncuestas → tNuevo): its language combo lists GALLANEX_IDIOMA_COMUNICACION by name; the one chosen is saved by its code and shown again
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Encuestas.Frm_Encuesta()))
+            {
+                var idioma = Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(ficha, "CboIdiomaComunicacion");
+                ficha.TxtNombre.Text = "ENCUESTA EN FRANCES";
+                idioma.SelectedItem = idioma.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().Single(i => i.Description == "Francés");
+                Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(ficha, "BtAceptar").PerformClick();
+                Assert.Equal("FR", new ConsultaEncuesta().CargarFicha(new ConsultaEncuesta().RecuperaId()).COD_IDIOMA);
+                Assert.Equal("Francés", idioma.Text);
+            }
+        }
     }
 }

@@ -491,12 +491,10 @@ namespace Capa_Presentacion.Utiles
             combo.Properties.Items.Clear();
             combo.Properties.SmallImages = imagenes;
             DataTable dt = new ConsultaGALLANEX_IdiomaComunicacion().ConsultaGrid();
-            string campoValor = dt.Columns.Contains("COD_IDIOMA_COMUNICACION") ? "COD_IDIOMA_COMUNICACION" : dt.Columns[0].ColumnName;
-            string campoDescripcion = dt.Columns.Contains("DESCRIPCION") ? "DESCRIPCION" : dt.Columns[Math.Min(1, dt.Columns.Count - 1)].ColumnName;
             foreach (DataRow dr in dt.Rows)
             {
                 int imagen = dt.Columns.Contains("IMG_COMBO") && dr["IMG_COMBO"] != DBNull.Value ? Convert.ToInt32(dr["IMG_COMBO"]) : -1;
-                combo.Properties.Items.Add(new ImageComboBoxItem(Traducir(Convert.ToString(dr[campoDescripcion])), dr[campoValor], imagen));
+                combo.Properties.Items.Add(new ImageComboBoxItem(Traducir(Convert.ToString(dr["DESCRIPCION_ESP"])), dr["COD_IDIOMA"], imagen));
             }
             SeleccionarItemCombo(combo, valor);
         }
