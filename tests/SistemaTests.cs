@@ -682,5 +682,14 @@ namespace Tests
             DataRow factura = new ConsultaFacturaCabecera().ConsultaMisFacturas(Entorno.ID_COMPANY, new List<int> { servicio.COD_CLIENTE }).Select("COD_FACTURA = '" + codFactura + "'").Single();
             Assert.False(Convert.ToBoolean(factura["FACTURA_EN_OV"]));
         }
+
+        [Fact]
+        public void Modulos_SuFichaNoDejaLaEsperaAbierta()
+        {
+            // Frm_Modulos (BtModulos → tNuevo) opens the "tCargando" wait box in its constructor and nothing of it closes it: it closes once the program waits for the user
+            using (var grid = Pantallas.Abrir(new Capa_Presentacion.Administracion.Frm_Modulos_grid()))
+                Assert.NotNull(Dialogo<Capa_Presentacion.Administracion.Frm_Modulos>(() => grid.GetType().GetMethod("Base_Nuevo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, null)));
+            Assert.DoesNotContain(Application.OpenForms.OfType<Capa_Presentacion.Frm_Wait>(), f => f.Visible);
+        }
     }
 }
