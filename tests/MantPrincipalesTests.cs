@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using Capa_Negocio;
 using Xunit;
 
@@ -381,6 +382,37 @@ namespace Tests
             Assert.Equal("ES0001", fila["IBAN"]);
             Assert.Equal(80m, Convert.ToDecimal(fila["BALANCE"]));
             Assert.Equal(1, Convert.ToInt32(fila["NUM_MOVIMIENTOS_PENDIENTES_CONCILIAR"]));
+        }
+
+        [Fact]
+        public void PermisosDriver_DobleClicEnUnPermisoDesplazadoYPersonalConSuFila()
+        {
+            // Frm_Conductor_PermisosMasivo shows the drivers' code, name and permission images; a double-click on a permission cell, the grid scrolled to it,
+            // switches it and rebuilds the columns. Frm_Personal_Grid, opened small and then grown, shows its rows from the first
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR CELDA", TIPO = "P", ESTADO = "A", ACTIVAR_PANEL = "S", COD_EMPRESA = Globals.Empresa_Activa, COD_CONDUCTOR_TIPO = 5 };
+            Assert.Equal(1, conductor.Insert());
+            Assert.Equal(1, new ConductorPermisosMobile { COD_CONDUCTOR = conductor.COD_CONDUCTOR }.Insert());
+            string permiso;
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_Conductor_PermisosMasivo()))
+            {
+                var grid = Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "GridPermisos");
+                var vista = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                var tabla = grid.Controls.OfType<DataGridView>().Single();
+                var celda = tabla.Columns.Cast<DataGridViewColumn>().Last(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName.StartsWith("IMG_"));
+                permiso = ((DevExpress.XtraGrid.Columns.GridColumn)celda.Tag).FieldName.Substring(4);
+                int fila = vista.LocateByValue("COD_CONDUCTOR", conductor.COD_CONDUCTOR);
+                Assert.True(tabla.Columns[0].Width >= 60 && vista.GetRowCellValue(fila, celda.Tag as DevExpress.XtraGrid.Columns.GridColumn) is System.Drawing.Image);
+                tabla.CurrentCell = tabla.Rows[fila + 1].Cells[celda.Index];
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tabla, new object[] { EventArgs.Empty });
+            }
+            Assert.Equal(1, Convert.ToInt32(Fila(new ConsultaConductorPermisosMobile().ConsultaGridTodosLosConductores(), "COD_CONDUCTOR", conductor.COD_CONDUCTOR)[permiso]));
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Frm_Personal_Grid()))
+            {
+                f.WindowState = FormWindowState.Normal;
+                f.Size = new System.Drawing.Size(900, 600);
+                Application.DoEvents();
+                Assert.True(f.gridControlConsulta.Controls.OfType<DataGridView>().Single().Rows[0].Displayed);
+            }
         }
     }
 }

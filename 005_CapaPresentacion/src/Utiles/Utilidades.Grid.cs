@@ -38,6 +38,7 @@ namespace Capa_Presentacion.Utiles
             }
             col.Caption = titulo;
             col.Width = pAnchoMinimo;
+            col.MinWidth = pAnchoMinimo;
             col.OptionsColumn.AllowEdit = !readOnly;
             col.OptionsColumn.ReadOnly = readOnly;
             col.OptionsColumn.FixedWidth = !AnchoDinamico;
@@ -122,6 +123,7 @@ namespace Capa_Presentacion.Utiles
         {
             GridColumn col = AnadirColumna(gv, campo, titulo, posicion, ancho);
             col.ColumnEdit = new RepositoryItemPictureEdit { Name = campo, SizeMode = PictureSizeMode.Squeeze, ShowMenu = false };
+            col.UnboundType = UnboundColumnType.Object;
             col.OptionsColumn.FixedWidth = true;
             col.OptionsFilter.AllowFilter = false;
             return col;

@@ -146,6 +146,14 @@ namespace DevExpress.XtraGrid
             readonly GridControl owner;
             public Box(GridControl owner) { this.owner = owner; DoubleBuffered = true; }
             protected override void OnHandleCreated(EventArgs e) => Quiet(() => base.OnHandleCreated(e));
+            // Mono's DataGridView keeps its scroll offsets as it grows and when its columns go: rows that all fit show from the
+            // first, and the columns are scrolled back to the first before they are replaced
+            protected override void OnResize(EventArgs e)
+            {
+                if (Rows.GetRowsHeight(DataGridViewElementStates.Visible) <= ClientSize.Height - ColumnHeadersHeight) VerticalScrollBar.Value = 0;
+                base.OnResize(e);
+            }
+            internal void ScrollToFirstColumn() { HorizontalScrollBar.Value = 0; OnResize(EventArgs.Empty); }
             // Enter closes the editor or reaches the key handlers, and leaves the focused row where it is
             protected override bool ProcessDialogKey(Keys keyData)
             {
@@ -270,6 +278,7 @@ namespace DevExpress.XtraGrid
             try
             {
                 var gv = view as GridView;
+                ((Box)Grid).ScrollToFirstColumn();
                 Grid.Columns.Clear();
                 bool fill = gv?.OptionsView.ColumnAutoWidth != false;
                 Grid.AutoSizeColumnsMode = fill ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
