@@ -65,6 +65,24 @@ namespace Tests
                 return string.Join("\n", pdf.GetPages().Select(p => p.Text));
         }
 
+        /// <summary>Frm_Exportar given the folder, name and format, and Frm_Motivo the reason "AUDITORIA " + format.</summary>
+        static Func<Form, Control> Exportar(string nombre, string formato) => f =>
+        {
+            if (f is Frm_Exportar exportar)
+            {
+                exportar.TxtDirectorio.Text = Carpeta;
+                exportar.TxtNombreArchivo.Text = nombre;
+                exportar.CboTipo.EditValue = formato;
+                return Pantallas.Campo<Control>(exportar, "BtAceptar");
+            }
+            if (f is Frm_Motivo)
+            {
+                f.Controls.Find("TxtMotivo", true)[0].Text = "AUDITORIA " + formato;
+                return f.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.DialogResult == DialogResult.None);
+            }
+            return null;
+        };
+
         [Theory]
         [InlineData("1", ".xlsx")]
         [InlineData("2", ".xls")]
@@ -76,22 +94,7 @@ namespace Tests
             string nombre = "clientes" + formato, ruta = Path.Combine(Carpeta, nombre + extension);
             File.Delete(ruta);
             using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente_Grid()))
-                Dialogos(f =>
-                {
-                    if (f is Frm_Exportar exportar)
-                    {
-                        exportar.TxtDirectorio.Text = Carpeta;
-                        exportar.TxtNombreArchivo.Text = nombre;
-                        exportar.CboTipo.EditValue = formato;
-                        return Pantallas.Campo<Control>(exportar, "BtAceptar");
-                    }
-                    if (f is Frm_Motivo)
-                    {
-                        f.Controls.Find("TxtMotivo", true)[0].Text = "AUDITORIA " + formato;
-                        return f.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.DialogResult == DialogResult.None);
-                    }
-                    return null;
-                }, grid.ExportarDatos);
+                Dialogos(Exportar(nombre, formato), grid.ExportarDatos);
 
             var cliente = new ConsultaCliente().CargarFicha(cod);
             string fila = $"{cod};{cliente.NOMBRE};{cliente.NIF}";
@@ -227,6 +230,21 @@ namespace Tests
             }
             string firma = new ConsultaEmpresaConfigMail().CargarFicha(Globals.Empresa_Activa, id).FIRMA;
             Assert.Contains("Transportes Prueba<br>Reservas", firma);
+        }
+
+        [Fact]
+        public void LasFacturasAnuladasSeExportanConSusFilas()
+        {
+            // Frm_FacturasAnuladas_Grid (BtFacturasAnuladas): its export view takes the list's own columns (Base_Exportar) and the workbook holds the cancelled invoice
+            Entorno.Sql("DELETE FROM FACTURA_CABECERA_BORRADO WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA='ANULADA-77';"
+                + "INSERT INTO FACTURA_CABECERA_BORRADO (ID_COMPANY, COD_EMPRESA, COD_FACTURA, SERIE, ID_REGISTRO, FECHA, CLI_NOMBRE, TOTAL, LOG_BORRADO_USUARIO, LOG_BORRADO_FECHA_HORA_UTC_BORRADO, MOTIVO) "
+                + "VALUES (@ID_COMPANY, @P0, 'ANULADA-77', 'A', 77, '2026-03-01', 'CLIENTE ANULADO', 121, 'PRUEBAS', GETUTCDATE(), 'ERROR')", Globals.Empresa_Activa);
+            Directory.CreateDirectory(Carpeta);
+            string ruta = Path.Combine(Carpeta, "anuladas.xlsx");
+            File.Delete(ruta);
+            using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.Facturacion.Frm_FacturasAnuladas_Grid()))
+                Dialogos(Exportar("anuladas", "1"), grid.ExportarDatos);
+            Assert.Contains(Filas(ruta), f => f.StartsWith("ANULADA-77;"));
         }
     }
 }

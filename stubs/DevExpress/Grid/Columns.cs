@@ -83,7 +83,6 @@ namespace DevExpress.XtraGrid.Columns
             get => VisibleIndex >= 0;
             set { if (value != Visible) VisibleIndex = value ? int.MaxValue : -1; }
         }
-        internal int RequestedVisibleIndex => visibleIndex;
 
         public int Width { get => width; set { width = value; Changed(); } }
         public int VisibleWidth => Width;
@@ -149,9 +148,11 @@ namespace DevExpress.XtraGrid.Columns
 
         protected override void InsertItem(int index, GridColumn item)
         {
+            // a column taken from another view keeps its place among the shown ones there
+            int shown = item.VisibleIndex;
             base.InsertItem(index, item);
             item.View = view;
-            if (item.RequestedVisibleIndex >= 0) view.SetVisibleIndex(item, item.RequestedVisibleIndex);
+            if (shown >= 0) view.SetVisibleIndex(item, shown);
             else view.LayoutChanged();
         }
         protected override void RemoveItem(int index)
