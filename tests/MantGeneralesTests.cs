@@ -220,5 +220,20 @@ namespace Tests
         [Fact]
         public void ConceptoDeRecaudacion() => Entorno.Mantenimiento(new ServReiteracionRecaudacionConcepto { COD_SERV_REITERACION_RECAUDACION_CONCEPTO = new ConsultaServReiteracionRecaudacionConcepto().RecuperaId() + 1, DESCRIPCION = "BILLETES" },
             "COD_SERV_REITERACION_RECAUDACION_CONCEPTO", () => new ConsultaServReiteracionRecaudacionConcepto().ConsultaGrid(), "DESCRIPCION", "BONOS", k => new ConsultaServReiteracionRecaudacionConcepto().CargarFicha((int)k));
+
+        [Fact]
+        public void CargaDeDeposito_ElCodigoDeProveedorSoloTomaDigitos()
+        {
+            // Frm_DepositoGasoilCarga (BtDepositos, a load's tNuevo): the supplier's code has AplicarMascaraNumerico, so of the keys typed
+            // only the digits go in (its Leave converts the text with Convert.ToInt32)
+            using (var carga = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Frm_DepositoGasoilCarga(1)))
+            {
+                var codigo = Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(carga, "TxtProveedor_Cod");
+                foreach (char tecla in "1a2b")
+                    typeof(System.Windows.Forms.Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(codigo.MaskBox, new object[] { System.Windows.Forms.Message.Create(codigo.MaskBox.Handle, 0x0102, (IntPtr)tecla, IntPtr.Zero) });
+                Assert.Equal("12", codigo.Text);
+            }
+        }
     }
 }

@@ -159,7 +159,7 @@ namespace DevExpress.XtraEditors
             box.TextChanged += (s, e) => { if (!updating) OnBoxTextChanged(); OnTextChanged(EventArgs.Empty); };
             box.KeyPress += (s, e) =>
             {
-                if (!box.ReadOnly && !Properties.Mask.Accepts(e.KeyChar)) { e.Handled = true; if (Properties.Mask.BeepOnError) System.Media.SystemSounds.Beep.Play(); }
+                if (!box.ReadOnly && !Properties.Mask.Accepts(e.KeyChar, box.Text.Remove(box.SelectionStart, box.SelectionLength).Insert(box.SelectionStart, e.KeyChar.ToString()))) { e.Handled = true; if (Properties.Mask.BeepOnError) System.Media.SystemSounds.Beep.Play(); }
             };
             box.Enter += (s, e) => { if (EditValue == null && box.Text == Properties.NullText && box.Text != "") SetBoxText(""); };
             box.Leave += (s, e) => { if (!ContainsFocus) RefreshDisplay(); };

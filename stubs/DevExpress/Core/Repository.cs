@@ -25,12 +25,12 @@ namespace DevExpress.XtraEditors.Mask
         public AutoCompleteType AutoComplete { get; set; }
         public System.Globalization.CultureInfo Culture { get; set; }
         public void Assign(MaskProperties m) { MaskType = m.MaskType; EditMask = m.EditMask; BeepOnError = m.BeepOnError; UseMaskAsDisplayFormat = m.UseMaskAsDisplayFormat; }
-        // whether a typed key may go into a text under this mask
-        public bool Accepts(char c)
+        // whether a typed key may go into a text under this mask (text: the box's text with the key in it)
+        public bool Accepts(char c, string text)
         {
             if (char.IsControl(c)) return true;
             if (MaskType == MaskType.Numeric) return char.IsDigit(c) || c == '-' || c == ',' || c == '.' || c == '%';
-            return true;
+            return Fits(text);
         }
         // whether a finished text fits the mask
         public bool Fits(string text)
