@@ -518,5 +518,27 @@ namespace Tests
             Assert.Equal(new[] { servicios[0].COD_SERV_DISCRE.ToString(), "7702VTC", "B12345674", "" }, linea.Take(4));
             Assert.Equal(new[] { "28", "079", "28", "079", "ATOCHA", "07/10/2026 08:00", "28", "079", "BARAJAS", "07/10/2026", "28", "079", "BARAJAS", "S" }, linea.Skip(5));
         }
+
+        [Fact]
+        public void EstadoDeServicio_SinColorSeReabre()
+        {
+            // Frm_ServicioEstado (BtEstadoServicios' tNuevo): a state saved with no colour stores 0, and its form reopens it (a transparent colour)
+            int cod;
+            using (var alta = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Frm_ServicioEstado()))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(alta, "TxtDescripcion").Text = "SIN COLOR";
+                cod = Convert.ToInt32(Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(alta, "TxtCodigo").Text);
+                Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(alta, "BtAceptar"));
+            }
+            Assert.Equal("0", new ConsultaServicioEstado().CargarFicha(cod).COLOR);
+            Exception fallo = null;
+            System.Threading.ThreadExceptionEventHandler error = (s, e) => fallo = e.Exception;
+            System.Windows.Forms.Application.ThreadException += error;
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Frm_ServicioEstado(cod)))
+                Assert.Equal(0, Pantallas.Campo<DevExpress.XtraEditors.ColorEdit>(ficha, "TxtColor").Color.ToArgb());
+            System.Windows.Forms.Application.ThreadException -= error;
+            Assert.Equal(1, new ServicioEstado { COD_SERVICIO_ESTADO = cod }.Delete());
+            Assert.Null(fallo);
+        }
     }
 }

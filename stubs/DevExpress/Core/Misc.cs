@@ -364,7 +364,7 @@ namespace DevExpress.XtraEditors
                 if (d.ShowDialog(FindForm()) == DialogResult.OK) { var old = Color; Color = d.Color; IsModified = true; }
             Properties.RaiseClosed(this, new ClosedEventArgs(PopupCloseMode.Normal));
         }
-        protected override void RefreshDisplay() { base.RefreshDisplay(); box.BackColor = Color.IsEmpty ? SystemColors.Window : Color; box.ForeColor = Color.GetBrightness() < 0.5f && !Color.IsEmpty ? Color.White : Color.Black; }
+        protected override void RefreshDisplay() { base.RefreshDisplay(); box.BackColor = Color.A == 0 ? SystemColors.Window : Color; box.ForeColor = Color.GetBrightness() < 0.5f && Color.A != 0 ? Color.White : Color.Black; }
     }
 
     public class ColorPickEdit : ColorEdit
