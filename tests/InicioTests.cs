@@ -164,5 +164,34 @@ namespace Tests
         }
 
         static IEnumerable<Control> Todos(Control c) => new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(Todos));
+
+        [Fact]
+        public void CambioDeEmpresa_LaSegundaSeEligeEnSuListaConElTeclado()
+        {
+            // BtCambioEmpresa's Frm_CambiarEmpresa with a second company: the combo's arrow opens its list, Down and Enter choose in it,
+            // and Enter again accepts; the keys are posted to the focused window, as the X server gives them, for the dialog's own loop
+            Entorno.Sql("DELETE FROM EMPRESA WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=2; INSERT INTO EMPRESA (ID_COMPANY, COD_EMPRESA, NOMBRE, EMPRESA_PRINCIPAL) VALUES (@ID_COMPANY, 2, 'SEGUNDA EMPRESA', 0)");
+            var xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+            var msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+            var flags = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic;
+            Action<Keys> tecla = k => xplat.GetMethod("PostMessage", flags, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                .Invoke(null, new object[] { xplat.GetMethod("GetFocus", flags).Invoke(null, null), Enum.ToObject(msg, 0x100), (IntPtr)(int)k, IntPtr.Zero });
+            var cambio = new Capa_Presentacion.Comunes.Frm_CambiarEmpresa();
+            var combo = Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(cambio, "CmbEmpresa");
+            bool lista = false;
+            var pasos = new Queue<Action>(new Action[] { () => { Pantallas.Pulsar(Todos(combo).OfType<Button>().Single()); lista = combo.IsPopupOpen; },
+                () => tecla(Keys.Down), () => tecla(Keys.Enter), () => tecla(Keys.Enter), cambio.Close });
+            using (var reloj = new System.Windows.Forms.Timer { Interval = 100 })
+            try
+            {
+                reloj.Tick += (s, e) => { if (pasos.Count > 0) pasos.Dequeue()(); };
+                reloj.Start();
+                cambio.ShowDialog();
+                Assert.True(lista);
+                Assert.True(cambio.HaHabidoCambio);
+                Assert.Equal("SEGUNDA EMPRESA", cambio.NombreEmpresaSeleccionada);
+            }
+            finally { Entorno.Sql("DELETE FROM EMPRESA WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=2"); }
+        }
     }
 }

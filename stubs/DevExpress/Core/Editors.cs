@@ -334,7 +334,7 @@ namespace DevExpress.XtraEditors
             var c = CreatePopupControl();
             if (c == null) return;
             if (Properties.PopupFormSize.Width > 0) c.Size = Properties.PopupFormSize;
-            drop = new ToolStripDropDown { Padding = Padding.Empty, AutoSize = false };
+            drop = new PopupDropDown { Padding = Padding.Empty, AutoSize = false };
             c.Font = drop.Font;
             var host = new ToolStripControlHost(c) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false };
             var pref = c.GetPreferredSize(Size.Empty);
@@ -374,6 +374,13 @@ namespace DevExpress.XtraEditors
             base.OnCreateControl();
         }
         protected override void Dispose(bool disposing) { if (disposing) drop?.Dispose(); base.Dispose(disposing); }
+        // Mono's drop-down keeps the keys for its own items: the control it shows gets them (Escape still closes it),
+        // and the window gets them back when it closes (Mono lets only a clicked item hand them back)
+        class PopupDropDown : ToolStripDropDown
+        {
+            protected override bool ProcessDialogKey(Keys keyData) { return (keyData == Keys.Escape || !ContainsFocus) && base.ProcessDialogKey(keyData); }
+            protected override void OnClosed(ToolStripDropDownClosedEventArgs e) { OnItemClicked(new ToolStripItemClickedEventArgs(null)); base.OnClosed(e); }
+        }
     }
 
     public class ComboBoxEdit : PopupBaseEdit

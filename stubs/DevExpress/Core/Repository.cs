@@ -216,6 +216,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
+        public RepositoryItemPopupBase() { Buttons.Inicial.Kind = ButtonPredefines.Combo; }
         public KeyShortcut CloseUpKey { get; set; } = KeyShortcut.Empty;
         public PopupBorderStyles PopupBorderStyle { get; set; }
         public Size PopupFormSize { get; set; }
