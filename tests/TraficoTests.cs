@@ -539,5 +539,27 @@ namespace Tests
             using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_RutasGrid()))
                 Assert.Contains(Enumerable.Range(0, grid.gvConsulta.RowCount), f => Convert.ToInt32(grid.gvConsulta.GetRowCellValue(f, "COD_SERV_RUTA")) == cod);
         }
+
+        [Fact]
+        public void EstadoDeServicio_SinColorSeReabre()
+        {
+            // Frm_ServicioEstado (BtEstadoServicios' tNuevo): a state saved with no colour stores 0, and its form reopens it (a transparent colour)
+            int cod;
+            using (var alta = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Frm_ServicioEstado()))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(alta, "TxtDescripcion").Text = "SIN COLOR";
+                cod = Convert.ToInt32(Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(alta, "TxtCodigo").Text);
+                Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(alta, "BtAceptar"));
+            }
+            Assert.Equal("0", new ConsultaServicioEstado().CargarFicha(cod).COLOR);
+            Exception fallo = null;
+            System.Threading.ThreadExceptionEventHandler error = (s, e) => fallo = e.Exception;
+            System.Windows.Forms.Application.ThreadException += error;
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Frm_ServicioEstado(cod)))
+                Assert.Equal(0, Pantallas.Campo<DevExpress.XtraEditors.ColorEdit>(ficha, "TxtColor").Color.ToArgb());
+            System.Windows.Forms.Application.ThreadException -= error;
+            Assert.Equal(1, new ServicioEstado { COD_SERVICIO_ESTADO = cod }.Delete());
+            Assert.Null(fallo);
+        }
     }
 }
