@@ -34,6 +34,8 @@ INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'columnas_ignorar_pe
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'url_popups', 'http://www.auth-config.example/popups.php?company=%COMPANY%&id_company=%ID_COMPANY%');
 -- the company web service (Capa_Negocio.API: the backup's notification e-mail), answered by the same stand-in
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'url_API', 'http://www.api.example/api.php');
+-- the survey link of the survey mail (Impresion.EmailEnvioEncuesta fills in the company, service, client and survey)
+INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'url_calidadclientes_v2', 'http://www.encuestas.example/calidad.php?company={COMPANY}&servicio={COD_SERVICIO}&cliente={COD_CLIENTE}&encuesta={COD_ENCUESTA}');
 -- Read by Administracion.Company when it registers a company: the tables that an expired licence
 -- makes read-only (InterfaceSQL skips every command naming them), the invoices and the services,
 -- as invoicing (Facturacion.Prefacturacion) and the route days (Dietario.ProcedureCrearServReiteracion)
@@ -82,7 +84,7 @@ INSERT INTO USUARIO_PERMISO (ID_COMPANY, COD_USUARIO, COD_MANTENIMIENTO)
     SELECT 100, 1, COD_MANTENIMIENTO FROM GALLANEX_USUARIO_MANTENIMIENTO WHERE COD_MANTENIMIENTO <> 25;
 -- Reference rows the maintenance screens list in their combos.
 INSERT INTO GALLANEX_PAIS (COD_PAIS, NOMBRE_ES) VALUES ('ES', 'España'), ('FR', 'Francia'), ('PT', 'Portugal');
-INSERT INTO GALLANEX_IDIOMA_COMUNICACION (COD_IDIOMA, DESCRIPCION_ESP, IMG_COMBO) VALUES ('ES', 'Español', 0), ('GB', 'Inglés', 1), ('FR', 'Francés', 2);
+INSERT INTO GALLANEX_IDIOMA_COMUNICACION (COD_IDIOMA, DESCRIPCION_ESP, IMG_COMBO) VALUES ('es-ES', 'Español', 0), ('en-GB', 'Inglés', 1), ('fr-FR', 'Francés', 2);
 INSERT INTO GALLANEX_PROVINCIA_INE (COD_PROVINCIA_INE, DESCRIPCION) VALUES (28, N'Madrid'), (45, N'Toledo');
 INSERT INTO GALLANEX_MUNICIPIO_INE (COD_MUNICIPIO, COD_PROVINCIA_INE, COD_MUNICIPIO_INE, DESCRIPCION) VALUES (1, 28, 79, N'Madrid'), (2, 28, 5, N'Alcalá de Henares'), (3, 45, 168, N'Toledo');
 INSERT INTO IVA (ID_COMPANY, COD_IVA, NOMBRE, POR_IVA, IVA_EXENTO) VALUES (100, 1, 'General 21%', 21, 'N'), (100, 2, 'Reducido 10%', 10, 'N'), (100, 3, 'Exento', 0, 'S');

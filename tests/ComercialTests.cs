@@ -484,5 +484,28 @@ namespace Tests
             Assert.Equal(165m, importe(tarifa.COD_TARIFA + 2));
             Assert.False(tarifa.Duplicar(tarifa.COD_TARIFA + 99));
         }
+
+        [Fact]
+        public void Encuesta_ElCorreoLlevaSuEnlaceYLaPrivacidadDelIdiomaElegido()
+        {
+            // Frm_Encuesta: a survey saved in the language picked in its combo (the communication languages); its mail (Impresion.EmailEnvioEncuesta)
+            // carries its link (DYNVAR url_calidadclientes_v2) and the company's privacy text of that language
+            Entorno.Sql("UPDATE EMPRESA SET LITERAL_LOPD = 'TEXTO DE PRIVACIDAD' WHERE ID_COMPANY = @ID_COMPANY AND COD_EMPRESA = @P0", Globals.Empresa_Activa);
+            int codEncuesta;
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Encuestas.Frm_Encuesta()))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtNombre").Text = "CORREO";
+                var idioma = Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CboIdiomaComunicacion");
+                idioma.SelectedIndex = idioma.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().ToList().FindIndex(i => i.Description == "Español");
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAceptar")));
+                codEncuesta = f.CodEncuesta;
+            }
+            var dia = new DateTime(2026, 11, 24);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "FERIA", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+            string correo = new Capa_Presentacion.Reports.Impresion().EmailEnvioEncuesta(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT, codEncuesta);
+            Assert.Contains("encuesta=" + codEncuesta, correo);
+            Assert.Contains("TEXTO DE PRIVACIDAD", correo);
+        }
     }
 }

@@ -491,8 +491,7 @@ namespace Capa_Presentacion.Utiles
             combo.Properties.Items.Clear();
             combo.Properties.SmallImages = imagenes;
             DataTable dt = new ConsultaGALLANEX_IdiomaComunicacion().ConsultaGrid();
-            string campoValor = dt.Columns.Contains("COD_IDIOMA_COMUNICACION") ? "COD_IDIOMA_COMUNICACION" : dt.Columns[0].ColumnName;
-            string campoDescripcion = dt.Columns.Contains("DESCRIPCION") ? "DESCRIPCION" : dt.Columns[Math.Min(1, dt.Columns.Count - 1)].ColumnName;
+            string campoValor = "COD_IDIOMA", campoDescripcion = "DESCRIPCION_ESP";
             foreach (DataRow dr in dt.Rows)
             {
                 int imagen = dt.Columns.Contains("IMG_COMBO") && dr["IMG_COMBO"] != DBNull.Value ? Convert.ToInt32(dr["IMG_COMBO"]) : -1;
