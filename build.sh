@@ -29,9 +29,9 @@ test)
   runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
   sqlserver_start
   set +e
-  # the screens' tests open forms: under xvfb-run where there is no display
+  # the screens' tests open forms: under xvfb-run where there is no display, in the program's Spanish culture (as start)
   run=(); [ -n "${DISPLAY:-}" ] || run=(xvfb-run -a -s "-screen 0 1366x768x24")
-  ${run[@]+"${run[@]}"} mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/bin/results.xml "${@:2}" | tee tests/bin/results.txt
+  LANG=es_ES.UTF-8 ${run[@]+"${run[@]}"} mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/bin/results.xml "${@:2}" | tee tests/bin/results.txt
   rc=${PIPESTATUS[0]}
   set -e
   python3 - <<'PY'
@@ -70,7 +70,8 @@ start)
   for _ in $(seq 50); do (exec 3<>"/dev/tcp/127.0.0.1/$cfgport") 2>/dev/null && break; sleep 0.2; done
   run=(); [ -n "${DISPLAY:-}" ] || run=(xvfb-run -a -s "-screen 0 1366x768x24")
   set +e
-  http_proxy="http://127.0.0.1:$cfgport" ${run[@]+"${run[@]}"} mono "$exe" "${@:2}"
+  # under the Spanish culture of its users' machines (dd/MM/yyyy dates, CONFIG.sAppDateFormat): Mono takes it from LANG
+  LANG=es_ES.UTF-8 http_proxy="http://127.0.0.1:$cfgport" ${run[@]+"${run[@]}"} mono "$exe" "${@:2}"
   rc=$?
   kill $cfgpid $azpid 2>/dev/null
   exit $rc

@@ -413,5 +413,13 @@ namespace Tests
                 Assert.Equal(20m, Convert.ToDecimal(fila["DIFERENCIA_KILOMETROS"]));
             }
         }
+
+        [Fact]
+        public void DietarioMes_ElTituloMuestraElPeriodoConElDiaPrimero()
+        {
+            // the program runs under its users' Spanish culture (build.sh, LANG): Frm_DietarioMes, as its panel opens it, titles its period dd/MM/yyyy
+            using (var f = new Frm_DietarioMes(new DateTime(2026, 12, 15), new DateTime(2027, 1, 14), Frm_DietarioMes.TipoVisualizacion.Vehiculo))
+                Assert.EndsWith("15/12/2026 - 14/01/2027", f.Text);
+        }
     }
 }

@@ -514,7 +514,7 @@ namespace Tests
             }
             empresa(null, null);
             Assert.Contains(" " + servicios[1].COD_SERV_DISCRE + ":", aviso);
-            string[] linea = System.IO.File.ReadAllLines(fichero).Single().Split(',');
+            string[] linea = System.IO.File.ReadAllLines(fichero).Single().Split(System.Globalization.CultureInfo.CurrentCulture.TextInfo.ListSeparator[0]);  // CsvHelper's delimiter: the culture's list separator
             Assert.Equal(new[] { servicios[0].COD_SERV_DISCRE.ToString(), "7702VTC", "B12345674", "" }, linea.Take(4));
             Assert.Equal(new[] { "28", "079", "28", "079", "ATOCHA", "07/10/2026 08:00", "28", "079", "BARAJAS", "07/10/2026", "28", "079", "BARAJAS", "S" }, linea.Skip(5));
         }
