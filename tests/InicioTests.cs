@@ -9,6 +9,7 @@ using Capa_Negocio;
 using Capa_Presentacion;
 using Capa_Presentacion.Inicio;
 using Capa_Presentacion.UserControls;
+using DevExpress.XtraBars.Ribbon;
 using Xunit;
 
 namespace Tests
@@ -164,5 +165,58 @@ namespace Tests
         }
 
         static IEnumerable<Control> Todos(Control c) => new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(Todos));
+
+        /// <summary>The main window as the login opens it, its start's dialogs closed once shown.</summary>
+        static Frm_Main Principal()
+        {
+            ServidorDeConfiguracion();
+            using (var cerrar = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                cerrar.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) f.Close(); };
+                cerrar.Start();
+                return Pantallas.Abrir(new Frm_Main());
+            }
+        }
+
+        static List<ToolStripItem> Cabecera(Frm_Main principal) =>
+            Pantallas.Campo<RibbonControl>(principal, "ribbonControl").Controls.OfType<ToolStrip>().Single().Items.OfType<ToolStripItem>().ToList();
+
+        /// <summary>The first page keeps its button once another is chosen; the window and its header links are within the screen, the logout link (a blank image) by its caption.</summary>
+        [Fact]
+        public void LaCintaMuestraLaPrimeraPaginaYLosEnlacesDeCabecera()
+        {
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.MANT_SERVICIOS))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.MANT_SERVICIOS }.Insert();
+            using (var principal = Principal())
+            {
+                var paginas = Cabecera(principal).OfType<ToolStripButton>().Where(b => b.Tag is RibbonPage).ToList();
+                paginas.Last().PerformClick();
+                paginas.Single(b => b.Tag == Pantallas.Campo<RibbonPage>(principal, "RibbonServicios")).PerformClick();
+                Assert.Same(Pantallas.Campo<RibbonPage>(principal, "RibbonServicios"), Pantallas.Campo<RibbonControl>(principal, "ribbonControl").SelectedPage);
+                Assert.True(Screen.FromControl(principal).WorkingArea.Contains(principal.Bounds), principal.Bounds.ToString());
+                Assert.NotEqual(ToolStripItemDisplayStyle.Image, Cabecera(principal).Single(i => i.Text == "Logout").DisplayStyle);
+            }
+        }
+
+        /// <summary>A user who is no administrator and has no invoicing permission sees neither page (CheckPermisos hides them).</summary>
+        [Fact]
+        public void LaCintaQuitaLasPaginasQueLosPermisosOcultan()
+        {
+            var usuarios = new ConsultaUsuario();
+            if (usuarios.ObtenerIDUsuario("SINFACTURAS") == 0)
+                Assert.Equal(1, new Usuario { COD_USUARIO = usuarios.RecuperaId() + 1, USUARIO = "SINFACTURAS", CONTRA = "sinfacturas", NOMBRE = "SIN FACTURAS", TIPO = "N" }.Insert());
+            int antes = Globals.LoggedUserID;
+            Globals.LoggedUserID = usuarios.ObtenerIDUsuario("SINFACTURAS");
+            try
+            {
+                using (var principal = Principal())
+                {
+                    var paginas = Cabecera(principal).Select(b => b.Tag).OfType<RibbonPage>().ToList();
+                    Assert.DoesNotContain(Pantallas.Campo<RibbonPage>(principal, "RibbonSistema"), paginas);
+                    Assert.DoesNotContain(Pantallas.Campo<RibbonPage>(principal, "RibbonFacturacion"), paginas);
+                }
+            }
+            finally { Globals.LoggedUserID = antes; }
+        }
     }
 }

@@ -91,12 +91,22 @@ namespace DevExpress.XtraBars
             v.Enabled = Enabled;
             v.Available = Visibility != BarItemVisibility.Never && Visibility != BarItemVisibility.OnlyInCustomizing;
             bool small = RibbonStyle == RibbonItemStyles.SmallWithText || RibbonStyle == RibbonItemStyles.SmallWithoutText;
-            if (RibbonStyle == RibbonItemStyles.SmallWithoutText && !(v is ToolStripMenuItem)) v.DisplayStyle = ToolStripItemDisplayStyle.Image;
             Image img = null;
             if (info.Large && !small)
                 img = ImageOptions.LargeImage ?? ImageCollection.GetImageListImage(info.LargeImages, ImageOptions.LargeImageIndex);
             if (info.Large) v.TextImageRelation = img != null ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
             v.Image = img ?? ImageOptions.Image ?? ImageCollection.GetImageListImage(info.Images, ImageOptions.ImageIndex);
+            // an item whose image is a blank placeholder (the screens' resources) shows its caption
+            if (RibbonStyle == RibbonItemStyles.SmallWithoutText && !(v is ToolStripMenuItem) && !Blank(v.Image)) v.DisplayStyle = ToolStripItemDisplayStyle.Image;
+        }
+
+        static bool Blank(Image image)
+        {
+            if (!(image is Bitmap b)) return image == null;
+            for (int x = 0; x < b.Width; x++)
+                for (int y = 0; y < b.Height; y++)
+                    if (b.GetPixel(x, y).A != 0) return false;
+            return true;
         }
 
         internal class ViewInfo

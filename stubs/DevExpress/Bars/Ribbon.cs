@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon.Gallery;
@@ -40,6 +41,13 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public RibbonControl Ribbon { get; set; }
         public DefaultBoolean AllowFormGlass { get; set; }
+
+        // Mono maximizes a window through the window manager, and Xvfb has none: the window takes the screen's working area itself
+        protected override void OnLoad(EventArgs e)
+        {
+            if (WindowState == FormWindowState.Maximized) Bounds = Screen.FromControl(this).WorkingArea;
+            base.OnLoad(e);
+        }
     }
 
     public class RibbonCustomizationFormOptions
@@ -206,9 +214,10 @@ namespace DevExpress.XtraBars.Ribbon
         {
             pending = false;
             SuspendLayout();
-            foreach (ToolStripItem old in bar.Items) old.Dispose();
+            // a disposed item or control leaves its collection: they are disposed from a copy
+            foreach (ToolStripItem old in bar.Items.Cast<ToolStripItem>().ToList()) old.Dispose();
             bar.Items.Clear();
-            foreach (Control old in body.Controls) old.Dispose();
+            foreach (Control old in body.Controls.Cast<Control>().ToList()) old.Dispose();
             body.Controls.Clear();
             foreach (var page in Pages)
             {
