@@ -218,5 +218,25 @@ namespace Tests
             }
             finally { Globals.LoggedUserID = antes; }
         }
+
+        /// <summary>The changelog's panel (Volcano → BtChangelog) closes on a click outside it (Options.CloseOnOuterClick), as the mouse's press reaches the message loop.</summary>
+        [Fact]
+        public void ElPanelDeCambiosSeCierraAlPulsarFueraDeEl()
+        {
+            using (var principal = Principal())
+            {
+                Cabecera(principal).Single(b => b.Tag == Pantallas.Campo<RibbonPage>(principal, "RibbonVolcano")).PerformClick();
+                string cambios = Pantallas.Campo<DevExpress.XtraBars.BarButtonItem>(principal, "BtChangelog").Caption;
+                principal.Controls.OfType<Control>().SelectMany(Todos).OfType<GroupBox>().Where(g => g.Visible).SelectMany(g => g.Controls.OfType<ToolStrip>())
+                    .SelectMany(t => t.Items.OfType<ToolStripItem>()).Single(b => b.Text == cambios).PerformClick();
+                var panel = Pantallas.Campo<DevExpress.Utils.FlyoutPanel>(principal, "fpChangelog");
+                Assert.True(panel.Visible);
+                Cursor.Position = principal.PointToScreen(new System.Drawing.Point(principal.ClientSize.Width - 5, principal.ClientSize.Height - 5));
+                var pulsar = Message.Create(principal.Handle, 0x201, IntPtr.Zero, IntPtr.Zero);
+                Application.FilterMessage(ref pulsar);
+                Application.DoEvents();
+                Assert.False(panel.Visible);
+            }
+        }
     }
 }

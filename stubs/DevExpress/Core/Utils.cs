@@ -92,10 +92,30 @@ namespace DevExpress.Utils
                 case DevExpress.Utils.Win.PopupToolWindowAnchor.Center: Location = new Point((area.Width - Width) / 2, (area.Height - Height) / 2); break;
             }
             Visible = true; BringToFront();
+            if (o.CloseOnOuterClick && outerClick == null) Application.AddMessageFilter(outerClick = new OuterClick(this));
             Shown?.Invoke(this, EventArgs.Empty);
         }
         public void HidePopup() { HidePopup(false); }
-        public void HidePopup(bool immediate) { if (!Visible) return; Visible = false; Hidden?.Invoke(this, EventArgs.Empty); }
+        public void HidePopup(bool immediate)
+        {
+            if (outerClick != null) { Application.RemoveMessageFilter(outerClick); outerClick = null; }
+            if (!Visible) return; Visible = false; Hidden?.Invoke(this, EventArgs.Empty);
+        }
+        OuterClick outerClick;
+        // Options.CloseOnOuterClick: a mouse button pressed outside the panel hides it
+        class OuterClick : IMessageFilter
+        {
+            readonly FlyoutPanel panel;
+            public OuterClick(FlyoutPanel panel) { this.panel = panel; }
+            public bool PreFilterMessage(ref Message m)
+            {
+                const int WM_LBUTTONDOWN = 0x201, WM_RBUTTONDOWN = 0x204, WM_MBUTTONDOWN = 0x207;
+                if ((m.Msg == WM_LBUTTONDOWN || m.Msg == WM_RBUTTONDOWN || m.Msg == WM_MBUTTONDOWN) && panel.Visible && panel.IsHandleCreated
+                    && !panel.RectangleToScreen(panel.ClientRectangle).Contains(Control.MousePosition))
+                    panel.BeginInvoke((Action)panel.HidePopup);
+                return false;
+            }
+        }
         void BuildButtons()
         {
             var b = OptionsButtonPanel;
