@@ -518,5 +518,20 @@ namespace Tests
             Assert.Equal(new[] { servicios[0].COD_SERV_DISCRE.ToString(), "7702VTC", "B12345674", "" }, linea.Take(4));
             Assert.Equal(new[] { "28", "079", "28", "079", "ATOCHA", "07/10/2026 08:00", "28", "079", "BARAJAS", "07/10/2026", "28", "079", "BARAJAS", "S" }, linea.Skip(5));
         }
+
+        /// <summary>BtDiscrecional → tNuevo: the service's screen opens at once; its average rating's labels (vertical auto-size, docked to fill their panels) keep their panels' size.</summary>
+        [Fact]
+        public void Discrecional_LaFichaSeAbreEnSeguida()
+        {
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.TRAFICO }.Insert();
+            var reloj = System.Diagnostics.Stopwatch.StartNew();
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional()))
+            {
+                var media = Pantallas.Campo<DevExpress.XtraEditors.LabelControl>(ficha, "LblMediaValoracion");
+                Assert.Equal(media.Parent.ClientSize, media.Size);
+                Assert.True(reloj.Elapsed < TimeSpan.FromSeconds(10), reloj.Elapsed.ToString());
+            }
+        }
     }
 }

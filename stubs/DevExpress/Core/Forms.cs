@@ -148,10 +148,11 @@ namespace DevExpress.XtraEditors
             get => mode;
             set { mode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; FitHeight(); }
         }
-        // with vertical auto-size the text wraps at the label's width and the label grows to its height
+        // with vertical auto-size the text wraps at the label's width and the label grows to its height,
+        // unless its docking gives it the parent's height (Fill, Left, Right)
         void FitHeight()
         {
-            if (mode != LabelAutoSizeMode.Vertical || Width <= 0) return;
+            if (mode != LabelAutoSizeMode.Vertical || Width <= 0 || Dock == DockStyle.Fill || Dock == DockStyle.Left || Dock == DockStyle.Right) return;
             int h = TextRenderer.MeasureText(Text ?? "", Font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak).Height + Padding.Vertical;
             if (h != Height) Height = h;
         }
