@@ -224,5 +224,22 @@ namespace Tests
                 Assert.Equal(20m, Convert.ToDecimal(filas[2]["PORCENTAJE"]));
             }
         }
+
+        /// <summary>BtGastos → tNuevo: the input panel (sccMain's fixed Panel2, SplitterPosition its width) shows whole, the invoice number and the line buttons within it.</summary>
+        [Fact]
+        public void Gasto_LaFichaMuestraEnteroElPanelDeDatos()
+        {
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.GASTOS))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.GASTOS }.Insert();
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Gastos.Frm_Gasto()))
+            {
+                var datos = Pantallas.Campo<DevExpress.XtraEditors.SplitContainerControl>(ficha, "sccMain").Panel2;
+                foreach (var campo in new[] { "TxtFactura", "BtNuevoGastoImporte", "BtModificarGastoImporte", "BtEliminarGastoImporte" })
+                {
+                    var c = Pantallas.Campo<Control>(ficha, campo);
+                    Assert.True(datos.ClientRectangle.Contains(datos.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), campo);
+                }
+            }
+        }
     }
 }

@@ -345,11 +345,14 @@ namespace DevExpress.XtraEditors
             base.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
         }
         int wanted = -1;
+        int Length => Orientation == Orientation.Vertical ? Width : Height;
+        bool Second => FixedPanel == SplitFixedPanel.Panel2;
+        // the position is the fixed panel's width (or height): Panel2's where it is the fixed one;
         // a position asked for before the container is large enough is applied once it is
         void ApplyPosition()
         {
-            if (wanted < 0 || (Orientation == Orientation.Vertical ? Width : Height) <= wanted + Panel2MinSize + SplitterWidth) return;
-            try { SplitterDistance = wanted; wanted = -1; } catch (InvalidOperationException) { } catch (ArgumentException) { }
+            if (wanted < 0 || Length <= wanted + (Second ? Panel1MinSize : Panel2MinSize) + SplitterWidth) return;
+            try { SplitterDistance = Second ? Length - wanted - SplitterWidth : wanted; wanted = -1; } catch (InvalidOperationException) { } catch (ArgumentException) { }
         }
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); ApplyPosition(); }
         public new SplitGroupPanel Panel1 { get; }
@@ -357,7 +360,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool Horizontal { get => Orientation == Orientation.Vertical; set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
-        public int SplitterPosition { get => wanted >= 0 ? wanted : SplitterDistance; set { wanted = value; ApplyPosition(); } }
+        public int SplitterPosition { get => wanted >= 0 ? wanted : Second ? Length - SplitterDistance - SplitterWidth : SplitterDistance; set { wanted = value; ApplyPosition(); } }
         public new SplitFixedPanel FixedPanel { get => (SplitFixedPanel)(int)base.FixedPanel; set => base.FixedPanel = (FixedPanel)(int)value; }
         SplitPanelVisibility visibility;
         public SplitPanelVisibility PanelVisibility
