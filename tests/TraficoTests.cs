@@ -561,5 +561,20 @@ namespace Tests
             Assert.Equal(1, new ServicioEstado { COD_SERVICIO_ESTADO = cod }.Delete());
             Assert.Null(fallo);
         }
+
+        /// <summary>BtDiscrecional → tNuevo: the service's screen opens at once; its average rating's labels (vertical auto-size, docked to fill their panels) keep their panels' size.</summary>
+        [Fact]
+        public void Discrecional_LaFichaSeAbreEnSeguida()
+        {
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.TRAFICO }.Insert();
+            var reloj = System.Diagnostics.Stopwatch.StartNew();
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional()))
+            {
+                var media = Pantallas.Campo<DevExpress.XtraEditors.LabelControl>(ficha, "LblMediaValoracion");
+                Assert.Equal(media.Parent.ClientSize, media.Size);
+                Assert.True(reloj.Elapsed < TimeSpan.FromSeconds(10), reloj.Elapsed.ToString());
+            }
+        }
     }
 }
