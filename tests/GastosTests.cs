@@ -224,5 +224,49 @@ namespace Tests
                 Assert.Equal(20m, Convert.ToDecimal(filas[2]["PORCENTAJE"]));
             }
         }
+    
+
+        [Fact]
+        public void NominaYLiquidacion_LoEscritoYMarcadoEnSusCeldas()
+        {
+            // Frm_Nomina (BtNominas): an amount typed in a concept's cell is saved as its editor is left (the repository item's Leave);
+            // Frm_Gasto_LiquidacionConductor (BtLiquidarGastos): a click on an expense's check cell adds it to the total (the check editor's EditValueChanged)
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR CELDAS", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var concepto = new NominaConceptoMaestro { COD_NOMINA_CONCEPTO = new ConsultaNominaConceptoMaestro().RecuperaId() + 1, DESCRIPCION = "SALARIO BASE", PERMITIR_MODIFICAR = true };
+            Assert.Equal(1, concepto.Insert());
+            var nomina = new Nomina { COD_EMPRESA = Globals.Empresa_Activa, COD_CONDUCTOR = conductor.COD_CONDUCTOR, ANO = 2026, MES = 4, DESCRIPCION = "NOMINA ABRIL" };
+            Assert.Equal(1, nomina.Insert());
+            Func<Form, string, DataGridView> tabla = (f, nombre) => Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, nombre).Controls.OfType<DataGridView>().Single();
+            Func<DataGridView, string, int> columna = (t, campo) => t.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == campo).Index;
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Nominas.Frm_Nomina(nomina.COD_NOMINA)))
+            {
+                var conceptos = tabla(f, "GridConceptos");
+                conceptos.CurrentCell = conceptos.Rows[Enumerable.Range(0, conceptos.RowCount).Single(r => (string)conceptos.Rows[r].Cells[columna(conceptos, "DESCRIPCION")].Value == "SALARIO BASE")].Cells[columna(conceptos, "IMPORTE")];
+                conceptos.BeginEdit(true);
+                conceptos.EditingControl.Text = "1200";
+                conceptos.EndEdit();
+            }
+            Assert.Equal(1200m, new ConsultaNominaConcepto().CargarFicha(Globals.Empresa_Activa, nomina.COD_NOMINA, concepto.COD_NOMINA_CONCEPTO).IMPORTE);
+
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "VIAJE CELDAS", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = conductor.COD_CONDUCTOR, FECHA_SALIDA = Dia, HORA_SALIDA = Dia, FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia };
+            Assert.Equal(1, servicio.Insert());
+            var gasto = new Gasto { COD_EMPRESA = Globals.Empresa_Activa, DESCRIPCION = "PARKING", FECHA_GASTO = Dia, FACTURA_FECHA = Dia, COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, COD_CONDUCTOR = conductor.COD_CONDUCTOR, PAGADO_CONDUCTOR = true, APLICA = "E" };
+            Assert.Equal(1, gasto.Insert());
+            Assert.Equal(1, new GastoImporte { COD_GASTO = gasto.COD_GASTO, COD_EMPRESA = gasto.COD_EMPRESA, CONCEPTO = "PARKING", IMPORTE = 18m, COD_IVA = -1 }.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Gastos.Frm_Gasto_LiquidacionConductor()))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaIni").DateTime = Dia;
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaFin").DateTime = Dia;
+                f.TxtConductor_Cod.Text = conductor.COD_CONDUCTOR.ToString();
+                f.GetType().GetMethod("CargarDatos", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, null);
+                var gastos = tabla(f, "GridGastos");
+                var celda = gastos.GetCellDisplayRectangle(columna(gastos, "SELECCIONADO"), gastos.RowCount - 1, false);
+                var clic = new MouseEventArgs(MouseButtons.Left, 1, celda.X + celda.Width / 2, celda.Y + celda.Height / 2, 0);
+                foreach (var evento in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                    typeof(Control).GetMethod(evento, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(gastos, new object[] { clic });
+                Assert.Equal(Capa_Presentacion.Utiles.Utilidades.ImporteToString(18m), Pantallas.Campo<Control>(f, "TxtTotal").Text);
+            }
+        }
     }
 }

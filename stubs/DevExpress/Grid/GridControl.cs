@@ -99,7 +99,10 @@ namespace DevExpress.XtraGrid
                 t.Tag = filterTimer;
                 t.TextChanged += (s2, e2) => { if (Grid.CurrentCell != null && IsFilterRow(Grid.CurrentCell.RowIndex)) { filterTimer.Stop(); filterTimer.Start(); } };
             };
-            Grid.CurrentCellDirtyStateChanged += (s, e) => { if (Grid.CurrentCell is DataGridViewCheckBoxCell) Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            // the cell's editor is left once its value is in the row, as the column's in-place editor is
+            Grid.CellEndEdit += (s, e) => { if (!IsFilterRow(e.RowIndex)) Column(e.ColumnIndex)?.ColumnEdit?.RaiseLeave(View, EventArgs.Empty); };
+            // Mono's check box cell toggles in edit mode and marks nothing dirty: a tick goes into the row at once
+            Grid.CellContentClick += (s, e) => { if (Grid.CurrentCell is DataGridViewCheckBoxCell && Grid.IsCurrentCellInEditMode) Grid.EndEdit(); };
             Grid.DataError += (s, e) => e.ThrowException = false;
             Grid.ColumnHeaderMouseClick += OnHeaderClick;
             Grid.CellClick += OnCellClick;
@@ -366,7 +369,7 @@ namespace DevExpress.XtraGrid
             lastCell = null;
             if (view == mainView && r >= 0 && r < Grid.RowCount) Grid.InvalidateRow(r);
         }
-        internal void CommitEdit(BaseView view) { if (view != mainView) return; CloseInplace(true); if (Grid.IsCurrentCellInEditMode) Grid.EndEdit(); }
+        internal void CommitEdit(BaseView view) { if (view != mainView) return; CloseInplace(true); if (Grid.IsCurrentCellInEditMode && !pushing) Grid.EndEdit(); }
         internal void CancelEdit(BaseView view) { if (view != mainView) return; CloseInplace(false); if (Grid.IsCurrentCellInEditMode) Grid.CancelEdit(); }
         internal void BeginEdit(BaseView view) { if (view == mainView && Grid.CurrentCell != null) Grid.BeginEdit(true); }
         internal bool IsEditing(BaseView view) => view == mainView && (inplace != null || Grid.IsCurrentCellInEditMode);
@@ -482,10 +485,17 @@ namespace DevExpress.XtraGrid
             if (!v.RaiseValidating(ref value)) return;
             try { v.SetRowCellValue(h, c, value); }
             catch (Exception ex) when (ex is FormatException || ex is ArgumentException || ex is InvalidCastException) { return; }
-            // the handlers get the cell's in-place check box, as the grid's editor, with the new state
+            // the handlers of EditValueChanged and CheckedChanged get the cell's in-place check box, as the grid's editor, with the new state
+            // (the value being in the row, their closing of the editor has nothing more to post)
             if (IsCheck(c) && c.ColumnEdit is RepositoryItemCheckEdit rc)
-                using (var editor = new DevExpress.XtraEditors.CheckEdit()) { editor.Checked = rc.CheckStateOf(value) == CheckState.Checked; rc.RaiseCheckedChanged(editor); }
+                using (var editor = new DevExpress.XtraEditors.CheckEdit())
+                {
+                    editor.Checked = rc.CheckStateOf(value) == CheckState.Checked;
+                    pushing = true;
+                    try { rc.RaiseEditValueChanged(editor); rc.RaiseCheckedChanged(editor); } finally { pushing = false; }
+                }
         }
+        bool pushing;
 
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
