@@ -153,5 +153,39 @@ namespace Tests
             Assert.Equal(300m, new ConsultaNominaConcepto().CargarFicha(Globals.Empresa_Activa, codNomina, 2).IMPORTE);
             Assert.Equal("nomina_1_union.pdf", new ConsultaNominaDocumento().ConsultaGrid(Globals.Empresa_Activa, codNomina).Rows.Cast<DataRow>().Single()["NOMBRE"]);
         }
+    
+
+        [Fact]
+        public void ImportacionDeNominas_UnaColumnaArrastradaSeRelaciona()
+        {
+            // Frm_Nomina_Importacion: a workbook column's header dragged onto the NIF row links it (GvVistaPreviaExcel_DragObjectDrop) with the first row as its example
+            // (a column name of its own, so that no link a former import saved is restored)
+            string excel = Path.Combine(Path.GetTempPath(), "arrastre.xlsx"), columna = "NIF " + new Random().Next(100000);
+            using (var libro = new ClosedXML.Excel.XLWorkbook())
+            {
+                var hoja = libro.AddWorksheet("Hoja1");
+                hoja.Cell(1, 1).Value = columna;
+                hoja.Cell(2, 1).Value = "12345678Z";
+                libro.SaveAs(excel);
+            }
+            using (var form = Pantallas.Abrir(new Frm_Nomina_Importacion()))
+            {
+                form.Size = new System.Drawing.Size(1200, 800);
+                form.TxtExcelImputacionCostes.Text = excel;
+                typeof(Frm_Nomina_Importacion).GetMethod("CargarVistaPreviaExcel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                Application.DoEvents();
+                Func<string, DataGridView> tabla = n => Pantallas.Campo<DevExpress.XtraGrid.GridControl>(form, n).Controls.OfType<DataGridView>().Single();
+                DataGridView origen = tabla("GridVistaPreviaExcel"), destino = tabla("GridColumnas");
+                var cabecera = origen.GetCellDisplayRectangle(0, -1, false);
+                var desde = new System.Drawing.Point(cabecera.X + 5, cabecera.Y + 5);
+                Cursor.Position = origen.PointToScreen(desde);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(origen, new object[] { new MouseEventArgs(MouseButtons.Left, 1, desde.X, desde.Y, 0) });
+                var nif = destino.GetCellDisplayRectangle(destino.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 0, false);
+                Cursor.Position = destino.PointToScreen(new System.Drawing.Point(nif.X + 5, nif.Y + 5));
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(origen, new object[] { new MouseEventArgs(MouseButtons.Left, 1, desde.X, desde.Y, 0) });
+                DataRow fila = ((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(form, "GridColumnas").DataSource).Rows[0];
+                Assert.Equal(new object[] { "NIF", columna, "12345678Z" }, new[] { fila["COD_ELEMENTO"], fila["INDICE_COLUMNA"], fila["EJEMPLO"] });
+            }
+        }
     }
 }

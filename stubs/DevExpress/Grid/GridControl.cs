@@ -125,10 +125,11 @@ namespace DevExpress.XtraGrid
             {
                 var t = Grid.HitTest(e.X, e.Y);
                 if (e.Button == MouseButtons.Right && t.Type == DataGridViewHitTestType.Cell) try { Grid.CurrentCell = Grid.Rows[t.RowIndex].Cells[t.ColumnIndex]; } catch (InvalidOperationException) { }
+                // a column header pressed may be dragged (Mono raises no CellMouseDown for the headers)
+                dragColumn = t.Type == DataGridViewHitTestType.ColumnHeader ? Column(t.ColumnIndex) : null; dragFrom = Control.MousePosition;
                 OnMouseDown(e); View?.RaiseMouse(0, e);
                 if (e.Button == MouseButtons.Right) (View as GridView)?.ShowMenu(e.Location);
             };
-            Grid.CellMouseDown += (s, e) => { dragColumn = e.RowIndex == -1 ? Column(e.ColumnIndex) : null; dragFrom = Control.MousePosition; };
             Grid.MouseUp += (s, e) =>
             {
                 var c = dragColumn; dragColumn = null;
