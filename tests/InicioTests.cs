@@ -81,6 +81,8 @@ namespace Tests
         public void LaVentanaPrincipalAbreLaPantallaDeCadaBotonYCierraLaSesion()
         {
             ServidorDeConfiguracion();
+            // today's planner (tServicios → BtDietario) won't close while a service has only a driver or only a vehicle (Frm_Dietario_Grid_FormClosing): other tests leave such services
+            Entorno.Sql("DELETE FROM SERV_DISCRE WHERE ID_COMPANY = @ID_COMPANY AND FECHA_SALIDA >= @P0 AND FECHA_SALIDA < @P1 AND (ISNULL(COD_VEHICULO, 0) = 0 OR ISNULL(COD_CONDUCTOR_1, 0) = 0)", DateTime.Today, DateTime.Today.AddDays(1));
             var fallos = new List<string>();
             DateTime inicio = DateTime.Now;
             ThreadExceptionEventHandler error = (s, e) => fallos.Add(e.Exception.ToString());
