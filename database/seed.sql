@@ -20,11 +20,24 @@ INSERT INTO SERVIDORES (ID, DESCRIPCION, CAD_CONN, TIPO, FECHA_CREACION)
 VALUES (1082, 'SQL Server 127.0.0.1', '0278t/4WmRGBkb7tc0+Xr2GTYnfh9lgMHSmqKwjNXeRFnRIvdi14NfY/VHN8bc1yG9wN0hDLA9cYkGkWqForXsG1RIqpTuQd0KZu5T6ZuCufsjoNA174iYGzITQlue5K', 'SQLSERVER', '2024-01-01');
 INSERT INTO SERVIDORES_ALMACENAMIENTO (ID, DESCRIPCION, CAD_CONN, TIPO)
 VALUES (1, 'Carpeta local', 'ME3q5fdA7s2aw7Yzeh2WYJ4TIXSTEm0tuLFSD+iBdiw=', 'LOCAL'), (2, 'Azure 127.0.0.1:10000', 'klWM6OmAdNaK1foHpEsrGgPSdcBj0p7ffp5cQMccsn7+mlmJ+vjEd1XkjkLPupqCz/+EiR2SOnq57Us/0mlpNJtDGzNpOQ05jyTzlWfpgKiypQexEsL0MUB/ZX6tVbyMNhtaETaCfYv0RbzCZ0Wu1/1834rJnOWw2mGCAnA47V91vTCwb1USt1t4UVMoCf2h6T/H3dU8EsJbcpapCirHIpsuqj11Yd3QnqI9nbZJsrQwFQvNxiyOE5l29SEgHVeVJulPfX/iqhXEfreK9iSXvq0VfhtQfWDGTnXAoiw3+Uo=', 'AZURE');
-INSERT INTO AUTH (ID_COMPANY, COD_EMP, ID_SERVIDOR, FECHA_EXP, TIPO_EMPRESA, PAIS, ID_SERVIDOR_ALMACENAMIENTO, ID_SERVIDOR_OV, NUMERO_FLOTA, SEGUIMIENTO, REVISADO)
-VALUES (100, 'DEMO', 1082, '2024-12-31', 'DEMO', 'ES', 2, NULL, 10, 0, 0);
+INSERT INTO AUTH (ID_COMPANY, COD_EMP, ID_SERVIDOR, FECHA_EXP, TIPO_EMPRESA, PAIS, ID_SERVIDOR_ALMACENAMIENTO, ID_SERVIDOR_OV, NUMERO_FLOTA, SEGUIMIENTO, REVISADO, ID_SERVIDOR_API)
+VALUES (100, 'DEMO', 1082, '2024-12-31', 'DEMO', 'ESP', 2, NULL, 10, 0, 0, 1);
 INSERT INTO CONFIG (ID_COMPANY, sAppVehiculosVisiblesDietario, sAppURLGoogleMap, sAppLang, sAppDateFormat, sAppHoraFormat, sAppPaisDefecto,
     sReportServerName, sReportDBName, sReportUsername, sReportPassword, sCompresionEscaneo, sAppServiciosCercanos, sAppNumDiasAvisoCaducidades)
-VALUES (100, '20', '', 'es-ES', 'dd/MM/yyyy', 'HH:mm', 'ES', '127.0.0.1', 'Volcano_Demo', 'sa', '', '50', '7', '30');
+VALUES (100, '20', '', 'es-ES', 'dd/MM/yyyy', 'HH:mm', 'ESP', '127.0.0.1', 'Volcano_Demo', 'sa', '', '50', '7', '30');
+-- The administration screens' fixed rows: the company web service's server (a company's API server, which the company
+-- form asks for); company 101, whose clients the company form lists for the invoice access, on a server of its own
+-- (1081, no background process serves it) in the same database, licence expired as the demo's; the training companies'
+-- settings template (3) and database server (1091).
+INSERT INTO SERVIDORES_API (ID, DESCRIPCION) VALUES (1, 'API www.api.example');
+INSERT INTO SERVIDORES (ID, DESCRIPCION, CAD_CONN, TIPO, FECHA_CREACION)
+VALUES (1081, 'SQL Server 127.0.0.1 (clientes)', '0278t/4WmRGBkb7tc0+Xr2GTYnfh9lgMHSmqKwjNXeRFnRIvdi14NfY/VHN8bc1yG9wN0hDLA9cYkGkWqForXsG1RIqpTuQd0KZu5T6ZuCufsjoNA174iYGzITQlue5K', 'SQLSERVER', '2024-01-01'),
+    (1091, 'SQL Server 127.0.0.1 (formación)', '0278t/4WmRGBkb7tc0+Xr2GTYnfh9lgMHSmqKwjNXeRFnRIvdi14NfY/VHN8bc1yG9wN0hDLA9cYkGkWqForXsG1RIqpTuQd0KZu5T6ZuCufsjoNA174iYGzITQlue5K', 'SQLSERVER', '2024-01-01');
+INSERT INTO AUTH (ID_COMPANY, COD_EMP, ID_SERVIDOR, FECHA_EXP, TIPO_EMPRESA, PAIS, ID_SERVIDOR_ALMACENAMIENTO, SEGUIMIENTO, REVISADO)
+VALUES (101, 'CLIENTES', 1081, '2024-12-31', 'E', 'ESP', 1, 0, 0);
+INSERT INTO CONFIG_TEMPLATE (ID, DESCRIPCION, sAppVehiculosVisiblesDietario, sAppURLGoogleMap, sAppLang, sAppDateFormat, sAppHoraFormat, sAppPaisDefecto,
+    sAppServiciosCercanos, sAppNumDiasAvisoCaducidades, sReportServerName, sReportDBName, sReportUsername, sReportPassword)
+VALUES (3, 'Formación', '20', '', 'es-ES', 'dd/MM/yyyy', 'HH:mm', 'ESP', '7', '30', '127.0.0.1', 'Volcano_Demo', 'sa', '');
 -- Read by Globals.InicializarVariablesGlobals; a slow-query alert only past 10 minutes.
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'TimeLimitChivatoSql', '600000');
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'TimeLimitFnIncidenciasDietario', '60');
@@ -32,6 +45,15 @@ INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'TimeLimitFnIncidenc
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'columnas_ignorar_permisos_conductor_masivo', '["BOOKINGGO_ID","PERMISO","VALOR"]');
 -- the news page the main window asks for when it opens (the configuration server stand-in: no news, "0")
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'url_popups', 'http://www.auth-config.example/popups.php?company=%COMPANY%&id_company=%ID_COMPANY%');
+-- the last version published, checked every 5 minutes (Frm_Main's TimerCheckVersion, milliseconds; no value logs the session
+-- out): the one the program is built as (Capa_Presentacion's assembly version)
+INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'version_volcano', '0.0.0.0');
+INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'frecuencia_comprobacion_version', '300000');
+-- the GDPR document's text (the gallery's PROTECCION_DATOS_GDPR fills in the company), the training videos (BtFormacion)
+-- and the version changes (BtChangelog), answered by the same stand-in
+INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'url_GDPR_volcano', 'http://www.auth-config.example/gdpr.php');
+INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'url_videos_formacion', 'http://www.auth-config.example/formacion.php');
+INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'url_changelog', 'http://www.auth-config.example/changelog.php');
 -- the company web service (Capa_Negocio.API: the backup's notification e-mail), answered by the same stand-in
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'url_API', 'http://www.api.example/api.php');
 -- Read by Administracion.Company when it registers a company: the tables that an expired licence
@@ -53,10 +75,10 @@ INSERT INTO COMPANY_CONFIG (ID_COMPANY, NUM_DIAS_SERVICIOS_CERCANOS, NUM_DIAS_AV
 VALUES (100, 7, 30, '-5658199', '-16744448', '-23296', '-8355712', '', 'I.V.A.', 'NIF', 0, '', ' €', 'Romance Standard Time');
 INSERT INTO EMPRESA (ID_COMPANY, COD_EMPRESA, NOMBRE, NIF, ABREVIATURA, DOMICILIO, COD_POSTAL, POBLACION, PROVINCIA, COD_PAIS, TELEFONO_1, EMAIL,
     EMPRESA_PRINCIPAL, SERIE, COD_IVA, DIGITOS_COD_FACTURA, COD_MUNICIPIO, ANY_EJERCICIO)
-VALUES (100, 1, 'Transportes Demo S.L.', 'B00000000', 'DEMO', 'Calle Mayor 1', '28001', 'Madrid', 'Madrid', 'ES', '910000000', 'demo@example.com',
+VALUES (100, 1, 'Transportes Demo S.L.', 'B00000000', 'DEMO', 'Calle Mayor 1', '28001', 'Madrid', 'Madrid', 'ESP', '910000000', 'demo@example.com',
     1, 'A', 1, 6, 1, YEAR(GETDATE()));
-INSERT INTO EMPRESA_SERIE_FACTURA (ID_COMPANY, COD_EMPRESA, EJERCICIO, SERIE_AGRUPA, DESCRIPCION, SERIE_ABONO, VALOR_A, VALOR_B)
-VALUES (100, 1, YEAR(GETDATE()), 1, 'A', 'R', 0, 0);
+INSERT INTO EMPRESA_SERIE_FACTURA (ID_COMPANY, COD_EMPRESA, EJERCICIO, SERIE_AGRUPA, DESCRIPCION, SERIE_ABONO, VALOR_A, VALOR_B, VALOR_A_COL, VALOR_B_COL)
+VALUES (100, 1, YEAR(GETDATE()), 1, 'A', 'R', 0, 0, 0, 0);
 -- Password as ConsultaUsuario.Login checks it: CONTRA = HASHBYTES('SHA1', @CONTRA) with @CONTRA a varchar.
 INSERT INTO USUARIO (ID_COMPANY, COD_USUARIO, USUARIO, NOMBRE, CONTRA, TIPO, USUARIO_DESHABILITADO, MAIL_VALIDADO, ALERTAS, MAIL,
     PERMITIR_ELIMINAR, ANULAR_FACTURA, USUARIO_TRAFICO, CUADRO_MANDO, USUARIO_TALLER, ELIMINAR_SERVICIOS, VEHICULOS_VISIBLES_DIETARIO,
@@ -81,7 +103,8 @@ INSERT INTO GALLANEX_USUARIO_MANTENIMIENTO (COD_MANTENIMIENTO, DESCRIPCION_ES, D
 INSERT INTO USUARIO_PERMISO (ID_COMPANY, COD_USUARIO, COD_MANTENIMIENTO)
     SELECT 100, 1, COD_MANTENIMIENTO FROM GALLANEX_USUARIO_MANTENIMIENTO WHERE COD_MANTENIMIENTO <> 25;
 -- Reference rows the maintenance screens list in their combos.
-INSERT INTO GALLANEX_PAIS (COD_PAIS, NOMBRE_ES) VALUES ('ES', 'España'), ('FR', 'Francia'), ('PT', 'Portugal');
+-- Countries by their three-letter code, as the code writes and compares them ("ESP").
+INSERT INTO GALLANEX_PAIS (COD_PAIS, NOMBRE_ES) VALUES ('ESP', 'España'), ('FRA', 'Francia'), ('PRT', 'Portugal');
 INSERT INTO GALLANEX_IDIOMA_COMUNICACION (COD_IDIOMA, DESCRIPCION_ESP, IMG_COMBO) VALUES ('ES', 'Español', 0), ('GB', 'Inglés', 1), ('FR', 'Francés', 2);
 INSERT INTO GALLANEX_PROVINCIA_INE (COD_PROVINCIA_INE, DESCRIPCION) VALUES (28, N'Madrid'), (45, N'Toledo');
 INSERT INTO GALLANEX_MUNICIPIO_INE (COD_MUNICIPIO, COD_PROVINCIA_INE, COD_MUNICIPIO_INE, DESCRIPCION) VALUES (1, 28, 79, N'Madrid'), (2, 28, 5, N'Alcalá de Henares'), (3, 45, 168, N'Toledo');
@@ -91,7 +114,8 @@ INSERT INTO FORMA_COBRO (ID_COMPANY, COD_FORMA_COBRO, DESCRIPCION) VALUES (100, 
 INSERT INTO SERVICIO_TIPO (ID_COMPANY, COD_SERVICIO_TIPO, DESCRIPCION, COLOR, POR_DEFECTO) VALUES (100, 'D', 'Discrecional', '-1', 1), (100, 'E', 'Escolar', '-1', 0);
 INSERT INTO VEHICULO_TIPO (ID_COMPANY, COD_VEHICULO_TIPO, DESCRIPCION) VALUES (100, 1, 'Autocar'), (100, 2, 'Microbús');
 INSERT INTO CLIENTE_GRUPO (ID_COMPANY, COD_CLIENTE_GRUPO, DESCRIPCION) VALUES (100, 1, 'General');
-INSERT INTO PROVEEDOR_GRUPO (ID_COMPANY, COD_PROVEEDOR_GRUPO, DESCRIPCION) VALUES (100, 1, 'General');
+-- Supplier group 1 holds the collaborators (ConsultaProveedor lists suppliers as the other groups).
+INSERT INTO PROVEEDOR_GRUPO (ID_COMPANY, COD_PROVEEDOR_GRUPO, DESCRIPCION) VALUES (100, 1, 'Colaboradores'), (100, 2, 'General');
 INSERT INTO CONDUCTOR_TIPO (ID_COMPANY, COD_CONDUCTOR_TIPO, DESCRIPCION, PERMITIR_ELIMINAR) VALUES (100, 1, 'Conductor', 'N'), (100, 2, 'Personal', 'N'), (100, 20, 'Mecánico', 'N');
 INSERT INTO DIETA_FAMILIA (ID_COMPANY, COD_DIETA_FAMILIA, DESCRIPCION) VALUES (100, 1, 'Dietas');
 INSERT INTO DIETA_CONCEPTO (ID_COMPANY, COD_DIETA_CONCEPTO, DESCRIPCION, PRECIO_UNIDAD, COD_DIETA_FAMILIA, VISIBLE_EN_TOUCH) VALUES (100, 1, 'Comida', 12, 1, 1), (100, 2, 'Pernocta', 40, 1, 1);

@@ -32,7 +32,7 @@ namespace Tests
             Auth("DELETE FROM AUTH WHERE ID_COMPANY=@ID; DELETE FROM SERVIDORES WHERE ID=@ID; DELETE FROM SERVIDORES_ALMACENAMIENTO WHERE ID=@ID; DELETE FROM CONFIG WHERE ID_COMPANY=@ID;");
             Auth("INSERT INTO SERVIDORES (ID, DESCRIPCION, CAD_CONN, TIPO) VALUES (@ID, 'PRUEBAS', @CAD_CONN, 'SQL');"
                 + "INSERT INTO SERVIDORES_ALMACENAMIENTO (ID, CAD_CONN, TIPO) VALUES (@ID, '', 'LOCAL');"
-                + "INSERT INTO CONFIG (ID_COMPANY, sAppDateFormat, sAppLang, sAppHoraFormat, sAppPaisDefecto, sAppVehiculosVisiblesDietario, sCompresionEscaneo, sAppServiciosCercanos, sAppNumDiasAvisoCaducidades) VALUES (@ID, 'dd/MM/yyyy', 'es-ES', 'HH:mm', 'ES', '20', '50', '7', '30');"
+                + "INSERT INTO CONFIG (ID_COMPANY, sAppDateFormat, sAppLang, sAppHoraFormat, sAppPaisDefecto, sAppVehiculosVisiblesDietario, sCompresionEscaneo, sAppServiciosCercanos, sAppNumDiasAvisoCaducidades) VALUES (@ID, 'dd/MM/yyyy', 'es-ES', 'HH:mm', 'ESP', '20', '50', '7', '30');"
                 + "INSERT INTO AUTH (ID_COMPANY, COD_EMP, ID_SERVIDOR, ID_SERVIDOR_ALMACENAMIENTO, FECHA_EXP, TIPO_EMPRESA) VALUES (@ID, @COD_EMP, @ID, @ID, @FECHA_EXP, 'E');",
                 Crypt.Encrypt(servidor + "Volcano_Demo", Globals.CryptPass));
 

@@ -519,5 +519,24 @@ namespace Tests
             Assert.Equal("07", ((string)prefactura["COD_FACTURA"]).Substring(8, 2));
             Assert.Equal(121m, prefactura["TOTAL"]);
         }
+
+        [Fact]
+        public void Facturacion_AceptaLaSerieDeLaEmpresaDeDemostracion()
+        {
+            // Frm_Facturacion (BtFacturacionGeneracion) on the demo company as database/seed.sql makes it: its series 1 of the year (EmpresaSerieFactura.LlenaDatos)
+            Globals.ID_COMPANY = 100;
+            try
+            {
+                using (var frm = Pantallas.Abrir(new Frm_Facturacion()))
+                {
+                    var serie = Pantallas.Campo<Control>(frm, "TxtCodSerieFactura");
+                    serie.Text = "1";
+                    frm.GetType().GetMethod("TxtCodSerieFactura_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { serie, EventArgs.Empty });
+                    Assert.Equal("A", Pantallas.Campo<Control>(frm, "TxtDesSerieFactura").Text);
+                    frm.Close();
+                }
+            }
+            finally { Globals.ID_COMPANY = Entorno.ID_COMPANY; }
+        }
     }
 }

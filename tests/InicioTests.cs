@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Capa_Negocio;
@@ -164,5 +165,31 @@ namespace Tests
         }
 
         static IEnumerable<Control> Todos(Control c) => new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(Todos));
+
+        [Fact]
+        public void LaComprobacionDeVersionNoCierraLaSesion()
+        {
+            // Frm_Main's TimerCheckVersion, every frecuencia_comprobacion_version ms: the published version (DYNVAR version_volcano) against
+            // the program's; no version logs the session out
+            Assert.Equal(300000, Convert.ToInt32(Capa_Presentacion.Utiles.Utilidades.GetDynVar("frecuencia_comprobacion_version")));
+            using (var principal = new Frm_Main())
+            try
+            {
+                principal.GetType().GetMethod("TimerCheckVersion_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(principal, new object[] { null, EventArgs.Empty });
+                Assert.False(Globals.Logout);
+            }
+            finally { Globals.Logout = false; }
+        }
+
+        [Fact]
+        public void ElDocumentoGDPRLlevaLosDatosDeLaEmpresa()
+        {
+            // the gallery's PROTECCION_DATOS_GDPR (BtDocumentosVolcano): Impresion.GDPR downloads the text from DYNVAR url_GDPR_volcano
+            // (the configuration server stand-in) and fills in the active company
+            ServidorDeConfiguracion();
+            string html = System.IO.File.ReadAllText(new Capa_Presentacion.Reports.Impresion().GDPR(Globals.Empresa_Activa));
+            Assert.Contains(new ConsultaEmpresa().CargarFicha(Globals.Empresa_Activa).NOMBRE, html);
+            Assert.DoesNotContain("%NOMBRE_EMPRESA%", html);
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using Capa_Negocio;
 using Xunit;
 
@@ -381,6 +382,42 @@ namespace Tests
             Assert.Equal("ES0001", fila["IBAN"]);
             Assert.Equal(80m, Convert.ToDecimal(fila["BALANCE"]));
             Assert.Equal(1, Convert.ToInt32(fila["NUM_MOVIMIENTOS_PENDIENTES_CONCILIAR"]));
+        }
+
+        [Fact]
+        public void Proveedor_DeLaDemostracionCompruebaSuCifYSeListaEntreLosProveedores()
+        {
+            // Frm_Proveedor (BtProveedor, new) on the demo company as database/seed.sql makes it, with the country the login takes from its settings:
+            // a Spanish ("ESP", GALLANEX_PAIS) tax ID is checked on saving; saved in the General group, the supplier is listed among the suppliers
+            // (Frm_Proveedor_Grid's NO_COLABORADORES), not the collaborators (group 1)
+            Globals.ID_COMPANY = 100;
+            string pais = Globals.AppPaisDefecto, aviso = null;
+            Globals.AppPaisDefecto = new Capa_Negocio.Administracion.ConsultaConfig().CargarFicha(100).sAppPaisDefecto;
+            int codigo = 0;
+            try
+            {
+                using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Proveedor.Frm_Proveedor()))
+                {
+                    codigo = Convert.ToInt32(Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtCodProveedor").Text);
+                    Assert.Equal("España", Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtPaisDesc").Text);
+                    Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtRazonSocial").Text = "GASOLEOS DEMO";
+                    Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtNIF").Text = "B12345678";
+                    var grupo = Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CmbCodGrupo");
+                    grupo.SelectedIndex = grupo.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().ToList().FindIndex(i => i.Description == "General");
+                    Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CboIVA").SelectedIndex = 0;
+                    Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CboFormaPago").SelectedIndex = 0;
+                    Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtAceptar")), m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
+                }
+                Assert.Equal("MElCifNifNieIntroducidoNoEsValido", aviso);
+                var consulta = new ConsultaProveedor();
+                Assert.NotNull(Fila(consulta.ConsultaGridProveedor(new Dictionary<string, object> { { "NO_COLABORADORES", true } }, "COD_PROVEEDOR", "ASC", 0, 1000), "COD_PROVEEDOR", codigo));
+            }
+            finally
+            {
+                new Proveedor { COD_PROVEEDOR = codigo }.Delete();
+                Globals.ID_COMPANY = Entorno.ID_COMPANY;
+                Globals.AppPaisDefecto = pais;
+            }
         }
     }
 }

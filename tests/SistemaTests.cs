@@ -640,5 +640,17 @@ namespace Tests
             CompanyConfig cc = new ConsultaCompanyConfig().CargarFicha(Globals.ID_COMPANY);
             Assert.Equal(new[] { "CUENTA77", "USUARIO77", "CLAVE77" }, new[] { cc.TOM_TOM_WEBFLEET_CUENTA, cc.TOM_TOM_WEBFLEET_USUARIO, cc.TOM_TOM_WEBFLEET_PASSWORD });
         }
+
+        [Fact]
+        public void Auth_ReabreUnaCompanyConSusServidores()
+        {
+            // Frm_Auth (the administration's company list, behind its gate) reopening a company: the invoice access tab lists the clients of
+            // company 101 from its server, and the API server combo (which its save asks for) offers the servers of SERVIDORES_API
+            using (var f = Abrir(new Capa_Presentacion.Administracion.Frm_Auth(Entorno.ID_COMPANY)))
+            {
+                Assert.NotNull(Campo<DevExpress.XtraGrid.GridControl>(f, "GridClientesObmerix").DataSource);
+                Assert.NotEmpty(Campo<ImageComboBoxEdit>(f, "CboServidorAPI").Properties.Items);
+            }
+        }
     }
 }

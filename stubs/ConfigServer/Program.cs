@@ -3,7 +3,9 @@
 // Crypt and Globals.CryptPass, as the login screen and ProcesoBase.SetGlobalsConnAuth read it. The
 // program reaches it through the http_proxy variable (Mono's WebClient honours it): the proxy request
 // for that path is answered here, any other with 404. It also stands in for the same server's news page
-// (DYNVAR url_popups, read when the main window opens): this server holds no news, so it answers "0".
+// (DYNVAR url_popups, read when the main window opens): this server holds no news, so it answers "0"; its data
+// protection text (DYNVAR url_GDPR_volcano: plain text with the placeholders the program fills in with the company's
+// data) and its training videos' and version changes' pages (url_videos_formacion, url_changelog: a plain page).
 // And for the company web service (DYNVAR url_API, Capa_Negocio.API: a form POST told apart by OP, answered
 // in JSON): ENVIAR_EMAIL writes the e-mail here instead of sending it and answers {"estado":"ok"}; any other
 // POST (AZURE_SAS_CREATE: this server holds no storage key to sign a link with; the program's error reports) {"estado":"error"}.
@@ -59,13 +61,29 @@ namespace ConfigServerStandIn
 
                     // A proxy request names the whole URL (GET http://host/path HTTP/1.1); a direct one the path.
                     string ruta = peticion.Length > 1 && peticion[0] == "GET" ? new Uri(new Uri("http://localhost/"), peticion[1]).AbsolutePath : null;
-                    bool encontrada = ruta == "/aconn/authconn.php" || ruta == "/popups.php";
-                    Responder(stream, encontrada ? "200 OK" : "404 Not Found", "text/plain", ruta == "/aconn/authconn.php" ? cifrada : encontrada ? "0" : "Not found");
-                    Console.WriteLine((peticion.Length > 1 ? peticion[1] : "?") + (encontrada ? " 200" : " 404"));
+                    string tipo = "text/plain", texto;
+                    switch (ruta)
+                    {
+                        case "/aconn/authconn.php": texto = cifrada; break;
+                        case "/popups.php": texto = "0"; break;
+                        case "/gdpr.php": texto = Gdpr; break;
+                        case "/formacion.php": tipo = "text/html"; texto = "<html><body><h1>Vídeos de formación</h1></body></html>"; break;
+                        case "/changelog.php": tipo = "text/html"; texto = "<html><body><h1>Cambios de versión</h1></body></html>"; break;
+                        default: texto = null; break;
+                    }
+                    Responder(stream, texto != null ? "200 OK" : "404 Not Found", tipo, texto ?? "Not found");
+                    Console.WriteLine((peticion.Length > 1 ? peticion[1] : "?") + (texto != null ? " 200" : " 404"));
                 }
                 catch (Exception e) { Console.WriteLine(e.Message); }  // e.g. a client that closes at once (a readiness check)
             }
         }
+
+        // The data protection (GDPR) document's text (DYNVAR url_GDPR_volcano): the program fills in the company, the day and the signature.
+        const string Gdpr = "PROTECCIÓN DE DATOS DE CARÁCTER PERSONAL\n"
+            + "%NOMBRE_EMPRESA%, con NIF %NIF_EMPRESA%, es responsable del tratamiento de los datos personales que gestiona con este programa, "
+            + "conforme al Reglamento (UE) 2016/679 (RGPD) y a la Ley Orgánica 3/2018.\n"
+            + "Fecha: %DIA_HOY%\n"
+            + "Firma del responsable: %FIRMA%\n";
 
         static void Responder(Stream stream, string estado, string tipo, string texto)
         {
