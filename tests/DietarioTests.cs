@@ -413,5 +413,24 @@ namespace Tests
                 Assert.Equal(20m, Convert.ToDecimal(fila["DIFERENCIA_KILOMETROS"]));
             }
         }
+
+        [Fact]
+        public void TouchLavados_ElMismoLavadoEnDosVehiculos()
+        {
+            // Frm_Touch_Lavados: one washing recorded for two vehicles by the same driver the same day (a row per vehicle, driver, time and washing)
+            int conductor = Conductor("CONDUCTOR DOS LAVADOS");
+            int[] vehiculos = { Vehiculo("7701LV1"), Vehiculo("7701LV2") };
+            var lavado = new VehiculoLavadoMaestro { COD_LAVADO = new ConsultaVehiculoLavadoMaestro().RecuperaId() + 1, DESCRIPCION = "INTERIOR" };
+            Assert.Equal(1, lavado.Insert());
+            foreach (int vehiculo in vehiculos)
+                using (var f = Pantallas.Abrir(new Frm_Touch_Lavados(conductor)))
+                {
+                    ElegirVehiculo(f, "BtTipoJornadaPartida", vehiculo);
+                    var vista = (DevExpress.XtraGrid.Views.Grid.GridView)Control<DevExpress.XtraGrid.GridControl>(f, "GridLavados").MainView;
+                    vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(i => Convert.ToInt32(vista.GetRowCellValue(i, "COD_LAVADO")) == lavado.COD_LAVADO);
+                    typeof(Frm_Touch_Lavados).GetMethod("gvLavados_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { vista, EventArgs.Empty });
+                }
+            Assert.All(vehiculos, v => Assert.True(new ConsultaVehiculoLavado().Existe(v, lavado.COD_LAVADO, DateTime.Today, conductor)));
+        }
     }
 }

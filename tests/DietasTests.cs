@@ -207,6 +207,26 @@ namespace Tests
             Assert.Equal(9m, Convert.ToDecimal(new ConsultaVDietaUnificada().ConsultaGrid(DelDia(dia, codConductor)).Rows.Cast<DataRow>().Single()["IMPORTE"]));
         }
 
+        [Fact]
+        public void Confirmacion_UnaPendienteSinServicioSeAbre()
+        {
+            // Frm_Dieta_ConfirmarTOUCH (BtConfirmacionDietas): a pending allowance of the driver's own (no service, COD_SERVICIO 0 in V_DIETA_UNIFICADA)
+            // is clicked and double-clicked open (Frm_Dieta)
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.DIETAS))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.DIETAS }.Insert();
+            int codConductor = NuevoConductor();
+            var dieta = new Dieta { COD_DIETA = new ConsultaDieta().RecuperaId() + 1, COD_EMPRESA = Globals.Empresa_Activa, FECHA_DIETA = new DateTime(2031, 8, 8), COD_CONDUCTOR = codConductor, CANTIDAD = 1, PRECIO_UNITARIO = 12m, IMPORTE = 12m, PENDIENTE_VALIDAR = true };
+            Assert.Equal(1, dieta.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Dietas.Frm_Dieta_ConfirmarTOUCH()))
+            {
+                var grid = Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "GridDietas");
+                var vista = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                int fila = Enumerable.Range(0, vista.RowCount).Single(i => (string)vista.GetRowCellValue(i, "TIPO_DIETA") == "DIETA" && Convert.ToInt32(vista.GetRowCellValue(i, "ID")) == dieta.COD_DIETA);
+                Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.Modulos.Dietas.Frm_Dieta>(() => Pantallas.DobleClic(grid, fila)));
+            }
+            Assert.Equal(1, dieta.Delete());
+        }
+
         static int Liquidadas(int codConductor, int numLiquidacion) =>
             new ConsultaDieta().ConsultaGrid(new Dictionary<string, object> { { "COD_CONDUCTOR", codConductor } }).Rows.Cast<DataRow>().Count(r => r["NUM_LIQUIDACION"] is int n && n == numLiquidacion);
     }

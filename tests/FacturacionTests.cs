@@ -538,5 +538,19 @@ namespace Tests
             }
             finally { Globals.ID_COMPANY = Entorno.ID_COMPANY; }
         }
+
+        [Fact]
+        public void OtrosConceptos_LaFichaSumaSusLineas()
+        {
+            // Frm_OtrosConceptos (BtOtrosConceptos): the record's base, VAT and total (OTROS_CONCEPTOS_FACTURA_TOTALES and _IVA) from its lines
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 21", POR_IVA = 21m };
+            Assert.Equal(1, iva.Insert());
+            var concepto = new OtrosConceptosFactura { SERIE_FACT = Globals.SerieFact_Activa, FECHA = new DateTime(2026, 6, 1), COD_CLIENTE = Entorno.Cliente(), DESCRIPCION = "ALQUILER DE NAVE" };
+            Assert.Equal(1, concepto.Insert());
+            Assert.Equal(1, new OtrosConceptosFacturaImporte { COD_OTROS_CONCEPTOS = concepto.COD_OTROS_CONCEPTOS, SERIE_FACT = concepto.SERIE_FACT, CONCEPTO = "JUNIO", IMPORTE = 100m, COD_IVA = iva.COD_IVA }.Insert());
+            using (var frm = Pantallas.Abrir(new Capa_Presentacion.Modulos.OtrosConceptos.Frm_OtrosConceptos(concepto.COD_OTROS_CONCEPTOS, concepto.SERIE_FACT)))
+                Assert.Equal(new[] { 100m, 21m, 121m }, new[] { "TxtBaseImponible", "TxtTotalIVA", "TxtTotal" }.Select(n => Convert.ToDecimal(Pantallas.Campo<Control>(frm, n).Text)));
+            Assert.Equal(1, concepto.Delete());
+        }
     }
 }

@@ -36,6 +36,8 @@ KEYS = {
     "VEHICULO": (["ID_COMPANY", "COD_VEHICULO"], None),
     "EMPRESA": (["ID_COMPANY", "COD_EMPRESA"], None),
     "USUARIO": (["ID_COMPANY", "COD_USUARIO"], None),
+    # a wash session (vehicle, driver, date and time) holds a row per wash type: VehiculoLavado's Sesion + COD_LAVADO
+    "VEHICULO_LAVADO": (["ID_COMPANY", "COD_VEHICULO", "COD_CONDUCTOR", "FECHA", "COD_LAVADO"], None),
 }
 # Column types checked by hand: (table, column) -> T-SQL type; (None, column) for every table.
 TYPES = {("USUARIO", "CONTRA"): "VARBINARY(8000)",  # CONTRA = HASHBYTES('SHA1', @CONTRA)
@@ -53,7 +55,8 @@ EXTRA = {"SERVIDORES": [("FECHA_CREACION", "DATETIME")],
          "_BOOKINGS_DT_SERVICES": [("TIPO", "VARCHAR(MAX)"), ("HOTEL", "VARCHAR(MAX)"), ("JSON_DATA", "VARCHAR(MAX)")]}
 # Views, written by hand in database/company_objects.sql.
 VIEWS = {"V_SERV_UNIFICADA", "V_DIETA_UNIFICADA", "V_INCIDENCIA_UNIFICADA", "V_USUARIOS_OFICINA_VIRTUAL",
-         "GASTO_TOTALES", "GASTO_TOTALES_IVA"}  # an expense's totals: read only, summed from its lines (GASTO_IMPORTE)
+         "GASTO_TOTALES", "GASTO_TOTALES_IVA",  # an expense's totals: read only, summed from its lines (GASTO_IMPORTE)
+         "OTROS_CONCEPTOS_FACTURA_TOTALES", "OTROS_CONCEPTOS_FACTURA_TOTALES_IVA"}  # likewise an other-concepts invoice's (OTROS_CONCEPTOS_FACTURA_IMPORTE)
 # Names that look like tables in the SQL but are not (functions, variables, words of the text).
 NOT_TABLES = set()
 
