@@ -547,6 +547,8 @@ namespace Tests
             Assert.Equal(1, iva.Insert());
             var concepto = new OtrosConceptosFactura { SERIE_FACT = Globals.SerieFact_Activa, FECHA = new DateTime(2026, 6, 1), COD_CLIENTE = Entorno.Cliente(), DESCRIPCION = "ALQUILER DE NAVE" };
             Assert.Equal(1, concepto.Insert());
+            // the lines a deleted record of the same code left behind
+            Entorno.Sql("DELETE FROM OTROS_CONCEPTOS_FACTURA_IMPORTE WHERE ID_COMPANY = @ID_COMPANY AND COD_OTROS_CONCEPTOS = @P0 AND SERIE_FACT = @P1", concepto.COD_OTROS_CONCEPTOS, concepto.SERIE_FACT);
             Assert.Equal(1, new OtrosConceptosFacturaImporte { COD_OTROS_CONCEPTOS = concepto.COD_OTROS_CONCEPTOS, SERIE_FACT = concepto.SERIE_FACT, CONCEPTO = "JUNIO", IMPORTE = 100m, COD_IVA = iva.COD_IVA }.Insert());
             using (var frm = Pantallas.Abrir(new Capa_Presentacion.Modulos.OtrosConceptos.Frm_OtrosConceptos(concepto.COD_OTROS_CONCEPTOS, concepto.SERIE_FACT)))
                 Assert.Equal(new[] { 100m, 21m, 121m }, new[] { "TxtBaseImponible", "TxtTotalIVA", "TxtTotal" }.Select(n => Convert.ToDecimal(Pantallas.Campo<Control>(frm, n).Text)));
