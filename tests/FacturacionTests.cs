@@ -560,5 +560,40 @@ namespace Tests
             }
             Assert.Equal(300m, new ConsultaFacturaCabeceraCobro().ImporteCobrado(codFactura, Globals.Empresa_Activa, "A"));
         }
+
+        [Fact]
+        public void Facturacion_AceptaLaSerieDeLaEmpresaDeDemostracion()
+        {
+            // Frm_Facturacion (BtFacturacionGeneracion) on the demo company as database/seed.sql makes it: its series 1 of the year (EmpresaSerieFactura.LlenaDatos)
+            Globals.ID_COMPANY = 100;
+            try
+            {
+                using (var frm = Pantallas.Abrir(new Frm_Facturacion()))
+                {
+                    var serie = Pantallas.Campo<Control>(frm, "TxtCodSerieFactura");
+                    serie.Text = "1";
+                    frm.GetType().GetMethod("TxtCodSerieFactura_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { serie, EventArgs.Empty });
+                    Assert.Equal("A", Pantallas.Campo<Control>(frm, "TxtDesSerieFactura").Text);
+                    frm.Close();
+                }
+            }
+            finally { Globals.ID_COMPANY = Entorno.ID_COMPANY; }
+        }
+
+        [Fact]
+        public void OtrosConceptos_LaFichaSumaSusLineas()
+        {
+            // Frm_OtrosConceptos (BtOtrosConceptos): the record's base, VAT and total (OTROS_CONCEPTOS_FACTURA_TOTALES and _IVA) from its lines
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 21", POR_IVA = 21m };
+            Assert.Equal(1, iva.Insert());
+            var concepto = new OtrosConceptosFactura { SERIE_FACT = Globals.SerieFact_Activa, FECHA = new DateTime(2026, 6, 1), COD_CLIENTE = Entorno.Cliente(), DESCRIPCION = "ALQUILER DE NAVE" };
+            Assert.Equal(1, concepto.Insert());
+            // the lines a deleted record of the same code left behind
+            Entorno.Sql("DELETE FROM OTROS_CONCEPTOS_FACTURA_IMPORTE WHERE ID_COMPANY = @ID_COMPANY AND COD_OTROS_CONCEPTOS = @P0 AND SERIE_FACT = @P1", concepto.COD_OTROS_CONCEPTOS, concepto.SERIE_FACT);
+            Assert.Equal(1, new OtrosConceptosFacturaImporte { COD_OTROS_CONCEPTOS = concepto.COD_OTROS_CONCEPTOS, SERIE_FACT = concepto.SERIE_FACT, CONCEPTO = "JUNIO", IMPORTE = 100m, COD_IVA = iva.COD_IVA }.Insert());
+            using (var frm = Pantallas.Abrir(new Capa_Presentacion.Modulos.OtrosConceptos.Frm_OtrosConceptos(concepto.COD_OTROS_CONCEPTOS, concepto.SERIE_FACT)))
+                Assert.Equal(new[] { 100m, 21m, 121m }, new[] { "TxtBaseImponible", "TxtTotalIVA", "TxtTotal" }.Select(n => Convert.ToDecimal(Pantallas.Campo<Control>(frm, n).Text)));
+            Assert.Equal(1, concepto.Delete());
+        }
     }
 }

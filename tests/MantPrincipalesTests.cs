@@ -476,5 +476,41 @@ namespace Tests
                 Assert.True(f.gridControlConsulta.Controls.OfType<DataGridView>().Single().Rows[0].Displayed);
             }
         }
+
+        [Fact]
+        public void Proveedor_DeLaDemostracionCompruebaSuCifYSeListaEntreLosProveedores()
+        {
+            // Frm_Proveedor (BtProveedor, new) on the demo company as database/seed.sql makes it, with the country the login takes from its settings:
+            // a Spanish ("ESP", GALLANEX_PAIS) tax ID is checked on saving; saved in the General group, the supplier is listed among the suppliers
+            // (Frm_Proveedor_Grid's NO_COLABORADORES), not the collaborators (group 1)
+            Globals.ID_COMPANY = 100;
+            string pais = Globals.AppPaisDefecto, aviso = null;
+            Globals.AppPaisDefecto = new Capa_Negocio.Administracion.ConsultaConfig().CargarFicha(100).sAppPaisDefecto;
+            int codigo = 0;
+            try
+            {
+                using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Proveedor.Frm_Proveedor()))
+                {
+                    codigo = Convert.ToInt32(Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtCodProveedor").Text);
+                    Assert.Equal("España", Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtPaisDesc").Text);
+                    Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtRazonSocial").Text = "GASOLEOS DEMO";
+                    Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtNIF").Text = "B12345678";
+                    var grupo = Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CmbCodGrupo");
+                    grupo.SelectedIndex = grupo.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().ToList().FindIndex(i => i.Description == "General");
+                    Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CboIVA").SelectedIndex = 0;
+                    Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CboFormaPago").SelectedIndex = 0;
+                    Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtAceptar")), m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
+                }
+                Assert.Equal("MElCifNifNieIntroducidoNoEsValido", aviso);
+                var consulta = new ConsultaProveedor();
+                Assert.NotNull(Fila(consulta.ConsultaGridProveedor(new Dictionary<string, object> { { "NO_COLABORADORES", true } }, "COD_PROVEEDOR", "ASC", 0, 1000), "COD_PROVEEDOR", codigo));
+            }
+            finally
+            {
+                new Proveedor { COD_PROVEEDOR = codigo }.Delete();
+                Globals.ID_COMPANY = Entorno.ID_COMPANY;
+                Globals.AppPaisDefecto = pais;
+            }
+        }
     }
 }

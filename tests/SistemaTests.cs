@@ -691,5 +691,17 @@ namespace Tests
                 Assert.NotNull(Dialogo<Capa_Presentacion.Administracion.Frm_Modulos>(() => grid.GetType().GetMethod("Base_Nuevo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, null)));
             Assert.DoesNotContain(Application.OpenForms.OfType<Capa_Presentacion.Frm_Wait>(), f => f.Visible);
         }
+
+        [Fact]
+        public void Auth_ReabreUnaCompanyConSusServidores()
+        {
+            // Frm_Auth (the administration's company list, behind its gate) reopening a company: the invoice access tab lists the clients of
+            // company 101 from its server, and the API server combo (which its save asks for) offers the servers of SERVIDORES_API
+            using (var f = Abrir(new Capa_Presentacion.Administracion.Frm_Auth(Entorno.ID_COMPANY)))
+            {
+                Assert.NotNull(Campo<DevExpress.XtraGrid.GridControl>(f, "GridClientesObmerix").DataSource);
+                Assert.NotEmpty(Campo<ImageComboBoxEdit>(f, "CboServidorAPI").Properties.Items);
+            }
+        }
     }
 }
