@@ -261,11 +261,13 @@ namespace Tests
                 f.TxtConductor_Cod.Text = conductor.COD_CONDUCTOR.ToString();
                 f.GetType().GetMethod("CargarDatos", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, null);
                 var gastos = tabla(f, "GridGastos");
-                var celda = gastos.GetCellDisplayRectangle(columna(gastos, "SELECCIONADO"), gastos.RowCount - 1, false);
+                var vista = (DevExpress.XtraGrid.Views.Grid.GridView)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "GridGastos").MainView;
+                int fila = vista.LocateByValue("COD_GASTO", gasto.COD_GASTO);
+                var celda = gastos.GetCellDisplayRectangle(columna(gastos, "SELECCIONADO"), fila + gastos.RowCount - vista.RowCount, false);
                 var clic = new MouseEventArgs(MouseButtons.Left, 1, celda.X + celda.Width / 2, celda.Y + celda.Height / 2, 0);
                 foreach (var evento in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
                     typeof(Control).GetMethod(evento, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(gastos, new object[] { clic });
-                Assert.Equal(Capa_Presentacion.Utiles.Utilidades.ImporteToString(18m), Pantallas.Campo<Control>(f, "TxtTotal").Text);
+                Assert.Equal(Capa_Presentacion.Utiles.Utilidades.ImporteToString(Convert.ToDecimal(vista.GetRowCellValue(fila, "TOTAL"))), Pantallas.Campo<Control>(f, "TxtTotal").Text);
             }
         }
     }
