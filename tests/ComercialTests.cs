@@ -499,5 +499,32 @@ namespace Tests
                 Assert.Equal("Francés", idioma.Text);
             }
         }
+
+        [Fact]
+        public void Presupuestos_TableroDibujaSusDosGraficos()
+        {
+            // Frm_PresupuestoEstados_Kanban (BtPresupuestoEstados) adds the month's points to its charts by service type (tTipoServicio) and by who attended
+            // (tAtendidoPor) once shown: both are drawn on the screen (the chart stand-in redraws when its points change)
+            Presupuesto presupuesto = NuevoPresupuesto("A", "TABLERO GRAFICOS", DateTime.Today);
+            Entorno.Sql("UPDATE PRESUPUESTO SET FECHA_ALTA = @P0 WHERE ID_COMPANY = @ID_COMPANY AND COD_PRESUPUESTO = @P1; UPDATE PRESUPUESTO_SERVICIO SET COD_SERVICIO_TIPO = 'TAB' WHERE ID_COMPANY = @ID_COMPANY AND COD_PRESUPUESTO = @P1;"
+                + "DELETE FROM SERVICIO_TIPO WHERE ID_COMPANY = @ID_COMPANY AND COD_SERVICIO_TIPO = 'TAB'; INSERT INTO SERVICIO_TIPO (ID_COMPANY, COD_SERVICIO_TIPO, DESCRIPCION) VALUES (@ID_COMPANY, 'TAB', 'TABLERO')", DateTime.Today, presupuesto.COD_PRESUPUESTO);
+            Assert.Equal(1, new PresupuestoServicioImporte { COD_PRESUPUESTO = presupuesto.COD_PRESUPUESTO, COD_SERVICIO = 1, CONCEPTO = "EXCURSION", IMPORTE = 300m, COD_IVA = -1 }.Insert());
+            var pantalla = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
+            using (var tablero = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Frm_PresupuestoEstados_Kanban { StartPosition = System.Windows.Forms.FormStartPosition.Manual, Bounds = pantalla }))
+            {
+                for (int i = 0; i < 10; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                foreach (string nombre in new[] { "ChartBarras_TipoServicio", "ChartDonut_AtendidoPor" })
+                {
+                    var grafico = Pantallas.Campo<DevExpress.XtraCharts.ChartControl>(tablero, nombre);
+                    var zona = System.Drawing.Rectangle.Intersect(grafico.RectangleToScreen(grafico.ClientRectangle), pantalla);
+                    using (var imagen = new System.Drawing.Bitmap(zona.Width, zona.Height))
+                    {
+                        using (var g = System.Drawing.Graphics.FromImage(imagen)) g.CopyFromScreen(zona.Location, System.Drawing.Point.Empty, zona.Size);
+                        // the first series' colour of the palette, where the bars and slices are drawn
+                        Assert.Contains(System.Drawing.Color.FromArgb(91, 155, 213).ToArgb(), from x in Enumerable.Range(0, zona.Width / 4) from y in Enumerable.Range(0, zona.Height / 4) select imagen.GetPixel(x * 4, y * 4).ToArgb());
+                    }
+                }
+            }
+        }
     }
 }

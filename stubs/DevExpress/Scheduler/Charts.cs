@@ -37,7 +37,13 @@ namespace DevExpress.XtraCharts
         public object Tag { get; set; }
     }
 
-    public class SeriesPointCollection : List<SeriesPoint> { }
+    // Adding or clearing points redraws the chart that shows their series.
+    public class SeriesPointCollection : List<SeriesPoint>
+    {
+        internal Action Changed;
+        public new void Add(SeriesPoint p) { base.Add(p); Changed?.Invoke(); }
+        public new void Clear() { base.Clear(); Changed?.Invoke(); }
+    }
 
     public class ValueDataMemberCollection : List<string> { public void AddRange(params string[] members) { base.AddRange(members); } }
 
@@ -137,6 +143,7 @@ namespace DevExpress.XtraCharts
             }
         }
         public string Name { get; set; }
+        internal Action PointsChanged { set { points.Changed = value; } }
         public SeriesViewBase View { get { return view; } set { view = value; Label = value.CreateLabel(); } }
         public SeriesLabelBase Label { get; set; }
         public object DataSource { get { return dataSource; } set { dataSource = value; bound = false; } }
@@ -195,8 +202,8 @@ namespace DevExpress.XtraCharts
     public class SeriesCollection : List<Series>
     {
         internal Action Changed;
-        public new void Add(Series s) { base.Add(s); Changed?.Invoke(); }
-        public new void AddRange(IEnumerable<Series> s) { base.AddRange(s); Changed?.Invoke(); }
+        public new void Add(Series s) { base.Add(s); s.PointsChanged = Changed; Changed?.Invoke(); }
+        public new void AddRange(IEnumerable<Series> s) { base.AddRange(s); foreach (Series x in s) x.PointsChanged = Changed; Changed?.Invoke(); }
         public new void Clear() { base.Clear(); Changed?.Invoke(); }
         public new void Remove(Series s) { base.Remove(s); Changed?.Invoke(); }
         public Series this[string name] { get { return this.FirstOrDefault(s => s.Name == name); } }
