@@ -520,24 +520,31 @@ namespace Tests
         }
 
         [Fact]
-        public void Rutas_PideLaFechaFinYLaRutaGuardadaSeLista()
+        public void Rutas_LaRutaGuardadaSeListaSeReabreYTieneSusDias()
         {
-            // Frm_Rutas (BtRutas → tNuevo) asks for the route's end date, which the routes' list filters on (FECHA_FIN from the filter's day); Frm_RutasGrid lists it
+            // Frm_Rutas (BtRutas → tNuevo) asks for the end date, which the routes' list filters on (FECHA_FIN from the filter's day), and its period
+            // (Laborables) ticks its weekdays; Frm_RutasGrid lists the route and its double-click reopens it
             int cod = new ConsultaServicioRuta().RecuperaId() + 1;
             using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_Rutas()))
             {
                 Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCodigo").Text = cod.ToString();
-                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtDescripcion").Text = "RUTA SIN FIN";
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtDescripcion").Text = "RUTA LABORABLES";
                 Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCliente").Text = Entorno.Cliente().ToString();
-                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(ficha, "CmbPeriodicidad").EditValue = "S";
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(ficha, "CmbPeriodicidad").EditValue = "L";
                 var aceptar = Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(ficha, "BtAceptar");
                 Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(aceptar.PerformClick));
                 Assert.False(new ConsultaServicioRuta().Existe(cod));
                 Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(ficha, "TxtFechaFin").DateTime = DateTime.Today.AddMonths(6);
                 aceptar.PerformClick();
             }
+            ServicioRuta ruta = new ConsultaServicioRuta().CargarFicha(cod);
+            Assert.Equal(new[] { true, true, true, true, true, false, false }, new[] { ruta.LUNES, ruta.MARTES, ruta.MIERCOLES, ruta.JUEVES, ruta.VIERNES, ruta.SABADO, ruta.DOMINGO });
             using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_RutasGrid()))
-                Assert.Contains(Enumerable.Range(0, grid.gvConsulta.RowCount), f => Convert.ToInt32(grid.gvConsulta.GetRowCellValue(f, "COD_SERV_RUTA")) == cod);
+            {
+                int fila = Enumerable.Range(0, grid.gvConsulta.RowCount).Single(f => Convert.ToInt32(grid.gvConsulta.GetRowCellValue(f, "COD_SERV_RUTA")) == cod);
+                var ficha = Pantallas.Dialogo<Capa_Presentacion.Modulos.Trafico.Regular.Frm_Rutas>(() => Pantallas.DobleClic(grid.gridControlConsulta, fila));
+                Assert.Equal("RUTA LABORABLES", Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtDescripcion").Text);
+            }
         }
     }
 }

@@ -480,15 +480,21 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         }
 
         /// <summary>
-        /// A period other than the stored one is remembered in CheckCambiosPeriodicidad; the weekday
-        /// boxes only apply to a weekly period.
+        /// A period other than the stored one is remembered in CheckCambiosPeriodicidad. As in the
+        /// routes' filter (Frm_RutasFiltro.Periodicidad), a period ticks its weekdays and only "V"
+        /// (days to choose) leaves the weekday boxes to the user.
         /// </summary>
         private void CmbPeriodicidad_SelectedValueChanged(object sender, EventArgs e)
         {
-            bool semanal = Convert.ToString(CmbPeriodicidad.EditValue) == "S";
-            foreach (CheckEdit chk in new[] { ChkL, ChkM, ChkX, ChkJ, ChkV, ChkS, ChkD })
-                chk.Enabled = semanal || CmbPeriodicidad.SelectedIndex == -1;
-            CheckCambiosPeriodicidad = Convert.ToString(CmbPeriodicidad.EditValue);
+            string periodicidad = Convert.ToString(CmbPeriodicidad.EditValue);
+            var dias = new Dictionary<string, string> { { "T", "LMXJVSD" }, { "L", "LMXJV" }, { "F", "SD" }, { "S", "S" }, { "D", "D" }, { "LS", "LMXJVS" }, { "LD", "LMXJVD" } };
+            CheckEdit[] checks = { ChkL, ChkM, ChkX, ChkJ, ChkV, ChkS, ChkD };
+            for (int i = 0; i < checks.Length; i++)
+            {
+                checks[i].Enabled = periodicidad == "V" || CmbPeriodicidad.SelectedIndex == -1;
+                if (dias.TryGetValue(periodicidad, out string marcados)) checks[i].Checked = marcados.IndexOf("LMXJVSD"[i]) >= 0;
+            }
+            CheckCambiosPeriodicidad = periodicidad;
         }
 
         private void BtQR_Click(object sender, EventArgs e)
