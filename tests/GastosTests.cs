@@ -229,17 +229,22 @@ namespace Tests
         [Fact]
         public void Gasto_LaFichaMuestraEnteroElPanelDeDatos()
         {
-            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.GASTOS))
-                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.GASTOS }.Insert();
-            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Gastos.Frm_Gasto()))
+            // the permission goes again after the test, so that the ribbon's walk sees the pages it saw
+            var permisos = new ConsultaUsuarioMantenimiento();
+            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.GASTOS) == 1;
+            try
             {
-                var datos = Pantallas.Campo<DevExpress.XtraEditors.SplitContainerControl>(ficha, "sccMain").Panel2;
-                foreach (var campo in new[] { "TxtFactura", "BtNuevoGastoImporte", "BtModificarGastoImporte", "BtEliminarGastoImporte" })
+                using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Gastos.Frm_Gasto()))
                 {
-                    var c = Pantallas.Campo<Control>(ficha, campo);
-                    Assert.True(datos.ClientRectangle.Contains(datos.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), campo);
+                    var datos = Pantallas.Campo<DevExpress.XtraEditors.SplitContainerControl>(ficha, "sccMain").Panel2;
+                    foreach (var campo in new[] { "TxtFactura", "BtNuevoGastoImporte", "BtModificarGastoImporte", "BtEliminarGastoImporte" })
+                    {
+                        var c = Pantallas.Campo<Control>(ficha, campo);
+                        Assert.True(datos.ClientRectangle.Contains(datos.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), campo);
+                    }
                 }
             }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.GASTOS); }
         }
     }
 }

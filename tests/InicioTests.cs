@@ -185,17 +185,22 @@ namespace Tests
         [Fact]
         public void LaCintaMuestraLaPrimeraPaginaYLosEnlacesDeCabecera()
         {
-            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.MANT_SERVICIOS))
-                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.MANT_SERVICIOS }.Insert();
-            using (var principal = Principal())
+            // the permission goes again after the test, so that the ribbon's walk sees the pages it saw
+            var permisos = new ConsultaUsuarioMantenimiento();
+            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.MANT_SERVICIOS) == 1;
+            try
             {
-                var paginas = Cabecera(principal).OfType<ToolStripButton>().Where(b => b.Tag is RibbonPage).ToList();
-                paginas.Last().PerformClick();
-                paginas.Single(b => b.Tag == Pantallas.Campo<RibbonPage>(principal, "RibbonServicios")).PerformClick();
-                Assert.Same(Pantallas.Campo<RibbonPage>(principal, "RibbonServicios"), Pantallas.Campo<RibbonControl>(principal, "ribbonControl").SelectedPage);
-                Assert.True(Screen.FromControl(principal).WorkingArea.Contains(principal.Bounds), principal.Bounds.ToString());
-                Assert.NotEqual(ToolStripItemDisplayStyle.Image, Cabecera(principal).Single(i => i.Text == "Logout").DisplayStyle);
+                using (var principal = Principal())
+                {
+                    var paginas = Cabecera(principal).OfType<ToolStripButton>().Where(b => b.Tag is RibbonPage).ToList();
+                    paginas.Last().PerformClick();
+                    paginas.Single(b => b.Tag == Pantallas.Campo<RibbonPage>(principal, "RibbonServicios")).PerformClick();
+                    Assert.Same(Pantallas.Campo<RibbonPage>(principal, "RibbonServicios"), Pantallas.Campo<RibbonControl>(principal, "ribbonControl").SelectedPage);
+                    Assert.True(Screen.FromControl(principal).WorkingArea.Contains(principal.Bounds), principal.Bounds.ToString());
+                    Assert.NotEqual(ToolStripItemDisplayStyle.Image, Cabecera(principal).Single(i => i.Text == "Logout").DisplayStyle);
+                }
             }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.MANT_SERVICIOS); }
         }
 
         /// <summary>A user who is no administrator and has no invoicing permission sees neither page (CheckPermisos hides them).</summary>

@@ -523,15 +523,20 @@ namespace Tests
         [Fact]
         public void Discrecional_LaFichaSeAbreEnSeguida()
         {
-            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO))
-                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.TRAFICO }.Insert();
-            var reloj = System.Diagnostics.Stopwatch.StartNew();
-            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional()))
+            // the permission goes again after the test, so that the ribbon's walk sees the pages it saw
+            var permisos = new ConsultaUsuarioMantenimiento();
+            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO) == 1;
+            try
             {
-                var media = Pantallas.Campo<DevExpress.XtraEditors.LabelControl>(ficha, "LblMediaValoracion");
-                Assert.Equal(media.Parent.ClientSize, media.Size);
-                Assert.True(reloj.Elapsed < TimeSpan.FromSeconds(10), reloj.Elapsed.ToString());
+                var reloj = System.Diagnostics.Stopwatch.StartNew();
+                using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional()))
+                {
+                    var media = Pantallas.Campo<DevExpress.XtraEditors.LabelControl>(ficha, "LblMediaValoracion");
+                    Assert.Equal(media.Parent.ClientSize, media.Size);
+                    Assert.True(reloj.Elapsed < TimeSpan.FromSeconds(10), reloj.Elapsed.ToString());
+                }
             }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); }
         }
     }
 }
