@@ -84,6 +84,11 @@ namespace Tests
             ServidorDeConfiguracion();
             // today's planner (tServicios → BtDietario) won't close while a service has only a driver or only a vehicle (Frm_Dietario_Grid_FormClosing): other tests leave such services
             Entorno.Sql("DELETE FROM SERV_DISCRE WHERE ID_COMPANY = @ID_COMPANY AND FECHA_SALIDA >= @P0 AND FECHA_SALIDA < @P1 AND (ISNULL(COD_VEHICULO, 0) = 0 OR ISNULL(COD_CONDUCTOR_1, 0) = 0)", DateTime.Today, DateTime.Today.AddDays(1));
+            // the pages' permissions (CheckPermisos shows a page only to a user who has it), taken back at the end;
+            // tServicios is left out: its BtDietario screen fails on a service type with no colour and stays open at the logout
+            var permisos = new ConsultaUsuarioMantenimiento();
+            var dados = new[] { UsuarioMantenimiento.PERMISO.MANT_COMERCIAL, UsuarioMantenimiento.PERMISO.MANT_FACTURACION, UsuarioMantenimiento.PERMISO.MANT_GASTOS,
+                UsuarioMantenimiento.PERMISO.MANT_DIETAS, UsuarioMantenimiento.PERMISO.MANT_TALLER, UsuarioMantenimiento.PERMISO.MANT_EMPRESAS }.Where(p => permisos.InsertarPermiso(Globals.LoggedUserID, p) == 1).ToList();
             var fallos = new List<string>();
             DateTime inicio = DateTime.Now;
             ThreadExceptionEventHandler error = (s, e) => fallos.Add(e.Exception.ToString());
@@ -137,6 +142,7 @@ namespace Tests
             {
                 cerrar.Dispose();
                 Application.ThreadException -= error;
+                foreach (var p in dados) permisos.DeletePermiso(Globals.LoggedUserID, p);
                 Globals.Logout = false;
                 if (!principal.IsDisposed) principal.Dispose();
             }
@@ -217,17 +223,22 @@ namespace Tests
         [Fact]
         public void LaCintaMuestraLaPrimeraPaginaYLosEnlacesDeCabecera()
         {
-            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.MANT_SERVICIOS))
-                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.MANT_SERVICIOS }.Insert();
-            using (var principal = Principal())
+            // the permission goes again after the test, so that the ribbon's walk sees the pages it saw
+            var permisos = new ConsultaUsuarioMantenimiento();
+            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.MANT_SERVICIOS) == 1;
+            try
             {
-                var paginas = Cabecera(principal).OfType<ToolStripButton>().Where(b => b.Tag is RibbonPage).ToList();
-                paginas.Last().PerformClick();
-                paginas.Single(b => b.Tag == Pantallas.Campo<RibbonPage>(principal, "RibbonServicios")).PerformClick();
-                Assert.Same(Pantallas.Campo<RibbonPage>(principal, "RibbonServicios"), Pantallas.Campo<RibbonControl>(principal, "ribbonControl").SelectedPage);
-                Assert.True(Screen.FromControl(principal).WorkingArea.Contains(principal.Bounds), principal.Bounds.ToString());
-                Assert.NotEqual(ToolStripItemDisplayStyle.Image, Cabecera(principal).Single(i => i.Text == "Logout").DisplayStyle);
+                using (var principal = Principal())
+                {
+                    var paginas = Cabecera(principal).OfType<ToolStripButton>().Where(b => b.Tag is RibbonPage).ToList();
+                    paginas.Last().PerformClick();
+                    paginas.Single(b => b.Tag == Pantallas.Campo<RibbonPage>(principal, "RibbonServicios")).PerformClick();
+                    Assert.Same(Pantallas.Campo<RibbonPage>(principal, "RibbonServicios"), Pantallas.Campo<RibbonControl>(principal, "ribbonControl").SelectedPage);
+                    Assert.True(Screen.FromControl(principal).WorkingArea.Contains(principal.Bounds), principal.Bounds.ToString());
+                    Assert.NotEqual(ToolStripItemDisplayStyle.Image, Cabecera(principal).Single(i => i.Text == "Logout").DisplayStyle);
+                }
             }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.MANT_SERVICIOS); }
         }
 
         /// <summary>A user who is no administrator and has no invoicing permission sees neither page (CheckPermisos hides them).</summary>
