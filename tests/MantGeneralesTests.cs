@@ -220,5 +220,33 @@ namespace Tests
         [Fact]
         public void ConceptoDeRecaudacion() => Entorno.Mantenimiento(new ServReiteracionRecaudacionConcepto { COD_SERV_REITERACION_RECAUDACION_CONCEPTO = new ConsultaServReiteracionRecaudacionConcepto().RecuperaId() + 1, DESCRIPCION = "BILLETES" },
             "COD_SERV_REITERACION_RECAUDACION_CONCEPTO", () => new ConsultaServReiteracionRecaudacionConcepto().ConsultaGrid(), "DESCRIPCION", "BONOS", k => new ConsultaServReiteracionRecaudacionConcepto().CargarFicha((int)k));
+
+        [Fact]
+        public void FormaDePago_ConCodigoFacturaeListadaYReabierta()
+        {
+            // the general tables' gallery, tFormasPago: Frm_FormaPago_Grid names the stored Facturae code (04, transfer) and its double-click reopens it in Frm_FormaPago
+            var forma = new FormaPago { COD_FORMA_PAGO = new ConsultaFormaPago().RecuperaId() + 1, DESCRIPCION = "TRANSFERENCIA FACTURAE", NUM_VENCIMIENTO = 1, PRI_VENCIMIENTO = 30, COD_FACTURAE_TIPO = "04" };
+            Assert.Equal(1, forma.Insert());
+            var cerrar = new System.Windows.Forms.Timer { Interval = 100 };  // the load error's message, had the grid one
+            cerrar.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f.Visible && f.Text == "GestAuto").ToList()) f.Close(); };
+            cerrar.Start();
+            try
+            {
+                using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Frm_FormaPago_Grid()))
+                {
+                    var vista = grid.gvConsulta;
+                    int fila = Enumerable.Range(0, vista.RowCount).Single(i => Convert.ToInt32(vista.GetRowCellValue(i, "COD_FORMA_PAGO")) == forma.COD_FORMA_PAGO);
+                    Assert.Equal("Transferencia", vista.GetRowCellValue(fila, "FACTURAE_TIPO"));
+                    object tipo = null;
+                    Pantallas.Dialogo<Capa_Presentacion.Modulos.MantGenerales.Frm_FormaPago>(() => Pantallas.DobleClic(grid.gridControlConsulta, fila), f => tipo = Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CmbCodFacturaeTipo").EditValue);
+                    Assert.Equal("04", tipo);
+                }
+            }
+            finally
+            {
+                cerrar.Dispose();
+                forma.Delete();
+            }
+        }
     }
 }

@@ -238,7 +238,7 @@ namespace Capa_Negocio.FacturaE
     public enum CorrectionMethodType { [XmlEnum("01")] Item01 }
     public enum CorrectionMethodDescriptionType { [XmlEnum("Rectificación íntegra")] Rectificacióníntegra }
     public enum UnitOfMeasureType { [XmlEnum("01")] Item01 }
-    public enum PaymentMeansType { [XmlEnum("04")] Transferencia }
+    public enum PaymentMeansType { [XmlEnum("04")] Transferencia = 4 }
 
     /// <summary>Código de impuesto (CompanyConfig.COD_IMPUESTO_FACTE, convertido desde su número).</summary>
     public enum TaxTypeCodeType
