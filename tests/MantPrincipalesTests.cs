@@ -382,5 +382,27 @@ namespace Tests
             Assert.Equal(80m, Convert.ToDecimal(fila["BALANCE"]));
             Assert.Equal(1, Convert.ToInt32(fila["NUM_MOVIMIENTOS_PENDIENTES_CONCILIAR"]));
         }
+
+        [Fact]
+        public void Empresa_LaFichaAbreConSusPestanasYGuarda()
+        {
+            // Frm_Empresa_Grid's double-click: Frm_Empresa(code) keys its tabs by name (IniciarPrimerTab); tAceptar saves the company
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.EMPRESA))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.EMPRESA }.Insert();
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "GENERAL EMPRESA", POR_IVA = 21m };
+            Assert.Equal(1, iva.Insert());
+            string fax = new Random().Next(900000000, 999999999).ToString();
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Empresa.Frm_Empresa(Globals.Empresa_Activa)))
+            {
+                var pestanas = Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(ficha, "TabControl").TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Select(p => p.Text).ToList();
+                Assert.Contains("tVarios", pestanas);
+                Assert.Contains("tLogotipos", pestanas);
+                Pantallas.Campo<System.Windows.Forms.Control>(ficha, "TxtFax").Text = fax;
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(ficha, "CboIVA").EditValue = iva.COD_IVA;
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(ficha, "BtAceptar"));
+            }
+            Assert.Equal(fax, new ConsultaEmpresa().CargarFicha(Globals.Empresa_Activa).FAX);
+        }
+
     }
 }

@@ -818,6 +818,12 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
         /// </summary>
         private void InitializeComponentPart3()
         {
+            TabVarios.Name = "TabVarios";
+            TabVarios.Tag = "tVarios";
+            TabVarios.Text = "tVarios";
+            TabLogotipos.Name = "TabLogotipos";
+            TabLogotipos.Tag = "tLogotipos";
+            TabLogotipos.Text = "tLogotipos";
             labelControl15.Name = "labelControl15";
             labelControl15.Location = new System.Drawing.Point(19, 15);
             labelControl15.Text = "Administradores";
