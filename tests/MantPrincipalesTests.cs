@@ -404,5 +404,27 @@ namespace Tests
             Assert.Equal(fax, new ConsultaEmpresa().CargarFicha(Globals.Empresa_Activa).FAX);
         }
 
+        [Fact]
+        public void Cliente_SinGrupoNoSeGuardaYConGrupoSeLista()
+        {
+            // Frm_Cliente_Grid's tNuevo: Frm_Cliente asks for the group, as the clients' list joins CLIENTE_GRUPO; with it the client is saved and listed
+            Entorno.Sql("DELETE FROM CLIENTE WHERE ID_COMPANY=@ID_COMPANY AND NOMBRE='CLIENTE SIN GRUPO'");
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.CLIENTES))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.CLIENTES }.Insert();
+            Entorno.Cliente();
+            var filtros = new Dictionary<string, object> { { "NOMBRE", "cliente sin grupo" } };
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente()))
+            {
+                Pantallas.Campo<System.Windows.Forms.Control>(ficha, "TxtNombre").Text = "CLIENTE SIN GRUPO";
+                string aviso = null;
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(ficha, "BtAceptar")), m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
+                Assert.Equal("MRellenarCamposObligatorios", aviso);
+                Assert.Equal(0, new ConsultaCliente().ContarClientes(filtros));
+
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(ficha, "CboGrupoCliente").SelectedIndex = 0;
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(ficha, "BtAceptar"));
+            }
+            Assert.Single(new ConsultaCliente().ConsultaGrid(filtros, "NOMBRE", "ASC", 0, 50).Rows);
+        }
     }
 }

@@ -316,6 +316,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
             camposAValidar.Add(TxtNombre.Name);
             camposAValidar.Add(CboFormaPago.Name);
             camposAValidar.Add(CboFacturarEn.Name);
+            camposAValidar.Add(CboGrupoCliente.Name);
             if (!ValidarFormularios.ValidarForm(this, camposAValidar.ToArray())) return;
 
             if (Convert.ToInt32(TxtCodigo.Text) == 0)
