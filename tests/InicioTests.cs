@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Capa_Negocio;
@@ -164,5 +165,23 @@ namespace Tests
         }
 
         static IEnumerable<Control> Todos(Control c) => new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(Todos));
+
+        /// <summary>Each statistics item of the main window opens Frm_Estadisticas on its own node; clicked again, it brings its own forward.</summary>
+        [Fact]
+        public void CadaBotonDeEstadisticasAbreLasSuyas()
+        {
+            ServidorDeConfiguracion();
+            var cerrar = new System.Windows.Forms.Timer { Interval = 100 };
+            cerrar.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) f.Close(); };
+            cerrar.Start();
+            using (cerrar)
+            using (var principal = Pantallas.Abrir(new Frm_Main()))
+            {
+                foreach (string boton in new[] { "BtEstadisticasServicios", "BtEstadisticasTAller", "BtEstadisticasServicios" })
+                    typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Pantallas.Campo<DevExpress.XtraBars.BarItem>(principal, boton), new object[] { null });
+                var nodos = principal.MdiChildren.OfType<Capa_Presentacion.Modulos.Estadisticas.Frm_Estadisticas>().Select(f => Pantallas.Campo<TreeView>(f, "TreeEstadisticas").Nodes.Cast<TreeNode>().Single().Name);
+                Assert.Equal(new[] { "NodoPadreServicios", "NodoPadreTaller" }, nodos.OrderBy(n => n));
+            }
+        }
     }
 }

@@ -29,10 +29,11 @@ namespace Capa_Presentacion
 
         /// <summary>
         /// The statistics screen limited to one node, as Frm_Siniestro_Grid opens it; an empty node shows them all.
+        /// Each node has its own screen, named by it.
         /// </summary>
         private void AbrirEstadisticas(string nodo)
         {
-            AbrirFormulario("Frm_Estadisticas", () => new Modulos.Estadisticas.Frm_Estadisticas { UnicoNodoVisible = nodo });
+            AbrirFormulario("Frm_Estadisticas_" + nodo, () => new Modulos.Estadisticas.Frm_Estadisticas { Name = "Frm_Estadisticas_" + nodo, UnicoNodoVisible = nodo });
         }
 
         private void AbrirInforme(string ruta)
