@@ -166,6 +166,67 @@ namespace Tests
 
         static IEnumerable<Control> Todos(Control c) => new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(Todos));
 
+        /// <summary>Program.Main: an error a screen doesn't catch (here in its Load) is shown with the program's message (Utiles/Mensajes), and the main window stays.</summary>
+        [Fact]
+        public void UnErrorQueLaPantallaNoRecogeSeMuestraYLaVentanaPrincipalSigue()
+        {
+            ServidorDeConfiguracion();
+            string mac = Globals.MaquinaMac;
+            var manejadores = typeof(Application).GetField("ThreadException", BindingFlags.NonPublic | BindingFlags.Static);
+            object antes = manejadores.GetValue(null);
+            string error = "ERROR DE PRUEBA " + Guid.NewGuid(), aviso = null;
+            bool sigue = false, hecho = false;
+            // the program on a UI thread of its own, as it runs: its loop is left waiting once the main window has closed
+            var programa = new Thread(() =>
+            {
+                var cerrar = new System.Windows.Forms.Timer { Interval = 100 };
+                cerrar.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is Frm_Login)).ToList()) { aviso = aviso ?? f.Text; f.Close(); } };
+                var paso = new System.Windows.Forms.Timer { Interval = 200 };
+                paso.Tick += (s, e) =>
+                {
+                    var login = Application.OpenForms.OfType<Frm_Login>().FirstOrDefault(f => f.Visible);
+                    var principal = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault(f => f.Visible);
+                    if (login != null)
+                    {
+                        login.Controls.Find("TxtCodEmpresa", true)[0].Text = Entorno.COD_EMP;
+                        login.Controls.Find("TxtUsuario", true)[0].Text = "PRUEBAS";
+                        login.Controls.Find("TxtContrasena", true)[0].Text = "pruebas";
+                        ((Button)login.Controls.Find("BtAceptar", true)[0]).PerformClick();
+                    }
+                    else if (principal != null)
+                    {
+                        paso.Stop();
+                        aviso = null;
+                        var pantalla = new Form { MdiParent = principal };
+                        pantalla.Load += (o, a) => throw new InvalidOperationException(error);
+                        pantalla.Show();
+                        sigue = principal.Visible;
+                        if (sigue) principal.Close();
+                        cerrar.Stop();
+                        hecho = true;
+                    }
+                };
+                cerrar.Start();
+                paso.Start();
+                typeof(Frm_Main).Assembly.GetType("Capa_Presentacion.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
+            }) { IsBackground = true };
+            programa.SetApartmentState(ApartmentState.STA);
+            programa.Start();
+            try
+            {
+                for (var hasta = DateTime.Now.AddSeconds(90); DateTime.Now < hasta && !hecho; ) Thread.Sleep(200);
+                programa.Join(TimeSpan.FromSeconds(5));
+                Assert.Equal("GestAuto", aviso);
+                Assert.True(sigue);
+            }
+            finally
+            {
+                manejadores.SetValue(null, antes);
+                new GALLANEX_Equipos { ID_COMPANY = Globals.ID_COMPANY, MAC = Globals.MaquinaMac, NOMBRE_PC = Globals.MaquinaNombrePC }.Delete();
+                Globals.MaquinaMac = mac;
+            }
+        }
+
         /// <summary>Each statistics item of the main window opens Frm_Estadisticas on its own node; clicked again, it brings its own forward.</summary>
         [Fact]
         public void CadaBotonDeEstadisticasAbreLasSuyas()

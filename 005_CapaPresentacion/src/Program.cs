@@ -24,6 +24,8 @@ namespace Capa_Presentacion
             }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Un error que una pantalla no recoge se muestra y se anota, y el programa sigue (como hace Windows Forms).
+            Application.ThreadException += (s, e) => Utiles.Mensajes.ShowErrorWriteLog(e.Exception + Environment.NewLine, e.Exception.Message);
             do
             {
                 Globals.ResetVariablesGlobals();
