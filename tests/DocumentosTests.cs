@@ -143,6 +143,41 @@ namespace Tests
             Globals.ContenedorDocumentos = conexion.Rows[0]["CON_ALMACENAMIENTO"].ToString();
             Globals.TipoContenedor = conexion.Rows[0]["TIPO_CONTENEDOR"].ToString();
         }
+
+        [Fact]
+        public void Documento_DescargadoParaGuardarloTrasAbrirLaVentanaPrincipal()
+        {
+            // tGestorDocumental → tDocumentacion: a company document in the AZURE storage; once the main window has opened (and made the session's print folder),
+            // the document's tGuardarFichero downloads it into that folder before the save dialog (closed here)
+            var azurite = Azurite();
+            string fichero = Path.Combine(Path.GetTempPath(), "documento" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(fichero, "DOCUMENTO DE PRUEBA");
+            var documento = new CompanyDocumento { DESCRIPCION = "DOCUMENTO", FECHA = DateTime.Today, AUTOR = "PRUEBAS", NOMBRE = Path.GetFileName(fichero), ID_GUID = Guid.NewGuid().ToString() };
+            var cerrar = new System.Windows.Forms.Timer { Interval = 100 };
+            cerrar.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f.Visible).ToList()) f.Close(); };
+            try
+            {
+                Assert.True(GestionArchivos.CrearContenedor(Entorno.ID_COMPANY, Globals.ContenedorDocumentos));
+                Assert.Equal(1, documento.Insert());
+                Assert.True(GestionArchivos.Upload(fichero, "COM_", documento.ID_GUID));
+                if (Directory.Exists(Globals.TEMP_PATH_IMPRESIONES)) Directory.Delete(Globals.TEMP_PATH_IMPRESIONES, true);  // as a session begins
+                InicioTests.ServidorDeConfiguracion();
+                cerrar.Start();
+                using (var principal = Pantallas.Abrir(new Capa_Presentacion.Frm_Main()))
+                using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Comunes.Frm_Documento("COMPANY_DOCUMENTO", documento.COD_DOCUMENTO, "COM_")))
+                {
+                    Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(ficha, "BtGuardar"));
+                    Assert.Equal("DOCUMENTO DE PRUEBA", File.ReadAllText(Globals.TEMP_PATH_IMPRESIONES + documento.NOMBRE));
+                }
+            }
+            finally
+            {
+                cerrar.Dispose();
+                documento.Delete();
+                Almacenamiento("LOCAL", "");
+                azurite.Kill();
+            }
+        }
     }
 
     /// <summary>The accounting link (DropDownEnlaceContable): tEnlaceContable opens Frm_Enlace_Contable, tHistorico the older Frm_EnlaceContable;

@@ -21,7 +21,7 @@ namespace Tests
         static bool servidorIniciado;
 
         /// <summary>The configuration server stand-in, reached through the proxy as http_proxy makes ./build.sh start reach it.</summary>
-        static void ServidorDeConfiguracion()
+        internal static void ServidorDeConfiguracion()
         {
             if (servidorIniciado) return;
             var libre = new TcpListener(IPAddress.Loopback, 0);

@@ -112,6 +112,7 @@ namespace Capa_Presentacion
             EjecutarActualizacionesBD();
 
             Utilidades.LimpiarDirectorioTemporalImpresiones();
+            Directory.CreateDirectory(Globals.TEMP_PATH_IMPRESIONES);
 
             new GALLANEX_Logins().InsertarLog();
 
