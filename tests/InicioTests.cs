@@ -174,53 +174,52 @@ namespace Tests
             string mac = Globals.MaquinaMac;
             var manejadores = typeof(Application).GetField("ThreadException", BindingFlags.NonPublic | BindingFlags.Static);
             object antes = manejadores.GetValue(null);
-            string error = "ERROR DE PRUEBA " + Guid.NewGuid(), aviso = null;
-            bool sigue = false, hecho = false;
-            // the program on a UI thread of its own, as it runs: its loop is left waiting once the main window has closed
-            var programa = new Thread(() =>
+            string aviso = null;
+            bool sigue = false;
+            var cerrar = new System.Windows.Forms.Timer { Interval = 100 };
+            cerrar.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is Frm_Login)).ToList()) { aviso = aviso ?? f.Text; f.Close(); } };
+            var paso = new System.Windows.Forms.Timer { Interval = 200 };
+            paso.Tick += (s, e) =>
             {
-                var cerrar = new System.Windows.Forms.Timer { Interval = 100 };
-                cerrar.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is Frm_Login)).ToList()) { aviso = aviso ?? f.Text; f.Close(); } };
-                var paso = new System.Windows.Forms.Timer { Interval = 200 };
-                paso.Tick += (s, e) =>
+                var login = Application.OpenForms.OfType<Frm_Login>().FirstOrDefault(f => f.Visible);
+                var principal = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault(f => f.Visible);
+                // the loop running: Program.Main's (its main window's) or a dialog's
+                var hilo = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic);
+                var todas = BindingFlags.Public | BindingFlags.NonPublic;
+                var bucle = (ApplicationContext)hilo.GetProperty("Context", todas | BindingFlags.Instance).GetValue(hilo.GetProperty("Current", todas | BindingFlags.Static).GetValue(null));
+                if (login != null)
                 {
-                    var login = Application.OpenForms.OfType<Frm_Login>().FirstOrDefault(f => f.Visible);
-                    var principal = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault(f => f.Visible);
-                    if (login != null)
-                    {
-                        login.Controls.Find("TxtCodEmpresa", true)[0].Text = Entorno.COD_EMP;
-                        login.Controls.Find("TxtUsuario", true)[0].Text = "PRUEBAS";
-                        login.Controls.Find("TxtContrasena", true)[0].Text = "pruebas";
-                        ((Button)login.Controls.Find("BtAceptar", true)[0]).PerformClick();
-                    }
-                    else if (principal != null)
-                    {
-                        paso.Stop();
-                        aviso = null;
-                        var pantalla = new Form { MdiParent = principal };
-                        pantalla.Load += (o, a) => throw new InvalidOperationException(error);
-                        pantalla.Show();
-                        sigue = principal.Visible;
-                        if (sigue) principal.Close();
-                        cerrar.Stop();
-                        hecho = true;
-                    }
-                };
-                cerrar.Start();
-                paso.Start();
-                typeof(Frm_Main).Assembly.GetType("Capa_Presentacion.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
-            }) { IsBackground = true };
-            programa.SetApartmentState(ApartmentState.STA);
-            programa.Start();
+                    login.Controls.Find("TxtCodEmpresa", true)[0].Text = Entorno.COD_EMP;
+                    login.Controls.Find("TxtUsuario", true)[0].Text = "PRUEBAS";
+                    login.Controls.Find("TxtContrasena", true)[0].Text = "pruebas";
+                    ((Button)login.Controls.Find("BtAceptar", true)[0]).PerformClick();
+                }
+                else if (principal != null && bucle?.MainForm == principal)
+                {
+                    paso.Stop();
+                    aviso = null;
+                    var pantalla = new Form { MdiParent = principal };
+                    pantalla.Load += (o, a) => throw new InvalidOperationException("ERROR DE PRUEBA");
+                    pantalla.Show();
+                    sigue = principal.Visible;
+                    if (sigue) principal.Close();
+                    // Mono posts the loop's end to the main window's handle, gone once it has closed: posted again without it
+                    bucle.MainForm = null;
+                    Application.ExitThread();
+                }
+            };
+            cerrar.Start();
+            paso.Start();
             try
             {
-                for (var hasta = DateTime.Now.AddSeconds(90); DateTime.Now < hasta && !hecho; ) Thread.Sleep(200);
-                programa.Join(TimeSpan.FromSeconds(5));
+                typeof(Frm_Main).Assembly.GetType("Capa_Presentacion.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
                 Assert.Equal("GestAuto", aviso);
                 Assert.True(sigue);
             }
             finally
             {
+                paso.Dispose();
+                cerrar.Dispose();
                 manejadores.SetValue(null, antes);
                 new GALLANEX_Equipos { ID_COMPANY = Globals.ID_COMPANY, MAC = Globals.MaquinaMac, NOMBRE_PC = Globals.MaquinaNombrePC }.Delete();
                 Globals.MaquinaMac = mac;
