@@ -94,12 +94,12 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             {
                 ConsultaFormaPago FormaPagoConsulta = new ConsultaFormaPago();
                 System.Data.DataTable dtDatosOriginales = FormaPagoConsulta.ConsultaGrid();
-                // Display-only text column built from COD_FACTURAE_TIPO. Rows with a null code
-                // keep it as DBNull.
+                // Display-only text column built from COD_FACTURAE_TIPO. Rows with a null or empty
+                // code (Frm_FormaPago saves an empty one) keep it as DBNull.
                 dtDatosOriginales.Columns.Add("FACTURAE_TIPO", typeof(string));
                 foreach (DataRow fila in dtDatosOriginales.Rows)
                 {
-                    if (fila["COD_FACTURAE_TIPO"] != DBNull.Value)
+                    if (Convert.ToString(fila["COD_FACTURAE_TIPO"]) != string.Empty)
                     {
                         // Each code must be a defined PaymentMeansType member. An undefined code
                         // makes GetName return null, Replace then throws, and the whole load ends
