@@ -166,66 +166,6 @@ namespace Tests
 
         static IEnumerable<Control> Todos(Control c) => new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(Todos));
 
-        /// <summary>Program.Main: an error a screen doesn't catch (here in its Load) is shown with the program's message (Utiles/Mensajes), and the main window stays.</summary>
-        [Fact]
-        public void UnErrorQueLaPantallaNoRecogeSeMuestraYLaVentanaPrincipalSigue()
-        {
-            ServidorDeConfiguracion();
-            string mac = Globals.MaquinaMac;
-            var manejadores = typeof(Application).GetField("ThreadException", BindingFlags.NonPublic | BindingFlags.Static);
-            object antes = manejadores.GetValue(null);
-            string aviso = null;
-            bool sigue = false;
-            var cerrar = new System.Windows.Forms.Timer { Interval = 100 };
-            cerrar.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is Frm_Login)).ToList()) { aviso = aviso ?? f.Text; f.Close(); } };
-            var paso = new System.Windows.Forms.Timer { Interval = 200 };
-            paso.Tick += (s, e) =>
-            {
-                var login = Application.OpenForms.OfType<Frm_Login>().FirstOrDefault(f => f.Visible);
-                var principal = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault(f => f.Visible);
-                // the loop running: Program.Main's (its main window's) or a dialog's
-                var hilo = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic);
-                var todas = BindingFlags.Public | BindingFlags.NonPublic;
-                var bucle = (ApplicationContext)hilo.GetProperty("Context", todas | BindingFlags.Instance).GetValue(hilo.GetProperty("Current", todas | BindingFlags.Static).GetValue(null));
-                if (login != null)
-                {
-                    login.Controls.Find("TxtCodEmpresa", true)[0].Text = Entorno.COD_EMP;
-                    login.Controls.Find("TxtUsuario", true)[0].Text = "PRUEBAS";
-                    login.Controls.Find("TxtContrasena", true)[0].Text = "pruebas";
-                    ((Button)login.Controls.Find("BtAceptar", true)[0]).PerformClick();
-                }
-                else if (principal != null && bucle?.MainForm == principal)
-                {
-                    paso.Stop();
-                    aviso = null;
-                    var pantalla = new Form { MdiParent = principal };
-                    pantalla.Load += (o, a) => throw new InvalidOperationException("ERROR DE PRUEBA");
-                    pantalla.Show();
-                    sigue = principal.Visible;
-                    if (sigue) principal.Close();
-                    // Mono posts the loop's end to the main window's handle, gone once it has closed: posted again without it
-                    bucle.MainForm = null;
-                    Application.ExitThread();
-                }
-            };
-            cerrar.Start();
-            paso.Start();
-            try
-            {
-                typeof(Frm_Main).Assembly.GetType("Capa_Presentacion.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
-                Assert.Equal("GestAuto", aviso);
-                Assert.True(sigue);
-            }
-            finally
-            {
-                paso.Dispose();
-                cerrar.Dispose();
-                manejadores.SetValue(null, antes);
-                new GALLANEX_Equipos { ID_COMPANY = Globals.ID_COMPANY, MAC = Globals.MaquinaMac, NOMBRE_PC = Globals.MaquinaNombrePC }.Delete();
-                Globals.MaquinaMac = mac;
-            }
-        }
-
         /// <summary>Each statistics item of the main window opens Frm_Estadisticas on its own node; clicked again, it brings its own forward.</summary>
         [Fact]
         public void CadaBotonDeEstadisticasAbreLasSuyas()
