@@ -512,5 +512,23 @@ namespace Tests
                 Globals.AppPaisDefecto = pais;
             }
         }
+
+        [Fact]
+        public void Bancos_SinRespuestaDelBancoLaListaTerminaDeCargarConLaCuentaCaducada()
+        {
+            // btBancos: the bank's API gives no answer here (its host is not reached), which GetProductosConProblemas counts as a problem, so
+            // Frm_Bancos_Grid ends its loading with the linked account and its expired mark (the error's empty body threw and the list stayed empty)
+            Entorno.Sql("DELETE FROM EMPRESA_CONEXION_BANCARIA_PRODUCTO WHERE ID_COMPANY=@ID_COMPANY AND PRODUCTO='SINRESPUESTA'");
+            var conexion = new EmpresaConexionBancaria { COD_EMPRESA = Globals.Empresa_Activa, SERVICIO = "sinrespuesta", TOKEN = "t", FECHA_CONSENTIMIENTO = DateTime.Today };
+            Assert.Equal(1, conexion.Insert());
+            Assert.Equal(1, new EmpresaConexionBancariaProducto { COD_EMPRESA = Globals.Empresa_Activa, COD_EMPRESA_CONEXION_BANCARIA = conexion.COD_EMPRESA_CONEXION_BANCARIA, PRODUCTO = "SINRESPUESTA", IBAN = "ES00SINRESPUESTA", DESCRIPCION = "CUENTA SIN RESPUESTA", ENLAZADO = true }.Insert());
+            using (var lista = Pantallas.Abrir(new Capa_Presentacion.Modulos.ConciliacionBancaria.Frm_Bancos_Grid(Globals.Empresa_Activa)))
+            {
+                var cuentas = Pantallas.Campo<FlowLayoutPanel>(lista, "PnlCuentas").Controls;
+                for (var fin = DateTime.Now.AddSeconds(30); cuentas.Count == 0 && DateTime.Now < fin; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                var fila = cuentas.OfType<Capa_Presentacion.Modulos.ConciliacionBancaria.Uc_Row_CuentaBancaria>().Single(f => f.Iban == "ES00SINRESPUESTA");
+                Assert.True(Pantallas.Campo<Control>(fila, "ImgProductoCaducado").Visible);
+            }
+        }
     }
 }

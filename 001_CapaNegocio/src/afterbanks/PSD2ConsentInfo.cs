@@ -16,8 +16,8 @@ namespace Capa_Negocio.afterbanks
 
 
         /// <summary>
-        /// On failure the body is parsed as PSD2Error; a body that is not that JSON makes the
-        /// deserializer throw instead of returning.
+        /// On failure the body is parsed as PSD2Error (none when no answer came, e.g. the server
+        /// could not be reached); a body that is not that JSON makes the deserializer throw.
         /// </summary>
         public ApiResponse<ConsentInfoResponse> GetConsentInfo()
         {
@@ -35,7 +35,7 @@ namespace Capa_Negocio.afterbanks
             }
             else
             {
-                apiResponse.Error = JsonConvert.DeserializeObject<PSD2Error>(response.Content);
+                apiResponse.Error = JsonConvert.DeserializeObject<PSD2Error>(response.Content ?? string.Empty);
             }
             return apiResponse;
         }
