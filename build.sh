@@ -63,7 +63,15 @@ start)
     'GestionArchivos.CrearContenedor(100, new ConsultaAuth().RecuperaServidorAlmacenamiento(100).Rows[0]["CAD_CONN"].ToString());' \
     | MONO_PATH=$bin csharp -r:$bin/Capa_Negocio.dll -r:System.Data >> stubs/azurite/azurite.log 2>&1
   cfgport="${CONFIGSERVER_PORT:-8780}"
-  mono stubs/ConfigServer/bin/Debug/ConfigServerStandIn.exe --port "$cfgport" \
+  # HTTPS addresses reach it through the proxy as CONNECT; it answers the web portal's (Globals.UrlBaseVirtualOffice) in TLS with
+  # a certificate made here, which the program trusts from a Mono user store of this run's own (XDG_CONFIG_HOME, filled by cert-sync)
+  tls="${TMPDIR:-/tmp}/configserver-tls.$$"
+  mkdir -p "$tls"
+  openssl req -x509 -newkey rsa:2048 -nodes -keyout "$tls/key.pem" -out "$tls/cert.pem" -days 30 -subj "/CN=www.portal.example" \
+    -addext "subjectAltName=DNS:www.portal.example" -addext "basicConstraints=critical,CA:TRUE" 2>/dev/null
+  openssl pkcs12 -export -in "$tls/cert.pem" -inkey "$tls/key.pem" -out "$tls/cert.pfx" -passout pass: -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1
+  XDG_CONFIG_HOME="$tls" cert-sync --quiet --user "$tls/cert.pem"
+  mono stubs/ConfigServer/bin/Debug/ConfigServerStandIn.exe --port "$cfgport" --cert "$tls/cert.pfx" \
     --conn "Data Source=127.0.0.1,${SQLSERVER_PORT:-1433};Initial Catalog=Volcano_Auth;User ID=sa;Password=sa" \
     > stubs/ConfigServer/bin/configserver.log 2>&1 &
   cfgpid=$!
@@ -71,9 +79,10 @@ start)
   run=(); [ -n "${DISPLAY:-}" ] || run=(xvfb-run -a -s "-screen 0 1366x768x24")
   set +e
   # under the Spanish culture of its users' machines (dd/MM/yyyy dates, CONFIG.sAppDateFormat): Mono takes it from LANG
-  LANG=es_ES.UTF-8 http_proxy="http://127.0.0.1:$cfgport" ${run[@]+"${run[@]}"} mono "$exe" "${@:2}"
+  LANG=es_ES.UTF-8 http_proxy="http://127.0.0.1:$cfgport" XDG_CONFIG_HOME="$tls" ${run[@]+"${run[@]}"} mono "$exe" "${@:2}"
   rc=$?
   kill $cfgpid $azpid 2>/dev/null
+  rm -rf "$tls"
   exit $rc
   ;;
 esac

@@ -703,5 +703,44 @@ namespace Tests
                 Assert.NotEmpty(Campo<ImageComboBoxEdit>(f, "CboServidorAPI").Properties.Items);
             }
         }
+
+        [Fact]
+        public void SentenciaSql_LaQueFallaSeAvisaAlPortalYLaFichaLoDice()
+        {
+            // Frm_SentenciaSql (BtSQL): a statement that fails on a server sends its notice to the web portal (Globals.UrlBaseVirtualOffice, HTTPS through the
+            // proxy), which the configuration server stand-in answers in TLS with a certificate made as ./build.sh start makes it; the form then says that
+            // the statement failed (the notice's WebException lost it)
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "portal" + Guid.NewGuid().ToString("N"))).FullName;
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("bash", "-c \"openssl req -x509 -newkey rsa:2048 -nodes -keyout k.pem -out c.pem -days 1 -subj /CN=www.portal.example"
+                + " -addext subjectAltName=DNS:www.portal.example && openssl pkcs12 -export -in c.pem -inkey k.pem -out c.pfx -passout pass: -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1\"")
+                { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardError = true }).WaitForExit();
+            var libre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            libre.Start();
+            string puerto = ((System.Net.IPEndPoint)libre.LocalEndpoint).Port.ToString();
+            libre.Stop();
+            new System.Threading.Thread(() => ConfigServerStandIn.Program.Main(new[] { "--port", puerto, "--cert", Path.Combine(dir, "c.pfx") })) { IsBackground = true }.Start();
+            string huella = new System.Security.Cryptography.X509Certificates.X509Certificate2(Path.Combine(dir, "c.pem")).GetCertHashString();
+            System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:" + puerto);
+            System.Net.ServicePointManager.ServerCertificateValidationCallback = (o, certificado, cadena, errores) => certificado.GetCertHashString() == huella;
+            Autorizacion("UPDATE SERVIDORES SET FECHA_CREACION=@P0 WHERE ID=@ID", new DateTime(2020, 1, 1));
+            try
+            {
+                System.Threading.Thread.Sleep(1000);
+                using (var ficha = Abrir(new Capa_Presentacion.Administracion.Frm_SentenciaSql()))
+                {
+                    Campo<MemoEdit>(ficha, "TxtSentencia").Text = "UPDATE TABLA_QUE_NO_EXISTE SET CAMPO = 1";
+                    string aviso = null;
+                    Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Campo<Control>(ficha, "BtAceptar")), m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
+                    Assert.Equal("Error al ejecutar la sentencia SQL. Revisa el SQL y vuelve a lanzarlo", aviso);
+                }
+            }
+            finally
+            {
+                System.Net.WebRequest.DefaultWebProxy = proxy;
+                System.Net.ServicePointManager.ServerCertificateValidationCallback = null;
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

@@ -9,11 +9,16 @@
 // And for the company web service (DYNVAR url_API, Capa_Negocio.API: a form POST told apart by OP, answered
 // in JSON): ENVIAR_EMAIL writes the e-mail here instead of sending it and answers {"estado":"ok"}; any other
 // POST (AZURE_SAS_CREATE: this server holds no storage key to sign a link with; the program's error reports) {"estado":"error"}.
-//   mono ConfigServerStandIn.exe [--port 8780] [--conn "Data Source=127.0.0.1,1433;Initial Catalog=Volcano_Auth;…"]
+// An HTTPS address reaches it as a proxy CONNECT: with --cert (a PKCS#12 file, made by ./build.sh start) the tunnel to the
+// certificate's host, the web portal's (Globals.UrlBaseVirtualOffice), is answered here in TLS: its notice of a failing statement
+// (BtSQL, /app/tools/fallo_bd_update.php) is logged and answered "OK"; any other CONNECT gets 404.
+//   mono ConfigServerStandIn.exe [--port 8780] [--cert FILE.pfx] [--conn "Data Source=127.0.0.1,1433;Initial Catalog=Volcano_Auth;…"]
 using System;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using Capa_Negocio;
 
@@ -25,10 +30,12 @@ namespace ConfigServerStandIn
         {
             int port = 8780;
             string conn = "Data Source=127.0.0.1,1433;Initial Catalog=Volcano_Auth;User ID=sa;Password=sa";
+            X509Certificate2 certificado = null;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--port") port = int.Parse(args[i + 1]);
                 if (args[i] == "--conn") conn = args[i + 1];
+                if (args[i] == "--cert") certificado = new X509Certificate2(args[i + 1], "");
             }
             string cifrada = Crypt.Encrypt(conn, Globals.CryptPass);
 
@@ -38,15 +45,25 @@ namespace ConfigServerStandIn
             while (true)
             {
                 using (TcpClient client = listener.AcceptTcpClient())
-                using (NetworkStream stream = client.GetStream())
+                using (NetworkStream red = client.GetStream())
                 try
                 {
+                    Stream stream = red;
                     var reader = new StreamReader(stream, Encoding.ASCII);
                     string[] peticion = (reader.ReadLine() ?? string.Empty).Split(' ');
                     int largo = 0;
                     for (string linea = reader.ReadLine(); !string.IsNullOrEmpty(linea); linea = reader.ReadLine())
                         if (linea.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)) largo = int.Parse(linea.Substring(15).Trim());
                         else if (linea.StartsWith("Expect:", StringComparison.OrdinalIgnoreCase)) stream.Write(Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n"), 0, 25);
+                    if (peticion[0] == "CONNECT" && certificado != null && peticion[1] == certificado.GetNameInfo(X509NameType.DnsName, false) + ":443")
+                    {
+                        red.Write(Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n"), 0, 39);
+                        var tls = new SslStream(red);
+                        tls.AuthenticateAsServer(certificado);
+                        reader = new StreamReader(stream = tls, Encoding.ASCII);
+                        peticion = (reader.ReadLine() ?? string.Empty).Split(' ');
+                        for (string linea = reader.ReadLine(); !string.IsNullOrEmpty(linea); linea = reader.ReadLine()) { }
+                    }
                     if (peticion[0] == "POST")
                     {
                         var datos = new char[largo];
@@ -69,6 +86,7 @@ namespace ConfigServerStandIn
                         case "/gdpr.php": texto = Gdpr; break;
                         case "/formacion.php": tipo = "text/html"; texto = "<html><body><h1>Vídeos de formación</h1></body></html>"; break;
                         case "/changelog.php": tipo = "text/html"; texto = "<html><body><h1>Cambios de versión</h1></body></html>"; break;
+                        case "/app/tools/fallo_bd_update.php": texto = "OK"; break;
                         default: texto = null; break;
                     }
                     Responder(stream, texto != null ? "200 OK" : "404 Not Found", tipo, texto ?? "Not found");
