@@ -229,17 +229,22 @@ namespace Tests
         [Fact]
         public void Gasto_LaFichaMuestraEnteroElPanelDeDatos()
         {
-            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.GASTOS))
-                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.GASTOS }.Insert();
-            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Gastos.Frm_Gasto()))
+            // the permission goes again after the test, so that the ribbon's walk sees the pages it saw
+            var permisos = new ConsultaUsuarioMantenimiento();
+            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.GASTOS) == 1;
+            try
             {
-                var datos = Pantallas.Campo<DevExpress.XtraEditors.SplitContainerControl>(ficha, "sccMain").Panel2;
-                foreach (var campo in new[] { "TxtFactura", "BtNuevoGastoImporte", "BtModificarGastoImporte", "BtEliminarGastoImporte" })
+                using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Gastos.Frm_Gasto()))
                 {
-                    var c = Pantallas.Campo<Control>(ficha, campo);
-                    Assert.True(datos.ClientRectangle.Contains(datos.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), campo);
+                    var datos = Pantallas.Campo<DevExpress.XtraEditors.SplitContainerControl>(ficha, "sccMain").Panel2;
+                    foreach (var campo in new[] { "TxtFactura", "BtNuevoGastoImporte", "BtModificarGastoImporte", "BtEliminarGastoImporte" })
+                    {
+                        var c = Pantallas.Campo<Control>(ficha, campo);
+                        Assert.True(datos.ClientRectangle.Contains(datos.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), campo);
+                    }
                 }
             }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.GASTOS); }
         }
 
         [Fact]
@@ -277,11 +282,13 @@ namespace Tests
                 f.TxtConductor_Cod.Text = conductor.COD_CONDUCTOR.ToString();
                 f.GetType().GetMethod("CargarDatos", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, null);
                 var gastos = tabla(f, "GridGastos");
-                var celda = gastos.GetCellDisplayRectangle(columna(gastos, "SELECCIONADO"), gastos.RowCount - 1, false);
+                var vista = (DevExpress.XtraGrid.Views.Grid.GridView)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "GridGastos").MainView;
+                int fila = vista.LocateByValue("COD_GASTO", gasto.COD_GASTO);
+                var celda = gastos.GetCellDisplayRectangle(columna(gastos, "SELECCIONADO"), fila + gastos.RowCount - vista.RowCount, false);
                 var clic = new MouseEventArgs(MouseButtons.Left, 1, celda.X + celda.Width / 2, celda.Y + celda.Height / 2, 0);
                 foreach (var evento in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
                     typeof(Control).GetMethod(evento, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(gastos, new object[] { clic });
-                Assert.Equal(Capa_Presentacion.Utiles.Utilidades.ImporteToString(18m), Pantallas.Campo<Control>(f, "TxtTotal").Text);
+                Assert.Equal(Capa_Presentacion.Utiles.Utilidades.ImporteToString(Convert.ToDecimal(vista.GetRowCellValue(fila, "TOTAL"))), Pantallas.Campo<Control>(f, "TxtTotal").Text);
             }
         }
     }

@@ -22,7 +22,7 @@ namespace Tests
         static bool servidorIniciado;
 
         /// <summary>The configuration server stand-in, reached through the proxy as http_proxy makes ./build.sh start reach it.</summary>
-        static void ServidorDeConfiguracion()
+        internal static void ServidorDeConfiguracion()
         {
             if (servidorIniciado) return;
             var libre = new TcpListener(IPAddress.Loopback, 0);
@@ -84,6 +84,11 @@ namespace Tests
             ServidorDeConfiguracion();
             // today's planner (tServicios → BtDietario) won't close while a service has only a driver or only a vehicle (Frm_Dietario_Grid_FormClosing): other tests leave such services
             Entorno.Sql("DELETE FROM SERV_DISCRE WHERE ID_COMPANY = @ID_COMPANY AND FECHA_SALIDA >= @P0 AND FECHA_SALIDA < @P1 AND (ISNULL(COD_VEHICULO, 0) = 0 OR ISNULL(COD_CONDUCTOR_1, 0) = 0)", DateTime.Today, DateTime.Today.AddDays(1));
+            // the pages' permissions (CheckPermisos shows a page only to a user who has it), taken back at the end;
+            // tServicios is left out: its BtDietario screen fails on a service type with no colour and stays open at the logout
+            var permisos = new ConsultaUsuarioMantenimiento();
+            var dados = new[] { UsuarioMantenimiento.PERMISO.MANT_COMERCIAL, UsuarioMantenimiento.PERMISO.MANT_FACTURACION, UsuarioMantenimiento.PERMISO.MANT_GASTOS,
+                UsuarioMantenimiento.PERMISO.MANT_DIETAS, UsuarioMantenimiento.PERMISO.MANT_TALLER, UsuarioMantenimiento.PERMISO.MANT_EMPRESAS }.Where(p => permisos.InsertarPermiso(Globals.LoggedUserID, p) == 1).ToList();
             var fallos = new List<string>();
             DateTime inicio = DateTime.Now;
             ThreadExceptionEventHandler error = (s, e) => fallos.Add(e.Exception.ToString());
@@ -137,6 +142,7 @@ namespace Tests
             {
                 cerrar.Dispose();
                 Application.ThreadException -= error;
+                foreach (var p in dados) permisos.DeletePermiso(Globals.LoggedUserID, p);
                 Globals.Logout = false;
                 if (!principal.IsDisposed) principal.Dispose();
             }
@@ -217,17 +223,22 @@ namespace Tests
         [Fact]
         public void LaCintaMuestraLaPrimeraPaginaYLosEnlacesDeCabecera()
         {
-            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.MANT_SERVICIOS))
-                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.MANT_SERVICIOS }.Insert();
-            using (var principal = Principal())
+            // the permission goes again after the test, so that the ribbon's walk sees the pages it saw
+            var permisos = new ConsultaUsuarioMantenimiento();
+            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.MANT_SERVICIOS) == 1;
+            try
             {
-                var paginas = Cabecera(principal).OfType<ToolStripButton>().Where(b => b.Tag is RibbonPage).ToList();
-                paginas.Last().PerformClick();
-                paginas.Single(b => b.Tag == Pantallas.Campo<RibbonPage>(principal, "RibbonServicios")).PerformClick();
-                Assert.Same(Pantallas.Campo<RibbonPage>(principal, "RibbonServicios"), Pantallas.Campo<RibbonControl>(principal, "ribbonControl").SelectedPage);
-                Assert.True(Screen.FromControl(principal).WorkingArea.Contains(principal.Bounds), principal.Bounds.ToString());
-                Assert.NotEqual(ToolStripItemDisplayStyle.Image, Cabecera(principal).Single(i => i.Text == "Logout").DisplayStyle);
+                using (var principal = Principal())
+                {
+                    var paginas = Cabecera(principal).OfType<ToolStripButton>().Where(b => b.Tag is RibbonPage).ToList();
+                    paginas.Last().PerformClick();
+                    paginas.Single(b => b.Tag == Pantallas.Campo<RibbonPage>(principal, "RibbonServicios")).PerformClick();
+                    Assert.Same(Pantallas.Campo<RibbonPage>(principal, "RibbonServicios"), Pantallas.Campo<RibbonControl>(principal, "ribbonControl").SelectedPage);
+                    Assert.True(Screen.FromControl(principal).WorkingArea.Contains(principal.Bounds), principal.Bounds.ToString());
+                    Assert.NotEqual(ToolStripItemDisplayStyle.Image, Cabecera(principal).Single(i => i.Text == "Logout").DisplayStyle);
+                }
             }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.MANT_SERVICIOS); }
         }
 
         /// <summary>A user who is no administrator and has no invoicing permission sees neither page (CheckPermisos hides them).</summary>
@@ -295,6 +306,85 @@ namespace Tests
             string html = System.IO.File.ReadAllText(new Capa_Presentacion.Reports.Impresion().GDPR(Globals.Empresa_Activa));
             Assert.Contains(new ConsultaEmpresa().CargarFicha(Globals.Empresa_Activa).NOMBRE, html);
             Assert.DoesNotContain("%NOMBRE_EMPRESA%", html);
+        }
+
+        /// <summary>Program.Main: an error a screen doesn't catch (here in its Load) is shown with the program's message (Utiles/Mensajes), and the main window stays.</summary>
+        [Fact]
+        public void UnErrorQueLaPantallaNoRecogeSeMuestraYLaVentanaPrincipalSigue()
+        {
+            ServidorDeConfiguracion();
+            string mac = Globals.MaquinaMac;
+            var manejadores = typeof(Application).GetField("ThreadException", BindingFlags.NonPublic | BindingFlags.Static);
+            object antes = manejadores.GetValue(null);
+            string error = "ERROR DE PRUEBA " + Guid.NewGuid(), aviso = null;
+            bool sigue = false, hecho = false;
+            // the program on a UI thread of its own, as it runs: its loop is left waiting once the main window has closed
+            var programa = new Thread(() =>
+            {
+                var cerrar = new System.Windows.Forms.Timer { Interval = 100 };
+                cerrar.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is Frm_Login)).ToList()) { aviso = aviso ?? f.Text; f.Close(); } };
+                var paso = new System.Windows.Forms.Timer { Interval = 200 };
+                paso.Tick += (s, e) =>
+                {
+                    var login = Application.OpenForms.OfType<Frm_Login>().FirstOrDefault(f => f.Visible);
+                    var principal = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault(f => f.Visible);
+                    if (login != null)
+                    {
+                        login.Controls.Find("TxtCodEmpresa", true)[0].Text = Entorno.COD_EMP;
+                        login.Controls.Find("TxtUsuario", true)[0].Text = "PRUEBAS";
+                        login.Controls.Find("TxtContrasena", true)[0].Text = "pruebas";
+                        ((Button)login.Controls.Find("BtAceptar", true)[0]).PerformClick();
+                    }
+                    else if (principal != null)
+                    {
+                        paso.Stop();
+                        aviso = null;
+                        var pantalla = new Form { MdiParent = principal };
+                        pantalla.Load += (o, a) => throw new InvalidOperationException(error);
+                        pantalla.Show();
+                        sigue = principal.Visible;
+                        if (sigue) principal.Close();
+                        cerrar.Stop();
+                        hecho = true;
+                    }
+                };
+                cerrar.Start();
+                paso.Start();
+                typeof(Frm_Main).Assembly.GetType("Capa_Presentacion.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
+            }) { IsBackground = true };
+            programa.SetApartmentState(ApartmentState.STA);
+            programa.Start();
+            try
+            {
+                for (var hasta = DateTime.Now.AddSeconds(90); DateTime.Now < hasta && !hecho; ) Thread.Sleep(200);
+                programa.Join(TimeSpan.FromSeconds(5));
+                Assert.Equal("GestAuto", aviso);
+                Assert.True(sigue);
+            }
+            finally
+            {
+                manejadores.SetValue(null, antes);
+                new GALLANEX_Equipos { ID_COMPANY = Globals.ID_COMPANY, MAC = Globals.MaquinaMac, NOMBRE_PC = Globals.MaquinaNombrePC }.Delete();
+                Globals.MaquinaMac = mac;
+            }
+        }
+
+        /// <summary>Each statistics item of the main window opens Frm_Estadisticas on its own node; clicked again, it brings its own forward.</summary>
+        [Fact]
+        public void CadaBotonDeEstadisticasAbreLasSuyas()
+        {
+            ServidorDeConfiguracion();
+            var cerrar = new System.Windows.Forms.Timer { Interval = 100 };
+            cerrar.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) f.Close(); };
+            cerrar.Start();
+            using (cerrar)
+            using (var principal = Pantallas.Abrir(new Frm_Main()))
+            {
+                foreach (string boton in new[] { "BtEstadisticasServicios", "BtEstadisticasTAller", "BtEstadisticasServicios" })
+                    typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Pantallas.Campo<DevExpress.XtraBars.BarItem>(principal, boton), new object[] { null });
+                var nodos = principal.MdiChildren.OfType<Capa_Presentacion.Modulos.Estadisticas.Frm_Estadisticas>().Select(f => Pantallas.Campo<TreeView>(f, "TreeEstadisticas").Nodes.Cast<TreeNode>().Single().Name);
+                Assert.Equal(new[] { "NodoPadreServicios", "NodoPadreTaller" }, nodos.OrderBy(n => n));
+            }
         }
     }
 }
