@@ -291,5 +291,22 @@ namespace Tests
                 Assert.Equal(Capa_Presentacion.Utiles.Utilidades.ImporteToString(Convert.ToDecimal(vista.GetRowCellValue(fila, "TOTAL"))), Pantallas.Campo<Control>(f, "TxtTotal").Text);
             }
         }
+
+        /// <summary>BtGastos → tNuevo → the supplier's new button: only the supplier's form opens; closed unsaved, the expense's supplier stays empty.</summary>
+        [Fact]
+        public void Gasto_ElProveedorNuevoSinGuardarDejaElGastoSinProveedor()
+        {
+            var permisos = new ConsultaUsuarioMantenimiento();
+            var dados = new[] { UsuarioMantenimiento.PERMISO.GASTOS, UsuarioMantenimiento.PERMISO.COLABORADOR }.Where(p => permisos.InsertarPermiso(Globals.LoggedUserID, p) == 1).ToList();
+            try
+            {
+                using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Gastos.Frm_Gasto()))
+                {
+                    Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.Modulos.MantPrincipales.Proveedor.Frm_Proveedor>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(ficha, "BtNuevoProveedor"))));
+                    Assert.Equal(string.Empty, Pantallas.Campo<Control>(ficha, "TxtCod_Proveedor").Text);
+                }
+            }
+            finally { dados.ForEach(p => permisos.DeletePermiso(Globals.LoggedUserID, p)); }
+        }
     }
 }

@@ -32,7 +32,7 @@ namespace Capa_Presentacion.Utiles
             using (Frm_Buscar frm = new Frm_Buscar(tabla, multiSelect, anadirAutomatico))
             {
                 frm.sString1 = seleccionados ?? string.Empty;
-                if (!anadirAutomatico || frm.sCodigo == string.Empty) frm.ShowDialog();
+                if (!anadirAutomatico) frm.ShowDialog();
                 AsignarBusqueda(txtCodigo, txtDescripcion, frm.sCodigo, frm.sDescripcion);
             }
         }

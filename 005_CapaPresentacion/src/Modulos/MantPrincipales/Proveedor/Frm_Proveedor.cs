@@ -162,14 +162,13 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
                     else
                     {
                         // A collaborator gets the vehicle and driver dialog for the new code, and
-                        // the vehicle tab is rebuilt after it. Only this branch records
-                        // iUltimoIdInsertado on insert.
+                        // the vehicle tab is rebuilt after it.
                         if (EsColaborador)
                         {
                             new Frm_NuevoColaborador_AltaVehiculoYConductor(objReg.COD_PROVEEDOR, TxtRazonSocial.Text, TxtMail.Text).ShowDialog();
                             PestanaVehiculosRelacionados();
-                            iUltimoIdInsertado = objReg.COD_PROVEEDOR;
                         }
+                        iUltimoIdInsertado = objReg.COD_PROVEEDOR;
 
                         // Cierra el form.
                         Close();
