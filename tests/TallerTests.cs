@@ -202,5 +202,27 @@ namespace Tests
             Assert.Single(delDia(dia.AddDays(1)));
             Assert.Empty(delDia(dia.AddDays(2)));
         }
+
+        /// <summary>BtPedidos → an order: its window takes in the add-article button and the price column, as the controls are scaled to the font.</summary>
+        [Fact]
+        public void Pedido_LaFichaMuestraEnteraLaPestanaDeArticulos()
+        {
+            var proveedor = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = "ELECTRICIDAD" };
+            Assert.Equal(1, proveedor.Insert());
+            var pedido = new TallerPedido { FECHA = Dia, COD_PROVEEDOR = proveedor.COD_PROVEEDOR, ESTADO = "P", DESCRIPCION = "BOMBILLAS", COD_USUARIO = Globals.LoggedUserID };
+            Assert.Equal(1, pedido.Insert());
+            try
+            {
+                using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Taller.Frm_TallerPedido(pedido.COD_TALLER_PEDIDO)))
+                {
+                    var boton = Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAnadirArticulo");
+                    var tabla = Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "GridArticulos").Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                    var precio = tabla.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "IMPORTE");
+                    Assert.True(f.ClientRectangle.Contains(f.RectangleToClient(boton.RectangleToScreen(boton.ClientRectangle))));
+                    Assert.True(f.ClientRectangle.Contains(f.RectangleToClient(tabla.RectangleToScreen(tabla.GetColumnDisplayRectangle(precio.Index, false)))));
+                }
+            }
+            finally { pedido.Delete(); }
+        }
     }
 }

@@ -58,6 +58,11 @@ namespace Capa_Presentacion.Modulos.Taller
         /// </summary>
         public int CodTallerPedidoDuplicar = -1;
 
+        /// <summary>
+        /// The full size, as InitializeComponent leaves it once the controls are scaled to the font.
+        /// </summary>
+        private System.Drawing.Size Tamano;
+
         #region CONSTRUCTOR
 
         /// <summary>
@@ -68,7 +73,7 @@ namespace Capa_Presentacion.Modulos.Taller
             Init();
             this.CodPedido = 0;
             this.sEstado = "INSERT";
-            this.Size = new System.Drawing.Size(1006, 141);
+            this.Size = new System.Drawing.Size(Tamano.Width, Tamano.Height * 141 / 643);
         }
 
         /// <summary>
@@ -79,7 +84,7 @@ namespace Capa_Presentacion.Modulos.Taller
             Init();
             this.CodPedido = cod_pedido;
             this.sEstado = "UPDATE";
-            this.Size = new System.Drawing.Size(1006, 643);
+            this.Size = Tamano;
             BloquearVisibleEnUpdate();
         }
 
@@ -90,6 +95,7 @@ namespace Capa_Presentacion.Modulos.Taller
         private void Init()
         {
             InitializeComponent();
+            Tamano = this.Size;
             Utilidades.MostrarWaitingForm();
             Utilidades.AplicarIdiomaFormulario(this);
             Utilidades.EstiloFocus(this);
@@ -1126,7 +1132,7 @@ namespace Capa_Presentacion.Modulos.Taller
                 if (id > 0)
                 {
                     sEstado = "UPDATE";
-                    this.Size = new System.Drawing.Size(1006, 643);
+                    this.Size = Tamano;
                     this.CenterToScreen();
 
                     // Aquí averiguamos si venimos de duplicar y si tenemos datos
