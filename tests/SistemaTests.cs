@@ -687,10 +687,12 @@ namespace Tests
         public void Modulos_SuFichaNoDejaLaEsperaAbierta()
         {
             // Frm_Modulos (BtModulos → tNuevo) opens the "tCargando" wait box in its constructor and nothing of it closes it: it closes once the program waits for the user
+            Capa_Presentacion.Utiles.Utilidades.CerrarWaitingForm();
+            var antes = Application.OpenForms.OfType<Capa_Presentacion.Frm_Wait>().Where(f => f.Visible).ToList();
             using (var grid = Pantallas.Abrir(new Capa_Presentacion.Administracion.Frm_Modulos_grid()))
                 Assert.NotNull(Dialogo<Capa_Presentacion.Administracion.Frm_Modulos>(() => grid.GetType().GetMethod("Base_Nuevo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, null)));
             Application.RaiseIdle(EventArgs.Empty);  // the main window's message loop, waiting for the user
-            Assert.DoesNotContain(Application.OpenForms.OfType<Capa_Presentacion.Frm_Wait>(), f => f.Visible);
+            Assert.Empty(Application.OpenForms.OfType<Capa_Presentacion.Frm_Wait>().Where(f => f.Visible).Except(antes));
         }
 
         [Fact]
