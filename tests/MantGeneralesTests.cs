@@ -272,5 +272,22 @@ namespace Tests
                 forma.Delete();
             }
         }
+
+        [Fact]
+        public void Asociado_LaBarraDeUtilidadesDaMiClave()
+        {
+            // BtAsociado (Frm_Asociado_Grid): its side bar starts collapsed, its utilities' group a button whose drop-down holds tVerMiClave
+            using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Asociado.Frm_Asociado_Grid()))
+            {
+                var barra = Pantallas.Campo<System.Windows.Forms.Control>(grid, "BarControl").Controls.OfType<System.Windows.Forms.ToolStrip>().Single();
+                var grupo = barra.Items.OfType<System.Windows.Forms.ToolStripDropDownButton>().Single(b => b.Text == Capa_Presentacion.Utiles.Utilidades.Traducir("tUtilidades"));
+                grupo.ShowDropDown();
+                string clave = null;
+                Pantallas.Dialogo<Capa_Presentacion.Modulos.MantGenerales.Asociado.Frm_Asociado_VerClave>(grupo.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>()
+                    .Single(i => i.Text == Capa_Presentacion.Utiles.Utilidades.Traducir("tVerMiClave")).PerformClick, f => clave = Pantallas.Campo<DevExpress.XtraEditors.MemoEdit>(f, "TxtClave").Text);
+                var hash = System.Security.Cryptography.SHA512.Create().ComputeHash(System.Text.Encoding.Unicode.GetBytes(Entorno.ID_COMPANY.ToString()));
+                Assert.Equal(string.Concat(hash.Select(b => b.ToString("x2"))), clave);
+            }
+        }
     }
 }

@@ -128,19 +128,22 @@ namespace DevExpress.XtraNavBar
         void Build()
         {
             pending = false;
-            foreach (ToolStripItem old in strip.Items) old.Dispose();
+            for (int i = strip.Items.Count - 1; i >= 0; i--) strip.Items[i].Dispose();
             strip.Items.Clear();
             bool collapsed = OptionsNavPane.NavPaneState == NavPaneState.Collapsed;
             foreach (var g in Groups)
             {
-                strip.Items.Add(new ToolStripLabel(collapsed ? "" : g.Caption, g.LargeImage) { Font = new Font(Font, FontStyle.Bold), ToolTipText = g.Caption, ImageScaling = ToolStripItemImageScaling.None });
+                // collapsed, a group is a button (its image over as much of its caption as the pane's width shows) that drops its items down
+                ToolStripItem header = collapsed ? new ToolStripDropDownButton(g.Caption, g.LargeImage) { TextImageRelation = TextImageRelation.ImageAboveText } : (ToolStripItem)new ToolStripLabel(g.Caption, g.LargeImage);
+                header.Font = new Font(Font, FontStyle.Bold); header.ToolTipText = g.Caption; header.ImageScaling = ToolStripItemImageScaling.None;
+                strip.Items.Add(header);
                 foreach (var link in g.ItemLinks)
                 {
                     var item = link.Item;
                     var b = new ToolStripButton(item.Caption, item.SmallImage ?? ImageCollection.GetImageListImage(SmallImages, item.ImageOptions.SmallImageIndex))
-                    { ToolTipText = item.Caption, DisplayStyle = collapsed ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.ImageAndText, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleLeft };
+                    { ToolTipText = item.Caption, DisplayStyle = ToolStripItemDisplayStyle.ImageAndText, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleLeft };
                     b.Click += (s, e) => LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link));
-                    strip.Items.Add(b);
+                    (header is ToolStripDropDownButton d ? d.DropDownItems : strip.Items).Add(b);
                 }
             }
         }
