@@ -284,7 +284,12 @@ namespace Tests
                 grupo.ShowDropDown();
                 string clave = null;
                 Pantallas.Dialogo<Capa_Presentacion.Modulos.MantGenerales.Asociado.Frm_Asociado_VerClave>(grupo.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>()
-                    .Single(i => i.Text == Capa_Presentacion.Utiles.Utilidades.Traducir("tVerMiClave")).PerformClick, f => clave = Pantallas.Campo<DevExpress.XtraEditors.MemoEdit>(f, "TxtClave").Text);
+                    .Single(i => i.Text == Capa_Presentacion.Utiles.Utilidades.Traducir("tVerMiClave")).PerformClick, f =>
+                    {
+                        var memo = Pantallas.Campo<DevExpress.XtraEditors.MemoEdit>(f, "TxtClave");
+                        clave = memo.Text;
+                        Assert.Equal(memo.Height, memo.MaskBox.Height);  // the whole key in view, not its first line
+                    });
                 var hash = System.Security.Cryptography.SHA512.Create().ComputeHash(System.Text.Encoding.Unicode.GetBytes(Entorno.ID_COMPANY.ToString()));
                 Assert.Equal(string.Concat(hash.Select(b => b.ToString("x2"))), clave);
             }

@@ -231,6 +231,7 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
+        public MemoEdit() { box.SizeChanged += (s, e) => { if (box.Height != ClientSize.Height) PerformLayout(); }; }  // Mono's box takes a single line's height when its handle is made
         protected override TextBox CreateBox() { return new TextBox { Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical, WordWrap = true, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle }; }
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(); }
