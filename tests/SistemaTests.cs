@@ -183,6 +183,8 @@ namespace Tests
                 Globals.ID_COMPANY = 9999;
                 Assert.True(company.Delete());
                 Assert.False(new Login().ExisteCodEmpresa("NUEVA7703"));
+                Assert.True(company.Insert(true, false, null));  // its id is free again: the removal took its read-only tables too
+                Assert.True(company.Delete());
             }
             finally
             {
