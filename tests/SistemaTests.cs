@@ -712,7 +712,7 @@ namespace Tests
         [Fact]
         public void SentenciaSql_LaQueFallaSeAvisaAlPortalYLaFichaLoDice()
         {
-            // Frm_SentenciaSql (BtSQL): a statement that fails on a server sends its notice to the web portal (Globals.UrlBaseVirtualOffice, HTTPS through the
+            // Frm_SentenciaSql (BtSQL): a statement that fails on a server sends its notice (with its ID) to the web portal (Globals.UrlBaseVirtualOffice, HTTPS through the
             // proxy), which the configuration server stand-in answers in TLS with a certificate made as ./build.sh start makes it; the form then says that
             // the statement failed (the notice's WebException lost it)
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "portal" + Guid.NewGuid().ToString("N"))).FullName;
@@ -736,8 +736,12 @@ namespace Tests
                 {
                     Campo<MemoEdit>(ficha, "TxtSentencia").Text = "UPDATE TABLA_QUE_NO_EXISTE SET CAMPO = 1";
                     string aviso = null;
+                    TextWriter consola = Console.Out, portal = new StringWriter();  // the stand-in logs each notice it answers
+                    Console.SetOut(portal);
                     Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Campo<Control>(ficha, "BtAceptar")), m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
+                    Console.SetOut(consola);
                     Assert.Equal("Error al ejecutar la sentencia SQL. Revisa el SQL y vuelve a lanzarlo", aviso);
+                    Assert.Contains("/app/tools/fallo_bd_update.php?ID=" + ficha.iUltimoIdInsertado + "&", portal.ToString());  // the statement's own ID
                 }
             }
             finally

@@ -187,7 +187,7 @@ namespace Capa_Negocio.Administracion
                 else
                 {
                     //SE HA PRODUCIDO UN ERROR AL EJECUTAR LA NUEVA SENTENCIA
-                    string sUrl = Globals.UrlBaseVirtualOffice + "/app/tools/fallo_bd_update.php?ID=" + this.ID.ToString() + "&ID_COMPANY="+Convert.ToString(Globals.ID_COMPANY)+"&MAC="+Globals.MaquinaMac+"&NOMBRE_PC="+Globals.MaquinaNombrePC;
+                    string sUrl = Globals.UrlBaseVirtualOffice + "/app/tools/fallo_bd_update.php?ID=" + Id.ToString() + "&ID_COMPANY="+Convert.ToString(Globals.ID_COMPANY)+"&MAC="+Globals.MaquinaMac+"&NOMBRE_PC="+Globals.MaquinaNombrePC;
                     new WebClient().DownloadString(sUrl);
                     bEstadoEjecucionSentenciasCorrecto = false;
                 }
