@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -323,6 +324,84 @@ namespace Tests
                     typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Pantallas.Campo<DevExpress.XtraBars.BarItem>(principal, boton), new object[] { null });
                 var nodos = principal.MdiChildren.OfType<Capa_Presentacion.Modulos.Estadisticas.Frm_Estadisticas>().Select(f => Pantallas.Campo<TreeView>(f, "TreeEstadisticas").Nodes.Cast<TreeNode>().Single().Name);
                 Assert.Equal(new[] { "NodoPadreServicios", "NodoPadreTaller" }, nodos.OrderBy(n => n));
+            }
+        }
+
+        /// <summary>
+        /// Program.Main in a domain of its own (its own Windows Forms, X connection and Globals, so the next main window of the tests is untouched):
+        /// an error a screen doesn't catch is shown with the program's message (Utiles/Mensajes), and the main window stays.
+        /// </summary>
+        [Fact]
+        public void UnErrorQueLaPantallaNoRecogeSeMuestraYLaVentanaPrincipalSigue()
+        {
+            ServidorDeConfiguracion();
+            // its error log in a folder of its own, which the ribbon walk's look at the tests' log doesn't see
+            var setup = AppDomain.CurrentDomain.SetupInformation;
+            string log = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), config = log + ".config";
+            File.WriteAllText(config, File.ReadAllText(setup.ConfigurationFile).Replace("\"sPathLog\" value=\"Log\"", "\"sPathLog\" value=\"" + log + "\""));
+            setup.ConfigurationFile = config;
+            var dominio = AppDomain.CreateDomain("Program.Main", null, setup);
+            try
+            {
+                Assert.Equal("GestAuto, Frm_Main", ((Arranque)dominio.CreateInstanceAndUnwrap(typeof(Arranque).Assembly.FullName, typeof(Arranque).FullName)).Probar(((WebProxy)WebRequest.DefaultWebProxy).Address));
+                Assert.Contains("ERROR DE PRUEBA", File.ReadAllText(Directory.GetFiles(log).Single()));
+            }
+            finally
+            {
+                AppDomain.Unload(dominio);
+                File.Delete(config);
+                if (Directory.Exists(log)) Directory.Delete(log, true);
+            }
+        }
+
+        class Arranque : MarshalByRefObject
+        {
+            /// <summary>Logs in, makes the main window's loop meet an error, closes the boxes it shows, then ends the loop: the box's caption and the window still open.</summary>
+            public string Probar(Uri proxy)
+            {
+                WebRequest.DefaultWebProxy = new WebProxy(proxy);
+                string aviso = null, sigue = null;
+                bool error = false;
+                var hilo = new Thread(() =>
+                {
+                    var cerrar = new System.Windows.Forms.Timer { Interval = 100 };
+                    cerrar.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is Frm_Login)).ToList()) { if (error) aviso = aviso ?? f.Text; f.Close(); } };
+                    var paso = new System.Windows.Forms.Timer { Interval = 200 };
+                    paso.Tick += (s, e) =>
+                    {
+                        var login = Application.OpenForms.OfType<Frm_Login>().FirstOrDefault(f => f.Visible);
+                        var principal = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault(f => f.Visible);
+                        if (login != null)
+                        {
+                            login.Controls.Find("TxtCodEmpresa", true)[0].Text = Entorno.COD_EMP;
+                            login.Controls.Find("TxtUsuario", true)[0].Text = "PRUEBAS";
+                            login.Controls.Find("TxtContrasena", true)[0].Text = "pruebas";
+                            ((Button)login.Controls.Find("BtAceptar", true)[0]).PerformClick();
+                        }
+                        else if (principal != null && !error)
+                        {
+                            error = true;
+                            var pantalla = new Form { MdiParent = principal };
+                            pantalla.Load += (o, a) => throw new InvalidOperationException("ERROR DE PRUEBA");
+                            pantalla.Show();
+                        }
+                        else if (error)
+                        {
+                            sigue = principal?.GetType().Name;
+                            paso.Stop();
+                            Application.ExitThread();
+                        }
+                    };
+                    cerrar.Start();
+                    paso.Start();
+                    try { typeof(Frm_Main).Assembly.GetType("Capa_Presentacion.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] }); }
+                    catch (TargetInvocationException) { }
+                    finally { new GALLANEX_Equipos { ID_COMPANY = Globals.ID_COMPANY, MAC = Globals.MaquinaMac, NOMBRE_PC = Globals.MaquinaNombrePC }.Delete(); }
+                });
+                hilo.SetApartmentState(ApartmentState.STA);
+                hilo.Start();
+                hilo.Join(TimeSpan.FromMinutes(1));
+                return aviso + ", " + sigue;
             }
         }
     }
