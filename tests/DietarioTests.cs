@@ -440,5 +440,20 @@ namespace Tests
                 }
             Assert.All(vehiculos, v => Assert.True(new ConsultaVehiculoLavado().Existe(v, lavado.COD_LAVADO, DateTime.Today, conductor)));
         }
+
+        [Fact]
+        public void EntradaSalida_SuRefrescoNoDejaAbiertaLaEsperaDeOtraPantalla()
+        {
+            // the in/out screen reloads each minute behind the "tCargando" box: a tick while another screen opened its box (the modules' list, BtModulos) closed it before it showed, and then nothing closed it
+            var antes = Application.OpenForms.OfType<Capa_Presentacion.Frm_Wait>().ToList();
+            using (var es = Pantallas.Abrir(new Frm_Dietario_EntradaSalida()))
+            {
+                Pantallas.Campo<Timer>(es, "timer").Interval = 1;
+                Pantallas.Abrir(new Capa_Presentacion.Administracion.Frm_Modulos_grid()).Close();
+                es.Close();
+            }
+            Application.RaiseIdle(EventArgs.Empty);  // the main window's message loop, waiting for the user
+            Assert.Empty(Application.OpenForms.OfType<Capa_Presentacion.Frm_Wait>().Where(f => f.Visible).Except(antes));
+        }
     }
 }

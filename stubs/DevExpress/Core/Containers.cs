@@ -306,8 +306,9 @@ namespace DevExpress.XtraSplashScreen
         public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, bool throwException)
         {
             if (Default != null && Default.IsSplashFormVisible) { if (throwException) throw new InvalidOperationException("Splash form already shown"); return; }
-            Default = new SplashScreenManager(parent, type, useFadeIn, useFadeOut);
-            Default.shown = Open(type, parent);
+            // the default once its form is open: a screen's timer that ticks while it opens (Show, DoEvents) and closes the box would else leave it with no manager to close it
+            var shown = Open(type, parent);
+            Default = new SplashScreenManager(parent, type, useFadeIn, useFadeOut) { shown = shown };
         }
         public static void CloseForm() { CloseForm(false); }
         public static void CloseForm(bool throwException) { if (Default == null) { if (throwException) throw new InvalidOperationException("No splash form shown"); return; } Default.CloseWaitForm(); Default = null; }
