@@ -588,5 +588,24 @@ namespace Tests
             }
             finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); }
         }
+
+        [Fact]
+        public void Rutas_LaHoraTecleadaSinDosPuntosSeGuarda()
+        {
+            // Frm_Rutas (BtRutas → tNuevo): its hour boxes (mask HH:mm) take the hour typed as the mask's digits, "0800", as 08:00
+            int cod = new ConsultaServicioRuta().RecuperaId() + 1;
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_Rutas()))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCodigo").Text = cod.ToString();
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtDescripcion").Text = "RUTA DE LAS OCHO";
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(ficha, "CmbPeriodicidad").EditValue = "L";
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(ficha, "TxtFechaFin").DateTime = DateTime.Today.AddMonths(6);
+                Pantallas.Campo<DevExpress.XtraEditors.TimeEdit>(ficha, "TxtHoraSalida").MaskBox.Text = "0800";
+                Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(ficha, "BtAceptar").PerformClick();
+            }
+            ServicioRuta ruta = new ConsultaServicioRuta().CargarFicha(cod);
+            Assert.Equal(TimeSpan.FromHours(8), ruta.HORA_SALIDA.TimeOfDay);
+            Assert.Equal(1, ruta.Delete());
+        }
     }
 }

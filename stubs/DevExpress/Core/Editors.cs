@@ -605,7 +605,8 @@ namespace DevExpress.XtraEditors
             if (text.Trim() == "") return null;
             var m = Properties.Mask.EditMask;
             var day = EditValue is DateTime old ? old.Date : DateTime.Today;
-            if ((!string.IsNullOrEmpty(m) && DateTime.TryParseExact(text, m, CultureInfo.CurrentCulture, DateTimeStyles.NoCurrentDateDefault, out var d)) || DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.NoCurrentDateDefault, out d))
+            // the mask's separators are its own: "0800" typed under HH:mm is 08:00
+            if ((!string.IsNullOrEmpty(m) && DateTime.TryParseExact(text, new[] { m, m.Replace(":", "") }, CultureInfo.CurrentCulture, DateTimeStyles.NoCurrentDateDefault, out var d)) || DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.NoCurrentDateDefault, out d))
                 return day + d.TimeOfDay;
             return EditValue;
         }
