@@ -607,5 +607,18 @@ namespace Tests
             Assert.Equal(TimeSpan.FromHours(8), ruta.HORA_SALIDA.TimeOfDay);
             Assert.Equal(1, ruta.Delete());
         }
+
+        [Fact]
+        public void Rutas_LaHoraSeVeEnteraEnSuCasilla()
+        {
+            // Frm_Rutas (BtRutas → tNuevo): the hour box keeps room for its hour beside its spin buttons (up over down, as the real editor's)
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_Rutas()))
+            {
+                var hora = Pantallas.Campo<DevExpress.XtraEditors.TimeEdit>(ficha, "TxtHoraSalida");
+                hora.EditValue = DateTime.Today.AddHours(8);
+                Assert.True(hora.MaskBox.ClientSize.Width >= System.Windows.Forms.TextRenderer.MeasureText(hora.MaskBox.Text, hora.MaskBox.Font, System.Drawing.Size.Empty, System.Windows.Forms.TextFormatFlags.NoPadding).Width);
+            }
+        }
+
     }
 }

@@ -246,7 +246,7 @@ namespace DevExpress.XtraEditors
 
     public class ButtonEdit : TextEdit
     {
-        readonly FlowLayoutPanel right = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Margin = Padding.Empty, Padding = Padding.Empty };
+        protected readonly FlowLayoutPanel right = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Margin = Padding.Empty, Padding = Padding.Empty };
         readonly FlowLayoutPanel left = new FlowLayoutPanel { Dock = DockStyle.Left, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Margin = Padding.Empty, Padding = Padding.Empty };
         public ButtonEdit()
         {
@@ -269,7 +269,7 @@ namespace DevExpress.XtraEditors
                 if (!b.Visible) continue;
                 var eb = b;
                 var img = eb.ImageOptions.Image ?? ImageCollection.GetImageListImage(eb.ImageOptions.Images, eb.ImageOptions.ImageIndex);
-                var btn = new Button { Image = img, Enabled = eb.Enabled, Tag = eb, TabStop = false, Margin = Padding.Empty, Padding = Padding.Empty, Width = eb.Width > 0 ? eb.Width : Math.Max(18, TextRenderer.MeasureText(eb.Glyph, Font).Width + 6), Height = Math.Max(18, Height - 2) };
+                var btn = new Button { Image = img, Enabled = eb.Enabled, Tag = eb, TabStop = false, Margin = Padding.Empty, Padding = Padding.Empty, Width = eb.Width > 0 ? eb.Width : Math.Max(18, TextRenderer.MeasureText(eb.Glyph, Font).Width + 6), Height = ButtonHeight };
                 if (img == null) btn.Paint += (s, e) => DrawGlyph(e.Graphics, btn.ClientRectangle, eb);
                 btn.Click += (s, e) => { if (!ReadOnly || eb.Kind == ButtonPredefines.Glyph || eb.Kind == ButtonPredefines.Ellipsis) PerformClick(eb); };
                 if (!string.IsNullOrEmpty(eb.ToolTip)) ToolTipController.DefaultController.SetToolTip(btn, eb.ToolTip);
@@ -289,7 +289,8 @@ namespace DevExpress.XtraEditors
             else
                 TextRenderer.DrawText(g, b.Glyph, Control.DefaultFont, r, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
         }
-        protected override void OnResize(EventArgs e) { base.OnResize(e); foreach (var p in new[] { right, left }) foreach (Control c in p.Controls) c.Height = Math.Max(18, Height - 2); }
+        protected override void OnResize(EventArgs e) { base.OnResize(e); foreach (var p in new[] { right, left }) foreach (Control c in p.Controls) c.Height = ButtonHeight; }
+        protected virtual int ButtonHeight => Math.Max(18, Height - 2);
         protected override void OnCreateControl() { base.OnCreateControl(); if (right.Controls.Count == 0 && left.Controls.Count == 0) BuildButtons(); }
         protected override void ApplyProperties() { base.ApplyProperties(); ApplyTextStyle(); }
         void ApplyTextStyle()
@@ -537,11 +538,13 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemBaseSpinEdit(); }
         public BaseSpinEdit()
         {
+            right.FlowDirection = FlowDirection.TopDown;  // up over down, in one column as the real editor's, leaving the box its width
             box.KeyDown += (s, e) => { if (ReadOnly) return; if (e.KeyCode == Keys.Up) { Spin(true); e.Handled = true; } else if (e.KeyCode == Keys.Down) { Spin(false); e.Handled = true; } };
             box.MouseWheel += (s, e) => { if (!ReadOnly && Properties.AllowMouseWheel && box.Focused) Spin(e.Delta > 0); };
         }
         static readonly EditorButton up = new EditorButton(ButtonPredefines.SpinUp), down = new EditorButton(ButtonPredefines.SpinDown);
         protected override System.Collections.Generic.IEnumerable<EditorButton> ShownButtons() { return new[] { up, down }; }
+        protected override int ButtonHeight => Math.Max(9, (Height - 2) / 2);
         public override void PerformClick(EditorButton button)
         {
             if (button == up || button == down) { if (!ReadOnly) Spin(button == up); }
