@@ -620,5 +620,13 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void Discrecional_CadaPestanaTieneSuTitulo()
+        {
+            // Frm_Discrecional (BtDiscrecional → tNuevo): the tabs its lost designer parts rebuilt (billing, payments, characteristics, internal notes, partner billing) are named
+            using (var ficha = new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional())
+                Assert.All(Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(ficha, "xtraTabControl1").TabPages.Cast<DevExpress.XtraTab.XtraTabPage>(), p => Assert.NotEqual("", p.Text));
+        }
+
     }
 }

@@ -57,6 +57,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             this.BtIntercambiarSalidaLlegada.Click += new EventHandler(this.BtIntercambiarSalidaLlegada_Click);
 
             // TabFacturacion: billing lines on the left, totals per rate and service totals on the right.
+            this.TabFacturacion.Tag = this.TabFacturacion.Text = "tFacturacion";
             Hijos(this.TabFacturacion, this.ChkNoFacturar, this.ChkUnificarConceptos, this.TxtUnificarConceptosDescripcion, this.labelControl42, this.TxtAvisoAlFacturar,
                 this.LbFactura, this.TxtFactura, this.BtBuscarFactura, this.ImgFactura, this.GridFacturacionCliente, this.GridFacturacionTotales,
                 this.labelControl34, this.TxtSumaImportes, this.labelControl7, this.TxtBaseImponible, this.labelControl14, this.TxtTotalIVA, this.labelControl16, this.TxtTotal,
@@ -107,6 +108,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             this.BtFacturar.Click += new EventHandler(this.BtFacturar_Click);
 
             // TabGestionCobros
+            this.TabGestionCobros.Tag = this.TabGestionCobros.Text = "tCobros";
             Hijos(this.TabGestionCobros, this.GridCobros, this.BtEliminarCobro, this.BtModificarCobro, this.BtNuevoCobro);
             Rejilla(this.GridCobros, this.gvCobros, 0, 0, 1136, 235);
             Pos(this.BtEliminarCobro, "tEliminar", 820, 241, 100, 24);
@@ -124,6 +126,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
         private void InitializeComponentPart4()
         {
             // TabCaracteristicas: vehicle and driver characteristics, states, INE type and assistant.
+            this.TabCaracteristicas.Tag = this.TabCaracteristicas.Text = "tCaracteristicas";
             Hijos(this.TabCaracteristicas, this.labelControl38, this.GridCaracteristicas, this.labelControl41, this.GridCaracteristicasConductor,
                 this.labelControl53, this.GridEstados, this.labelControl39, this.CmbINE, this.labelControl46, this.TxtCodAsistente1, this.TxtAsistente1Desc,
                 this.BtAsistente1, this.BtAnyadirAsistente, this.labelControl35, this.labelControl40, this.labelControl54);
@@ -156,6 +159,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
             // TabAnotacionesInternas: notes, commission agent, driver amount, creation time and
             // the virtual office request.
+            this.TabAnotacionesInternas.Tag = this.TabAnotacionesInternas.Text = "tAnotacionesInternas";
             Hijos(this.TabAnotacionesInternas, this.labelControl47, this.TxtAnotacionesInternas, this.LblComisionista, this.TxtCodComisionista, this.TxtDesComisionista,
                 this.BtBuscarComisionista, this.LbImporteComisionista, this.TxtImporteComisionista, this.ChkLiquidadoComisionista, this.labelControl37, this.TxtImporteConductor,
                 this.labelControl55, this.TxtParadasIntermedias, this.lblFechaCreacion, this.TxtFechaCreacion, this.lblHoraCreacion, this.TxtHoraCreacion,
@@ -188,6 +192,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             this.BtBuscarComisionista.Click += new EventHandler(this.BtBuscarComisionista_Click);
 
             // TabFacturacionColaborador: the partner's billing lines and its pro forma invoice.
+            this.TabFacturacionColaborador.Tag = this.TabFacturacionColaborador.Text = "tFacturacionColaboradores";
             Hijos(this.TabFacturacionColaborador, this.GridFacturacionColaborador, this.GridFacturacionColaboradorTotales, this.BtEliminarImporteFacturacionColaborador,
                 this.BtModificarImporteFacturacionColaborador, this.BtNuevoImporteFacturacionColaborador, this.TxtBaseImponibleColaborador, this.TxtTotalIvaColaborador,
                 this.TxtTotalColaborador, this.LblFacturaPro, this.TxtFacturaPro, this.BtVisualizarFacturaPro, this.ImgFacturaPro, this.pictureEdit17, this.pictureEdit18);
