@@ -628,5 +628,15 @@ namespace Tests
                 Assert.All(Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(ficha, "xtraTabControl1").TabPages.Cast<DevExpress.XtraTab.XtraTabPage>(), p => Assert.NotEqual("", p.Text));
         }
 
+        [Fact]
+        public void Expediente_LaFichaNuevaSeVeEntera()
+        {
+            // Frm_DiscrecionalExpediente (BtExpedientes → tNuevo): the header-only form keeps the width InitializeComponent scaled to the font, so the client's name is not cut off
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_DiscrecionalExpediente()))
+            {
+                var cliente = Pantallas.Campo<System.Windows.Forms.Control>(f, "TxtDesCliente");
+                Assert.True(f.ClientRectangle.Contains(f.RectangleToClient(cliente.RectangleToScreen(cliente.ClientRectangle))));
+            }
+        }
     }
 }

@@ -25,6 +25,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             // InitializeComponent must come first, because every line below uses controls it
             // creates.
             InitializeComponent();
+            Tamano = this.Size;
 
             // The waiting form opened here stays up through Load and is closed only in
             // Frm_DiscrecionalExpediente_Shown, so every path that opens this form must reach
@@ -247,7 +248,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
                 // The height of 200 together with the hidden TabControl leaves only the header
                 // fields visible until the file exists.
-                this.Size = new System.Drawing.Size(1169, 200);
+                this.Size = new System.Drawing.Size(Tamano.Width, Tamano.Height * 200 / 642);
                 TabControl.Visible = false;
 
 
@@ -285,7 +286,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                     ChkLargoRecorrido.Checked = true;
                 }
 
-                this.Size = new System.Drawing.Size(1169, 642);
+                this.Size = Tamano;
                 TabControl.Visible = true;
 
                 ServicioDiscrecionalExpediente eee = new ConsultaServicioDiscrecionalExpediente().CargarFicha(this.CodExpediente);

@@ -32,6 +32,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
         public bool LargoRecorrido = false;
 
         /// <summary>
+        /// The full size, as InitializeComponent leaves it once the controls are scaled to the font.
+        /// </summary>
+        private System.Drawing.Size Tamano;
+
+        /// <summary>
         /// FromArgb with three arguments yields a fully opaque colour. This one and ColorGastos
         /// pair with the income and expense series names declared below.
         /// </summary>
