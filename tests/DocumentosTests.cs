@@ -178,6 +178,18 @@ namespace Tests
                 azurite.Kill();
             }
         }
+
+        [Fact]
+        public void Documento_ElCodigoDeCategoriaNoTomaTextoPegado()
+        {
+            // tDocumentacion → tNuevo: a text pasted in the numeric category code is refused, as its mask does; it stayed, and each leaving of the box failed on Convert.ToInt32
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Comunes.Frm_Documento("COMPANY_DOCUMENTO", "COM_")))
+            {
+                var codigo = Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCodCategoria");
+                codigo.MaskBox.Paste("x1y");
+                Assert.Equal("", codigo.Text);
+            }
+        }
     }
 
     /// <summary>The accounting link (DropDownEnlaceContable): tEnlaceContable opens Frm_Enlace_Contable, tHistorico the older Frm_EnlaceContable;

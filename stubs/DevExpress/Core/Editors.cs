@@ -156,7 +156,8 @@ namespace DevExpress.XtraEditors
         {
             box = CreateBox();
             Host(box);
-            box.TextChanged += (s, e) => { if (!updating) OnBoxTextChanged(); OnTextChanged(EventArgs.Empty); };
+            string fitting = "";  // a pasted text the mask refuses is undone, as the library's masked box refuses it (typing goes through KeyPress)
+            box.TextChanged += (s, e) => { if (!updating && !Properties.Mask.Fits(box.Text) && Properties.Mask.Fits(fitting)) { SetBoxText(fitting); return; } fitting = box.Text; if (!updating) OnBoxTextChanged(); OnTextChanged(EventArgs.Empty); };
             box.KeyPress += (s, e) =>
             {
                 if (!box.ReadOnly && !Properties.Mask.Accepts(e.KeyChar, box.Text.Remove(box.SelectionStart, box.SelectionLength).Insert(box.SelectionStart, e.KeyChar.ToString()))) { e.Handled = true; if (Properties.Mask.BeepOnError) System.Media.SystemSounds.Beep.Play(); }
