@@ -190,6 +190,23 @@ namespace Tests
                 Assert.Equal("", codigo.Text);
             }
         }
+
+        [Fact]
+        public void Documento_LaCategoriaElegidaEnElBuscador()
+        {
+            // tDocumentacion → tNuevo → the category's search: a double click on a row fills the category; the search (Frm_Buscar.InicializarFoco) focused
+            // no row but the grid kept its first one current, and a click on it focused nothing, so neither the double click nor tAceptar chose it
+            new DocumentoCategoria { COD_CATEGORIA = 77 }.Delete();
+            Entorno.Sql("DELETE FROM USUARIO_PERMISO_CATEGORIA WHERE ID_COMPANY=@ID_COMPANY AND COD_CATEGORIA=77");
+            Assert.Equal(1, new DocumentoCategoria { COD_CATEGORIA = 77, DESCRIPCION = "CATEGORIA PRUEBA" }.Insert());
+            Assert.Equal(1, new UsuarioPermisoCategoria { COD_USUARIO = Globals.LoggedUserID, COD_CATEGORIA = 77 }.Insert());
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Comunes.Frm_Documento("COMPANY_DOCUMENTO", "COM_")))
+            {
+                Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Buscar>(() => Pantallas.Pulsar(ficha.BtBuscarCategoria), buscar => Pantallas.DobleClic(Pantallas.Campo<DevExpress.XtraGrid.GridControl>(buscar, "gridControl"),
+                    Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(buscar, "gvConsulta").LocateByValue("COD_CATEGORIA", 77)));
+                Assert.Equal("77", ficha.TxtCodCategoria.Text);
+            }
+        }
     }
 
     /// <summary>The accounting link (DropDownEnlaceContable): tEnlaceContable opens Frm_Enlace_Contable, tHistorico the older Frm_EnlaceContable;

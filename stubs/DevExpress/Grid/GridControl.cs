@@ -347,6 +347,7 @@ namespace DevExpress.XtraGrid
         {
             if (view != mainView || Grid.Columns.Count == 0) return;
             int r = RowIndex(view.FocusedRowHandle);
+            if (view.FocusedRowHandle == InvalidRowHandle && Grid.CurrentCell != null) { syncing = true; try { Grid.CurrentCell = null; } finally { syncing = false; } }  // no row focused: none shown, so that a click on any row focuses it
             if (r < 0 || r >= Grid.RowCount) return;
             int c = Grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(d => d.Tag == view.FocusedColumn)?.Index ?? 0;
             syncing = true;
