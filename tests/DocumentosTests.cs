@@ -207,6 +207,29 @@ namespace Tests
                 Assert.Equal("77", ficha.TxtCodCategoria.Text);
             }
         }
+
+        [Fact]
+        public void Documento_UnClicTrasCerrarSuFichaNoLaAbreOtraVez()
+        {
+            // tDocumentacion: a double click opens the document; once closed, a single click on the list opens nothing (the double click's release went
+            // to the document's window, and Mono took the list's next single press for a double one, so every click reopened the document)
+            var documento = new CompanyDocumento { DESCRIPCION = "DOCUMENTO CLIC", FECHA = DateTime.Today, AUTOR = "PRUEBAS", NOMBRE = "clic.txt", ID_GUID = Guid.NewGuid().ToString() };
+            Assert.Equal(1, documento.Insert());
+            try
+            {
+                using (var lista = Pantallas.Abrir(new Capa_Presentacion.Modulos.GestorDocumental.Frm_CompanyDocumento_Grid()))
+                {
+                    var rejilla = lista.gridControlConsulta.Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                    var celda = rejilla.GetCellDisplayRectangle(rejilla.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.Visible).Index, rejilla.RowCount - 1, false);
+                    Action<int> pulsar = msg => typeof(System.Windows.Forms.Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(rejilla, new object[] { System.Windows.Forms.Message.Create(rejilla.Handle, msg, (IntPtr)1, (IntPtr)((celda.Y + 2) << 16 | (celda.X + 2))) });
+                    pulsar(0x201); pulsar(0x202);  // the double click's first press and release, its second press (0x203) opens the document
+                    Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Documento>(() => pulsar(0x203)));
+                    Assert.Null(Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Documento>(() => pulsar(0x201)));
+                }
+            }
+            finally { documento.Delete(); }
+        }
     }
 
     /// <summary>The accounting link (DropDownEnlaceContable): tEnlaceContable opens Frm_Enlace_Contable, tHistorico the older Frm_EnlaceContable;

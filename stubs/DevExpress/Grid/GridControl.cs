@@ -123,6 +123,7 @@ namespace DevExpress.XtraGrid
             };
             Grid.MouseDown += (s, e) =>
             {
+                if (e.Clicks > 1 && ((Box)Grid).Single) e = new MouseEventArgs(e.Button, 1, e.X, e.Y, e.Delta);
                 var t = Grid.HitTest(e.X, e.Y);
                 if (e.Button == MouseButtons.Right && t.Type == DataGridViewHitTestType.Cell) try { Grid.CurrentCell = Grid.Rows[t.RowIndex].Cells[t.ColumnIndex]; } catch (InvalidOperationException) { }
                 // a column header pressed may be dragged (Mono raises no CellMouseDown for the headers)
@@ -141,7 +142,7 @@ namespace DevExpress.XtraGrid
             Grid.MouseLeave += (s, e) => { OnMouseLeave(e); View?.RaiseMouseLeave(); };
             Grid.MouseEnter += (s, e) => OnMouseEnter(e);
             Grid.Click += (s, e) => { var m = Mouse(e); OnClick(m); View?.RaiseClick(m, false); };
-            Grid.DoubleClick += (s, e) => { var m = Mouse(e); OnDoubleClick(m); View?.RaiseClick(m, true); };
+            Grid.DoubleClick += (s, e) => { var m = Mouse(e); if (((Box)Grid).Single) { OnClick(m); View?.RaiseClick(m, false); return; } OnDoubleClick(m); View?.RaiseClick(m, true); };
         }
 
         /// <summary>The DataGridView; the current cell it picks by itself when first shown is replaced by the view's focused row.</summary>
@@ -149,6 +150,10 @@ namespace DevExpress.XtraGrid
         {
             readonly GridControl owner;
             public Box(GridControl owner) { this.owner = owner; DoubleBuffered = true; }
+            // Mono counts a press as a double one until the grid sees its release: when a double press opens a dialog the release
+            // goes to the dialog, and the next single press (and its release) came as a double one; a press is single by its message
+            internal bool Single;
+            protected override void WndProc(ref Message m) { if (m.Msg == 0x201 || m.Msg == 0x204 || m.Msg == 0x207) Single = true; else if (m.Msg == 0x203 || m.Msg == 0x206 || m.Msg == 0x209) Single = false; base.WndProc(ref m); }
             protected override void OnHandleCreated(EventArgs e) => Quiet(() => base.OnHandleCreated(e));
             // Mono's DataGridView keeps its scroll offsets as it grows and when its columns go: rows that all fit show from the
             // first, and the columns are scrolled back to the first before they are replaced
