@@ -178,6 +178,58 @@ namespace Tests
                 azurite.Kill();
             }
         }
+
+        [Fact]
+        public void Documento_ElCodigoDeCategoriaNoTomaTextoPegado()
+        {
+            // tDocumentacion → tNuevo: a text pasted in the numeric category code is refused, as its mask does; it stayed, and each leaving of the box failed on Convert.ToInt32
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Comunes.Frm_Documento("COMPANY_DOCUMENTO", "COM_")))
+            {
+                var codigo = Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCodCategoria");
+                codigo.MaskBox.Paste("x1y");
+                Assert.Equal("", codigo.Text);
+            }
+        }
+
+        [Fact]
+        public void Documento_LaCategoriaElegidaEnElBuscador()
+        {
+            // tDocumentacion → tNuevo → the category's search: a double click on a row fills the category; the search (Frm_Buscar.InicializarFoco) focused
+            // no row but the grid kept its first one current, and a click on it focused nothing, so neither the double click nor tAceptar chose it
+            new DocumentoCategoria { COD_CATEGORIA = 77 }.Delete();
+            Entorno.Sql("DELETE FROM USUARIO_PERMISO_CATEGORIA WHERE ID_COMPANY=@ID_COMPANY AND COD_CATEGORIA=77");
+            Assert.Equal(1, new DocumentoCategoria { COD_CATEGORIA = 77, DESCRIPCION = "CATEGORIA PRUEBA" }.Insert());
+            Assert.Equal(1, new UsuarioPermisoCategoria { COD_USUARIO = Globals.LoggedUserID, COD_CATEGORIA = 77 }.Insert());
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Comunes.Frm_Documento("COMPANY_DOCUMENTO", "COM_")))
+            {
+                Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Buscar>(() => Pantallas.Pulsar(ficha.BtBuscarCategoria), buscar => Pantallas.DobleClic(Pantallas.Campo<DevExpress.XtraGrid.GridControl>(buscar, "gridControl"),
+                    Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(buscar, "gvConsulta").LocateByValue("COD_CATEGORIA", 77)));
+                Assert.Equal("77", ficha.TxtCodCategoria.Text);
+            }
+        }
+
+        [Fact]
+        public void Documento_UnClicTrasCerrarSuFichaNoLaAbreOtraVez()
+        {
+            // tDocumentacion: a double click opens the document; once closed, a single click on the list opens nothing (the double click's release went
+            // to the document's window, and Mono took the list's next single press for a double one, so every click reopened the document)
+            var documento = new CompanyDocumento { DESCRIPCION = "DOCUMENTO CLIC", FECHA = DateTime.Today, AUTOR = "PRUEBAS", NOMBRE = "clic.txt", ID_GUID = Guid.NewGuid().ToString() };
+            Assert.Equal(1, documento.Insert());
+            try
+            {
+                using (var lista = Pantallas.Abrir(new Capa_Presentacion.Modulos.GestorDocumental.Frm_CompanyDocumento_Grid()))
+                {
+                    var rejilla = lista.gridControlConsulta.Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                    var celda = rejilla.GetCellDisplayRectangle(rejilla.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.Visible).Index, rejilla.RowCount - 1, false);
+                    Action<int> pulsar = msg => typeof(System.Windows.Forms.Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(rejilla, new object[] { System.Windows.Forms.Message.Create(rejilla.Handle, msg, (IntPtr)1, (IntPtr)((celda.Y + 2) << 16 | (celda.X + 2))) });
+                    pulsar(0x201); pulsar(0x202);  // the double click's first press and release, its second press (0x203) opens the document
+                    Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Documento>(() => pulsar(0x203)));
+                    Assert.Null(Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Documento>(() => pulsar(0x201)));
+                }
+            }
+            finally { documento.Delete(); }
+        }
     }
 
     /// <summary>The accounting link (DropDownEnlaceContable): tEnlaceContable opens Frm_Enlace_Contable, tHistorico the older Frm_EnlaceContable;
