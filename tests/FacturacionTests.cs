@@ -595,5 +595,40 @@ namespace Tests
                 Assert.Equal(new[] { 100m, 21m, 121m }, new[] { "TxtBaseImponible", "TxtTotalIVA", "TxtTotal" }.Select(n => Convert.ToDecimal(Pantallas.Campo<Control>(frm, n).Text)));
             Assert.Equal(1, concepto.Delete());
         }
+
+        [Fact]
+        public void Facturacion_PantallaFacturaLosOtrosConceptosDelCliente()
+        {
+            // Frm_Facturacion with tOtrosConceptos ticked: the client's other concept of the month pre-invoiced with its line (STORED_PREFACTURACION_2 left it out:
+            // "MNoHayNadaQueFacturar"), and marked invoiced by the invoicing (STORED_FACTURACION)
+            int ano = new ConsultaEmpresa().ObtenerEjercicioEmpresa(Globals.Empresa_Activa);
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 21", POR_IVA = 21m };
+            Assert.Equal(1, iva.Insert());
+            Assert.Equal(1, new EmpresaSerieFactura { COD_EMPRESA = Globals.Empresa_Activa, EJERCICIO = ano, SERIE_AGRUPA = 8, DESCRIPCION = "SERIE OCHO" }.Insert());
+            var concepto = new OtrosConceptosFactura { SERIE_FACT = Globals.SerieFact_Activa, FECHA = new DateTime(ano, 4, 10), COD_CLIENTE = Entorno.Cliente(), DESCRIPCION = "ALQUILER MICROBUS" };
+            Assert.Equal(1, concepto.Insert());
+            Entorno.Sql("DELETE FROM OTROS_CONCEPTOS_FACTURA_IMPORTE WHERE ID_COMPANY = @ID_COMPANY AND COD_OTROS_CONCEPTOS = @P0 AND SERIE_FACT = @P1", concepto.COD_OTROS_CONCEPTOS, concepto.SERIE_FACT);
+            Assert.Equal(1, new OtrosConceptosFacturaImporte { COD_OTROS_CONCEPTOS = concepto.COD_OTROS_CONCEPTOS, SERIE_FACT = concepto.SERIE_FACT, CONCEPTO = "ABRIL", IMPORTE = 100m, COD_IVA = iva.COD_IVA }.Insert());
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            using (var frm = Pantallas.Abrir(new Frm_Facturacion()))
+            {
+                Action<string, string> salir = (n, texto) => { var c = Pantallas.Campo<Control>(frm, n); c.Text = texto; frm.GetType().GetMethod(n + "_Leave", flags).Invoke(frm, new object[] { c, EventArgs.Empty }); };
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(frm, "TxtFechaFactura").DateTime = new DateTime(ano, 4, 30);
+                salir("TxtCodSerieFactura", "8");
+                salir("TxtCodCliente", concepto.COD_CLIENTE.ToString());
+                Pantallas.Campo<DevExpress.XtraEditors.CheckEdit>(frm, "ChkOtrosConceptos").Checked = true;
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && f.Modal).ToList()) f.DialogResult = DialogResult.Cancel; };
+                    timer.Start();
+                    Pantallas.Pulsar(Pantallas.Campo<Control>(frm, "BtListadoDePrefacturacion"));
+                }
+                frm.Close();
+            }
+            DataRow prefactura = new Facturacion().ResultadosDelProceso().Rows.Cast<DataRow>().Single();
+            Assert.Equal(121m, prefactura["TOTAL"]);
+            Assert.True(new Facturacion().GenerarFacturacion());
+            Assert.Equal(prefactura["COD_FACTURA"], new ConsultaOtrosConceptosFactura().CargarFicha(concepto.COD_OTROS_CONCEPTOS, concepto.SERIE_FACT).COD_FACTURA);
+        }
     }
 }
