@@ -308,5 +308,31 @@ namespace Tests
             }
             finally { dados.ForEach(p => permisos.DeletePermiso(Globals.LoggedUserID, p)); }
         }
+
+        [Fact]
+        public void Gasto_ElVencimientoPagadoDejaElGastoPagado()
+        {
+            // Frm_Gasto (BtGastos, an expense reopened): tAnadir on its due dates, the whole amount paid (Frm_GastoVencimiento); the expense is then paid, not tPendienteDePago
+            var permisos = new ConsultaUsuarioMantenimiento();
+            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.GASTOS) == 1;
+            var gasto = new Gasto { COD_EMPRESA = Globals.Empresa_Activa, DESCRIPCION = "GASOIL", FECHA_GASTO = Dia, TIPO_GASTO = "T", APLICA = "E" };
+            Assert.Equal(1, gasto.Insert());
+            Assert.Equal(1, new GastoImporte { COD_GASTO = gasto.COD_GASTO, COD_EMPRESA = gasto.COD_EMPRESA, CONCEPTO = "50 LITROS", IMPORTE = 60m }.Insert());
+            try
+            {
+                using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Gastos.Frm_Gasto(gasto.COD_GASTO, gasto.COD_EMPRESA)))
+                {
+                    Pantallas.Dialogo<Capa_Presentacion.Modulos.Gastos.Frm_GastoVencimiento>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(ficha, "BtAnadir_Vencimiento")), v =>
+                    {
+                        v.SetFecha(Dia);
+                        v.SetImporte(60m);
+                        v.SetPagada(true);
+                        Pantallas.Pulsar(Pantallas.Campo<Control>(v, "BtAceptar"));
+                    });
+                    Assert.Equal(Capa_Presentacion.Utiles.Utilidades.Traducir("tPagado"), Pantallas.Campo<Control>(ficha, "LbEstadoPago").Text);
+                }
+            }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.GASTOS); }
+        }
     }
 }
