@@ -227,6 +227,14 @@ namespace Tests
             Assert.Equal(1, dieta.Delete());
         }
 
+        [Fact]
+        public void ConsultaLiquidaciones_ElPeriodoFinalConSuTitulo()
+        {
+            // Frm_DietaLiquidacion_Grid (BtDietasConsultaLiquidaciones): the period's end column was titled tPeriodoInicial, as its start
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Dietas.Frm_DietaLiquidacion_Grid()))
+                Assert.Equal(Capa_Presentacion.Utiles.Utilidades.Traducir("tPeriodoFinal"), Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvConsulta").Columns["PERIODO_2"].Caption);
+        }
+
         static int Liquidadas(int codConductor, int numLiquidacion) =>
             new ConsultaDieta().ConsultaGrid(new Dictionary<string, object> { { "COD_CONDUCTOR", codConductor } }).Rows.Cast<DataRow>().Count(r => r["NUM_LIQUIDACION"] is int n && n == numLiquidacion);
     }

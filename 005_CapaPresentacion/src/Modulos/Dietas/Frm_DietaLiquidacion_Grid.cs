@@ -66,7 +66,7 @@ namespace Capa_Presentacion.Modulos.Dietas {
             Utilidades.AnadirColumna(gvConsulta, "NOMBRE", Utilidades.Traducir("tNombre"), 30, 70);
             Utilidades.AnadirColumnaFecha(gvConsulta, "FECHA", Utilidades.Traducir("tFechaLiquidacion"), 40, 20);
             Utilidades.AnadirColumnaFecha(gvConsulta, "PERIODO_1", Utilidades.Traducir("tPeriodoInicial"), 50, 20);
-            Utilidades.AnadirColumnaFecha(gvConsulta, "PERIODO_2", Utilidades.Traducir("tPeriodoInicial"), 60, 20);
+            Utilidades.AnadirColumnaFecha(gvConsulta, "PERIODO_2", Utilidades.Traducir("tPeriodoFinal"), 60, 20);
             Utilidades.AnadirColumnaImporte(gvConsulta, "IMPORTE", Utilidades.Traducir("tImporte"), 70, 20);
         }
 
