@@ -141,6 +141,8 @@ namespace Tests
         public void PendienteDeFacturar_ServiciosSinFacturaSalvoLosNoFacturables()
         {
             // Frm_Pendiente_Facturar (BtPendienteDeFacturar): clients with services of the period and serie not yet invoiced
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 10", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
             var formaPago = new FormaPago { COD_FORMA_PAGO = new ConsultaFormaPago().RecuperaId() + 1, DESCRIPCION = "CONTADO", NUM_VENCIMIENTO = 1 };
             Assert.Equal(1, formaPago.Insert());
             Cliente cliente = new ConsultaCliente().CargarFicha(Entorno.Cliente());
@@ -629,6 +631,30 @@ namespace Tests
             Assert.Equal(121m, prefactura["TOTAL"]);
             Assert.True(new Facturacion().GenerarFacturacion());
             Assert.Equal(prefactura["COD_FACTURA"], new ConsultaOtrosConceptosFactura().CargarFicha(concepto.COD_OTROS_CONCEPTOS, concepto.SERIE_FACT).COD_FACTURA);
+        }
+
+        [Fact]
+        public void Facturacion_LaFacturaVenceSegunLaFormaDePagoDelCliente()
+        {
+            // an invoice made by the invoicing (STORED_PREFACTURACION_2) is due its payment method's first due days after its date; Frm_Factura_Resumen
+            // (BtFacturacionConsulta, double-click) showed 01/01/0001, and the overdue lists never took it
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 10", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            var formaPago = new FormaPago { COD_FORMA_PAGO = new ConsultaFormaPago().RecuperaId() + 1, DESCRIPCION = "TRANSFERENCIA 30", NUM_VENCIMIENTO = 1, PRI_VENCIMIENTO = 30 };
+            Assert.Equal(1, formaPago.Insert());
+            int grupo = new ConsultaCliente().CargarFicha(Entorno.Cliente()).COD_CLIENTE_GRUPO;
+            var cliente = new Cliente { COD_CLIENTE = new ConsultaCliente().RecuperaId() + 1, NIF = "B12345674", NOMBRE = "COLEGIO", COD_CLIENTE_GRUPO = grupo, COD_EMPRESA_FACT = Globals.Empresa_Activa, COD_FORMA_PAGO = formaPago.COD_FORMA_PAGO };
+            Assert.Equal(1, cliente.Insert());
+            var dia = new DateTime(2026, 7, 3);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "EXCURSION ESCOLAR", COD_CLIENTE = cliente.COD_CLIENTE, ESTADO = "C", FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+            Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, CONCEPTO = "VIAJE", IMPORTE = 100m, COD_IVA = iva.COD_IVA }.Insert());
+            var facturacion = new Facturacion();
+            Assert.True(facturacion.Prefacturacion(2026, 1, "A", cliente.COD_CLIENTE, dia, true, dia, dia, servicio.COD_SERV_DISCRE.ToString(), false, null, null, "*", false, null, null, "*", false, string.Empty));
+            string codFactura = (string)facturacion.ResultadosDelProceso().Rows.Cast<DataRow>().Single()["COD_FACTURA"];
+            Assert.True(facturacion.GenerarFacturacion());
+            using (var frm = Pantallas.Abrir(new Frm_Factura_Resumen(codFactura, Globals.Empresa_Activa, "A")))
+                Assert.Equal("02/08/2026", Pantallas.Campo<Control>(frm, "LblFechaVencimiento").Text);
         }
     }
 }
