@@ -656,5 +656,27 @@ namespace Tests
             using (var frm = Pantallas.Abrir(new Frm_Factura_Resumen(codFactura, Globals.Empresa_Activa, "A")))
                 Assert.Equal("02/08/2026", Pantallas.Campo<Control>(frm, "LblFechaVencimiento").Text);
         }
+
+        [Fact]
+        public void Factura_LaDeOtrosConceptosSeAbre()
+        {
+            // Frm_Factura (tAbrir on an invoice's summary) of an invoice of other concepts: OTROS_CONCEPTOS_FACTURA.ES_DESCUENTO was an INT column, and
+            // DT_Conceptos.Select("ES_DESCUENTO='True'") failed on its lines ("Cannot perform '=' operation on System.Int32 and System.String")
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.FACTURACION))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.FACTURACION }.Insert();
+            var dia = new DateTime(2026, 9, 14);
+            var concepto = new OtrosConceptosFactura { SERIE_FACT = Globals.SerieFact_Activa, FECHA = dia, COD_CLIENTE = Entorno.Cliente(), DESCRIPCION = "ALQUILER MICROBUS" };
+            Assert.Equal(1, concepto.Insert());
+            Entorno.Sql("DELETE FROM OTROS_CONCEPTOS_FACTURA_IMPORTE WHERE ID_COMPANY = @ID_COMPANY AND COD_OTROS_CONCEPTOS = @P0 AND SERIE_FACT = @P1", concepto.COD_OTROS_CONCEPTOS, concepto.SERIE_FACT);
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 21", POR_IVA = 21m };
+            Assert.Equal(1, iva.Insert());
+            Assert.Equal(1, new OtrosConceptosFacturaImporte { COD_OTROS_CONCEPTOS = concepto.COD_OTROS_CONCEPTOS, SERIE_FACT = concepto.SERIE_FACT, CONCEPTO = "SEPTIEMBRE", IMPORTE = 100m, COD_IVA = iva.COD_IVA }.Insert());
+            var facturacion = new Facturacion();
+            Assert.True(facturacion.Prefacturacion(2026, 1, "A", concepto.COD_CLIENTE, dia, false, null, null, "*", false, null, null, "*", true, dia, dia, concepto.COD_OTROS_CONCEPTOS.ToString(), false, string.Empty));
+            string codFactura = (string)facturacion.ResultadosDelProceso().Rows.Cast<DataRow>().Single()["COD_FACTURA"];
+            Assert.True(facturacion.GenerarFacturacion());
+            using (var frm = Pantallas.Abrir(new Frm_Factura(codFactura, Globals.Empresa_Activa, "A")))
+                Assert.Equal(121m, Convert.ToDecimal(Pantallas.Campo<Control>(frm, "TxtTotal").Text));
+        }
     }
 }

@@ -41,6 +41,8 @@ KEYS = {
 }
 # Column types checked by hand: (table, column) -> T-SQL type; (None, column) for every table.
 TYPES = {("USUARIO", "CONTRA"): "VARBINARY(8000)",  # CONTRA = HASHBYTES('SHA1', @CONTRA)
+         # OtrosConceptosFactura.ES_DESCUENTO is a bool (sent as SqlDbType.Int); Frm_Factura selects its lines with ES_DESCUENTO='True'
+         ("OTROS_CONCEPTOS_FACTURA", "ES_DESCUENTO"): "BIT",
          # Empresa.CamposImagen: written as SqlDbType.Image under a column name spliced into the SQL, read back as byte[]
          **{("EMPRESA", c): "VARBINARY(MAX)" for c in ("LOGOTIPO", "LOGOTIPO_1", "LOGOTIPO_2", "LOGOTIPO_BANNER", "LOGOTIPO_BANNER_PRESU",
                                                     "IMG_PIE_PARTES_TRABAJO", "IMG_PIE_HOJA_RUTA", "IMG_CABECERA_MAIL_ENCUESTAS", "LOGOTIPO_WEB")},
