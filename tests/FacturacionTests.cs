@@ -141,6 +141,8 @@ namespace Tests
         public void PendienteDeFacturar_ServiciosSinFacturaSalvoLosNoFacturables()
         {
             // Frm_Pendiente_Facturar (BtPendienteDeFacturar): clients with services of the period and serie not yet invoiced
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 10", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
             var formaPago = new FormaPago { COD_FORMA_PAGO = new ConsultaFormaPago().RecuperaId() + 1, DESCRIPCION = "CONTADO", NUM_VENCIMIENTO = 1 };
             Assert.Equal(1, formaPago.Insert());
             Cliente cliente = new ConsultaCliente().CargarFicha(Entorno.Cliente());
@@ -594,6 +596,87 @@ namespace Tests
             using (var frm = Pantallas.Abrir(new Capa_Presentacion.Modulos.OtrosConceptos.Frm_OtrosConceptos(concepto.COD_OTROS_CONCEPTOS, concepto.SERIE_FACT)))
                 Assert.Equal(new[] { 100m, 21m, 121m }, new[] { "TxtBaseImponible", "TxtTotalIVA", "TxtTotal" }.Select(n => Convert.ToDecimal(Pantallas.Campo<Control>(frm, n).Text)));
             Assert.Equal(1, concepto.Delete());
+        }
+
+        [Fact]
+        public void Facturacion_PantallaFacturaLosOtrosConceptosDelCliente()
+        {
+            // Frm_Facturacion with tOtrosConceptos ticked: the client's other concept of the month pre-invoiced with its line (STORED_PREFACTURACION_2 left it out:
+            // "MNoHayNadaQueFacturar"), and marked invoiced by the invoicing (STORED_FACTURACION)
+            int ano = new ConsultaEmpresa().ObtenerEjercicioEmpresa(Globals.Empresa_Activa);
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 21", POR_IVA = 21m };
+            Assert.Equal(1, iva.Insert());
+            Assert.Equal(1, new EmpresaSerieFactura { COD_EMPRESA = Globals.Empresa_Activa, EJERCICIO = ano, SERIE_AGRUPA = 8, DESCRIPCION = "SERIE OCHO" }.Insert());
+            var concepto = new OtrosConceptosFactura { SERIE_FACT = Globals.SerieFact_Activa, FECHA = new DateTime(ano, 4, 10), COD_CLIENTE = Entorno.Cliente(), DESCRIPCION = "ALQUILER MICROBUS" };
+            Assert.Equal(1, concepto.Insert());
+            Entorno.Sql("DELETE FROM OTROS_CONCEPTOS_FACTURA_IMPORTE WHERE ID_COMPANY = @ID_COMPANY AND COD_OTROS_CONCEPTOS = @P0 AND SERIE_FACT = @P1", concepto.COD_OTROS_CONCEPTOS, concepto.SERIE_FACT);
+            Assert.Equal(1, new OtrosConceptosFacturaImporte { COD_OTROS_CONCEPTOS = concepto.COD_OTROS_CONCEPTOS, SERIE_FACT = concepto.SERIE_FACT, CONCEPTO = "ABRIL", IMPORTE = 100m, COD_IVA = iva.COD_IVA }.Insert());
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            using (var frm = Pantallas.Abrir(new Frm_Facturacion()))
+            {
+                Action<string, string> salir = (n, texto) => { var c = Pantallas.Campo<Control>(frm, n); c.Text = texto; frm.GetType().GetMethod(n + "_Leave", flags).Invoke(frm, new object[] { c, EventArgs.Empty }); };
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(frm, "TxtFechaFactura").DateTime = new DateTime(ano, 4, 30);
+                salir("TxtCodSerieFactura", "8");
+                salir("TxtCodCliente", concepto.COD_CLIENTE.ToString());
+                Pantallas.Campo<DevExpress.XtraEditors.CheckEdit>(frm, "ChkOtrosConceptos").Checked = true;
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && f.Modal).ToList()) f.DialogResult = DialogResult.Cancel; };
+                    timer.Start();
+                    Pantallas.Pulsar(Pantallas.Campo<Control>(frm, "BtListadoDePrefacturacion"));
+                }
+                frm.Close();
+            }
+            DataRow prefactura = new Facturacion().ResultadosDelProceso().Rows.Cast<DataRow>().Single();
+            Assert.Equal(121m, prefactura["TOTAL"]);
+            Assert.True(new Facturacion().GenerarFacturacion());
+            Assert.Equal(prefactura["COD_FACTURA"], new ConsultaOtrosConceptosFactura().CargarFicha(concepto.COD_OTROS_CONCEPTOS, concepto.SERIE_FACT).COD_FACTURA);
+        }
+
+        [Fact]
+        public void Facturacion_LaFacturaVenceSegunLaFormaDePagoDelCliente()
+        {
+            // an invoice made by the invoicing (STORED_PREFACTURACION_2) is due its payment method's first due days after its date; Frm_Factura_Resumen
+            // (BtFacturacionConsulta, double-click) showed 01/01/0001, and the overdue lists never took it
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 10", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            var formaPago = new FormaPago { COD_FORMA_PAGO = new ConsultaFormaPago().RecuperaId() + 1, DESCRIPCION = "TRANSFERENCIA 30", NUM_VENCIMIENTO = 1, PRI_VENCIMIENTO = 30 };
+            Assert.Equal(1, formaPago.Insert());
+            int grupo = new ConsultaCliente().CargarFicha(Entorno.Cliente()).COD_CLIENTE_GRUPO;
+            var cliente = new Cliente { COD_CLIENTE = new ConsultaCliente().RecuperaId() + 1, NIF = "B12345674", NOMBRE = "COLEGIO", COD_CLIENTE_GRUPO = grupo, COD_EMPRESA_FACT = Globals.Empresa_Activa, COD_FORMA_PAGO = formaPago.COD_FORMA_PAGO };
+            Assert.Equal(1, cliente.Insert());
+            var dia = new DateTime(2026, 7, 3);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "EXCURSION ESCOLAR", COD_CLIENTE = cliente.COD_CLIENTE, ESTADO = "C", FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+            Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, CONCEPTO = "VIAJE", IMPORTE = 100m, COD_IVA = iva.COD_IVA }.Insert());
+            var facturacion = new Facturacion();
+            Assert.True(facturacion.Prefacturacion(2026, 1, "A", cliente.COD_CLIENTE, dia, true, dia, dia, servicio.COD_SERV_DISCRE.ToString(), false, null, null, "*", false, null, null, "*", false, string.Empty));
+            string codFactura = (string)facturacion.ResultadosDelProceso().Rows.Cast<DataRow>().Single()["COD_FACTURA"];
+            Assert.True(facturacion.GenerarFacturacion());
+            using (var frm = Pantallas.Abrir(new Frm_Factura_Resumen(codFactura, Globals.Empresa_Activa, "A")))
+                Assert.Equal("02/08/2026", Pantallas.Campo<Control>(frm, "LblFechaVencimiento").Text);
+        }
+
+        [Fact]
+        public void Factura_LaDeOtrosConceptosSeAbre()
+        {
+            // Frm_Factura (tAbrir on an invoice's summary) of an invoice of other concepts: OTROS_CONCEPTOS_FACTURA.ES_DESCUENTO was an INT column, and
+            // DT_Conceptos.Select("ES_DESCUENTO='True'") failed on its lines ("Cannot perform '=' operation on System.Int32 and System.String")
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.FACTURACION))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.FACTURACION }.Insert();
+            var dia = new DateTime(2026, 9, 14);
+            var concepto = new OtrosConceptosFactura { SERIE_FACT = Globals.SerieFact_Activa, FECHA = dia, COD_CLIENTE = Entorno.Cliente(), DESCRIPCION = "ALQUILER MICROBUS" };
+            Assert.Equal(1, concepto.Insert());
+            Entorno.Sql("DELETE FROM OTROS_CONCEPTOS_FACTURA_IMPORTE WHERE ID_COMPANY = @ID_COMPANY AND COD_OTROS_CONCEPTOS = @P0 AND SERIE_FACT = @P1", concepto.COD_OTROS_CONCEPTOS, concepto.SERIE_FACT);
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 21", POR_IVA = 21m };
+            Assert.Equal(1, iva.Insert());
+            Assert.Equal(1, new OtrosConceptosFacturaImporte { COD_OTROS_CONCEPTOS = concepto.COD_OTROS_CONCEPTOS, SERIE_FACT = concepto.SERIE_FACT, CONCEPTO = "SEPTIEMBRE", IMPORTE = 100m, COD_IVA = iva.COD_IVA }.Insert());
+            var facturacion = new Facturacion();
+            Assert.True(facturacion.Prefacturacion(2026, 1, "A", concepto.COD_CLIENTE, dia, false, null, null, "*", false, null, null, "*", true, dia, dia, concepto.COD_OTROS_CONCEPTOS.ToString(), false, string.Empty));
+            string codFactura = (string)facturacion.ResultadosDelProceso().Rows.Cast<DataRow>().Single()["COD_FACTURA"];
+            Assert.True(facturacion.GenerarFacturacion());
+            using (var frm = Pantallas.Abrir(new Frm_Factura(codFactura, Globals.Empresa_Activa, "A")))
+                Assert.Equal(121m, Convert.ToDecimal(Pantallas.Campo<Control>(frm, "TxtTotal").Text));
         }
     }
 }

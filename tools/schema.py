@@ -41,6 +41,8 @@ KEYS = {
 }
 # Column types checked by hand: (table, column) -> T-SQL type; (None, column) for every table.
 TYPES = {("USUARIO", "CONTRA"): "VARBINARY(8000)",  # CONTRA = HASHBYTES('SHA1', @CONTRA)
+         # OtrosConceptosFactura.ES_DESCUENTO is a bool (sent as SqlDbType.Int); Frm_Factura selects its lines with ES_DESCUENTO='True'
+         ("OTROS_CONCEPTOS_FACTURA", "ES_DESCUENTO"): "BIT",
          # Empresa.CamposImagen: written as SqlDbType.Image under a column name spliced into the SQL, read back as byte[]
          **{("EMPRESA", c): "VARBINARY(MAX)" for c in ("LOGOTIPO", "LOGOTIPO_1", "LOGOTIPO_2", "LOGOTIPO_BANNER", "LOGOTIPO_BANNER_PRESU",
                                                     "IMG_PIE_PARTES_TRABAJO", "IMG_PIE_HOJA_RUTA", "IMG_CABECERA_MAIL_ENCUESTAS", "LOGOTIPO_WEB")},
@@ -638,6 +640,7 @@ def procedures(comp, info):
         out.append("    INSERT INTO FACTURA_CABECERA_LOG (%s)\n        SELECT %s FROM _TMP_FACTURA_CABECERA WHERE ID_COMPANY = @ID_COMPANY;" % (", ".join(lc), ", ".join(vals.get(c, c) for c in lc)))
     out.append("    UPDATE SD SET SD.COD_FACTURA = FD.COD_FACTURA FROM SERV_DISCRE SD JOIN _TMP_FACTURA_DETALLE FD ON (SD.ID_COMPANY = FD.ID_COMPANY AND SD.COD_SERV_DISCRE = FD.COD_SERVICIO AND FD.TIPO = 'D') WHERE SD.ID_COMPANY = @ID_COMPANY;")
     out.append("    UPDATE SR SET SR.COD_FACTURA = FD.COD_FACTURA FROM SERV_REITERACION SR JOIN _TMP_FACTURA_DETALLE FD ON (SR.ID_COMPANY = FD.ID_COMPANY AND SR.COD_SERV_REITERACION = FD.COD_SERVICIO AND FD.TIPO = 'R') WHERE SR.ID_COMPANY = @ID_COMPANY;")
+    out.append("    UPDATE O SET O.COD_FACTURA = FD.COD_FACTURA FROM OTROS_CONCEPTOS_FACTURA O JOIN _TMP_FACTURA_DETALLE FD ON (O.ID_COMPANY = FD.ID_COMPANY AND O.COD_OTROS_CONCEPTOS = FD.COD_SERVICIO AND FD.TIPO = 'O') WHERE O.ID_COMPANY = @ID_COMPANY;")
     for t in [t for t in sorted(tables) if t.startswith("_TMP_FACTURA")]:
         out.append("    DELETE FROM [%s] WHERE ID_COMPANY = @ID_COMPANY;" % t)
     out.append("    SET @RETORNO = 'S';\nEND\nGO\n")
