@@ -574,5 +574,25 @@ namespace Tests
                 Assert.True(Pantallas.Campo<Control>(fila, "ImgProductoCaducado").Visible);
             }
         }
+
+        [Fact]
+        public void Conductor_CadaPestanaMuestraSusRejillasYBotones()
+        {
+            // a driver's Frm_Conductor: the curriculum, tachograph, working days and absences tabs show their own grids and buttons (they stood far down its first tab)
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR PESTANAS", TIPO = "P", ESTADO = "A" };
+            Assert.Equal(1, conductor.Insert());
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_Conductor(conductor.COD_CONDUCTOR)))
+            {
+                var pestanas = Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(ficha, "TabControl");
+                foreach (var p in new[] { "TabCurriculum GridFormacion BtAnadirFormacion GridConocimientoIdiomas", "TabDiscosTacografos GridTacografos BtAnadirTacografo",
+                    "TabJornadasLaborales TxtJornadaPeriodoIni BtMostrarJornada TxtHorasJornada", "TabFaltas GridFaltas BtNuevaFalta" }.Select(p => p.Split(' ')))
+                {
+                    pestanas.SelectedTabPage = Pantallas.Campo<DevExpress.XtraTab.XtraTabPage>(ficha, p[0]);
+                    Application.DoEvents();
+                    Assert.All(p.Skip(1), c => Assert.True(Pantallas.Campo<Control>(ficha, c).Visible, p[0] + " " + c));
+                }
+            }
+            Assert.Equal(1, conductor.Delete());
+        }
     }
 }
