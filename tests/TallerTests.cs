@@ -224,5 +224,29 @@ namespace Tests
             }
             finally { pedido.Delete(); }
         }
+
+        /// <summary>BtPedidos → an order → tAnadir: the article added shows its own family in the family column (it showed the article's description).</summary>
+        [Fact]
+        public void Pedido_ElArticuloAnadidoMuestraSuFamilia()
+        {
+            var proveedor = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = "ALUMBRADO" };
+            Assert.Equal(1, proveedor.Insert());
+            var familia = new TallerArticuloFamilia { COD_TALLER_ARTICULO_FAMILIA = new ConsultaTallerArticuloFamilia().RecuperaId() + 1, DESCRIPCION = "LUCES" };
+            Assert.Equal(1, familia.Insert());
+            var articulo = new TallerArticulo { COD_ARTICULO = new ConsultaTallerArticulo().RecuperaId() + 1, COD_ARTICULO_FAMILIA = familia.COD_TALLER_ARTICULO_FAMILIA, DESCRIPCION = "BOMBILLA H7" };
+            Assert.Equal(1, articulo.Insert());
+            var pedido = new TallerPedido { FECHA = Dia, COD_PROVEEDOR = proveedor.COD_PROVEEDOR, ESTADO = "P", DESCRIPCION = "BOMBILLAS H7", COD_USUARIO = Globals.LoggedUserID };
+            Assert.Equal(1, pedido.Insert());
+            try
+            {
+                using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Taller.Frm_TallerPedido(pedido.COD_TALLER_PEDIDO)))
+                {
+                    Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Buscar>(() => Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAnadirArticulo")), b => b.sCodigo = articulo.COD_ARTICULO.ToString());
+                    var vista = (DevExpress.XtraGrid.Views.Grid.GridView)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "GridArticulos").MainView;
+                    Assert.Equal("LUCES", vista.GetRowCellValue(vista.RowCount - 1, "FAMILIA"));
+                }
+            }
+            finally { pedido.Delete(); }
+        }
     }
 }

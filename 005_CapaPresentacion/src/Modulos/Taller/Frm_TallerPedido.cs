@@ -471,7 +471,7 @@ namespace Capa_Presentacion.Modulos.Taller
                 dr["REFERENCIA"] = articulo.REFERENCIA;
                 dr["DESCRIPCION"] = articulo.DESCRIPCION;
                 dr["COD_ARTICULO_FAMILIA"] = articulo.COD_ARTICULO_FAMILIA;
-                dr["FAMILIA"] = articulo.DESCRIPCION;
+                dr["FAMILIA"] = new ConsultaTallerArticuloFamilia().CargarFicha(articulo.COD_ARTICULO_FAMILIA).DESCRIPCION;
                 dr["STOCK_MINIMO"] = articulo.STOCK_MINIMO;
                 dr["STOCK_REAL"] = articulo.STOCK_REAL;
 
