@@ -248,5 +248,19 @@ namespace Tests
             }
             finally { pedido.Delete(); }
         }
+
+        /// <summary>BtPedidos → an order wholly received (state RE, as its receptions leave it), reopened and accepted, keeps its state (the order states lacked S, PR and RE: the combo showed none and the order was saved with no state).</summary>
+        [Fact]
+        public void Pedido_RecibidoReabiertoYAceptadoConservaSuEstado()
+        {
+            var proveedor = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = "NEUMATICOS" };
+            Assert.Equal(1, proveedor.Insert());
+            var pedido = new TallerPedido { FECHA = Dia, COD_PROVEEDOR = proveedor.COD_PROVEEDOR, ESTADO = "RE", DESCRIPCION = "RUEDAS", COD_USUARIO = Globals.LoggedUserID };
+            Assert.Equal(1, pedido.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Taller.Frm_TallerPedido(pedido.COD_TALLER_PEDIDO)))
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAceptar"));
+            Assert.Equal("RE", new ConsultaTallerPedido().CargarFicha(pedido.COD_TALLER_PEDIDO).ESTADO);
+            Assert.Equal(1, pedido.Delete());
+        }
     }
 }
