@@ -29,10 +29,15 @@ test)
   runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
   sqlserver_start
   set +e
-  # the screens' tests open forms: under xvfb-run where there is no display, in the program's Spanish culture (as start)
-  run=(); [ -n "${DISPLAY:-}" ] || run=(xvfb-run -a -s "-screen 0 1366x768x24")
-  LANG=es_ES.UTF-8 ${run[@]+"${run[@]}"} mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/bin/results.xml "${@:2}" | tee tests/bin/results.txt
+  # the screens' tests open forms: on an Xvfb display of their own, whatever DISPLAY says (Xvfb takes a free number and writes it
+  # once it takes connections), in the program's Spanish culture (as start)
+  disp=$(mktemp)
+  Xvfb -displayfd 3 -screen 0 1366x768x24 -nolisten tcp 3>"$disp" >/dev/null 2>&1 &
+  xvfb=$!
+  for _ in $(seq 100); do [ -s "$disp" ] && break; sleep 0.1; done
+  LANG=es_ES.UTF-8 DISPLAY=":$(cat "$disp")" mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/bin/results.xml "${@:2}" | tee tests/bin/results.txt
   rc=${PIPESTATUS[0]}
+  kill $xvfb; rm -f "$disp"
   set -e
   python3 - <<'PY'
 import xml.etree.ElementTree as ET
