@@ -290,6 +290,7 @@ namespace Tests
                         clave = memo.Text;
                         Assert.Equal(memo.Height, memo.MaskBox.Height);  // the whole key in view, not its first line
                     });
+                Assert.All(grupo.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>(), i => Assert.False(i.Font.Bold, i.Text));  // the group's items, plain as when expanded
                 var hash = System.Security.Cryptography.SHA512.Create().ComputeHash(System.Text.Encoding.Unicode.GetBytes(Entorno.ID_COMPANY.ToString()));
                 Assert.Equal(string.Concat(hash.Select(b => b.ToString("x2"))), clave);
             }

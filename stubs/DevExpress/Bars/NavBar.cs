@@ -141,7 +141,7 @@ namespace DevExpress.XtraNavBar
                 {
                     var item = link.Item;
                     var b = new ToolStripButton(item.Caption, item.SmallImage ?? ImageCollection.GetImageListImage(SmallImages, item.ImageOptions.SmallImageIndex))
-                    { ToolTipText = item.Caption, DisplayStyle = ToolStripItemDisplayStyle.ImageAndText, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleLeft };
+                    { Font = Font, ToolTipText = item.Caption, DisplayStyle = ToolStripItemDisplayStyle.ImageAndText, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleLeft };
                     b.Click += (s, e) => LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link));
                     (header is ToolStripDropDownButton d ? d.DropDownItems : strip.Items).Add(b);
                 }
