@@ -295,5 +295,16 @@ namespace Tests
                 Assert.Equal(string.Concat(hash.Select(b => b.ToString("x2"))), clave);
             }
         }
+
+        [Fact]
+        public void Asistente_LaListaVaciaNoMuestraElContadorDelDiseno()
+        {
+            // tAsistentes (Frm_Asistente_Grid) with no assistant: the count is the list's own (empty), not the designer's "999 - 99999 (999999)"
+            Entorno.Sql("DELETE FROM ASISTENTE WHERE ID_COMPANY=@ID_COMPANY");
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.ASISTENTE))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.ASISTENTE }.Insert();
+            using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Frm_Asistente_Grid()))
+                Assert.Equal("", Pantallas.Campo<Capa_Presentacion.Base.Pnl_Acciones>(grid, "panel").LblNumRegistros.Text);
+        }
     }
 }

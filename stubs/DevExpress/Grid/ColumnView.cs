@@ -97,7 +97,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (updating > 0) return;
             var ds = GridControl?.DataSource;
             var l = ds == null ? null : ListBindingHelper.GetList(ds) as IList;
-            if (!ReferenceEquals(l, list))
+            bool reset = !ReferenceEquals(l, list);
+            if (reset)
             {
                 if (list is IBindingList ob) ob.ListChanged -= OnListChanged;
                 list = l;
@@ -106,7 +107,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (l != null && Columns.Count == 0) PopulateColumns();
                 RaiseDataSourceChanged();
             }
-            Rebuild();
+            Rebuild(reset);
         }
 
         void OnListChanged(object sender, ListChangedEventArgs e)
@@ -124,8 +125,8 @@ namespace DevExpress.XtraGrid.Views.Base
         bool stale;
         List<int> rows { get { if (stale) Rebuild(); return shownRows; } }
 
-        /// <summary>Works out which source rows show, and in which order.</summary>
-        void Rebuild()
+        /// <summary>Works out which source rows show, and in which order; a new source counts its rows anew (RowCountChanged) even where their number stays.</summary>
+        void Rebuild(bool reset = false)
         {
             stale = false;
             int oldCount = shownRows.Count;
@@ -162,7 +163,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (focused < 0 && focused != GridControl.AutoFilterRowHandle && !IsGroupRow(focused)) focused = RowCount > 0 ? VisibleHandle(0) : GridControl.InvalidRowHandle;
             GridControl?.SyncRows(this);
             if (was != focused) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(was, focused));
-            if (oldCount != rows.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
+            if (reset || oldCount != rows.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
         }
 
         static bool Matches(string text, string part)
