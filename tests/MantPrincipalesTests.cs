@@ -594,5 +594,25 @@ namespace Tests
             }
             Assert.Equal(1, conductor.Delete());
         }
+
+        static Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente FichaClienteEnContactos()
+        {
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.CLIENTES))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.CLIENTES }.Insert();
+            var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente(Entorno.Cliente()));
+            var pestanas = Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(ficha, "TabControl");
+            pestanas.SelectedTabPage = Pantallas.Campo<DevExpress.XtraTab.XtraTabPage>(ficha, "TabContactos");
+            Pantallas.Pulsar(pestanas);
+            Application.DoEvents();
+            return ficha;
+        }
+
+        [Fact]
+        public void Cliente_LosBotonesDeContactosEstanEnSuPestana()
+        {
+            // a client's Frm_Cliente, tab Contactos: the new / change / delete contact buttons stand under its grid (they stood on the General tab)
+            using (var ficha = FichaClienteEnContactos())
+                Assert.All(new[] { "BtNuevoContacto", "BtModificarContacto", "BtEliminarContacto" }, b => Assert.True(Pantallas.Campo<Control>(ficha, b).Visible, b));
+        }
     }
 }
