@@ -614,5 +614,20 @@ namespace Tests
             using (var ficha = FichaClienteEnContactos())
                 Assert.All(new[] { "BtNuevoContacto", "BtModificarContacto", "BtEliminarContacto" }, b => Assert.True(Pantallas.Campo<Control>(ficha, b).Visible, b));
         }
+
+        [Fact]
+        public void Cliente_LosContactosSeListanConSusTitulos()
+        {
+            // a client's Frm_Cliente, tab Contactos: the grid shows the contact's name, post, phone and mail under their captions (it showed every field of CLIENTE_CONTACTO by its name)
+            Entorno.Sql("DELETE FROM CLIENTE_CONTACTO WHERE ID_COMPANY=@ID_COMPANY AND COD_CLIENTE=@P0", Entorno.Cliente());
+            Assert.Equal(1, new ClienteContacto { COD_CLIENTE = Entorno.Cliente(), NOMBRE = "ANA PEREZ", CARGO = "GERENTE", TELEFONO_1 = "600111222", EMAIL = "ana@ejemplo.es" }.Insert());
+            using (var ficha = FichaClienteEnContactos())
+            {
+                var tabla = Pantallas.Campo<DevExpress.XtraGrid.GridControl>(ficha, "GridContactos").Controls.OfType<DataGridView>().Single();
+                var visibles = tabla.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex);
+                Assert.Equal(new[] { "tNombre", "tCargo", "tTelefono", "tMail" }, visibles.Select(c => c.HeaderText));
+                Assert.Equal(new object[] { "ANA PEREZ", "GERENTE", "600111222", "ana@ejemplo.es" }, visibles.Select(c => tabla.Rows[0].Cells[c.Index].FormattedValue));
+            }
+        }
     }
 }

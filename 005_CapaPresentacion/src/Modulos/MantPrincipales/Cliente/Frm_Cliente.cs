@@ -255,6 +255,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
             TxtDesGrupoRetenciones.Visible = false;
             BtBuscarGrupoRetenciones.Visible = false;
             TabEstadisticas.PageVisible = false;
+            IniciarGridContactos();
         }
 
         private void Frm_Cliente_Load(object sender, EventArgs e)
@@ -542,6 +543,15 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
         #endregion
 
         #region Contactos
+        private void IniciarGridContactos()
+        {
+            Utilidades.AnadirColumna(gvContactos, "ID_CONTACTO", "", 0, 0, false);
+            Utilidades.AnadirColumna(gvContactos, "NOMBRE", Utilidades.Traducir("tNombre"), 0, 70);
+            Utilidades.AnadirColumna(gvContactos, "CARGO", Utilidades.Traducir("tCargo"), 1, 40);
+            Utilidades.AnadirColumna(gvContactos, "TELEFONO_1", Utilidades.Traducir("tTelefono"), 2, 20);
+            Utilidades.AnadirColumna(gvContactos, "EMAIL", Utilidades.Traducir("tMail"), 3, 50);
+        }
+
         private void CargarDatosContacto()
         {
             GridContactos.DataSource = new ConsultaClienteContacto().ConsultaGrid(_codCliente);
