@@ -255,6 +255,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
             TxtDesGrupoRetenciones.Visible = false;
             BtBuscarGrupoRetenciones.Visible = false;
             TabEstadisticas.PageVisible = false;
+            IniciarGridContactos();
         }
 
         private void Frm_Cliente_Load(object sender, EventArgs e)
@@ -542,6 +543,15 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
         #endregion
 
         #region Contactos
+        private void IniciarGridContactos()
+        {
+            Utilidades.AnadirColumna(gvContactos, "ID_CONTACTO", "", 0, 0, false);
+            Utilidades.AnadirColumna(gvContactos, "NOMBRE", Utilidades.Traducir("tNombre"), 0, 70);
+            Utilidades.AnadirColumna(gvContactos, "CARGO", Utilidades.Traducir("tCargo"), 1, 40);
+            Utilidades.AnadirColumna(gvContactos, "TELEFONO_1", Utilidades.Traducir("tTelefono"), 2, 20);
+            Utilidades.AnadirColumna(gvContactos, "EMAIL", Utilidades.Traducir("tMail"), 3, 50);
+        }
+
         private void CargarDatosContacto()
         {
             GridContactos.DataSource = new ConsultaClienteContacto().ConsultaGrid(_codCliente);
@@ -1829,21 +1839,21 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
             this.GridContactos.Name = "GridContactos";
             this.GridContactos.Size = new System.Drawing.Size(880, 220);
             this.TabContactos.Controls.Add(this.GridContactos);
-            this.BtNuevoContacto.Location = new System.Drawing.Point(8, 288);
+            this.BtNuevoContacto.Location = new System.Drawing.Point(8, 234);
             this.BtNuevoContacto.Name = "BtNuevoContacto";
             this.BtNuevoContacto.Size = new System.Drawing.Size(110, 22);
             this.BtNuevoContacto.Text = "NuevoContacto";
-            this.TabGeneral.Controls.Add(this.BtNuevoContacto);
-            this.BtModificarContacto.Location = new System.Drawing.Point(124, 288);
+            this.TabContactos.Controls.Add(this.BtNuevoContacto);
+            this.BtModificarContacto.Location = new System.Drawing.Point(124, 234);
             this.BtModificarContacto.Name = "BtModificarContacto";
             this.BtModificarContacto.Size = new System.Drawing.Size(110, 22);
             this.BtModificarContacto.Text = "ModificarContacto";
-            this.TabGeneral.Controls.Add(this.BtModificarContacto);
-            this.BtEliminarContacto.Location = new System.Drawing.Point(240, 288);
+            this.TabContactos.Controls.Add(this.BtModificarContacto);
+            this.BtEliminarContacto.Location = new System.Drawing.Point(240, 234);
             this.BtEliminarContacto.Name = "BtEliminarContacto";
             this.BtEliminarContacto.Size = new System.Drawing.Size(110, 22);
             this.BtEliminarContacto.Text = "EliminarContacto";
-            this.TabGeneral.Controls.Add(this.BtEliminarContacto);
+            this.TabContactos.Controls.Add(this.BtEliminarContacto);
             this.GridSatisfaccion.Location = new System.Drawing.Point(8, 8);
             this.GridSatisfaccion.Name = "GridSatisfaccion";
             this.GridSatisfaccion.Size = new System.Drawing.Size(880, 220);
