@@ -92,5 +92,26 @@ namespace Tests
             Assert.Equal(2, Mes(dt, "DESCRIPCION", "Aceptado", 7));
             Assert.Equal(1, Mes(dt, "DESCRIPCION", "Rechazado", 7));
         }
+
+        /// <summary>BtEstadisticasTAller: a statistic chosen after another asks no year before its list of years is there, and shows the year's orders.</summary>
+        [Fact]
+        public void Taller_OtraEstadisticaElegidaListaSusAnosYMuestraSusOrdenes()
+        {
+            var fecha = new DateTime(DateTime.Today.Year - 1, 3, 3);
+            Entorno.Sql("DELETE FROM TALLER_ORDEN_TRABAJO WHERE ID_COMPANY=@ID_COMPANY AND FECHA_ENTRADA=@P0", fecha);
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "ANOTLL", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            Assert.Equal(1, new TallerOrdenTrabajo { COD_TALLER_ORDEN_TRABAJO = new ConsultaTallerOrdenTrabajo().RecuperaId() + 1, COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA_ENTRADA = fecha, ESTADO = "A", TIPO_TALLER = "E", PRIORIDAD = "N" }.Insert());
+            using (var frm = Pantallas.Abrir(new Capa_Presentacion.Modulos.Estadisticas.Frm_Estadisticas { UnicoNodoVisible = "NodoPadreTaller" }))
+            {
+                var arbol = Pantallas.Campo<System.Windows.Forms.TreeView>(frm, "TreeEstadisticas");
+                var anos = Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(frm, "CboEjercicios");
+                Func<string, System.Windows.Forms.TreeNode> nodo = tag => arbol.Nodes[0].Nodes.Cast<System.Windows.Forms.TreeNode>().Single(n => (string)n.Tag == tag);
+                arbol.SelectedNode = nodo("TALLER_PROVEEDOR");
+                Assert.Null(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => arbol.SelectedNode = nodo("TALLER_TIPO")));
+                anos.SelectedIndex = anos.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().ToList().FindIndex(i => Equals(i.Value, fecha.Year));
+                Assert.Equal(1, Mes((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(frm, "GridDatos").DataSource, "TIPO_DESCRIPCION", "Externo", 3));
+            }
+        }
     }
 }

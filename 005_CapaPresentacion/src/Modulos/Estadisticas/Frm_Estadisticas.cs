@@ -180,6 +180,7 @@ namespace Capa_Presentacion.Modulos.Estadisticas
         private void Limpiar()
         {
             LblTitulo.Text = Utilidades.Traducir("tSelecciona");
+            CboEjercicios.SelectedIndexChanged -= CboEjercicios_SelectedIndexChanged;
             CboEjercicios.SelectedIndex = -1;
 
             GridDatos.DataSource = null;
