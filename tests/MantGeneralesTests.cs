@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using Capa_Negocio;
 using Xunit;
 
@@ -305,6 +306,29 @@ namespace Tests
                 new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.ASISTENTE }.Insert();
             using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Frm_Asistente_Grid()))
                 Assert.Equal("", Pantallas.Campo<Capa_Presentacion.Base.Pnl_Acciones>(grid, "panel").LblNumRegistros.Text);
+        }
+
+        [Fact]
+        public void Cliente_LaFilaDeFiltroRecargaLaListaDesdeLaBaseDeDatos()
+        {
+            // tCliente (Frm_Cliente_Grid): a phone typed in the filter row's tTelefono cell, then Tab, goes to the list's own filter and the list
+            // is read again (its query looks in both phones); the grid filtered its shown rows instead ("1 - 0 (N)", the client's phone being its second)
+            Entorno.Sql("DELETE FROM CLIENTE WHERE ID_COMPANY=@ID_COMPANY AND TELEFONO_2=@P0", "699000111");
+            var consulta = new ConsultaCliente();
+            int grupo = consulta.CargarFicha(Entorno.Cliente()).COD_CLIENTE_GRUPO;
+            Assert.Equal(1, new Cliente { COD_CLIENTE = consulta.RecuperaId() + 1, NIF = "B12345674", NOMBRE = "FILTRO", TELEFONO_2 = "699000111", ESTADO = "A", COD_EMPRESA_FACT = Globals.Empresa_Activa, COD_CLIENTE_GRUPO = grupo }.Insert());
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.CLIENTES))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.CLIENTES }.Insert();
+            using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente_Grid()))
+            {
+                var tabla = grid.gridControlConsulta.Controls.OfType<DataGridView>().Single();
+                tabla.CurrentCell = tabla.Rows[0].Cells[tabla.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "tTelefono").Index];
+                tabla.BeginEdit(true);
+                tabla.EditingControl.Text = "699000111";
+                var tab = Message.Create(tabla.EditingControl.Handle, 0x100, (IntPtr)Keys.Tab, IntPtr.Zero);
+                tabla.EditingControl.PreProcessMessage(ref tab);  // as the message loop gives the key to the cell's editor
+                Assert.Equal("1 - 1 (01)", Pantallas.Campo<Capa_Presentacion.Base.Pnl_Acciones>(grid, "panel").LblNumRegistros.Text);
+            }
         }
     }
 }

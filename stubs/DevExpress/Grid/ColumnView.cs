@@ -133,8 +133,8 @@ namespace DevExpress.XtraGrid.Views.Base
             var n = new List<int>();
             if (list != null)
             {
-                HashSet<DataRow> allowed = FilterByExpression();
                 var auto = Columns.Where(c => !string.IsNullOrEmpty(c.AutoFilterText)).ToList();
+                HashSet<DataRow> allowed = FilterByExpression(auto);
                 for (int i = 0; i < list.Count; i++)
                 {
                     if (allowed != null && list[i] is DataRowView drv && !allowed.Contains(drv.Row)) continue;
@@ -169,14 +169,18 @@ namespace DevExpress.XtraGrid.Views.Base
         static bool Matches(string text, string part)
             => CultureInfo.CurrentCulture.CompareInfo.IndexOf(text ?? "", part, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace) >= 0;
 
-        HashSet<DataRow> FilterByExpression()
+        /// <summary>The rows the filter lets through (null: all); SubstituteFilter is given the auto-filter row's conditions too, and
+        /// a criteria it substitutes stands for them (auto is then emptied).</summary>
+        HashSet<DataRow> FilterByExpression(List<GridColumn> auto)
         {
             var parts = new List<string>();
             if (activeFilterEnabled && filterString.Trim().Length > 0) parts.Add(filterString);
             parts.AddRange(Columns.Where(c => c.FilterInfo.FilterString.Length > 0).Select(c => c.FilterInfo.FilterString));
-            var e = new SubstituteFilterEventArgs(CriteriaOperator.Parse(string.Join(" AND ", parts.Select(p => "(" + p + ")"))));
+            string expr = string.Join(" AND ", parts.Select(p => "(" + p + ")"));
+            var given = CriteriaOperator.Parse(string.Join(" AND ", parts.Concat(auto.Select(c => "Contains([" + c.FieldName + "], '" + c.AutoFilterText.Replace("'", "''") + "')")).Select(p => "(" + p + ")")));
+            var e = new SubstituteFilterEventArgs(given);
             SubstituteFilter?.Invoke(this, e);
-            string expr = ReferenceEquals(e.Filter, null) ? "" : e.Filter.ToString();
+            if (!ReferenceEquals(e.Filter, given)) { auto.Clear(); expr = ReferenceEquals(e.Filter, null) ? "" : e.Filter.ToString(); }
             if (expr.Trim().Length == 0 || !(list is DataView dv)) return null;
             try
             {

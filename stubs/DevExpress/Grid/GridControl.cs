@@ -86,13 +86,7 @@ namespace DevExpress.XtraGrid
             };
             Grid.Scroll += (s, e) => CloseInplace(true);
             // the auto-filter row filters while the user types, a moment after the last key
-            filterTimer.Tick += (s, e) =>
-            {
-                filterTimer.Stop();
-                var cell = Grid.CurrentCell;
-                if (View != null && cell != null && IsFilterRow(cell.RowIndex) && Grid.EditingControl is TextBox t && Column(cell.ColumnIndex) is GridColumn c && c.AutoFilterText != t.Text)
-                    View.SetAutoFilterValue(c, t.Text, c.OptionsFilter.AutoFilterCondition);
-            };
+            filterTimer.Tick += (s, e) => FilterText();
             Grid.EditingControlShowing += (s, e) =>
             {
                 if (!(e.Control is TextBox t) || t.Tag == filterTimer) return;
@@ -166,6 +160,8 @@ namespace DevExpress.XtraGrid
             // Enter closes the editor or reaches the key handlers, and leaves the focused row where it is
             protected override bool ProcessDialogKey(Keys keyData)
             {
+                // Tab and Enter in the auto-filter row's editor reach the view's key handlers first, its text already in the filter
+                if (((keyData & Keys.KeyCode) == Keys.Tab || (keyData & Keys.KeyCode) == Keys.Enter) && owner.FilterText()) owner.View.RaiseKey(new KeyEventArgs(keyData));
                 if ((keyData & Keys.KeyCode) != Keys.Enter) return base.ProcessDialogKey(keyData);
                 if (IsCurrentCellInEditMode) EndEdit(); else if (!inKeyDown) owner.GridKeyDown(new KeyEventArgs(keyData));
                 return true;
@@ -185,6 +181,16 @@ namespace DevExpress.XtraGrid
                 try { a(); } finally { owner.syncing = was; }
                 if (!was && owner.View != null) owner.ShowFocus(owner.View);
             }
+        }
+
+        /// <summary>Puts the text typed in the auto-filter row's editor into the filter; false where that editor is not open.</summary>
+        bool FilterText()
+        {
+            filterTimer.Stop();
+            var cell = Grid.CurrentCell;
+            if (View == null || cell == null || !IsFilterRow(cell.RowIndex) || !(Grid.EditingControl is TextBox t) || !(Column(cell.ColumnIndex) is GridColumn c)) return false;
+            if (c.AutoFilterText != t.Text) View.SetAutoFilterValue(c, t.Text, c.OptionsFilter.AutoFilterCondition);
+            return true;
         }
 
         void GridKeyDown(KeyEventArgs e)
