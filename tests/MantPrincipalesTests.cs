@@ -595,13 +595,13 @@ namespace Tests
             Assert.Equal(1, conductor.Delete());
         }
 
-        static Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente FichaClienteEnContactos()
+        static Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente FichaCliente(string pestana)
         {
             if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.CLIENTES))
                 new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.CLIENTES }.Insert();
             var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente(Entorno.Cliente()));
             var pestanas = Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(ficha, "TabControl");
-            pestanas.SelectedTabPage = Pantallas.Campo<DevExpress.XtraTab.XtraTabPage>(ficha, "TabContactos");
+            pestanas.SelectedTabPage = Pantallas.Campo<DevExpress.XtraTab.XtraTabPage>(ficha, pestana);
             Pantallas.Pulsar(pestanas);
             Application.DoEvents();
             return ficha;
@@ -611,7 +611,7 @@ namespace Tests
         public void Cliente_LosBotonesDeContactosEstanEnSuPestana()
         {
             // a client's Frm_Cliente, tab Contactos: the new / change / delete contact buttons stand under its grid (they stood on the General tab)
-            using (var ficha = FichaClienteEnContactos())
+            using (var ficha = FichaCliente("TabContactos"))
                 Assert.All(new[] { "BtNuevoContacto", "BtModificarContacto", "BtEliminarContacto" }, b => Assert.True(Pantallas.Campo<Control>(ficha, b).Visible, b));
         }
 
@@ -621,13 +621,30 @@ namespace Tests
             // a client's Frm_Cliente, tab Contactos: the grid shows the contact's name, post, phone and mail under their captions (it showed every field of CLIENTE_CONTACTO by its name)
             Entorno.Sql("DELETE FROM CLIENTE_CONTACTO WHERE ID_COMPANY=@ID_COMPANY AND COD_CLIENTE=@P0", Entorno.Cliente());
             Assert.Equal(1, new ClienteContacto { COD_CLIENTE = Entorno.Cliente(), NOMBRE = "ANA PEREZ", CARGO = "GERENTE", TELEFONO_1 = "600111222", EMAIL = "ana@ejemplo.es" }.Insert());
-            using (var ficha = FichaClienteEnContactos())
+            using (var ficha = FichaCliente("TabContactos"))
             {
                 var tabla = Pantallas.Campo<DevExpress.XtraGrid.GridControl>(ficha, "GridContactos").Controls.OfType<DataGridView>().Single();
                 var visibles = tabla.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex);
                 Assert.Equal(new[] { "tNombre", "tCargo", "tTelefono", "tMail" }, visibles.Select(c => c.HeaderText));
                 Assert.Equal(new object[] { "ANA PEREZ", "GERENTE", "600111222", "ana@ejemplo.es" }, visibles.Select(c => tabla.Rows[0].Cells[c.Index].FormattedValue));
             }
+        }
+
+        [Fact]
+        public void Cliente_LasReferenciasYPlacasSeListanConSusTitulos()
+        {
+            // a client's Frm_Cliente, tab Varios: the references' and plates' grids show the description under its caption (they showed every field by its name)
+            Entorno.Sql("DELETE FROM CLIENTE_REFERENCIA WHERE ID_COMPANY=@ID_COMPANY AND COD_CLIENTE=@P0; DELETE FROM CLIENTE_PLACA WHERE ID_COMPANY=@ID_COMPANY AND COD_CLIENTE=@P0", Entorno.Cliente());
+            Assert.Equal(1, new ClienteReferencia { COD_CLIENTE = Entorno.Cliente(), DESCRIPCION = "PEDIDO 77" }.Insert());
+            Assert.Equal(1, new ClientePlaca { COD_CLIENTE = Entorno.Cliente(), DESCRIPCION = "EXCURSION" }.Insert());
+            using (var ficha = FichaCliente("TabVarios"))
+                foreach (var grid in new[] { Tuple.Create("GridReferencias", "tReferencia", "PEDIDO 77"), Tuple.Create("GridPlacas", "tNombre", "EXCURSION") })
+                {
+                    var tabla = Pantallas.Campo<DevExpress.XtraGrid.GridControl>(ficha, grid.Item1).Controls.OfType<DataGridView>().Single();
+                    var visible = tabla.Columns.Cast<DataGridViewColumn>().Single(c => c.Visible);
+                    Assert.Equal(grid.Item2, visible.HeaderText);
+                    Assert.Equal(grid.Item3, tabla.Rows[0].Cells[visible.Index].FormattedValue);
+                }
         }
     }
 }

@@ -256,6 +256,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
             BtBuscarGrupoRetenciones.Visible = false;
             TabEstadisticas.PageVisible = false;
             IniciarGridContactos();
+            IniciarGridsVarios();
         }
 
         private void Frm_Cliente_Load(object sender, EventArgs e)
@@ -465,6 +466,14 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
         }
 
         #region Varios: referencias y placas
+        private void IniciarGridsVarios()
+        {
+            Utilidades.AnadirColumna(gvReferencias, "COD_REFERENCIA", "", 0, 0, false);
+            Utilidades.AnadirColumna(gvReferencias, "DESCRIPCION", Utilidades.Traducir("tReferencia"), 0, 100);
+            Utilidades.AnadirColumna(gvPlacas, "COD_PLACA", "", 0, 0, false);
+            Utilidades.AnadirColumna(gvPlacas, "DESCRIPCION", Utilidades.Traducir("tNombre"), 0, 100);
+        }
+
         private void CargarDatosReferencia()
         {
             GridReferencias.DataSource = new ConsultaClienteReferencia().ConsultaGrid(_codCliente);
