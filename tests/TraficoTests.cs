@@ -638,5 +638,26 @@ namespace Tests
                 Assert.True(f.ClientRectangle.Contains(f.RectangleToClient(cliente.RectangleToScreen(cliente.ClientRectangle))));
             }
         }
+
+        [Fact]
+        public void Discrecional_LaHoraTecleadaSeMuestraConSusDosPuntosAlSalir()
+        {
+            // Frm_Discrecional (BtDiscrecional → tNuevo): an hour typed as the mask's digits, "0930", shows as 09:30 once the box is left
+            var permisos = new ConsultaUsuarioMantenimiento();
+            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO) == 1;
+            try
+            {
+                using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional()))
+                {
+                    var hora = Pantallas.Campo<DevExpress.XtraEditors.TimeEdit>(ficha, "TxtHoraSalida");
+                    hora.Focus();
+                    hora.MaskBox.Text = "0930";
+                    Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtDescripcion").Focus();
+                    Assert.Equal("09:30", hora.MaskBox.Text);
+                }
+            }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); }
+        }
+
     }
 }

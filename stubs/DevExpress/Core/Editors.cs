@@ -163,7 +163,6 @@ namespace DevExpress.XtraEditors
                 if (!box.ReadOnly && !Properties.Mask.Accepts(e.KeyChar, box.Text.Remove(box.SelectionStart, box.SelectionLength).Insert(box.SelectionStart, e.KeyChar.ToString()))) { e.Handled = true; if (Properties.Mask.BeepOnError) System.Media.SystemSounds.Beep.Play(); }
             };
             box.Enter += (s, e) => { if (EditValue == null && box.Text == Properties.NullText && box.Text != "") SetBoxText(""); };
-            box.Leave += (s, e) => { if (!ContainsFocus) RefreshDisplay(); };
         }
         protected virtual TextBox CreateBox() { return new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle }; }
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
@@ -194,6 +193,8 @@ namespace DevExpress.XtraEditors
             var t = TextFor(EditValue) ?? "";
             if (box.Text != t) SetBoxText(t);
         }
+        // the editor left (not its box for its own buttons) shows its value formatted: "0930" typed under HH:mm shows 09:30
+        protected override void OnLeave(EventArgs e) { RefreshDisplay(); base.OnLeave(e); }
         protected override void ApplyProperties()
         {
             var p = Properties;
