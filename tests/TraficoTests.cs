@@ -659,5 +659,17 @@ namespace Tests
             finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); }
         }
 
+        [Fact]
+        public void Dietario_ElTituloMuestraElDiaEntero()
+        {
+            // Frm_Dietario_Grid (BtDietario → the next day's button): the day's title, its longest month included, is not cut off before its year
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Dietario.Frm_Dietario_Grid(new DateTime(2026, 9, 29))))
+            {
+                Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(f, "BtMañana"));
+                var titulo = Pantallas.Campo<DevExpress.XtraEditors.LabelControl>(f, "LblFecha");
+                Assert.EndsWith("2026", titulo.Text);
+                Assert.True(titulo.Width >= System.Windows.Forms.TextRenderer.MeasureText(titulo.Text, titulo.Font, System.Drawing.Size.Empty, System.Windows.Forms.TextFormatFlags.NoPadding).Width);
+            }
+        }
     }
 }

@@ -505,7 +505,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             this.LblFecha.Appearance.Options.UseTextOptions = true;
             this.LblFecha.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
             this.LblFecha.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.LblFecha.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.LblFecha.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Horizontal;
             this.LblFecha.Location = new System.Drawing.Point(122, 9);
             this.LblFecha.Name = "LblFecha";
             this.LblFecha.Size = new System.Drawing.Size(238, 30);
