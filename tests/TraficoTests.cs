@@ -638,5 +638,38 @@ namespace Tests
                 Assert.True(f.ClientRectangle.Contains(f.RectangleToClient(cliente.RectangleToScreen(cliente.ClientRectangle))));
             }
         }
+
+        [Fact]
+        public void Discrecional_LaHoraTecleadaSeMuestraConSusDosPuntosAlSalir()
+        {
+            // Frm_Discrecional (BtDiscrecional → tNuevo): an hour typed as the mask's digits, "0930", shows as 09:30 once the box is left
+            var permisos = new ConsultaUsuarioMantenimiento();
+            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO) == 1;
+            try
+            {
+                using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional()))
+                {
+                    var hora = Pantallas.Campo<DevExpress.XtraEditors.TimeEdit>(ficha, "TxtHoraSalida");
+                    hora.Focus();
+                    hora.MaskBox.Text = "0930";
+                    Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtDescripcion").Focus();
+                    Assert.Equal("09:30", hora.MaskBox.Text);
+                }
+            }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); }
+        }
+
+        [Fact]
+        public void Dietario_ElTituloMuestraElDiaEntero()
+        {
+            // Frm_Dietario_Grid (BtDietario → the next day's button): the day's title, its longest month included, is not cut off before its year
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Dietario.Frm_Dietario_Grid(new DateTime(2026, 9, 29))))
+            {
+                Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(f, "BtMañana"));
+                var titulo = Pantallas.Campo<DevExpress.XtraEditors.LabelControl>(f, "LblFecha");
+                Assert.EndsWith("2026", titulo.Text);
+                Assert.True(titulo.Width >= System.Windows.Forms.TextRenderer.MeasureText(titulo.Text, titulo.Font, System.Drawing.Size.Empty, System.Windows.Forms.TextFormatFlags.NoPadding).Width);
+            }
+        }
     }
 }
