@@ -455,5 +455,17 @@ namespace Tests
             Application.RaiseIdle(EventArgs.Empty);  // the main window's message loop, waiting for the user
             Assert.Empty(Application.OpenForms.OfType<Capa_Presentacion.Frm_Wait>().Where(f => f.Visible).Except(antes));
         }
+
+        [Fact]
+        public void Touch_ElMenuMuestraEnteroSuBotonVolver()
+        {
+            // Frm_Touch_Menu: the driver's name over three rows of screens and Volver, each row about as tall as the others and within the window
+            using (var menu = Pantallas.Abrir(new Frm_Touch_Menu(Conductor("CONDUCTOR MENU"))))
+            {
+                Func<string, Control> boton = tag => menu.Controls[0].Controls.Cast<Control>().Single(c => (string)c.Tag == tag);
+                Assert.InRange(boton("tVolver").Height, boton("tCierreServicios").Height - 5, boton("tCierreServicios").Height + 5);
+                Assert.InRange(boton("tVolver").Bottom, 1, menu.Controls[0].ClientSize.Height);
+            }
+        }
     }
 }

@@ -15,7 +15,7 @@ namespace Capa_Presentacion.Touch
     {
         int CodConductor;
         Touch_BotonesTactiles Controlador;
-        TableLayoutPanel PnlBotones = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, RowCount = 4 };
+        TableLayoutPanel PnlBotones = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, RowCount = 5 };
 
         public Frm_Touch_Menu(int CodConductor)
         {
@@ -24,7 +24,7 @@ namespace Capa_Presentacion.Touch
             Tag = "tVolcanoTouch";
             Text = "tVolcanoTouch";
             for (int i = 0; i < 2; i++) PnlBotones.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
-            for (int i = 0; i < 4; i++) PnlBotones.RowStyles.Add(new RowStyle(SizeType.Percent, 25));
+            for (int i = 0; i < 5; i++) PnlBotones.RowStyles.Add(new RowStyle(SizeType.Percent, 20));
             LabelControl LblNombreConductor = new LabelControl { Text = new ConsultaConductor().CargarNombre(CodConductor).NOMBRE };
             LblNombreConductor.Appearance.Font = new Font("Segoe UI Light", 20F);
             PnlBotones.Controls.Add(LblNombreConductor);
