@@ -671,5 +671,23 @@ namespace Tests
                 Assert.True(titulo.Width >= System.Windows.Forms.TextRenderer.MeasureText(titulo.Text, titulo.Font, System.Drawing.Size.Empty, System.Windows.Forms.TextFormatFlags.NoPadding).Width);
             }
         }
+
+        [Fact]
+        public void Discrecional_LaFechaTecleadaSinBarrasTomaSuFecha()
+        {
+            // Frm_Discrecional (BtDiscrecional → tNuevo): a date box (short date, dd/MM/yyyy) takes the date typed as its digits, "15122026", as 15/12/2026
+            var permisos = new ConsultaUsuarioMantenimiento();
+            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO) == 1;
+            try
+            {
+                using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional()))
+                {
+                    var fecha = Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(ficha, "TxtFechaSalida");
+                    fecha.MaskBox.Text = "15122026";
+                    Assert.Equal(new DateTime(2026, 12, 15), fecha.EditValue);
+                }
+            }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); }
+        }
     }
 }

@@ -503,7 +503,9 @@ namespace DevExpress.XtraEditors
             if (!ReferenceEquals(v, text)) return v;
             if (text.Trim() == "") return null;
             var m = Properties.Mask.EditMask;
-            if (!string.IsNullOrEmpty(m) && DateTime.TryParseExact(text, m, CultureInfo.CurrentCulture, DateTimeStyles.None, out var d)) return d;
+            // the mask's separators are its own: "15122026" typed under dd/MM/yyyy (the short date, the mask "d" or none) is 15/12/2026
+            if (string.IsNullOrEmpty(m) || m == "d") m = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
+            if (DateTime.TryParseExact(text, new[] { m, m.Replace("/", "") }, CultureInfo.CurrentCulture, DateTimeStyles.None, out var d)) return d;
             return DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out d) ? d : EditValue;
         }
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
