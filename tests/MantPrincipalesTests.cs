@@ -646,5 +646,17 @@ namespace Tests
                     Assert.Equal(grid.Item3, tabla.Rows[0].Cells[visible.Index].FormattedValue);
                 }
         }
+
+        [Fact]
+        public void Cliente_CadaEtiquetaDeGeneralEstaJuntoASuCampo()
+        {
+            // a client's Frm_Cliente, tab General: the first box right of each label, on its row, is the one its name pairs with (LblNombre, TxtNombre; they stood one place off: beside "Nombre" was the post code)
+            using (var ficha = FichaCliente("TabGeneral"))
+            {
+                var controles = Pantallas.Campo<Control>(ficha, "TabGeneral").Controls.Cast<Control>().ToList();
+                foreach (var etiqueta in controles.Where(c => c.Name.StartsWith("Lbl")))
+                    Assert.Equal(etiqueta.Name.Substring(3), controles.Where(c => c.Top == etiqueta.Top && c.Left > etiqueta.Left).OrderBy(c => c.Left).Select(c => c.Name.Substring(3)).FirstOrDefault());
+            }
+        }
     }
 }
