@@ -343,6 +343,21 @@ namespace Tests
         }
 
         [Fact]
+        public void TouchRepostaje_SoloLosProveedoresVisiblesEnTouch()
+        {
+            // Frm_Touch_Repostaje, refuelling at a supplier (BtTipoExterno): only the suppliers marked visible on the touch screens (Frm_Proveedor's ChkVisibleEnTouch)
+            Entorno.Sql("DELETE FROM PROVEEDOR WHERE ID_COMPANY = @ID_COMPANY AND NOMBRE LIKE 'GASOLINERA %'");
+            foreach (bool visible in new[] { true, false })
+                Assert.Equal(1, new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = visible ? "GASOLINERA TACTIL" : "GASOLINERA OFICINA", VISIBLE_EN_TOUCH = visible }.Insert());
+            using (var f = Pantallas.Abrir(new Frm_Touch_Repostaje(Conductor("CONDUCTOR REPOSTAJE"))))
+            {
+                Pulsar(f, "BtTipoExterno");
+                var nombres = Control<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CboDepositoOProveedor").Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().Select(i => i.Description).ToList();
+                Assert.Equal(new[] { true, false }, new[] { nombres.Contains("GASOLINERA TACTIL"), nombres.Contains("GASOLINERA OFICINA") });
+            }
+        }
+
+        [Fact]
         public void TouchDietas_ElConductorAnotaSuDietaYLaLiquidadaNoSeBorra()
         {
             // Frm_Touch_CierreServiciosDetalle_DietasConcepto prices the concept by its unit price and saves the allowance pending validation;

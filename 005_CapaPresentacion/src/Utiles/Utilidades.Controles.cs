@@ -425,7 +425,7 @@ namespace Capa_Presentacion.Utiles
 
         public static void CargarComboProveedorTOUCH(ImageComboBoxEdit combo, object imagenes, int indiceImagen, int valor)
         {
-            CargarComboTabla(combo, imagenes, indiceImagen, new ConsultaProveedor().ConsultaGridProveedor(new Dictionary<string, object>()), "COD_PROVEEDOR", "NOMBRE", valor.ToString());
+            CargarComboTabla(combo, imagenes, indiceImagen, new ConsultaProveedor().ConsultaProveedoresTOUCH(), "COD_PROVEEDOR", "NOMBRE", valor.ToString());
         }
 
         public static void CargarComboUsuarios(ImageComboBoxEdit combo, object imagenes, int indiceImagen, int valor)
