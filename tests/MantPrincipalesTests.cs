@@ -650,12 +650,14 @@ namespace Tests
         [Fact]
         public void Cliente_CadaEtiquetaDeGeneralEstaJuntoASuCampo()
         {
-            // a client's Frm_Cliente, tab General: the first box right of each label, on its row, is the one its name pairs with (LblNombre, TxtNombre; they stood one place off: beside "Nombre" was the post code)
-            using (var ficha = FichaCliente("TabGeneral"))
+            // a client's Frm_Cliente, tabs General, Envio and Facturacion: the first box right of each label, on its row, is the one its name pairs with (LblNombre, TxtNombre; they stood one place off: beside "Nombre" was the post code)
+            foreach (var pestana in new[] { "TabGeneral", "TabEnvio", "TabFacturacion" })
+            using (var ficha = FichaCliente(pestana))
             {
-                var controles = Pantallas.Campo<Control>(ficha, "TabGeneral").Controls.Cast<Control>().ToList();
+                var controles = Pantallas.Campo<Control>(ficha, pestana).Controls.Cast<Control>().ToList();
+                Func<Control, string> nombre = c => c.Name.Substring(3).Replace("Cod", "").Replace("Dias", "Dia").TrimEnd('1'); // LblTarifa's box is TxtCodTarifa, LblDiasPago's the first day's TxtDiaPago1
                 foreach (var etiqueta in controles.Where(c => c.Name.StartsWith("Lbl")))
-                    Assert.Equal(etiqueta.Name.Substring(3), controles.Where(c => c.Top == etiqueta.Top && c.Left > etiqueta.Left).OrderBy(c => c.Left).Select(c => c.Name.Substring(3)).FirstOrDefault());
+                    Assert.Equal(nombre(etiqueta), controles.Where(c => c.Top == etiqueta.Top && c.Left > etiqueta.Left).OrderBy(c => c.Left).Select(nombre).FirstOrDefault());
             }
         }
     }
