@@ -616,34 +616,21 @@ namespace Tests
         }
 
         [Fact]
-        public void Cliente_LosContactosSeListanConSusTitulos()
+        public void Cliente_LasRejillasDeContactosReferenciasYPlacasSeListanConSusTitulos()
         {
-            // a client's Frm_Cliente, tab Contactos: the grid shows the contact's name, post, phone and mail under their captions (it showed every field of CLIENTE_CONTACTO by its name)
-            Entorno.Sql("DELETE FROM CLIENTE_CONTACTO WHERE ID_COMPANY=@ID_COMPANY AND COD_CLIENTE=@P0", Entorno.Cliente());
+            // a client's Frm_Cliente, tabs Contactos and Varios: each grid shows its fields under their captions (they showed every field of their tables by its name)
+            Entorno.Sql("DELETE FROM CLIENTE_CONTACTO WHERE ID_COMPANY=@ID_COMPANY AND COD_CLIENTE=@P0; DELETE FROM CLIENTE_REFERENCIA WHERE ID_COMPANY=@ID_COMPANY AND COD_CLIENTE=@P0; DELETE FROM CLIENTE_PLACA WHERE ID_COMPANY=@ID_COMPANY AND COD_CLIENTE=@P0", Entorno.Cliente());
             Assert.Equal(1, new ClienteContacto { COD_CLIENTE = Entorno.Cliente(), NOMBRE = "ANA PEREZ", CARGO = "GERENTE", TELEFONO_1 = "600111222", EMAIL = "ana@ejemplo.es" }.Insert());
-            using (var ficha = FichaCliente("TabContactos"))
-            {
-                var tabla = Pantallas.Campo<DevExpress.XtraGrid.GridControl>(ficha, "GridContactos").Controls.OfType<DataGridView>().Single();
-                var visibles = tabla.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex);
-                Assert.Equal(new[] { "tNombre", "tCargo", "tTelefono", "tMail" }, visibles.Select(c => c.HeaderText));
-                Assert.Equal(new object[] { "ANA PEREZ", "GERENTE", "600111222", "ana@ejemplo.es" }, visibles.Select(c => tabla.Rows[0].Cells[c.Index].FormattedValue));
-            }
-        }
-
-        [Fact]
-        public void Cliente_LasReferenciasYPlacasSeListanConSusTitulos()
-        {
-            // a client's Frm_Cliente, tab Varios: the references' and plates' grids show the description under its caption (they showed every field by its name)
-            Entorno.Sql("DELETE FROM CLIENTE_REFERENCIA WHERE ID_COMPANY=@ID_COMPANY AND COD_CLIENTE=@P0; DELETE FROM CLIENTE_PLACA WHERE ID_COMPANY=@ID_COMPANY AND COD_CLIENTE=@P0", Entorno.Cliente());
             Assert.Equal(1, new ClienteReferencia { COD_CLIENTE = Entorno.Cliente(), DESCRIPCION = "PEDIDO 77" }.Insert());
             Assert.Equal(1, new ClientePlaca { COD_CLIENTE = Entorno.Cliente(), DESCRIPCION = "EXCURSION" }.Insert());
-            using (var ficha = FichaCliente("TabVarios"))
-                foreach (var grid in new[] { Tuple.Create("GridReferencias", "tReferencia", "PEDIDO 77"), Tuple.Create("GridPlacas", "tNombre", "EXCURSION") })
+            foreach (var grid in new[] { Tuple.Create("TabContactos", "GridContactos", new[] { "tNombre", "tCargo", "tTelefono", "tMail" }, new object[] { "ANA PEREZ", "GERENTE", "600111222", "ana@ejemplo.es" }),
+                Tuple.Create("TabVarios", "GridReferencias", new[] { "tReferencia" }, new object[] { "PEDIDO 77" }), Tuple.Create("TabVarios", "GridPlacas", new[] { "tNombre" }, new object[] { "EXCURSION" }) })
+                using (var ficha = FichaCliente(grid.Item1))
                 {
-                    var tabla = Pantallas.Campo<DevExpress.XtraGrid.GridControl>(ficha, grid.Item1).Controls.OfType<DataGridView>().Single();
-                    var visible = tabla.Columns.Cast<DataGridViewColumn>().Single(c => c.Visible);
-                    Assert.Equal(grid.Item2, visible.HeaderText);
-                    Assert.Equal(grid.Item3, tabla.Rows[0].Cells[visible.Index].FormattedValue);
+                    var tabla = Pantallas.Campo<DevExpress.XtraGrid.GridControl>(ficha, grid.Item2).Controls.OfType<DataGridView>().Single();
+                    var visibles = tabla.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex);
+                    Assert.Equal(grid.Item3, visibles.Select(c => c.HeaderText));
+                    Assert.Equal(grid.Item4, visibles.Select(c => tabla.Rows[0].Cells[c.Index].FormattedValue));
                 }
         }
 
