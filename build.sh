@@ -67,6 +67,12 @@ start)
     "Globals.sqlConnAuth = new System.Data.SqlClient.SqlConnection(\"Data Source=127.0.0.1,${SQLSERVER_PORT:-1433};Initial Catalog=Volcano_Auth;User ID=sa;Password=sa\");" \
     'GestionArchivos.CrearContenedor(100, new ConsultaAuth().RecuperaServidorAlmacenamiento(100).Rows[0]["CAD_CONN"].ToString());' \
     | MONO_PATH=$bin csharp -r:$bin/Capa_Negocio.dll -r:System.Data >> stubs/azurite/azurite.log 2>&1
+  # The mail server stand-in (stubs/maildev) on 127.0.0.1:${SMTP_PORT:-2525}, the demo company's mail account (database/seed.sql,
+  # port 2525), keeping each message it receives as a .eml file in stubs/maildev/mail/
+  [ -d stubs/maildev/node_modules ] || (cd stubs/maildev && npm ci --no-audit --no-fund --loglevel=error)
+  node stubs/maildev/node_modules/maildev/dist/bin/maildev.js --ip 127.0.0.1 --smtp "${SMTP_PORT:-2525}" --disable-web \
+    --mail-directory stubs/maildev/mail --incoming-user demo@example.com --incoming-pass demo > stubs/maildev/maildev.log 2>&1 &
+  smtppid=$!
   cfgport="${CONFIGSERVER_PORT:-8780}"
   # HTTPS addresses reach it through the proxy as CONNECT; it answers the web portal's (Globals.UrlBaseVirtualOffice) in TLS with
   # a certificate made here, which the program trusts from a Mono user store of this run's own (XDG_CONFIG_HOME, filled by cert-sync)
@@ -86,7 +92,7 @@ start)
   # under the Spanish culture of its users' machines (dd/MM/yyyy dates, CONFIG.sAppDateFormat): Mono takes it from LANG
   LANG=es_ES.UTF-8 http_proxy="http://127.0.0.1:$cfgport" XDG_CONFIG_HOME="$tls" ${run[@]+"${run[@]}"} mono "$exe" "${@:2}"
   rc=$?
-  kill $cfgpid $azpid 2>/dev/null
+  kill $cfgpid $azpid $smtppid 2>/dev/null
   rm -rf "$tls"
   exit $rc
   ;;

@@ -81,6 +81,11 @@ VALUES (100, 1, 'Transportes Demo S.L.', 'B00000000', 'DEMO', 'Calle Mayor 1', '
     1, 'A', 1, 6, 1, YEAR(GETDATE()));
 INSERT INTO EMPRESA_SERIE_FACTURA (ID_COMPANY, COD_EMPRESA, EJERCICIO, SERIE_AGRUPA, DESCRIPCION, SERIE_ABONO, VALOR_A, VALOR_B, VALOR_A_COL, VALOR_B_COL)
 VALUES (100, 1, YEAR(GETDATE()), 1, 'A', 'R', 0, 0, 0, 0);
+-- The company's mail account, shared by its users (no COD_USUARIO): the mail server stand-in that ./build.sh start runs on
+-- 127.0.0.1:2525 (stubs/maildev), user demo@example.com, password demo encrypted as the company form (Frm_Empresa_ConfigMail)
+-- stores it, with the program's own Capa_Negocio.Crypt.Encrypt and Globals.CryptPass.
+INSERT INTO EMPRESA_CONFIG_MAIL (ID_COMPANY, COD_EMPRESA, ID_REGISTRO, DESCRIPCION, SERVIDOR_SALIDA, NOMBRE, CORREO, USUARIO, CONTRASENA, USAR_OUTLOOK, DIRECCION_ENVIO_COPIA, FIRMA, PUERTO, ENABLE_SSL)
+VALUES (100, 1, 1, 'Correo 127.0.0.1:2525', '127.0.0.1', 'Transportes Demo S.L.', 'demo@example.com', 'demo@example.com', 'JtD0x2xL8k1hqBhVVSo2HQ==', 0, '', '', 2525, 0);
 -- Password as ConsultaUsuario.Login checks it: CONTRA = HASHBYTES('SHA1', @CONTRA) with @CONTRA a varchar.
 INSERT INTO USUARIO (ID_COMPANY, COD_USUARIO, USUARIO, NOMBRE, CONTRA, TIPO, USUARIO_DESHABILITADO, MAIL_VALIDADO, ALERTAS, MAIL,
     PERMITIR_ELIMINAR, ANULAR_FACTURA, USUARIO_TRAFICO, CUADRO_MANDO, USUARIO_TALLER, ELIMINAR_SERVICIOS, VEHICULOS_VISIBLES_DIETARIO,

@@ -58,6 +58,48 @@ namespace Tests
         }
 
         [Fact]
+        public void Usuario_NuevoRecibeLaClavePorCorreoYLaValida()
+        {
+            // the demo company of database/seed.sql, a user made in the users' screen; its first login's dialog (Frm_Usuario_ValidarEmail) mails the key
+            // through the company's account to the mail server stand-in, as ./build.sh start runs it (stubs/maildev, npm ci there)
+            string buzon = Path.Combine(Path.GetTempPath(), "buzon" + Guid.NewGuid().ToString("N")), puerto = Environment.GetEnvironmentVariable("SMTP_PORT") ?? "2525";
+            var servidor = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("node", "\"" + Path.Combine(Globals.DirectorioInstalacion, "../../../stubs/maildev/node_modules/maildev/dist/bin/maildev.js")
+                + "\" --ip 127.0.0.1 --smtp " + puerto + " --disable-web --silent --mail-directory \"" + buzon + "\" --incoming-user demo@example.com --incoming-pass demo") { UseShellExecute = false });
+            int company = Globals.ID_COMPANY, logueado = Globals.LoggedUserID;
+            Globals.ID_COMPANY = 100;
+            var usuario = new Usuario { COD_USUARIO = new ConsultaUsuario().RecuperaId() + 1, USUARIO = "NUEVO_MAIL", CONTRA = "nuevo", NOMBRE = "NUEVO", TIPO = "N", MAIL = "nuevo@example.com" };
+            try
+            {
+                Assert.Equal(1, usuario.Insert());
+                Globals.LoggedUserID = usuario.COD_USUARIO;
+                for (int i = 0; i < 100; i++)
+                    try { new System.Net.Sockets.TcpClient("127.0.0.1", int.Parse(puerto)).Close(); break; }
+                    catch (System.Net.Sockets.SocketException) { System.Threading.Thread.Sleep(100); }
+                using (var validar = Abrir(new Capa_Presentacion.Modulos.Usuarios.Frm_Usuario_ValidarEmail(usuario.COD_USUARIO)))
+                {
+                    var botones = validar.Controls[0].Controls.OfType<SimpleButton>().ToList();
+                    string aviso = null;
+                    Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(botones[0]), m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
+                    Assert.Equal("tEnviado", aviso);
+                    string correo = File.ReadAllText(Directory.GetFiles(buzon, "*.eml").Single());
+                    Assert.Contains("To: nuevo@example.com", correo);
+                    Campo<TextEdit>(validar, "TxtClave").Text = System.Text.RegularExpressions.Regex.Match(correo, @": (\d{6})").Groups[1].Value;
+                    Pantallas.Pulsar(botones[1]);
+                    Assert.Equal(DialogResult.OK, validar.DialogResult);
+                    Assert.True(Capa_Presentacion.Utiles.Utilidades.UsuarioTieneEmailValidado());
+                }
+            }
+            finally
+            {
+                usuario.Delete();
+                Globals.ID_COMPANY = company;
+                Globals.LoggedUserID = logueado;
+                servidor.Kill();
+                if (Directory.Exists(buzon)) Directory.Delete(buzon, true);
+            }
+        }
+
+        [Fact]
         public void Login_RechazaEmpresaDesconocidaContrasenaErroneaYUsuarioDeshabilitado()
         {
             var login = new Login();
