@@ -349,6 +349,18 @@ namespace Tests
         }
 
         [Fact]
+        public void EnRuta_LosBotonesSeVenEnLaFicha()
+        {
+            // Frm_EnRuta (tEnRuta → tNuevo): tAceptar, tCancelar and each tab's tAnadir/tModificar/tEliminar lie inside the dialog
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Compass.Frm_EnRuta()))
+            {
+                var tabs = Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(ficha, "Tabs");
+                var botones = ficha.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Concat(tabs.TabPages.SelectMany(p => p.Controls.OfType<DevExpress.XtraEditors.SimpleButton>()));
+                Assert.All(botones, b => Assert.True(ficha.RectangleToScreen(ficha.ClientRectangle).Contains(b.RectangleToScreen(b.ClientRectangle)) && b.Parent.ClientRectangle.Contains(b.Bounds), b.Text));
+            }
+        }
+
+        [Fact]
         public void PuntualidadParadas_PasoDelVehiculoPorCadaParada()
         {
             // Frm_PuntualidadParadas_Masivo (BtPasoPorParada): for each day's service of the chosen routes, when its vehicle passed each stop
