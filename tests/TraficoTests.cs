@@ -672,6 +672,24 @@ namespace Tests
         }
 
         [Fact]
+        public void Discrecional_ElCartelDietarioNoTapaLosImportes()
+        {
+            // Frm_Discrecional (BtDiscrecional → tNuevo): the partner billing's tBaseImponible and tIVA and their boxes lie in their tab, not under the tImprimirCartelDietario check box
+            var permisos = new ConsultaUsuarioMantenimiento();
+            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO) == 1;
+            try
+            {
+                using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional()))
+                {
+                    var pagina = Pantallas.Campo<System.Windows.Forms.Control>(ficha, "TabFacturacionColaborador");
+                    foreach (var c in new[] { "labelControl33", "TxtBaseImponibleColaborador", "labelControl28", "TxtTotalIvaColaborador" }.Select(n => Pantallas.Campo<System.Windows.Forms.Control>(ficha, n)))
+                        Assert.True(c.Parent == pagina && pagina.ClientRectangle.Contains(c.Bounds), c.Name);
+                }
+            }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); }
+        }
+
+        [Fact]
         public void Dietario_ElTituloMuestraElDiaEntero()
         {
             // Frm_Dietario_Grid (BtDietario → the next day's button): the day's title, its longest month included, is not cut off before its year

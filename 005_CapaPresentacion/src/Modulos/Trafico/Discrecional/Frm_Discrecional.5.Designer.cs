@@ -32,7 +32,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 this.TxtEstado, this.TxtFechaLlegada, this.TxtFechaSalida, this.TxtGrupo, this.TxtHoraLlegada, this.TxtHoraPresentacion,
                 this.TxtHoraSalida, this.TxtKms, this.TxtNumExpediente, this.TxtNumPlazas, this.TxtPlaca, this.TxtReferencia,
                 this.TxtResponsable, this.TxtVuelo, this.labelControl1, this.labelControl15, this.labelControl2, this.labelControl25,
-                this.labelControl26, this.labelControl27, this.labelControl28, this.labelControl29, this.labelControl3, this.labelControl33,
+                this.labelControl27, this.labelControl29, this.labelControl3,
                 this.labelControl4, this.labelControl5, this.labelControl6, this.labelControl8, this.labelControl9, this.panel1,
                 this.panel2, this.panel3, this.panel4, this.pictureEdit7 });
 
@@ -193,9 +193,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
             // TabFacturacionColaborador: the partner's billing lines and its pro forma invoice.
             this.TabFacturacionColaborador.Tag = this.TabFacturacionColaborador.Text = "tFacturacionColaboradores";
+            this.TabFacturacionColaborador.Size = new Size(1136, 270);
             Hijos(this.TabFacturacionColaborador, this.GridFacturacionColaborador, this.GridFacturacionColaboradorTotales, this.BtEliminarImporteFacturacionColaborador,
                 this.BtModificarImporteFacturacionColaborador, this.BtNuevoImporteFacturacionColaborador, this.TxtBaseImponibleColaborador, this.TxtTotalIvaColaborador,
-                this.TxtTotalColaborador, this.LblFacturaPro, this.TxtFacturaPro, this.BtVisualizarFacturaPro, this.ImgFacturaPro, this.pictureEdit17, this.pictureEdit18);
+                this.TxtTotalColaborador, this.labelControl33, this.labelControl28, this.labelControl26, this.LblFacturaPro, this.TxtFacturaPro, this.BtVisualizarFacturaPro, this.ImgFacturaPro, this.pictureEdit17, this.pictureEdit18);
             Rejilla(this.GridFacturacionColaboradorTotales, this.gvFacturacionColaboradorTotales, 710, 30, 420, 110);
             Pos(this.LblFacturaPro, "tFactura", 910, 8, 0, 0);
             Pos(this.TxtFacturaPro, null, 960, 5, 120, 20);
