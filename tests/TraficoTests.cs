@@ -349,6 +349,18 @@ namespace Tests
         }
 
         [Fact]
+        public void EnRuta_LosBotonesSeVenEnLaFicha()
+        {
+            // Frm_EnRuta (tEnRuta → tNuevo): tAceptar, tCancelar and each tab's tAnadir/tModificar/tEliminar lie inside the dialog
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Compass.Frm_EnRuta()))
+            {
+                var tabs = Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(ficha, "Tabs");
+                var botones = ficha.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Concat(tabs.TabPages.SelectMany(p => p.Controls.OfType<DevExpress.XtraEditors.SimpleButton>()));
+                Assert.All(botones, b => Assert.True(ficha.RectangleToScreen(ficha.ClientRectangle).Contains(b.RectangleToScreen(b.ClientRectangle)) && b.Parent.ClientRectangle.Contains(b.Bounds), b.Text));
+            }
+        }
+
+        [Fact]
         public void PuntualidadParadas_PasoDelVehiculoPorCadaParada()
         {
             // Frm_PuntualidadParadas_Masivo (BtPasoPorParada): for each day's service of the chosen routes, when its vehicle passed each stop
@@ -654,6 +666,24 @@ namespace Tests
                     hora.MaskBox.Text = "0930";
                     Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtDescripcion").Focus();
                     Assert.Equal("09:30", hora.MaskBox.Text);
+                }
+            }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); }
+        }
+
+        [Fact]
+        public void Discrecional_ElCartelDietarioNoTapaLosImportes()
+        {
+            // Frm_Discrecional (BtDiscrecional → tNuevo): the partner billing's tBaseImponible and tIVA and their boxes lie in their tab, not under the tImprimirCartelDietario check box
+            var permisos = new ConsultaUsuarioMantenimiento();
+            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO) == 1;
+            try
+            {
+                using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional()))
+                {
+                    var pagina = Pantallas.Campo<System.Windows.Forms.Control>(ficha, "TabFacturacionColaborador");
+                    foreach (var c in new[] { "labelControl33", "TxtBaseImponibleColaborador", "labelControl28", "TxtTotalIvaColaborador" }.Select(n => Pantallas.Campo<System.Windows.Forms.Control>(ficha, n)))
+                        Assert.True(c.Parent == pagina && pagina.ClientRectangle.Contains(c.Bounds), c.Name);
                 }
             }
             finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); }
