@@ -171,6 +171,57 @@ namespace Tests
             Assert.Equal("A", asistente.ESTADO);
         }
 
+        /// <summary>The program's template (Resources) with the rows below its header, saved in the tests' folder.</summary>
+        static string DePlantilla(string plantilla, params object[][] filas)
+        {
+            Directory.CreateDirectory(Carpeta);
+            string ruta = Path.Combine(Carpeta, plantilla);
+            using (var libro = new ClosedXML.Excel.XLWorkbook(Path.Combine(Globals.DirectorioInstalacion, "Resources", plantilla)))
+            {
+                for (int f = 0; f < filas.Length; f++)
+                    for (int c = 0; c < filas[f].Length; c++) libro.Worksheet(1).Cell(f + 2, c + 1).Value = ClosedXML.Excel.XLCellValue.FromObject(filas[f][c]);
+                libro.SaveAs(ruta);
+            }
+            return ruta;
+        }
+
+        [Fact]
+        public void LosClientesSeImportanDeSuPlantillaExcel()
+        {
+            // Frm_Configuraciones (BtImportarCliente): the rows are saved once Excel is released (Marshal.FinalReleaseComObject)
+            int cod = new ConsultaCliente().RecuperaId() + 1;
+            string ruta = DePlantilla("clientes_plantilla_ok.xlsx", new object[] { cod, "11111111H", "CLIENTE EXCEL UNO" }, new object[] { cod + 1, "22222222J", "CLIENTE EXCEL DOS" });
+            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.Sistema.Frm_Configuraciones()))
+            {
+                Pantallas.Campo<Control>(pantalla, "TxtRutaCliente").Text = ruta;
+                Dialogos(f => null, () => Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtImportarCliente")));
+            }
+            Assert.Equal("CLIENTE EXCEL UNO", new ConsultaCliente().CargarFicha(cod).NOMBRE);
+            Assert.Equal("CLIENTE EXCEL DOS", new ConsultaCliente().CargarFicha(cod + 1).NOMBRE);
+        }
+
+        [Fact]
+        public void LosServiciosSeImportanDeSuPlantillaExcel()
+        {
+            // Frm_Importacion_Volcano (Excel): the workbook chosen is read, Excel released, and its services saved with the client given
+            if (!new ConsultaServicioTipo().Existe("EXCEL")) Assert.Equal(1, new ServicioTipo { COD_SERVICIO_TIPO = "EXCEL", DESCRIPCION = "DE EXCEL" }.Insert());
+            string dia = DateTime.Today.ToString("dd/MM/yyyy"), marca = "EXCEL " + DateTime.Now.Ticks;
+            string ruta = DePlantilla("Importacion_Servicios_Volcano.xlsx", new object[] { marca + " A", "R1", dia, "08:00", dia, "08:30", dia, "12:00", 20, "EXCEL" },
+                new object[] { marca + " B", "R2", dia, "16:00", dia, "16:30", dia, "19:00", 30, "EXCEL" });
+            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.ImportacionServicios.Frm_Importacion_Volcano()))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.CheckEdit>(pantalla, "ChkXLS").Checked = true;
+                Dialogos(f => f is Capa_Presentacion.UserControls.Uc_MessageBox ? null : ElegirArchivo(f, ruta), () => Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtImportar")));
+                Pantallas.Campo<Control>(pantalla, "TxtCodCliente").Text = Entorno.Cliente().ToString();
+                Pantallas.Campo<Control>(pantalla, "TxtCodTipoServicio").Text = "EXCEL";
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(pantalla, "CboTipoServicioParte").SelectedIndex = 0;
+                var hasta = DateTime.Now.AddSeconds(30);
+                Dialogos(f => null, () => { Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtAceptar")); while (!pantalla.IsDisposed && DateTime.Now < hasta) Application.DoEvents(); });
+            }
+            Assert.Equal(new[] { marca + " A", marca + " B" }, new ConsultaServicioDiscrecional().ConsultaGrid().Rows.Cast<DataRow>()
+                .Select(r => Convert.ToString(r["DESCRIPCION"])).Where(d => d.StartsWith(marca)).OrderBy(d => d));
+        }
+
         [Fact]
         public void LasNominasDeUnPdfSeSeparanPorElNifDeCadaConductor()
         {

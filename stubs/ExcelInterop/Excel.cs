@@ -3,14 +3,50 @@
 // calls: Workbooks.Open, Worksheets[n], UsedRange, Rows.Count, Cells[row, column], Value2, Text.
 using System;
 using System.Linq;
+using System.Runtime.InteropServices;
 using ClosedXML.Excel;
 
 namespace Microsoft.Office.Interop.Excel
 {
     public enum XlPlatform { xlMacintosh = 1, xlWindows = 2, xlMSDOS = 3 }
 
-    public class Application
+    [ComImport, Guid("a9402478-c469-401d-b421-8879ab7de162")]
+    public class ObjetoComImportado { }
+
+    // The objects the program hands to Marshal.(Final)ReleaseComObject are COM objects for Mono: their class derives from
+    // a [ComImport] class and its static constructor calls Registrar, so that `new` takes their IUnknown from Crear.
+    // Each object gets its own IUnknown, made here: QueryInterface answers E_NOINTERFACE, AddRef and Release count nothing.
+    // (Mono prints once that it can't resolve the [ComImport] class's constructor; it needs none.)
+    public class ObjetoCom : ObjetoComImportado
     {
+        private delegate int QueryInterface(IntPtr yo, ref Guid iid, out IntPtr interfaz);
+        private delegate int Referencia(IntPtr yo);
+
+        private static readonly QueryInterface consulta = (IntPtr yo, ref Guid iid, out IntPtr interfaz) => { interfaz = IntPtr.Zero; return unchecked((int)0x80004002); };
+        private static readonly Referencia referencia = yo => 1;
+        private static readonly IntPtr vtabla = Marshal.AllocHGlobal(3 * IntPtr.Size);
+
+        static ObjetoCom()
+        {
+            Marshal.WriteIntPtr(vtabla, 0, Marshal.GetFunctionPointerForDelegate(consulta));
+            Marshal.WriteIntPtr(vtabla, IntPtr.Size, Marshal.GetFunctionPointerForDelegate(referencia));
+            Marshal.WriteIntPtr(vtabla, 2 * IntPtr.Size, Marshal.GetFunctionPointerForDelegate(referencia));
+        }
+
+        protected static void Registrar() => ExtensibleClassFactory.RegisterObjectCreationCallback(Crear);
+
+        private static IntPtr Crear(IntPtr agregado)
+        {
+            IntPtr unknown = Marshal.AllocHGlobal(IntPtr.Size);
+            Marshal.WriteIntPtr(unknown, vtabla);
+            return unknown;
+        }
+    }
+
+    public class Application : ObjetoCom
+    {
+        static Application() { Registrar(); }
+
         public Workbooks Workbooks { get; } = new Workbooks();
 
         public void Quit()
@@ -39,10 +75,13 @@ namespace Microsoft.Office.Interop.Excel
         void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null);
     }
 
-    public class Workbook : _Workbook
+    public class Workbook : ObjetoCom, _Workbook
     {
+        static Workbook() { Registrar(); }
+
         private readonly Workbooks coleccion;
-        internal XLWorkbook Libro;
+        // A property: another object's fields can't be read through a COM object.
+        internal XLWorkbook Libro { get; private set; }
 
         internal Workbook(Workbooks coleccion, XLWorkbook libro)
         {
@@ -73,8 +112,10 @@ namespace Microsoft.Office.Interop.Excel
             new Worksheet(index is string nombre ? libro.Libro.Worksheet(nombre) : libro.Libro.Worksheet(Convert.ToInt32(index)));
     }
 
-    public class Worksheet
+    public class Worksheet : ObjetoCom
     {
+        static Worksheet() { Registrar(); }
+
         private readonly IXLWorksheet hoja;
 
         internal Worksheet(IXLWorksheet hoja) { this.hoja = hoja; }
@@ -93,8 +134,10 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Range
+    public class Range : ObjetoCom
     {
+        static Range() { Registrar(); }
+
         private readonly IXLWorksheet hoja;
         private readonly int fila, columna, ultimaFila, ultimaColumna;
 
