@@ -252,3 +252,10 @@ GO
 INSERT INTO GALLANEX_VALORES_FIJOS (TIPO, VALOR, DESCRIPCION_ES, DESCRIPCION_GB, ORDENA, ID_REGISTRO, DATOS) VALUES
     ('TIPO_ALTA_DEMANDA', 'A', N'Alta demanda', 'High demand', 1, 101, '255,0,0');
 GO
+-- The template companies that registering a company with "¿Copiar datos demo?" copies from (Frm_Auth: España 10001,
+-- Francia 30004, U.S.A. 20010; the training companies 10001): the demo company's data, copied by the program's own procedure.
+DECLARE @OK BIT;
+EXEC CLONAR_DATOS_DEMO 100, 10001, @OK OUTPUT;
+EXEC CLONAR_DATOS_DEMO 100, 30004, @OK OUTPUT;
+EXEC CLONAR_DATOS_DEMO 100, 20010, @OK OUTPUT;
+GO

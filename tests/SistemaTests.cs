@@ -668,6 +668,38 @@ namespace Tests
         }
 
         [Fact]
+        public void AltaCompany_ConDatosDemoTomaLosDeLaPlantillaDeEspana()
+        {
+            // Frm_Auth (BtAltaCompany) with "¿Copiar datos demo?" and its first template (España, 10001), which database/seed.sql holds
+            Globals.ID_COMPANY = 9999;
+            try
+            {
+                using (var f = Abrir(new Capa_Presentacion.Administracion.Frm_Auth()))
+                {
+                    Campo<TextEdit>(f, "TxtIdCompany").Text = "7705";
+                    Campo<TextEdit>(f, "TxtCodEmp").Text = "NUEVA7705";
+                    Campo<TextEdit>(f, "TxtPais").Text = "ESP";
+                    Campo<DateEdit>(f, "TxtFechaExp").DateTime = DateTime.Today.AddYears(1);
+                    Campo<ImageComboBoxEdit>(f, "CboServidor").EditValue = Entorno.ID_COMPANY;
+                    Campo<ImageComboBoxEdit>(f, "CboServidorAPI").EditValue = 1;
+                    Campo<TextEdit>(f, "TxtNumeroFlota").Text = "10";
+                    Campo<TextEdit>(f, "TxtURLGoogleMap").Text = "-";
+                    Campo<CheckEdit>(f, "ChkCopiarDatosDemo").Checked = true;
+                    Pulsar(f, "BtAceptar");
+                }
+                Globals.ID_COMPANY = 7705;
+                Assert.Equal("Transportes Demo S.L.", new ConsultaEmpresa().CargarFicha(1).NOMBRE);
+                Globals.ID_COMPANY = 9999;
+                Assert.True(new Capa_Negocio.Administracion.Company { ID_COMPANY = 7705 }.Delete());
+            }
+            finally
+            {
+                Globals.ID_COMPANY = Entorno.ID_COMPANY;
+                Autorizacion("DELETE FROM AUTH_TABLAS_STOREDS_READONLY WHERE ID_COMPANY=7705; DELETE FROM CONFIG WHERE ID_COMPANY=7705; DELETE FROM AUTH WHERE ID_COMPANY=7705");
+            }
+        }
+
+        [Fact]
         public void MisFacturas_LaFacturaDeLaFacturacionNoEstaEnLaOficinaVirtual()
         {
             // an invoice of the program's invoicing (Facturacion) as Frm_MisFacturas reads it at its provider: FACTURA_EN_OV through Convert.ToBoolean
