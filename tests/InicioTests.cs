@@ -309,6 +309,22 @@ namespace Tests
             Assert.DoesNotContain("%NOMBRE_EMPRESA%", html);
         }
 
+        [Fact]
+        public void ElDocumentoGDPREnPdfLlevaLaFirmaComoImagen()
+        {
+            // the GDPR document saved as PDF (Frm_Report's BtPdf, through the HiQPdf stand-in): %FIRMA% is the signature image
+            // (Reports/Impresiones/img/firma_responsable.png), not its path as text
+            ServidorDeConfiguracion();
+            string pdf = Path.Combine(Path.GetTempPath(), "gdpr" + Guid.NewGuid().ToString("N") + ".pdf");
+            using (var informe = new Capa_Presentacion.Reports.Frm_Report(new Capa_Presentacion.Reports.Impresion().GDPR(Globals.Empresa_Activa)))
+                informe.GetType().GetMethod("GenerarPdf", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(informe, new object[] { pdf });
+            using (var documento = UglyToad.PdfPig.PdfDocument.Open(pdf))
+            {
+                Assert.DoesNotContain("firma_responsable", documento.GetPage(1).Text);
+                Assert.Equal(200, documento.GetPage(1).GetImages().Single().WidthInSamples);  // the placeholder (200×80), not the missing image's mark
+            }
+        }
+
         /// <summary>Each statistics item of the main window opens Frm_Estadisticas on its own node; clicked again, it brings its own forward.</summary>
         [Fact]
         public void CadaBotonDeEstadisticasAbreLasSuyas()

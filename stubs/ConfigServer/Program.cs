@@ -4,8 +4,8 @@
 // program reaches it through the http_proxy variable (Mono's WebClient honours it): the proxy request
 // for that path is answered here, any other with 404. It also stands in for the same server's news page
 // (DYNVAR url_popups, read when the main window opens): this server holds no news, so it answers "0"; its data
-// protection text (DYNVAR url_GDPR_volcano: plain text with the placeholders the program fills in with the company's
-// data) and its training videos' and version changes' pages (url_videos_formacion, url_changelog: a plain page).
+// protection document (DYNVAR url_GDPR_volcano: HTML with the placeholders the program fills in with the company's
+// data and its signature image) and its training videos' and version changes' pages (url_videos_formacion, url_changelog: a plain page).
 // And for the company web service (DYNVAR url_API, Capa_Negocio.API: a form POST told apart by OP, answered
 // in JSON): ENVIAR_EMAIL writes the e-mail here instead of sending it and answers {"estado":"ok"}; any other
 // POST (AZURE_SAS_CREATE: this server holds no storage key to sign a link with; the program's error reports) {"estado":"error"}.
@@ -83,7 +83,7 @@ namespace ConfigServerStandIn
                     {
                         case "/aconn/authconn.php": texto = cifrada; break;
                         case "/popups.php": texto = "0"; break;
-                        case "/gdpr.php": texto = Gdpr; break;
+                        case "/gdpr.php": tipo = "text/html"; texto = Gdpr; break;
                         case "/formacion.php": tipo = "text/html"; texto = "<html><body><h1>Vídeos de formación</h1></body></html>"; break;
                         case "/changelog.php": tipo = "text/html"; texto = "<html><body><h1>Cambios de versión</h1></body></html>"; break;
                         case "/app/tools/fallo_bd_update.php": texto = "OK"; break;
@@ -96,12 +96,13 @@ namespace ConfigServerStandIn
             }
         }
 
-        // The data protection (GDPR) document's text (DYNVAR url_GDPR_volcano): the program fills in the company, the day and the signature.
-        const string Gdpr = "PROTECCIÓN DE DATOS DE CARÁCTER PERSONAL\n"
-            + "%NOMBRE_EMPRESA%, con NIF %NIF_EMPRESA%, es responsable del tratamiento de los datos personales que gestiona con este programa, "
-            + "conforme al Reglamento (UE) 2016/679 (RGPD) y a la Ley Orgánica 3/2018.\n"
-            + "Fecha: %DIA_HOY%\n"
-            + "Firma del responsable: %FIRMA%\n";
+        // The data protection (GDPR) document (DYNVAR url_GDPR_volcano), HTML the print sets in its page: the program fills in the company, the day and
+        // the signature image's path.
+        const string Gdpr = "<h3>PROTECCIÓN DE DATOS DE CARÁCTER PERSONAL</h3>\n"
+            + "<p>%NOMBRE_EMPRESA%, con NIF %NIF_EMPRESA%, es responsable del tratamiento de los datos personales que gestiona con este programa, "
+            + "conforme al Reglamento (UE) 2016/679 (RGPD) y a la Ley Orgánica 3/2018.</p>\n"
+            + "<p>Fecha: %DIA_HOY%</p>\n"
+            + "<p>Firma del responsable:<br /><img src=\"%FIRMA%\" alt=\"\" /></p>\n";
 
         static void Responder(Stream stream, string estado, string tipo, string texto)
         {
