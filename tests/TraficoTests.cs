@@ -672,6 +672,29 @@ namespace Tests
         }
 
         [Fact]
+        public void Discrecional_LaHoraTecleadaSobreLaDelCampoLaSustituye()
+        {
+            // Frm_Discrecional (BtDiscrecional → tNuevo): "09:30" typed in tHoraSalida's 00:00, clicked after its end, overwrites the mask's positions and is the hour it saves
+            var permisos = new ConsultaUsuarioMantenimiento();
+            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO) == 1;
+            try
+            {
+                using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional()))
+                {
+                    var hora = Pantallas.Campo<DevExpress.XtraEditors.TimeEdit>(ficha, "TxtHoraSalida");
+                    hora.Focus();
+                    hora.MaskBox.Select(hora.MaskBox.TextLength, 0);
+                    foreach (char tecla in "09:30")
+                        typeof(System.Windows.Forms.Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(hora.MaskBox, new object[] { System.Windows.Forms.Message.Create(hora.MaskBox.Handle, 0x0102, (IntPtr)tecla, IntPtr.Zero) });
+                    Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtDescripcion").Focus();
+                    Assert.Equal(new TimeSpan(9, 30, 0), hora.Time.TimeOfDay);
+                }
+            }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); }
+        }
+
+        [Fact]
         public void Discrecional_ElCartelDietarioNoTapaLosImportes()
         {
             // Frm_Discrecional (BtDiscrecional → tNuevo): the partner billing's tBaseImponible and tIVA and their boxes lie in their tab, not under the tImprimirCartelDietario check box

@@ -598,7 +598,17 @@ namespace DevExpress.XtraEditors
     {
         public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTimeEdit(); }
-        public TimeEdit() { EditValue = DateTime.Today; }
+        public TimeEdit()
+        {
+            EditValue = DateTime.Today;
+            // as the real masked box, a key typed in a whole time overwrites the mask's next position, passing over its separators; after its end (a click beyond it), from its first one
+            box.KeyPress += (s, e) =>
+            {
+                if (e.Handled || box.ReadOnly || char.IsControl(e.KeyChar) || !DateTime.TryParseExact(box.Text, Properties.Mask.EditMask, CultureInfo.CurrentCulture, DateTimeStyles.None, out _)) return;
+                int p = box.SelectionStart < box.Text.Length ? box.SelectionStart : 0;
+                box.Select(char.IsDigit(e.KeyChar) && !char.IsDigit(box.Text[p]) ? p + 1 : p, 1);
+            };
+        }
         public DateTime Time
         {
             get => EditValue is DateTime d ? d : EditValue is TimeSpan t ? DateTime.Today.Add(t) : DateTime.MinValue;
