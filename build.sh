@@ -34,7 +34,7 @@ test)
   disp=$(mktemp)
   Xvfb -displayfd 3 -screen 0 1366x768x24 -nolisten tcp 3>"$disp" >/dev/null 2>&1 &
   xvfb=$!
-  for _ in $(seq 100); do [ -s "$disp" ] && break; sleep 0.1; done
+  for _ in $(seq 600); do [ -s "$disp" ] && break; sleep 0.1; done
   LANG=es_ES.UTF-8 DISPLAY=":$(cat "$disp")" mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/bin/results.xml "${@:2}" | tee tests/bin/results.txt
   rc=${PIPESTATUS[0]}
   kill $xvfb; rm -f "$disp"
