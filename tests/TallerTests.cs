@@ -203,6 +203,20 @@ namespace Tests
             Assert.Empty(delDia(dia.AddDays(2)));
         }
 
+        [Fact]
+        public void DietarioTaller_LaFechaSeTecleaEntera()
+        {
+            // Frm_Taller_Dietario (tTaller → BtTallerDietario): "11/12/2026" typed in the day box; "11/1" on the way is a date, whose load shows the wait box, and the rest goes on into the day box
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Taller.Frm_Taller_Dietario()))
+            {
+                var dia = Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtDiaDietario");
+                dia.MaskBox.Focus();
+                dia.MaskBox.SelectAll();
+                foreach (char c in "11/12/2026") if (dia.MaskBox.Focused) dia.MaskBox.SelectedText = c.ToString();  // the keys go where the focus is
+                Assert.Equal(new DateTime(2026, 12, 11), dia.EditValue);
+            }
+        }
+
         /// <summary>BtPedidos → an order: its window takes in the add-article button and the price column, as the controls are scaled to the font.</summary>
         [Fact]
         public void Pedido_LaFichaMuestraEnteraLaPestanaDeArticulos()

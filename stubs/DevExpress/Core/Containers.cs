@@ -245,7 +245,8 @@ namespace DevExpress.XtraWaitForm
 {
     public class WaitForm : XtraForm
     {
-        public WaitForm() { FormBorderStyle = FormBorderStyle.None; StartPosition = FormStartPosition.CenterParent; ShowInTaskbar = false; }
+        // takes no focus, as the library's (shown from a thread of its own): what is typed goes on into the control that had it
+        public WaitForm() { FormBorderStyle = FormBorderStyle.None; StartPosition = FormStartPosition.CenterParent; ShowInTaskbar = false; Enabled = false; }
         public virtual void SetCaption(string caption) { Text = caption; }
         public virtual void SetDescription(string description) { }
     }
