@@ -176,6 +176,23 @@ namespace Tests
         }
 
         [Fact]
+        public void Asistente_LaPestanaPulsadaMuestraSuPagina()
+        {
+            // Frm_Asistente (tAsistentes, an assistant): its Shown calls TabInfo.Show(); the first tab clicked then shows its own page, not tInformacion's
+            var asistente = new Asistente { NOMBRE = "MONITORA", NIF = "12345678Z", ESTADO = "A" };
+            Assert.Equal(1, asistente.Insert());
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.ASISTENTE))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.ASISTENTE }.Insert();
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Frm_Asistente(asistente.COD_ASISTENTE)))
+            {
+                var tabs = Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(f, "TabControl");
+                tabs.SelectedTabPage = Pantallas.Campo<DevExpress.XtraTab.XtraTabPage>(f, "tabRutasAsignadas");
+                Assert.Same(tabs.SelectedTabPage, tabs.GetChildAtPoint(new System.Drawing.Point(tabs.DisplayRectangle.X + 5, tabs.DisplayRectangle.Y + 5), System.Windows.Forms.GetChildAtPointSkip.Invisible));
+            }
+            Assert.Equal(1, asistente.Delete());
+        }
+
+        [Fact]
         public void DepositoDeGasoil() => Entorno.Mantenimiento(new DepositoGasoil { COD_DEPOSITO_GASOIL = new ConsultaDepositoGasoil().RecuperaId() + 1, DESCRIPCION = "DEPOSITO COCHERAS" },
             "COD_DEPOSITO_GASOIL", () => new ConsultaDepositoGasoil().CargarGrid(), "DESCRIPCION", "DEPOSITO NAVE", k => new ConsultaDepositoGasoil().CargarFicha((int)k));
 

@@ -42,6 +42,8 @@ namespace DevExpress.XtraTab
         }
         public bool PageEnabled { get => enabled; set { enabled = value; Enabled = value; } }
         public XtraTabControl TabControl => OwnerControl;
+        // Show() on a page other than the selected one leaves it hidden: the tab control shows its selected page
+        protected override void SetVisibleCore(bool value) { base.SetVisibleCore(value && !(Parent is TabControl t && t.SelectedIndex >= 0 && t.SelectedIndex != t.TabPages.IndexOf(this))); }
     }
 
     public class XtraTabPageCollection : System.Collections.ObjectModel.Collection<XtraTabPage>
