@@ -299,6 +299,24 @@ namespace Tests
         }
 
         [Fact]
+        public void LaValidacionDelCorreoSeAbreTrasCerrarseOtroNavegador()
+        {
+            // Frm_Main_Shown asks a user whose mail is not validated for it (Frm_Usuario_ValidarEmail, modal); a browser released meanwhile
+            // (a closed print preview) left under Mono the main window's changelog browser without its engine: the dialog's disabling refreshed it and failed
+            ServidorDeConfiguracion();
+            Entorno.Sql("UPDATE USUARIO SET MAIL_VALIDADO=0 WHERE ID_COMPANY=@ID_COMPANY AND COD_USUARIO=@P0", Globals.LoggedUserID);
+            try
+            {
+                using (var principal = new Frm_Main())
+                {
+                    new Capa_Presentacion.Reports.Frm_Report(string.Empty).Dispose();
+                    Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.Modulos.Usuarios.Frm_Usuario_ValidarEmail>(() => Pantallas.Abrir(principal)));
+                }
+            }
+            finally { Entorno.Sql("UPDATE USUARIO SET MAIL_VALIDADO=1 WHERE ID_COMPANY=@ID_COMPANY AND COD_USUARIO=@P0", Globals.LoggedUserID); }
+        }
+
+        [Fact]
         public void ElDocumentoGDPRLlevaLosDatosDeLaEmpresa()
         {
             // the gallery's PROTECCION_DATOS_GDPR (BtDocumentosVolcano): Impresion.GDPR downloads the text from DYNVAR url_GDPR_volcano

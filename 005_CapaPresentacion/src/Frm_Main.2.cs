@@ -26,6 +26,9 @@ namespace Capa_Presentacion
         {
             InitializeComponent();
             Utilidades.AplicarIdiomaFormulario(this);
+            // The changelog browser takes its engine now: under Mono a browser released meanwhile
+            // leaves one not yet used without it (the start's dialogs refresh it).
+            wbChangelog.Navigate("about:blank");
 
             if (LogIn.Default.BARRA_COLAPSADA)
                 ribbonControl.Minimized = true;
