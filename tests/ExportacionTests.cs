@@ -203,7 +203,7 @@ namespace Tests
         [Fact]
         public void LosServiciosSeImportanDeSuPlantillaExcel()
         {
-            // Frm_Importacion_Volcano (Excel): the workbook chosen is read, Excel released, and its services saved with the client given
+            // Frm_Importacion_Volcano (Excel): the workbook chosen is read, Excel released, and its services saved with the client given behind a wait box that closes
             if (!new ConsultaServicioTipo().Existe("EXCEL")) Assert.Equal(1, new ServicioTipo { COD_SERVICIO_TIPO = "EXCEL", DESCRIPCION = "DE EXCEL" }.Insert());
             string dia = DateTime.Today.ToString("dd/MM/yyyy"), marca = "EXCEL " + DateTime.Now.Ticks;
             string ruta = DePlantilla("Importacion_Servicios_Volcano.xlsx", new object[] { marca + " A", "R1", dia, "08:00", dia, "08:30", dia, "12:00", 20, "EXCEL" },
@@ -216,7 +216,9 @@ namespace Tests
                 Pantallas.Campo<Control>(pantalla, "TxtCodTipoServicio").Text = "EXCEL";
                 Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(pantalla, "CboTipoServicioParte").SelectedIndex = 0;
                 var hasta = DateTime.Now.AddSeconds(30);
-                Dialogos(f => null, () => { Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtAceptar")); while (!pantalla.IsDisposed && DateTime.Now < hasta) Application.DoEvents(); });
+                var esperas = new HashSet<Form>();  // the "tCargando" boxes, its worker's too; the main window's loop raises Idle while it waits
+                Dialogos(f => null, () => { Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtAceptar")); while (!pantalla.IsDisposed && DateTime.Now < hasta) { Application.DoEvents(); esperas.UnionWith(Application.OpenForms.OfType<Capa_Presentacion.Frm_Wait>()); Application.RaiseIdle(EventArgs.Empty); } });
+                Assert.DoesNotContain(esperas, f => f.Visible);
             }
             Assert.Equal(new[] { marca + " A", marca + " B" }, new ConsultaServicioDiscrecional().ConsultaGrid().Rows.Cast<DataRow>()
                 .Select(r => Convert.ToString(r["DESCRIPCION"])).Where(d => d.StartsWith(marca)).OrderBy(d => d));

@@ -273,7 +273,8 @@ namespace DevExpress.XtraSplashScreen
         public SplashScreen() { FormBorderStyle = FormBorderStyle.None; StartPosition = FormStartPosition.CenterScreen; ShowInTaskbar = false; }
     }
 
-    // shows the wait or splash form of the given type as a top window of the calling thread and closes it on request
+    // shows the wait or splash form of the given type as a top window of its parent's thread (the last opened window's for a
+    // worker thread's call with no parent, as the library runs it on a thread of its own whatever thread asks) and closes it there on request
     public class SplashScreenManager : Component
     {
         readonly Form parent;
@@ -289,6 +290,8 @@ namespace DevExpress.XtraSplashScreen
 
         static Form Open(Type t, Form owner)
         {
+            var ui = owner ?? (Application.OpenForms.Count > 0 ? Application.OpenForms[Application.OpenForms.Count - 1] : null);
+            if (ui != null && ui.InvokeRequired) return (Form)ui.Invoke(new Func<Form>(() => Open(t, owner)));
             var f = (Form)Activator.CreateInstance(t);
             if (owner != null && !owner.IsDisposed && owner.IsHandleCreated) { f.StartPosition = FormStartPosition.CenterParent; f.Show(owner); }
             else f.Show();
@@ -297,7 +300,12 @@ namespace DevExpress.XtraSplashScreen
             return f;
         }
         public void ShowWaitForm() { if (IsSplashFormVisible) return; shown = Open(formType ?? typeof(DevExpress.XtraWaitForm.WaitForm), parent); Default = this; }
-        public void CloseWaitForm() { shown?.Close(); shown?.Dispose(); shown = null; if (Default == this) Default = null; }
+        public void CloseWaitForm()
+        {
+            var f = shown; shown = null; if (Default == this) Default = null;
+            if (f != null && f.InvokeRequired) f.BeginInvoke((Action)(() => { f.Close(); f.Dispose(); }));
+            else { f?.Close(); f?.Dispose(); }
+        }
         public void SetWaitFormCaption(string caption) { (shown as DevExpress.XtraWaitForm.WaitForm)?.SetCaption(caption); shown?.Refresh(); }
         public void SetWaitFormDescription(string description) { (shown as DevExpress.XtraWaitForm.WaitForm)?.SetDescription(description); shown?.Refresh(); }
         public static void ShowForm(Type type) { ShowForm(null, type, true, true, false); }
