@@ -438,6 +438,32 @@ namespace Tests
             Assert.Equal(1, ruta.Delete());
         }
 
+
+        [Fact]
+        public void RutaLargoRecorrido_LaRutaNuevaPideSuLineaYSeLista()
+        {
+            // Frm_RutaLineaRegular_Grid (BtRutaLargoRecorrido → tNuevo): Frm_Rutas asks for the route's line (a warning until it is given), which the grid lists it by
+            var linea = new ServRutaLineaRegular { COD_SERV_RUTA_LINEA_REGULAR = new ConsultaServRutaLineaRegular().RecuperaId() + 1, DESCRIPCION = "SORIA - LOGROÑO", ID_LINEA = "VAC-102" };
+            Assert.Equal(1, linea.Insert());
+            int cod = new ConsultaServicioRuta().RecuperaId() + 1;
+            using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_RutaLineaRegular_Grid()))
+            {
+                Pantallas.Dialogo<Capa_Presentacion.Modulos.Trafico.Regular.Frm_Rutas>(() => Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(Pantallas.Campo<object>(grid, "panel"), "BtCrear")), ficha =>
+                {
+                    Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCodigo").Text = cod.ToString();
+                    Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtDescripcion").Text = "SORIA 9:00";
+                    Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCliente").Text = Entorno.Cliente().ToString();
+                    Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(ficha, "TxtFechaFin").DateTime = DateTime.Today.AddMonths(6);
+                    Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(ficha, "CmbPeriodicidad").EditValue = "L";
+                    var aceptar = Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(ficha, "BtAceptar");
+                    if (Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(aceptar.PerformClick) == null) return;
+                    Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCodServRutaLineaRegular").Text = linea.COD_SERV_RUTA_LINEA_REGULAR.ToString();
+                    aceptar.PerformClick();
+                });
+                Assert.Contains(cod, Enumerable.Range(0, grid.gvConsulta.RowCount).Select(f => Convert.ToInt32(grid.gvConsulta.GetRowCellValue(f, "COD_SERV_RUTA"))));
+            }
+        }
+
         [Fact]
         public void ListadoAsistencia_SubidasDeCadaUsuarioEnSuParada()
         {

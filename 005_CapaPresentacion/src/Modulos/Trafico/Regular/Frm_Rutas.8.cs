@@ -86,8 +86,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             ChkVisibleEnVolcanoAsistencia.Visible = modulos.TieneAcceso(Capa_Negocio.Modulos.MODULO.VOLCANO_EN_RUTA, Globals.ID_COMPANY);
             CmbBase.Visible = labelControl70.Visible = modulos.TieneAcceso(Capa_Negocio.Modulos.MODULO.EXISTE_BASE, Globals.ID_COMPANY);
 
-            // A regular line is a route of its own kind: its line box only applies to plain routes.
-            LbLineaRegular.Visible = TxtCodServRutaLineaRegular.Visible = TxtDescRutaLineaRegular.Visible = BtLineaRegular.Visible = BtAnadirLineaRegular.Visible = !ES_LINEA;
+            // A regular line's route (opened from its grid) asks for its line, which lists it there; a plain route has none.
+            LbLineaRegular.Visible = TxtCodServRutaLineaRegular.Visible = TxtDescRutaLineaRegular.Visible = BtLineaRegular.Visible = BtAnadirLineaRegular.Visible = ES_LINEA;
 
             if (Estado == "UPDATE")
             {
@@ -223,7 +223,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         private void BtAceptar_Click(object sender, EventArgs e)
         {
             if (SoloLectura) return;
-            if (!ValidarFormularios.ValidarForm(this, new[] { TxtCodigo.Name, TxtDescripcion.Name, TxtFechaInicio.Name, TxtFechaFin.Name, CmbPeriodicidad.Name, CboEmpresa.Name })) return;
+            if (!ValidarFormularios.ValidarForm(this, new[] { TxtCodigo.Name, TxtDescripcion.Name, TxtFechaInicio.Name, TxtFechaFin.Name, CmbPeriodicidad.Name, CboEmpresa.Name, TxtCodServRutaLineaRegular.Name })) return;
             if (TxtFechaFin.Text.Length > 0 && TxtFechaFin.DateTime < TxtFechaInicio.DateTime)
             {
                 Uc_MessageBox.Alert("tError", "MFechaFinalEsMenorQueLaFechaDeInicio", Uc_MessageBox.Tipo.Error);
