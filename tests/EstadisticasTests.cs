@@ -34,6 +34,27 @@ namespace Tests
 
         static int Mes(DataTable dt, string clave, object valor, int mes) => Convert.ToInt32(dt.Rows.Cast<DataRow>().Single(r => r[clave].Equals(valor))[mes.ToString()]);
 
+
+        /// <summary>BtEstadisticasServicios → tPorConductor_MES: each row shows its driver's name beside the code.</summary>
+        [Fact]
+        public void ServiciosPorConductor_LaPantallaMuestraElNombreDelConductor()
+        {
+            var fecha = new DateTime(DateTime.Today.Year - 1, 4, 4);
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR CON NOMBRE", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            Assert.Equal(1, new ServicioDiscrecional { DESCRIPCION = "ESTADISTICA", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = conductor.COD_CONDUCTOR, ESTADO = "C", FECHA_SALIDA = fecha, HORA_SALIDA = fecha, FECHA_LLEGADA = fecha, HORA_LLEGADA = fecha }.Insert());
+            using (var frm = Pantallas.Abrir(new Capa_Presentacion.Modulos.Estadisticas.Frm_Estadisticas { UnicoNodoVisible = "NodoPadreServicios" }))
+            {
+                var arbol = Pantallas.Campo<System.Windows.Forms.TreeView>(frm, "TreeEstadisticas");
+                var anos = Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(frm, "CboEjercicios");
+                arbol.SelectedNode = arbol.Nodes[0].Nodes.Cast<System.Windows.Forms.TreeNode>().Single(n => (string)n.Tag == "SERVICIOS_CONDUCTOR");
+                anos.SelectedIndex = anos.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().ToList().FindIndex(i => Equals(i.Value, fecha.Year));
+                var vista = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gvDatos");
+                int fila = Enumerable.Range(0, vista.RowCount).Single(f => Equals(vista.GetRowCellValue(f, "COD_CONDUCTOR"), conductor.COD_CONDUCTOR));
+                Assert.Equal("CONDUCTOR CON NOMBRE", vista.GetRowCellValue(fila, vista.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Caption == "tConductor")));
+            }
+        }
+
         [Fact]
         public void Dietas_ImportePorConductorYMes()
         {

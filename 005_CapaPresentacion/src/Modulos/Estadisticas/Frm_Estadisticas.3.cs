@@ -319,7 +319,7 @@ namespace Capa_Presentacion.Modulos.Estadisticas
             gvDatos.Columns.Clear();
 
             Utilidades.AnadirColumna(gvDatos, "COD_CONDUCTOR", Utilidades.Traducir("tCodigo"), 10, 10);
-            Utilidades.AnadirColumna(gvDatos, "NOMBRE_CONDUCTOR", Utilidades.Traducir("tConductor"), 20, 10);
+            Utilidades.AnadirColumna(gvDatos, "NOMBRE", Utilidades.Traducir("tConductor"), 20, 10);
 
             Utilidades.AnadirColumna(gvDatos, "1", "1", 30, 10);
             Utilidades.AnadirColumna(gvDatos, "2", "2", 40, 10);
