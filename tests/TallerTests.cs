@@ -110,6 +110,25 @@ namespace Tests
             Assert.Equal(1, revision.Delete());
         }
 
+
+        [Fact]
+        public void AvisoDeRevisionPorKilometros_MuestraLosKilometrosQueFaltan()
+        {
+            // Frm_Alarmas_Revisiones (BtTallerAvisos): a revision of a plan by kilometres (Frm_TallerMantenimiento's INTERVALO_KMS) shows its due, current and remaining kilometres
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701KMS", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            Entorno.Sql("INSERT INTO VEHICULO_KILOMETRAJE (ID_COMPANY, COD_VEHICULO, FECHA_HORA, KMS) VALUES (@ID_COMPANY, @P0, @P1, 120500)", vehiculo.COD_VEHICULO, Dia);
+            var plan = new TallerMantenimiento { DESCRIPCION = "ACEITE", INTERVALO_KMS = true, INTERVALO_KMS_PRO = 30000 };
+            Assert.Equal(1, plan.Insert());
+            Assert.Equal(1, new VehiculoRevision { COD_VEHICULO = vehiculo.COD_VEHICULO, COD_TALLER_MANTENIMIENTO = plan.COD_TALLER_MANTENIMIENTO, KMS_REVISION = 121000, KMS_AVISO = 120000 }.Insert());
+            using (var frm = Pantallas.Abrir(new Capa_Presentacion.Modulos.Alarmas.Frm_Alarmas_Revisiones()))
+            {
+                var vista = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gvAlarmas");
+                int fila = Enumerable.Range(0, vista.RowCount).Single(f => Convert.ToInt32(vista.GetRowCellValue(f, "COD_VEHICULO")) == vehiculo.COD_VEHICULO);
+                Assert.Equal(new[] { "tKilometros", "121.000", "120500", "500" }, new[] { "INTERVALO_DISPLAY", "REVISION", "ACTUAL", "FALTAN" }.Select(c => Convert.ToString(vista.GetRowCellValue(fila, c))));
+            }
+        }
+
         [Fact]
         public void Pedido_AltaArticuloListadoYBaja()
         {
