@@ -442,6 +442,23 @@ namespace Tests
             Assert.Equal(("PRUEBAS", "09:00"), ((string)fila()["USUARIO"], (string)fila()["ENCUESTA_ENVIADA_HORA"]));
         }
 
+
+        [Fact]
+        public void Encuesta_EnvioListaLosServiciosConfirmadosDeUnPresupuesto()
+        {
+            // Frm_PresupuestoConfirmarServicios (Presupuesto.ConfirmarServicios) makes the service; Frm_Encuesta_Envio lists it on its arrival day to send the survey
+            var dia = new DateTime(2026, 10, 12);
+            var presupuesto = NuevoPresupuesto("P", "EXCURSION CONFIRMADA", dia);
+            int itinerario = new ConsultaPresupuestoServicio().ConsultaGrid(presupuesto.COD_PRESUPUESTO, "N").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["COD_SERVICIO"])).Single();
+            Assert.True(presupuesto.ConfirmarServicios(new List<int> { itinerario }));
+            using (var frm = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Encuestas.Frm_Encuesta_Envio()))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(frm, "TxtFecha").DateTime = dia;
+                var vista = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gvServicios");
+                Assert.Contains("EXCURSION EXCURSION CONFIRMADA", Enumerable.Range(0, vista.RowCount).Select(f => Convert.ToString(vista.GetRowCellValue(f, "DESCRIPCION"))));
+            }
+        }
+
         [Fact]
         public void Presupuesto_DescuentoSobreLosConceptosMarcados()
         {
