@@ -438,11 +438,10 @@ namespace Tests
             Assert.Equal(1, ruta.Delete());
         }
 
-
         [Fact]
-        public void RutaLargoRecorrido_LaRutaNuevaPideSuLineaYSeLista()
+        public void RutaLargoRecorrido_LaRutaNuevaLlevaSuLineaYSeLista()
         {
-            // Frm_RutaLineaRegular_Grid (BtRutaLargoRecorrido → tNuevo): Frm_Rutas asks for the route's line (a warning until it is given), which the grid lists it by
+            // Frm_RutaLineaRegular_Grid (BtRutaLargoRecorrido → tNuevo): Frm_Rutas shows the route's line box, which the grid lists it by
             var linea = new ServRutaLineaRegular { COD_SERV_RUTA_LINEA_REGULAR = new ConsultaServRutaLineaRegular().RecuperaId() + 1, DESCRIPCION = "SORIA - LOGROÑO", ID_LINEA = "VAC-102" };
             Assert.Equal(1, linea.Insert());
             int cod = new ConsultaServicioRuta().RecuperaId() + 1;
@@ -455,10 +454,10 @@ namespace Tests
                     Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCliente").Text = Entorno.Cliente().ToString();
                     Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(ficha, "TxtFechaFin").DateTime = DateTime.Today.AddMonths(6);
                     Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(ficha, "CmbPeriodicidad").EditValue = "L";
-                    var aceptar = Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(ficha, "BtAceptar");
-                    if (Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(aceptar.PerformClick) == null) return;
-                    Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCodServRutaLineaRegular").Text = linea.COD_SERV_RUTA_LINEA_REGULAR.ToString();
-                    aceptar.PerformClick();
+                    var caja = Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCodServRutaLineaRegular");
+                    if (!caja.Visible) return;
+                    caja.Text = linea.COD_SERV_RUTA_LINEA_REGULAR.ToString();
+                    Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(ficha, "BtAceptar").PerformClick();
                 });
                 Assert.Contains(cod, Enumerable.Range(0, grid.gvConsulta.RowCount).Select(f => Convert.ToInt32(grid.gvConsulta.GetRowCellValue(f, "COD_SERV_RUTA"))));
             }

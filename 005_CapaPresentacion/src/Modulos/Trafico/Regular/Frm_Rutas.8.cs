@@ -223,7 +223,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         private void BtAceptar_Click(object sender, EventArgs e)
         {
             if (SoloLectura) return;
-            if (!ValidarFormularios.ValidarForm(this, new[] { TxtCodigo.Name, TxtDescripcion.Name, TxtFechaInicio.Name, TxtFechaFin.Name, CmbPeriodicidad.Name, CboEmpresa.Name, TxtCodServRutaLineaRegular.Name })) return;
+            if (!ValidarFormularios.ValidarForm(this, new[] { TxtCodigo.Name, TxtDescripcion.Name, TxtFechaInicio.Name, TxtFechaFin.Name, CmbPeriodicidad.Name, CboEmpresa.Name })) return;
             if (TxtFechaFin.Text.Length > 0 && TxtFechaFin.DateTime < TxtFechaInicio.DateTime)
             {
                 Uc_MessageBox.Alert("tError", "MFechaFinalEsMenorQueLaFechaDeInicio", Uc_MessageBox.Tipo.Error);
