@@ -473,6 +473,9 @@ namespace Tests
                 });
                 Assert.Contains(cod, Enumerable.Range(0, grid.gvConsulta.RowCount).Select(f => Convert.ToInt32(grid.gvConsulta.GetRowCellValue(f, "COD_SERV_RUTA"))));
             }
+            // opened again (tModificar), the route shows its line
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_Rutas(cod)))
+                Assert.True(Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCodServRutaLineaRegular").Visible);
         }
 
         [Fact]

@@ -86,9 +86,6 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             ChkVisibleEnVolcanoAsistencia.Visible = modulos.TieneAcceso(Capa_Negocio.Modulos.MODULO.VOLCANO_EN_RUTA, Globals.ID_COMPANY);
             CmbBase.Visible = labelControl70.Visible = modulos.TieneAcceso(Capa_Negocio.Modulos.MODULO.EXISTE_BASE, Globals.ID_COMPANY);
 
-            // A regular line's route (opened from its grid) asks for its line, which lists it there; a plain route has none.
-            LbLineaRegular.Visible = TxtCodServRutaLineaRegular.Visible = TxtDescRutaLineaRegular.Visible = BtLineaRegular.Visible = BtAnadirLineaRegular.Visible = ES_LINEA;
-
             if (Estado == "UPDATE")
             {
                 CargarDatos();
@@ -103,6 +100,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 foreach (DevExpress.XtraTab.XtraTabPage pagina in TabControl.TabPages)
                     pagina.PageEnabled = pagina == tabParadasRuta || pagina == tabObservaciones;
             }
+
+            // A regular line's route (new from its grid, or stored with its line) shows its line, which lists it there; a plain route has none.
+            LbLineaRegular.Visible = TxtCodServRutaLineaRegular.Visible = TxtDescRutaLineaRegular.Visible = BtLineaRegular.Visible = BtAnadirLineaRegular.Visible = ES_LINEA;
 
             if (CodActividadPrecarga != -1)
                 TabControl.SelectedTabPage = TabActividad;
@@ -198,6 +198,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             PonerCodigo(TxtCodAgregacion, ruta.COD_SERV_AGREGACION, TxtCodAgregacion_Leave);
             if (ruta.COD_SERV_RUTA_LINEA_REGULAR > 0 && new ConsultaServRutaLineaRegular().Existe(ruta.COD_SERV_RUTA_LINEA_REGULAR))
             {
+                ES_LINEA = true;
                 TxtCodServRutaLineaRegular.Text = ruta.COD_SERV_RUTA_LINEA_REGULAR.ToString();
                 TxtDescRutaLineaRegular.Text = new ConsultaServRutaLineaRegular().CargarFicha(ruta.COD_SERV_RUTA_LINEA_REGULAR).DESCRIPCION;
             }
