@@ -355,8 +355,13 @@ namespace Tests
             using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Compass.Frm_EnRuta()))
             {
                 var tabs = Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(ficha, "Tabs");
-                var botones = ficha.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Concat(tabs.TabPages.SelectMany(p => p.Controls.OfType<DevExpress.XtraEditors.SimpleButton>()));
-                Assert.All(botones, b => Assert.True(ficha.RectangleToScreen(ficha.ClientRectangle).Contains(b.RectangleToScreen(b.ClientRectangle)) && b.Parent.ClientRectangle.Contains(b.Bounds), b.Text));
+                foreach (var pagina in tabs.TabPages)
+                {
+                    tabs.SelectedTabPage = pagina; // as its tab is clicked: a page not selected is not shown
+                    System.Windows.Forms.Application.DoEvents();
+                    var botones = ficha.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Concat(pagina.Controls.OfType<DevExpress.XtraEditors.SimpleButton>());
+                    Assert.All(botones, b => Assert.True(ficha.RectangleToScreen(ficha.ClientRectangle).Contains(b.RectangleToScreen(b.ClientRectangle)) && b.Parent.ClientRectangle.Contains(b.Bounds), b.Text));
+                }
             }
         }
 
