@@ -217,7 +217,7 @@ namespace Tests
                 Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(pantalla, "CboTipoServicioParte").SelectedIndex = 0;
                 var hasta = DateTime.Now.AddSeconds(30);
                 var esperas = new HashSet<Form>();  // the "tCargando" boxes, its worker's too; the main window's loop raises Idle while it waits
-                Dialogos(f => null, () => { Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtAceptar")); while (!pantalla.IsDisposed && DateTime.Now < hasta) { Application.DoEvents(); esperas.UnionWith(Application.OpenForms.OfType<Capa_Presentacion.Frm_Wait>()); Application.RaiseIdle(EventArgs.Empty); } });
+                Dialogos(f => null, () => { Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtAceptar")); while ((!pantalla.IsDisposed || esperas.Any(f => f.Visible)) && DateTime.Now < hasta) { Application.DoEvents(); esperas.UnionWith(Application.OpenForms.OfType<Capa_Presentacion.Frm_Wait>()); Application.RaiseIdle(EventArgs.Empty); } });
                 Assert.DoesNotContain(esperas, f => f.Visible);
             }
             Assert.Equal(new[] { marca + " A", marca + " B" }, new ConsultaServicioDiscrecional().ConsultaGrid().Rows.Cast<DataRow>()
