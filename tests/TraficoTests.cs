@@ -351,17 +351,13 @@ namespace Tests
         [Fact]
         public void EnRuta_LosBotonesSeVenEnLaFicha()
         {
-            // Frm_EnRuta (tEnRuta → tNuevo): tAceptar, tCancelar and each tab's tAnadir/tModificar/tEliminar lie inside the dialog
+            // Frm_EnRuta (tEnRuta → tNuevo): tAceptar, tCancelar and each tab's tAnadir/tModificar/tEliminar lie inside their parent and the dialog
             using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Compass.Frm_EnRuta()))
             {
                 var tabs = Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(ficha, "Tabs");
-                foreach (var pagina in tabs.TabPages)
-                {
-                    tabs.SelectedTabPage = pagina; // as its tab is clicked: a page not selected is not shown
-                    System.Windows.Forms.Application.DoEvents();
-                    var botones = ficha.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Concat(pagina.Controls.OfType<DevExpress.XtraEditors.SimpleButton>());
-                    Assert.All(botones, b => Assert.True(ficha.RectangleToScreen(ficha.ClientRectangle).Contains(b.RectangleToScreen(b.ClientRectangle)) && b.Parent.ClientRectangle.Contains(b.Bounds), b.Text));
-                }
+                var botones = ficha.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Concat(tabs.TabPages.SelectMany(p => p.Controls.OfType<DevExpress.XtraEditors.SimpleButton>()));
+                Func<System.Windows.Forms.Control, System.Drawing.Rectangle> enFicha = c => { var r = c.Bounds; for (var p = c.Parent; p != ficha; p = p.Parent) r.Offset(p.Location); return r; };
+                Assert.All(botones, b => Assert.True(b.Parent.ClientRectangle.Contains(b.Bounds) && ficha.ClientRectangle.Contains(enFicha(b)), b.Text));
             }
         }
 
