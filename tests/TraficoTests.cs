@@ -722,19 +722,31 @@ namespace Tests
         [Fact]
         public void Discrecional_ElCartelDietarioNoTapaLosImportes()
         {
-            // Frm_Discrecional (BtDiscrecional → tNuevo): the partner billing's tBaseImponible and tIVA and their boxes lie in their tab, not under the tImprimirCartelDietario check box
+            // Frm_Discrecional (BtDiscrecional → a stored service), each tab opened in turn: no visible control covers another on its parent or is cut off by the parent's edge
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "PESTANAS", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = Dia, HORA_SALIDA = Dia, FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia };
+            Assert.Equal(1, servicio.Insert());
             var permisos = new ConsultaUsuarioMantenimiento();
             bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO) == 1;
             try
             {
-                using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional()))
+                using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional(servicio.COD_SERV_DISCRE, "A")))
                 {
-                    var pagina = Pantallas.Campo<System.Windows.Forms.Control>(ficha, "TabFacturacionColaborador");
-                    foreach (var c in new[] { "labelControl33", "TxtBaseImponibleColaborador", "labelControl28", "TxtTotalIvaColaborador" }.Select(n => Pantallas.Campo<System.Windows.Forms.Control>(ficha, n)))
-                        Assert.True(c.Parent == pagina && pagina.ClientRectangle.Contains(c.Bounds), c.Name);
+                    var fallos = new List<string>();
+                    Action<System.Windows.Forms.Control> mirar = null;
+                    mirar = padre =>
+                    {
+                        var hijos = padre.Controls.Cast<System.Windows.Forms.Control>().Where(c => c.Visible).ToList();
+                        fallos.AddRange(hijos.Where(c => padre.ClientRectangle.IntersectsWith(c.Bounds) && !padre.ClientRectangle.Contains(c.Bounds)).Select(c => c.Name + "/" + c.Text + " fuera de " + padre.Name));
+                        foreach (var c in hijos) fallos.AddRange(hijos.Skip(hijos.IndexOf(c) + 1).Where(d => c.Bounds.IntersectsWith(d.Bounds)).Select(d => c.Name + "/" + c.Text + " y " + d.Name + "/" + d.Text));
+                        foreach (var c in hijos.Where(c => !(c is DevExpress.XtraEditors.BaseEdit) && !(c is DevExpress.XtraGrid.GridControl)))
+                            if (c is System.Windows.Forms.TabControl t) foreach (System.Windows.Forms.TabPage p in t.TabPages) { t.SelectedTab = p; System.Windows.Forms.Application.DoEvents(); mirar(p); }
+                            else mirar(c);
+                    };
+                    mirar(ficha);
+                    Assert.True(fallos.Count == 0, string.Join("; ", fallos));
                 }
             }
-            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); servicio.Delete(); }
         }
 
         [Fact]

@@ -38,19 +38,19 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
             // TabItinerario: departure on the left, arrival in the middle, route text on the right.
             Pos(this.labelControl13, "tLugarSalida", 24, 6, 0, 0);
-            Pos(this.TxtLugarSalida, null, 5, 28, 262, 110);
-            Pos(this.labelControl11, "tPoblacion", 5, 145, 0, 0);
-            Pos(this.TxtPoblacionSalida, null, 5, 163, 262, 20);
+            Pos(this.TxtLugarSalida, null, 5, 28, 262, 68);
+            Pos(this.labelControl11, "tPoblacion", 5, 101, 0, 0);
+            Pos(this.TxtPoblacionSalida, null, 5, 119, 216, 20);
             Pos(this.BtBuscarLugarSalida, null, 243, 3, 24, 20);
             Pos(this.labelControl10, "tLugarLlegada", 306, 6, 0, 0);
-            Pos(this.TxtLugarLlegada, null, 287, 28, 262, 110);
-            Pos(this.labelControl12, "tPoblacion", 287, 145, 0, 0);
-            Pos(this.TxtPoblacionLlegada, null, 287, 163, 262, 20);
+            Pos(this.TxtLugarLlegada, null, 287, 28, 262, 68);
+            Pos(this.labelControl12, "tPoblacion", 287, 101, 0, 0);
+            Pos(this.TxtPoblacionLlegada, null, 287, 119, 202, 20);
             Pos(this.BtBuscarLugarLlegada, null, 520, 3, 24, 20);
-            Pos(this.BtIntercambiarSalidaLlegada, "tIntercambiar", 5, 192, 150, 24);
-            Pos(this.labelControl20, "tItinerario", 570, 6, 0, 0);
-            Pos(this.TxtItinerario, null, 570, 28, 560, 208);
-            Pos(this.BtPartirServicio, "tPartirServicio", 5, 242, 150, 24);
+            Pos(this.BtIntercambiarSalidaLlegada, "tIntercambiar", 202, 145, 150, 24);
+            Pos(this.labelControl20, "tItinerario", 584, 6, 0, 0);
+            Pos(this.TxtItinerario, null, 584, 32, 546, 138);
+            Pos(this.BtPartirServicio, "tPartirServicio", 693, 6, 150, 24);
             foreach (Control icono in new Control[] { this.pictureEdit10, this.pictureEdit2, this.pictureEdit9, this.ImgAnotaciones }) icono.Visible = false;
             this.BtBuscarLugarSalida.Click += new EventHandler(this.BtBuscarLugarSalida_Click);
             this.BtBuscarLugarLlegada.Click += new EventHandler(this.BtBuscarLugarLlegada_Click);
@@ -197,11 +197,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             Hijos(this.TabFacturacionColaborador, this.GridFacturacionColaborador, this.GridFacturacionColaboradorTotales, this.BtEliminarImporteFacturacionColaborador,
                 this.BtModificarImporteFacturacionColaborador, this.BtNuevoImporteFacturacionColaborador, this.TxtBaseImponibleColaborador, this.TxtTotalIvaColaborador,
                 this.TxtTotalColaborador, this.labelControl33, this.labelControl28, this.labelControl26, this.LblFacturaPro, this.TxtFacturaPro, this.BtVisualizarFacturaPro, this.ImgFacturaPro, this.pictureEdit17, this.pictureEdit18);
-            Rejilla(this.GridFacturacionColaboradorTotales, this.gvFacturacionColaboradorTotales, 710, 30, 420, 110);
-            Pos(this.LblFacturaPro, "tFactura", 910, 8, 0, 0);
-            Pos(this.TxtFacturaPro, null, 960, 5, 120, 20);
-            Pos(this.BtVisualizarFacturaPro, null, 1085, 5, 24, 20);
-            Pos(this.ImgFacturaPro, null, 1112, 5, 20, 20);
+            Rejilla(this.GridFacturacionColaboradorTotales, this.gvFacturacionColaboradorTotales, 0, 148, 420, 110);
+            Pos(this.LblFacturaPro, "tFactura", 910, 193, 0, 0);
+            Pos(this.TxtFacturaPro, null, 960, 190, 120, 20);
+            Pos(this.BtVisualizarFacturaPro, null, 1085, 190, 24, 20);
+            Pos(this.ImgFacturaPro, null, 1112, 190, 20, 20);
             this.ImgFacturaPro.Visible = this.pictureEdit17.Visible = this.pictureEdit18.Visible = false;
             this.BtVisualizarFacturaPro.Click += new EventHandler(this.BtVisualizarFacturaPro_Click);
         }
