@@ -683,27 +683,8 @@ namespace Tests
         [Fact]
         public void Discrecional_LaHoraTecleadaSeMuestraConSusDosPuntosAlSalir()
         {
-            // Frm_Discrecional (BtDiscrecional → tNuevo): an hour typed as the mask's digits, "0930", shows as 09:30 once the box is left
-            var permisos = new ConsultaUsuarioMantenimiento();
-            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO) == 1;
-            try
-            {
-                using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional()))
-                {
-                    var hora = Pantallas.Campo<DevExpress.XtraEditors.TimeEdit>(ficha, "TxtHoraSalida");
-                    hora.Focus();
-                    hora.MaskBox.Text = "0930";
-                    Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtDescripcion").Focus();
-                    Assert.Equal("09:30", hora.MaskBox.Text);
-                }
-            }
-            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); }
-        }
-
-        [Fact]
-        public void Discrecional_LaHoraTecleadaSobreLaDelCampoLaSustituye()
-        {
-            // Frm_Discrecional (BtDiscrecional → tNuevo): "09:30" typed in tHoraSalida's 00:00, clicked after its end, overwrites the mask's positions and is the hour it saves
+            // Frm_Discrecional (BtDiscrecional → tNuevo): "09:30" typed in tHoraSalida's 00:00, clicked after its end, overwrites the mask's positions and
+            // is the hour it saves; an hour typed as the mask's digits, "0930", shows as 09:30 once the box is left
             var permisos = new ConsultaUsuarioMantenimiento();
             bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO) == 1;
             try
@@ -718,6 +699,10 @@ namespace Tests
                             .Invoke(hora.MaskBox, new object[] { System.Windows.Forms.Message.Create(hora.MaskBox.Handle, 0x0102, (IntPtr)tecla, IntPtr.Zero) });
                     Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtDescripcion").Focus();
                     Assert.Equal(new TimeSpan(9, 30, 0), hora.Time.TimeOfDay);
+                    hora.Focus();
+                    hora.MaskBox.Text = "0930";
+                    Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtDescripcion").Focus();
+                    Assert.Equal("09:30", hora.MaskBox.Text);
                 }
             }
             finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); }
