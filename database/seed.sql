@@ -54,6 +54,8 @@ INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'frecuencia_comproba
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'url_GDPR_volcano', 'http://www.auth-config.example/gdpr.php');
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'url_videos_formacion', 'http://www.auth-config.example/formacion.php');
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'url_changelog', 'http://www.auth-config.example/changelog.php');
+-- the validation server a new machine's access request is sent to (Frm_SolicitudAcceso), answered by the same stand-in
+INSERT INTO PARAMS (CLAVE, VALOR) VALUES ('URL_VALIDACION_EQUIPO', 'http://www.auth-config.example/validacion_equipo.php');
 -- the company web service (Capa_Negocio.API: the backup's notification e-mail), answered by the same stand-in
 INSERT INTO DYNVAR (ID_COMPANY, CLAVE, VALOR) VALUES (NULL, 'url_API', 'http://www.api.example/api.php');
 -- the survey link of the survey mail (Impresion.EmailEnvioEncuesta fills in the company, service, client and survey)

@@ -78,6 +78,29 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void LaSolicitudDeAccesoDeUnEquipoNuevoLlegaAlServidorDeValidacion()
+        {
+            // Frm_Login sends a machine that is not the company's first to Frm_SolicitudAcceso: its request row is written, then sent to
+            // PARAMS URL_VALIDACION_EQUIPO (the configuration server stand-in), and the administrators' message is shown
+            ServidorDeConfiguracion();
+            var solicitud = Pantallas.Abrir(new Frm_SolicitudAcceso { Mac = "AA00000000AC", NombrePC = "PCNUEVO" });
+            try
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(solicitud, "TxtDescripcion").Text = "EQUIPO NUEVO";
+                string aviso = null;
+                Pantallas.Dialogo<Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(solicitud, "BtEnviarSolicitud")), m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
+                Assert.Contains("PRUEBAS", aviso);
+                Assert.True(solicitud.IsDisposed);
+                Assert.False(new ConsultaGALLANEX_Equipos().TieneAccesoAlPrograma(Globals.ID_COMPANY, "AA00000000AC", "PCNUEVO"));
+            }
+            finally
+            {
+                solicitud.Dispose();
+                new GALLANEX_Equipos { ID_COMPANY = Globals.ID_COMPANY, MAC = "AA00000000AC", NOMBRE_PC = "PCNUEVO" }.Delete();
+            }
+        }
+
         /// <summary>Every item of every ribbon page, clicked as the user clicks it; the dialogs it opens are closed once shown.</summary>
         [Fact]
         public void LaVentanaPrincipalAbreLaPantallaDeCadaBotonYCierraLaSesion()

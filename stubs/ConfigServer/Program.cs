@@ -6,6 +6,10 @@
 // (DYNVAR url_popups, read when the main window opens): this server holds no news, so it answers "0"; its data
 // protection document (DYNVAR url_GDPR_volcano: HTML with the placeholders the program fills in with the company's
 // data and its signature image) and its training videos' and version changes' pages (url_videos_formacion, url_changelog: a plain page).
+// And for the machines' validation server (PARAMS URL_VALIDACION_EQUIPO): a new machine's access request (Frm_SolicitudAcceso,
+// op=request-pc-validation with the company, MAC and machine name) is looked up in the company's database, which AUTH and
+// SERVIDORES of the authorisation database name; a pending request is logged as the notice to the company's administrators
+// (who validate it in BtEquipos) and answered "OK"; any other gets 404.
 // And for the company web service (DYNVAR url_API, Capa_Negocio.API: a form POST told apart by OP, answered
 // in JSON): ENVIAR_EMAIL writes the e-mail here instead of sending it and answers {"estado":"ok"}; any other
 // POST (AZURE_SAS_CREATE: this server holds no storage key to sign a link with; the program's error reports) {"estado":"error"}.
@@ -15,6 +19,7 @@
 //   mono ConfigServerStandIn.exe [--port 8780] [--cert FILE.pfx] [--conn "Data Source=127.0.0.1,1433;Initial Catalog=Volcano_Auth;…"]
 using System;
 using System.IO;
+using System.Data.SqlClient;
 using System.Net;
 using System.Net.Security;
 using System.Net.Sockets;
@@ -77,7 +82,8 @@ namespace ConfigServerStandIn
                     }
 
                     // A proxy request names the whole URL (GET http://host/path HTTP/1.1); a direct one the path.
-                    string ruta = peticion.Length > 1 && peticion[0] == "GET" ? new Uri(new Uri("http://localhost/"), peticion[1]).AbsolutePath : null;
+                    Uri uri = peticion.Length > 1 && peticion[0] == "GET" ? new Uri(new Uri("http://localhost/"), peticion[1]) : null;
+                    string ruta = uri?.AbsolutePath;
                     string tipo = "text/plain", texto;
                     switch (ruta)
                     {
@@ -87,6 +93,7 @@ namespace ConfigServerStandIn
                         case "/formacion.php": tipo = "text/html"; texto = "<html><body><h1>Vídeos de formación</h1></body></html>"; break;
                         case "/changelog.php": tipo = "text/html"; texto = "<html><body><h1>Cambios de versión</h1></body></html>"; break;
                         case "/app/tools/fallo_bd_update.php": texto = "OK"; break;
+                        case "/validacion_equipo.php": texto = SolicitudEquipo(conn, System.Web.HttpUtility.ParseQueryString(uri.Query)); break;
                         default: texto = null; break;
                     }
                     Responder(stream, texto != null ? "200 OK" : "404 Not Found", tipo, texto ?? "Not found");
@@ -103,6 +110,32 @@ namespace ConfigServerStandIn
             + "conforme al Reglamento (UE) 2016/679 (RGPD) y a la Ley Orgánica 3/2018.</p>\n"
             + "<p>Fecha: %DIA_HOY%</p>\n"
             + "<p>Firma del responsable:<br /><img src=\"%FIRMA%\" alt=\"\" /></p>\n";
+
+        // op=request-pc-validation: the machine's request row, written by the program before it asks, still waiting for validation
+        static string SolicitudEquipo(string conn, System.Collections.Specialized.NameValueCollection campos)
+        {
+            if (campos["op"] != "request-pc-validation") return null;
+            string empresa;
+            using (var auth = new SqlConnection(conn))
+            using (var cmd = new SqlCommand("SELECT S.CAD_CONN FROM AUTH A INNER JOIN SERVIDORES S ON S.ID = A.ID_SERVIDOR WHERE A.ID_COMPANY = @ID_COMPANY", auth))
+            {
+                cmd.Parameters.AddWithValue("@ID_COMPANY", int.Parse(campos["ID_COMPANY"]));
+                auth.Open();
+                empresa = Crypt.Decrypt(Convert.ToString(cmd.ExecuteScalar()), Globals.CryptPass);
+            }
+            using (var bd = new SqlConnection(empresa))
+            using (var cmd = new SqlCommand("SELECT DESCRIPCION FROM GALLANEX_EQUIPOS WHERE ID_COMPANY = @ID_COMPANY AND MAC = @MAC AND NOMBRE_PC = @NOMBRE_PC AND VALIDADO = 0", bd))
+            {
+                cmd.Parameters.AddWithValue("@ID_COMPANY", int.Parse(campos["ID_COMPANY"]));
+                cmd.Parameters.AddWithValue("@MAC", campos["MAC"] ?? string.Empty);
+                cmd.Parameters.AddWithValue("@NOMBRE_PC", campos["NOMBRE_PC"] ?? string.Empty);
+                bd.Open();
+                object descripcion = cmd.ExecuteScalar();
+                if (descripcion == null) return null;
+                Console.WriteLine("To the administrators of company " + campos["ID_COMPANY"] + " (" + campos["lang"] + "): machine " + campos["NOMBRE_PC"] + " (" + campos["MAC"] + ", " + descripcion + ") asks to be validated");
+            }
+            return "OK";
+        }
 
         static void Responder(Stream stream, string estado, string tipo, string texto)
         {
