@@ -225,6 +225,56 @@ namespace Tests
         }
 
         [Fact]
+        public void LaImportacionSelreZaLeeHastaLaUltimaFila()
+        {
+            // Frm_Importacion_SelreZa: a header and two ENTRADAS rows of two services; the one on the sheet's last row is saved too
+            string zona = "SELREZA " + DateTime.Now.Ticks, dia = DateTime.Today.ToString("dd-MM-yyyy"), ruta = Path.Combine(Carpeta, "selreza.xlsx");
+            int id = (int)(DateTime.Now.Ticks % 100000000);
+            Directory.CreateDirectory(Carpeta);
+            using (var libro = new ClosedXML.Excel.XLWorkbook())
+            {
+                var hoja = libro.AddWorksheet("SERVICIOS");
+                hoja.Cell(1, 1).Value = "TIPO";
+                for (int f = 2; f <= 3; f++)
+                {
+                    var fila = new object[] { "ENTRADAS", dia, "HOTEL " + f, zona, (id + f).ToString(), null, 2, 0, 0, "PASAJERO " + f, "V" + f, "IB", "100" + f, dia, 0.4375 };
+                    for (int c = 0; c < fila.Length; c++) hoja.Cell(f, c + 1).Value = ClosedXML.Excel.XLCellValue.FromObject(fila[c]);
+                    hoja.Cell(f, 22).Value = "DISTRIBUIDOR"; hoja.Cell(f, 28).Value = "R" + f; hoja.Cell(f, 30).Value = "TFS";
+                }
+                libro.SaveAs(ruta);
+            }
+            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.ImportacionServicios.Frm_Importacion_SelreZa()))
+            {
+                Pantallas.Campo<Control>(pantalla, "TxtCodCliente").Text = Entorno.Cliente().ToString();
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(pantalla, "CboTipoServicioParte").SelectedIndex = 0;
+                var hasta = DateTime.Now.AddSeconds(30);
+                Dialogos(f => f is Capa_Presentacion.UserControls.Uc_MessageBox ? null : ElegirArchivo(f, ruta), () =>
+                {
+                    Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtImportar"));
+                    while (!pantalla.IsDisposed && DateTime.Now < hasta) Application.DoEvents();
+                });
+            }
+            Assert.Equal(new[] { $"REINA SOFIA -> {zona} | {id + 2}", $"REINA SOFIA -> {zona} | {id + 3}" }, new ConsultaServicioDiscrecional().ConsultaGrid().Rows.Cast<DataRow>()
+                .Select(r => Convert.ToString(r["DESCRIPCION"])).Where(d => d.Contains(zona)).OrderBy(d => d));
+        }
+
+        [Fact]
+        public void LaExportacionDTServicesEscribeLosServiciosDelAno()
+        {
+            // Frm_ExportacionXML_DTServices: the year's services (YEAR(FECHA_SALIDA) compared with the year sent as text) go to the XML file chosen
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "DTSERVICES", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = DateTime.Today, HORA_SALIDA = DateTime.Today, FECHA_LLEGADA = DateTime.Today, HORA_LLEGADA = DateTime.Today };
+            Assert.Equal(1, servicio.Insert());
+            Directory.CreateDirectory(Carpeta);
+            string ruta = Path.Combine(Carpeta, "dtservices.xml");
+            File.Delete(ruta);
+            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_ExportacionXML_DTServices()))
+                Dialogos(f => ElegirArchivo(f, ruta), () => Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtExportar")));
+            var ds = new DataSet();
+            ds.ReadXml(ruta);
+            Assert.Contains(ds.Tables["BookingDetails"].Rows.Cast<DataRow>(), r => Convert.ToInt32(r["COD_SERV_DISCRE"]) == servicio.COD_SERV_DISCRE);
+        }
+
+        [Fact]
         public void LasNominasDeUnPdfSeSeparanPorElNifDeCadaConductor()
         {
             // the pages go to a print folder of this test, outside the one other runs of the program empty

@@ -65,13 +65,16 @@ public sealed class Translator
     // Tables in scope while emitting, to tell the type of a column compared with a text literal.
     IEnumerable<NamedTableReference> scope;
 
-    /// <summary>A date or time column compared with a text literal: the literal is put in the stored form.</summary>
+    /// <summary>A date or time column compared with a text literal: the literal is put in the stored form.
+    /// Text compared with a number is converted to the number's type, as SQL Server's data type precedence does.</summary>
     string Compare(TSqlFragment f, IEnumerable<ScalarExpression> operands)
     {
         var ops = operands.ToList();
         if (ops.Any(o => o is StringLiteral) && ops.Select(o => o is StringLiteral ? null : Infer(o, null)).FirstOrDefault(t => t != null) is SqlType t
             && t.Name is "datetime" or "date" or "time")
             foreach (var o in ops.OfType<StringLiteral>()) wrap[o] = t.Name == "time" ? "ttime" : "tdt";
+        else if (ops.Select(o => Infer(o, null)).FirstOrDefault(x => Rank(x) > 0) is SqlType n)
+            foreach (var o in ops.Where(o => Infer(o, null)?.Name == "nvarchar")) wrap[o] = $"tconvert('{(n.Name is "decimal" or "money" ? "float" : n.Name)}', {{0}}, NULL)";
         return Default(f);
     }
 
@@ -163,7 +166,7 @@ public sealed class Translator
 
     public string Emit(TSqlFragment f)
     {
-        if (wrap.TryGetValue(f, out var fn)) { wrap.Remove(f); var inner = Emit(f); return fn + "(" + inner + ")"; }
+        if (wrap.TryGetValue(f, out var fn)) { wrap.Remove(f); var inner = Emit(f); return fn.Contains("{0}") ? string.Format(fn, inner) : fn + "(" + inner + ")"; }
         switch (f)
         {
             case SchemaObjectName so: return TableName(so);

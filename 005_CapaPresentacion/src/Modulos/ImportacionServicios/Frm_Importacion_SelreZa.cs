@@ -120,7 +120,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
                 // Cells are addressed relative to UsedRange. Rows whose first column is not
                 // SALIDAS or ENTRADAS, in any case, are skipped, which drops headers and blank
                 // lines. Columns are fixed: 1 to 15, 22, 28 and 30.
-                for (int num_fila = 1; num_fila < rango.Rows.Count; ++num_fila)
+                for (int num_fila = 1; num_fila <= rango.Rows.Count; ++num_fila)
                 {
                     string TIPO = Convert.ToString((rango.Cells[num_fila, 1] as Microsoft.Office.Interop.Excel.Range).Value2);
                     if (TIPO != null && (TIPO.ToUpper() == "SALIDAS" || TIPO.ToUpper() == "ENTRADAS"))
