@@ -138,6 +138,26 @@ namespace Tests
         }
 
         [Fact]
+        public void FacturasAnuladas_EnterEnLaFilaDeFiltroFiltraLaLista()
+        {
+            // Frm_FacturasAnuladas_Grid (BtFacturasAnuladas): an invoice code typed in the filter row, then Enter, reloads the list, which rebuilds
+            // its columns while the filter cell is edited; Mono's grid threw ArgumentOutOfRangeException on clearing them and the program ended
+            string codFactura = NuevaFactura(new DateTime(2026, 2, 3), 70m), otra = NuevaFactura(new DateTime(2026, 2, 3), 80m);
+            Assert.Equal(1, new FacturaCabecera { COD_FACTURA = codFactura }.Delete("guid-documento", "FILTRO"));
+            Assert.Equal(1, new FacturaCabecera { COD_FACTURA = otra }.Delete("guid-documento", "FILTRO"));
+            using (var grid = Pantallas.Abrir(new Frm_FacturasAnuladas_Grid()))
+            {
+                var tabla = grid.gridControlConsulta.Controls.OfType<DataGridView>().Single();
+                tabla.CurrentCell = tabla.Rows[0].Cells[tabla.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "tFactura").Index];
+                tabla.BeginEdit(true);
+                tabla.EditingControl.Text = codFactura;
+                var enter = Message.Create(tabla.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                tabla.EditingControl.PreProcessMessage(ref enter);  // as the message loop gives the key to the cell's editor
+                Assert.Equal("1 - 1 (01)", Pantallas.Campo<Capa_Presentacion.Base.Pnl_Acciones>(grid, "panel").LblNumRegistros.Text);
+            }
+        }
+
+        [Fact]
         public void PendienteDeFacturar_ServiciosSinFacturaSalvoLosNoFacturables()
         {
             // Frm_Pendiente_Facturar (BtPendienteDeFacturar): clients with services of the period and serie not yet invoiced

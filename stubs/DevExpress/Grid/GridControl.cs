@@ -160,10 +160,11 @@ namespace DevExpress.XtraGrid
             // Enter closes the editor or reaches the key handlers, and leaves the focused row where it is
             protected override bool ProcessDialogKey(Keys keyData)
             {
-                // Tab and Enter in the auto-filter row's editor reach the view's key handlers first, its text already in the filter
-                if (((keyData & Keys.KeyCode) == Keys.Tab || (keyData & Keys.KeyCode) == Keys.Enter) && owner.FilterText()) owner.View.RaiseKey(new KeyEventArgs(keyData));
+                // Tab and Enter in the auto-filter row's editor reach the view's key handlers first (once), its text already in the filter
+                bool filtered = ((keyData & Keys.KeyCode) == Keys.Tab || (keyData & Keys.KeyCode) == Keys.Enter) && owner.FilterText();
+                if (filtered) owner.View.RaiseKey(new KeyEventArgs(keyData));
                 if ((keyData & Keys.KeyCode) != Keys.Enter) return base.ProcessDialogKey(keyData);
-                if (IsCurrentCellInEditMode) EndEdit(); else if (!inKeyDown) owner.GridKeyDown(new KeyEventArgs(keyData));
+                if (IsCurrentCellInEditMode) EndEdit(); else if (!inKeyDown && !filtered) owner.GridKeyDown(new KeyEventArgs(keyData));
                 return true;
             }
             bool inKeyDown;
@@ -294,6 +295,8 @@ namespace DevExpress.XtraGrid
             {
                 var gv = view as GridView;
                 ((Box)Grid).ScrollToFirstColumn();
+                // Mono's grid drops the rows, then leaves the current cell, as its columns go: an edit in that cell is ended first
+                if (Grid.IsCurrentCellInEditMode) Grid.CancelEdit();
                 Grid.Columns.Clear();
                 bool fill = gv?.OptionsView.ColumnAutoWidth != false;
                 Grid.AutoSizeColumnsMode = fill ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
