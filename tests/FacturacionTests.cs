@@ -257,6 +257,7 @@ namespace Tests
             int antes = anulados();
             Assert.True(cobro.Delete("COBRO DUPLICADO"));
             Assert.Equal(antes + 1, anulados());
+            Assert.Equal(0, new ConsultaFacturaCabeceraCobroBorrado().Contar(new Dictionary<string, object> { { "COD_FACTURA", "NO-EXISTE" } }));
             Assert.Equal(300m, Convert.ToDecimal(factura()["PENDIENTE"]));
             Assert.Equal("N", pagado());
             Assert.False(cobro.Delete("OTRA VEZ"));

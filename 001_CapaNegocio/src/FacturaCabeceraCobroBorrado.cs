@@ -271,7 +271,8 @@ namespace Capa_Negocio
 
             if (Filtros.ContainsKey("COD_FACTURA"))
             {
-                where += "";
+                lstParams.Add("COD_FACTURA", SqlDbType.VarChar, Convert.ToString(Filtros["COD_FACTURA"]));
+                where += " AND FCCB.COD_FACTURA LIKE '%'+@COD_FACTURA+'%' ";
             }
 
             where = where.EndsWith(" ") ? where : where + " ";
