@@ -3,7 +3,8 @@
 -- and a container name has 3 to 63 characters.
 -- The connection strings in SERVIDORES and SERVIDORES_ALMACENAMIENTO are encrypted with the
 -- program's own Capa_Negocio.Crypt.Encrypt and Globals.CryptPass, as the program decrypts them:
---   SERVIDORES.CAD_CONN = Data Source=127.0.0.1,1433;Initial Catalog=Volcano_Demo;User ID=sa;Password=demo
+--   SERVIDORES.CAD_CONN = Data Source=127.0.0.1,1433;Initial Catalog=Volcano_Demo;User ID=sa;Password=demo (1082), and the
+--     same with Initial Catalog=Volcano_Clientes (1081) and Volcano_Formacion (1091): each server a database of its own
 --   SERVIDORES_ALMACENAMIENTO.CAD_CONN (1, LOCAL) = /tmp/volcano-documentos/
 --   SERVIDORES_ALMACENAMIENTO.CAD_CONN (2, AZURE, the demo company's) = the blob emulator that ./build.sh start
 --     runs on 127.0.0.1:10000 (stubs/azurite), with its development account:
@@ -27,12 +28,12 @@ INSERT INTO CONFIG (ID_COMPANY, sAppVehiculosVisiblesDietario, sAppURLGoogleMap,
 VALUES (100, '20', '', 'es-ES', 'dd/MM/yyyy', 'HH:mm', 'ESP', '127.0.0.1', 'Volcano_Demo', 'sa', '', '50', '7', '30');
 -- The administration screens' fixed rows: the company web service's server (a company's API server, which the company
 -- form asks for); company 101, whose clients the company form lists for the invoice access, on a server of its own
--- (1081, no background process serves it) in the same database, licence expired as the demo's; the training companies'
--- settings template (3) and database server (1091).
+-- (1081, no background process serves it), licence expired as the demo's; the training companies'
+-- settings template (3) and database server (1091). Their databases are made at the end.
 INSERT INTO SERVIDORES_API (ID, DESCRIPCION) VALUES (1, 'API www.api.example');
 INSERT INTO SERVIDORES (ID, DESCRIPCION, CAD_CONN, TIPO, FECHA_CREACION)
-VALUES (1081, 'SQL Server 127.0.0.1 (clientes)', '0278t/4WmRGBkb7tc0+Xr2GTYnfh9lgMHSmqKwjNXeRFnRIvdi14NfY/VHN8bc1yG9wN0hDLA9cYkGkWqForXsG1RIqpTuQd0KZu5T6ZuCufsjoNA174iYGzITQlue5K', 'SQLSERVER', '2024-01-01'),
-    (1091, 'SQL Server 127.0.0.1 (formación)', '0278t/4WmRGBkb7tc0+Xr2GTYnfh9lgMHSmqKwjNXeRFnRIvdi14NfY/VHN8bc1yG9wN0hDLA9cYkGkWqForXsG1RIqpTuQd0KZu5T6ZuCufsjoNA174iYGzITQlue5K', 'SQLSERVER', '2024-01-01');
+VALUES (1081, 'SQL Server 127.0.0.1 (clientes)', '0278t/4WmRGBkb7tc0+Xr2GTYnfh9lgMHSmqKwjNXeRFnRIvdi14NfY/VHN8bc1ygGDW7t+4ZbkmxUUoBzTAn3a9un9invw6WyKj0G244zqEduOYLEfGD6cQ6GvJC96X', 'SQLSERVER', '2024-01-01'),
+    (1091, 'SQL Server 127.0.0.1 (formación)', '0278t/4WmRGBkb7tc0+Xr2GTYnfh9lgMHSmqKwjNXeRFnRIvdi14NfY/VHN8bc1y14hF/6vQIXSkelARLirZ7tgv98n9pilQQ45qlGdVqTbZcnkjeDySN4nr5BXZhgWn', 'SQLSERVER', '2024-01-01');
 INSERT INTO AUTH (ID_COMPANY, COD_EMP, ID_SERVIDOR, FECHA_EXP, TIPO_EMPRESA, PAIS, ID_SERVIDOR_ALMACENAMIENTO, SEGUIMIENTO, REVISADO)
 VALUES (101, 'CLIENTES', 1081, '2024-12-31', 'E', 'ESP', 1, 0, 0);
 INSERT INTO CONFIG_TEMPLATE (ID, DESCRIPCION, sAppVehiculosVisiblesDietario, sAppURLGoogleMap, sAppLang, sAppDateFormat, sAppHoraFormat, sAppPaisDefecto,
@@ -263,4 +264,18 @@ DECLARE @OK BIT;
 EXEC CLONAR_DATOS_DEMO 100, 10001, @OK OUTPUT;
 EXEC CLONAR_DATOS_DEMO 100, 30004, @OK OUTPUT;
 EXEC CLONAR_DATOS_DEMO 100, 20010, @OK OUTPUT;
+GO
+-- The databases of servers 1081 and 1091: copies of this one (its tables, procedures, fixed lists and the template companies
+-- that a company registered there copies) without the demo company, which lives on 1082 only.
+CREATE DATABASE [Volcano_Clientes] AS COPY OF [Volcano_Demo];
+GO
+CREATE DATABASE [Volcano_Formacion] AS COPY OF [Volcano_Demo];
+GO
+USE [Volcano_Clientes];
+DECLARE @OK BIT;
+EXEC STORED_DELETE_COMPANY 100, @OK OUTPUT;
+GO
+USE [Volcano_Formacion];
+DECLARE @OK BIT;
+EXEC STORED_DELETE_COMPANY 100, @OK OUTPUT;
 GO

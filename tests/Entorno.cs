@@ -14,7 +14,8 @@ namespace Tests
     public class BD : ICollectionFixture<Entorno> { }
 
     /// <summary>
-    /// A company of its own (ID_COMPANY 7701) in the SQL Server stand-in that build.sh starts on $SQLSERVER_PORT,
+    /// A company of its own (ID_COMPANY 7701) in the SQL Server stand-in that build.sh starts on $SQLSERVER_PORT, on a server
+    /// whose database is its own (a copy of the demo company's, as database/seed.sql makes it),
     /// registered in the authorisation database and opened as ProcesoBase.InicializarCompany opens one.
     /// </summary>
     public class Entorno
@@ -30,11 +31,12 @@ namespace Tests
             Globals.sqlConnAuth = new SqlConnection(servidor + "Volcano_Auth");
 
             Auth("DELETE FROM AUTH WHERE ID_COMPANY=@ID; DELETE FROM SERVIDORES WHERE ID=@ID; DELETE FROM SERVIDORES_ALMACENAMIENTO WHERE ID=@ID; DELETE FROM CONFIG WHERE ID_COMPANY=@ID;");
+            Auth("CREATE DATABASE [Volcano_Pruebas] AS COPY OF [Volcano_Demo];");
             Auth("INSERT INTO SERVIDORES (ID, DESCRIPCION, CAD_CONN, TIPO) VALUES (@ID, 'PRUEBAS', @CAD_CONN, 'SQL');"
                 + "INSERT INTO SERVIDORES_ALMACENAMIENTO (ID, CAD_CONN, TIPO) VALUES (@ID, '', 'LOCAL');"
                 + "INSERT INTO CONFIG (ID_COMPANY, sAppDateFormat, sAppLang, sAppHoraFormat, sAppPaisDefecto, sAppVehiculosVisiblesDietario, sCompresionEscaneo, sAppServiciosCercanos, sAppNumDiasAvisoCaducidades) VALUES (@ID, 'dd/MM/yyyy', 'es-ES', 'HH:mm', 'ESP', '20', '50', '7', '30');"
                 + "INSERT INTO AUTH (ID_COMPANY, COD_EMP, ID_SERVIDOR, ID_SERVIDOR_ALMACENAMIENTO, FECHA_EXP, TIPO_EMPRESA) VALUES (@ID, @COD_EMP, @ID, @ID, @FECHA_EXP, 'E');",
-                Crypt.Encrypt(servidor + "Volcano_Demo", Globals.CryptPass));
+                Crypt.Encrypt(servidor + "Volcano_Pruebas", Globals.CryptPass));
 
             // ProcesoBase.InicializarCompany
             Auth company = new ConsultaAuth().CargarFicha(ID_COMPANY);

@@ -368,6 +368,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Afiliado_LaListaDeTodosLosServidoresDaCadaFilaUnaVez()
+        {
+            // Frm_EmpresaAfiliado_Grid (BtAfiliado) asks every server of SERVIDORES (InterfaceSQL.EjecutarConsultaSQLAllDatabases): the seed's
+            // servers 1082, 1081 and 1091 have a database each, so the demo company's card (on 1082) is listed once
+            var demo = new System.Data.SqlClient.SqlConnection(Crypt.Decrypt(new Capa_Negocio.Administracion.ConsultaServidor().CargarFicha(1082).CAD_CONN, Globals.CryptPass));
+            Assert.Equal(1, InterfaceSQL.EjecutarComandoSQL("INSERT INTO EMPRESA_AFILIADO (ID_COMPANY, COD_EMPRESA, NOMBRE) VALUES (100, 1, 'DEMO AFILIADA')", null, demo));
+            try
+            {
+                using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Empresa.Frm_EmpresaAfiliado_Grid()))
+                    Assert.Single(((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "gridControl").DataSource).Rows.Cast<DataRow>(), r => (string)r["NOMBRE"] == "DEMO AFILIADA");
+            }
+            finally { InterfaceSQL.EjecutarComandoSQL("DELETE FROM EMPRESA_AFILIADO WHERE ID_COMPANY=100", null, demo); }
+        }
+
+        [Fact]
         public void Bancos_CuentasEnlazadasConSuSaldoYLoPendienteDeConciliar()
         {
             // Frm_Bancos_Grid (btBancos): the company's bank accounts linked through the bank connection, each with the balance of its newest movement

@@ -39,7 +39,8 @@ public sealed partial class Engine : IDisposable
         Functions.Register(conn, this);
         foreach (var sql in new[] { "PRAGMA journal_mode=WAL", "PRAGMA foreign_keys=ON", "PRAGMA busy_timeout=30000",
             "CREATE TABLE IF NOT EXISTS __procs(name TEXT PRIMARY KEY COLLATE NOCASE, kind TEXT, body TEXT)",
-            "CREATE TABLE IF NOT EXISTS __identity(tbl TEXT PRIMARY KEY COLLATE NOCASE, col TEXT)" })
+            "CREATE TABLE IF NOT EXISTS __identity(tbl TEXT PRIMARY KEY COLLATE NOCASE, col TEXT)",
+            "CREATE TABLE IF NOT EXISTS __viewtypes(view TEXT COLLATE NOCASE, col TEXT COLLATE NOCASE, type TEXT, PRIMARY KEY (view, col))" })
             Exec(sql, null);
         // Other served databases are attached up front (ATTACH is refused inside a transaction).
         foreach (var other in Directory.GetFiles(Program.DataDir, "*.db").Select(Path.GetFileNameWithoutExtension).Where(n => !n.Equals(db, StringComparison.OrdinalIgnoreCase)).Take(9))
@@ -189,6 +190,11 @@ public sealed partial class Engine : IDisposable
                 tranCount = 0; Exec("ROLLBACK", f); TransactionId = null; LastEndWasCommit = false;
                 return Flow.Next;
             case UseStatement u: Open(u.DatabaseName.Value, false); return Flow.Next;
+            // AS COPY OF: a database of its own holding the other one's tables, modules and rows, as they are now
+            case CreateDatabaseStatement cd when cd.CopyOf != null:
+                string of = cd.CopyOf.Identifiers.Last().Value;
+                Exec($"VACUUM [{(of.Equals(Database, StringComparison.OrdinalIgnoreCase) ? "main" : Attach(of))}] INTO '{FileOf(cd.DatabaseName.Value).Replace("'", "''")}'", null);
+                return Flow.Next;
             case CreateDatabaseStatement cd:
                 using (var c = new SqliteConnection($"Data Source={FileOf(cd.DatabaseName.Value)};Pooling=False")) c.Open();
                 return Flow.Next;
@@ -270,6 +276,15 @@ public sealed partial class Engine : IDisposable
                     string name = tr.TableName(vb.SchemaObjectName);
                     if (vb is not CreateViewStatement) Exec($"DROP VIEW IF EXISTS {name}", f);
                     Exec($"CREATE VIEW {name} AS {tr.Emit(vb.SelectStatement)}", f);
+                    // a column SQLite declares no type for (an expression) keeps the one SQL Server gives it, whatever its rows hold
+                    var els = Specs(vb.SelectStatement.QueryExpression).First().SelectElements;
+                    for (int i = 0; i < els.Count; i++)
+                        if (els[i] is SelectScalarExpression x && (x.ColumnName?.Value ?? (x.Expression as ColumnReferenceExpression)?.MultiPartIdentifier.Identifiers.Last().Value) is string col
+                            && Inferred(vb.SelectStatement.QueryExpression, i, tr) is SqlType t)
+                        {
+                            var vf = Frame1("@N", vb.SchemaObjectName.BaseIdentifier.Value, "@C", col); vf.Vars["@T"] = new Var { Value = t.ToString() };
+                            Exec("INSERT OR REPLACE INTO __viewtypes VALUES (@N, @C, @T)", vf);
+                        }
                     columnCache.Clear(); return Flow.Next;
                 }
             case DropViewStatement dv:
@@ -383,7 +398,7 @@ public sealed partial class Engine : IDisposable
     public List<(string name, string type)> Columns(string table)
     {
         if (columnCache.TryGetValue(table, out var c)) return c;
-        c = Exec("SELECT name, type FROM pragma_table_info(@T)", Frame1("@T", table)).rows.Select(r => ((string)r[0], (string)r[1])).ToList();
+        c = Exec("SELECT name, COALESCE(NULLIF(p.type, ''), v.type, '') FROM pragma_table_info(@T) p LEFT JOIN __viewtypes v ON v.view = @T AND v.col = p.name", Frame1("@T", table)).rows.Select(r => ((string)r[0], (string)r[1])).ToList();
         return columnCache[table] = c;
     }
 
@@ -440,7 +455,7 @@ public sealed partial class Engine : IDisposable
             var el = mapped ? (SelectScalarExpression)spec.SelectElements[i] : null;
             string name = r.names[i];
             if (el != null && el.ColumnName == null && el.Expression is not (ColumnReferenceExpression or ParenthesisExpression { Expression: ColumnReferenceExpression })) name = "";
-            var inferred = el != null || starOver != null ? Specs(starOver ?? sel.QueryExpression).Select(q => q.SelectElements.Count > i && q.SelectElements[i] is SelectScalarExpression x ? tr.Infer(x.Expression, q) : null).Aggregate((SqlType)null, (a, x) => a == null || Translator.Rank(x) > Translator.Rank(a) || (x?.Name == "decimal" && a.Name == "decimal" && x.Scale > a.Scale) ? x ?? a : a) : null;
+            var inferred = el != null || starOver != null ? Inferred(starOver ?? sel.QueryExpression, i, tr) : null;
             // a UNION's column takes the highest type of its SELECTs; SQLite declares the first one's
             var t = (sel.QueryExpression is QuerySpecification ? SqlType.Parse(r.decl[i]) ?? inferred : inferred ?? SqlType.Parse(r.decl[i])) ?? FromValues(r.rows, i);
             cols.Add(new Column { Name = name, Type = t });
@@ -456,6 +471,9 @@ public sealed partial class Engine : IDisposable
         QueryParenthesisExpression p => Specs(p.QueryExpression),
         _ => Array.Empty<QuerySpecification>()
     };
+
+    static SqlType Inferred(QueryExpression q, int i, Translator tr) => Specs(q).Select(s => s.SelectElements.Count > i && s.SelectElements[i] is SelectScalarExpression x ? tr.Infer(x.Expression, s) : null)
+        .Aggregate((SqlType)null, (a, x) => a == null || Translator.Rank(x) > Translator.Rank(a) || (x?.Name == "decimal" && a.Name == "decimal" && x.Scale > a.Scale) ? x ?? a : a);
 
     static SqlType FromValues(List<object[]> rows, int i)
     {
