@@ -243,6 +243,29 @@ namespace Tests
         }
 
         [Fact]
+        public void Cobro_TrasAnularElUltimoSeGuardaOtro()
+        {
+            // Frm_Factura (tGestionDeCobros): the last collection anulled, tNuevo saves another under its number (its log row stays for BtCobrosAnulados)
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.FACTURACION))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.FACTURACION }.Insert();
+            string codFactura = NuevaFactura(new DateTime(2026, 5, 7), 300m);
+            var cobros = Enumerable.Range(0, 2).Select(i => new FacturaCabeceraCobro { COD_FACTURA = codFactura, COD_EMPRESA = Globals.Empresa_Activa, SERIE = "A", COD_FORMA_COBRO = 1, FECHA = new DateTime(2026, 5, 8), IMPORTE = 100m }).ToList();
+            cobros.ForEach(c => Assert.Equal(1, c.Insert()));
+            Assert.True(cobros[1].Delete("COBRO DUPLICADO"));
+            Control aviso = null;
+            using (var frm = Pantallas.Abrir(new Frm_Factura(codFactura, Globals.Empresa_Activa, "A")))
+            {
+                Pantallas.Dialogo<Frm_Cobro>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(frm, "BtNuevoCobro")), cobro =>
+                {
+                    Pantallas.Campo<Control>(cobro, "TxtCodFormaCobro").Text = "1";
+                    aviso = Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(cobro, "BtAceptar")));
+                });
+                Assert.Null(aviso);
+            }
+            Assert.Equal(300m, new ConsultaFacturaCabeceraCobro().ImporteCobrado(codFactura, Globals.Empresa_Activa, "A"));
+        }
+
+        [Fact]
         public void CobroOnline_PendienteHastaQueSeCobra()
         {
             // Frm_CobroOnline (BtCobrosOnline): a payment request; Frm_CobroOnline_Grid splits paid (a payment date) from pending ones

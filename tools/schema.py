@@ -38,6 +38,8 @@ KEYS = {
     "USUARIO": (["ID_COMPANY", "COD_USUARIO"], None),
     # a wash session (vehicle, driver, date and time) holds a row per wash type: VehiculoLavado's Sesion + COD_LAVADO
     "VEHICULO_LAVADO": (["ID_COMPANY", "COD_VEHICULO", "COD_CONDUCTOR", "FECHA", "COD_LAVADO"], None),
+    # a collection's creation log: a cancelled collection's number is given again (MAX(ID_COBRO) + 1 over those left), its log row stays
+    "FACTURA_CABECERA_COBRO_LOG": ([], None),
 }
 # Column types checked by hand: (table, column) -> T-SQL type; (None, column) for every table.
 TYPES = {("USUARIO", "CONTRA"): "VARBINARY(8000)",  # CONTRA = HASHBYTES('SHA1', @CONTRA)
