@@ -11,8 +11,9 @@ namespace Capa_Negocio
         #region FIELDS
 
         /// <summary>
-        /// One audit entry per payment on an invoice header. The entry is identified by
-        /// COD_FACTURA, COD_EMPRESA, SERIE and ID_COBRO within the current company. The company
+        /// One audit entry per payment created on an invoice header, found by COD_FACTURA,
+        /// COD_EMPRESA, SERIE and ID_COBRO within the current company; a cancelled payment's
+        /// number is given again, so its entry and the new payment's share them. The company
         /// always comes from Globals.ID_COMPANY, not from this object.
         /// </summary>
         private string _COD_FACTURA;
