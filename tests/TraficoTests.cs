@@ -661,6 +661,85 @@ namespace Tests
             }
         }
 
+        /// <summary>A route of the tests' client with its stop 1, which has coordinates.</summary>
+        static ServicioRuta RutaConParada(string descripcion)
+        {
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = descripcion, COD_CLIENTE = Entorno.Cliente(), FECHA_INICIO = Dia, FECHA_FIN = Dia.AddMonths(3), HORA_SALIDA = Dia.AddHours(8), HORA_LLEGADA = Dia.AddHours(9), LUNES = true };
+            Assert.Equal(1, ruta.Insert());
+            Assert.Equal(1, new ServRutaParada { COD_SERV_RUTA = ruta.COD_SERV_RUTA, NUM_PARADA = 1, HORA_PARADA = Dia.AddHours(8.25), LUGAR_PARADA = "PLAZA MAYOR", COOR_X = "40.50", COOR_Y = "-3.70" }.Insert());
+            return ruta;
+        }
+
+        [Fact]
+        public void RutasParadas_LosBotonesDeLasPersonasSeVenEnLaParada()
+        {
+            // FrmRutasParadas (a route's tParadasRuta → a stop): tPersonasRecogerParada grows the dialog to its riders' grid, with tAnadir and tEliminar inside it
+            var ruta = RutaConParada("RUTA BOTONES PARADA");
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.FrmRutasParadas(ruta.COD_SERV_RUTA, 1, ruta.COD_CLIENTE)))
+            {
+                Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(ficha, "BtPersonasParada"));
+                Assert.All(new[] { "BtAnadir", "BtEliminar" }, nombre =>
+                {
+                    var boton = Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(ficha, nombre);
+                    Assert.True(boton.Visible && ficha.ClientRectangle.Contains(boton.Bounds), nombre + " " + boton.Bounds);
+                });
+            }
+        }
+
+        [Fact]
+        public void RutasParadas_LosUsuariosElegidosSeGuardanEnLaParada()
+        {
+            // FrmRutasParadas → tPersonasRecogerParada → tAnadir: Frm_ServRutaParadaAlumno shows its notes, tAceptar and tCancelar inside it, and the
+            // riders selected in its grid are saved to the stop and listed there
+            var ruta = RutaConParada("RUTA USUARIOS PARADA");
+            int[] usuarios = new[] { "ANA", "BEATRIZ" }.Select(nombre =>
+            {
+                var usuario = new ClienteUsuario { COD_CLIENTE = ruta.COD_CLIENTE, COD_USUARIO = new ConsultaClienteUsuario().RecuperaId() + 1, NOMBRE = nombre };
+                Assert.Equal(1, usuario.Insert());
+                return usuario.COD_USUARIO;
+            }).ToArray();
+            string fuera = null;
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.FrmRutasParadas(ruta.COD_SERV_RUTA, 1, ruta.COD_CLIENTE)))
+            {
+                Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(ficha, "BtPersonasParada"));
+                Pantallas.Dialogo<Capa_Presentacion.Modulos.Trafico.Regular.Frm_ServRutaParadaAlumno>(() => Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(ficha, "BtAnadir")), elegir =>
+                {
+                    var controles = elegir.Controls.Cast<System.Windows.Forms.Control>().Where(c => c is DevExpress.XtraEditors.MemoEdit || c is DevExpress.XtraEditors.SimpleButton).ToList();
+                    fuera = string.Join(" ", controles.Where(c => !elegir.ClientRectangle.Contains(c.Bounds)).Select(c => c.Tag ?? c.GetType().Name));
+                    var vista = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(elegir, "gvUsuarios");
+                    vista.ClearSelection();
+                    foreach (int fila in Enumerable.Range(0, vista.RowCount).Where(f => usuarios.Contains(Convert.ToInt32(vista.GetRowCellValue(f, "COD_USUARIO")))))
+                        vista.SelectRow(fila);
+                    if (fuera == "") Pantallas.Pulsar(controles.Single(c => Equals(c.Tag, "tAceptar")));
+                });
+                var personas = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(ficha, "gvPersonas");
+                Assert.Equal("", fuera);
+                Assert.Equal(usuarios, Enumerable.Range(0, personas.RowCount).Select(f => Convert.ToInt32(personas.GetRowCellValue(f, "COD_USUARIO"))).OrderBy(c => c));
+            }
+        }
+
+        [Fact]
+        public void Rutas_LaRutaConUnaParadaSinCoordenadasSeReabre()
+        {
+            // Frm_Rutas (tModificar): a stop saved from its dialog (FrmRutasParadas) without coordinates keeps them empty (""), and the route opens
+            // again with no error and shows tVerRecorrido for its other stop, which has them
+            var ruta = RutaConParada("RUTA PARADA SIN COORDENADAS");
+            using (var parada = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.FrmRutasParadas(ruta.COD_SERV_RUTA, ruta.COD_CLIENTE)))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TimeEdit>(parada, "TxtHora").Time = Dia.AddHours(8);
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(parada, "TxtDescripcionParada").Text = "PLAZA DEL PUEBLO";
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(parada, "TxtPoblacion").Text = "SORIA";
+                Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(parada, "BtAceptar").PerformClick();
+            }
+            Capa_Presentacion.Modulos.Trafico.Regular.Frm_Rutas ficha = null;
+            var aviso = Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_Rutas(ruta.COD_SERV_RUTA)));
+            using (ficha)
+            {
+                Assert.Null(aviso);
+                Assert.True(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(ficha, "BtVerRecorrido").Visible);
+            }
+        }
+
         [Fact]
         public void Discrecional_CadaPestanaTieneSuTitulo()
         {

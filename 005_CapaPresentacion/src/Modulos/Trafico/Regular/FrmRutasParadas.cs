@@ -89,7 +89,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
 
             // The form opens collapsed at alturaMinima with the passenger grid out of view.
             // MostrarPersonas_Click switches between alturaMinima and alturaMaxima.
+            this.BtAnadir.Visible = this.BtEliminar.Visible = true;  // shown while it shrinks: Mono moves only visible anchored controls
             this.Height = this.alturaMinima;
+            this.BtAnadir.Visible = this.BtEliminar.Visible = PersonasVisibles;
 
             Utilidades.AplicarIdiomaFormulario(this);
             Utilidades.EstiloFocus(this);

@@ -516,8 +516,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         {
             bool hayCoordenadas = false;
             for (int i = 0; i < gvParadasRuta.RowCount && !hayCoordenadas; i++)
-                hayCoordenadas = Convert.ToDouble(gvParadasRuta.GetRowCellValue(i, "COOR_X") ?? 0d) != 0
-                    || Convert.ToDouble(gvParadasRuta.GetRowCellValue(i, "COOR_Y") ?? 0d) != 0;
+                hayCoordenadas = double.TryParse(Convert.ToString(gvParadasRuta.GetRowCellValue(i, "COOR_X")), out double x) && x != 0
+                    || double.TryParse(Convert.ToString(gvParadasRuta.GetRowCellValue(i, "COOR_Y")), out double y) && y != 0;
             BtVerRecorrido.Visible = hayCoordenadas;
         }
 
