@@ -570,6 +570,7 @@ namespace Tests
             {
                 Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCodigo").Text = cod.ToString();
                 Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtDescripcion").Text = "RUTA LABORABLES";
+                Assert.False(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(ficha, "BtAnadirParada").Enabled);  // a stop needs the stored route
                 Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCliente").Text = Entorno.Cliente().ToString();
                 Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(ficha, "CmbPeriodicidad").EditValue = "L";
                 var aceptar = Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(ficha, "BtAceptar");

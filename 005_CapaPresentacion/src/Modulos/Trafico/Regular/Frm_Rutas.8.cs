@@ -98,7 +98,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 TxtFechaInicio.DateTime = DateTime.Today;
                 // A route has no child rows until it is stored, so only the header can be edited.
                 foreach (DevExpress.XtraTab.XtraTabPage pagina in TabControl.TabPages)
-                    pagina.PageEnabled = pagina == tabParadasRuta || pagina == tabObservaciones;
+                    pagina.PageEnabled = pagina == tabObservaciones;
             }
 
             // A regular line's route (new from its grid, or stored with its line) shows its line, which lists it there; a plain route has none.
