@@ -38,7 +38,7 @@ test)
   for _ in $(seq 600); do [ -s "$disp" ] && break; sleep 0.1; done
   LANG=es_ES.UTF-8 XDG_DESKTOP_DIR="${TMPDIR:-/tmp}" DISPLAY=":$(cat "$disp")" mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/bin/results.xml "${@:2}" | tee tests/bin/results.txt
   rc=${PIPESTATUS[0]}
-  kill $xvfb; rm -f "$disp"
+  kill $xvfb; wait $xvfb 2>/dev/null; rm -f "$disp"  # ended (its socket removed) before a next run takes a display
   set -e
   python3 - <<'PY'
 import xml.etree.ElementTree as ET
