@@ -31,14 +31,14 @@ test)
   set +e
   # the screens' tests open forms: on an Xvfb display of their own, whatever DISPLAY says (Xvfb takes a free number and writes it
   # once it takes connections), in the program's Spanish culture (as start); Mono's file dialogs open on the desktop folder and
-  # stop on a message where it does not exist: it is the run's temporary folder
-  disp=$(mktemp)
+  # stop on a message where it does not exist: an empty one of the run's own
+  disp=$(mktemp) desk=$(mktemp -d)
   Xvfb -displayfd 3 -screen 0 1366x768x24 -nolisten tcp 3>"$disp" >/dev/null 2>&1 &
   xvfb=$!
   for _ in $(seq 600); do [ -s "$disp" ] && break; sleep 0.1; done
-  LANG=es_ES.UTF-8 XDG_DESKTOP_DIR="${TMPDIR:-/tmp}" DISPLAY=":$(cat "$disp")" mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/bin/results.xml "${@:2}" | tee tests/bin/results.txt
+  LANG=es_ES.UTF-8 XDG_DESKTOP_DIR="$desk" DISPLAY=":$(cat "$disp")" mono "$runner" tests/bin/Debug/Tests.dll -noshadow -xml tests/bin/results.xml "${@:2}" | tee tests/bin/results.txt
   rc=${PIPESTATUS[0]}
-  kill $xvfb; wait $xvfb 2>/dev/null; rm -f "$disp"  # ended (its socket removed) before a next run takes a display
+  kill $xvfb; wait $xvfb 2>/dev/null; rm -rf "$disp" "$desk"  # ended (its socket removed) before a next run takes a display
   set -e
   python3 - <<'PY'
 import xml.etree.ElementTree as ET

@@ -215,7 +215,7 @@ namespace Tests
                 Pantallas.Campo<Control>(pantalla, "TxtCodCliente").Text = Entorno.Cliente().ToString();
                 Pantallas.Campo<Control>(pantalla, "TxtCodTipoServicio").Text = "EXCEL";
                 Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(pantalla, "CboTipoServicioParte").SelectedIndex = 0;
-                var hasta = DateTime.Now.AddSeconds(30);
+                var hasta = DateTime.Now.AddSeconds(90);  // past the database's lock wait (30 s): the worker ends, and its message, within the test
                 var esperas = new HashSet<Form>();  // the "tCargando" boxes, its worker's too; the main window's loop raises Idle while it waits
                 Dialogos(f => null, () => { Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtAceptar")); while ((!pantalla.IsDisposed || esperas.Any(f => f.Visible)) && DateTime.Now < hasta) { Application.DoEvents(); esperas.UnionWith(Application.OpenForms.OfType<Capa_Presentacion.Frm_Wait>()); Application.RaiseIdle(EventArgs.Empty); } });
                 Assert.DoesNotContain(esperas, f => f.Visible);
