@@ -90,6 +90,8 @@ start)
   for _ in $(seq 50); do (exec 3<>"/dev/tcp/127.0.0.1/$cfgport") 2>/dev/null && break; sleep 0.2; done
   run=(); [ -n "${DISPLAY:-}" ] || run=(xvfb-run -a -s "-screen 0 1366x768x24")
   set +e
+  # Mono's file dialogs open on the desktop folder and stop on a message where it does not exist: the home folder then
+  [ -d "$HOME/Desktop" ] || export XDG_DESKTOP_DIR="$HOME"
   # under the Spanish culture of its users' machines (dd/MM/yyyy dates, CONFIG.sAppDateFormat): Mono takes it from LANG
   LANG=es_ES.UTF-8 http_proxy="http://127.0.0.1:$cfgport" XDG_CONFIG_HOME="$tls" ${run[@]+"${run[@]}"} mono "$exe" "${@:2}"
   rc=$?
