@@ -187,11 +187,11 @@ namespace Capa_Negocio
             // Busco el Blob con la exportación
             DateTime fechaEx = DateTime.Now.AddDays(7);
             // Sacamos la extensión del fichero de la ruta
-            string[] ex = exportacionUsuario.RUTA_EXPORTACION.Split(new char[] { '.' });
+            string ex = System.IO.Path.GetExtension(exportacionUsuario.RUTA_EXPORTACION);
 
             // The blob name must match the one used when the export was uploaded, e.g.
             // EXPORT_<ID_GUID>.xlsx.
-            string nombreExportacion = "EXPORT_" + exportacionUsuario.ID_GUID + "." + ex[1];
+            string nombreExportacion = "EXPORT_" + exportacionUsuario.ID_GUID + ex;
 
             // The link stays valid for seven days from now; only the date is sent, so the time of
             // day is dropped.
