@@ -219,7 +219,7 @@ namespace Capa_Negocio.Administracion
             LstParams = InterfaceSQL.LlamarStoredProcedure("STORED_DELETE_COMPANY", LstParams, sqlConnServidor);
             // A null output means the company does not exist in the user database; nothing is
             // deleted in administration.
-            if (LstParams[LstParams.Count - 1].Value == null)   //No existe la company en base de datos usuarios
+            if (LstParams[LstParams.Count - 1].Value == null || LstParams[LstParams.Count - 1].Value == DBNull.Value)   //No existe la company en base de datos usuarios
                 return false;
 
             // The user-side removal has to succeed before the administration records are removed.
