@@ -297,7 +297,7 @@ namespace Capa_Negocio.Administracion
             // Llenado de parámetros
             ListaParamsProc lstPar = new ListaParamsProc();
 
-            string sConsulta = @"SELECT ID_COMPANY FROM AUTH WHERE COD_EMPRESA = @COD_EMPRESA;";
+            string sConsulta = @"SELECT ID_COMPANY FROM AUTH WHERE COD_EMP = @COD_EMPRESA;";
 
             // Ejecutamos la consulta
             try
