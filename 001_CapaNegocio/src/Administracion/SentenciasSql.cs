@@ -212,9 +212,15 @@ namespace Capa_Negocio.Administracion
                     //En caso de fallar: se notifica la sentencia que fallo para ese servidor.
                     String sUrl = Globals.UrlBaseVirtualOffice + "/app/tools/fallo_bd_update.php?ID=" + ID_SENTENCIA_SQL.ToString() + "&ID_COMPANY=" + Convert.ToString(Globals.ID_COMPANY) + "&MAC=" + Globals.MaquinaMac + "&NOMBRE_PC=" + Globals.MaquinaNombrePC;
                     WebClient wbDescargar = new WebClient();
-                    // The report is sent before the rollback. If the web call throws, neither
-                    // rollback runs and the control row is not deleted.
-                    String sResult = wbDescargar.DownloadString(@sUrl);
+                    // The report is sent before the rollback. A failed web call does not stop the
+                    // rollbacks or the removal of the control row.
+                    try
+                    {
+                        String sResult = wbDescargar.DownloadString(@sUrl);
+                    }
+                    catch (WebException)
+                    {
+                    }
                     //Si falló la sentencia se quita el control de registro:
                     InterfaceSQL.RollbackTransaccion(TRANSACTION);
                     InterfaceSQL.RollbackTransaccion(TRANS);
