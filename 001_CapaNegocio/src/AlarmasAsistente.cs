@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlTypes;
 
 namespace Capa_Negocio
 {
@@ -84,8 +85,8 @@ namespace Capa_Negocio
             lstParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             // Both parameters are always sent even when their condition is not appended, so the
             // parameter list does not depend on which bounds are set.
-            lstParams.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
-            lstParams.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
+            lstParams.Add("FECHA_INI", SqlDbType.DateTime, FechaIni == DateTime.MinValue ? SqlDateTime.MinValue.Value : FechaIni);
+            lstParams.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin == DateTime.MinValue ? SqlDateTime.MinValue.Value : FechaFin);
 
             DataTable tabla = new DataTable();
 
@@ -144,8 +145,8 @@ namespace Capa_Negocio
             string query;
             ListaParamsProc lstParams = new ListaParamsProc();
             lstParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
-            lstParams.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
-            lstParams.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
+            lstParams.Add("FECHA_INI", SqlDbType.DateTime, FechaIni == DateTime.MinValue ? SqlDateTime.MinValue.Value : FechaIni);
+            lstParams.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin == DateTime.MinValue ? SqlDateTime.MinValue.Value : FechaFin);
 
             DataTable tabla = new DataTable();
 
@@ -200,8 +201,8 @@ namespace Capa_Negocio
             string query;
             ListaParamsProc lstParams = new ListaParamsProc();
             lstParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
-            lstParams.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
-            lstParams.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
+            lstParams.Add("FECHA_INI", SqlDbType.DateTime, FechaIni == DateTime.MinValue ? SqlDateTime.MinValue.Value : FechaIni);
+            lstParams.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin == DateTime.MinValue ? SqlDateTime.MinValue.Value : FechaFin);
 
             DataTable tabla = new DataTable();
 
