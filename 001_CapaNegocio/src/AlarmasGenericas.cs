@@ -103,8 +103,10 @@ namespace Capa_Negocio
             ListaParamsProc lstParams = new ListaParamsProc();
 
             lstParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
-            lstParams.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
-            lstParams.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
+            if (FechaIni != DateTime.MinValue)
+                lstParams.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
+            if (FechaFin != DateTime.MinValue)
+                lstParams.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
 
             DataTable tabla = new DataTable();
 
@@ -167,8 +169,10 @@ namespace Capa_Negocio
             ListaParamsProc lstParams = new ListaParamsProc();
 
             lstParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
-            lstParams.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
-            lstParams.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
+            if (FechaIni != DateTime.MinValue)
+                lstParams.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
+            if (FechaFin != DateTime.MinValue)
+                lstParams.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
 
             DataTable tabla = new DataTable();
 
