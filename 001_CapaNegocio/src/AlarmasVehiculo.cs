@@ -75,8 +75,8 @@ namespace Capa_Negocio
             strSQL += "\t\tON SEGURO_EMPRESA.ID_COMPANY=VEHICULO_SEGURO.ID_COMPANY AND SEGURO_EMPRESA.COD_SEGURO_EMPRESA=VEHICULO_SEGURO.COD_SEGURO_EMPRESA) ";
             strSQL += "ON SEGURO_TIPO.ID_COMPANY=VEHICULO_SEGURO.ID_COMPANY AND SEGURO_TIPO.COD_SEGURO_TIPO=VEHICULO_SEGURO.COD_SEGURO_TIPO ";
             strSQL += "WHERE SEGURO_TIPO.ID_COMPANY=@ID_COMPANY AND ";
-            // This count keeps policies whose CADUCADA is NULL or 'S'.
-            strSQL += "DATEDIFF(DAY,GETDATE(),FECHA_FINAL_SEGURO) <= @NUM_DIAS_ALARMAS AND (VEHICULO_SEGURO.CADUCADA IS NULL OR VEHICULO_SEGURO.CADUCADA='S') ";
+            // This count keeps policies whose CADUCADA is NULL or 'N'.
+            strSQL += "DATEDIFF(DAY,GETDATE(),FECHA_FINAL_SEGURO) <= @NUM_DIAS_ALARMAS AND (VEHICULO_SEGURO.CADUCADA IS NULL OR VEHICULO_SEGURO.CADUCADA='N') ";
             strSQL += "AND VEHICULO.ESTADO <> 'I' AND VEHICULO.TIPO = 'P' ";
             try
             {
@@ -113,7 +113,7 @@ namespace Capa_Negocio
             // This counts expense warranties through the vehicle join, so a GASTO row with no
             // matching vehicle is not counted.
             strSQL = "SELECT COUNT(*) FROM VEHICULO INNER JOIN GASTO ON VEHICULO.ID_COMPANY=GASTO.ID_COMPANY AND VEHICULO.COD_VEHICULO=GASTO.COD_VEHICULO WHERE VEHICULO.ID_COMPANY=@ID_COMPANY AND ";
-            strSQL += "DATEDIFF(DAY,GETDATE(),FECHA_FIN_GARANTIA) <= @NUM_DIAS_ALARMAS AND VEHICULO.ESTADO <> 'I'  AND VEHICULO.TIPO = 'P' ";
+            strSQL += "DATEDIFF(DAY,GETDATE(),FECHA_FIN_GARANTIA) <= @NUM_DIAS_ALARMAS AND GASTO.FECHA_FIN_GARANTIA_ACTIVA=1 AND VEHICULO.ESTADO <> 'I'  AND VEHICULO.TIPO = 'P' ";
             try
             {
                 vDatos = InterfaceSQL.EjecutarConsultaSQL(strSQL, ParamsProc);
@@ -129,7 +129,7 @@ namespace Capa_Negocio
             }
 
             strSQL = "SELECT COUNT(*) FROM VEHICULO WHERE ID_COMPANY=@ID_COMPANY AND ";
-            strSQL += "DATEDIFF(DAY,GETDATE(),FECHA_FINAL_TACOGRAFO) <= @NUM_DIAS_ALARMAS AND ESTADO <> 'I' AND TIPO='P' ";
+            strSQL += "DATEDIFF(DAY,GETDATE(),FECHA_DESC_TACOGRAFO) <= @NUM_DIAS_ALARMAS AND ESTADO <> 'I' AND TIPO='P' ";
 
             // Resetting to an empty table means a failed query reads as zero, not as the previous
             // count.
@@ -248,8 +248,8 @@ namespace Capa_Negocio
             ParamsProc.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             // Both date parameters are always added, even when the matching filter is left out. An
             // unused parameter is harmless to the statement.
-            ParamsProc.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
-            ParamsProc.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
+            ParamsProc.Add("FECHA_INI", SqlDbType.DateTime, FechaIni == System.DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaIni);
+            ParamsProc.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin == System.DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaFin);
 
             DataTable vDatos = new DataTable();
 
@@ -318,8 +318,8 @@ namespace Capa_Negocio
             ListaParamsProc ParamsProc = new ListaParamsProc();
 
             ParamsProc.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
-            ParamsProc.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
-            ParamsProc.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
+            ParamsProc.Add("FECHA_INI", SqlDbType.DateTime, FechaIni == System.DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaIni);
+            ParamsProc.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin == System.DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaFin);
 
             DataTable vDatos = new DataTable();
 
@@ -387,8 +387,8 @@ namespace Capa_Negocio
             ListaParamsProc ParamsProc = new ListaParamsProc();
 
             ParamsProc.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
-            ParamsProc.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
-            ParamsProc.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
+            ParamsProc.Add("FECHA_INI", SqlDbType.DateTime, FechaIni == System.DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaIni);
+            ParamsProc.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin == System.DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaFin);
 
             DataTable vDatos = new DataTable();
 
@@ -457,8 +457,8 @@ namespace Capa_Negocio
             ListaParamsProc ParamsProc = new ListaParamsProc();
 
             ParamsProc.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
-            ParamsProc.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
-            ParamsProc.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
+            ParamsProc.Add("FECHA_INI", SqlDbType.DateTime, FechaIni == System.DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaIni);
+            ParamsProc.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin == System.DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaFin);
 
             DataTable vDatos = new DataTable();
 
@@ -538,8 +538,8 @@ namespace Capa_Negocio
 
             ListaParamsProc ParamsProc = new ListaParamsProc();
             ParamsProc.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
-            ParamsProc.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
-            ParamsProc.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
+            ParamsProc.Add("FECHA_INI", SqlDbType.DateTime, FechaIni == System.DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaIni);
+            ParamsProc.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin == System.DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaFin);
 
             DataTable vDatos = new DataTable();
 
@@ -609,8 +609,8 @@ namespace Capa_Negocio
             ListaParamsProc ParamsProc = new ListaParamsProc();
 
             ParamsProc.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
-            ParamsProc.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
-            ParamsProc.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
+            ParamsProc.Add("FECHA_INI", SqlDbType.DateTime, FechaIni == System.DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaIni);
+            ParamsProc.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin == System.DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaFin);
 
             DataTable vDatos = new DataTable();
 
@@ -688,8 +688,8 @@ namespace Capa_Negocio
             ListaParamsProc ParamsProc = new ListaParamsProc();
 
             ParamsProc.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
-            ParamsProc.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
-            ParamsProc.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
+            ParamsProc.Add("FECHA_INI", SqlDbType.DateTime, FechaIni == System.DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaIni);
+            ParamsProc.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin == System.DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaFin);
 
             DataTable vDatos = new DataTable();
 
@@ -756,8 +756,8 @@ namespace Capa_Negocio
             ListaParamsProc ParamsProc = new ListaParamsProc();
 
             ParamsProc.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
-            ParamsProc.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
-            ParamsProc.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
+            ParamsProc.Add("FECHA_INI", SqlDbType.DateTime, FechaIni == System.DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaIni);
+            ParamsProc.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin == System.DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaFin);
 
             DataTable vDatos = new DataTable();
 
