@@ -189,7 +189,7 @@ namespace Capa_Negocio
             lpParams.Add("CLAVES", SqlDbType.VarChar, CLAVES);
             lpParams.Add("ID_GUID", SqlDbType.VarChar, ID_GUID);
 
-            iRetorno = InterfaceSQL.EjecutarComandoSQL(strSQL, lpParams);
+            iRetorno = InterfaceSQL.EjecutarComandoSQL(strSQL, lpParams, TRANS);
             return iRetorno;
         }
 
@@ -209,7 +209,7 @@ namespace Capa_Negocio
             lpParams.Add("COD_ASISTENTE", SqlDbType.Int, COD_ASISTENTE);
             lpParams.Add("COD_DOCUMENTO", SqlDbType.Int, COD_DOCUMENTO);
 
-            iRetorno = InterfaceSQL.EjecutarComandoSQL(strSQL, lpParams);
+            iRetorno = InterfaceSQL.EjecutarComandoSQL(strSQL, lpParams, TRANS);
             return iRetorno;
         }
 
