@@ -189,7 +189,7 @@ public class ConsultaAuditoria
          parametrosProcedimiento.Add("NUMREGISTROS", SqlDbType.Int, NUMREGISTROS);
          parametrosProcedimiento.Add("OFFSET", SqlDbType.Int, OFFSET);
 
-         string strSQL = "SELECT * FROM AUDITORIA WHERE ID_COMPANY=@ID_COMPANY ORDER BY FECHA_HORA DESC";
+         string strSQL = "SELECT * FROM AUDITORIA WHERE ID_COMPANY=@ID_COMPANY ORDER BY " + ORDER + " " + ORDERDIR + " OFFSET @OFFSET ROWS FETCH NEXT @NUMREGISTROS ROWS ONLY";
 
          try
          {
