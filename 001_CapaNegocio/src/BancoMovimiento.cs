@@ -404,12 +404,18 @@ namespace Capa_Negocio
         public int DeleteMovimientosDeUnProducto(EmpresaConexionBancariaProducto producto)
         {
             // Picks one product row by connection and ID_REGISTRO, then deletes movements with the
-            // same ID_COMPANY and PRODUCTO text.
+            // same ID_COMPANY, BANCO (the connection's SERVICIO) and PRODUCTO text.
             string SQL = "DELETE BM" +
             "   FROM" +
             "   EMPRESA_CONEXION_BANCARIA_PRODUCTO ECBP" +
+            "   JOIN EMPRESA_CONEXION_BANCARIA ECB ON (" +
+            "       ECB.ID_COMPANY = ECBP.ID_COMPANY" +
+            "       AND ECB.COD_EMPRESA = ECBP.COD_EMPRESA" +
+            "       AND ECB.COD_EMPRESA_CONEXION_BANCARIA = ECBP.COD_EMPRESA_CONEXION_BANCARIA" +
+            "   )" +
             "   JOIN BANCO_MOVIMIENTO BM ON (" +
             "       BM.ID_COMPANY = ECBP.ID_COMPANY" +
+            "       AND BM.BANCO = ECB.SERVICIO" +
             "       AND BM.PRODUCTO = ECBP.PRODUCTO" +
             "   )" +
             "   WHERE" +
