@@ -1394,6 +1394,9 @@ namespace Capa_Negocio
             // code change is committed or rolled back on its own, separately from any transaction
             // the caller holds.
             System.Data.SqlClient.SqlTransaction trans = InterfaceSQL.AbrirTransaccion();
+            bool OutBool;
+            try
+            {
             System.Collections.Generic.List<System.Data.SqlClient.SqlParameter> pars2 = InterfaceSQL.LlamarStoredProcedure("STORED_CAMBIO_CODIGO_CLIENTE", pars, Globals.sqlConn, trans);
 
             // This relies on LlamarStoredProcedure returning the parameters in the order they were
@@ -1401,7 +1404,13 @@ namespace Capa_Negocio
             System.Data.SqlClient.SqlParameter objOutParam = pars2[pars2.Count - 1];
             // The procedure has to set @PROCESO_CORRECTO. If it is left unset, Value is DBNull and
             // Convert.ToBoolean throws.
-            bool OutBool = Convert.ToBoolean(objOutParam.Value);
+            OutBool = Convert.ToBoolean(objOutParam.Value);
+            }
+            catch
+            {
+                InterfaceSQL.RollbackTransaccion(trans);
+                throw;
+            }
 
             // A false flag discards everything the procedure did inside this transaction.
             if (!OutBool)
