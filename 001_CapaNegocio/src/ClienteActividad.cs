@@ -244,7 +244,7 @@ namespace Capa_Negocio
             listaParams.Add("COD_USUARIO_ULTIMA_MODIFICACION", SqlDbType.Int, Globals.LoggedUserID);
             listaParams.Add("FECHA_ULTIMA_MODIFICACION", SqlDbType.DateTime, DateTime.Now);
 
-            return InterfaceSQL.EjecutarComandoSQL(SQL, listaParams);
+            return InterfaceSQL.EjecutarComandoSQL(SQL, listaParams, TRANS);
         }
 
         /// <summary>
