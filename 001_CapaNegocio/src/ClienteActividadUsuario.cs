@@ -96,7 +96,7 @@ namespace Capa_Negocio
             listaParametros.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             listaParametros.Add("COD_CLIENTE", SqlDbType.Int, this.COD_CLIENTE);
             listaParametros.Add("COD_ACTIVIDAD", SqlDbType.Int, this.COD_ACTIVIDAD);
-            resultado = InterfaceSQL.EjecutarComandoSQL(cadenaSql, listaParametros);
+            resultado = InterfaceSQL.EjecutarComandoSQL(cadenaSql, listaParametros, TRANS);
             return resultado;
         }
 
