@@ -242,7 +242,7 @@ namespace Capa_Negocio
 			// NULL never overwrites a value already set.
 			if (dr.Table.Columns.IndexOf("ID_COMPANY") != -1)
 					if (dr["ID_COMPANY"].ToString().Length > 0)
-						Globals.ID_COMPANY = Convert.ToInt32(dr["ID_COMPANY"]);
+						ID_COMPANY = Convert.ToInt32(dr["ID_COMPANY"]);
 			// Convert.ToInt32 throws when a non-empty value is not numeric.
 			if (dr.Table.Columns.IndexOf("COD_CLIENTE") != -1)
 					if (dr["COD_CLIENTE"].ToString().Length > 0)
