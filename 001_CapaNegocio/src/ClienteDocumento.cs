@@ -168,7 +168,7 @@ namespace Capa_Negocio
             lParams.Add("ID_GUID", System.Data.SqlDbType.VarChar, ID_GUID);
 
 
-            iError = InterfaceSQL.EjecutarComandoSQL(sSQL, lParams);
+            iError = InterfaceSQL.EjecutarComandoSQL(sSQL, lParams, TRANS);
 
             return iError;
         }
@@ -185,7 +185,7 @@ namespace Capa_Negocio
             lParams.Add("COD_CLIENTE", System.Data.SqlDbType.Int, COD_CLIENTE);
             lParams.Add("COD_DOCUMENTO", System.Data.SqlDbType.Int, COD_DOCUMENTO);
 
-            iError = InterfaceSQL.EjecutarComandoSQL(sSQL, lParams);
+            iError = InterfaceSQL.EjecutarComandoSQL(sSQL, lParams, TRANS);
 
             return iError;
         }
