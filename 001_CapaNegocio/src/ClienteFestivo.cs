@@ -253,12 +253,13 @@ namespace Capa_Negocio
 
             ListaParamsProc Lp = new ListaParamsProc();
 
-            // Matches on company and COD_FESTIVO only. Every row of the company carrying this code
-            // is removed, whatever its client or year.
-            sSQL = "DELETE FROM CLIENTE_FESTIVO WHERE ID_COMPANY=@ID_COMPANY AND COD_FESTIVO=@COD_FESTIVO;";
+            // Matches on company, COD_FESTIVO and COD_CLIENTE, the same key as Update. Only this
+            // client's row carrying this code is removed.
+            sSQL = "DELETE FROM CLIENTE_FESTIVO WHERE ID_COMPANY=@ID_COMPANY AND COD_FESTIVO=@COD_FESTIVO AND COD_CLIENTE=@COD_CLIENTE;";
 
             Lp.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             Lp.Add("COD_FESTIVO", SqlDbType.Int, COD_FESTIVO);
+            Lp.Add("COD_CLIENTE", SqlDbType.Int, COD_CLIENTE);
 
             iRetorno = InterfaceSQL.EjecutarComandoSQL(sSQL, Lp);
 
