@@ -22,8 +22,8 @@ namespace Capa_Negocio
 		int _ID_COMPANY;
 		/// <summary>
 		/// Every setting field below, from DIAS_CONSULTA to AVISO_NUMERO_REPOSTAJE_KMS, uses -1 to
-		/// mean "no value". Insert turns -1 into a database NULL, and so does Update for all but
-		/// one field. Any other number, including 0 and other negatives, is written as it is.
+		/// mean "no value". Insert and Update turn -1 into a database NULL.
+		/// Any other number, including 0 and other negatives, is written as it is.
 		/// </summary>
 		int _DIAS_CONSULTA;
 		int _CADUCIDADES_CONDUCTOR_FECHA_FINPRUEBAS;
@@ -434,7 +434,7 @@ namespace Capa_Negocio
 			else
 				lstParams.Add("DIAS_CONSULTA", SqlDbType.Int, this.DIAS_CONSULTA);
 			if (this.CADUCIDADES_CONDUCTOR_FECHA_FINPRUEBAS == -1)
-				lstParams.Add("CADUCIDADES_CONDUCTOR_FECHA_FINPRUEBAS", SqlDbType.Int, 0);
+				lstParams.Add("CADUCIDADES_CONDUCTOR_FECHA_FINPRUEBAS", SqlDbType.Int, DBNull.Value);
 			else
 				lstParams.Add("CADUCIDADES_CONDUCTOR_FECHA_FINPRUEBAS", SqlDbType.Int, this.CADUCIDADES_CONDUCTOR_FECHA_FINPRUEBAS);
 			if (this.CADUCIDADES_CONDUCTOR_FECHA_CADUCIDAD_PENALES == -1)
