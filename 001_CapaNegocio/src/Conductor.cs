@@ -1807,13 +1807,22 @@ public class Conductor: ObjetoTransaccional
 		// caller holds.
 		SqlTransaction TRANS = InterfaceSQL.AbrirTransaccion();
 
+		bool ProcesoCorrecto_;
+		try
+		{
 		List<SqlParameter> ParametrosSalida = InterfaceSQL.LlamarStoredProcedure("STORED_CAMBIO_CODIGO_CONDUCTOR", ParametrosEntrada, Globals.sqlConn, TRANS);
 		// The output flag is taken as the last returned parameter. It was added last to
 		// ParametrosEntrada, so any parameter appended after it would be read in its place.
 		SqlParameter procesoCorrecto = ParametrosSalida[ParametrosSalida.Count - 1];
 		// The procedure must set @PROCESO_CORRECTO. The commit happens only when it reports true;
 		// any false result rolls back everything the procedure did.
-		bool ProcesoCorrecto_ = Convert.ToBoolean(procesoCorrecto.Value);
+		ProcesoCorrecto_ = Convert.ToBoolean(procesoCorrecto.Value);
+		}
+		catch
+		{
+			InterfaceSQL.RollbackTransaccion(TRANS);
+			throw;
+		}
 		if (!ProcesoCorrecto_)
 		{
 			InterfaceSQL.RollbackTransaccion(TRANS);
@@ -1837,6 +1846,10 @@ public class Conductor: ObjetoTransaccional
 	{
 		SqlTransaction TRANS = InterfaceSQL.AbrirTransaccion();
 
+		int RES_DELETE;
+		bool ErrorInsert = false;
+		try
+		{
 		// The confirmation replaces the whole day: all of the company's assignments for that date
 		// are removed first, then rebuilt from dt. A driver left out of dt, or given an empty
 		// vehicle, ends up with no assignment for the day. When dt is empty, the day is cleared
@@ -1845,9 +1858,8 @@ public class Conductor: ObjetoTransaccional
 		ListaParamsProc ParDelete = new ListaParamsProc();
 		ParDelete.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
 		ParDelete.Add("DIA", SqlDbType.Date, Dia);
-		int RES_DELETE = InterfaceSQL.EjecutarComandoSQL(SQL, ParDelete, TRANS);
+		RES_DELETE = InterfaceSQL.EjecutarComandoSQL(SQL, ParDelete, TRANS);
 
-		bool ErrorInsert = false;
 		foreach (DataRow dr in dt.Rows)
 		{
 			String s_CodigoVehiculo = Convert.ToString(dr["COD_VEHICULO"]);
@@ -1873,6 +1885,12 @@ public class Conductor: ObjetoTransaccional
 				// been tried.
 				if (SQL_Resultado!=1) ErrorInsert = true;
 			}
+		}
+		}
+		catch
+		{
+			InterfaceSQL.RollbackTransaccion(TRANS);
+			throw;
 		}
 
 		// Rolling back also undoes the delete above, so a failed confirmation leaves the day's
