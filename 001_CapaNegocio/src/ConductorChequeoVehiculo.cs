@@ -97,9 +97,9 @@ namespace Capa_Negocio
 			else
 				lParams.Add("FECHA", SqlDbType.Date, FECHA);
 			if(FECHA_HORA_ALTA == DateTime.MinValue)
-				lParams.Add("FECHA_HORA_ALTA", SqlDbType.Date, DBNull.Value);
+				lParams.Add("FECHA_HORA_ALTA", SqlDbType.DateTime, DBNull.Value);
 			else
-				lParams.Add("FECHA_HORA_ALTA", SqlDbType.Date, FECHA_HORA_ALTA);
+				lParams.Add("FECHA_HORA_ALTA", SqlDbType.DateTime, FECHA_HORA_ALTA);
 			lParams.Add("NOTAS", SqlDbType.VarChar, NOTAS);
 			iRes = InterfaceSQL.EjecutarComandoSQL(sSql, lParams);
 			return iRes;
