@@ -156,7 +156,7 @@ namespace Capa_Negocio
 		public void LlenaDatos(DataRow dr)
 		{
 			if (dr.Table.Columns.IndexOf("ID_COMPANY") != -1) 
-				if (dr["ID_COMPANY"].ToString().Length > 0) Globals.ID_COMPANY = Convert.ToInt32(dr["ID_COMPANY"]);
+				if (dr["ID_COMPANY"].ToString().Length > 0) ID_COMPANY = Convert.ToInt32(dr["ID_COMPANY"]);
 
 			if (dr.Table.Columns.IndexOf("COD_CONDUCTOR") != -1) 
 				if (dr["COD_CONDUCTOR"].ToString().Length > 0) COD_CONDUCTOR = Convert.ToInt32(dr["COD_CONDUCTOR"]);
