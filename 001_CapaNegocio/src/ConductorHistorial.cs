@@ -164,7 +164,6 @@ lst.Add ("ID_HISTORIAL", System.Data.SqlDbType.Int, ID_HISTORIAL);
 
 		public void LlenaDatos (DataRow dr)
 		{
-			COD_CONDUCTOR = Convert.ToInt32 (dr["COD_CONDUCTOR"]);
 			if (dr.Table.Columns.IndexOf("COD_CONDUCTOR") != -1) if (dr["COD_CONDUCTOR"].ToString().Length > 0) COD_CONDUCTOR = Convert.ToInt32(dr["COD_CONDUCTOR"]);
 			if (dr.Table.Columns.IndexOf("ID_HISTORIAL") != -1) if (dr["ID_HISTORIAL"].ToString().Length > 0) ID_HISTORIAL = Convert.ToInt32(dr["ID_HISTORIAL"]);
 			if (dr.Table.Columns.IndexOf("EMPRESA") != -1) if (dr["EMPRESA"].ToString().Length > 0) EMPRESA = Convert.ToString(dr["EMPRESA"]);
