@@ -281,10 +281,6 @@ namespace Capa_Negocio
         /// </summary>
         public void LlenaDatos(DataRow dr)
         {
-            // This read runs before the column check below, so the row must contain
-            // COD_CONDUCTOR_INCIDENCIA with a non-null value or Convert.ToInt32 throws.
-            COD_CONDUCTOR_INCIDENCIA = Convert.ToInt32(dr["COD_CONDUCTOR_INCIDENCIA"]);
-
             if (dr.Table.Columns.IndexOf("COD_CONDUCTOR_INCIDENCIA") != -1)
             {
                 // DBNull converts to an empty string, so a NULL column leaves the property as it
