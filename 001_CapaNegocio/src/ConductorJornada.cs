@@ -410,8 +410,8 @@ namespace Capa_Negocio
             if (TURNO_9_FIN == DateTime.MinValue) pParams.Add("TURNO_9_FIN", SqlDbType.Date, DBNull.Value); else pParams.Add("TURNO_9_FIN", SqlDbType.DateTime, TURNO_9_FIN);
             if (TURNO_10_INI == DateTime.MinValue) pParams.Add("TURNO_10_INI", SqlDbType.Date, DBNull.Value); else pParams.Add("TURNO_10_INI", SqlDbType.DateTime, TURNO_10_INI);
             if (TURNO_10_FIN == DateTime.MinValue) pParams.Add("TURNO_10_FIN", SqlDbType.Date, DBNull.Value); else pParams.Add("TURNO_10_FIN", SqlDbType.DateTime, TURNO_10_FIN);
-            if (TIEMPO_JORNADA == DateTime.MinValue) pParams.Add("TIEMPO_JORNADA", SqlDbType.Date, DBNull.Value); else pParams.Add("TIEMPO_JORNADA", SqlDbType.Date, TIEMPO_JORNADA);
-            if (TIEMPO_PARTICION == DateTime.MinValue) pParams.Add("TIEMPO_PARTICION", SqlDbType.Date, DBNull.Value); else pParams.Add("TIEMPO_PARTICION", SqlDbType.Date, TIEMPO_PARTICION);
+            if (TIEMPO_JORNADA == DateTime.MinValue) pParams.Add("TIEMPO_JORNADA", SqlDbType.Date, DBNull.Value); else pParams.Add("TIEMPO_JORNADA", SqlDbType.DateTime, TIEMPO_JORNADA);
+            if (TIEMPO_PARTICION == DateTime.MinValue) pParams.Add("TIEMPO_PARTICION", SqlDbType.Date, DBNull.Value); else pParams.Add("TIEMPO_PARTICION", SqlDbType.DateTime, TIEMPO_PARTICION);
             // Text columns are sent even when empty, so an empty string is stored rather than
             // NULL.
             pParams.Add("TIPO_JORNADA", SqlDbType.VarChar, TIPO_JORNADA);
@@ -555,8 +555,8 @@ namespace Capa_Negocio
             if (TURNO_9_FIN == DateTime.MinValue) pParams.Add("TURNO_9_FIN", SqlDbType.Date, DBNull.Value); else pParams.Add("TURNO_9_FIN", SqlDbType.DateTime, TURNO_9_FIN);
             if (TURNO_10_INI == DateTime.MinValue) pParams.Add("TURNO_10_INI", SqlDbType.Date, DBNull.Value); else pParams.Add("TURNO_10_INI", SqlDbType.DateTime, TURNO_10_INI);
             if (TURNO_10_FIN == DateTime.MinValue) pParams.Add("TURNO_10_FIN", SqlDbType.Date, DBNull.Value); else pParams.Add("TURNO_10_FIN", SqlDbType.DateTime, TURNO_10_FIN);
-            if (TIEMPO_JORNADA == DateTime.MinValue) pParams.Add("TIEMPO_JORNADA", SqlDbType.Date, DBNull.Value); else pParams.Add("TIEMPO_JORNADA", SqlDbType.Date, TIEMPO_JORNADA);
-            if (TIEMPO_PARTICION == DateTime.MinValue) pParams.Add("TIEMPO_PARTICION", SqlDbType.Date, DBNull.Value); else pParams.Add("TIEMPO_PARTICION", SqlDbType.Date, TIEMPO_PARTICION);
+            if (TIEMPO_JORNADA == DateTime.MinValue) pParams.Add("TIEMPO_JORNADA", SqlDbType.Date, DBNull.Value); else pParams.Add("TIEMPO_JORNADA", SqlDbType.DateTime, TIEMPO_JORNADA);
+            if (TIEMPO_PARTICION == DateTime.MinValue) pParams.Add("TIEMPO_PARTICION", SqlDbType.Date, DBNull.Value); else pParams.Add("TIEMPO_PARTICION", SqlDbType.DateTime, TIEMPO_PARTICION);
             pParams.Add("TIPO_JORNADA", SqlDbType.VarChar, TIPO_JORNADA);
             pParams.Add("ESTADO", SqlDbType.VarChar, ESTADO);
             pParams.Add("NOTAS", SqlDbType.VarChar, NOTAS);
@@ -745,9 +745,18 @@ namespace Capa_Negocio
                 new SqlParameter { ParameterName = "@RESULT", SqlDbType = SqlDbType.Bit, Direction = ParameterDirection.Output }
             };
 
-            List < SqlParameter > retorno = InterfaceSQL.LlamarStoredProcedure("STORED_CREAR_JORNADAS_MASIVAS", prms, Globals.sqlConn, tx);
-            // Convert.ToBoolean reads the bit value returned in the output parameter.
-            bool result = Convert.ToBoolean(retorno[retorno.Count - 1].Value);
+            bool result;
+            try
+            {
+                List < SqlParameter > retorno = InterfaceSQL.LlamarStoredProcedure("STORED_CREAR_JORNADAS_MASIVAS", prms, Globals.sqlConn, tx);
+                // Convert.ToBoolean reads the bit value returned in the output parameter.
+                result = Convert.ToBoolean(retorno[retorno.Count - 1].Value);
+            }
+            catch
+            {
+                InterfaceSQL.RollbackTransaccion(tx);
+                throw;
+            }
             // Commit only when the procedure reports success; any false result undoes everything
             // it did for all drivers and days.
             if (result) InterfaceSQL.CommitTransaccion(tx);
