@@ -87,9 +87,9 @@ namespace Capa_Negocio
             // LEIDO is text. Its empty default is stored as an empty string, not NULL.
             lParam.Add("LEIDO", SqlDbType.VarChar, LEIDO);
             if (FECHA_HORA_LEIDO == DateTime.MinValue)
-                lParam.Add("FECHA_HORA_LEIDO", SqlDbType.Date, DBNull.Value);
+                lParam.Add("FECHA_HORA_LEIDO", SqlDbType.DateTime, DBNull.Value);
             else
-                lParam.Add("FECHA_HORA_LEIDO", SqlDbType.Date, FECHA_HORA_LEIDO);
+                lParam.Add("FECHA_HORA_LEIDO", SqlDbType.DateTime, FECHA_HORA_LEIDO);
 
             nResultado = InterfaceSQL.EjecutarComandoSQL(sSql, lParam);
             return nResultado;
@@ -119,9 +119,9 @@ namespace Capa_Negocio
             lParam.Add("TEXTO", SqlDbType.VarChar, TEXTO);
             lParam.Add("LEIDO", SqlDbType.VarChar, LEIDO);
             if (FECHA_HORA_LEIDO == DateTime.MinValue)
-                lParam.Add("FECHA_HORA_LEIDO", SqlDbType.Date, DBNull.Value);
+                lParam.Add("FECHA_HORA_LEIDO", SqlDbType.DateTime, DBNull.Value);
             else
-                lParam.Add("FECHA_HORA_LEIDO", SqlDbType.Date, FECHA_HORA_LEIDO);
+                lParam.Add("FECHA_HORA_LEIDO", SqlDbType.DateTime, FECHA_HORA_LEIDO);
 
             nResultado = InterfaceSQL.EjecutarComandoSQL(sSql, lParam);
             return nResultado;
