@@ -57,10 +57,10 @@ namespace Capa_Negocio
                 dt = InterfaceSQL.EjecutarConsultaSQL(SQL, LstParametros);
             }
             catch (Exception ex)
-            { }
+            { throw; }
 
-            // A failed query leaves the table empty, so a database error reads the same as "no app
-            // record" and returns false.
+            // A failed query throws to the caller, so a database error is not read as "no app
+            // record".
             if (dt.Rows.Count == 0) return false; else return true;
         }
     }
@@ -83,9 +83,9 @@ namespace Capa_Negocio
             {
                 dt = InterfaceSQL.EjecutarConsultaSQL(SQL, LstParametros);
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
             // At most one row comes back from the aggregate, so the loop only reads the first row;
-            // an empty table from a failed query falls through to 0.
+            // a failed query throws to the caller instead of yielding 0.
             foreach (DataRow row in dt.Rows)
             {
                 String Dato = row["MAX_REG"].ToString();
