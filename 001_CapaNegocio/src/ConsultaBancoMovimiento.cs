@@ -53,7 +53,7 @@ namespace Capa_Negocio
             if (filtros.ContainsKey(Filtros.CodEmpresa))
             {
                 Utiles.AddOrUpdateParam(ref parametros, "COD_EMPRESA", SqlDbType.Int, Convert.ToInt32(filtros[Filtros.CodEmpresa]));
-                sFiltros += " AND ECBP.COD_EMPRESA >= @COD_EMPRESA ";
+                sFiltros += " AND ECBP.COD_EMPRESA = @COD_EMPRESA ";
             }
 
             if (filtros.ContainsKey(Filtros.FechaMin))
