@@ -1735,9 +1735,8 @@ OFFSET @OFFSET ROWS FETCH NEXT @NUMREGISTROS ROWS ONLY ";
                 {
                     if (Convert.ToInt32(Filtros["BAnulado"]) == 0)
                     {
-                        // Rows with a NULL ESTADO fail both `<> 'A'` and `= 'A'`, so they are
-                        // excluded either way.
-                        sFiltro += " AND S.ESTADO <> 'A' ";
+                        // Rows with a NULL ESTADO count as not annulled.
+                        sFiltro += " AND (S.ESTADO <> 'A' OR S.ESTADO IS NULL) ";
                     }
                     else if (Convert.ToInt32(Filtros["BAnulado"]) == 1)
                     {
@@ -2052,9 +2051,9 @@ HAVING
                 if (codGrupoCliente >= 0)
                 {
                     Param.Add("CODIGO_CLIENTE_GRUPO", SqlDbType.Int, codGrupoCliente);
-                    // Only the customer branch gets the group filter. The contact branch uses
-                    // {FILTROS2}, which never receives it.
+                    // Both branches get the group filter, the contact branch through {FILTROS2}.
                     sFILTROS += "AND CG.COD_CLIENTE_GRUPO = @CODIGO_CLIENTE_GRUPO ";
+                    sFILTROS2 += "AND CG.COD_CLIENTE_GRUPO = @CODIGO_CLIENTE_GRUPO ";
                 }
 
 
@@ -2064,6 +2063,7 @@ HAVING
                     // An aggregate condition, so it belongs in HAVING. Customers without invoices
                     // have a NULL SUM and fail this test.
                     sFILTROS += "AND SUM(FCT.TOTAL) >= @FACTURA_MINIMA ";
+                    sFILTROS2 += "AND SUM(FCT.TOTAL) >= @FACTURA_MINIMA ";
                 }
 
 
