@@ -442,7 +442,7 @@ namespace Capa_Negocio
             {
                 for (int i = 0; i < idsCaracteristicas.Count; i++)
                 {
-                    SqlSelect += " AND COD_CARACTERISTICA = " + idsCaracteristicas[i];
+                    SqlSelect += " AND EXISTS (SELECT 1 FROM CONDUCTOR_CARACTERISTICA CCX WHERE CCX.ID_COMPANY = C.ID_COMPANY AND CCX.COD_CONDUCTOR = C.COD_CONDUCTOR AND CCX.COD_CARACTERISTICA = " + idsCaracteristicas[i] + ") ";
                 }
             }
             // Ejecutamos la sql y recuperamos los códigos en una lista.
@@ -1470,7 +1470,7 @@ namespace Capa_Negocio
                               C.ID_COMPANY = D.ID_COMPANY
                               AND (
                                   C.COD_CONDUCTOR = D.COD_CONDUCTOR_1
-                                  OR C.COD_CONDUCTOR = D.COD_CONDUCTOR_2
+                                  OR (C.COD_CONDUCTOR = D.COD_CONDUCTOR_2 AND D.COD_CONDUCTOR_1 IS NULL)
                               )
                           )
 		                WHERE
