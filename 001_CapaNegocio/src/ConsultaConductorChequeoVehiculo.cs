@@ -241,11 +241,12 @@ namespace Capa_Negocio
 			DataTable dt = new DataTable();
 			try
 			{
-				// Errors are swallowed here too, so a failed query returns an empty report.
+				// Errors are passed on with the class name, as in the other queries.
 				dt = InterfaceSQL.EjecutarConsultaSQL(sSql, lParams);
 			}
-			catch (Exception)
+			catch (Exception Excep)
 			{
+				throw new Exception(_sOrigenError + Excep.Message);
 			}
 			return dt;
 		}
