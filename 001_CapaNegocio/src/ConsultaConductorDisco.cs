@@ -341,9 +341,9 @@ namespace Capa_Negocio
             {
                 dataTable = InterfaceSQL.EjecutarConsultaSQL(sSQL, lpp, TRANS);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                throw new Exception(_sOrigenError + ex.Message);
             }
 
             if (dataTable.Rows.Count == 0)
