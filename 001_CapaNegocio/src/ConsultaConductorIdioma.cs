@@ -28,15 +28,15 @@ namespace Capa_Negocio
 			lst.Add ("ID_COMPANY", System.Data.SqlDbType.Int, Globals.ID_COMPANY);
 			lst.Add("COD_CONDUCTOR", System.Data.SqlDbType.Int, iCodConductor);
 			lst.Add("VAR", System.Data.SqlDbType.VarChar, "NIVELIDIOMA");
-			// The TIPO tests sit in WHERE, so a language is listed only when all three of its
-			// levels match a NIVELIDIOMA entry. A level that is NULL or unknown drops the whole
+			// The TIPO tests sit in the joins, so every language is listed. A level that is NULL
+			// or without a NIVELIDIOMA entry comes back empty and does not drop the whole
 			// row.
 			string sSQL = "SELECT C.COD_IDIOMA, Z1.DESCRIPCION_ES COMPRENSION, Z2.DESCRIPCION_ES HABLADO, Z3.DESCRIPCION_ES ESCRITO " 
 				+ "FROM CONDUCTOR_IDIOMA C "
-				+ "LEFT JOIN GALLANEX_VALORES_FIJOS Z1 ON(C.COMPRENSION=Z1.VALOR) "
-				+ "LEFT JOIN GALLANEX_VALORES_FIJOS Z2 ON(C.HABLADO=Z2.VALOR) "
-				+ "LEFT JOIN GALLANEX_VALORES_FIJOS Z3 ON(C.ESCRITO=Z3.VALOR) "
-				+ "WHERE C.ID_COMPANY=@ID_COMPANY AND C.COD_CONDUCTOR=@COD_CONDUCTOR AND Z1.TIPO=@VAR AND Z2.TIPO=@VAR AND Z3.TIPO=@VAR ORDER BY C.COD_IDIOMA;";
+				+ "LEFT JOIN GALLANEX_VALORES_FIJOS Z1 ON(C.COMPRENSION=Z1.VALOR AND Z1.TIPO=@VAR) "
+				+ "LEFT JOIN GALLANEX_VALORES_FIJOS Z2 ON(C.HABLADO=Z2.VALOR AND Z2.TIPO=@VAR) "
+				+ "LEFT JOIN GALLANEX_VALORES_FIJOS Z3 ON(C.ESCRITO=Z3.VALOR AND Z3.TIPO=@VAR) "
+				+ "WHERE C.ID_COMPANY=@ID_COMPANY AND C.COD_CONDUCTOR=@COD_CONDUCTOR ORDER BY C.COD_IDIOMA;";
 			try {
 				dt = InterfaceSQL.EjecutarConsultaSQL(sSQL, lst);
 			}
