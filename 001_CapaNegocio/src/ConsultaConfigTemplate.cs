@@ -111,15 +111,15 @@ namespace Capa_Negocio
 
         /// <summary>
         /// Returns the highest id in use, e.g. 5 for ids 1, 2, 5. Returns 0 when the table is
-        /// empty, because MAX then gives NULL, which reads as an empty string. This is the only
-        /// query here that passes no connection.
+        /// empty, because MAX then gives NULL, which reads as an empty string.
+        /// It runs on the auth connection like the other queries here.
         /// </summary>
         public int RecuperaId()
         {
             string sSQL = "SELECT MAX(id) AS MAX_REG FROM CONFIG_TEMPLATE;";
             DataTable dtbCuantos;
             try
-            { dtbCuantos = InterfaceSQL.EjecutarConsultaSQL(sSQL); }
+            { dtbCuantos = InterfaceSQL.EjecutarConsultaSQL(sSQL, new ListaParamsProc(), null, Globals.sqlConnAuth, false); }
             catch (Exception e)
             {
                 throw new Exception(_sOrigenError + e.Message);
