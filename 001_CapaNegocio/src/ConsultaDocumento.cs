@@ -115,7 +115,7 @@ namespace Capa_Negocio
 
             try
             {
-                dt = InterfaceSQL.EjecutarConsultaSQL(sQuery, Parametros);
+                dt = InterfaceSQL.EjecutarConsultaSQL(sQuery, Parametros, TRANS);
             }
             catch (Exception ex)
             {
