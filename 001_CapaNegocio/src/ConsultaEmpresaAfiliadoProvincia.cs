@@ -11,9 +11,8 @@ namespace Capa_Negocio
         }
 
         /// <summary>
-        /// Returns the provinces linked to one partner company. If the query throws, it returns an
-        /// empty table with no columns, so callers cannot tell a failure from a company with no
-        /// provinces.
+        /// Returns the provinces linked to one partner company. If the query throws, the exception
+        /// is passed on to the caller.
         /// </summary>
         public DataTable ConsultaGrid(int ID_COMPANY, int COD_EMPRESA)
         {
@@ -33,7 +32,7 @@ namespace Capa_Negocio
             }
             catch (Exception)
             {
-                dt = new DataTable();
+                throw;
             }
 
             return dt;
@@ -41,7 +40,7 @@ namespace Capa_Negocio
         }
 
         /// <summary>
-        /// Same error handling as ConsultaGrid: any exception gives an empty DataTable.
+        /// Same error handling as ConsultaGrid: any exception is passed on to the caller.
         /// </summary>
         public DataTable ConsultaFicha(int ID_COMPANY, int COD_EMPRESA, int COD_PROVINCIA_INE)
         {
@@ -61,7 +60,7 @@ namespace Capa_Negocio
             }
             catch (Exception)
             {
-                dt = new DataTable();
+                throw;
             }
 
             return dt;
