@@ -122,7 +122,7 @@ namespace Capa_Negocio
 				// Months with no invoices produce no row, so a chart built from this gets at most
 				// twelve rows and may skip months. The LEFT JOIN keeps invoices without a totals
 				// row, which add null to the month's sum.
-				strSQL = "SELECT YEAR(F.FECHA) AS ANO , MONTH(F.FECHA) AS MES, SUM(FT.TOTAL) " +
+				strSQL = "SELECT YEAR(F.FECHA) AS ANO , MONTH(F.FECHA) AS MES, SUM(FT.TOTAL_IMPORTE) " +
 				   "AS IMPORTE FROM FACTURA_CABECERA  F LEFT JOIN FACTURA_CABECERA_TOTALES FT " +
 				   "ON (F.ID_COMPANY = FT.ID_COMPANY AND F.COD_FACTURA = FT.COD_FACTURA " +
 				   "AND F.COD_EMPRESA = FT.COD_EMPRESA AND F.SERIE = FT.SERIE) WHERE " +
