@@ -23,19 +23,18 @@ namespace Capa_Negocio
 
             strSQL = "SELECT MAX(COD_NOTIFICACION) AS MAX_REG FROM ENRUTA_NOTIFICACIONES WHERE ID_COMPANY=@ID_COMPANY AND COD_ENRUTA=@COD_ENRUTA ;";
 
-            // A failed query leaves DtConsulta as the empty table created above, so callers cannot
-            // tell an error from no data.
+            // A failed query is passed on to the caller, so an error is never read as no data.
             try
             {
             	DtConsulta = InterfaceSQL.EjecutarConsultaSQL(strSQL,Parametros);
             }
             catch(Exception ex)
             {
-            	
+            	throw;
             }
               
             // At most one row comes back from MAX, so this loop returns on its first pass; if the
-            // query failed the table is empty and the method falls through to 0.
+            // table is empty the method falls through to 0.
             foreach (DataRow Row in DtConsulta.Rows)
             {
                 string CodigoNuevo = Row["MAX_REG"].ToString();
@@ -87,6 +86,7 @@ namespace Capa_Negocio
             }
             catch (Exception ex)
             {
+                throw;
                 
             }
 
