@@ -183,7 +183,7 @@ namespace Capa_Negocio
             if (sFiltrosHaving == " HAVING 1=1 ") sSQL = sSQL.Replace("{HAVING}", "");
             else sSQL = sSQL.Replace("{HAVING}", sFiltrosHaving);
 
-            string sOrderBy = string.Empty;
+            string sOrderBy = "S.FECHA_SALIDA";
             // An empty direction becomes DESC. Any text other than ASC or DESC, in any case,
             // becomes empty, which leaves SQL Server's default ascending order. Caller text is
             // never pasted into the SQL.
