@@ -338,7 +338,7 @@ namespace Capa_Negocio
                         AND SERIE_FACT = @SERIE_FACT");
                 Parametros.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
                 Parametros.Add("COD_SERV_DISCRE", SqlDbType.Int, COD_SERV_DISCRE);
-                Parametros.Add("SERIE_FACT", SqlDbType.Int, SERIE_FACT);
+                Parametros.Add("SERIE_FACT", SqlDbType.NVarChar, SERIE_FACT);
                 dtRes = InterfaceSQL.EjecutarConsultaSQL(s_SQL, Parametros, TRANS);
             }
             catch (Exception x)
