@@ -97,12 +97,13 @@ namespace Capa_Negocio
             Vsql = Vsql.Replace("{IDIOMA}", VariableIDIOMA);            
             try
             {
-                // Unlike the other queries here, this one runs on TRANS and rethrows nothing. When
-                // the call fails, the caller gets the empty DataTable created at the start.
+                // Unlike the other queries here, this one runs on TRANS. When the call fails, the
+                // error is rethrown like in the other queries.
                 dt_ConsultaGridEncuestaUsuarioRespuestaCaracteristicasValor = InterfaceSQL.EjecutarConsultaSQL(Vsql, ListaPar, TRANS);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                throw new Exception(ex.Message);
             }
             return dt_ConsultaGridEncuestaUsuarioRespuestaCaracteristicasValor;
         }
