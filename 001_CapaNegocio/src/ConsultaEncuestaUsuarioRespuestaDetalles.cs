@@ -47,8 +47,7 @@ namespace Capa_Negocio
         /// </summary>
         public DataTable ConsultaGrid(int COD_ENCUESTA_RESPUESTA,string idioma)
         {
-            // Created up front so the method returns an empty table, not null, when the query
-            // throws.
+            // Created up front; the query result replaces it, and a failing query throws.
             DataTable dTabla= new DataTable();
             ListaParamsProc listaParametros = new ListaParamsProc();
             string campoIdioma= string.Empty;
@@ -115,8 +114,9 @@ namespace Capa_Negocio
                 // included.
                 dTabla = InterfaceSQL.EjecutarConsultaSQL(sentenciaSQL, listaParametros, TRANS);
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                throw new Exception(ex.Message.ToString());
                 
             }
 
