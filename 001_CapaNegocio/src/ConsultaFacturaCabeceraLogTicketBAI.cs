@@ -183,7 +183,7 @@ namespace Capa_Negocio
 			{
 				string sCodigo = dr["MAX_REG"].ToString();
 				if (sCodigo == string.Empty) return DateTime.MinValue;
-				return Convert.ToDateTime(sCodigo);
+				return Convert.ToDateTime(dr["MAX_REG"]);
 			}
 			
 			return DateTime.MinValue;
@@ -199,6 +199,8 @@ namespace Capa_Negocio
 			string Consulta = "SELECT * " +
 				"FROM FACTURA_CABECERA_LOG_TICKETBAI FCLT " +
 				"WHERE ID_COMPANY = @ID_COMPANY " +
+				"AND COD_EMPRESA = @COD_EMPRESA " +
+				"AND SERIE = @SERIE " +
 				"AND COD_FACTURA = (" +
 				"    SELECT TOP 1 COD_FACTURA " +
 				"    FROM FACTURA_CABECERA " +
@@ -206,7 +208,8 @@ namespace Capa_Negocio
 				"    AND COD_EMPRESA = @COD_EMPRESA " +
 				"    AND COD_FACTURA<@COD_FACTURA " +
 				"    ORDER BY COD_FACTURA DESC " +
-				")";
+				")" +
+				" ORDER BY FECHA_HORA DESC";
 			ListaParamsProc Pars = new ListaParamsProc();
 			Pars.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
 			Pars.Add("COD_FACTURA", SqlDbType.NVarChar, CodFactura);
@@ -214,10 +217,9 @@ namespace Capa_Negocio
 			Pars.Add("SERIE", SqlDbType.NVarChar, Serie);
 			DataTable DataTableFichaAnterior = InterfaceSQL.EjecutarConsultaSQL(Consulta, Pars);
 			FacturaCabeceraLogTicketBAI FichaFacturaAnterior = new FacturaCabeceraLogTicketBAI();
-			// Filled only when exactly one log row exists for that invoice. With none, or with
-			// several submissions logged, the constructor defaults are returned, so those cases
-			// cannot be told apart from the values alone.
-			if (DataTableFichaAnterior.Rows.Count == 1)
+			// Filled from the latest logged submission of that invoice. With none, the
+			// constructor defaults are returned.
+			if (DataTableFichaAnterior.Rows.Count > 0)
 				FichaFacturaAnterior.LlenaDatos(DataTableFichaAnterior.Rows[0]);
 			return FichaFacturaAnterior;
 		}
