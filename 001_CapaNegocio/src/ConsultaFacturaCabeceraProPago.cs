@@ -175,7 +175,7 @@ namespace Capa_Negocio
             parametros.Add("COD_FACTURA", SqlDbType.VarChar, CodFactura);
             parametros.Add("COD_EMPRESA", SqlDbType.Int, CodEmpresa);
             parametros.Add("SERIE", SqlDbType.VarChar, Serie);
-            sSQL = "SELECT MAX(ID_PAGO) AS MAX_REG FROM FACTURA_CABECERA_PRO_PAGO WHERE ID_COMPANY=@ID_COMPANY";
+            sSQL = "SELECT MAX(ID_PAGO) AS MAX_REG FROM FACTURA_CABECERA_PRO_PAGO WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@COD_FACTURA AND COD_EMPRESA=@COD_EMPRESA AND SERIE=@SERIE";
             try
             {
                 dt = InterfaceSQL.EjecutarConsultaSQL(sSQL, parametros);
