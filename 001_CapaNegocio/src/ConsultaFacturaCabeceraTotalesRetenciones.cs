@@ -91,7 +91,7 @@ namespace Capa_Negocio
             }
             catch (System.Exception Ex)
             {
-
+                throw new System.Exception(_sOrigenError + Ex.Message);
             }
 
             // SUM over no matching rows still gives one row holding NULL; Convert.ToString turns
