@@ -154,9 +154,8 @@ namespace Capa_Negocio
             DataTable dt;
             ListaParamsProc lstParametros = new ListaParamsProc();
             string sSql;
-            // TIPO is text, so MAX compares strings: "9" ranks above "10". A non-numeric maximum
-            // makes Convert.ToInt32 throw FormatException.
-            sSql = "SELECT MAX(TIPO) AS MAX_REG FROM GALLANEX_IMPRESIONES";
+            // NUM is numeric, so MAX compares record numbers by value.
+            sSql = "SELECT MAX(NUM) AS MAX_REG FROM GALLANEX_IMPRESIONES";
 
             try
             {
