@@ -202,12 +202,13 @@ namespace Capa_Negocio
 		}
 
 		/// <summary>
-		/// An empty table gives NULL from MAX, read as an empty string, so the result is 0. A
-		/// non-numeric maximum makes Convert.ToInt32 throw outside the try block, unwrapped.
+		/// Only codes made of digits are counted. An empty table, or one with no such codes, gives NULL
+		/// from MAX, read as an empty string, so the result is 0. A maximum beyond the int range makes
+		/// Convert.ToInt32 throw outside the try block, unwrapped.
 		/// </summary>
 		public int RecuperaId()
 		{
-			string sSelectSQL = "SELECT MAX(COD_VARIABLE) AS MAX_REG FROM GALLANEX_PARAMETROS;";
+			string sSelectSQL = "SELECT MAX(CASE WHEN RTRIM(COD_VARIABLE) <> '' AND RTRIM(COD_VARIABLE) NOT LIKE '%[^0-9]%' THEN CAST(COD_VARIABLE AS BIGINT) END) AS MAX_REG FROM GALLANEX_PARAMETROS;";
 			DataTable dtConsulta;
 
 			try
