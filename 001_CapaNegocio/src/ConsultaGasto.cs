@@ -171,8 +171,8 @@ namespace Capa_Negocio
                 else if (ORDER == "CONCEPTO")
                 {
                     // The outer query has no GC or V alias; those exist only inside subqueries.
-                    // Sorting by CONCEPTO or VEHICULO therefore makes SQL Server reject the query.
-                    ORDERBY = "GC.DESCRIPCION";
+                    // CONCEPTO and VEHICULO therefore sort by their select-list aliases.
+                    ORDERBY = "CONCEPTO";
                 }
                 else if (ORDER == "FECHA_GASTO")
                 {
@@ -196,7 +196,7 @@ namespace Capa_Negocio
                 }
                 else if (ORDER == "VEHICULO")
                 {
-                    ORDERBY = "V.MATRICULA";
+                    ORDERBY = "VEHICULO";
                 }
                 else if (ORDER == "DESCRIPCION")
                 {
@@ -457,8 +457,8 @@ namespace Capa_Negocio
         }
 
         /// <summary>
-        /// Expenses of the active company for one invoice month. Before the WHERE is applied, the
-        /// LEFT JOIN to GASTO_DOCUMENTO repeats an expense once per attached document. The document
+        /// Expenses of the active company for one invoice month. The OUTER APPLY to GASTO_DOCUMENTO
+        /// takes at most one document per expense, so rows are not repeated. The document
         /// count comes from the COD_DOCUMENTO subquery instead.
         /// </summary>
         public DataTable ConsultaExportarDocs(int ANO, int MES)
@@ -542,11 +542,11 @@ namespace Capa_Negocio
                 "		G.ID_COMPANY = P.ID_COMPANY " +
                 "		AND G.COD_PROVEEDOR = P.COD_PROVEEDOR " +
                 "	) " +
-                "	LEFT JOIN GASTO_DOCUMENTO GD ON ( " +
+                "	OUTER APPLY ( SELECT TOP 1 * FROM GASTO_DOCUMENTO GD WHERE " +
                 "		G.ID_COMPANY = GD.ID_COMPANY " +
                 "		AND G.COD_GASTO = GD.COD_GASTO " +
                 "		AND G.COD_EMPRESA = GD.COD_EMPRESA " +
-                "	) " +
+                "	) GD " +
                 "WHERE " +
                 "	G.ID_COMPANY = @ID_COMPANY " +
                 "	AND G.COD_EMPRESA = @COD_EMPRESA " +
@@ -1154,6 +1154,8 @@ namespace Capa_Negocio
                 "";
             // No try/catch here, so SqlExceptions reach the caller unwrapped.
             ListParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
+            if (!Filtros.ContainsKey("COD_EMPRESA"))
+                ListParams.Add("COD_EMPRESA", SqlDbType.Int, Globals.Empresa_Activa);
             SqlQuery = SqlQuery.Replace("{FILTROS}", CrearFiltrosGastos(ref ListParams, Filtros));
             RetValue = InterfaceSQL.EjecutarConsultaSQL(SqlQuery, ListParams, TRANS);
             foreach (DataRow Fila in RetValue.Rows)
@@ -1186,8 +1188,8 @@ namespace Capa_Negocio
                 ListParams.Add("COD_GASTO", SqlDbType.Int, Convert.ToInt32(Filtros["COD_GASTO"]));
                 CadenaTemporal += " AND G.COD_GASTO = @COD_GASTO ";
             }
-            // Contar already declares @COD_EMPRESA. Passing this key to Contar therefore adds the
-            // same parameter name twice.
+            // Contar declares @COD_EMPRESA itself only when this key is absent, so the name is
+            // added once.
             if (Filtros.ContainsKey("COD_EMPRESA"))
             {
                 ListParams.Add("COD_EMPRESA", SqlDbType.Int, Convert.ToInt32(Filtros["COD_EMPRESA"]));
