@@ -65,10 +65,9 @@ namespace Capa_Negocio
             {
                 dt = InterfaceSQL.EjecutarConsultaSQL(sql, parameters);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // A query error also returns 0, the same result as an order with no expenses.
-                return 0M;
+                throw new Exception(_sOrigenError + ex.Message);
             }
 
             // SUM always returns one row. When no expense matches, its value is NULL, which prints
