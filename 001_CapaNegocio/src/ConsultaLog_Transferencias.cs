@@ -231,7 +231,7 @@ namespace Capa_Negocio
                         System.Data.DataRow dataRow;
                         dataRow = DataTableAux.NewRow();
                         dataRow["NUM"] = 0;
-                        dataRow["COL"] = dtaux.Day.ToString() + "/" + dtaux.Month.ToString();
+                        dataRow["COL"] = dtaux.Date;
                         DataTableAux.Rows.Add(dataRow);
                     }
 
