@@ -89,7 +89,7 @@ namespace Capa_Negocio
                 if (Filtros.ContainsKey("DESCRIPCION"))
                 {
                     iParams.Add("DESCRIPCION", SqlDbType.VarChar, Convert.ToString(Filtros["DESCRIPCION"]));
-                    sFiltros += " AND O.DESCRIPCION LIKE '%'+@DESCRIPCION+'%' ";
+                    sFiltros += " AND O.DESCRIPCION COLLATE Latin1_General_CI_AI LIKE '%'+@DESCRIPCION+'%' COLLATE Latin1_General_CI_AI ";
                 }
                 if (Filtros.ContainsKey("COD_FACTURA"))
                 {
