@@ -549,9 +549,16 @@ WHERE
                 aParamsProc.Add("ATENCION", SqlDbType.VarChar, Convert.ToString(Filtros["ATENCION"]));
                 sSQLWhere += " AND P.ATENCION LIKE '%'+@ATENCION+'%' ";
             }
-            // Unlike the totals query above, this filter list has no CLI_TELEFONO_1 or
-            // CLI_TELEFONO_2 entries. A phone filter therefore narrows the total but not the
-            // accepted count.
+            if (Filtros.ContainsKey("CLI_TELEFONO_1"))
+            {
+                aParamsProc.Add("CLI_TELEFONO_1", SqlDbType.VarChar, Convert.ToString(Filtros["CLI_TELEFONO_1"]));
+                sSQLWhere += " AND P.CLI_TELEFONO_1 LIKE '%'+@CLI_TELEFONO_1+'%' ";
+            }
+            if (Filtros.ContainsKey("CLI_TELEFONO_2"))
+            {
+                aParamsProc.Add("CLI_TELEFONO_2", SqlDbType.VarChar, Convert.ToString(Filtros["CLI_TELEFONO_2"]));
+                sSQLWhere += " AND P.CLI_TELEFONO_2 LIKE '%'+@CLI_TELEFONO_2+'%' ";
+            }
             if (Filtros.ContainsKey("SEGUIMIENTO"))
             {
                 aParamsProc.Add("SEGUIMIENTO", SqlDbType.VarChar, Convert.ToString(Filtros["SEGUIMIENTO"]));
@@ -788,6 +795,16 @@ WHERE
             {
                 aParamsProc.Add("ATENCION", SqlDbType.VarChar, Convert.ToString(Filtros["ATENCION"]));
                 sSQLWhere += " AND P.ATENCION LIKE '%'+@ATENCION+'%' ";
+            }
+            if (Filtros.ContainsKey("CLI_TELEFONO_1"))
+            {
+                aParamsProc.Add("CLI_TELEFONO_1", SqlDbType.VarChar, Convert.ToString(Filtros["CLI_TELEFONO_1"]));
+                sSQLWhere += " AND P.CLI_TELEFONO_1 LIKE '%'+@CLI_TELEFONO_1+'%' ";
+            }
+            if (Filtros.ContainsKey("CLI_TELEFONO_2"))
+            {
+                aParamsProc.Add("CLI_TELEFONO_2", SqlDbType.VarChar, Convert.ToString(Filtros["CLI_TELEFONO_2"]));
+                sSQLWhere += " AND P.CLI_TELEFONO_2 LIKE '%'+@CLI_TELEFONO_2+'%' ";
             }
             if (Filtros.ContainsKey("SEGUIMIENTO"))
             {
@@ -1131,8 +1148,7 @@ ORDER BY
 
         /// <summary>
         /// This counts distinct quotes with the same filters as ConsultaGrid, so it gives the total
-        /// row count used for paging. It has no CodComisionista filter, though, so it can disagree
-        /// with the grid when that filter is set.
+        /// row count used for paging.
         /// </summary>
         public int ContarPresupuestos(Dictionary<string, System.Object> Filtros)
         {
@@ -1192,6 +1208,11 @@ WHERE
                 {
                     aParamsProc.Add("COD_EMPRESA", SqlDbType.Int, Convert.ToInt32(Filtros["COD_EMPRESA"]));
                     sFiltros += " AND P.COD_EMPRESA = @COD_EMPRESA ";
+                }
+                if (Filtros.ContainsKey("CodComisionista"))
+                {
+                    aParamsProc.Add("COD_COMISIONISTA", SqlDbType.Int, Convert.ToString(Filtros["CodComisionista"]));
+                    sFiltros += " AND P.COD_COMISIONISTA = @COD_COMISIONISTA ";
                 }
                 if (Filtros.ContainsKey("FECHA_ALTA_INI"))
                 {
