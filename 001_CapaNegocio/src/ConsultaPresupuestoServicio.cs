@@ -1013,7 +1013,7 @@ namespace Capa_Negocio
             "	AND COD_PRESUPUESTO_SERVICIO = @COD_SERVICIO " +
             "	AND ( " +
             "		COD_FACTURA IS NOT NULL " +
-            "		OR COD_FACTURA <> '' " +
+            "		AND COD_FACTURA <> '' " +
             "	) " +
             "";
 
