@@ -352,9 +352,9 @@ namespace Capa_Negocio
         }
         public DataTable CargarColaboradores(Dictionary<string, object> Filtros, string ORDER, string ORDERDIR, int OFFSET, int NUMREGISTROS)
         {
-            // The join to VEHICULO lists only suppliers that have at least one vehicle. DISTINCT
-            // keeps a supplier with three vehicles from appearing three times.
-            string sql = @"SELECT DISTINCT P.COD_PROVEEDOR, P.NOMBRE, P.TELEFONO_1, P.TELEFONO_2, P.E_MAIL FROM PROVEEDOR P JOIN VEHICULO V ON (P.ID_COMPANY = V.ID_COMPANY AND P.COD_PROVEEDOR = V.COD_PROVEEDOR) WHERE P.ID_COMPANY = @ID_COMPANY {FILTROS} ORDER BY {ORDER} {ORDERDIR} OFFSET @OFFSET ROWS FETCH NEXT @NUMREGISTROS ROWS ONLY;";
+            // The EXISTS on VEHICULO lists only suppliers that have at least one matching vehicle,
+            // and a supplier with three vehicles still appears only once.
+            string sql = @"SELECT P.COD_PROVEEDOR, P.NOMBRE, P.TELEFONO_1, P.TELEFONO_2, P.E_MAIL FROM PROVEEDOR P LEFT JOIN PROVEEDOR_GRUPO PG ON(P.ID_COMPANY=PG.ID_COMPANY AND P.COD_PROVEEDOR_GRUPO=PG.COD_PROVEEDOR_GRUPO) WHERE P.ID_COMPANY = @ID_COMPANY AND EXISTS (SELECT 1 FROM VEHICULO V WHERE V.ID_COMPANY = P.ID_COMPANY AND V.COD_PROVEEDOR = P.COD_PROVEEDOR {FILTROS} ) ORDER BY {ORDER} {ORDERDIR} OFFSET @OFFSET ROWS FETCH NEXT @NUMREGISTROS ROWS ONLY;";
             DataTable dt = new DataTable();
 
             ListaParamsProc parametros = new ListaParamsProc();
@@ -653,9 +653,9 @@ ORDER BY CAST(CONS.HORA_SALIDA AS TIME) ASC ";
             {
                 dt = InterfaceSQL.EjecutarConsultaSQL(sql, parametros);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                throw new Exception(_sOrigenError + ex.Message);
             }
 
             if (dt.Rows.Count == 0)
