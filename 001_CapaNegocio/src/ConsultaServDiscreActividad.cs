@@ -149,7 +149,7 @@ namespace Capa_Negocio
 
 			try
 			{
-				dtConsulta = InterfaceSQL.EjecutarConsultaSQL(consulta, lp);
+				dtConsulta = InterfaceSQL.EjecutarConsultaSQL(consulta, lp, TRANS);
 			}
 			catch (Exception e)
 			{
