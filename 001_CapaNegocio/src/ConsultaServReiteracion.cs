@@ -496,28 +496,31 @@ namespace Capa_Negocio
 
                 #region Filtros
 
+                // Trip-level conditions are collected here and applied through the route's trips.
+                string FILTROS_S = string.Empty;
+
                 if (Filtros.ContainsKey("COD_SERV_REITERACION"))
                 {
                     listaParams.Add("COD_SERV_REITERACION", SqlDbType.Int, Convert.ToInt32(Filtros["COD_SERV_REITERACION"]));
-                    FILTROS += " AND S.COD_SERV_REITERACION = @COD_SERV_REITERACION ";
+                    FILTROS_S += " AND S.COD_SERV_REITERACION = @COD_SERV_REITERACION ";
                 }
 
                 if (Filtros.ContainsKey("COD_SERV_RUTA"))
                 {
                     listaParams.Add("COD_SERV_RUTA", SqlDbType.Int, Convert.ToInt32(Filtros["COD_SERV_RUTA"]));
-                    FILTROS += " AND S.COD_SERV_RUTA = @COD_SERV_RUTA ";
+                    FILTROS += " AND R.COD_SERV_RUTA = @COD_SERV_RUTA ";
                 }
 
                 if (Filtros.ContainsKey("COD_CONDUCTOR"))
                 {
                     listaParams.Add("COD_CONDUCTOR", SqlDbType.Int, Convert.ToInt32(Filtros["COD_CONDUCTOR"]));
-                    FILTROS += " AND S.COD_CONDUCTOR = @COD_CONDUCTOR ";
+                    FILTROS_S += " AND S.COD_CONDUCTOR = @COD_CONDUCTOR ";
                 }
 
                 if (Filtros.ContainsKey("COD_VEHICULO"))
                 {
                     listaParams.Add("COD_VEHICULO", SqlDbType.Int, Convert.ToInt32(Filtros["COD_VEHICULO"]));
-                    FILTROS += " AND S.COD_VEHICULO = @COD_VEHICULO ";
+                    FILTROS_S += " AND S.COD_VEHICULO = @COD_VEHICULO ";
                 }
 
                 if (Filtros.ContainsKey("COD_CLIENTE"))
@@ -529,13 +532,13 @@ namespace Capa_Negocio
                 if (Filtros.ContainsKey("FECHA_SALIDA_INI"))
                 {
                     listaParams.Add("FECHA_SALIDA_INI", SqlDbType.DateTime, Convert.ToDateTime(Filtros["FECHA_SALIDA_INI"]));
-                    FILTROS += " AND S.FECHA_SALIDA >= @FECHA_SALIDA_INI ";
+                    FILTROS_S += " AND S.FECHA_SALIDA >= @FECHA_SALIDA_INI ";
                 }
 
                 if (Filtros.ContainsKey("FECHA_SALIDA_FIN"))
                 {
                     listaParams.Add("FECHA_SALIDA_FIN", SqlDbType.DateTime, Convert.ToDateTime(Filtros["FECHA_SALIDA_FIN"]));
-                    FILTROS += " AND S.FECHA_SALIDA <= @FECHA_SALIDA_FIN ";
+                    FILTROS_S += " AND S.FECHA_SALIDA <= @FECHA_SALIDA_FIN ";
                 }
 
                 if (Filtros.ContainsKey("DESCRIPCION_RUTA"))
@@ -559,8 +562,11 @@ namespace Capa_Negocio
                 if (Filtros.ContainsKey("COD_ASISTENTE"))
                 {
                     listaParams.Add("COD_ASISTENTE", SqlDbType.Int, Convert.ToInt32(Filtros["COD_ASISTENTE"]));
-                    FILTROS += " AND S.COD_ASISTENTE=@COD_ASISTENTE ";
+                    FILTROS_S += " AND S.COD_ASISTENTE=@COD_ASISTENTE ";
                 }
+
+                if (FILTROS_S != string.Empty)
+                    FILTROS += " AND EXISTS (SELECT 1 FROM SERV_REITERACION S WHERE S.ID_COMPANY = R.ID_COMPANY AND S.COD_SERV_RUTA = R.COD_SERV_RUTA " + FILTROS_S + ") ";
 
                 if (Filtros.ContainsKey("VISIBLE_APP_ASISTENCIA"))
                 {
@@ -585,16 +591,16 @@ namespace Capa_Negocio
 
                 if (ORDER == "FECHA_SALIDA")
                 {
-                    ORDERBY = "S.FECHA_SALIDA " + ORDERDIR + ", CONVERT(NVARCHAR(5),S.HORA_SALIDA,108) ";
+                    ORDERBY = "R.FECHA_INICIO " + ORDERDIR + ", CONVERT(NVARCHAR(5),R.HORA_SALIDA,108) ";
                 }
                 else if (ORDER == "HORA_SALIDA")
                 {
-                    ORDERBY = "S.FECHA_SALIDA " + ORDERDIR + ", CONVERT(NVARCHAR(5),S.HORA_SALIDA,108) ";
+                    ORDERBY = "R.FECHA_INICIO " + ORDERDIR + ", CONVERT(NVARCHAR(5),R.HORA_SALIDA,108) ";
                 }
                 else if (ORDER == "MATRICULA")
-                    ORDERBY = "V.MATRICULA";
+                    ORDERBY = "(SELECT MIN(V.MATRICULA) FROM SERV_REITERACION S JOIN VEHICULO V ON (S.ID_COMPANY = V.ID_COMPANY AND S.COD_VEHICULO = V.COD_VEHICULO) WHERE S.ID_COMPANY = R.ID_COMPANY AND S.COD_SERV_RUTA = R.COD_SERV_RUTA)";
                 else if (ORDER == "NOMBRE")
-                    ORDERBY = "C.NOMBRE";
+                    ORDERBY = "(SELECT MIN(C.NOMBRE) FROM SERV_REITERACION S JOIN CONDUCTOR C ON (S.ID_COMPANY = C.ID_COMPANY AND S.COD_CONDUCTOR = C.COD_CONDUCTOR) WHERE S.ID_COMPANY = R.ID_COMPANY AND S.COD_SERV_RUTA = R.COD_SERV_RUTA)";
                 else if (ORDER == "DESCRIPCION_RUTA")
                     ORDERBY = "R.DESCRIPCION";
                 else if (ORDER == "COD_SERV_REITERACION")
