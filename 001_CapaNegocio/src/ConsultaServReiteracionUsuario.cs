@@ -77,7 +77,7 @@ namespace Capa_Negocio
             // Returns only trips that lie entirely inside the range: departure on or after
             // FECHA_MIN and arrival on or before FECHA_MAX.
             string sSQL = "SELECT * FROM SERV_REITERACION_USUARIO RU JOIN SERV_REITERACION RE ON (RU.ID_COMPANY = RE.ID_COMPANY AND RU.COD_SERV_REITERACION = RE.COD_SERV_REITERACION) "+
-                          "WHERE RU.ID_COMPANY = @ID_COMPANY AND RE.FECHA_SALIDA >= @FECHA_MIN AND RE.FECHA_LLEGADA <= @FECHA_MAX";
+                          "WHERE RU.ID_COMPANY = @ID_COMPANY AND RE.FECHA_SALIDA >= @FECHA_MIN AND RE.FECHA_LLEGADA < DATEADD(DAY, 1, @FECHA_MAX)";
 
             lstParams.Add("ID_COMPANY", System.Data.SqlDbType.Int, Globals.ID_COMPANY);
             lstParams.Add("FECHA_MIN", System.Data.SqlDbType.Date, fecha_min);
@@ -246,7 +246,7 @@ namespace Capa_Negocio
 
             // DISTINCT turns several boardings by the same passenger on the same route and day
             // into one row.
-            string sSQL = "SELECT " +
+            string sSQL = "SELECT * FROM ( SELECT " +
                             "DISTINCT FORMAT(RE.FECHA_SALIDA, 'dd-MM-yyyy') AS FECHA, " +
                             "R.COD_SERV_RUTA, " +
                             "R.DESCRIPCION, " +
@@ -271,8 +271,9 @@ namespace Capa_Negocio
                             "RU.ID_COMPANY = @ID_COMPANY " +
                             "{FILTROS} " +
                             "AND R.COD_SERV_RUTA IN ( {RUTAS} ) " +
+                          ") T " +
                           "ORDER BY " +
-                            "FORMAT(RE.FECHA_SALIDA, 'dd-MM-yyyy') ASC ";
+                            "CONVERT(DATE, T.FECHA, 105) ASC ";
 
             try
             {
