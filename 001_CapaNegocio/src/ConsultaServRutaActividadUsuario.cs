@@ -99,7 +99,7 @@ namespace Capa_Negocio
             listaParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);listaParams.Add("COD_SERV_RUTA", SqlDbType.Int, COD_SERV_RUTA);listaParams.Add("COD_ACTIVIDAD", SqlDbType.Int, COD_ACTIVIDAD);listaParams.Add("COD_USUARIO", SqlDbType.Int, COD_USUARIO);
             try
             {
-                dt = InterfaceSQL.EjecutarConsultaSQL(sql, listaParams);
+                dt = InterfaceSQL.EjecutarConsultaSQL(sql, listaParams, TRANS);
             }
             catch (Exception e)
             {
