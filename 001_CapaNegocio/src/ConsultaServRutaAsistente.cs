@@ -92,7 +92,7 @@ namespace Capa_Negocio
             ListaParamsProc listaParams = new ListaParamsProc();
             // Only the row matching all four values (company, route, assistant and date) is
             // removed.
-            sSql = "DELETE FROM SERV_RUTA_ASISTENTE WHERE ID_COMPANY = @ID_COMPANY AND COD_SERV_RUTA=@COD_SERV_RUTA AND COD_ASISTENTE=@COD_ASISTENTE AND FECHA=@FECHA;";
+            sSql = "DELETE FROM SERV_RUTA_ASISTENTE WHERE ID_COMPANY = @ID_COMPANY AND COD_SERV_RUTA=@COD_SERV_RUTA AND COD_ASISTENTE=@COD_ASISTENTE AND (FECHA=@FECHA OR (FECHA IS NULL AND @FECHA IS NULL));";
             listaParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             listaParams.Add("COD_SERV_RUTA", SqlDbType.Int, COD_SERV_RUTA);
             listaParams.Add("COD_ASISTENTE", SqlDbType.Int, COD_ASISTENTE);
