@@ -199,7 +199,7 @@ namespace Capa_Negocio
         }
 
         /// <summary>
-        /// Returns the COD_FESTIVO of the first row found for the route in the current company, or
+        /// Returns the COD_FESTIVO of the first row found for the route and year in the current company, or
         /// 0 when there is none or the value is empty. The MAX_REG alias here labels the plain
         /// column.
         /// </summary>
@@ -209,7 +209,7 @@ namespace Capa_Negocio
             DataTable dtTemp;
             ListaParamsProc parametros = new ListaParamsProc();
 
-            sql = $"SELECT COD_FESTIVO AS MAX_REG FROM SERV_RUTA_FESTIVO WHERE ID_COMPANY = @ID_COMPANY AND COD_SERV_RUTA=@COD_SERV_RUTA";
+            sql = $"SELECT COD_FESTIVO AS MAX_REG FROM SERV_RUTA_FESTIVO WHERE ID_COMPANY = @ID_COMPANY AND COD_SERV_RUTA=@COD_SERV_RUTA AND ANY_CALENDARIO=@ANO";
 
             parametros.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             parametros.Add("COD_SERV_RUTA", SqlDbType.Int, CodServRuta);

@@ -142,10 +142,9 @@ private void LoadDatosLineas()
                         }
                         ServRutaFestivo Fes = new ServRutaFestivo();
                         Fes.COD_SERV_RUTA = Convert.ToInt32(this.gvServicios.GetRowCellValue(Indice, "COD_SERV_RUTA"));
-                        // The new code is one more than what RecuperaCodFestivo returns for this
-                        // service and year (3 gives 4). It is read after the delete above, so it
-                        // sees the table without the old record.
-                        Fes.COD_FESTIVO = ctFestivo.RecuperaCodFestivo(Convert.ToInt32(this.gvServicios.GetRowCellValue(Indice, "COD_SERV_RUTA")), Convert.ToInt32(AnoCalendario)) + 1;
+                        // The new code is one more than the service's highest code in any year
+                        // (3 gives 4), so it never collides with another year's calendar.
+                        Fes.COD_FESTIVO = ctFestivo.RecuperaId(Convert.ToInt32(this.gvServicios.GetRowCellValue(Indice, "COD_SERV_RUTA"))) + 1;
                         Fes.ANY_CALENDARIO = AnoCalendario;
                         // Festivos must hold at least twelve entries, with index 0 for the first
                         // month. With fewer, an exception is thrown here, and services handled
