@@ -143,8 +143,9 @@ namespace Capa_Negocio
 					return AgruparRutas(dtRutasOK);
 				}
 			}
-			catch (Exception)
+			catch (Exception exc)
 			{
+				throw new Exception(_sOrigenError + exc.Message);
 			}
 
 			return AgruparRutas(dtRutas);
