@@ -119,8 +119,7 @@ namespace Capa_Negocio
             sSql = "SELECT MAX(COD_SERV_RUTA_RECORRIDO) AS MAX_REG FROM SERV_RUTA_RECORRIDO WHERE ID_COMPANY=@ID_COMPANY AND COD_SERV_RUTA=@COD_SERV_RUTA";
             try
             {
-                // Unlike the other queries in this class, this call passes no TRANS argument.
-                dt = InterfaceSQL.EjecutarConsultaSQL(sSql, paramList);
+                dt = InterfaceSQL.EjecutarConsultaSQL(sSql, paramList, TRANS);
             }
             catch (Exception e)
             {
