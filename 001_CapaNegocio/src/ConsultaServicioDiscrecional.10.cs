@@ -527,7 +527,8 @@ namespace Capa_Negocio
                           "   C.COLOR AS COLOR_CLIENTE, " +
                           "   VT.COD_VEHICULO_TIPO, " +
                           "   CAST(VT.COLOR AS nvarchar(20)) AS COLOR_VEHICULO_TIPO, " +
-                          "   1 AS NUM_VEHICULOS " +
+                          "   1 AS NUM_VEHICULOS, " +
+                          "   CAST(S.HORA_SALIDA AS time) AS HORA_SALIDA_TIME " +
                           "FROM " +
                           "   SERV_DISCRE S " +
                           "   LEFT JOIN VEHICULO V ON ( " +
@@ -558,7 +559,7 @@ namespace Capa_Negocio
                           "   {UNION} " +
                           "ORDER BY " +
                           "   FECHA_SALIDA, " +
-                          "   S.HORA_SALIDA_TIME; ";
+                          "   HORA_SALIDA_TIME; ";
 
             // Stays empty unless quotes are requested, and the placeholder is then removed.
             string union = string.Empty;
@@ -596,7 +597,8 @@ namespace Capa_Negocio
                          "   C.COLOR AS COLOR_CLIENTE, " +
                          "   VT.COD_VEHICULO_TIPO, " +
                          "   CAST(VT.COLOR AS nvarchar(20)) AS COLOR_VEHICULO_TIPO, " +
-                         "   PS.NUM_VEHICULOS " +
+                         "   PS.NUM_VEHICULOS, " +
+                         "   CAST(PS.HORA_SALIDA AS time) AS HORA_SALIDA_TIME " +
                          "FROM " +
                          "   PRESUPUESTO_SERVICIO PS " +
                          "   LEFT JOIN SERVICIO_TIPO ST ON ( " +
