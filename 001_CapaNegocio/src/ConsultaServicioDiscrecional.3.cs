@@ -207,7 +207,7 @@ namespace Capa_Negocio
                 $"		AND VF.VALOR = S.COD_INE " +
                 $"	) " +
                 $"	LEFT JOIN BASE BA ON ( " +
-                $"		S.ID_COMPANY = BA.COD_BASE " +
+                $"		S.ID_COMPANY = BA.ID_COMPANY " +
                 $"		AND S.COD_BASE = BA.COD_BASE " +
                 $"	) " +
                 $"	{{SERVICIO_ESTADO}}" +
