@@ -57,6 +57,10 @@ namespace Capa_Negocio
                            "				S.ID_COMPANY = V.ID_COMPANY " +
                            "				AND S.COD_VEHICULO = V.COD_VEHICULO " +
                            "			) " +
+                           "			LEFT JOIN CLIENTE C ON ( " +
+                           "				S.ID_COMPANY = C.ID_COMPANY " +
+                           "				AND S.COD_CLIENTE = C.COD_CLIENTE " +
+                           "			) " +
                            "		WHERE " +
                            "			S.ID_COMPANY = @ID_COMPANY {FILTROS} " +
                            "			AND V.MEDIA_CONSUMO > 0 " +
