@@ -284,13 +284,11 @@ namespace Capa_Negocio
                     {
                         Parametros.Add("POBLACION_SALIDA", SqlDbType.VarChar, Convert.ToString(Filtros["PoblacionSalida"]));
                         StrFiltros += " AND M.DESCRIPCION COLLATE Latin1_General_CI_AI LIKE '%'+@POBLACION_SALIDA+'%' COLLATE Latin1_General_CI_AI";
-                        StrFiltros += " AND MD.DESCRIPCION COLLATE Latin1_General_CI_AI LIKE '%'+@POBLACION_SALIDA+'%' COLLATE Latin1_General_CI_AI";
                     }
                     if (Filtros.ContainsKey("PoblacionRegreso"))
                     {
                         Parametros.Add("POBLACION_REGRESO", SqlDbType.VarChar, Convert.ToString(Filtros["PoblacionRegreso"]));
-                        StrFiltros += " AND M.POBLACION_LLEGADA COLLATE Latin1_General_CI_AI LIKE '%'+@POBLACION_REGRESO+'%' COLLATE Latin1_General_CI_AI";
-                        StrFiltros += " AND MD.POBLACION_LLEGADA COLLATE Latin1_General_CI_AI LIKE '%'+@POBLACION_REGRESO+'%' COLLATE Latin1_General_CI_AI";
+                        StrFiltros += " AND MD.DESCRIPCION COLLATE Latin1_General_CI_AI LIKE '%'+@POBLACION_REGRESO+'%' COLLATE Latin1_General_CI_AI";
                     }
                 }
                 else//Búsqueda en los campos Población
