@@ -205,16 +205,14 @@ namespace Capa_Negocio
                     if (Filtros.ContainsKey("PoblacionSalida"))
                     {
                         Param.Add("POBLACION_SALIDA", SqlDbType.VarChar, Convert.ToString(Filtros["PoblacionSalida"]));
-                        // Both conditions are ANDed, so a service is only counted when both the
-                        // origin and the destination municipality descriptions contain the text.
+                        // A service is only counted when the origin municipality description
+                        // contains the text.
                         Sql_Filtros += " AND M.DESCRIPCION COLLATE Latin1_General_CI_AI LIKE '%'+@POBLACION_SALIDA+'%' COLLATE Latin1_General_CI_AI ";
-                        Sql_Filtros += " AND MD.DESCRIPCION COLLATE Latin1_General_CI_AI LIKE '%'+@POBLACION_SALIDA+'%' COLLATE Latin1_General_CI_AI ";
                     }
                     if (Filtros.ContainsKey("PoblacionRegreso"))
                     {
                         Param.Add("POBLACION_REGRESO", SqlDbType.VarChar, Convert.ToString(Filtros["PoblacionRegreso"]));
-                        Sql_Filtros += " AND M.POBLACION_LLEGADA COLLATE Latin1_General_CI_AI LIKE '%'+@POBLACION_REGRESO+'%' COLLATE Latin1_General_CI_AI ";
-                        Sql_Filtros += " AND MD.POBLACION_LLEGADA COLLATE Latin1_General_CI_AI LIKE '%'+@POBLACION_REGRESO+'%' COLLATE Latin1_General_CI_AI ";
+                        Sql_Filtros += " AND MD.DESCRIPCION COLLATE Latin1_General_CI_AI LIKE '%'+@POBLACION_REGRESO+'%' COLLATE Latin1_General_CI_AI ";
                     }
                 }
                 else
