@@ -253,8 +253,8 @@ namespace Capa_Negocio
 
             ListaParamsProc lstParams = new ListaParamsProc();
 
-            // Here SERIE_FACT must equal the active series, with no NULL branch, so files without
-            // trips are not counted.
+            // As in ConsultaGrid, the SERIE_FACT condition also accepts NULL, so files without
+            // trips are counted.
             string strSQL =  "SELECT " +
                             "	COUNT(*) COUNT " +
                             "FROM " +
@@ -281,7 +281,10 @@ namespace Capa_Negocio
                             "			) " +
                             "		WHERE " +
                             "			SDE.ID_COMPANY = @ID_COMPANY " +
-                            "			AND S.SERIE_FACT = @SERIE_FACT {FILTROS} " +
+                            "			AND ( " +
+                            "				S.SERIE_FACT = @SERIE_FACT " +
+                            "				OR S.SERIE_FACT IS NULL " +
+                            "			) {FILTROS} " +
                             "		GROUP BY " +
                             "			SDE.ID_COMPANY, " +
                             "			SDE.COD_EXPEDIENTE, " +
