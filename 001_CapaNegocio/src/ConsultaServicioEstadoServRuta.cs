@@ -291,7 +291,7 @@ namespace Capa_Negocio
                 "	) " +
                 "	LEFT JOIN CONDUCTOR C ON ( " +
                 "		R.ID_COMPANY = C.ID_COMPANY " +
-                "		AND R.COD_CONDUCTOR = R.COD_CONDUCTOR " +
+                "		AND R.COD_CONDUCTOR = C.COD_CONDUCTOR " +
                 "	) " +
                 "	LEFT JOIN ASISTENTE A ON ( " +
                 "		R.ID_COMPANY = A.ID_COMPANY " +
@@ -316,6 +316,7 @@ namespace Capa_Negocio
                 "	) " +
                 "WHERE " +
                 "	R.ID_COMPANY = @ID_COMPANY " +
+                "{FILTROS} " +
                 "ORDER BY " +
                 "	[KEY] ASC, " +
                 "	COD_SERVICIO_ESTADO ASC ";
