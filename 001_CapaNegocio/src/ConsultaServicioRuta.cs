@@ -499,7 +499,7 @@ namespace Capa_Negocio
                     else if (Order == "NUM_PLAZAS") sOrder = "S.NUM_PLAZAS";
                     else if (Order == "HORA_SALIDA") sOrder = "CONVERT(TIME, S.HORA_SALIDA)";
                     else if (Order == "HORA_LLEGADA") sOrder = "CONVERT(TIME, S.HORA_LLEGADA)";
-                    else if (Order == "PERIODICIDAD") sOrder = "S.PERIODICIDAD";
+                    else if (Order == "PERIODICIDAD") sOrder = "MAX(S.PERIODICIDAD)";
                 }
                 sSQL = sSQL.Replace("{ORDER}", sOrder);
                 sSQL = sSQL.Replace("{ORDERDIR}", OrderDir);
@@ -776,6 +776,18 @@ namespace Capa_Negocio
             {
                 ListParam.Add("COD_SERV_AGREGACION", SqlDbType.Int, Convert.ToInt32(Filtros["COD_SERV_AGREGACION"]));
                 sWheres += " AND S.COD_SERV_AGREGACION = @COD_SERV_AGREGACION ";
+            }
+
+            if (Filtros.ContainsKey("FECHA_INI"))
+            {
+                ListParam.Add("FECHA_INI", SqlDbType.DateTime, Filtros["FECHA_INI"]);
+                sWheres += " AND S.FECHA_INICIO <= @FECHA_INI ";
+            }
+
+            if (Filtros.ContainsKey("FECHA_FIN"))
+            {
+                ListParam.Add("FECHA_FIN", SqlDbType.DateTime, Filtros["FECHA_FIN"]);
+                sWheres += " AND S.FECHA_FIN >= @FECHA_FIN ";
             }
 
             if (Filtros.ContainsKey("COD_SERV_RUTA_LINEA_REGULAR"))
