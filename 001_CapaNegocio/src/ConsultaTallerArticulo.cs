@@ -343,8 +343,9 @@ namespace Capa_Negocio
                 lstParams.Add("COD_ARTICULO", SqlDbType.Int, CodArticulo);
                 dt = InterfaceSQL.EjecutarConsultaSQL(sql, lstParams);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                throw new Exception(_sOrigenError + ex.Message);
             }
             foreach (DataRow drLinea in dt.Rows)
             {
