@@ -436,7 +436,7 @@ namespace Capa_Negocio
                                          " JOIN GALLANEX_VALORES_FIJOS Z ON (Z.VALOR = TOT.ESTADO)" +
                                          " JOIN GALLANEX_VALORES_FIJOS Z1 ON (Z1.VALOR = TOT.PRIORIDAD)" +
                                          " JOIN GALLANEX_VALORES_FIJOS Z2 ON (Z2.VALOR = TOT.TIPO_TALLER)" +
-                                         " WHERE TOT.ID_COMPANY = @ID_COMPANY AND Z.TIPO = 'TAREAEST' AND Z1.TIPO = 'TAREAPRIO' AND Z2.TIPO = 'TALLERTIPOTALLER'" +
+                                         " WHERE TOT.ID_COMPANY = @ID_COMPANY AND Z.TIPO = 'TALLERORDENESTADO' AND Z1.TIPO = 'TAREAPRIO' AND Z2.TIPO = 'TALLERTIPOTALLER'" +
                                          " AND TOT.COD_VEHICULO IN(" +
                                          "      SELECT COD_VEHICULO" +
                                          "      FROM GASTO_VEHICULO" +
@@ -674,11 +674,12 @@ namespace Capa_Negocio
 	                                        SUM(TOTO.IMPORTE_TOTAL) AS TOTAL_MECANICO
                                         FROM
 	                                        TALLER_ORDEN_TRABAJO TOT
-	                                        LEFT JOIN TALLER_ORDEN_TRABAJO_ARTICULO TOTA ON (
+	                                        LEFT JOIN VEHICULO V ON (TOT.ID_COMPANY = V.ID_COMPANY AND TOT.COD_VEHICULO = V.COD_VEHICULO)
+	                                        LEFT JOIN (SELECT ID_COMPANY, COD_TALLER_ORDEN_TRABAJO, SUM(TOTAL) AS TOTAL FROM TALLER_ORDEN_TRABAJO_ARTICULO GROUP BY ID_COMPANY, COD_TALLER_ORDEN_TRABAJO) TOTA ON (
 		                                        TOT.ID_COMPANY = TOTA.ID_COMPANY
 		                                        AND TOT.COD_TALLER_ORDEN_TRABAJO = TOTA.COD_TALLER_ORDEN_TRABAJO
 	                                        )
-	                                        LEFT JOIN TALLER_ORDEN_TRABAJO_OPERARIO TOTO ON (
+	                                        LEFT JOIN (SELECT ID_COMPANY, COD_TALLER_ORDEN_TRABAJO, SUM(IMPORTE_TOTAL) AS IMPORTE_TOTAL FROM TALLER_ORDEN_TRABAJO_OPERARIO GROUP BY ID_COMPANY, COD_TALLER_ORDEN_TRABAJO) TOTO ON (
 		                                        TOT.ID_COMPANY = TOTO.ID_COMPANY
 		                                        AND TOT.COD_TALLER_ORDEN_TRABAJO = TOTO.COD_TALLER_ORDEN_TRABAJO
 	                                        )
@@ -686,7 +687,8 @@ namespace Capa_Negocio
 	                                        TOT.ID_COMPANY = @ID_COMPANY
 	                                        AND TOT.FECHA_ENTRADA >= @FECHA_INI
 	                                        AND TOT.FECHA_ENTRADA <= @FECHA_FIN
-	                                        AND TOT.COD_VEHICULO = @COD_VEHICULO
+	                                        {COD_VEHICULO}
+	                                        {EMPRESA}
                                         GROUP BY
 	                                        CONCAT(YEAR(TOT.FECHA_ENTRADA),'-',MONTH(TOT.FECHA_ENTRADA)),
 	                                        TOT.COD_VEHICULO";
