@@ -150,7 +150,7 @@ namespace Capa_Negocio {
             DataTable tabla = new DataTable();
             try {
                 tabla = InterfaceSQL.EjecutarConsultaSQL(sql, ParamProc);
-            } catch ( Exception ) { }
+            } catch ( Exception ex ) { throw new Exception((this._sOrigenError + ex.Message)); }
             return tabla;
         }
 
