@@ -206,9 +206,10 @@ namespace Capa_Negocio
             }
             catch (Exception)
             {
+                throw;
             }
 
-            // A failed query also leaves dt empty, so an error reports false.
+            // A failed query is passed on to the caller, so an empty dt means no record.
             if (dt.Rows.Count == 0) { return false; }
             else { return true; }
 
@@ -242,6 +243,7 @@ namespace Capa_Negocio
             }
             catch (Exception)
             {
+                throw;
             }
 
             foreach (DataRow dr in dt1.Rows)
@@ -258,8 +260,7 @@ namespace Capa_Negocio
                     return Convert.ToInt32(maxReg);
                 }
             }
-            // MAX without GROUP BY always returns one row, so this is reached only when the query
-            // failed and dt1 stayed empty.
+            // MAX without GROUP BY always returns one row, so this is not normally reached.
             return 0;
         }
     }
