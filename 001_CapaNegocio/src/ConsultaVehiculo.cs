@@ -1220,7 +1220,8 @@ namespace Capa_Negocio {
             // Any error is not caught here and reaches the caller unchanged.
             if (CodsCaracteristicas.Count > 0) {
                 for (int i = 0; i < CodsCaracteristicas.Count; i++) {
-                    SQL += " AND COD_CARACTERISTICA = " + CodsCaracteristicas[i];
+                    parametros.Add("COD_CARACTERISTICA_" + i, SqlDbType.Int, CodsCaracteristicas[i]);
+                    SQL += " AND EXISTS (SELECT 1 FROM VEHICULO_CARACTERISTICA VC2 WHERE VC2.ID_COMPANY = V.ID_COMPANY AND VC2.COD_VEHICULO = V.COD_VEHICULO AND VC2.COD_CARACTERISTICA = @COD_CARACTERISTICA_" + i + ")";
                 }
             }
 
