@@ -96,8 +96,9 @@ namespace Capa_Negocio
 			{
 				dtbResultado = InterfaceSQL.EjecutarConsultaSQL(SQL, arrParams);
 			}
-            catch (Exception)
+            catch (Exception ex)
             {
+                throw new Exception(_sOrigenError + ex.Message);
             }
 			return dtbResultado;
 		}
