@@ -190,7 +190,7 @@ namespace Capa_Negocio
             ListaParamsProc lstParams = new ListaParamsProc();
             lstParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
 
-            Consulta = "SELECT MAX(ID_COMPANY) AS MAX_REG FROM VEHICULO_COD_LOCALIZAINFO WHERE ID_COMPANY=@ID_COMPANY";
+            Consulta = "SELECT MAX(COD_VEHICULO) AS MAX_REG FROM VEHICULO_COD_LOCALIZAINFO WHERE ID_COMPANY=@ID_COMPANY";
             try
             {
                 dt = InterfaceSQL.EjecutarConsultaSQL(Consulta, lstParams);
