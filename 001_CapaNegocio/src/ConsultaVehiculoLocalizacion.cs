@@ -60,7 +60,7 @@ namespace Capa_Negocio
                 }
                 if (Filtros.ContainsKey("ORIGEN"))
                 {
-                    sqlParametros.Add("ORIGEN", SqlDbType.Int, Convert.ToString(Filtros["ORIGEN"]));
+                    sqlParametros.Add("ORIGEN", SqlDbType.VarChar, Convert.ToString(Filtros["ORIGEN"]));
                     cFiltro += " AND ORIGEN = @ORIGEN";
                 }
                 // FECHA_INI and FECHA_FIN are both inclusive bounds on FECHA_HORA.
