@@ -182,7 +182,7 @@ namespace Capa_Negocio
                 
                 if (Filtros.ContainsKey("HAY_DOCUMENTO")) {
 					// "N" keeps records with no linked document. Any other value keeps records
-					// with exactly one document, so records with two or more match neither branch.
+					// with one or more documents.
 					if (Convert.ToString(Filtros["HAY_DOCUMENTO"]) == "N") {
 						strFiltros +=
 							" AND (SELECT COUNT(*) FROM VEHICULO_REPOSTAJE_DOCUMENTO VRD " +
@@ -192,7 +192,7 @@ namespace Capa_Negocio
 						strFiltros +=
 							" AND (SELECT COUNT(*) FROM VEHICULO_REPOSTAJE_DOCUMENTO VRD " +
 							"WHERE VRD.ID_COMPANY = VR.ID_COMPANY AND VRD.COD_VEHICULO = VR.COD_VEHICULO " +
-							"AND VRD.ID_REGISTRO = VR.ID_REGISTRO) = 1 ";
+							"AND VRD.ID_REGISTRO = VR.ID_REGISTRO) >= 1 ";
 					}
                 }
                 
@@ -369,7 +369,7 @@ namespace Capa_Negocio
 						strFiltros +=
 							" AND (SELECT COUNT(*) FROM VEHICULO_REPOSTAJE_DOCUMENTO VRD " +
 							"WHERE VRD.ID_COMPANY = VR.ID_COMPANY AND VRD.COD_VEHICULO = VR.COD_VEHICULO " +
-							"AND VRD.ID_REGISTRO = VR.ID_REGISTRO) = 1 ";
+							"AND VRD.ID_REGISTRO = VR.ID_REGISTRO) >= 1 ";
 					}
                 }
                 
@@ -711,7 +711,7 @@ namespace Capa_Negocio
 				"	AND ID_REGISTRO <> @ID_REGISTRO " +
 				"	AND dbo.FN_JOIN_FECHA_HORA(FECHA, HORA) <= @FECHA_HORA " +
 				" ORDER BY " +
-				"	FECHA DESC ";
+				"	dbo.FN_JOIN_FECHA_HORA(FECHA, HORA) DESC ";
 				
 			try {
 				listaParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
