@@ -181,6 +181,10 @@ namespace Capa_Negocio
                     Parametros.Add("COD_TIPO_CARGA", SqlDbType.NVarChar, Filtros["COD_TIPO_CARGA"]);
                     sFiltroSQL += " AND VROC.COD_TIPO_CARGA=@COD_TIPO_CARGA ";
                 }
+                if (Filtros.ContainsKey("SIN_REPOSTAJE_VINCULADO"))
+                {
+                    sFiltroSQL += " AND VROC.COD_VEHICULO_REPOSTAJE IS NULL ";
+                }
                 if (Filtros.ContainsKey("COD_ORDEN_COMPRA"))
                 {
                     Parametros.Add("COD_ORDEN_COMPRA", SqlDbType.Int, Filtros["COD_ORDEN_COMPRA"]);
