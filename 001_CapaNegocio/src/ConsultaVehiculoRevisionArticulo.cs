@@ -4,8 +4,8 @@ using System.Data;
 namespace Capa_Negocio
 {
     /// <summary>
-    /// Read-only queries over revision articles. Errors are rethrown with the type name prefixed,
-    /// except in ConsultaGrid_TallerOrdenTrabajo.
+    /// Read-only queries over revision articles. Errors are rethrown with the type name prefixed
+    /// in every method.
     /// </summary>
     public class ConsultaVehiculoRevisionArticulo
     {
@@ -78,15 +78,14 @@ namespace Capa_Negocio
                 "WHERE TOT.ID_COMPANY = @ID_COMPANY AND TOT.COD_TALLER_ORDEN_TRABAJO = @COD_TALLER_ORDEN_TRABAJO";
             DataTable dtbConsulta = new DataTable();
 
-            // Any error is swallowed, and the empty table created above is returned with no
-            // columns.
+            // Any error is rethrown with the type name prefixed.
             try
             {
                 dtbConsulta = InterfaceSQL.EjecutarConsultaSQL(sSQL, parms);
             }
-            catch (Exception)
+            catch (Exception er)
             {
-
+                throw new Exception(_sOrigenError + er.Message);
             }
             return dtbConsulta;
 
