@@ -176,7 +176,7 @@ OFFSET @OFFSET ROWS FETCH NEXT @NUMREGISTROS ROWS ONLY ";
                 // as given. Unknown or null keys sort by TRV.FECHA.
                 string orderby;
                 if (ORDER == "FECHA") orderby = "TRV.FECHA";
-                else if (ORDER == "TIPO") orderby = "TRVT.DESCRIPCION";
+                else if (ORDER == "TIPO") orderby = "TOA.DESCRIPCION";
                 else if (ORDER == "COD_VEHICULO") orderby = "V.COD_VEHICULO";
                 else if (ORDER == "MATRICULA") orderby = "V.MATRICULA";
                 else if (ORDER == "COD_CONDUCTOR") orderby = "C.COD_CONDUCTOR";
