@@ -73,7 +73,7 @@ namespace Capa_Negocio
 
             ListaParamsProc LstParams = new ListaParamsProc();
 
-            sSQL = "SELECT COD_CONTRATO FROM VEHICULO WHERE ID_COMPANY = @ID_COMPANY AND COD_CONTRATO=@COD_CONTRATO AND TIPO_CONTRATO=@TIPO_CONTRATO;";
+            sSQL = "SELECT COD_CONTRATO FROM _CONTRATOS_NORTEREL WHERE ID_COMPANY = @ID_COMPANY AND COD_CONTRATO=@COD_CONTRATO AND TIPO_CONTRATO=@TIPO_CONTRATO;";
             LstParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             LstParams.Add("COD_CONTRATO", SqlDbType.Int, COD_CONTRATO);
             LstParams.Add("TIPO_CONTRATO", SqlDbType.NVarChar, TIPO_CONTRATO);
