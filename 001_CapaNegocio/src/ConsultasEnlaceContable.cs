@@ -830,10 +830,14 @@ namespace Capa_Negocio
                               "	JOIN FACTURA_CABECERA_TOTALES_IVA FCTI ON ( " +
                               "		FC.ID_COMPANY = FCTI.ID_COMPANY " +
                               "		AND FC.COD_FACTURA = FCTI.COD_FACTURA " +
+                              "		AND FC.COD_EMPRESA = FCTI.COD_EMPRESA " +
+                              "		AND FC.SERIE = FCTI.SERIE " +
                               "	) " +
                               "	JOIN FACTURA_CABECERA_TOTALES FCT ON ( " +
                               "		FC.ID_COMPANY = FCT.ID_COMPANY " +
                               "		AND FC.COD_FACTURA = FCT.COD_FACTURA " +
+                              "		AND FC.COD_EMPRESA = FCT.COD_EMPRESA " +
+                              "		AND FC.SERIE = FCT.SERIE " +
                               "	) " +
                               "	JOIN IVA I ON ( " +
                               "		FCTI.ID_COMPANY = I.ID_COMPANY " +
@@ -1745,11 +1749,9 @@ namespace Capa_Negocio
                 fWriterCab.WriteField(comentario);                                      // Campo 7 - COMENTARIO (VH)
                 fWriterCab.WriteField(fecha.ToString("dd/MM/yyyy"));                                 // Campo 8 - FECHA  (2)
                 importe = 0;
-                // The sales credit uses the base of at most the first two bands. This keeps it
-                // equal to the header's BaseIva1 plus BaseIva2.
-                importe = Convert.ToDecimal(drLineasIvas[0]["IMPORTE_BASE"]);
-                if (drLineasIvas.Length > 1)
-                    importe += Convert.ToDecimal(drLineasIvas[1]["IMPORTE_BASE"]);
+                // The sales credit uses the base of every band, so the entry balances.
+                foreach (DataRow drBase in drLineasIvas)
+                    importe += Convert.ToDecimal(drBase["IMPORTE_BASE"]);
                 fWriterCab.WriteField(string.Format("{0:F2}", importe).Replace(".", ","));                   // Campo 9 - IMPORTE
                 fWriterCab.WriteField(string.Empty);                                   // Campo 10 - SERIE
                 fWriterCab.WriteField(string.Empty);                                   // Campo 11 - FACTURA
