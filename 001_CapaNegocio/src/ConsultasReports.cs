@@ -94,7 +94,7 @@ namespace Capa_Negocio
             string SQL = "SELECT top 100 C.COD_CLIENTE, C.NIF, C.NOMBRE, C.COD_CLIENTE_GRUPO, C.DOMICILIO, " +
                                       "C.COD_POSTAL, C.POBLACION, C.TELEFONO_1, C.E_MAIL " +
                                         "FROM CLIENTE C " +  
-                                        "WHERE C.ID_COMPANY=@ID_COMPANY";
+                                        "WHERE C.ID_COMPANY=@ID_COMPANY ORDER BY C.NOMBRE";
 
             try
             {
@@ -281,7 +281,7 @@ namespace Capa_Negocio
 
             }
             catch (Exception ex)
-            { }
+            { throw; }
 
             return ret;
         }
@@ -416,7 +416,7 @@ namespace Capa_Negocio
 
         public DataTable ConductoresCountServicios(DateTime Dia, int CodBase, bool SoloColaboradores)
         {
-            String SQL = "EXEC STORED_PARTES_DE_TRABAJO @ID_COMPANY, @COD_EMPRESA, @DIA, NULL, 1, NULL, 1, @ACCESO_MODULO_BASES, @COD_BASE, @COD_USUARIO;";
+            String SQL = "EXEC STORED_PARTES_DE_TRABAJO @ID_COMPANY, @COD_EMPRESA, @DIA, NULL, 1, NULL, @SOLO_COLABORADORES, @ACCESO_MODULO_BASES, @COD_BASE, @COD_USUARIO;";
 
             DataTable ret = new DataTable();
 
@@ -424,6 +424,7 @@ namespace Capa_Negocio
             lparms.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             lparms.Add("COD_EMPRESA", SqlDbType.Int, Globals.Empresa_Activa);
             lparms.Add("DIA", SqlDbType.Date, Dia);
+            lparms.Add("SOLO_COLABORADORES", SqlDbType.Bit, SoloColaboradores ? (object)true : DBNull.Value);
 
             bool TieneAccesoModuloBase = new ConsultaModulosAcceso().TieneAcceso(Modulos.MODULO.PERMISOS_BASES, Globals.ID_COMPANY);
             lparms.Add("ACCESO_MODULO_BASES", SqlDbType.Bit, TieneAccesoModuloBase);
