@@ -30,7 +30,7 @@ namespace Capa_Negocio
                 "WHERE C.ID_COMPANY=@ID_COMPANY AND S.FECHA_SALIDA = @DIA " +
                 "GROUP BY C.NOMBRE " +
 
-                "UNION " +
+                "UNION ALL " +
 
                 "SELECT DISTINCT C.NOMBRE, COUNT(*) AS NUM_SERVICIOS " +
                 "FROM CLIENTE C " +
@@ -40,7 +40,7 @@ namespace Capa_Negocio
                 "ON (C.ID_COMPANY=S.ID_COMPANY AND RU.COD_SERV_RUTA=S.COD_SERV_RUTA) " +
                 "WHERE C.ID_COMPANY=@ID_COMPANY AND S.FECHA_SALIDA = @DIA " +
                 "GROUP BY C.NOMBRE " +
-                "ORDER  BY COUNT(*) DESC ";
+                "ORDER  BY NUM_SERVICIOS DESC ";
 
 
             // If the query throws, the caller receives an empty DataTable with no columns rather
@@ -82,7 +82,7 @@ namespace Capa_Negocio
                 "   AND FECHA_SALIDA IN (@DIA_1, @DIA_2, @DIA_3,   " + 
                 "                        @DIA_4, @DIA_5, @DIA_6, @DIA_7) " +
                 "   GROUP BY FECHA_SALIDA " +
-                "   UNION " +
+                "   UNION ALL " +
 
                 "   SELECT COUNT(*) AS VAL, FECHA_SALIDA " +
                 "   FROM SERV_REITERACION " +
@@ -94,8 +94,8 @@ namespace Capa_Negocio
                 "GROUP BY FECHA_SALIDA";
 
 
-            // If the query throws, DT stays an empty table with no columns. Select then yields no
-            // match and all seven days get zero.
+            // If the query throws, DT stays an empty table with no columns. Select is then skipped
+            // and all seven days get zero.
             DataTable DT = new DataTable();
             try { DT = InterfaceSQL.EjecutarConsultaSQL(sql, lParams); }
             catch (Exception ex) {}
@@ -119,7 +119,7 @@ namespace Capa_Negocio
                 // The filter literal is built from unpadded year, month and day joined by hyphens,
                 // e.g. 2024-3-5, and it is matched against the FECHA_SALIDA column the query
                 // returned.
-                DataRow[] Rows = DT.Select
+                DataRow[] Rows = !DT.Columns.Contains("FECHA_SALIDA") ? new DataRow[0] : DT.Select
                     ("FECHA_SALIDA = '" + Dia.Year.ToString() + "-" + Dia.Month.ToString() + "-" + Dia.Day.ToString() + "'");
 
                 // Any day with no matching row, or with more than one, gets a row with that day
@@ -163,7 +163,7 @@ namespace Capa_Negocio
                 "        WHERE S.ID_COMPANY=@ID_COMPANY " +
                 "        AND S.FECHA_SALIDA = @DIA " +
                 "        GROUP BY ST.DESCRIPCION " +
-                "        UNION " +
+                "        UNION ALL " +
                 "        SELECT ST.DESCRIPCION, COUNT(*) VAL " +
                 "        FROM SERV_REITERACION S " +
                 "        JOIN SERV_RUTA R ON " +
@@ -204,7 +204,7 @@ namespace Capa_Negocio
                 "        WHERE S.ID_COMPANY=@ID_COMPANY " +
                 "        AND S.FECHA_SALIDA = @DIA " +
                 "        GROUP BY CG.DESCRIPCION " +
-                "        UNION " +
+                "        UNION ALL " +
                 "        SELECT CG.DESCRIPCION, COUNT(*) VAL " +
                 "        FROM SERV_REITERACION S " +
                 "        JOIN SERV_RUTA R ON " +
@@ -301,7 +301,7 @@ namespace Capa_Negocio
                 "	WHERE S.ID_COMPANY=@ID_COMPANY " +
                 "	AND S.FECHA_SALIDA=@DIA " +
                 "	GROUP BY VT.DESCRIPCION " +
-                "	UNION " +
+                "	UNION ALL " +
                 "	SELECT VT.DESCRIPCION, COUNT(*) VAL " +
                 "	FROM SERV_REITERACION S " +
                 "	JOIN VEHICULO V ON " +
