@@ -175,7 +175,7 @@ namespace Capa_Negocio
 									"PERIODO_1 = @PERIODO_1, "+
 									"PERIODO_2 = @PERIODO_2, "+
 									"IMPORTE = @IMPORTE, "+
-									"COD_REMESA = @COD_REMESA " +
+									"COD_REMESA = COD_REMESA " +
 								"WHERE " +
 									"ID_COMPANY = @ID_COMPANY " +
 									"AND NUM_LIQUIDACION = @NUM_LIQUIDACION "+
