@@ -48,7 +48,7 @@ namespace Capa_Negocio
                          "    HOY.NOMBRE, " +
                          "    HOY.HORA_PRESENTACION, " +
                          "    MAX(AYER.HORA_LLEGADA) AS HORA_LLEGADA, " +
-                         "    DATEDIFF(HOUR, MAX(AYER.HORA_LLEGADA), HOY.HORA_PRESENTACION) AS HORAS_ENTRE_JORNADA " +
+                         "    DATEDIFF(MINUTE, MAX(AYER.HORA_LLEGADA), HOY.HORA_PRESENTACION) / 60 AS HORAS_ENTRE_JORNADA " +
                          "FROM ( " +
                          "    SELECT SUB.COD_CONDUCTOR, SUB.NOMBRE, MIN(SUB.HORA_PRESENTACION) AS HORA_PRESENTACION " +
                          "    FROM ( " +
@@ -88,7 +88,7 @@ namespace Capa_Negocio
                          "    AND CO.TIPO = 'P' " +
                          ") AYER ON (HOY.COD_CONDUCTOR=AYER.COD_CONDUCTOR AND AYER.HORA_LLEGADA<HOY.HORA_PRESENTACION) " +
                          "GROUP BY HOY.COD_CONDUCTOR, HOY.NOMBRE, HOY.HORA_PRESENTACION " +
-                         "HAVING DATEDIFF(HOUR, MAX(AYER.HORA_LLEGADA), HOY.HORA_PRESENTACION) < @HORAS_ENTRE_JORNADA " +
+                         "HAVING DATEDIFF(MINUTE, MAX(AYER.HORA_LLEGADA), HOY.HORA_PRESENTACION) < @HORAS_ENTRE_JORNADA * 60 " +
                          "ORDER BY HOY.COD_CONDUCTOR ASC, HOY.NOMBRE ASC";
             return InterfaceSQL.EjecutarConsultaSQL(sql, Parametros);
         }
