@@ -733,7 +733,9 @@ namespace Capa_Negocio
                 
             }
             catch (Exception)
-            { }
+            {
+                throw;
+            }
             return dt;
         }
 
