@@ -88,9 +88,9 @@ namespace Capa_Negocio
                         " @ID_COMPANY,@DIA_DIETARIO,@TIPO," +
                         "@CODIGO_SERVICIO,@SERIE_SERVICIO";
                 
-                parametros.Add("TIPO", SqlDbType.NVarChar, Tipo);
-                parametros.Add("CODIGO_SERVICIO", SqlDbType.Int, CodServ);
-                parametros.Add("SERIE_SERVICIO", SqlDbType.NVarChar, SerieFact);
+                parametros.Add("TIPO", SqlDbType.NVarChar, Tipo.Replace("REITERACION", "REITERA"));
+                parametros.Add("CODIGO_SERVICIO", SqlDbType.Int, CodServ == -1 ? (object)DBNull.Value : CodServ);
+                parametros.Add("SERIE_SERVICIO", SqlDbType.NVarChar, SerieFact == null ? (object)DBNull.Value : SerieFact);
             }
             DateTime Ini = DateTime.Now;
             int tiempo = 0;
@@ -202,7 +202,10 @@ namespace Capa_Negocio
                 return true;
             }
             else
+            {
+                InterfaceSQL.RollbackTransaccion(transaction);
                 return false;
+            }
         }
 
         public DataTable ObtenerServiciosPorVehiculoYConductor(DateTime dia, int codVehiculo, int codConductor)
