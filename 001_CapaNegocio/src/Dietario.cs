@@ -107,7 +107,7 @@ namespace Capa_Negocio
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             return dtT;
         }
@@ -387,7 +387,7 @@ namespace Capa_Negocio
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return dtT;
@@ -631,7 +631,7 @@ namespace Capa_Negocio
 
                 if (Filtros.ContainsKey("SOLO_REGULAR"))
                 {
-                    extraFilters += "AND (SRLR.COD_SERV_RUTA_LINEA_REGULAR <> 0 OR SRLR.COD_SERV_RUTA_LINEA_REGULAR IS NOT NULL) ";
+                    extraFilters += "AND (SRLR.COD_SERV_RUTA_LINEA_REGULAR <> 0 AND SRLR.COD_SERV_RUTA_LINEA_REGULAR IS NOT NULL) ";
                 }
 
                 if (Filtros.ContainsKey("LINIA_REGULAR"))
@@ -687,7 +687,7 @@ namespace Capa_Negocio
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return dtT;
