@@ -256,13 +256,13 @@ namespace Capa_Negocio.Documentos
         {
             if (RutaDirectorioDescarga == String.Empty)
             {
-                // Throws if the target already exists, since File.Copy does not overwrite. This
+                // An existing target file is overwritten, as in the cloud path. This
                 // method has no try/catch.
-                File.Copy(Crypt.Decrypt(Globals.ContenedorDocumentos, Globals.CryptPass) + prefijo + GUID, Globals.TEMP_PATH_IMPRESIONES + nombreOriginal);
+                File.Copy(Crypt.Decrypt(Globals.ContenedorDocumentos, Globals.CryptPass) + prefijo + GUID, Globals.TEMP_PATH_IMPRESIONES + nombreOriginal, true);
             }
             else
             {
-                File.Copy(Crypt.Decrypt(Globals.ContenedorDocumentos, Globals.CryptPass) + prefijo + GUID, RutaDirectorioDescarga + "\\" + nombreOriginal);
+                File.Copy(Crypt.Decrypt(Globals.ContenedorDocumentos, Globals.CryptPass) + prefijo + GUID, RutaDirectorioDescarga + "\\" + nombreOriginal, true);
             }
         }
         public static void DownloadAzure(string prefijo, string GUID, string nombreOriginal, string RutaDirectorioDescarga)
