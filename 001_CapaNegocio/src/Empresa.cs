@@ -766,7 +766,7 @@ namespace Capa_Negocio
 				ListaParam.Add("TICKETBAI_FECHA_INICIO", System.Data.SqlDbType.Date, TICKETBAI_FECHA_INICIO);
 			ListaParam.Add("COD_EMPRESA_A3", System.Data.SqlDbType.NVarChar, COD_EMPRESA_A3);
 
-			// Executed in TRANS, like the other writes except Delete.
+			// Executed in TRANS, like the other writes.
 			i = InterfaceSQL.EjecutarComandoSQL(cSql, ListaParam, TRANS);
 			return i;
 		}
@@ -940,8 +940,8 @@ namespace Capa_Negocio
 			ListaParamsProc ListaParam = new ListaParamsProc();
 			ListaParam.Add("ID_COMPANY", System.Data.SqlDbType.Int, Globals.ID_COMPANY);
 			ListaParam.Add("COD_EMPRESA", System.Data.SqlDbType.Int, COD_EMPRESA);
-			// This is the only write in the class that is called without TRANS.
-			i = InterfaceSQL.EjecutarComandoSQL(cSql, ListaParam);
+			// Executed in TRANS, like the other writes in the class.
+			i = InterfaceSQL.EjecutarComandoSQL(cSql, ListaParam, TRANS);
 			return i;
 		}
 
