@@ -187,7 +187,7 @@ namespace Capa_Negocio
             if (FECHA_CONSENTIMIENTO == DateTime.MinValue) parametros.Add("FECHA_CONSENTIMIENTO", SqlDbType.DateTime, DBNull.Value); else parametros.Add("FECHA_CONSENTIMIENTO", SqlDbType.DateTime, FECHA_CONSENTIMIENTO);
             parametros.Add("ONLINE", SqlDbType.Bit, ONLINE);
 
-            iRes = InterfaceSQL.EjecutarComandoSQL(sSql, parametros);
+            iRes = InterfaceSQL.EjecutarComandoSQL(sSql, parametros, TRANS);
 
             return iRes;
         }
