@@ -218,7 +218,7 @@ namespace Capa_Negocio
 			// MinValue is outside the SQL datetime range, so it is stored as NULL.
 			if (FECHA_UTC_SINCRONIZACION == DateTime.MinValue) parametros.Add("FECHA_UTC_SINCRONIZACION", SqlDbType.DateTime, DBNull.Value); else parametros.Add("FECHA_UTC_SINCRONIZACION", SqlDbType.DateTime, FECHA_UTC_SINCRONIZACION);
 
-			iRes = InterfaceSQL.EjecutarComandoSQL(sSql, parametros);
+			iRes = InterfaceSQL.EjecutarComandoSQL(sSql, parametros, TRANS);
 
 			return iRes;
 		}
