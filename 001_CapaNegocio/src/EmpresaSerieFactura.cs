@@ -128,7 +128,7 @@ namespace Capa_Negocio
             ObjLista.Add("VALOR_B_COL", SqlDbType.Int, this.VALOR_B_COL);
             ObjLista.Add("SERIE_ABONO", SqlDbType.VarChar, this.SERIE_ABONO);
 
-            // Only this statement passes TRANS. Update and Delete call the overload without it.
+            // This statement passes TRANS, as do Update and Delete.
             iCount = InterfaceSQL.EjecutarComandoSQL(sSql, ObjLista, TRANS);
 
             return iCount;
@@ -160,7 +160,7 @@ namespace Capa_Negocio
             ObjLista.Add("VALOR_B_COL", SqlDbType.Int, this.VALOR_B_COL);
             ObjLista.Add("SERIE_ABONO", SqlDbType.VarChar, this.SERIE_ABONO);
 
-            iCount = InterfaceSQL.EjecutarComandoSQL(sSql, ObjLista);
+            iCount = InterfaceSQL.EjecutarComandoSQL(sSql, ObjLista, TRANS);
 
             return iCount;
         }
@@ -180,7 +180,7 @@ namespace Capa_Negocio
             ObjLista.Add("EJERCICIO", SqlDbType.Int, this.EJERCICIO);
             ObjLista.Add("SERIE_AGRUPA", SqlDbType.Int, this.SERIE_AGRUPA);
 
-            iCount = InterfaceSQL.EjecutarComandoSQL(sSql, ObjLista);
+            iCount = InterfaceSQL.EjecutarComandoSQL(sSql, ObjLista, TRANS);
 
             return iCount;
         }
