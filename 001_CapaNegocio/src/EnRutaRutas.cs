@@ -107,7 +107,7 @@ namespace Capa_Negocio
             listaParamsProc.Add("COD_SERV_RUTA", SqlDbType.Int, COD_SERV_RUTA);
             listaParamsProc.Add("COD_COLOR_ENRUTA", SqlDbType.Int, COD_COLOR_ENRUTA);
 
-            id = InterfaceSQL.EjecutarComandoSQL(sSQL, listaParamsProc);
+            id = InterfaceSQL.EjecutarComandoSQL(sSQL, listaParamsProc, TRANS);
 
             return id;
         }
@@ -125,7 +125,7 @@ namespace Capa_Negocio
             listaParamsProc.Add("COD_ENRUTA", SqlDbType.Int, COD_ENRUTA);
             listaParamsProc.Add("COD_SERV_RUTA", SqlDbType.Int, COD_SERV_RUTA);
 
-            id = InterfaceSQL.EjecutarComandoSQL(sSQL, listaParamsProc);
+            id = InterfaceSQL.EjecutarComandoSQL(sSQL, listaParamsProc, TRANS);
 
             return id;
         }
@@ -167,6 +167,8 @@ namespace Capa_Negocio
             con.TRANS = trans;
 
             // Recorro la lista añadiendo las sueltas, es decir, saltándose las que ya estén en la tabla
+            try
+            {
             foreach(int CodServRuta in CodsServRuta)
             {
                 if (!con.Existe(CodEnRuta, CodServRuta))
@@ -182,6 +184,12 @@ namespace Capa_Negocio
                     if (reg != 1)
                         error = true;
                 }
+            }
+            }
+            catch
+            {
+                InterfaceSQL.RollbackTransaccion(trans);
+                throw;
             }
             if (error)
             {
