@@ -160,8 +160,8 @@ namespace Capa_Negocio
             LstParams.Add("COD_ENCUESTA_TIPO", SqlDbType.Int, COD_ENCUESTA_TIPO);
             LstParams.Add("COD_ENCUESTA_TIPO_PREGUNTA", SqlDbType.Int, COD_ENCUESTA_TIPO_PREGUNTA);
             LstParams.Add("VALOR", SqlDbType.Int, VALOR);
-            // Unlike Insert, no transaction is passed, so this runs outside TRANS.
-            iRes = InterfaceSQL.EjecutarComandoSQL(query, LstParams);
+            // Like Insert, the transaction is passed, so this runs inside TRANS.
+            iRes = InterfaceSQL.EjecutarComandoSQL(query, LstParams, TRANS);
             return iRes;
         }//Update
         /// <summary>
@@ -183,8 +183,8 @@ namespace Capa_Negocio
             LstParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             LstParams.Add("COD_ENCUESTA_CLIENTE", SqlDbType.Int, COD_ENCUESTA_CLIENTE);
             LstParams.Add("COD_ENCUESTA_CLIENTE_DETALLE", SqlDbType.Int, COD_ENCUESTA_CLIENTE_DETALLE);
-            // Also runs outside TRANS.
-            iRes = InterfaceSQL.EjecutarComandoSQL(query, LstParams);
+            // Also runs inside TRANS.
+            iRes = InterfaceSQL.EjecutarComandoSQL(query, LstParams, TRANS);
             return iRes;
         }//Delete
         /// <summary>
