@@ -168,11 +168,11 @@ namespace Capa_Negocio
             // DateTime.MinValue is below the smallest value SQL datetime accepts.
             ListaProc.Add("FECHA_HORA", SqlDbType.DateTime, FECHA_HORA);
             // DateTime.MinValue stands for "no access recorded" and is stored as NULL. Other
-            // values go as SqlDbType.Date, which keeps only the date part.
+            // values go as SqlDbType.DateTime, which keeps the date and the time of day.
             if (FECHA_HORA_ACCESO == DateTime.MinValue)
                 ListaProc.Add("FECHA_HORA_ACCESO", SqlDbType.Date, DBNull.Value);
             else
-                ListaProc.Add("FECHA_HORA_ACCESO", SqlDbType.Date, FECHA_HORA_ACCESO);
+                ListaProc.Add("FECHA_HORA_ACCESO", SqlDbType.DateTime, FECHA_HORA_ACCESO);
             ListaProc.Add("TIPO_SERVICIO", SqlDbType.NVarChar, TIPO_SERVICIO);
             ListaProc.Add("COD_SERVICIO", SqlDbType.Int, COD_SERVICIO);
             ListaProc.Add("SERIE_FACT", SqlDbType.NVarChar, SERIE_FACT);
@@ -203,7 +203,7 @@ namespace Capa_Negocio
             if (FECHA_HORA_ACCESO == DateTime.MinValue)
                 ListaProc.Add("FECHA_HORA_ACCESO", SqlDbType.Date, DBNull.Value);
             else
-                ListaProc.Add("FECHA_HORA_ACCESO", SqlDbType.Date, FECHA_HORA_ACCESO);
+                ListaProc.Add("FECHA_HORA_ACCESO", SqlDbType.DateTime, FECHA_HORA_ACCESO);
             ListaProc.Add("TIPO_SERVICIO", SqlDbType.NVarChar, TIPO_SERVICIO);
             ListaProc.Add("COD_SERVICIO", SqlDbType.Int, COD_SERVICIO);
             ListaProc.Add("SERIE_FACT", SqlDbType.NVarChar, SERIE_FACT);
