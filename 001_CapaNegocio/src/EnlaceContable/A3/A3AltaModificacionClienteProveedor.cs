@@ -192,7 +192,7 @@ namespace Capa_Negocio.EnlaceContable.A3
             }
 
             // Si el tipo es numérico, se toman solo los dígitos del NIF
-            string numeroNif = configuracion.tipo == "numerico" ? Regex.Match(nif, "\\d+").Value : nif;
+            string numeroNif = configuracion.tipo == "numerico" ? Regex.Replace(nif, "\\D", string.Empty) : nif;
             // el nif final será el prefijo de la configuración y el nif ajustado al número de caracteres indicado
             string campoNifFormateado = configuracion.prefijo + Utiles.TrimYMaxLength(numeroNif, configuracion.numeroCaracteres);
             return campoNifFormateado;
