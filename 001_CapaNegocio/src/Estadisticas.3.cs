@@ -24,10 +24,9 @@ namespace Capa_Negocio
             Params.Add("HASTA", SqlDbType.Date, hasta);
             Params.Add("SERIE_FACT", SqlDbType.NVarChar, Globals.SerieFact_Activa);
 
-            // VALOR counts one per row after the joins with FACTURA_DETALLE and
-            // FACTURA_DETALLE_TOTALES, not one per invoice. An invoice with three matching
-            // detail-total rows adds 3 to its country.
-            String strSql = "SELECT COUNT(FC.COD_FACTURA) AS VALOR, P.NOMBRE_ES AS ARGUMENTO, P.COD_PAIS AS COD_PAIS " +
+            // VALOR counts each invoice once, however many FACTURA_DETALLE and
+            // FACTURA_DETALLE_TOTALES rows it matches in the joins.
+            String strSql = "SELECT COUNT(DISTINCT CONCAT(FC.COD_EMPRESA, '|', FC.COD_FACTURA)) AS VALOR, P.NOMBRE_ES AS ARGUMENTO, P.COD_PAIS AS COD_PAIS " +
                              "FROM FACTURA_CABECERA FC JOIN FACTURA_DETALLE FD ON " +
                              "	(FC.ID_COMPANY = FD.ID_COMPANY " +
                              "	AND FC.COD_FACTURA = FD.COD_FACTURA " +
