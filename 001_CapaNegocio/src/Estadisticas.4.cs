@@ -319,10 +319,10 @@ namespace Capa_Negocio
             parametrosConsulta.Add("HASTA", System.Data.SqlDbType.Date, hasta);
             parametrosConsulta.Add("COD_EMPRESA", System.Data.SqlDbType.Int, Globals.Empresa_Activa);
             // The join matches a driver in either the first or the second seat, so each driver of
-            // a two-driver service is credited the full TOTAL_IMPORTE. A 300 service with two
-            // drivers adds 300 to each bar here, whereas the grid method splits it 150 and 150.
+            // a two-driver service is credited half of TOTAL_IMPORTE. A 300 service with two
+            // drivers adds 150 to each bar here, as the grid method does.
             string consulta = "SELECT " +
-                                "SUM(SDT.TOTAL_IMPORTE) AS VALOR, " +
+                                "SUM(CASE WHEN S.COD_CONDUCTOR_2 IS NULL THEN SDT.TOTAL_IMPORTE ELSE SDT.TOTAL_IMPORTE / 2 END) AS VALOR, " +
                                 "CONCAT(C.COD_CONDUCTOR, ' - ', C.NOMBRE) AS ARGUMENTO, " +
                                 "C.COD_CONDUCTOR " +
                               "FROM SERV_DISCRE S " +
@@ -450,8 +450,8 @@ namespace Capa_Negocio
             parametrosConsulta.Add("HASTA", System.Data.SqlDbType.Date, hasta);
             // A service with two drivers joins once per driver, so it counts toward both.
             // COUNT(DISTINCT FECHA_SALIDA) counts days rather than services: three services on the
-            // same date for one driver add 1, not 3. These queries have no ESTADO condition, so
-            // services in any state take part.
+            // same date for one driver add 1, not 3. Cancelled services (ESTADO 'A') are left
+            // out, as in the vehicle statistics.
             string consulta = "SELECT * FROM ( " +
                                 "    SELECT COUNT(DISTINCT S.FECHA_SALIDA) AS NUM_DIAS, MONTH(S.FECHA_SALIDA) AS MES, " +
                                 "    C.COD_CONDUCTOR AS COD_CONDUCTOR, C.NOMBRE AS NOMBRE " +
@@ -465,6 +465,7 @@ namespace Capa_Negocio
                                 "    WHERE S.ID_COMPANY = @ID_COMPANY " +
                                 "    AND S.FECHA_SALIDA >= @DESDE " +
                                 "    AND S.FECHA_SALIDA <= @HASTA " +
+                                "    AND(S.ESTADO <> 'A' OR S.ESTADO IS NULL) " +
                                 "    GROUP BY MONTH(S.FECHA_SALIDA), C.COD_CONDUCTOR, C.NOMBRE " +
                                 ") AS S PIVOT ( " +
                                 "    MAX(S.NUM_DIAS) " +
@@ -510,6 +511,7 @@ namespace Capa_Negocio
                               "WHERE S.ID_COMPANY = @ID_COMPANY " +
                               "AND S.FECHA_SALIDA >= @DESDE " +
                               "AND S.FECHA_SALIDA <= @HASTA " +
+                              "AND(S.ESTADO <> 'A' OR S.ESTADO IS NULL) " +
                               "GROUP BY CONCAT(C.COD_CONDUCTOR, ' - ', C.NOMBRE), C.COD_CONDUCTOR " +
                               "ORDER BY C.COD_CONDUCTOR ";
             try
