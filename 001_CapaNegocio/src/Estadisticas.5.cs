@@ -57,14 +57,15 @@ namespace Capa_Negocio
        GROUP BY SR.COD_INE
    ) AS SUBQUERY GROUP BY COD_INE option(recompile)";
 
-            // Any query failure is swallowed and an empty DataTable with no columns is returned,
-            // so callers cannot tell an error from no data.
+            // Any query failure is passed on to the caller,
+            // so callers can tell an error from no data.
             try
             {
                 ds = InterfaceSQL.EjecutarConsultaSQL(sql, lp);
             }
             catch (Exception)
             {
+                throw;
             }
 
             return ds;
