@@ -427,7 +427,7 @@ namespace Capa_Negocio
                     {
                         // The filter expression is built from the row's CODIGO and the active
                         // invoice series, so it matches on service code plus series.
-                        DataRow[] drr = dtGastosBase.Select("COD_SERV_DISCRE = " + dr["CODIGO"] + " AND SERIE_FACT = '" + Globals.SerieFact_Activa + "'");
+                        DataRow[] drr = Convert.ToString(dr["TIPO"]) == "DISCRE" ? dtGastosBase.Select("COD_SERV_DISCRE = " + dr["CODIGO"] + " AND SERIE_FACT = '" + Globals.SerieFact_Activa + "'") : new DataRow[0];
 
                         for (int j = 2; j < dtGastosBase.Columns.Count; j++)
                         {
