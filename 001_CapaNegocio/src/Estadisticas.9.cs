@@ -480,7 +480,7 @@ namespace Capa_Negocio
                 "    AND CD.FECHA >= @DESDE " +
                 "    AND CD.FECHA <= @HASTA " +
                 "    GROUP BY VT.COD_VEHICULO_TIPO " +
-                ") AS CD ON(CD.COD_VEHICULO_TIPO = VR.COD_VEHICULO_TIPO) " +
+                ") AS CD ON(CD.COD_VEHICULO_TIPO = VT.COD_VEHICULO_TIPO) " +
                 "WHERE VT.ID_COMPANY = @ID_COMPANY " +
                 "GROUP BY CONCAT(VT.COD_VEHICULO_TIPO, ' - ', VT.DESCRIPCION)";
 
