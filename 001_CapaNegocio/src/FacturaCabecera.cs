@@ -179,7 +179,7 @@ namespace Capa_Negocio
             if (FECHA_HORA_TRASPASO == DateTime.MinValue)
                 parmEntrada.Add("FECHA_HORA_TRASPASO", System.Data.SqlDbType.DateTime, DBNull.Value);
             else
-                parmEntrada.Add("FECHA_HORA_TRASPASO", System.Data.SqlDbType.Date, FECHA_HORA_TRASPASO);
+                parmEntrada.Add("FECHA_HORA_TRASPASO", System.Data.SqlDbType.DateTime, FECHA_HORA_TRASPASO);
             parmEntrada.Add("FACTURAE_EXPORTADO", System.Data.SqlDbType.Bit, FACTURAE_EXPORTADO);
             parmEntrada.Add("HASH_FACTURA", System.Data.SqlDbType.NVarChar, HASH_FACTURA);
             parmEntrada.Add("HASH_VERSION", System.Data.SqlDbType.Int, HASH_VERSION);
@@ -247,16 +247,26 @@ namespace Capa_Negocio
             }
             catch (Exception)
             {
+                InterfaceSQL.RollbackTransaccion(Tran1);
+                return -1;
             }
-            foreach (DataRow row in dataTable.Rows)
+            try
             {
-                FacturaCabecera facturaCabecera = new FacturaCabecera();
-                facturaCabecera.LlenaDatos(row);
-                // The snapshot is taken before the procedure runs, so the audit holds the header
-                // as it was before cancellation.
-                Auditoria auditoria = new Auditoria("DELETE_FACTURA", facturaCabecera);
-                auditoria.TRANS = Tran1;
-                auditoria.Insert();
+                foreach (DataRow row in dataTable.Rows)
+                {
+                    FacturaCabecera facturaCabecera = new FacturaCabecera();
+                    facturaCabecera.LlenaDatos(row);
+                    // The snapshot is taken before the procedure runs, so the audit holds the header
+                    // as it was before cancellation.
+                    Auditoria auditoria = new Auditoria("DELETE_FACTURA", facturaCabecera);
+                    auditoria.TRANS = Tran1;
+                    auditoria.Insert();
+                }
+            }
+            catch (Exception)
+            {
+                InterfaceSQL.RollbackTransaccion(Tran1);
+                return -1;
             }
             try
             {
