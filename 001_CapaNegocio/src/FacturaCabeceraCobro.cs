@@ -205,7 +205,8 @@ namespace Capa_Negocio
             lstParams.Add("ID_COBRO", SqlDbType.Int, ID_COBRO);
             if (this.COD_FORMA_COBRO == 0)
                 lstParams.Add("COD_FORMA_COBRO", SqlDbType.Int, DBNull.Value);
-            lstParams.Add("COD_FORMA_COBRO", SqlDbType.Int, COD_FORMA_COBRO);
+            else
+                lstParams.Add("COD_FORMA_COBRO", SqlDbType.Int, COD_FORMA_COBRO);
             if (this.FECHA == DateTime.MinValue)
                 lstParams.Add("FECHA", SqlDbType.Date, DBNull.Value);
             else
@@ -298,7 +299,8 @@ namespace Capa_Negocio
             lstParams.Add("ID_COBRO", SqlDbType.Int, ID_COBRO);
             if (this.COD_FORMA_COBRO == 0)
                 lstParams.Add("COD_FORMA_COBRO", SqlDbType.Int, DBNull.Value);
-            lstParams.Add("COD_FORMA_COBRO", SqlDbType.Int, COD_FORMA_COBRO);
+            else
+                lstParams.Add("COD_FORMA_COBRO", SqlDbType.Int, COD_FORMA_COBRO);
             if (this.FECHA == DateTime.MinValue)
                 lstParams.Add("FECHA", SqlDbType.Date, DBNull.Value);
             else
