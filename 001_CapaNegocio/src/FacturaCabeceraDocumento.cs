@@ -276,8 +276,6 @@ namespace Capa_Negocio
         /// </summary>
         public void LlenaDatos(System.Data.DataRow dr)
         {
-            this.COD_EMPRESA = Convert.ToInt32(dr["COD_EMPRESA"]);
-
             if (dr.Table.Columns.IndexOf("COD_FACTURA") != -1)
                 if (dr["COD_FACTURA"].ToString().Length > 0)
                     COD_FACTURA = (Convert.ToString(dr["COD_FACTURA"]));
