@@ -339,6 +339,7 @@ namespace Capa_Negocio
 				IMPRESO=@IMPRESO, 
 				TEXTO_FACTURA=@TEXTO_FACTURA, 
 				FECHA_VCTO=@FECHA_VCTO, 
+				ABONO_REALIZADO=@ABONO_REALIZADO, 
 				ANOTACIONES=@ANOTACIONES, 
 				FECHA_ENVIO=@FECHA_ENVIO, 
 				ENVIO_MAIL=@ENVIO_MAIL, 
@@ -410,7 +411,10 @@ namespace Capa_Negocio
 			lstParameters.Add("TEXTO_AGRUPACION", SqlDbType.VarChar, TEXTO_AGRUPACION);
 			lstParameters.Add("PAGADO", SqlDbType.VarChar, PAGADO);
 			lstParameters.Add("RECIBIDA", SqlDbType.VarChar, RECIBIDA);
-			lstParameters.Add("FECHA_RECEPCION", SqlDbType.Date, FECHA_RECEPCION);
+			if (FECHA_RECEPCION == DateTime.MinValue)
+				lstParameters.Add("FECHA_RECEPCION", SqlDbType.Date, System.DBNull.Value);
+			else
+				lstParameters.Add("FECHA_RECEPCION", SqlDbType.Date, FECHA_RECEPCION);
 
             iResultado = InterfaceSQL.EjecutarComandoSQL(stringSQL, lstParameters, TRANS);
             return iResultado;
@@ -586,6 +590,9 @@ namespace Capa_Negocio
             else
                 TransaccionActual = TRANS;
 
+            try
+            {
+
             // Every object below is bound to the same TransaccionActual. A rollback therefore also
             // undoes the expense header and any lines already inserted, not just the failing step.
             ConsultaFacturaCabeceraPro objConsulta = new ConsultaFacturaCabeceraPro();
@@ -660,6 +667,13 @@ namespace Capa_Negocio
                 InterfaceSQL.CommitTransaccion(TransaccionActual);
 
             return objGasto.COD_GASTO;
+            }
+            catch
+            {
+                if (TRANS == null)
+                    InterfaceSQL.RollbackTransaccion(TransaccionActual);
+                throw;
+            }
         }
     }
 }
