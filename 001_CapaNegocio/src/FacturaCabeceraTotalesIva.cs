@@ -253,6 +253,9 @@ namespace Capa_Negocio
             {
                 FacturaCabeceraTotalesIva = new FacturaCabeceraTotalesIva();
                 FacturaCabeceraTotalesIva.LlenaDatos(dr);
+                FacturaCabeceraTotalesIva.COD_FACTURA = COD_FACTURA;
+                FacturaCabeceraTotalesIva.COD_EMPRESA = COD_EMPRESA;
+                FacturaCabeceraTotalesIva.SERIE = SERIE;
                 lsFacturaCabeceraTotalesIva.Add(FacturaCabeceraTotalesIva);
             }
             return lsFacturaCabeceraTotalesIva;
