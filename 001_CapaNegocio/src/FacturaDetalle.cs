@@ -258,10 +258,10 @@ namespace Capa_Negocio
             ListaPars.Add("ANOTACIONES", SqlDbType.VarChar, ANOTACIONES);
             if (TIPO_SERVICIO == string.Empty) ListaPars.Add("TIPO_SERVICIO", SqlDbType.VarChar, DBNull.Value); else ListaPars.Add("TIPO_SERVICIO", SqlDbType.VarChar, TIPO_SERVICIO);
             ListaPars.Add("REFERENCIA_SERVICIO", SqlDbType.VarChar, REFERENCIA_SERVICIO);
-            ListaPars.Add("COD_AGRUPACION", SqlDbType.Int, COD_AGRUPACION);
+            if (COD_AGRUPACION == 0) ListaPars.Add("COD_AGRUPACION", SqlDbType.Int, DBNull.Value); else ListaPars.Add("COD_AGRUPACION", SqlDbType.Int, COD_AGRUPACION);
             if (COD_SERV_RUTA == 0) ListaPars.Add("COD_SERV_RUTA", SqlDbType.Int, DBNull.Value); else ListaPars.Add("COD_SERV_RUTA", SqlDbType.Int, COD_SERV_RUTA);
             ListaPars.Add("UNIDAD_MEDIDA_IMPORTE", SqlDbType.VarChar, UNIDAD_MEDIDA_IMPORTE);
-            ListaPars.Add("COD_SERVICIO_TIPO", SqlDbType.VarChar, COD_SERVICIO_TIPO);
+            if (COD_SERVICIO_TIPO == string.Empty) ListaPars.Add("COD_SERVICIO_TIPO", SqlDbType.VarChar, DBNull.Value); else ListaPars.Add("COD_SERVICIO_TIPO", SqlDbType.VarChar, COD_SERVICIO_TIPO);
             ListaPars.Add("UNIFICAR_CONCEPTOS", SqlDbType.VarChar, UNIFICAR_CONCEPTOS);
             ListaPars.Add("UNIFICAR_CONCEPTOS_DESCRIPCION", SqlDbType.VarChar, UNIFICAR_CONCEPTOS_DESCRIPCION);
 
