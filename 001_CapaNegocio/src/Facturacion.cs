@@ -126,7 +126,7 @@ namespace Capa_Negocio
             SqlParameter pRetorno = parametrosRetorno[parametrosRetorno.Count - 1];
             string ret = Convert.ToString(parametrosRetorno[parametrosRetorno.Count - 1].Value);
 
-            // Only "N" rolls back and only "S" commits.
+            // Only "S" commits; "N" and any other value roll back.
             if (ret == "N") // ERROR
             {
                 InterfaceSQL.RollbackTransaccion(Transaction);
@@ -138,8 +138,9 @@ namespace Capa_Negocio
                 return true;
             }
 
-            // Reached when the procedure sets neither "S" nor "N". The transaction is neither
-            // committed nor rolled back on this path.
+            // Reached when the procedure sets neither "S" nor "N". The transaction is rolled
+            // back on this path.
+            InterfaceSQL.RollbackTransaccion(Transaction);
             return false;
         }
 
@@ -169,7 +170,7 @@ namespace Capa_Negocio
             string ret = Convert.ToString(pRetorno.Value);
 
             // Same three-way outcome as in PrefacturacionPRO: "N" rolls back, "S" commits, and any
-            // other value returns false without closing the transaction.
+            // other value rolls back and returns false.
             if (ret == "N")
             {
                 InterfaceSQL.RollbackTransaccion(Transaction);
@@ -180,6 +181,7 @@ namespace Capa_Negocio
                 InterfaceSQL.CommitTransaccion(Transaction);
                 return true;
             }
+            InterfaceSQL.RollbackTransaccion(Transaction);
             return false;
         }
 
@@ -201,8 +203,8 @@ namespace Capa_Negocio
             SqlParameter pRetorno = parametrosRetorno[parametrosRetorno.Count - 1];
             string ret = Convert.ToString(pRetorno.Value);
 
-            // Same three-way outcome: "N" rolls back, "S" commits, and any other value returns
-            // false with the transaction still open.
+            // Same three-way outcome: "N" rolls back, "S" commits, and any other value rolls
+            // back and returns false.
             if (ret == "N")
             {
                 InterfaceSQL.RollbackTransaccion(Transaction);
@@ -213,6 +215,7 @@ namespace Capa_Negocio
                 InterfaceSQL.CommitTransaccion(Transaction);
                 return true;
             }
+            InterfaceSQL.RollbackTransaccion(Transaction);
             return false;
         }
 
