@@ -997,6 +997,27 @@ namespace Capa_Negocio
                     cSQL_F += " AND F.DUDOSO_COBRO=@BDUDOSO_COBRO ";
                 }
 
+                if (Filtros.ContainsKey("SERIE_FACT"))
+                {
+                    lpp.Add("SERIE_FACT", SqlDbType.NVarChar, Filtros["SERIE_FACT"]);
+                    cSQL_F += " AND F.SERIE=@SERIE_FACT ";
+                }
+
+                if (Filtros.ContainsKey("LIST_CODS_FACTURAS"))
+                {
+                    List<string> list_cods = Filtros["LIST_CODS_FACTURAS"] as List<string>;
+                    string list_string = ParametrosLista(lpp, "LIST_CODS_FACTURAS", list_cods);
+                    cSQL_F += $" AND F.COD_FACTURA IN ({list_string}) ";
+                }
+
+                if (Filtros.ContainsKey("PENDIENTE_DE_PAGO"))
+                {
+                    if (Convert.ToBoolean(Filtros["PENDIENTE_DE_PAGO"]))
+                    {
+                        cSQL_F += $" AND F.PAGADO <> 'S' ";
+                    }
+                }
+
                 sSQL = sSQL.Replace("{FILTROS}", cSQL_F);
 
                 dt = InterfaceSQL.EjecutarConsultaSQL(sSQL, lpp, TRANS);
@@ -1048,6 +1069,8 @@ namespace Capa_Negocio
             // The names come from CONCAT('IVA_', I.POR_IVA * 100). The main query pivots on the
             // same expression, so the IN list and the pivoted values come from the same source.
             string stringPivot = string.Join(",", dtSelectPivot.AsEnumerable().Select(r => r.Field<string>("COLUMNA_IVA")).ToArray());
+            if (stringPivot.Length == 0)
+                return new DataTable();
 
             // The inner query yields one row per invoice and VAT rate. PIVOT sums IMPORTE_IVA per
             // rate and groups by all the other columns, which collapses those rows into one per
@@ -1594,6 +1617,7 @@ namespace Capa_Negocio
             strSQL = "SELECT SUM(FCC.IMPORTE) FROM " +
                 " FACTURA_CABECERA F LEFT JOIN " +
                 " FACTURA_CABECERA_COBRO FCC ON (F.ID_COMPANY=FCC.ID_COMPANY AND F.COD_EMPRESA=FCC.COD_EMPRESA AND F.COD_FACTURA=FCC.COD_FACTURA AND F.SERIE=FCC.SERIE) " +
+                " LEFT JOIN FACTURA_CABECERA_TOTALES FT ON (F.ID_COMPANY = FT.ID_COMPANY AND F.COD_EMPRESA = FT.COD_EMPRESA AND F.COD_FACTURA = FT.COD_FACTURA AND F.SERIE = FT.SERIE) " +
                 " WHERE F.ID_COMPANY = @ID_COMPANY AND F.COD_FACTURA_ABONO IS NULL AND F.COD_FACTURA_RELACIONADA IS NULL {FILTROS} option(recompile)" ;
             // The collected sums use a LEFT JOIN to FACTURA_CABECERA_COBRO. Invoices without
             // collections add NULL, which SUM ignores.
@@ -1832,6 +1856,7 @@ namespace Capa_Negocio
             strSQL = "SELECT SUM(FCC.IMPORTE) FROM " +
                 " FACTURA_CABECERA F LEFT JOIN " +
                 " FACTURA_CABECERA_COBRO FCC ON (F.ID_COMPANY=FCC.ID_COMPANY AND F.COD_EMPRESA=FCC.COD_EMPRESA AND F.COD_FACTURA=FCC.COD_FACTURA AND F.SERIE=FCC.SERIE) " +
+                " LEFT JOIN FACTURA_CABECERA_TOTALES FT ON (F.ID_COMPANY = FT.ID_COMPANY AND F.COD_EMPRESA = FT.COD_EMPRESA AND F.COD_FACTURA = FT.COD_FACTURA AND F.SERIE = FT.SERIE) " +
                 " WHERE F.ID_COMPANY = @ID_COMPANY AND F.COD_FACTURA_ABONO IS NULL AND F.COD_FACTURA_RELACIONADA IS NULL AND F.FECHA_VCTO < @FECHA AND (F.PAGADO IS NULL OR F.PAGADO <> 'S') {FILTROS} option(recompile)";
             strSQL_F = string.Empty;
 
@@ -2295,7 +2320,7 @@ namespace Capa_Negocio
 
                 // COL is month/year without zero padding: month 3 gives "3/" followed by the year.
                 // The zero row below builds it the same way, so the labels match.
-                string SQL = $"SELECT YEAR(FC.FECHA) AS ANO, MONTH(FC.FECHA) AS MES, SUM(FCT.TOTAL_IMPORTE) AS NUM, CONCAT(@MES, '/', @ANO) AS COL " +
+                string SQL = $"SELECT YEAR(FC.FECHA) AS ANO, MONTH(FC.FECHA) AS MES, SUM(FDT.TOTAL_IMPORTE) AS NUM, CONCAT(@MES, '/', @ANO) AS COL " +
                              "FROM FACTURA_CABECERA FC " +
                              "JOIN FACTURA_CABECERA_TOTALES FCT ON " +
                              "\t( " +
@@ -2311,6 +2336,8 @@ namespace Capa_Negocio
                              "\t\tAND FC.COD_EMPRESA = FD.COD_EMPRESA " +
                              "\t\tAND FC.SERIE = FD.SERIE " +
                              "\t) " +
+                             "JOIN FACTURA_DETALLE_TOTALES FDT ON " +
+                             "(FD.ID_COMPANY= FDT.ID_COMPANY AND FD.COD_FACTURA= FDT.COD_FACTURA AND FD.COD_EMPRESA= FDT.COD_EMPRESA AND FD.SERIE= FDT.SERIE AND FD.COD_SERVICIO= FDT.COD_SERVICIO AND FD.TIPO= FDT.TIPO) " +
                              "WHERE FC.ID_COMPANY = @ID_COMPANY AND FD.COD_VEHICULO = @COD_VEHICULO AND MONTH(FC.FECHA) = @MES AND YEAR(FC.FECHA) = @ANO " +
                              "GROUP BY YEAR(FC.FECHA), MONTH(FC.FECHA) " +
                              "ORDER BY ANO ASC, MES ASC";
@@ -2694,7 +2721,7 @@ namespace Capa_Negocio
                             "\tAND G.FACTURA_FECHA <= @FECHA_FIN " +
                             "\tAND GV.COD_VEHICULO = @COD_VEHICULO " +
                             "GROUP BY " +
-                            "\tG.FACTURA_FECHA, " +
+                            "\tCONCAT(YEAR(G.FACTURA_FECHA), '-', MONTH(G.FACTURA_FECHA)), " +
                             "\tGV.COD_VEHICULO, " +
                             "\tGF.COD_GASTO_FAMILIA, " +
                             "\tGF.DESCRIPCION, " +
