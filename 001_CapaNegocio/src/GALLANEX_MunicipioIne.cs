@@ -53,9 +53,9 @@ namespace Capa_Negocio
 			string sComandoSQL;
 			int iResult;
 			ListaParamsProc lstParams = new ListaParamsProc();
-			sComandoSQL = "INSERT INTO GALLANEX_PROVINCIA_INE " +
-								"(COD_PROVINCIA_INE, DESCRIPCION)" +
-								"VALUES (@COD_PROVINCIA_INE, @DESCRIPCION)";
+			sComandoSQL = "INSERT INTO GALLANEX_MUNICIPIO_INE " +
+								"(COD_MUNICIPIO, COD_MUNICIPIO_INE, COD_PROVINCIA_INE, DESCRIPCION)" +
+								"VALUES (@COD_MUNICIPIO, @COD_MUNICIPIO_INE, @COD_PROVINCIA_INE, @DESCRIPCION)";
 			lstParams.Add("COD_MUNICIPIO", SqlDbType.Int, COD_MUNICIPIO);
 			lstParams.Add("COD_MUNICIPIO_INE", SqlDbType.Int, COD_MUNICIPIO_INE);
 			lstParams.Add("COD_PROVINCIA_INE", SqlDbType.Int, COD_PROVINCIA_INE);
@@ -73,12 +73,13 @@ namespace Capa_Negocio
 								"COD_MUNICIPIO=@COD_MUNICIPIO, " +
 								"COD_MUNICIPIO_INE=@COD_MUNICIPIO_INE, " +
 								"COD_PROVINCIA_INE=@COD_PROVINCIA_INE, " +
-								"DESCRIPCION=@DESCRIPCION;";
+								"DESCRIPCION=@DESCRIPCION " +
+								"WHERE COD_MUNICIPIO=@COD_MUNICIPIO;";
 			lstParams.Add("COD_MUNICIPIO", SqlDbType.Int, COD_MUNICIPIO);
 			lstParams.Add("COD_MUNICIPIO_INE", SqlDbType.Int, COD_MUNICIPIO_INE);
 			lstParams.Add("COD_PROVINCIA_INE", SqlDbType.Int, COD_PROVINCIA_INE);
 			lstParams.Add("DESCRIPCION", SqlDbType.NVarChar, DESCRIPCION);
-			iResult = InterfaceSQL.EjecutarComandoSQL(sComandoSQL, lstParams);
+			iResult = InterfaceSQL.EjecutarComandoSQL(sComandoSQL, lstParams, TRANS);
 			return iResult;
 		}
 		public int Delete()
@@ -90,7 +91,7 @@ namespace Capa_Negocio
 								"WHERE COD_PROVINCIA_INE=@COD_PROVINCIA_INE;";
 			// Every row with this province code is removed, not a single municipality.
 			lstParams.Add("COD_PROVINCIA_INE", SqlDbType.Int, COD_PROVINCIA_INE);
-			iResult = InterfaceSQL.EjecutarComandoSQL(sComandoSQL, lstParams);
+			iResult = InterfaceSQL.EjecutarComandoSQL(sComandoSQL, lstParams, TRANS);
 			return iResult;
 		}
 		/// <summary>
