@@ -4,8 +4,7 @@ using System.Data;
 namespace Capa_Negocio
 {
 	/// <summary>
-	/// One row of GALLANEX_PROVINCIA_INE. Only Insert passes base.TRANS; Update and Delete call the
-	/// overload without it.
+	/// One row of GALLANEX_PROVINCIA_INE. Insert, Update and Delete all pass base.TRANS.
 	/// </summary>
 	public class GALLANEX_ProvinciaIne : ObjetoTransaccional
 	{
@@ -67,7 +66,7 @@ namespace Capa_Negocio
 			lParametros.Add("COD_PROVINCIA_INE", SqlDbType.Int, this.COD_PROVINCIA_INE);
 			lParametros.Add("DESCRIPCION", SqlDbType.NVarChar, this.DESCRIPCION);
 
-			i_Count = InterfaceSQL.EjecutarComandoSQL(st_Update, lParametros);
+			i_Count = InterfaceSQL.EjecutarComandoSQL(st_Update, lParametros, base.TRANS);
 
 			return i_Count;
 		}
@@ -85,7 +84,7 @@ namespace Capa_Negocio
 
 			lParametros.Add("COD_PROVINCIA_INE", SqlDbType.Int, this.COD_PROVINCIA_INE);
 
-			i_Count = InterfaceSQL.EjecutarComandoSQL(st_Delete, lParametros);
+			i_Count = InterfaceSQL.EjecutarComandoSQL(st_Delete, lParametros, base.TRANS);
 
 			return i_Count;
 		}
