@@ -256,12 +256,21 @@ namespace Capa_Negocio
             lParams.Add(pSalida);
 
             SqlTransaction Transaccion = InterfaceSQL.AbrirTransaccion();
-            List<SqlParameter> lRetorno = InterfaceSQL.LlamarStoredProcedure("STORED_CAMBIO_CODIGO_GASTO_CONCEPTO", lParams, Globals.sqlConn, Transaccion);
+            Boolean correcto;
+            try
+            {
+                List<SqlParameter> lRetorno = InterfaceSQL.LlamarStoredProcedure("STORED_CAMBIO_CODIGO_GASTO_CONCEPTO", lParams, Globals.sqlConn, Transaccion);
 
-            // Takes the last returned parameter as @PROCESO_CORRECTO. Adding another parameter
-            // after pSalida would make this read the wrong value.
-            SqlParameter Retorno_OK = lRetorno[lRetorno.Count - 1];
-            Boolean correcto = Convert.ToBoolean(Retorno_OK.Value);
+                // Takes the last returned parameter as @PROCESO_CORRECTO. Adding another parameter
+                // after pSalida would make this read the wrong value.
+                SqlParameter Retorno_OK = lRetorno[lRetorno.Count - 1];
+                correcto = Convert.ToBoolean(Retorno_OK.Value);
+            }
+            catch
+            {
+                InterfaceSQL.RollbackTransaccion(Transaccion);
+                throw;
+            }
 
             if (correcto == false)
             {
