@@ -382,8 +382,7 @@ namespace Capa_Negocio
 		{
 			int r;
 			ListaParamsProc lParams = new ListaParamsProc();
-			// COD_FACTURA_PRO is not in this SET list. Its stored value stays as written by
-			// Insert.
+			// COD_FACTURA_PRO is in this SET list and is sent as NULL when empty, as in Insert.
 			string str =	"UPDATE " +
 					"	GASTO SET " +
 					"	ID_COMPANY = @ID_COMPANY, " +
@@ -401,6 +400,7 @@ namespace Capa_Negocio
 					"	COD_SERV_DISCRE = @COD_SERV_DISCRE, " +
 					"	SERIE_FACT = @SERIE_FACT, " +
 					"	TIPO_GASTO = @TIPO_GASTO, " +
+					"	COD_FACTURA_PRO = @COD_FACTURA_PRO, " +
 					"	FECHA_GASTO = @FECHA_GASTO, " +
 					"	FECHA_FIN_GARANTIA_ACTIVA = @FECHA_FIN_GARANTIA_ACTIVA, " +
 					"	PAGADO_CONDUCTOR = @PAGADO_CONDUCTOR, " +
@@ -452,6 +452,10 @@ namespace Capa_Negocio
 			else
 				lParams.Add("SERIE_FACT", SqlDbType.VarChar, this.SERIE_FACT);
 			lParams.Add("TIPO_GASTO", SqlDbType.VarChar, this.TIPO_GASTO);
+			if(this.COD_FACTURA_PRO == string.Empty)
+				lParams.Add("COD_FACTURA_PRO", SqlDbType.VarChar, DBNull.Value);
+			else
+				lParams.Add("COD_FACTURA_PRO", SqlDbType.VarChar, this.COD_FACTURA_PRO);
 			if(this.FECHA_GASTO == DateTime.MinValue)
 				lParams.Add("FECHA_GASTO", SqlDbType.Date, DBNull.Value);
 			else
