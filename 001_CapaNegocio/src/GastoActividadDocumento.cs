@@ -218,9 +218,9 @@ namespace Capa_Negocio
 			lpp.Add("COD_ACTIVIDAD",SqlDbType.Int, COD_ACTIVIDAD);
 			lpp.Add("COD_DOCUMENTO",SqlDbType.Int, COD_DOCUMENTO);
 
-			// Unlike Insert and Update, this call is made without TRANS, so it is not part of this
+			// Like Insert and Update, this call is made with TRANS, so it is part of this
 			// object's transaction.
-			SQLResult = InterfaceSQL.EjecutarComandoSQL(sCommand, lpp);
+			SQLResult = InterfaceSQL.EjecutarComandoSQL(sCommand, lpp, TRANS);
 			return SQLResult;
 		}
 		///<summary>Llena los datos de la clase de un DataRow</summary>
