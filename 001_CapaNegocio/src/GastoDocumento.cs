@@ -216,7 +216,7 @@ namespace Capa_Negocio
             listaParam.Add("CLAVES", SqlDbType.VarChar, CLAVES);
             listaParam.Add("ID_GUID", SqlDbType.VarChar, ID_GUID);
 
-            iFilasAfectadas = InterfaceSQL.EjecutarComandoSQL(sSQL, listaParam);
+            iFilasAfectadas = InterfaceSQL.EjecutarComandoSQL(sSQL, listaParam, TRANS);
             return iFilasAfectadas;
         }
 
@@ -237,7 +237,7 @@ namespace Capa_Negocio
             listaParam.Add("COD_EMPRESA", SqlDbType.Int, COD_EMPRESA);
             listaParam.Add("COD_DOCUMENTO", SqlDbType.Int, COD_DOCUMENTO);
 
-            iFilasAfectadas = InterfaceSQL.EjecutarComandoSQL(sSQL, listaParam);
+            iFilasAfectadas = InterfaceSQL.EjecutarComandoSQL(sSQL, listaParam, TRANS);
             return iFilasAfectadas;
         }
 
