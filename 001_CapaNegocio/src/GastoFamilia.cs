@@ -141,13 +141,22 @@ namespace Capa_Negocio
 
 
             SqlTransaction sqlTran = InterfaceSQL.AbrirTransaccion();
-            List<SqlParameter> lstParams = InterfaceSQL.LlamarStoredProcedure("STORED_CAMBIO_CODIGO_GASTO_FAMILIA", sqlParams,
-                                                                      Globals.sqlConn, sqlTran);
-            SqlParameter pProcesoCorrecto = lstParams[lstParams.Count - 1];
+            bool bResultado;
+            try
+            {
+                List<SqlParameter> lstParams = InterfaceSQL.LlamarStoredProcedure("STORED_CAMBIO_CODIGO_GASTO_FAMILIA", sqlParams,
+                                                                          Globals.sqlConn, sqlTran);
+                SqlParameter pProcesoCorrecto = lstParams[lstParams.Count - 1];
 
-            // If the procedure leaves the flag unset, its Value is DBNull and Convert.ToBoolean
-            // throws before either commit or rollback is reached.
-            bool bResultado = Convert.ToBoolean(pProcesoCorrecto.Value);
+                // If the procedure leaves the flag unset, its Value is DBNull and Convert.ToBoolean
+                // throws; the transaction is then rolled back and the exception rethrown.
+                bResultado = Convert.ToBoolean(pProcesoCorrecto.Value);
+            }
+            catch
+            {
+                InterfaceSQL.RollbackTransaccion(sqlTran);
+                throw;
+            }
             if (!bResultado)
             {
                 InterfaceSQL.RollbackTransaccion(sqlTran);
