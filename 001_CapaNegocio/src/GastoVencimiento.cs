@@ -202,6 +202,8 @@ namespace Capa_Negocio
             if (dr.Table.Columns.IndexOf("CONTABILIZADO") != -1) if (dr["CONTABILIZADO"].ToString().Length > 0) CONTABILIZADO = Convert.ToBoolean(dr["CONTABILIZADO"]);
             if (dr.Table.Columns.IndexOf("COD_USUARIO_TRASPASO") != -1) if (dr["COD_USUARIO_TRASPASO"].ToString().Length > 0) COD_USUARIO_TRASPASO = Convert.ToInt32(dr["COD_USUARIO_TRASPASO"]);
             if (dr.Table.Columns.IndexOf("FECHA_TRASPASO") != -1) if (dr["FECHA_TRASPASO"].ToString().Length > 0) FECHA_TRASPASO = Convert.ToDateTime(dr["FECHA_TRASPASO"]);
+            if (dr.Table.Columns.IndexOf("PRODUCTO") != -1) if (dr["PRODUCTO"].ToString().Length > 0) PRODUCTO = Convert.ToString(dr["PRODUCTO"]);
+            if (dr.Table.Columns.IndexOf("ID_TRANSACCION") != -1) if (dr["ID_TRANSACCION"].ToString().Length > 0) ID_TRANSACCION = Convert.ToString(dr["ID_TRANSACCION"]);
 
         }
         #endregion
