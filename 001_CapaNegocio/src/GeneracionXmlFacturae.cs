@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 namespace Capa_Negocio
@@ -460,7 +461,7 @@ namespace Capa_Negocio
 						// The base is the sum of the amount column over the rows for this service,
 						// type and rate, times the day count. Example: two rows of 10.00 and 5.00
 						// at 21% with 3 days give a base of 45.00 and a tax of 9.45.
-						var taxableBase = cantidadDias * Convert.ToDouble(dtFacturaDetalleTotalesIVA.Compute("SUM(" + campoImporteBase + ")", string.Format("COD_SERVICIO={0} AND TIPO = '{1}' AND POR_IVA = {2}", groupInvoiceTax.codServicio, groupInvoiceTax.tipo, groupInvoiceTax.porcentajeIva)));
+						var taxableBase = cantidadDias * Convert.ToDouble(dtFacturaDetalleTotalesIVA.Compute("SUM(" + campoImporteBase + ")", string.Format(CultureInfo.InvariantCulture, "COD_SERVICIO={0} AND TIPO = '{1}' AND POR_IVA = {2}", groupInvoiceTax.codServicio, groupInvoiceTax.tipo, groupInvoiceTax.porcentajeIva)));
 						var taxAmount = taxableBase * porcentajeIva / 100;
 						taxesOutputs[j] = new FacturaE.InvoiceLineTypeTax
 						{
@@ -500,11 +501,11 @@ namespace Capa_Negocio
 						items[i].IssuerTransactionDateSpecified = facturaCabeceraCamposFacturaE.FECHA_OPERACION_EMISOR != DateTime.MinValue;
 						items[i].IssuerTransactionDate = facturaCabeceraCamposFacturaE.FECHA_OPERACION_EMISOR;
 						items[i].ReceiverContractReference = facturaCabeceraCamposFacturaE.CONTRATO_RECEPTOR;
-						// The receiver date flags are driven by the receiver contract date.
-						// ReceiverTransactionDate has no Specified flag set here.
-						items[i].ReceiverTransactionDateSpecified = facturaCabeceraCamposFacturaE.FECHA_CONTRATO_RECEPTOR != DateTime.MinValue;
+						// Each receiver date flag is driven by its own date.
+						items[i].ReceiverContractDateSpecified = facturaCabeceraCamposFacturaE.FECHA_CONTRATO_RECEPTOR != DateTime.MinValue;
 						items[i].ReceiverContractDate = facturaCabeceraCamposFacturaE.FECHA_CONTRATO_RECEPTOR;
 						items[i].ReceiverTransactionReference = facturaCabeceraCamposFacturaE.OPERACION_RECEPTOR;
+						items[i].ReceiverTransactionDateSpecified = facturaCabeceraCamposFacturaE.FECHA_OPERACION_RECEPTOR != DateTime.MinValue;
 						items[i].ReceiverTransactionDate = facturaCabeceraCamposFacturaE.FECHA_OPERACION_RECEPTOR;
 						items[i].FileReference = facturaCabeceraCamposFacturaE.EXPEDIENTE;
 						items[i].FileDateSpecified = facturaCabeceraCamposFacturaE.FECHA_EXPEDIENTE != DateTime.MinValue;
@@ -574,7 +575,7 @@ namespace Capa_Negocio
 						var dtFacturaDetalleCompleta = consultaFacturaDetalle.ConsultaGrid(codFactura, codEmpresa, serie);
 						cantidadDias = dtFacturaDetalleCompleta.Select(string.Format("COD_SERV_RUTA={0} AND TIPO = '{1}'", groupInvoiceTax.codServicio, groupInvoiceTax.tipo)).Length;
 					}
-					var taxableBase = cantidadDias * Convert.ToDouble(dtFacturaDetalleTotalesIVA.Compute("SUM(" + campoImporteBase + ")", string.Format("COD_SERVICIO={0} AND TIPO = '{1}' AND POR_IVA = {2}", groupInvoiceTax.codServicio, groupInvoiceTax.tipo, groupInvoiceTax.porcentajeIva)));
+					var taxableBase = cantidadDias * Convert.ToDouble(dtFacturaDetalleTotalesIVA.Compute("SUM(" + campoImporteBase + ")", string.Format(CultureInfo.InvariantCulture, "COD_SERVICIO={0} AND TIPO = '{1}' AND POR_IVA = {2}", groupInvoiceTax.codServicio, groupInvoiceTax.tipo, groupInvoiceTax.porcentajeIva)));
 					var taxAmount = taxableBase * porcentajeIva / 100;
 					var taxesOutputs = new[]
 					{
@@ -713,7 +714,7 @@ namespace Capa_Negocio
 					new FacturaE.InstallmentType
 					{
 						InstallmentDueDate = facturaCabecera.FECHA,
-						InstallmentAmount = MoneyToDoubleXDecimales(invoiceTotal, 2).ToString("F2"),
+						InstallmentAmount = MoneyToDoubleXDecimales(invoiceTotal, 2).ToString("F2", CultureInfo.InvariantCulture),
 						PaymentMeans = FacturaE.PaymentMeansType.Transferencia,
 						AccountToBeCredited = new FacturaE.AccountType
 						{
