@@ -181,8 +181,8 @@ namespace Capa_Negocio
         public DataTable ObtenerCierresServicios(DateTime Dia, int CodVehiculo)
         {
             string sql = "SELECT " +
-                "CAST(CONCAT(SC.FECHA_INI,' ', DATEPART(HOUR, SC.HORA_SALIDA),':',DATEPART(MINUTE,SC.HORA_SALIDA),':00') AS DATETIME) INI , " +
-                "CAST(CONCAT(SC.FECHA_FIN,' ', DATEPART(HOUR, SC.HORA_LLEGADA),':',DATEPART(MINUTE,SC.HORA_LLEGADA),':00') AS DATETIME) FIN , " +
+                "CAST(CONCAT(SC.FECHA_INI,' ', DATEPART(HOUR, SC.HORA_SALIDA),':',DATEPART(MINUTE,SC.HORA_SALIDA),':00') AS DATETIME2) INI , " +
+                "CAST(CONCAT(SC.FECHA_FIN,' ', DATEPART(HOUR, SC.HORA_LLEGADA),':',DATEPART(MINUTE,SC.HORA_LLEGADA),':00') AS DATETIME2) FIN , " +
                 "S.DESCRIPCION , " +
                 "C.NOMBRE AS NOMBRE_CLIENTE " +
                 "FROM " +
@@ -196,8 +196,8 @@ namespace Capa_Negocio
                 "AND SC.FECHA_FIN >= @FECHA " +
                 "UNION ALL " +
                 "SELECT " +
-                "CAST(CONCAT(SC.FECHA_INI,' ', DATEPART(HOUR, SC.HORA_SALIDA),':',DATEPART(MINUTE,SC.HORA_SALIDA),':00') AS DATETIME) INI , " +
-                "CAST(CONCAT(SC.FECHA_FIN,' ', DATEPART(HOUR, SC.HORA_LLEGADA),':',DATEPART(MINUTE,SC.HORA_LLEGADA),':00') AS DATETIME) FIN , " +
+                "CAST(CONCAT(SC.FECHA_INI,' ', DATEPART(HOUR, SC.HORA_SALIDA),':',DATEPART(MINUTE,SC.HORA_SALIDA),':00') AS DATETIME2) INI , " +
+                "CAST(CONCAT(SC.FECHA_FIN,' ', DATEPART(HOUR, SC.HORA_LLEGADA),':',DATEPART(MINUTE,SC.HORA_LLEGADA),':00') AS DATETIME2) FIN , " +
                 "SR.DESCRIPCION , " +
                 "C.NOMBRE AS NOMBRE_CLIENTE " +
                 "FROM " +
@@ -284,7 +284,8 @@ namespace Capa_Negocio
                 "VEHICULO_LOCALIZACION " +
                 "WHERE " +
                 "ID_COMPANY = @ID_COMPANY AND " +
-                "FECHA_HORA >= @FECHA " +
+                "FECHA_HORA >= @FECHA AND " +
+                "FECHA_HORA < DATEADD(DAY, 1, CAST(@FECHA AS DATE)) " +
                 "ORDER BY " +
                 "FECHA_HORA DESC";
 
@@ -316,9 +317,11 @@ namespace Capa_Negocio
                 foreach (DataRow row in dtCorrectora.Rows)
                 {
                     int idVH = Convert.ToInt32(row["COD_VEHICULO"]);
-                    // This assumes every logged vehicle exists in VEHICULO for the company. A
-                    // missing vehicle makes [0] throw IndexOutOfRangeException.
-                    row["MATRICULA"] = dtMat.Select("COD_VEHICULO = " + idVH.ToString())[0]["MATRICULA"];
+                    // A logged vehicle that no longer exists in VEHICULO for the company keeps
+                    // an empty MATRICULA.
+                    DataRow[] matRows = dtMat.Select("COD_VEHICULO = " + idVH.ToString());
+                    if (matRows.Length > 0)
+                        row["MATRICULA"] = matRows[0]["MATRICULA"];
                 }
                 // AcceptChanges clears the row states, so the filled-in columns do not look like
                 // pending edits to callers.
