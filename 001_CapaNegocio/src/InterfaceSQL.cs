@@ -92,8 +92,8 @@ namespace Capa_Negocio
                         l_Comando.Parameters.Add(new SqlParameter(p.Nombre, p.TipoDatoSql));
                         // A null Valor is not sent to the server; SQL NULL needs DBNull.Value.
                         l_Comando.Parameters[p.Nombre].Value = p.Valor;
-                        // Only this method copies Type into TypeName for table-valued parameters;
-                        // EjecutarComandoSQL does not.
+                        // This method copies Type into TypeName for table-valued parameters, as
+                        // EjecutarComandoSQL does.
                         if (p.TipoDatoSql == SqlDbType.Structured && p.Type != string.Empty)
                         {
                             l_Comando.Parameters[p.Nombre].TypeName = p.Type;
@@ -276,6 +276,10 @@ namespace Capa_Negocio
                     {
                         cmd.Parameters.Add(new SqlParameter(p.Nombre, p.TipoDatoSql));
                         cmd.Parameters[p.Nombre].Value = p.Valor;
+                        if (p.TipoDatoSql == SqlDbType.Structured && p.Type != string.Empty)
+                        {
+                            cmd.Parameters[p.Nombre].TypeName = p.Type;
+                        }
                     }
                 }
                 cmd.Connection = conn;
@@ -343,9 +347,9 @@ namespace Capa_Negocio
             {
                 SqlConnection sqlConn = new SqlConnection(Crypt.Decrypt(Convert.ToString(drCadena["CAD_CONN"]), Globals.CryptPass));
                 int resultado = EjecutarComandoSQL(p_Procedimiento, p_params, sqlConn, true, null);
-                // Any negative result marks the run false, including -2 from a batch with no row
-                // count. Every database is still executed after one fails.
-                if (resultado < 0) valorResultado = false;
+                // A result of -1, from a caught exception, marks the run false; -2 from a batch
+                // with no row count is a success. Every database is still executed after one fails.
+                if (resultado == -1) valorResultado = false;
             }
             return valorResultado;
         }
