@@ -36,7 +36,20 @@ namespace Capa_Negocio
                     new[] { typeof(Stream) },
                     null);
 
-                var mailWriter = mailWriterContructor.Invoke(new object[] { filestream });
+                object mailWriter;
+                if (mailWriterContructor != null)
+                {
+                    mailWriter = mailWriterContructor.Invoke(new object[] { filestream });
+                }
+                else
+                {
+                    mailWriterContructor = mailWriterType.GetConstructor(
+                        BindingFlags.Instance | BindingFlags.NonPublic,
+                        null,
+                        new[] { typeof(Stream), typeof(bool) },
+                        null);
+                    mailWriter = mailWriterContructor.Invoke(new object[] { filestream, true });
+                }
 
                 var sendMethod = typeof(MailMessage).GetMethod(
                     "Send",
