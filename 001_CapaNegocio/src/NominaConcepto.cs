@@ -88,7 +88,7 @@ namespace Capa_Negocio
             // delete and an insert.
             strSQL = "UPDATE NOMINA_CONCEPTO SET ";
             strSQL += "ID_COMPANY=@ID_COMPANY, COD_EMPRESA=@COD_EMPRESA, COD_NOMINA=@COD_NOMINA, COD_NOMINA_CONCEPTO=@COD_NOMINA_CONCEPTO, IMPORTE=@IMPORTE ";
-            strSQL += "WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@COD_EMPRESA AND COD_NOMINA=@COD_NOMINA AND COD_NOMINA_CONCEPTO=@COD_NOMINA_CONCEPTO;";
+            strSQL += "WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@COD_EMPRESA AND COD_NOMINA=@COD_NOMINA AND (COD_NOMINA_CONCEPTO=@COD_NOMINA_CONCEPTO OR (COD_NOMINA_CONCEPTO IS NULL AND @COD_NOMINA_CONCEPTO IS NULL));";
             parametrosSQL.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             parametrosSQL.Add("COD_EMPRESA", SqlDbType.Int, COD_EMPRESA);
             parametrosSQL.Add("COD_NOMINA", SqlDbType.Int, COD_NOMINA);
@@ -110,11 +110,14 @@ namespace Capa_Negocio
             ListaParamsProc parametrosSQL = new ListaParamsProc();
 
             strSQL = "DELETE FROM NOMINA_CONCEPTO ";
-            strSQL += "WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@COD_EMPRESA AND COD_NOMINA=@COD_NOMINA AND COD_NOMINA_CONCEPTO=@COD_NOMINA_CONCEPTO;";
+            strSQL += "WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@COD_EMPRESA AND COD_NOMINA=@COD_NOMINA AND (COD_NOMINA_CONCEPTO=@COD_NOMINA_CONCEPTO OR (COD_NOMINA_CONCEPTO IS NULL AND @COD_NOMINA_CONCEPTO IS NULL));";
             parametrosSQL.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             parametrosSQL.Add("COD_EMPRESA", SqlDbType.Int, COD_EMPRESA);
             parametrosSQL.Add("COD_NOMINA", SqlDbType.Int, COD_NOMINA);
-            parametrosSQL.Add("COD_NOMINA_CONCEPTO", SqlDbType.Int, COD_NOMINA_CONCEPTO);
+            if (COD_NOMINA_CONCEPTO != 0)
+                parametrosSQL.Add("COD_NOMINA_CONCEPTO", SqlDbType.Int, COD_NOMINA_CONCEPTO);
+            else
+                parametrosSQL.Add("COD_NOMINA_CONCEPTO", SqlDbType.Int, DBNull.Value);
 
             intRetorno = InterfaceSQL.EjecutarComandoSQL(strSQL, parametrosSQL);
 
