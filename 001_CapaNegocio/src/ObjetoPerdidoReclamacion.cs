@@ -294,8 +294,8 @@ namespace Capa_Negocio
             COD_POSTAL = string.Empty;
             POBLACION = string.Empty;
             PROVINCIA = string.Empty;
-            // DateTime.MinValue marks a claim whose date has not been set. FECHA_HORA has no null
-            // mapping, so this value is sent to the database as it is.
+            // DateTime.MinValue marks a claim whose date has not been set. Insert and Update write
+            // this value as NULL.
             FECHA_HORA = DateTime.MinValue;
             NOTAS = string.Empty;
             NOTAS_INTERNAS = string.Empty;
@@ -341,7 +341,10 @@ namespace Capa_Negocio
             ListaParametros.Add("COD_POSTAL", SqlDbType.NVarChar, COD_POSTAL);
             ListaParametros.Add("POBLACION", SqlDbType.NVarChar, POBLACION);
             ListaParametros.Add("PROVINCIA", SqlDbType.NVarChar, PROVINCIA);
-            ListaParametros.Add("FECHA_HORA", SqlDbType.DateTime, FECHA_HORA);
+            if (FECHA_HORA == DateTime.MinValue)
+                ListaParametros.Add("FECHA_HORA", SqlDbType.DateTime, DBNull.Value);
+            else
+                ListaParametros.Add("FECHA_HORA", SqlDbType.DateTime, FECHA_HORA);
             ListaParametros.Add("NOTAS", SqlDbType.NVarChar, NOTAS);
             ListaParametros.Add("NOTAS_INTERNAS", SqlDbType.NVarChar, NOTAS_INTERNAS);
             ListaParametros.Add("ESTADO", SqlDbType.NVarChar, ESTADO);
@@ -399,7 +402,10 @@ namespace Capa_Negocio
             ListaParametros.Add("COD_POSTAL", SqlDbType.NVarChar, COD_POSTAL);
             ListaParametros.Add("POBLACION", SqlDbType.NVarChar, POBLACION);
             ListaParametros.Add("PROVINCIA", SqlDbType.NVarChar, PROVINCIA);
-            ListaParametros.Add("FECHA_HORA", SqlDbType.DateTime, FECHA_HORA);
+            if (FECHA_HORA == DateTime.MinValue)
+                ListaParametros.Add("FECHA_HORA", SqlDbType.DateTime, DBNull.Value);
+            else
+                ListaParametros.Add("FECHA_HORA", SqlDbType.DateTime, FECHA_HORA);
             ListaParametros.Add("NOTAS", SqlDbType.NVarChar, NOTAS);
             ListaParametros.Add("NOTAS_INTERNAS", SqlDbType.NVarChar, NOTAS_INTERNAS);
             ListaParametros.Add("ESTADO", SqlDbType.NVarChar, ESTADO);
