@@ -245,7 +245,7 @@ namespace Capa_Negocio
             int iResult;
             ListaParamsProc lParamsPro = new ListaParamsProc();
 
-            sSql = "INSERT INTO OTROS_CONCEPTOS_FACTURA_TOTALES(ID_COMPANY, COD_OTROS_CONCEPTOS, SERIE_FACT, TOTAL_BASE, TOTAL_IVA, TOTAL) VALUES(@ID_COMPANY, @COD_OTROS_CONCEPTOS, @SERIE_FACT, @TOTAL_BASE, @TOTAL_IVA, @TOTAL);";
+            sSql = "INSERT INTO OTROS_CONCEPTOS_FACTURA_TOTALES(ID_COMPANY, COD_OTROS_CONCEPTOS, SERIE_FACT, TOTAL_BASE, TOTAL_IVA, TOTAL, TOTAL_IMPORTE) VALUES(@ID_COMPANY, @COD_OTROS_CONCEPTOS, @SERIE_FACT, @TOTAL_BASE, @TOTAL_IVA, @TOTAL, @TOTAL_IMPORTE);";
             lParamsPro.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             lParamsPro.Add("COD_OTROS_CONCEPTOS", SqlDbType.Int, COD_OTROS_CONCEPTOS);
             lParamsPro.Add("SERIE_FACT", SqlDbType.VarChar, SERIE_FACT);
@@ -540,9 +540,8 @@ namespace Capa_Negocio
         }
 
         /// <summary>
-        /// The WHERE clause matches on company and COD_OTROS_CONCEPTOS only. Every tax-rate row
-        /// with that code receives the same COD_IVA and amounts, whatever its series or current
-        /// COD_IVA.
+        /// The WHERE clause matches on company, COD_OTROS_CONCEPTOS, series and COD_IVA, so only
+        /// the tax-rate row for that rate receives the amounts.
         /// </summary>
         public int Update()
         {
@@ -551,7 +550,8 @@ namespace Capa_Negocio
             ListaParamsProc lParamsPro = new ListaParamsProc();
 
             sSql = "UPDATE OTROS_CONCEPTOS_FACTURA_TOTALES_IVA SET COD_OTROS_CONCEPTOS=@COD_OTROS_CONCEPTOS, SERIE_FACT=@SERIE_FACT, " +
-                "IMPORTE_BASE=@IMPORTE_BASE, COD_IVA=@COD_IVA, IMPORTE_IVA=@IMPORTE_IVA WHERE ID_COMPANY = @ID_COMPANY AND COD_OTROS_CONCEPTOS=@COD_OTROS_CONCEPTOS;";
+                "IMPORTE_BASE=@IMPORTE_BASE, COD_IVA=@COD_IVA, IMPORTE_IVA=@IMPORTE_IVA WHERE ID_COMPANY = @ID_COMPANY AND COD_OTROS_CONCEPTOS=@COD_OTROS_CONCEPTOS " +
+                "AND SERIE_FACT=@SERIE_FACT AND COD_IVA=@COD_IVA;";
             lParamsPro.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             lParamsPro.Add("COD_OTROS_CONCEPTOS", SqlDbType.Int, COD_OTROS_CONCEPTOS);
             lParamsPro.Add("SERIE_FACT", SqlDbType.VarChar, SERIE_FACT);
