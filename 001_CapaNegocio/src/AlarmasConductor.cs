@@ -234,8 +234,8 @@ namespace Capa_Negocio
             string query;
             ListaParamsProc lstParams = new ListaParamsProc();
             lstParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
-            lstParams.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
-            lstParams.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
+            lstParams.Add("FECHA_INI", SqlDbType.DateTime, FechaIni == DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaIni);
+            lstParams.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin == DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaFin);
 
             DataTable tabla = new DataTable();
             query = "SELECT C.COD_CONDUCTOR, C.NOMBRE, " + campo + ", DATEDIFF(DAY, GETDATE(), " + campo + ") AS DIAS, E.COD_EMPRESA, E.NOMBRE AS EMPRESA" +
@@ -295,8 +295,8 @@ namespace Capa_Negocio
             ListaParamsProc lstParams = new ListaParamsProc();
 
             lstParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
-            lstParams.Add("FECHA_INI", SqlDbType.DateTime, FechaIni);
-            lstParams.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin);
+            lstParams.Add("FECHA_INI", SqlDbType.DateTime, FechaIni == DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaIni);
+            lstParams.Add("FECHA_FIN", SqlDbType.DateTime, FechaFin == DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : FechaFin);
 
             DataTable tabla = new DataTable();
 
