@@ -324,7 +324,7 @@ namespace Capa_Negocio
 	                            SELECT ROW_NUMBER() 
 	                            OVER(
 		                            PARTITION BY SUBSELECT.COD_VEHICULO 
-		                            ORDER BY CAST(CONCAT(FORMAT(SUBSELECT.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SUBSELECT.HORA_PRESENTACION, 'HH:mm:ss')) AS DATETIME) DESC
+		                            ORDER BY CAST(CONCAT(FORMAT(SUBSELECT.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SUBSELECT.HORA_PRESENTACION, 'HH:mm:ss')) AS DATETIME2) DESC
 		                            ) AS [ROW_NUMBER],
 	                            SUBSELECT.TIPO, SUBSELECT.CODIGO, SUBSELECT.SERIE_FACT, SUBSELECT.COD_VEHICULO, SUBSELECT.MATRICULA, SUBSELECT.DESCRIPCION, SUBSELECT.POBLACION_SALIDA, SUBSELECT.POBLACION_LLEGADA, 
 	                            SUBSELECT.FECHA_SALIDA, SUBSELECT.HORA_PRESENTACION, SUBSELECT.FECHA_LLEGADA, SUBSELECT.HORA_LLEGADA
@@ -337,7 +337,7 @@ namespace Capa_Negocio
 		                            WHERE SD.ID_COMPANY = @ID_COMPANY
 		                            AND V.TIPO = 'P'
 		                            AND V.ESTADO = 'A'
-		                            AND CAST(CONCAT(FORMAT(SD.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SD.HORA_PRESENTACION, 'HH:mm:ss')) AS DATETIME) <= @FECHA_HORA
+		                            AND CAST(CONCAT(FORMAT(SD.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SD.HORA_PRESENTACION, 'HH:mm:ss')) AS DATETIME2) <= @FECHA_HORA
 		                            AND SD.FECHA_LLEGADA >= @FECHA_MIN
 		                            AND (SD.ESTADO IS NULL OR SD.ESTADO <> 'A')
 		                            UNION ALL
@@ -363,7 +363,7 @@ namespace Capa_Negocio
 		                            WHERE RE.ID_COMPANY = @ID_COMPANY
 		                            AND V.TIPO = 'P'
 		                            AND V.ESTADO = 'A'
-		                            AND CAST(CONCAT(FORMAT(RE.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(RE.HORA_PRESENTA, 'HH:mm:ss')) AS DATETIME) <= @FECHA_HORA
+		                            AND CAST(CONCAT(FORMAT(RE.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(RE.HORA_PRESENTA, 'HH:mm:ss')) AS DATETIME2) <= @FECHA_HORA
 		                            AND RE.FECHA_LLEGADA >= @FECHA_MIN
 		                            AND (RE.ESTADO IS NULL OR RE.ESTADO <> 'A')
 	                            ) AS SUBSELECT
@@ -389,7 +389,7 @@ namespace Capa_Negocio
 	                            SELECT ROW_NUMBER()
 	                            OVER(
 		                            PARTITION BY SUBSELECT.COD_CONDUCTOR
-		                            ORDER BY CAST(CONCAT(FORMAT(SUBSELECT.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SUBSELECT.HORA_PRESENTACION, 'HH:mm:ss')) AS DATETIME) DESC
+		                            ORDER BY CAST(CONCAT(FORMAT(SUBSELECT.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SUBSELECT.HORA_PRESENTACION, 'HH:mm:ss')) AS DATETIME2) DESC
 		                            ) AS [ROW_NUMBER],
 	                            SUBSELECT.TIPO, SUBSELECT.CODIGO, SUBSELECT.SERIE_FACT, SUBSELECT.COD_CONDUCTOR, SUBSELECT.NOMBRE, SUBSELECT.DESCRIPCION, SUBSELECT.POBLACION_SALIDA, SUBSELECT.POBLACION_LLEGADA, 
 	                            SUBSELECT.FECHA_SALIDA, SUBSELECT.HORA_PRESENTACION, SUBSELECT.FECHA_LLEGADA, SUBSELECT.HORA_LLEGADA
@@ -402,7 +402,7 @@ namespace Capa_Negocio
 		                            WHERE SD.ID_COMPANY = @ID_COMPANY
 		                            AND C.TIPO = 'P'
 		                            AND C.ESTADO = 'A'
-		                            AND CAST(CONCAT(FORMAT(SD.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SD.HORA_PRESENTACION, 'HH:mm:ss')) AS DATETIME) <= @FECHA_HORA
+		                            AND CAST(CONCAT(FORMAT(SD.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SD.HORA_PRESENTACION, 'HH:mm:ss')) AS DATETIME2) <= @FECHA_HORA
 		                            AND SD.FECHA_LLEGADA >= @FECHA_MIN
 		                            AND (SD.ESTADO IS NULL OR SD.ESTADO <> 'A')
 		                            UNION ALL
@@ -413,7 +413,7 @@ namespace Capa_Negocio
 		                            WHERE SD.ID_COMPANY = @ID_COMPANY
 		                            AND C.TIPO = 'P'
 		                            AND C.ESTADO = 'A'
-		                            AND CAST(CONCAT(FORMAT(SD.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SD.HORA_PRESENTACION, 'HH:mm:ss')) AS DATETIME) <= @FECHA_HORA
+		                            AND CAST(CONCAT(FORMAT(SD.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SD.HORA_PRESENTACION, 'HH:mm:ss')) AS DATETIME2) <= @FECHA_HORA
 		                            AND SD.FECHA_LLEGADA >= @FECHA_MIN
 		                            AND (SD.ESTADO IS NULL OR SD.ESTADO <> 'A')
 		                            UNION ALL
@@ -439,7 +439,7 @@ namespace Capa_Negocio
 		                            WHERE RE.ID_COMPANY = @ID_COMPANY
 		                            AND C.TIPO = 'P'
 		                            AND C.ESTADO = 'A'
-		                            AND CAST(CONCAT(FORMAT(RE.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(RE.HORA_PRESENTA, 'HH:mm:ss')) AS DATETIME) <= @FECHA_HORA
+		                            AND CAST(CONCAT(FORMAT(RE.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(RE.HORA_PRESENTA, 'HH:mm:ss')) AS DATETIME2) <= @FECHA_HORA
 		                            AND RE.FECHA_LLEGADA >= @FECHA_MIN
 		                            AND (RE.ESTADO IS NULL OR RE.ESTADO <> 'A')
 	                            ) AS SUBSELECT
@@ -459,9 +459,9 @@ namespace Capa_Negocio
         public DataTable ExportarServiciosCliente(DateTime DiaDietario, int CodCliente)
         {
             string SQL = @"SELECT SD.COD_SERV_DISCRE AS COD_SERVICIO, 
-                        CAST(CONCAT(FORMAT(SD.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SD.HORA_PRESENTACION, 'HH:mm')) AS DATETIME) AS FECHA_PRESENTACION, 
-                        CAST(CONCAT(FORMAT(SD.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SD.HORA_SALIDA, 'HH:mm')) AS DATETIME) AS FECHA_SALIDA, 
-                        CAST(CONCAT(FORMAT(SD.FECHA_LLEGADA, 'yyyy-MM-dd'), ' ', FORMAT(SD.HORA_LLEGADA, 'HH:mm')) AS DATETIME) AS FECHA_LLEGADA, 
+                        CAST(CONCAT(FORMAT(SD.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SD.HORA_PRESENTACION, 'HH:mm')) AS DATETIME2) AS FECHA_PRESENTACION, 
+                        CAST(CONCAT(FORMAT(SD.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SD.HORA_SALIDA, 'HH:mm')) AS DATETIME2) AS FECHA_SALIDA, 
+                        CAST(CONCAT(FORMAT(SD.FECHA_LLEGADA, 'yyyy-MM-dd'), ' ', FORMAT(SD.HORA_LLEGADA, 'HH:mm')) AS DATETIME2) AS FECHA_LLEGADA, 
                         SD.NUM_PLAZAS, SD.DESCRIPCION, SD.DESC_ITINERARIO, 
                         V.COD_VEHICULO, V.MATRICULA, C1.COD_CONDUCTOR AS CONDUCTOR_1, C1.NOMBRE AS CONDUCTOR_1_NOMBRE, 
                         C1.ALIAS AS CONDUCTOR_1_ALIAS, C1.TELEFONO_1 AS CONDUCTOR_1_TELEFONO_1, C1.TELEFONO_2 AS CONDUCTOR_1_TELEFONO_2,
@@ -478,9 +478,9 @@ namespace Capa_Negocio
                         AND SD.FECHA_LLEGADA >= @DIA_DIETARIO
                         UNION ALL
                         SELECT SRU.COD_SERV_RUTA AS COD_SERVICIO, 
-                        CAST(CONCAT(FORMAT(SRE.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SRE.HORA_PRESENTA, 'HH:mm')) AS DATETIME) AS FECHA_PRESENTACION, 
-                        CAST(CONCAT(FORMAT(SRE.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SRE.HORA_SALIDA, 'HH:mm')) AS DATETIME) AS FECHA_SALIDA, 
-                        CAST(CONCAT(FORMAT(SRE.FECHA_LLEGADA, 'yyyy-MM-dd'), ' ', FORMAT(SRE.HORA_LLEGADA, 'HH:mm')) AS DATETIME) AS FECHA_LLEGADA, 
+                        CAST(CONCAT(FORMAT(SRE.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SRE.HORA_PRESENTA, 'HH:mm')) AS DATETIME2) AS FECHA_PRESENTACION, 
+                        CAST(CONCAT(FORMAT(SRE.FECHA_SALIDA, 'yyyy-MM-dd'), ' ', FORMAT(SRE.HORA_SALIDA, 'HH:mm')) AS DATETIME2) AS FECHA_SALIDA, 
+                        CAST(CONCAT(FORMAT(SRE.FECHA_LLEGADA, 'yyyy-MM-dd'), ' ', FORMAT(SRE.HORA_LLEGADA, 'HH:mm')) AS DATETIME2) AS FECHA_LLEGADA, 
                         SRE.NUM_PLAZAS, SRU.DESCRIPCION, DBO.FN_OBTENER_ITINERARIO_RUTA(SRE.ID_COMPANY, SRE.COD_SERV_RUTA) AS DESC_ITINERARIO, 
                         V.COD_VEHICULO, V.MATRICULA, CO.COD_CONDUCTOR AS CONDUCTOR_1, CO.NOMBRE AS CONDUCTOR_1_NOMBRE, 
                         CO.ALIAS AS CONDUCTOR_1_ALIAS, CO.TELEFONO_1 AS CONDUCTOR_1_TELEFONO_1, CO.TELEFONO_2 AS CONDUCTOR_1_TELEFONO_2,
