@@ -450,9 +450,12 @@ public sealed partial class Engine : IDisposable
         bool mapped = spec != null && spec.SelectElements.All(e => e is SelectScalarExpression) && spec.SelectElements.Count == r.names.Length;
         // SELECT * over one derived table: its columns keep the types of the derived SELECTs
         var starOver = spec is { SelectElements: [SelectStarExpression], FromClause.TableReferences: [QueryDerivedTable qd] } ? qd.QueryExpression : null;
+        // SELECT T.*, expressions: the expressions after the last * are the last columns
+        int star = sel.QueryExpression is QuerySpecification && spec != null ? spec.SelectElements.ToList().FindLastIndex(e => e is SelectStarExpression) : -1, tail = star < 0 ? 0 : spec.SelectElements.Count - 1 - star;
         for (int i = 0; i < r.names.Length; i++)
         {
             var el = mapped ? (SelectScalarExpression)spec.SelectElements[i] : null;
+            if (i >= r.names.Length - tail) { var x = (SelectScalarExpression)spec.SelectElements[i - r.names.Length + spec.SelectElements.Count]; cols.Add(new Column { Name = r.names[i], Type = SqlType.Parse(r.decl[i]) ?? tr.Infer(x.Expression, spec) ?? FromValues(r.rows, i) }); continue; }
             string name = r.names[i];
             if (el != null && el.ColumnName == null && el.Expression is not (ColumnReferenceExpression or ParenthesisExpression { Expression: ColumnReferenceExpression })) name = "";
             var inferred = el != null || starOver != null ? Inferred(starOver ?? sel.QueryExpression, i, tr) : null;

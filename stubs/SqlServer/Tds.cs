@@ -26,7 +26,7 @@ public sealed class SqlType
         {
             case "decimal": case "numeric": t.Name = "decimal"; t.Precision = (byte)(n > 0 ? n : 18); t.Scale = byte.TryParse(m.Groups[3].Value, out var s) ? s : (byte)0; break;
             case "smallmoney": t.Name = "money"; break;
-            case "real": t.Name = "float"; break;
+            case "real": t.Name = "float"; t.Length = 4; break; // REAL goes out as a 4-byte float
             // datetime2 keeps its fractional-second digits as scale (7 by default), as its TDS parameters do
             case "datetime2": t.Name = "datetime"; t.Scale = (byte)(m.Groups[2].Success ? n : 7); break;
             case "smalldatetime": case "datetimeoffset": t.Name = "datetime"; break;
@@ -293,7 +293,7 @@ public sealed class TdsWriter
             case "int": U8(0x26); U8(4); break;
             case "bigint": U8(0x26); U8(8); break;
             case "bit": U8(0x68); U8(1); break;
-            case "float": U8(0x6D); U8(8); break;
+            case "float": U8(0x6D); U8(t.Length == 4 ? (byte)4 : (byte)8); break;
             case "money": U8(0x6E); U8(8); break;
             case "datetime": U8(0x6F); U8(8); break;
             case "date": U8(0x28); break;
@@ -336,6 +336,7 @@ public sealed class TdsWriter
                 case "int": U8(4); I32(checked((int)ToLong(v))); return;
                 case "bigint": U8(8); I64(ToLong(v)); return;
                 case "bit": U8(1); U8(ToLong(v) != 0 ? (byte)1 : (byte)0); return;
+                case "float" when t.Length == 4: U8(4); I32(BitConverter.SingleToInt32Bits((float)ToDouble(v))); return;
                 case "float": U8(8); I64(BitConverter.DoubleToInt64Bits(ToDouble(v))); return;
                 case "money": { long m = (long)Math.Round(ToDecimal(v) * 10000m); U8(8); I32((int)(m >> 32)); I32((int)m); return; }
                 case "datetime":
