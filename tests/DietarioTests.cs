@@ -71,6 +71,7 @@ namespace Tests
                 Assert.Contains(llegada, codigos("GridServiciosEntrada"));
                 Assert.DoesNotContain(salida, codigos("GridServiciosEntrada"));
                 Assert.Contains(salida, codigos("GridServiciosSalidas"));
+                f.Close();  // as the user leaves it: its FormClosing stops the minute's reload, which a dispose alone leaves ticking on the shared connection into later tests
             }
         }
 
