@@ -702,6 +702,29 @@ namespace Tests
         }
 
         [Fact]
+        public void FacturaE_ElXmlLlevaElIvaDeLaLinea()
+        {
+            // Frm_Factura and Frm_Factura_Resumen (tFacturaE): the invoice's FacturaE XML (GenerarXmlFacturae) with its line's VAT; GetItems reads POR_IVA
+            // of STORED_FACTURA_DETALLE_CONCEPTO_AGRUPADO as a REAL (float), and it came as a decimal: InvalidCastException for any invoice with lines
+            Entorno.Sql("UPDATE COMPANY_CONFIG SET COD_IMPUESTO_FACTE = '01' WHERE ID_COMPANY = @ID_COMPANY");
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 10", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            int grupo = new ConsultaCliente().CargarFicha(Entorno.Cliente()).COD_CLIENTE_GRUPO;
+            var cliente = new Cliente { COD_CLIENTE = new ConsultaCliente().RecuperaId() + 1, NIF = "B12345674", NOMBRE = "AYUNTAMIENTO", COD_CLIENTE_GRUPO = grupo, COD_EMPRESA_FACT = Globals.Empresa_Activa };
+            Assert.Equal(1, cliente.Insert());
+            var dia = new DateTime(2026, 7, 15);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "EXCURSION FACTURAE", COD_CLIENTE = cliente.COD_CLIENTE, ESTADO = "C", FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+            Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, CONCEPTO = "VIAJE", IMPORTE = 100m, COD_IVA = iva.COD_IVA }.Insert());
+            var facturacion = new Facturacion();
+            Assert.True(facturacion.Prefacturacion(2026, 1, "A", servicio.COD_CLIENTE, dia, true, dia, dia, servicio.COD_SERV_DISCRE.ToString(), false, null, null, "*", false, null, null, "*", false, string.Empty));
+            string codFactura = (string)facturacion.ResultadosDelProceso().Rows.Cast<DataRow>().Single()["COD_FACTURA"];
+            Assert.True(facturacion.GenerarFacturacion());
+            string xml = new FacturaCabecera { COD_FACTURA = codFactura, COD_EMPRESA = Globals.Empresa_Activa, SERIE = "A" }.GenerarXmlFacturae(false);
+            Assert.Contains("<TotalTaxOutputs>10</TotalTaxOutputs>", xml);
+        }
+
+        [Fact]
         public void Factura_LaDeOtrosConceptosSeAbre()
         {
             // Frm_Factura (tAbrir on an invoice's summary) of an invoice of other concepts: OTROS_CONCEPTOS_FACTURA.ES_DESCUENTO was an INT column, and
