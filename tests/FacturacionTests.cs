@@ -287,6 +287,17 @@ namespace Tests
         }
 
         [Fact]
+        public void Consulta_LoCobradoDeLasPendientesConImporteMinimo()
+        {
+            // Frm_Factura_Grid's statistics panel (BtFacturacionConsulta) with a minimum total in Frm_Factura_Filtro: an invoice of 300, overdue,
+            // with 100 collected leaves 200 pending (the collected sums named the invoice totals, FT, without joining them and gave 0)
+            string codFactura = NuevaFactura(new DateTime(2026, 10, 5), 300m);
+            Assert.Equal(1, new FacturaCabeceraCobro { COD_FACTURA = codFactura, COD_EMPRESA = Globals.Empresa_Activa, SERIE = "A", COD_FORMA_COBRO = 1, FECHA = new DateTime(2026, 10, 6), IMPORTE = 100m }.Insert());
+            DataRow fila = new ConsultaFacturaCabecera().ConsultaEstadisticasGrid_Pendientes_Impagados(new Dictionary<string, object> { { "COD_FACTURA", codFactura }, { "TOTAL_MIN", "300" } }).Rows[0];
+            Assert.Equal(new[] { 300m, 100m, 300m, 100m }, new[] { "PENDIENTES_TOTAL", "PENDIENTES_COBRADO", "IMPAGADAS_TOTAL", "IMPAGADAS_COBRADO" }.Select(c => (decimal)fila[c]));
+        }
+
+        [Fact]
         public void CobroOnline_PendienteHastaQueSeCobra()
         {
             // Frm_CobroOnline (BtCobrosOnline): a payment request; Frm_CobroOnline_Grid splits paid (a payment date) from pending ones

@@ -81,6 +81,23 @@ namespace Tests
         }
 
         [Fact]
+        public void Vehiculo_LaGraficaDeFacturacionSumaSusLineasDelMes()
+        {
+            // Frm_Vehiculo's tFacturacion chart (BtEstadisticaFacturacion): last month's amount is the vehicle's two lines, 100 and 50, of an invoice
+            // of 230 that also has another vehicle's line (it summed the invoice's total once per line of the vehicle)
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701GRAF", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            string codFactura = "0012026-01-" + new Random().Next(10000, 99999);
+            Entorno.Sql("INSERT INTO FACTURA_CABECERA (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, FECHA, COD_CLIENTE, CLI_NOMBRE, PAGADO) VALUES (@ID_COMPANY, @P0, @P1, 'A', @P2, @P3, 'CLIENTE', 'N');"
+                + "INSERT INTO FACTURA_CABECERA_TOTALES (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, TOTAL_BASE, TOTAL_IVA, TOTAL_IMPORTE, TOTAL) VALUES (@ID_COMPANY, @P0, @P1, 'A', 230, 0, 230, 230);"
+                + "INSERT INTO FACTURA_DETALLE (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, COD_SERVICIO, TIPO, COD_VEHICULO) VALUES (@ID_COMPANY, @P0, @P1, 'A', 1, 'D', @P4), (@ID_COMPANY, @P0, @P1, 'A', 2, 'D', @P4), (@ID_COMPANY, @P0, @P1, 'A', 3, 'D', @P5);"
+                + "INSERT INTO FACTURA_DETALLE_TOTALES (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, COD_SERVICIO, TIPO, TOTAL_IMPORTE, TOTAL) VALUES (@ID_COMPANY, @P0, @P1, 'A', 1, 'D', 100, 100), (@ID_COMPANY, @P0, @P1, 'A', 2, 'D', 50, 50), (@ID_COMPANY, @P0, @P1, 'A', 3, 'D', 80, 80);",
+                codFactura, Globals.Empresa_Activa, DateTime.Today.AddMonths(-1), Entorno.Cliente(), vehiculo.COD_VEHICULO, vehiculo.COD_VEHICULO + 1);
+            DataRow mesPasado = new ConsultaFacturaCabecera().ConsultaGraficaVehiculo(vehiculo.COD_VEHICULO).Rows.Cast<DataRow>().Last();
+            Assert.Equal(150m, Convert.ToDecimal(mesPasado["NUM"]));
+        }
+
+        [Fact]
         public void Proveedor_AltaListadoModificacionYBaja()
         {
             // Frm_Proveedor: next code, Insert, Update; Frm_Proveedor_Grid.CargarDatos and Base_Eliminar
