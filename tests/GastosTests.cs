@@ -108,6 +108,23 @@ namespace Tests
         }
 
         [Fact]
+        public void Vencimiento_ConciliadoGuardadoEnSuFichaConservaElMovimiento()
+        {
+            // Frm_GastoVencimiento: an instalment that Frm_Conciliacion paid with a bank movement (PRODUCTO, ID_TRANSACCION) is reopened and saved; it keeps the movement
+            var gasto = new Gasto { COD_EMPRESA = Globals.Empresa_Activa, DESCRIPCION = "SEGURO", FACTURA_FECHA = Dia, FECHA_GASTO = Dia, APLICA = "E", PAGADO = "N" };
+            Assert.Equal(1, gasto.Insert());
+            var conciliado = new GastoVencimiento { COD_GASTO = gasto.COD_GASTO, COD_EMPRESA = gasto.COD_EMPRESA, FECHA = Dia, IMPORTE = 300m, PAGADO = "S", PRODUCTO = "CUENTA", ID_TRANSACCION = "MOV-1" };
+            Assert.Equal(1, conciliado.Insert());
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Gastos.Frm_GastoVencimiento(gasto.COD_GASTO, gasto.COD_EMPRESA, conciliado.ID_VENCIMIENTO)))
+                Pantallas.Pulsar(Pantallas.Campo<Control>(ficha, "BtAceptar"));
+            var p = new ListaParamsProc();
+            p.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
+            p.Add("COD_GASTO", SqlDbType.Int, gasto.COD_GASTO);
+            DataRow fila = InterfaceSQL.EjecutarConsultaSQL("SELECT PRODUCTO, ID_TRANSACCION FROM GASTO_VENCIMIENTO WHERE ID_COMPANY=@ID_COMPANY AND COD_GASTO=@COD_GASTO", p).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "CUENTA", "MOV-1" }, fila.ItemArray);
+        }
+
+        [Fact]
         public void LiquidacionConductor_LosGastosQuePagoHastaLiquidarlos()
         {
             // Frm_Gasto_LiquidacionConductor: the expenses a driver paid on services of the period, pending; BtLiquidar dates each one (FECHA_LIQUIDADO_CONDUCTOR);
