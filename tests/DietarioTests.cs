@@ -151,6 +151,24 @@ namespace Tests
         }
 
         [Fact]
+        public void PanelDeControl_ElServicioYLaRepeticionDeRutaDelDiaSeSuman()
+        {
+            // Frm_Dashboard_Trafico (BtPanelControl): one charter and one route repetition of the same client and vehicle on the day count as two
+            var dia = new DateTime(2027, 2, 17);
+            Entorno.Sql("DELETE FROM SERV_DISCRE WHERE ID_COMPANY = @ID_COMPANY AND FECHA_SALIDA BETWEEN @P0 AND @P1", dia.AddDays(-2), dia.AddDays(4));
+            Entorno.Sql("DELETE FROM SERV_REITERACION WHERE ID_COMPANY = @ID_COMPANY AND FECHA_SALIDA BETWEEN @P0 AND @P1", dia.AddDays(-2), dia.AddDays(4));
+            int vehiculo = Vehiculo("7701PR", TipoDeVehiculo("MINIBUS"));
+            Servicio(dia.AddHours(8), dia.AddHours(9), "PANEL DISCRECIONAL", vehiculo);
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA DEL PANEL", FECHA_INICIO = dia, FECHA_FIN = dia, HORA_SALIDA = dia.AddHours(10), HORA_LLEGADA = dia.AddHours(11), MIERCOLES = true, COD_CLIENTE = Entorno.Cliente() };
+            Assert.Equal(1, ruta.Insert());
+            Assert.Equal(1, new ServReiteracion { COD_SERV_REITERACION = new ConsultaServReiteracion().RecuperaId() + 1, COD_SERV_RUTA = ruta.COD_SERV_RUTA, COD_VEHICULO = vehiculo, FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(10), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(11) }.Insert());
+            var panel = new DashboardTrafico();
+            Assert.Equal(new[] { 1, 1 }, panel.ClientesDeHoy(dia).Select("NOMBRE = 'CLIENTE'").Select(r => Convert.ToInt32(r["NUM_SERVICIOS"])));
+            Assert.Equal(new[] { 0, 0, 2, 0, 0, 0, 0 }, panel.NumeroServiciosSemanaActual(dia).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["VAL"])));
+            Assert.Equal(2, Convert.ToInt32(panel.NumServiciosTipoVehiculo(dia).Select("DESCRIPCION = 'MINIBUS'").Single()["VAL"]));
+        }
+
+        [Fact]
         public void CargaTrabajo_ServiciosYPresupuestosEnviadosYLaOcupacionDelDia()
         {
             // Frm_CargaTrabajo (tCargaTrabajo) lists the week's services and sent budgets (CargaTrabajo); a double click opens the day's
