@@ -38,6 +38,21 @@ namespace Tests
         }
 
         [Fact]
+        public void IngresosVsGastosDelVehiculo_MaterialYManoDeObraDeLaOrden()
+        {
+            // Frm_Vehiculo_IngresosVSGastos: the workshop rows of the month sum an order's article lines (material) and mechanics' lines (labour) once each
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701ING", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            var consulta = new ConsultaTallerOrdenTrabajo();
+            var orden = new TallerOrdenTrabajo { COD_TALLER_ORDEN_TRABAJO = consulta.RecuperaId() + 1, COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA_ENTRADA = Dia, ESTADO = "A", TIPO_TALLER = "I", PRIORIDAD = "N", OBSERVACIONES = "REVISION" };
+            Assert.Equal(1, orden.Insert());
+            Entorno.Sql("INSERT INTO TALLER_ORDEN_TRABAJO_ARTICULO (ID_COMPANY, COD_TALLER_ORDEN_TRABAJO, ID_MATERIAL, DESCRIPCION, UNIDADES, IMPORTE, TOTAL) VALUES (@ID_COMPANY, @P0, 1, 'ACEITE', 1, 30, 30), (@ID_COMPANY, @P0, 2, 'FILTRO', 1, 10, 10);"
+                + "INSERT INTO TALLER_ORDEN_TRABAJO_OPERARIO (ID_COMPANY, COD_TALLER_ORDEN_TRABAJO, ID_REGISTRO, NOMBRE, IMPORTE_TOTAL) VALUES (@ID_COMPANY, @P0, 1, 'OFICIAL', 50), (@ID_COMPANY, @P0, 2, 'AYUDANTE', 20);", orden.COD_TALLER_ORDEN_TRABAJO);
+            DataRow mes = consulta.ConsultaIngresosVsGastosMecanicosYMaterial(Globals.Empresa_Activa, Dia, Dia, vehiculo.COD_VEHICULO).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new[] { 40m, 70m }, new[] { Convert.ToDecimal(mes["TOTAL_MATERIAL"]), Convert.ToDecimal(mes["TOTAL_MECANICO"]) });
+        }
+
+        [Fact]
         public void FamiliaDeArticulos() => Entorno.Mantenimiento(new TallerArticuloFamilia { COD_TALLER_ARTICULO_FAMILIA = new ConsultaTallerArticuloFamilia().RecuperaId() + 1, DESCRIPCION = "FILTROS" },
             "COD_TALLER_ARTICULO_FAMILIA", () => new ConsultaTallerArticuloFamilia().CargarGrid(), "DESCRIPCION", "ACEITES", k => new ConsultaTallerArticuloFamilia().CargarFicha((int)k));
 
