@@ -106,6 +106,19 @@ namespace Tests
         }
 
         [Fact]
+        public void Dietario_DescansoEntreJornadasMasCortoQueElMinimo()
+        {
+            // Frm_Dietario_ConductoresConProblemasDiasTrabajados (from Frm_Dietario_Grid): back at 22:30 and reporting at 10:10 the next day is a rest of 11 h 40 min, under a minimum of 12
+            var hoy = new DateTime(2027, 3, 9);
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR DESCANSO", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            foreach (var (presentacion, llegada) in new[] { (hoy.AddHours(-5), hoy.AddMinutes(-90)), (hoy.AddMinutes(610), hoy.AddHours(13)) })
+                Assert.Equal(1, new ServicioDiscrecional { DESCRIPCION = "DESCANSO", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = conductor.COD_CONDUCTOR, FECHA_SALIDA = presentacion.Date, HORA_PRESENTACION = presentacion, HORA_SALIDA = presentacion, FECHA_LLEGADA = llegada.Date, HORA_LLEGADA = llegada }.Insert());
+            DataRow fila = new Dietario().ConsultaListadoConductoresSuperanHorasEntreJornadas(hoy, 12).Select("COD_CONDUCTOR = " + conductor.COD_CONDUCTOR).Single();
+            Assert.Equal(11, Convert.ToInt32(fila["HORAS_ENTRE_JORNADA"]));
+        }
+
+        [Fact]
         public void PartesDeTrabajo_LosServiciosDeCadaConductor()
         {
             // Frm_Seleccion_Partes_Conductores lists the day's drivers; the work reports (Impresion.PartesTrabajo …) read each one's services
