@@ -671,6 +671,28 @@ namespace Tests
         }
 
         [Fact]
+        public void ActualizacionesBD_UnaQueFallaSinPortalNoBloqueaElServidor()
+        {
+            // The main window's start (Frm_Main.EjecutarActualizacionesBD) with a pending statement that fails while the web portal is out of reach:
+            // the start goes on, and the server's control row goes with the rolled-back run, so a later start tries again
+            Autorizacion("UPDATE SERVIDORES SET FECHA_CREACION=@P0 WHERE ID=@ID", new DateTime(2020, 1, 1));
+            Autorizacion("INSERT INTO SENTENCIAS_SQL (ID, FECHA_EJECUCION, SENTENCIA) SELECT ISNULL(MAX(ID), 0) + 1, @P0, @P1 FROM SENTENCIAS_SQL", new DateTime(2023, 6, 2),
+                "UPDATE TABLA_QUE_NO_EXISTE SET CAMPO = 1");
+            int servidor = Globals.ServerID;
+            Globals.ServerID = Entorno.ID_COMPANY;
+            try
+            {
+                new Capa_Negocio.Administracion.SentenciasSql().EjecutarActualizacionesBD();
+                Assert.False(new Capa_Negocio.Administracion.ConsultaControlSentenciasSql().Existe(Entorno.ID_COMPANY));
+            }
+            finally
+            {
+                Globals.ServerID = servidor;
+                Autorizacion("DELETE FROM SENTENCIAS_SQL WHERE SENTENCIA = @P0; DELETE FROM CONTROL_SENTENCIAS_SQL WHERE ID_SERVIDOR = @ID", "UPDATE TABLA_QUE_NO_EXISTE SET CAMPO = 1");
+            }
+        }
+
+        [Fact]
         public void Webfleet_SuAceptarGuardaLaCuenta()
         {
             // TomTom_Configuracion (the settings' Webfleet button): Aceptar saves the company's account, user and password
