@@ -418,6 +418,28 @@ namespace Tests
         }
 
         [Fact]
+        public void Bancos_DesenlazarUnaCuentaBorraSoloSusMovimientos()
+        {
+            // Frm_Afterbanks_Conexiones (unlinking an account saves the product with ENLAZADO false): that account's movements go, those of another
+            // bank connection of the company with an account of the same text stay
+            Func<EmpresaConexionBancariaProducto> cuenta = () =>
+            {
+                var conexion = new EmpresaConexionBancaria { COD_EMPRESA = Globals.Empresa_Activa, SERVICIO = "banco" + Guid.NewGuid().ToString("N"), TOKEN = "t", FECHA_CONSENTIMIENTO = DateTime.Today };
+                Assert.Equal(1, conexion.Insert());
+                var producto = new EmpresaConexionBancariaProducto { COD_EMPRESA = Globals.Empresa_Activa, COD_EMPRESA_CONEXION_BANCARIA = conexion.COD_EMPRESA_CONEXION_BANCARIA, PRODUCTO = "ES0003", IBAN = "ES0003", DESCRIPCION = "CUENTA ES0003", ENLAZADO = true };
+                Assert.Equal(1, producto.Insert());
+                Assert.Equal(1, new BancoMovimiento { BANCO = conexion.SERVICIO, PRODUCTO = "ES0003", ID_TRANSACCION = "T1", FECHA_MOVIMIENTO = DateTime.Today, FECHA_VALOR = DateTime.Today, IMPORTE = 10m, COD_EMPRESA = Globals.Empresa_Activa }.Insert());
+                return producto;
+            };
+            EmpresaConexionBancariaProducto desenlazada = cuenta(), otra = cuenta();
+            desenlazada.ENLAZADO = false;
+            Assert.Equal(1, desenlazada.Update());
+            Func<EmpresaConexionBancariaProducto, bool> conMovimiento = p => new ConsultaBancoMovimiento().Existe(new ConsultaEmpresaConexionBancaria().CargarFicha(Globals.Empresa_Activa, p.COD_EMPRESA_CONEXION_BANCARIA).SERVICIO, "ES0003", "T1");
+            Assert.False(conMovimiento(desenlazada));
+            Assert.True(conMovimiento(otra));
+        }
+
+        [Fact]
         public void Conductor_SeHaceSeReabreYSeCambiaEnSuFicha()
         {
             // tNuevo on the drivers' grid opens Frm_Conductor: its labels carry their keys, code and name stand at the top, BtAceptar inserts a driver (listed with type 1) and closes;
