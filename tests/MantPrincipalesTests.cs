@@ -440,6 +440,15 @@ namespace Tests
         }
 
         [Fact]
+        public void Alarmas_ConSoloLaFechaDesdeDelFiltro()
+        {
+            // Frm_Alarmas_Caducidades with only the filter's start date (the end left unset, DateTime.MinValue): an ITV that expires after it is listed
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "ITV-DESDE", TIPO = "P", ESTADO = "A", FECHA_FINAL_ITV = DateTime.Today.AddDays(10) };
+            Assert.Equal(1, vehiculo.Insert());
+            Assert.NotNull(Fila(new AlarmasVehiculo().CargarAlarmasITV(DateTime.Today, DateTime.MinValue), "COD_VEHICULO", vehiculo.COD_VEHICULO));
+        }
+
+        [Fact]
         public void Conductor_SeHaceSeReabreYSeCambiaEnSuFicha()
         {
             // tNuevo on the drivers' grid opens Frm_Conductor: its labels carry their keys, code and name stand at the top, BtAceptar inserts a driver (listed with type 1) and closes;
