@@ -685,11 +685,8 @@ namespace Tests
                 new Capa_Negocio.Administracion.SentenciasSql().EjecutarActualizacionesBD();
                 Assert.False(new Capa_Negocio.Administracion.ConsultaControlSentenciasSql().Existe(Entorno.ID_COMPANY));
             }
-            finally
-            {
-                Globals.ServerID = servidor;
-                Autorizacion("DELETE FROM SENTENCIAS_SQL WHERE SENTENCIA = @P0; DELETE FROM CONTROL_SENTENCIAS_SQL WHERE ID_SERVIDOR = @ID", "UPDATE TABLA_QUE_NO_EXISTE SET CAMPO = 1");
-            }
+            finally { Globals.ServerID = servidor; }
+            Autorizacion("DELETE FROM SENTENCIAS_SQL WHERE SENTENCIA = @P0", "UPDATE TABLA_QUE_NO_EXISTE SET CAMPO = 1");
         }
 
         [Fact]
