@@ -218,6 +218,28 @@ namespace Tests
         }
 
         [Fact]
+        public void Calendario_ImportarALaRutaUnAnoMasQueLosQueYaTiene()
+        {
+            // Frm_Calendario's import to routes: a route with calendars for 2030 and 2031 gets the 2032 one too, under a code of its own
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA DE TRES CALENDARIOS", COD_CLIENTE = Entorno.Cliente(), FECHA_INICIO = Dia, FECHA_FIN = DateTime.Today.AddYears(1), HORA_SALIDA = Dia.AddHours(7), HORA_LLEGADA = Dia.AddHours(8), LUNES = true };
+            Assert.Equal(1, ruta.Insert());
+            Assert.Equal(1, new ServRutaFestivo { COD_FESTIVO = 1, COD_SERV_RUTA = ruta.COD_SERV_RUTA, ANY_CALENDARIO = "2030" }.Insert());
+            Assert.Equal(1, new ServRutaFestivo { COD_FESTIVO = 2, COD_SERV_RUTA = ruta.COD_SERV_RUTA, ANY_CALENDARIO = "2031" }.Insert());
+            var festivos = Enumerable.Repeat("L".PadRight(31, 'L'), 12).ToList();
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Comunes.Frm_Calendario_ImportarCalendarioALasRutas(festivos, "2032")))
+            {
+                var rutas = (DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "GridServicios").DataSource;
+                rutas.Select("COD_SERV_RUTA = " + ruta.COD_SERV_RUTA).Single()["SELECCIONADO"] = 1;
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAceptar")),
+                    m => m.DialogResult = System.Windows.Forms.DialogResult.Yes);
+            }
+            var consulta = new ConsultaServRutaFestivo();
+            Assert.True(consulta.Existe(ruta.COD_SERV_RUTA, 2030));
+            Assert.True(consulta.Existe(ruta.COD_SERV_RUTA, 2031));
+            Assert.True(consulta.Existe(ruta.COD_SERV_RUTA, 2032));
+        }
+
+        [Fact]
         public void LineaRegular() => Entorno.Mantenimiento(new ServRutaLineaRegular { COD_SERV_RUTA_LINEA_REGULAR = new ConsultaServRutaLineaRegular().RecuperaId() + 1, DESCRIPCION = "SORIA - MADRID", ID_LINEA = "VAC-100" },
             "COD_SERV_RUTA_LINEA_REGULAR", () => new ConsultaServRutaLineaRegular().CargarGrid(), "VAC", "VAC100", k => new ConsultaServRutaLineaRegular().CargarFicha((int)k));
 
