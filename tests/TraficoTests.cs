@@ -33,6 +33,18 @@ namespace Tests
         }
 
         [Fact]
+        public void Discrecional_VistaPorDiasConLosPresupuestos()
+        {
+            // Frm_Discrecional_VistaPorDias with ChkPresupuestos: the day's services and quoted trips, by departure
+            var consulta = new ConsultaServicioDiscrecional();
+            var servicio = new ServicioDiscrecional { COD_SERV_DISCRE = consulta.RecuperaId() + 1, SERIE_FACT = "A", DESCRIPCION = "TRASLADO AEROPUERTO", FECHA_SALIDA = Dia, HORA_SALIDA = Dia.AddHours(9), FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia.AddHours(11), NUM_PLAZAS = 20, COD_CLIENTE = Entorno.Cliente() };
+            Assert.Equal(1, servicio.Insert());
+            DataTable dia = consulta.ConsultaServiciosPorDia(null, Dia, Dia.AddHours(23), true);
+            Assert.Contains(dia.Rows.Cast<DataRow>(), r => (string)r["TIPO_SERVICIO"] == "S" && Convert.ToInt32(r["COD_SERV_DISCRE"]) == servicio.COD_SERV_DISCRE);
+            Assert.Equal(1, servicio.Delete());
+        }
+
+        [Fact]
         public void RutaYServicioRegular_AltaListadoYBaja()
         {
             // Frm_Rutas saves a ServicioRuta (Frm_RutasGrid lists it); Frm_ServReiteracion_Grid lists and deletes its day services
