@@ -87,6 +87,26 @@ namespace Tests
         }
 
         [Fact]
+        public void Expediente_AnticiposDeVariosServiciosEnElPendiente()
+        {
+            // Frm_Discrecional_Anticipo's export: a case file's pending amount is its total less the advances of all its services
+            var forma = new FormaCobro { COD_FORMA_COBRO = new ConsultaFormaCobro().RecuperaId() + 1, DESCRIPCION = "EFECTIVO" };
+            Assert.Equal(1, forma.Insert());
+            var expediente = new ServicioDiscrecionalExpediente { NUM_EXPEDIENTE = "EXP-ANTICIPOS", DESCRIPCION = "VIAJE DE ESTUDIOS", COD_CLIENTE = Entorno.Cliente() };
+            Assert.Equal(1, expediente.Insert());
+            Assert.Equal(1, new ServicioDiscrecionalExpedienteTotales { COD_EXPEDIENTE = expediente.COD_EXPEDIENTE, TOTAL = 1000m }.Insert());
+            foreach (decimal anticipo in new[] { 300m, 200m })
+            {
+                var servicio = new ServicioDiscrecional { COD_EXPEDIENTE = expediente.COD_EXPEDIENTE, DESCRIPCION = "TRAYECTO", COD_CLIENTE = expediente.COD_CLIENTE, FECHA_SALIDA = Dia, HORA_SALIDA = Dia, FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia };
+                Assert.Equal(1, servicio.Insert());
+                Assert.Equal(1, new ServicioDiscrecionalCobro { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, COD_FORMA_COBRO = forma.COD_FORMA_COBRO, FECHA = Dia, IMPORTE = anticipo, COD_EMPRESA = Globals.Empresa_Activa }.Insert());
+            }
+            var filas = new ConsultaServicioDiscrecionalCobro().ExportarDiscrecionalesNoFacturados_Anticipo(new Dictionary<string, object>()).Select("CODIGO = 'EXP-ANTICIPOS'");
+            Assert.Equal(2, filas.Length);
+            Assert.All(filas, f => Assert.Equal(500m, Convert.ToDecimal(f["IMPORTE_PENDIENTE"])));
+        }
+
+        [Fact]
         public void Dietario_CreaLosServiciosDeLasRutasDelDia()
         {
             // Frm_Dietario_Grid: each day's services are created from the routes that run that weekday (STORED_DIETARIO_SERV_REITERACION), once
