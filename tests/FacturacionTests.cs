@@ -482,6 +482,20 @@ namespace Tests
         }
 
         [Fact]
+        public void PendientesDeCobro_CadaSerieConSusCobrosAunqueCompartanCodigo()
+        {
+            // Frm_FacturaCobro_Grid's tPendienteDeCobro (Impresion.DocmentoFacturasPendientesDeCobro) asks with no series: series A and B number apart, so one code can be in both
+            string codFactura = NuevaFactura(new DateTime(2029, 5, 3), 300m);
+            Entorno.Sql("INSERT INTO FACTURA_CABECERA (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, FECHA, FECHA_VCTO, COD_CLIENTE, CLI_NOMBRE, PAGADO) SELECT ID_COMPANY, COD_FACTURA, COD_EMPRESA, 'B', FECHA, FECHA_VCTO, COD_CLIENTE, CLI_NOMBRE, PAGADO FROM FACTURA_CABECERA WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@P0 AND SERIE='A';"
+                + "INSERT INTO FACTURA_CABECERA_TOTALES (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, TOTAL_BASE, TOTAL_IVA, TOTAL_IMPORTE, TOTAL) VALUES (@ID_COMPANY, @P0, @P1, 'B', 200, 0, 200, 200);", codFactura, Globals.Empresa_Activa);
+            foreach (var serie in new[] { "A", "B" })
+                Assert.Equal(1, new FacturaCabeceraCobro { COD_FACTURA = codFactura, COD_EMPRESA = Globals.Empresa_Activa, SERIE = serie, COD_FORMA_COBRO = 1, FECHA = new DateTime(2029, 5, 4), IMPORTE = serie == "A" ? 100m : 50m }.Insert());
+            var filtros = new Dictionary<string, object> { { "FECHA_INI", new DateTime(2029, 5, 1) }, { "FECHA_FIN", new DateTime(2029, 5, 31) }, { "COD_CLIENTE", Entorno.Cliente() }, { "COD_EMPRESA", Globals.Empresa_Activa } };
+            var filas = new ConsultaFacturaCabeceraCobro().GestionCobros_FechaFactura(filtros).Rows.Cast<DataRow>().Where(r => (string)r["COD_FACTURA"] == codFactura).ToList();
+            Assert.Equal(new[] { 150m, 200m }, filas.Select(r => Convert.ToDecimal(r["PENDIENTE"])).OrderBy(c => c));
+        }
+
+        [Fact]
         public void SubirFacturas_LasNoPublicadasDesdeLaFechaSinTicketBai()
         {
             // Procesos.SubirFacturas: the invoices from the start date not yet published (FACTURA_EN_OV) nor under TicketBAI; once uploaded it marks them published
