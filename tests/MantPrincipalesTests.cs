@@ -598,6 +598,25 @@ namespace Tests
         }
 
         [Fact]
+        public void EmpresaPrevision_ElGraficoRealSumaLoMismoQueElMes()
+        {
+            // Frm_Empresa's tPrevision: Frm_EmpresaPrevision shows what series A invoiced each month in its boxes (TxtImporteRealN) and as the chart's real series
+            string codFactura = "0012033-01-" + new Random().Next(10000, 99999);
+            Entorno.Sql("INSERT INTO FACTURA_CABECERA (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, FECHA, CLI_NOMBRE, PAGADO) VALUES (@ID_COMPANY, @P0, @P1, 'A', @P2, 'CLIENTE', 'N');"
+                + "INSERT INTO FACTURA_CABECERA_TOTALES (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, TOTAL_BASE, TOTAL_IVA, TOTAL_IMPORTE, TOTAL) VALUES (@ID_COMPANY, @P0, @P1, 'A', 100, 21, 100, 121);", codFactura, Globals.Empresa_Activa, new DateTime(2033, 3, 10));
+            try
+            {
+                using (var frm = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Empresa.Frm_EmpresaPrevision(Globals.Empresa_Activa, 2033)))
+                {
+                    Assert.Equal(100m, Convert.ToDecimal(Pantallas.Campo<Control>(frm, "TxtImporteReal3").Text));
+                    var real = Pantallas.Campo<DevExpress.XtraCharts.ChartControl>(frm, "grafico").Series[0].Points.Single(p => p.Argument == "3");
+                    Assert.Equal(100d, real.Values[0]);
+                }
+            }
+            finally { Entorno.Sql("DELETE FROM FACTURA_CABECERA_TOTALES WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@P0; DELETE FROM FACTURA_CABECERA WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@P0", codFactura); }
+        }
+
+        [Fact]
         public void Cliente_SinGrupoNoSeGuardaYConGrupoSeLista()
         {
             // Frm_Cliente_Grid's tNuevo: Frm_Cliente asks for the group, as the clients' list joins CLIENTE_GRUPO; with it the client is saved and listed
