@@ -366,6 +366,23 @@ namespace Tests
         }
 
         [Fact]
+        public void RegistroHorario_VerificarUnaJornadaConservaSusHorasTotales()
+        {
+            // Frm_Conductor_Jornadas' ChkVerificado saves the day again (ConductorJornada.Update): its total and split time keep their hours
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR VERIFICADO", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var dia = new DateTime(2026, 3, 2);
+            var jornada = new ConductorJornada { COD_CONDUCTOR = conductor.COD_CONDUCTOR, FECHA_JORNADA = dia, TURNO_1_INI = dia.AddHours(8), TURNO_1_FIN = dia.AddHours(17), TIEMPO_JORNADA = new DateTime(1900, 1, 1, 8, 30, 0), TIEMPO_PARTICION = new DateTime(1900, 1, 1, 0, 30, 0) };
+            Assert.Equal(1, jornada.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_Conductor_Jornadas(conductor.COD_CONDUCTOR, dia, jornada.ID_JORNADA)))
+                Pantallas.Campo<DevExpress.XtraEditors.CheckEdit>(f, "ChkVerificado").Checked = true;
+            ConductorJornada guardada = new ConsultaConductorJornada().CargarFicha(conductor.COD_CONDUCTOR, jornada.ID_JORNADA);
+            Assert.True(guardada.VERIFICADO);
+            Assert.Equal(new TimeSpan(8, 30, 0), guardada.TIEMPO_JORNADA.TimeOfDay);
+            Assert.Equal(new TimeSpan(0, 30, 0), guardada.TIEMPO_PARTICION.TimeOfDay);
+        }
+
+        [Fact]
         public void Documentacion_DeClientesYAsistentes()
         {
             // BtClienteDocumento, BtAsistentesDocumento: Frm_Documento saves the document numbered per client / per attendee; each document manager lists it with its owner's name and category
