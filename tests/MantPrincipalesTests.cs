@@ -201,27 +201,29 @@ namespace Tests
         public void Cliente_ImportarUnCalendarioGlobalNoBorraElDeOtroCliente()
         {
             // Frm_Calendario_ImportarCalendariosGlobales on a client's calendar: ClienteFestivo.Delete takes its old calendar; another client's of the same code stays
-            int otro = Entorno.Cliente();
             var consulta = new ConsultaCliente();
-            var cliente = new Cliente { COD_CLIENTE = consulta.RecuperaId() + 1, NOMBRE = "IMPORTA CALENDARIO", COD_CLIENTE_GRUPO = consulta.CargarFicha(otro).COD_CLIENTE_GRUPO };
-            Assert.Equal(1, cliente.Insert());
-            var festivos = new ConsultaClienteFestivo();
-            int codigo = festivos.RecuperaId(otro) + 1;
+            int grupo = consulta.CargarFicha(Entorno.Cliente()).COD_CLIENTE_GRUPO;
+            var clientes = new int[2];
+            for (int i = 0; i < clientes.Length; i++)
+            {
+                clientes[i] = consulta.RecuperaId() + 1;
+                Assert.Equal(1, new Cliente { COD_CLIENTE = clientes[i], NOMBRE = "CALENDARIO " + i, COD_CLIENTE_GRUPO = grupo }.Insert());
+                Assert.Equal(1, new ClienteFestivo { COD_FESTIVO = 1, COD_CLIENTE = clientes[i], ANY_CALENDARIO = "2033", MES1 = new string('N', 31) }.Insert());
+            }
             var calendario = new Calendario { COD_CALENDARIO = new ConsultaCalendario().RecuperaId() + 1, DESCRIPCION = "LOCAL" };
             Assert.Equal(1, calendario.Insert());
             string enero = new string('N', 31).Remove(5, 1).Insert(5, "F");
             Assert.Equal(1, new CalendarioEjercicio { COD_CALENDARIO = calendario.COD_CALENDARIO, EJERCICIO = 2033, MES1 = enero }.Insert());
-            Assert.Equal(1, new ClienteFestivo { COD_FESTIVO = codigo, COD_CLIENTE = cliente.COD_CLIENTE, ANY_CALENDARIO = "2033", MES1 = new string('N', 31) }.Insert());
-            Assert.Equal(1, new ClienteFestivo { COD_FESTIVO = codigo, COD_CLIENTE = otro, ANY_CALENDARIO = "2033", MES1 = new string('N', 31) }.Insert());
 
-            using (var f = Pantallas.Abrir(new Capa_Presentacion.Comunes.Frm_Calendario_ImportarCalendariosGlobales("CLIENTE_FESTIVO", codigo, cliente.COD_CLIENTE, 2033)))
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Comunes.Frm_Calendario_ImportarCalendariosGlobales("CLIENTE_FESTIVO", 1, clientes[0], 2033)))
             {
                 var vista = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvCalendarios");
                 vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(h => System.Convert.ToInt32(vista.GetRowCellValue(h, "COD_CALENDARIO")) == calendario.COD_CALENDARIO);
                 Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtAceptar"));
             }
-            Assert.Equal(enero, festivos.CargarFicha(cliente.COD_CLIENTE, festivos.RecuperaId(cliente.COD_CLIENTE), "2033").MES1);
-            Assert.Equal(1, festivos.ConsultaFicha(otro, codigo, "2033").Rows.Count);
+            var festivos = new ConsultaClienteFestivo();
+            Assert.Equal(enero, festivos.CargarFicha(clientes[0], 1, "2033").MES1);
+            Assert.Equal(1, festivos.ConsultaFicha(clientes[1], 1, "2033").Rows.Count);
         }
 
         [Fact]
