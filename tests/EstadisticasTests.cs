@@ -55,6 +55,26 @@ namespace Tests
             }
         }
 
+        /// <summary>BtEstadisticasServicios → importe por conductor: the chart gives each driver of a two-driver service half its amount, as the grid does.</summary>
+        [Fact]
+        public void ImportePorConductor_ElGraficoRepartePorMitadElServicioDeDosConductores()
+        {
+            var fecha = new DateTime(2029, 6, 6);
+            var conductores = new[] { "CONDUCTOR IMPORTE 1", "CONDUCTOR IMPORTE 2" }.Select(nombre =>
+            {
+                var c = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = nombre, TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+                Assert.Equal(1, c.Insert());
+                return c.COD_CONDUCTOR;
+            }).ToList();
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "IMPORTE", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = conductores[0], COD_CONDUCTOR_2 = conductores[1], ESTADO = "C", FECHA_SALIDA = fecha, HORA_SALIDA = fecha, FECHA_LLEGADA = fecha, HORA_LLEGADA = fecha };
+            Assert.Equal(1, servicio.Insert());
+            Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, CONCEPTO = "TRASLADO", IMPORTE = 300m }.Insert());
+
+            DataTable grafico = new Estadisticas().ServiciosImportePorConductor_Grafico(2029);
+            foreach (int cod in conductores)
+                Assert.Equal(150m, Convert.ToDecimal(grafico.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["COD_CONDUCTOR"]) == cod)["VALOR"]));
+        }
+
         [Fact]
         public void Dietas_ImportePorConductorYMes()
         {
