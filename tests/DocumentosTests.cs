@@ -179,6 +179,31 @@ namespace Tests
             }
         }
 
+        /// <summary>A document in LOCAL storage opened a second time (a vehicle's photo, a payslip, tGuardarFichero): the copy in the print folder is replaced.</summary>
+        [Fact]
+        public void Documento_EnAlmacenamientoLocalDescargadoDosVeces()
+        {
+            string contenedor = Path.Combine(Path.GetTempPath(), "contenedor" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            string fichero = Path.Combine(Path.GetTempPath(), "documento" + Guid.NewGuid().ToString("N") + ".txt");
+            string guid = Guid.NewGuid().ToString();
+            Directory.CreateDirectory(contenedor);
+            Directory.CreateDirectory(Globals.TEMP_PATH_IMPRESIONES);
+            File.WriteAllText(fichero, "DOCUMENTO LOCAL");
+            try
+            {
+                Almacenamiento("LOCAL", Crypt.Encrypt(contenedor, Globals.CryptPass));
+                Assert.True(GestionArchivos.Upload(fichero, "COM_", guid));
+                GestionArchivos.Download("COM_", guid, "local.txt");
+                GestionArchivos.Download("COM_", guid, "local.txt");
+                Assert.Equal("DOCUMENTO LOCAL", File.ReadAllText(Globals.TEMP_PATH_IMPRESIONES + "local.txt"));
+            }
+            finally
+            {
+                Almacenamiento("LOCAL", "");
+                Directory.Delete(contenedor, true);
+            }
+        }
+
         [Fact]
         public void Documento_ElCodigoDeCategoriaNoTomaTextoPegado()
         {
