@@ -123,10 +123,10 @@ namespace Capa_Negocio
 			ListaParamsProc lstParametros = new ListaParamsProc();
 			ConsultaOtrosConceptosFactura ConsultaData = new ConsultaOtrosConceptosFactura();
 			ConsultaData.TRANS = this.TRANS;
-			// The new code is the highest code of the active series plus one, e.g. 41 gives 42.
+			// The new code is the highest code of this charge's series plus one, e.g. 41 gives 42.
 			// Any code set before the call is replaced. The lookup shares this object's
 			// transaction, so rows that transaction has already inserted are counted.
-			this.COD_OTROS_CONCEPTOS = ConsultaData.RecuperaId(Globals.SerieFact_Activa) + 1;
+			this.COD_OTROS_CONCEPTOS = ConsultaData.RecuperaId(this.SERIE_FACT) + 1;
 			strQuery = "INSERT INTO OTROS_CONCEPTOS_FACTURA(" +
 				"ID_COMPANY, COD_OTROS_CONCEPTOS, SERIE_FACT, FECHA, COD_CLIENTE, " +
 				"DESCRIPCION, COD_FORMA_PAGO, " +
