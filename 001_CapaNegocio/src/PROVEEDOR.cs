@@ -276,7 +276,7 @@ namespace Capa_Negocio
             listaparams.Add("VISIBLE_EN_TOUCH", SqlDbType.Bit, VISIBLE_EN_TOUCH);
             listaparams.Add("CUENTA_CONTABLE", SqlDbType.VarChar, CUENTA_CONTABLE);
 
-            // Passing TRANS ties this insert to the caller's transaction, unlike Update and Delete
+            // Passing TRANS ties this insert to the caller's transaction, unlike Delete
             // below.
             rs = InterfaceSQL.EjecutarComandoSQL(sql, listaparams, TRANS);
 
@@ -334,7 +334,7 @@ namespace Capa_Negocio
             listaparams.Add("VISIBLE_EN_TOUCH", SqlDbType.Bit, VISIBLE_EN_TOUCH);
             listaparams.Add("CUENTA_CONTABLE", SqlDbType.VarChar, CUENTA_CONTABLE);
 
-            rs = InterfaceSQL.EjecutarComandoSQL(sql, listaparams);
+            rs = InterfaceSQL.EjecutarComandoSQL(sql, listaparams, TRANS);
 
             return rs;
         }
@@ -524,15 +524,24 @@ namespace Capa_Negocio
             // change is not kept when the procedure reports failure.
             SqlTransaction Trans = InterfaceSQL.AbrirTransaccion();
 
-            // Runs on Globals.sqlConn, the connection shared by the program, together with the
-            // transaction just opened.
-            List<SqlParameter> par = InterfaceSQL.LlamarStoredProcedure("STORED_CAMBIO_CODIGO_PROVEEDOR", listaparams, Globals.sqlConn, Trans);
+            bool proceso_correcto;
+            try
+            {
+                // Runs on Globals.sqlConn, the connection shared by the program, together with the
+                // transaction just opened.
+                List<SqlParameter> par = InterfaceSQL.LlamarStoredProcedure("STORED_CAMBIO_CODIGO_PROVEEDOR", listaparams, Globals.sqlConn, Trans);
 
-            // Reads the flag by position, relying on the output parameter being the last entry in
-            // the returned list. Adding parameters after it would make this read a different
-            // value.
-            SqlParameter par1 = par[par.Count - 1];
-            bool proceso_correcto = Convert.ToBoolean(par1.Value);
+                // Reads the flag by position, relying on the output parameter being the last entry in
+                // the returned list. Adding parameters after it would make this read a different
+                // value.
+                SqlParameter par1 = par[par.Count - 1];
+                proceso_correcto = Convert.ToBoolean(par1.Value);
+            }
+            catch
+            {
+                InterfaceSQL.RollbackTransaccion(Trans);
+                throw;
+            }
 
             // Commit happens only on an explicit true from the procedure. A false flag rolls back
             // everything the procedure did.
