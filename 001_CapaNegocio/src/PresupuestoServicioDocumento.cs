@@ -154,7 +154,7 @@ namespace Capa_Negocio
             lparam.Add("CLAVES", SqlDbType.VarChar, CLAVES);
             lparam.Add("ID_GUID", SqlDbType.VarChar, ID_GUID);
 
-            Resultado = InterfaceSQL.EjecutarComandoSQL(QueryString, lparam);
+            Resultado = InterfaceSQL.EjecutarComandoSQL(QueryString, lparam, TRANS);
             return Resultado;
         }
         public int Delete()
@@ -169,7 +169,7 @@ namespace Capa_Negocio
             lparam.Add("COD_SERVICIO", SqlDbType.Int, COD_SERVICIO);
             lparam.Add("COD_DOCUMENTO", SqlDbType.Int, COD_DOCUMENTO);
 
-            Resultado = InterfaceSQL.EjecutarComandoSQL(QueryString, lparam);
+            Resultado = InterfaceSQL.EjecutarComandoSQL(QueryString, lparam, TRANS);
             return Resultado;
         }
         public void LlenaDatos(DataRow dr)
