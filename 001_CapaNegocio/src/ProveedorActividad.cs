@@ -291,7 +291,7 @@ namespace Capa_Negocio
             lParms.Add("COD_USUARIO_ULTIMA_MODIFICACION", SqlDbType.Int, Globals.LoggedUserID);
             lParms.Add("FECHA_ULTIMA_MODIFICACION", SqlDbType.DateTime, DateTime.Now);
 
-            return InterfaceSQL.EjecutarComandoSQL(strComandoSql, lParms);
+            return InterfaceSQL.EjecutarComandoSQL(strComandoSql, lParms, TRANS);
         }
 
         #endregion Metodos
