@@ -139,7 +139,7 @@ namespace Capa_Negocio
             sConsulta = "DELETE FROM PROVEEDOR_ACTIVIDAD_USUARIO WHERE ID_COMPANY=@ID_COMPANY" +
                 " AND COD_PROVEEDOR=@COD_PROVEEDOR AND COD_ACTIVIDAD=@COD_ACTIVIDAD;";
 
-            iRetorno = InterfaceSQL.EjecutarComandoSQL(sConsulta, oListaParams);
+            iRetorno = InterfaceSQL.EjecutarComandoSQL(sConsulta, oListaParams, TRANS);
             return iRetorno;
         }
 
