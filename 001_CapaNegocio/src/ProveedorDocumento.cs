@@ -165,7 +165,7 @@ namespace Capa_Negocio
             lParms.Add("NOTAS", SqlDbType.VarChar, NOTAS);
             lParms.Add("CLAVES", SqlDbType.VarChar, CLAVES);
             lParms.Add("ID_GUID", SqlDbType.VarChar, ID_GUID);
-            liAfec = InterfaceSQL.EjecutarComandoSQL(lsSQL, lParms);
+            liAfec = InterfaceSQL.EjecutarComandoSQL(lsSQL, lParms, TRANS);
             return liAfec;
         }
 
@@ -183,7 +183,7 @@ namespace Capa_Negocio
             lParms.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             lParms.Add("COD_PROVEEDOR", SqlDbType.Int, COD_PROVEEDOR);
             lParms.Add("COD_DOCUMENTO", SqlDbType.Int, COD_DOCUMENTO);
-            liAfec = InterfaceSQL.EjecutarComandoSQL(lsSQL, lParms);
+            liAfec = InterfaceSQL.EjecutarComandoSQL(lsSQL, lParms, TRANS);
             return liAfec;
         }
 
