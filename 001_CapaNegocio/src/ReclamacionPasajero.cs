@@ -370,9 +370,9 @@ namespace Capa_Negocio
             // Going the other way, LlenaDatos leaves a NULL date at MinValue, so a date survives a
             // save and reload unchanged.
             if (FECHA_HORA == DateTime.MinValue)
-                ListaParametros.Add("FECHA_HORA", SqlDbType.Date, System.DBNull.Value);
+                ListaParametros.Add("FECHA_HORA", SqlDbType.DateTime2, System.DBNull.Value);
             else
-                ListaParametros.Add("FECHA_HORA", SqlDbType.Date, this.FECHA_HORA);
+                ListaParametros.Add("FECHA_HORA", SqlDbType.DateTime2, this.FECHA_HORA);
 
             ListaParametros.Add("COD_MOTIVO", SqlDbType.NVarChar, this.COD_MOTIVO);
             ListaParametros.Add("LUGAR_HECHOS", SqlDbType.NVarChar, this.LUGAR_HECHOS);
@@ -460,9 +460,9 @@ namespace Capa_Negocio
             ListaParametros.Add("CODIGO_POSTAL", SqlDbType.NVarChar, this.CODIGO_POSTAL);
 
             if (FECHA_HORA == DateTime.MinValue)
-                ListaParametros.Add("FECHA_HORA", SqlDbType.Date, System.DBNull.Value);
+                ListaParametros.Add("FECHA_HORA", SqlDbType.DateTime2, System.DBNull.Value);
             else
-                ListaParametros.Add("FECHA_HORA", SqlDbType.Date, this.FECHA_HORA);
+                ListaParametros.Add("FECHA_HORA", SqlDbType.DateTime2, this.FECHA_HORA);
 
             ListaParametros.Add("COD_MOTIVO", SqlDbType.NVarChar, this.COD_MOTIVO);
             ListaParametros.Add("LUGAR_HECHOS", SqlDbType.NVarChar, this.LUGAR_HECHOS);
