@@ -131,7 +131,7 @@ namespace Capa_Negocio
             sSQL = "SELECT MAX(COD_ACTIVIDAD) AS MAX_REG FROM SERV_RUTA_ACTIVIDAD WHERE ID_COMPANY=@ID_COMPANY AND COD_SERV_RUTA=@COD_SERV_RUTA";
             try
             {
-                dtDatos = InterfaceSQL.EjecutarConsultaSQL(sSQL, prms);
+                dtDatos = InterfaceSQL.EjecutarConsultaSQL(sSQL, prms, TRANS);
             }
             catch (Exception ex)
             {
@@ -588,7 +588,7 @@ namespace Capa_Negocio
             prms.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             prms.Add("COD_SERV_RUTA", SqlDbType.Int, COD_SERV_RUTA);
             prms.Add("COD_ACTIVIDAD", SqlDbType.Int, COD_ACTIVIDAD);
-            iRetVal = InterfaceSQL.EjecutarComandoSQL(sSQL, prms);
+            iRetVal = InterfaceSQL.EjecutarComandoSQL(sSQL, prms, TRANS);
             return iRetVal;
         }
 
