@@ -179,7 +179,7 @@ namespace Capa_Negocio
 			lp.Add("COD_USUARIO_CREACION",           SqlDbType.Int,      Globals.LoggedUserID);
 			lp.Add("FECHA_CREACION",                 SqlDbType.DateTime, DateTime.Now);
  
-            iRowsAffected = InterfaceSQL.EjecutarComandoSQL(document_name, lp);
+            iRowsAffected = InterfaceSQL.EjecutarComandoSQL(document_name, lp, TRANS);
 
 			return iRowsAffected;
 		}
