@@ -210,7 +210,7 @@ namespace Capa_Negocio
             lstParams.Add("COD_ACTIVIDAD", SqlDbType.Int, COD_ACTIVIDAD);
 
             // Ejecutamos la consulta
-            iResult = InterfaceSQL.EjecutarComandoSQL(sSQL, lstParams);
+            iResult = InterfaceSQL.EjecutarComandoSQL(sSQL, lstParams, TRANS);
 
             return iResult;
         }
