@@ -376,7 +376,10 @@ namespace Capa_Negocio
 			else
 				lParams.Add("COD_ASISTENTE", SqlDbType.Int, DBNull.Value);
 			lParams.Add("ESTADO", SqlDbType.VarChar, ESTADO);
-			lParams.Add("COD_FACTURA", SqlDbType.VarChar, COD_FACTURA);
+			if (!String.IsNullOrEmpty(COD_FACTURA))
+				lParams.Add("COD_FACTURA", SqlDbType.VarChar, COD_FACTURA);
+			else
+				lParams.Add("COD_FACTURA", SqlDbType.VarChar, DBNull.Value);
 			lParams.Add("VISIBLE_PARA_CONDUCTOR", SqlDbType.Bit, VISIBLE_PARA_CONDUCTOR);
 			lParams.Add("APP_ASISTENTES_SERVICIO_CERRADO", SqlDbType.Bit, APP_ASISTENTES_SERVICIO_CERRADO);
 			lParams.Add("IMPORTE_CONDUCTOR", SqlDbType.Money, IMPORTE_CONDUCTOR);
@@ -490,6 +493,9 @@ namespace Capa_Negocio
 			if (dr.Table.Columns.IndexOf("COD_ASISTENTE") != -1)
 				if (dr["COD_ASISTENTE"].ToString().Length > 0)
 					COD_ASISTENTE = Convert.ToInt32(dr["COD_ASISTENTE"]);
+			if (dr.Table.Columns.IndexOf("ESTADO") != -1)
+				if (dr["ESTADO"].ToString().Length > 0)
+					ESTADO = Convert.ToString(dr["ESTADO"]);
 			if (dr.Table.Columns.IndexOf("VISIBLE_PARA_CONDUCTOR") != -1)
 				if (dr["VISIBLE_PARA_CONDUCTOR"].ToString().Length > 0)
 					VISIBLE_PARA_CONDUCTOR = Convert.ToBoolean(dr["VISIBLE_PARA_CONDUCTOR"]);
