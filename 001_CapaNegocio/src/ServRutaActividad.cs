@@ -212,7 +212,7 @@ namespace Capa_Negocio
             lstParams.Add("COD_USUARIO_CREACION", SqlDbType.Int, Globals.LoggedUserID);
             lstParams.Add("FECHA_CREACION", SqlDbType.DateTime, DateTime.Now);
 
-            iResultado = InterfaceSQL.EjecutarComandoSQL(sSQL, lstParams);
+            iResultado = InterfaceSQL.EjecutarComandoSQL(sSQL, lstParams, TRANS);
 			return iResultado;
 		}
 		
