@@ -135,7 +135,7 @@ WHERE
             oListaParamsProc.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             oListaParamsProc.Add("COD_SERV_RUTA", SqlDbType.Int, COD_SERV_RUTA);
             oListaParamsProc.Add("COD_SERV_RUTA_RECORRIDO", SqlDbType.Int, COD_SERV_RUTA_RECORRIDO);
-            if(FECHA_HORA==DateTime.MinValue) oListaParamsProc.Add("FECHA_HORA", SqlDbType.Date, DBNull.Value); else oListaParamsProc.Add("FECHA_HORA", SqlDbType.Date, FECHA_HORA);
+            if(FECHA_HORA==DateTime.MinValue) oListaParamsProc.Add("FECHA_HORA", SqlDbType.DateTime, DBNull.Value); else oListaParamsProc.Add("FECHA_HORA", SqlDbType.DateTime, FECHA_HORA);
             oListaParamsProc.Add("LAT", SqlDbType.VarChar, LAT);
             oListaParamsProc.Add("LONG", SqlDbType.VarChar, LONG);
 
