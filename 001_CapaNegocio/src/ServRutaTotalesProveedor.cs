@@ -130,8 +130,6 @@ namespace Capa_Negocio
         // Carga los datos en las variables de la clase
         public void LlenaDatos(DataRow dr)
         {
-            this.COD_SERV_RUTA = Convert.ToInt32(dr["COD_SERV_RUTA"]);
-
             if (dr.Table.Columns.IndexOf("COD_SERV_RUTA") != -1)
                 if (dr["COD_SERV_RUTA"].ToString().Length > 0)
                     this.COD_SERV_RUTA = Convert.ToInt32(dr["COD_SERV_RUTA"]);
