@@ -66,10 +66,10 @@ namespace Capa_Negocio
 			int iAfectados;
 			ListaParamsProc lst = new ListaParamsProc();
 
-            // Rows are matched by company and route only, so every row of that route takes the new
-            // COD_VEHICULO.
+            // Rows are matched by company, route and vehicle, so only that pair is updated.
             sSql = "UPDATE SERV_RUTA_VEHICULO_PERMITIDO SET COD_SERV_RUTA=@COD_SERV_RUTA, " +
-                   "COD_VEHICULO=@COD_VEHICULO WHERE ID_COMPANY = @ID_COMPANY AND COD_SERV_RUTA=@COD_SERV_RUTA;";
+                   "COD_VEHICULO=@COD_VEHICULO WHERE ID_COMPANY = @ID_COMPANY AND COD_SERV_RUTA=@COD_SERV_RUTA " +
+                   "AND COD_VEHICULO=@COD_VEHICULO;";
 
             lst.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
 			lst.Add("COD_SERV_RUTA", SqlDbType.Int, COD_SERV_RUTA);
