@@ -1643,7 +1643,7 @@ namespace Capa_Negocio
             // Una vez preparado, lanzamos el procedimiento almacenado
             bool ControlTransaccion = false;
             // Records whether the transaction was opened here, so only this method closes it. Note
-            // that the opened transaction is stored in TRANS and stays there after commit or
+            // that the opened transaction is stored in TRANS and is cleared from it after commit or
             // rollback.
             if (TRANS == null)
             {
@@ -1662,7 +1662,10 @@ namespace Capa_Negocio
             if (COD_SERV_DISCRE_NUEVO < 1)
             {
                 if(ControlTransaccion)
+                {
                     InterfaceSQL.RollbackTransaccion(TRANS);
+                    TRANS = null;
+                }
                 return -1;
             }
             else
@@ -1685,7 +1688,10 @@ namespace Capa_Negocio
                     if (result == -1)
                     {
                         if (ControlTransaccion)
+                        {
                             InterfaceSQL.RollbackTransaccion(TRANS);
+                            TRANS = null;
+                        }
                         return -1;
                     }
                     else
@@ -1708,13 +1714,19 @@ namespace Capa_Negocio
                         if (resultado == "S")
                         {
                             if (ControlTransaccion)
+                            {
                                 InterfaceSQL.CommitTransaccion(TRANS);
+                                TRANS = null;
+                            }
                             return COD_SERV_DISCRE_NUEVO;
                         }
                         else
                         {
                             if (ControlTransaccion)
+                            {
                                 InterfaceSQL.RollbackTransaccion(TRANS);
+                                TRANS = null;
+                            }
                             return -1;
                         }
                     }
@@ -1722,7 +1734,10 @@ namespace Capa_Negocio
                 else
                 {
                     if (ControlTransaccion)
+                    {
                         InterfaceSQL.CommitTransaccion(TRANS);
+                        TRANS = null;
+                    }
                     return COD_SERV_DISCRE_NUEVO;
                 }
             }
