@@ -218,13 +218,13 @@ namespace Capa_Negocio
                 "WHERE ID_COMPANY = @ID_COMPANY AND COD_SERV_DISCRE=@COD_SERV_DISCRE AND SERIE_FACT=@SERIE_FACT;";
 
             // Para que mantengan la fecha.
-            this.HORA_SALIDA = new DateTime(this.FECHA_INI.Year, this.FECHA_INI.Month, this.FECHA_INI.Day, this.HORA_SALIDA.Hour, this.HORA_SALIDA.Minute, 0);
-            // This overwrites the object's own HORA_SALIDA and HORA_LLEGADA before they are sent.
+            if (this.HORA_SALIDA != DateTime.MinValue) this.HORA_SALIDA = new DateTime(this.FECHA_INI.Year, this.FECHA_INI.Month, this.FECHA_INI.Day, this.HORA_SALIDA.Hour, this.HORA_SALIDA.Minute, 0);
+            // This overwrites the object's own HORA_SALIDA and HORA_LLEGADA, when set, before they are sent.
             // The date comes from FECHA_INI or FECHA_FIN, only hour and minute are kept, and
             // seconds are set to zero. For example, a departure held as 08:45:30 on any day
             // becomes 08:45:00 on the FECHA_INI day. The caller sees the changed values after the
             // call.
-            this.HORA_LLEGADA = new DateTime(this.FECHA_FIN.Year, this.FECHA_FIN.Month, this.FECHA_FIN.Day, this.HORA_LLEGADA.Hour, this.HORA_LLEGADA.Minute, 0);
+            if (this.HORA_LLEGADA != DateTime.MinValue) this.HORA_LLEGADA = new DateTime(this.FECHA_FIN.Year, this.FECHA_FIN.Month, this.FECHA_FIN.Day, this.HORA_LLEGADA.Hour, this.HORA_LLEGADA.Minute, 0);
 
             ListaParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             ListaParams.Add("COD_SERV_DISCRE", SqlDbType.Int, CodServDiscre);
@@ -235,8 +235,8 @@ namespace Capa_Negocio
             else ListaParams.Add("FECHA_FIN", SqlDbType.Date, FECHA_FIN);
             if (HORA_PRESENTA == DateTime.MinValue) ListaParams.Add("HORA_PRESENTA", SqlDbType.Date, System.DBNull.Value);
             else ListaParams.Add("HORA_PRESENTA", SqlDbType.DateTime, HORA_PRESENTA);
-            // After the rebuild above, HORA_SALIDA equals DateTime.MinValue only when FECHA_INI is
-            // unset and the time is 00:00. So an unset date with a set time is sent as a year-1
+            // After the rebuild above, HORA_SALIDA equals DateTime.MinValue when it was unset, or
+            // when FECHA_INI is unset and the time is 00:00. So an unset date with a set time is sent as a year-1
             // DateTime, not NULL.
             if (HORA_SALIDA == DateTime.MinValue) ListaParams.Add("HORA_SALIDA", SqlDbType.Date, System.DBNull.Value);
             else ListaParams.Add("HORA_SALIDA", SqlDbType.DateTime, HORA_SALIDA);
