@@ -228,10 +228,10 @@ namespace Capa_Negocio
             {
                 lParams.Add("COD_SERV_DISCRE", SqlDbType.Int, CodServDiscre);
                 lParams.Add("SERIE_FACT", SqlDbType.VarChar, SerieFact);
-                // The inner join on category means documents whose COD_CATEGORIA is NULL are not
-                // listed. Insert and Update store NULL for category 0.
+                // The left join on category means documents whose COD_CATEGORIA is NULL are still
+                // listed, with no category. Insert and Update store NULL for category 0.
                 dtResultado = InterfaceSQL.EjecutarConsultaSQL("SELECT SDD.*, DC.COD_CATEGORIA, DC.DESCRIPCION AS CATEGORIA FROM SERV_DISCRE_DOCUMENTO SDD " +
-                    "JOIN DOCUMENTO_CATEGORIA DC ON (SDD.ID_COMPANY=DC.ID_COMPANY AND SDD.COD_CATEGORIA=DC.COD_CATEGORIA) WHERE SDD.ID_COMPANY = @ID_COMPANY AND DC.ID_COMPANY = @ID_COMPANY " +
+                    "LEFT JOIN DOCUMENTO_CATEGORIA DC ON (SDD.ID_COMPANY=DC.ID_COMPANY AND SDD.COD_CATEGORIA=DC.COD_CATEGORIA) WHERE SDD.ID_COMPANY = @ID_COMPANY " +
                     "AND COD_SERV_DISCRE=@COD_SERV_DISCRE AND SERIE_FACT=@SERIE_FACT", lParams);
 
             }
@@ -267,7 +267,7 @@ namespace Capa_Negocio
         }
 
         /// <summary>
-        /// Builds one object per row of ConsultaGrid, so the same category filter applies here.
+        /// Builds one object per row of ConsultaGrid, so the same rows are listed here.
         /// </summary>
         public List<ServicioDiscrecionalDocumento> CargarGrid(int CodServDiscre, string SerieFact)
         {
