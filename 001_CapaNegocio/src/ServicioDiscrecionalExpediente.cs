@@ -229,7 +229,7 @@ namespace Capa_Negocio
                 return -1;
             }
 
-            InterfaceSQL.CommitTransaccion(t);
+            if (TRANS == null) InterfaceSQL.CommitTransaccion(t);
             return i;
         }
 
@@ -316,7 +316,7 @@ namespace Capa_Negocio
                 return -1;
             }
 
-            InterfaceSQL.CommitTransaccion(t);
+            if (TRANS == null) InterfaceSQL.CommitTransaccion(t);
             // This is the row count of the header delete, so it is 0 when no expediente matched.
             return i;
         }
