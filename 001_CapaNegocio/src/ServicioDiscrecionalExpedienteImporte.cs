@@ -122,8 +122,8 @@ namespace Capa_Negocio
             LPP.Add("COD_EXPEDIENTE", SqlDbType.Int, COD_EXPEDIENTE);
             LPP.Add("COD_CONCEPTO", SqlDbType.Int, COD_CONCEPTO);
 
-            // Unlike Insert and Update, this call is not given TRANS.
-            iRes = InterfaceSQL.EjecutarComandoSQL(sSQL, LPP);
+            // Like Insert and Update, this call is given TRANS.
+            iRes = InterfaceSQL.EjecutarComandoSQL(sSQL, LPP, this.TRANS);
             return iRes;
 
 
