@@ -102,11 +102,11 @@ namespace Capa_Negocio {
 
 					string sansi = Convert.ToString(spResult[spResult.Count - 1].Value);
 					// "N" undoes the insert together with everything else in this call's own
-					// transaction. "S" commits it.
+					// transaction. Any other answer commits it.
 					if (sansi == "N") {
 						if (iftran) InterfaceSQL.RollbackTransaccion(sTransaccion);
 						return -1;
-					} else if (sansi == "S") {
+					} else {
 						if (iftran) InterfaceSQL.CommitTransaccion(sTransaccion);
 					}
 				} else {
