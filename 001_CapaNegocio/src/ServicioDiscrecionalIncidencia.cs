@@ -218,7 +218,6 @@ namespace Capa_Negocio
         /// </summary>
         public void LlenaDatos(DataRow dr)
         {
-            this.COD_SERV_DISCRE = Convert.ToInt32(dr["COD_SERV_DISCRE"]);
             if (dr.Table.Columns.IndexOf("COD_SERV_DISCRE") != -1) if (dr["COD_SERV_DISCRE"].ToString().Length > 0) this.COD_SERV_DISCRE = Convert.ToInt32(dr["COD_SERV_DISCRE"]);
             if (dr.Table.Columns.IndexOf("SERIE_FACT") != -1) if (dr["SERIE_FACT"].ToString().Length > 0) this.SERIE_FACT = Convert.ToString(dr["SERIE_FACT"]);
             if (dr.Table.Columns.IndexOf("ID_INCIDENCIA") != -1) if (dr["ID_INCIDENCIA"].ToString().Length > 0) this.ID_INCIDENCIA = Convert.ToInt32(dr["ID_INCIDENCIA"]);
