@@ -116,7 +116,6 @@ namespace Capa_Negocio
         public void LlenaDatos(DataRow dr)
         {
             //COD_SERV_DISCRE
-            COD_SERV_DISCRE = Convert.ToInt32(dr["COD_SERV_DISCRE"]);
             // Each column is read only if it exists in the row and is non-empty. DBNull turns into
             // an empty string, so a missing or null column keeps the value already held.
             if (dr.Table.Columns.IndexOf("COD_SERV_DISCRE") != -1)
