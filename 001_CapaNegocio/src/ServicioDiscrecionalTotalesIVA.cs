@@ -74,11 +74,11 @@ namespace Capa_Negocio
 
             ListaParamsProc paramsConsulta = new ListaParamsProc();
 
-            // Rows are matched by company, code and series but not by COD_IVA. Every VAT line of
-            // that service and series therefore receives the same base, VAT code and amount.
+            // Rows are matched by company, code, series and COD_IVA, so only this VAT line of
+            // that service and series receives the base and amount.
             sQuery = "UPDATE SERV_DISCRE_TOTALES_IVA SET COD_SERV_DISCRE=@COD_SERV_DISCRE, SERIE_FACT=@SERIE_FACT, " +
                                        "IMPORTE_BASE=@IMPORTE_BASE, COD_IVA=@COD_IVA, IMPORTE_IVA=@IMPORTE_IVA " +
-                                       "WHERE ID_COMPANY = @ID_COMPANY AND COD_SERV_DISCRE=@COD_SERV_DISCRE AND SERIE_FACT=@SERIE_FACT;";
+                                       "WHERE ID_COMPANY = @ID_COMPANY AND COD_SERV_DISCRE=@COD_SERV_DISCRE AND SERIE_FACT=@SERIE_FACT AND COD_IVA=@COD_IVA;";
             paramsConsulta.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             paramsConsulta.Add("COD_SERV_DISCRE", SqlDbType.Int, COD_SERV_DISCRE);
             paramsConsulta.Add("SERIE_FACT", SqlDbType.VarChar, SERIE_FACT);
@@ -110,7 +110,6 @@ namespace Capa_Negocio
         public void LlenaDatos(DataRow dr)
         {
             //COD_SERV_DISCRE
-            COD_SERV_DISCRE = Convert.ToInt32(dr["COD_SERV_DISCRE"]);
             // Each column is read only if it exists in the row and is non-empty. DBNull turns into
             // an empty string, so a missing or null column keeps the value already held.
             if (dr.Table.Columns.IndexOf("COD_SERV_DISCRE") != -1)
