@@ -838,7 +838,7 @@ namespace Capa_Negocio
 			Parametros.Add("SABADO", SqlDbType.Bit, SABADO);
 			Parametros.Add("DOMINGO", SqlDbType.Bit, DOMINGO);
 			Parametros.Add("UNIDAD_MEDIDA_PRECIO", SqlDbType.VarChar, UNIDAD_MEDIDA_PRECIO);
-			Parametros.Add("SERIE_FACT", SqlDbType.VarChar, "A");
+			Parametros.Add("SERIE_FACT", SqlDbType.VarChar, string.IsNullOrEmpty(SERIE_FACT) ? "A" : SERIE_FACT);
 			if (COD_ASISTENTE == 0)
 				Parametros.Add("COD_ASISTENTE", SqlDbType.Int, DBNull.Value);
 			else
