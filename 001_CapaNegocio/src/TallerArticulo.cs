@@ -281,13 +281,22 @@ namespace Capa_Negocio
             SqlTransaction _trTransaccion;
             _trTransaccion = InterfaceSQL.AbrirTransaccion(); //Transacción para varios comandos
 
-            List<SqlParameter> _pList = InterfaceSQL.LlamarStoredProcedure("STORED_CAMBIO_CODIGO_TALLER_ARTICULO", _Parametros, Globals.sqlConn, _trTransaccion);
+            bool _bproceso_correcto;
+            try
+            {
+                List<SqlParameter> _pList = InterfaceSQL.LlamarStoredProcedure("STORED_CAMBIO_CODIGO_TALLER_ARTICULO", _Parametros, Globals.sqlConn, _trTransaccion);
 
-            // The success flag is taken as the last returned parameter. This depends on
-            // PROCESO_CORRECTO being added after all the input parameters, so any parameter added
-            // after it would be read instead.
-            SqlParameter _pretorno = _pList[_pList.Count - 1];
-            bool _bproceso_correcto = Convert.ToBoolean(_pretorno.Value);
+                // The success flag is taken as the last returned parameter. This depends on
+                // PROCESO_CORRECTO being added after all the input parameters, so any parameter added
+                // after it would be read instead.
+                SqlParameter _pretorno = _pList[_pList.Count - 1];
+                _bproceso_correcto = Convert.ToBoolean(_pretorno.Value);
+            }
+            catch
+            {
+                InterfaceSQL.RollbackTransaccion(_trTransaccion);
+                throw;
+            }
 
             if (_bproceso_correcto == false)
             {
