@@ -400,11 +400,11 @@ namespace Capa_Negocio
 			listParam.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
 			listParam.Add("COD_TALLER_ORDEN_TRABAJO",SqlDbType.Int,COD_TALLER_ORDEN_TRABAJO);
 			iResult = InterfaceSQL.EjecutarComandoSQL(sQuery, listParam, oTrans);
-            // A result of -1 is taken as failure. The rollback undoes every statement already run
-            // on oTrans, and Delete returns -1 without running the remaining steps.
+            // A result of -1 is taken as failure. When Delete opened oTrans itself, the rollback undoes
+            // every statement already run on it, and Delete returns -1 without running the remaining steps.
             if (iResult == -1)
             {
-                oTrans.Rollback();
+                if (TRANS == null) oTrans.Rollback();
                 return -1;
             }
 			
@@ -415,7 +415,7 @@ namespace Capa_Negocio
 			iResult = InterfaceSQL.EjecutarComandoSQL(sQuery, listParam, oTrans);
             if (iResult == -1)
             {
-                oTrans.Rollback();
+                if (TRANS == null) oTrans.Rollback();
                 return -1;
             }
 			
@@ -425,7 +425,7 @@ namespace Capa_Negocio
 			iResult = InterfaceSQL.EjecutarComandoSQL(sQuery, listParam, oTrans);
             if (iResult == -1)
             {
-                oTrans.Rollback();
+                if (TRANS == null) oTrans.Rollback();
                 return -1;
             }
 
@@ -438,13 +438,13 @@ namespace Capa_Negocio
             iResult = InterfaceSQL.EjecutarComandoSQL(sQuery, listParam2, oTrans);
             if (iResult == -1)
             {
-                oTrans.Rollback();
+                if (TRANS == null) oTrans.Rollback();
                 return -1;
             }
 
             // This is reached only if none of the four statements returned -1. The value returned
             // is the result of the last delete.
-            oTrans.Commit();
+            if (TRANS == null) oTrans.Commit();
 
             return iResult;
         }
