@@ -203,7 +203,6 @@ namespace Capa_Negocio
         /// </summary>
         public void LlenaDatos(DataRow dr)
         {
-            COD_TALLER_ORDEN_TRABAJO = Convert.ToInt32(dr["COD_TALLER_ORDEN_TRABAJO"]);
             if (dr.Table.Columns.IndexOf("COD_TALLER_ORDEN_TRABAJO") != -1) if (dr["COD_TALLER_ORDEN_TRABAJO"].ToString().Length > 0) COD_TALLER_ORDEN_TRABAJO = Convert.ToInt32(dr["COD_TALLER_ORDEN_TRABAJO"]);
             if (dr.Table.Columns.IndexOf("ID_MATERIAL") != -1) if (dr["ID_MATERIAL"].ToString().Length > 0) ID_MATERIAL = Convert.ToInt32(dr["ID_MATERIAL"]);
             if (dr.Table.Columns.IndexOf("COD_ARTICULO") != -1) if (dr["COD_ARTICULO"].ToString().Length > 0) COD_ARTICULO = Convert.ToInt32(dr["COD_ARTICULO"]);
