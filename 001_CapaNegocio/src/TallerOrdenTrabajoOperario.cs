@@ -278,10 +278,6 @@ namespace Capa_Negocio
         /// </summary>
         public void LlenaDatos(DataRow dr)
         {
-            // Read without checks, so the row must have a non-null COD_TALLER_ORDEN_TRABAJO or
-            // Convert.ToInt32 throws.
-            this.COD_TALLER_ORDEN_TRABAJO = Convert.ToInt32(dr["COD_TALLER_ORDEN_TRABAJO"]);
-
             if (dr.Table.Columns.IndexOf("COD_TALLER_ORDEN_TRABAJO") != -1)
                 if (dr["COD_TALLER_ORDEN_TRABAJO"].ToString().Length > 0)
                 this.COD_TALLER_ORDEN_TRABAJO = Convert.ToInt32(dr["COD_TALLER_ORDEN_TRABAJO"]);
