@@ -173,11 +173,21 @@ namespace Capa_Negocio
             SqlTransaction SQLTran = InterfaceSQL.AbrirTransaccion();
 
             List<SqlParameter> ret;
-            ret = InterfaceSQL.LlamarStoredProcedure("STORED_CAMBIO_CODIGO_TARIFA_TIPO_SERVICIO", parameters, Globals.sqlConn, SQLTran);
+            bool Retorno;
+            try
+            {
+                ret = InterfaceSQL.LlamarStoredProcedure("STORED_CAMBIO_CODIGO_TARIFA_TIPO_SERVICIO", parameters, Globals.sqlConn, SQLTran);
 
-            // Recuperamos el valor del parametro de retorno
-            SqlParameter outValue = ret[ret.Count - 1];
-            bool Retorno = Convert.ToBoolean(outValue.Value);
+                // Recuperamos el valor del parametro de retorno
+                SqlParameter outValue = ret[ret.Count - 1];
+                Retorno = Convert.ToBoolean(outValue.Value);
+            }
+            catch
+            {
+                // Deshacemos la transaccion
+                InterfaceSQL.RollbackTransaccion(SQLTran);
+                throw;
+            }
 
             // si no se ha procesado bien
             if (Retorno == false)
