@@ -138,17 +138,17 @@ namespace Capa_Negocio.TicketBAI
             facturaCabeceraLog.URL_REQUEST = url;
             facturaCabeceraLog.DATOS_REQUEST = QuitarInfoSensibleJson(JsonFactura);
 
-            // The body is written before GetResponse is called, because HttpWebRequest sends the
-            // request only once the request stream is closed.
-            Stream dataStream = request.GetRequestStream();
-            Byte[] dataBytes = Encoding.UTF8.GetBytes(JsonFactura);
-            dataStream.Write(dataBytes, 0, dataBytes.Length);
-            dataStream.Close();
-
             JObject jsonObj = null;
 
             try
             {
+                // The body is written before GetResponse is called, because HttpWebRequest sends
+                // the request only once the request stream is closed.
+                Stream dataStream = request.GetRequestStream();
+                Byte[] dataBytes = Encoding.UTF8.GetBytes(JsonFactura);
+                dataStream.Write(dataBytes, 0, dataBytes.Length);
+                dataStream.Close();
+
                 using (Stream stream = request.GetResponse().GetResponseStream())
                 {
                     // The cast to HttpWebResponse gives the numeric status code; for example, 201
@@ -174,6 +174,8 @@ namespace Capa_Negocio.TicketBAI
                 // The service's error reply comes back as a WebException carrying a response. The
                 // error body is expected to contain data.error.http_code.
                 WebResponse exRepsonse = ex.Response;
+                if (exRepsonse == null)
+                    return jsonObj;
                 string responseText = new StreamReader(exRepsonse.GetResponseStream()).ReadToEnd();
 
                 dynamic jsonObj_ex = JsonConvert.DeserializeObject(responseText);
