@@ -160,7 +160,7 @@ namespace Capa_Negocio.TicketBAI
                 temp.taxable_amount = ImporteToCentimos(fcti.IMPORTE_BASE);
                 // The rate is sent in hundredths, so 21% becomes 2100.
                 temp.tax_rate = ImporteToCentimos(iva.POR_IVA);
-                temp.tax_quota = ImporteToCentimos(fcti.IMPORTE_BASE + fcti.IMPORTE_BASE * iva.POR_IVA / 100);
+                temp.tax_quota = ImporteToCentimos(fcti.IMPORTE_IVA);
 
                 local_subject_not_exempt_item.vat_breakdown_items.Add(temp);
 
