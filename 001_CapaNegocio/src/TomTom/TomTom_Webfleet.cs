@@ -139,28 +139,27 @@ namespace Capa_Negocio.TomTom
             {
                 string url = this.URL_BASE_WEBFLEET;
 
-                // Values are concatenated without URL encoding, so text containing '&', '#' or
-                // spaces changes the request.
-                url += "&objectno=" + ObjectNo;
-                url += "&orderid=" + OrderId;
-                url += "&ordertext=" + OrderText;
-                url += "&longitude=" + Longitude;
-                url += "&latitude=" + Latitude;
+                // Values are URL encoded before being concatenated into the request.
+                url += "&objectno=" + Uri.EscapeDataString(ObjectNo ?? string.Empty);
+                url += "&orderid=" + Uri.EscapeDataString(OrderId ?? string.Empty);
+                url += "&ordertext=" + Uri.EscapeDataString(OrderText ?? string.Empty);
+                url += "&longitude=" + Uri.EscapeDataString(Longitude ?? string.Empty);
+                url += "&latitude=" + Uri.EscapeDataString(Latitude ?? string.Empty);
 
                 if (City != string.Empty)
-                    url += "&city=" + City;
+                    url += "&city=" + Uri.EscapeDataString(City ?? string.Empty);
 
                 if (Street != string.Empty)
-                    url += "&street=" + Street;
+                    url += "&street=" + Uri.EscapeDataString(Street ?? string.Empty);
 
                 if (OrderDate != string.Empty)
-                    url += "&useISO8601=true&orderdate=" + OrderDate;
+                    url += "&useISO8601=true&orderdate=" + Uri.EscapeDataString(OrderDate ?? string.Empty);
 
                 if (OrderTime != string.Empty)
-                    url += "&ordertime=" + OrderTime;
+                    url += "&ordertime=" + Uri.EscapeDataString(OrderTime ?? string.Empty);
 
                 if (Contact != string.Empty)
-                    url += "&contact=" + Contact;
+                    url += "&contact=" + Uri.EscapeDataString(Contact ?? string.Empty);
 
                 if (this.Waypoints != null && this.Waypoints.Count > 0)
                 {
@@ -177,8 +176,10 @@ namespace Capa_Negocio.TomTom
                 }
 
                 HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
-                HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse();
-                string responseFromServer = new StreamReader(response.GetResponseStream()).ReadToEnd();
+                string responseFromServer;
+                using (HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                    responseFromServer = reader.ReadToEnd();
 
                 // A response starting with "2515" leads to the follow-up calls below. The current
                 // object of the order is read from the first row of the semicolon-separated
@@ -196,19 +197,21 @@ namespace Capa_Negocio.TomTom
                     if (isObject != ObjectNo)
                     {
                         string url2 = URL_BASE_WEBFLEET.Replace("sendDestinationOrderExtern", "reassignOrderExtern");
-                        url2 = url2 + "&orderid=" + OrderId;
-                        url2 = url2 + "&objectid=" + ObjectNo;
+                        url2 = url2 + "&orderid=" + Uri.EscapeDataString(OrderId ?? string.Empty);
+                        url2 = url2 + "&objectid=" + Uri.EscapeDataString(ObjectNo ?? string.Empty);
                         HttpWebRequest httpWebRequest2 = (HttpWebRequest)WebRequest.Create(url2);
-                        HttpWebResponse response2 = (HttpWebResponse)httpWebRequest2.GetResponse();
                         // The reassignment result is overwritten by the update response below, so
                         // only the update response is returned.
-                        responseFromServer = new StreamReader(response2.GetResponseStream()).ReadToEnd();
+                        using (HttpWebResponse response2 = (HttpWebResponse)httpWebRequest2.GetResponse())
+                        using (StreamReader reader2 = new StreamReader(response2.GetResponseStream()))
+                            responseFromServer = reader2.ReadToEnd();
                     }
 
                     url = url.Replace("sendDestinationOrderExtern", "updateDestinationOrderExtern");
                     HttpWebRequest httpWebRequest3 = (HttpWebRequest)WebRequest.Create(url);
-                    HttpWebResponse response3 = (HttpWebResponse)httpWebRequest3.GetResponse();
-                    responseFromServer = new StreamReader(response3.GetResponseStream()).ReadToEnd();
+                    using (HttpWebResponse response3 = (HttpWebResponse)httpWebRequest3.GetResponse())
+                    using (StreamReader reader3 = new StreamReader(response3.GetResponseStream()))
+                        responseFromServer = reader3.ReadToEnd();
                 }
 
                 return responseFromServer;
@@ -223,8 +226,10 @@ namespace Capa_Negocio.TomTom
             string url = URL_BASE_WEBFLEET.Replace("&action=sendDestinationOrderExtern", "&action=showOrderReportExtern");
             url = url + "&orderid=" + OrderId;
             HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
-            HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse();
-            string responseFromServer = new StreamReader(response.GetResponseStream()).ReadToEnd();
+            string responseFromServer;
+            using (HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                responseFromServer = reader.ReadToEnd();
 
             return responseFromServer;
         }
@@ -238,16 +243,19 @@ namespace Capa_Negocio.TomTom
             string url = URL_BASE_WEBFLEET.Replace("&action=sendDestinationOrderExtern", "&action=cancelOrderExtern");
             url = url + "&orderid=" + OrderId;
             HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
-            HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse();
-            string responseFromServer = new StreamReader(response.GetResponseStream()).ReadToEnd();
+            string responseFromServer;
+            using (HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                responseFromServer = reader.ReadToEnd();
 
             url = url.Replace("&action=cancelOrderExtern", "&action=deleteOrderExtern");
             // orderid is appended a second time, because the cancel URL already contains it.
             url = url + "&orderid=" + OrderId;
             url += "&mark_deleted=1";
             httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
-            response = (HttpWebResponse)httpWebRequest.GetResponse();
-            responseFromServer = new StreamReader(response.GetResponseStream()).ReadToEnd();
+            using (HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                responseFromServer = reader.ReadToEnd();
 
             return responseFromServer;
         }
