@@ -74,9 +74,9 @@ namespace Capa_Negocio
             int iResultado;
             ListaParamsProc ltParams = new ListaParamsProc();
 
-            // The filter covers only company and user, so every permission row this user holds in
-            // the company receives these three values.
-            strSQL = "UPDATE USUARIO_PERMISO SET COD_USUARIO=@COD_USUARIO, COD_MANTENIMIENTO=@COD_MANTENIMIENTO, COD_ACCESO=@COD_ACCESO WHERE ID_COMPANY = @ID_COMPANY AND COD_USUARIO=@COD_USUARIO;";
+            // The filter covers company, user and screen, so only this one permission row receives
+            // these three values.
+            strSQL = "UPDATE USUARIO_PERMISO SET COD_USUARIO=@COD_USUARIO, COD_MANTENIMIENTO=@COD_MANTENIMIENTO, COD_ACCESO=@COD_ACCESO WHERE ID_COMPANY = @ID_COMPANY AND COD_USUARIO=@COD_USUARIO AND COD_MANTENIMIENTO=@COD_MANTENIMIENTO;";
 
 
             ltParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
