@@ -113,11 +113,10 @@ namespace Capa_Negocio
                 digitoDeControlCalculado = Convert.ToString(diferencia);
             }
 
-            // Any other prefix is checked against the numeric control only, so a valid letter
-            // control is rejected.
+            // Any other prefix accepts either the numeric or the letter control.
             if (string.IsNullOrEmpty(digitoDeControlCalculado))
             {
-                digitoDeControlCalculado = diferencia.ToString();
+                return DigitoDeControl == diferencia.ToString() || DigitoDeControl == digitosEquivalentes[diferencia];
             }
 
             return digitoDeControlCalculado == DigitoDeControl;
@@ -167,7 +166,7 @@ namespace Capa_Negocio
             if (!EsTipoNie(nie)) return false;
 
             //X->0, Y->1, Z->2
-            nie = nie.Replace("X", "0").Replace("Y", "1").Replace("Z", "2");
+            nie = nie.Substring(0, 1).Replace("X", "0").Replace("Y", "1").Replace("Z", "2") + nie.Substring(1);
             return EsUnNifValido(nie);
         }
     }
