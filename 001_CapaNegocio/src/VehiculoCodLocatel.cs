@@ -13,6 +13,7 @@ namespace Capa_Negocio
 		private String _sOrigenError;
 		private Int32 _COD_VEHICULO;
 		private String _COD_LOCATEL;
+		private Int32 _ID_COMPANY;
 		
 
 		//*** PROPIEDADES
@@ -110,7 +111,7 @@ namespace Capa_Negocio
 		public void LlenaDatos(System.Data.DataRow dr)
 		{
 
-			if (dr.Table.Columns.IndexOf(("ID_COMPANY")) != -1) { if (dr["ID_COMPANY"].ToString().Length > 0) { Globals.ID_COMPANY = Convert.ToInt32(dr["ID_COMPANY"]); } }
+			if (dr.Table.Columns.IndexOf(("ID_COMPANY")) != -1) { if (dr["ID_COMPANY"].ToString().Length > 0) { _ID_COMPANY = Convert.ToInt32(dr["ID_COMPANY"]); } }
 
 			// A missing column or a NULL or empty value leaves the field unchanged, so the Init
 			// defaults survive partial SELECTs.
