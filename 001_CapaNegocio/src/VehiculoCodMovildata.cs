@@ -12,6 +12,7 @@ namespace Capa_Negocio
         private string _sOrigenError;
         private int _COD_VEHICULO;
         private string _COD_MOVILDATA;
+        private int _ID_COMPANY;
 
         public int COD_VEHICULO
         {
@@ -169,7 +170,7 @@ namespace Capa_Negocio
         public void LlenaDatos(DataRow dr)
         {
             if (!(dr.Table.Columns.IndexOf("ID_COMPANY") == -1))
-                if (dr["ID_COMPANY"].ToString().Length > 0) Globals.ID_COMPANY = Convert.ToInt32(dr["ID_COMPANY"]);
+                if (dr["ID_COMPANY"].ToString().Length > 0) _ID_COMPANY = Convert.ToInt32(dr["ID_COMPANY"]);
 
             // Skips a missing column. DBNull and empty values keep the previous value because
             // their string form is empty. A non-numeric COD_VEHICULO makes Convert.ToInt32 throw.
