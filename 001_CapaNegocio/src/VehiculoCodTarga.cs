@@ -111,12 +111,6 @@ namespace Capa_Negocio
         /// </summary>
         public void LlenaDatos(DataRow dr)
         {
-            // Loading a row that has ID_COMPANY replaces the global company for the whole program.
-            // This changes the scope of every later statement in all these classes.
-            if (dr.Table.Columns.IndexOf("ID_COMPANY") != -1)
-                if(dr["ID_COMPANY"].ToString().Length > 0)
-                    Globals.ID_COMPANY= Convert.ToInt32(dr["ID_COMPANY"]);
-
             // Empty or DBNull values are skipped, so the field keeps its previous value. A
             // non-numeric value makes Convert.ToInt32 throw a FormatException.
             if (dr.Table.Columns.IndexOf("COD_VEHICULO") != -1)
