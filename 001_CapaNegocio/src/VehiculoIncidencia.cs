@@ -241,12 +241,13 @@ namespace Capa_Negocio
 			int iResult;
             ListaParamsProc Parametros = new ListaParamsProc();
 			
-			// Unlike Update, the vehicle is not part of the match. Every incident in the company
-			// with this code is removed, whatever its vehicle.
-			sCommand = "DELETE FROM VEHICULO_INCIDENCIA WHERE ID_COMPANY = @ID_COMPANY AND COD_VEHICULO_INCIDENCIA=@COD_VEHICULO_INCIDENCIA;";
+			// As in Update, the vehicle is part of the match, so only this vehicle's incident
+			// with this code is removed.
+			sCommand = "DELETE FROM VEHICULO_INCIDENCIA WHERE ID_COMPANY = @ID_COMPANY AND COD_VEHICULO_INCIDENCIA=@COD_VEHICULO_INCIDENCIA AND COD_VEHICULO=@COD_VEHICULO;";
 
 			Parametros.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
 			Parametros.Add("COD_VEHICULO_INCIDENCIA", SqlDbType.Int, COD_VEHICULO_INCIDENCIA);
+			Parametros.Add("COD_VEHICULO", SqlDbType.Int, COD_VEHICULO);
 
 			iResult=InterfaceSQL.EjecutarComandoSQL(sCommand, Parametros);
 
@@ -262,7 +263,6 @@ namespace Capa_Negocio
 			// Rellenar los datos
 	 
 			
-				COD_VEHICULO_INCIDENCIA=Convert.ToInt32(dr["COD_VEHICULO_INCIDENCIA"]);
 			// Each column below is copied only when the row has it and its text is not empty.
 			// DBNull gives empty text, so NULL columns, and columns absent from partial queries,
 			// keep the Init defaults.
