@@ -335,7 +335,10 @@ namespace Capa_Negocio
                 else if (ORDER == "FECHA_REVISION")
                     orderSql = "VR.FECHA_REVISION";
                 else
+                {
                     orderSql = "VR.REALIZADO ASC, VR.COD_VEHICULO ASC, VR.ID_REGISTRO DESC ";
+                    ORDERDIR = string.Empty;
+                }
 
                 // Only the mapped column text reaches the query, never the caller's ORDER string.
                 QUERY = QUERY.Replace("{ORDER}", orderSql);
@@ -352,7 +355,7 @@ namespace Capa_Negocio
             return dtDatos;
         }
         /// <summary>
-        /// Uses the same joins and the COD_VEHICULO and REALIZADO filters as the paged
+        /// Uses the same joins and the COD_VEHICULO, REALIZADO and date filters as the paged
         /// ConsultaGrid, so its total can drive paging of that list.
         /// </summary>
         public int Contar(Dictionary<string, object> Filtros)
@@ -377,6 +380,16 @@ namespace Capa_Negocio
                     if (Filtros["REALIZADO"].ToString() == "N") filtroSQL += " AND VR.REALIZADO = 0 ";
                 }
 
+                if (Filtros.ContainsKey("FECHA_INI"))
+                {
+                    parms.Add("FECHA_INI", SqlDbType.Date, Filtros["FECHA_INI"]);
+                    filtroSQL += " AND VR.FECHA_AVISO >= @FECHA_INI ";
+                }
+                if (Filtros.ContainsKey("FECHA_FIN"))
+                {
+                    parms.Add("FECHA_FIN", SqlDbType.Date, Filtros["FECHA_FIN"]);
+                    filtroSQL += " AND VR.FECHA_AVISO <= @FECHA_FIN ";
+                }
                 QUERY = QUERY.Replace("{FILTROS}", filtroSQL);
                 #endregion
                 #region Ejecutar consulta
