@@ -12,8 +12,9 @@ namespace Capa_Negocio
 
         private void simpleButton1_Click(object sender, EventArgs e)
         {
-            // Clipboard.SetText rejects empty text, so an empty box throws before Close runs.
-            System.Windows.Forms.Clipboard.SetText(TxtMensaje.Text);
+            // Clipboard.SetText rejects empty text, so an empty box is not copied.
+            if (!string.IsNullOrEmpty(TxtMensaje.Text))
+                System.Windows.Forms.Clipboard.SetText(TxtMensaje.Text);
             this.Close();
         }
     }
