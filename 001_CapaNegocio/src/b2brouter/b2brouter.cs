@@ -709,7 +709,7 @@ namespace Capa_Negocio.b2brouter
                 request.AddHeader(pair.Key, pair.Value);
             }
 
-            request.AddJsonBody(jsonCliente);
+            request.AddJsonBody(clientJsonString);
 
             RestResponse response = restClient.Execute(request, Method.Put);
             // Only 201 Created counts as a successful client update.
