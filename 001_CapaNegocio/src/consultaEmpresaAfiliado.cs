@@ -21,7 +21,7 @@ namespace Capa_Negocio
         {
             DataTable Dt;
             ListaParamsProc ListaParametros = new ListaParamsProc();
-            // Paged search; {FILTRO}, {ORDER} and {ORDERDIR} are text placeholders replaced below,
+            // Paged search; {COLORDEN}, {FILTRO}, {ORDER} and {ORDERDIR} are text placeholders replaced below,
             // so each must appear exactly once in this string.
             string SQL = "SELECT " +
                 "	AF.ID_COMPANY, " +
@@ -42,6 +42,7 @@ namespace Capa_Negocio
                 "			AF.ID_COMPANY = EAP.ID_COMPANY " +
                 "			AND AF.COD_EMPRESA = EAP.COD_EMPRESA " +
                 "	) AS PROVINCIAS " +
+                "{COLORDEN} " +
 
                 "FROM " +
                 "	EMPRESA_AFILIADO AF " +
@@ -56,10 +57,11 @@ namespace Capa_Negocio
             try
             {
                 //Añadimos los parámetros (Según el motor utilizado es necesario añadirlos en un orden determinado)
-                ListaParametros.Add("NUMREGISTROS", SqlDbType.Int, NumRegistros);
+                // Cada base de datos devuelve sus primeras Offset + NumRegistros filas; la página se toma al unirlas
+                ListaParametros.Add("NUMREGISTROS", SqlDbType.Int, Offset + NumRegistros);
                 // Parameters are added in a fixed order because, per the comment above, some
                 // engines bind by position; keep new parameters after these two.
-                ListaParametros.Add("OFFSET", SqlDbType.Int, Offset);
+                ListaParametros.Add("OFFSET", SqlDbType.Int, 0);
 
                 //Filtros
                 string ConsultaFiltro = string.Empty;
@@ -181,10 +183,21 @@ namespace Capa_Negocio
                 else if (Order == "COD_PAIS") OrderNewDB = "COD_PAIS";
                 else if (Order == string.Empty) OrderNewDB = "COD_EMPRESA " ;// por defecto vamos a ordenar por la PK
                 else if (Order != null && Regex.IsMatch(Order, @"^[A-Za-z0-9_\.]+$")) OrderNewDB = Order;
+                string ColOrden = OrderNewDB.Trim();
+                SQL = SQL.Replace("{COLORDEN}", string.Equals(ColOrden, "PROVINCIAS", StringComparison.OrdinalIgnoreCase) ? string.Empty : ", " + ColOrden + " AS ORDEN_PAGINA");
                 SQL = SQL.Replace("{ORDER}", OrderNewDB);
                 SQL = SQL.Replace("{ORDERDIR}", OrderDir);
                 //Ejecutamos
                 Dt = InterfaceSQL.EjecutarConsultaSQLAllDatabases(SQL, ListaParametros);
+
+                // Se ordenan juntas las filas de todas las bases de datos y se toma la página pedida
+                DataView Vista = Dt.DefaultView;
+                string ColumnaOrden = Dt.Columns.Contains("ORDEN_PAGINA") ? "ORDEN_PAGINA" : "PROVINCIAS";
+                if (Dt.Columns.Contains(ColumnaOrden)) Vista.Sort = ColumnaOrden + " " + OrderDir;
+                DataTable Ordenada = Vista.ToTable();
+                Dt = Ordenada.Clone();
+                for (int i = Offset; i < Ordenada.Rows.Count && i < Offset + NumRegistros; i++) Dt.ImportRow(Ordenada.Rows[i]);
+                if (Dt.Columns.Contains("ORDEN_PAGINA")) Dt.Columns.Remove("ORDEN_PAGINA");
 
             }
             catch (Exception ex)
