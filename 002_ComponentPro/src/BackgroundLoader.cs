@@ -108,7 +108,7 @@ internal class BackgroundLoader : IDisposable {
         try {
             OnDoWork(args);
         }
-        catch { }
+        catch { return; }
         if (!args.Cancel)
             e.Result = task;
     }
