@@ -273,7 +273,7 @@ internal class CMapParser
 
     private void ExecuteOperator(string operatorName, object[] operands)
     {
-        int count = operands.Length;
+        int count = operands == null ? 0 : operands.Length;
 
         switch (operatorName)
         {
@@ -292,10 +292,10 @@ internal class CMapParser
             case "begincidrange":
                 ParseCidRanges((int)operands[count - 1]);
                 return;
-            case "beginnotdefchar,":
+            case "beginnotdefchar":
                 ParseNotDefChars((int)operands[count - 1]);
                 return;
-            case "beginnotdefrange,":
+            case "beginnotdefrange":
                 ParseNotDefRanges((int)operands[count - 1]);
                 return;
         }
