@@ -17,8 +17,8 @@ internal class Flex1Operator : CharStringOperator
 		int d6 = interpreter.Operands.Shift();
 		int sumX = dx1 + dx2 + dx3 + dx4 + dx5;
 		int sumY = dy1 + dy2 + dy3 + dy4 + dy5;
-		int dx6 = 0;
-		int dy6 = 0;
+		int dx6 = -sumX;
+		int dy6 = -sumY;
 		if (Math.Abs(sumX) > Math.Abs(sumY))
 		{
 			dx6 = d6;
@@ -46,7 +46,7 @@ internal class HFlexOperator : CharStringOperator
 		int dx6 = interpreter.Operands.Shift();
 		interpreter.Operands.Clear();
 		CharStringOperator.CurveTo(interpreter, dx1, 0, dx2, dy2, dx3, 0);
-		CharStringOperator.CurveTo(interpreter, dx4, 0, dx5, 0, dx6, 0);
+		CharStringOperator.CurveTo(interpreter, dx4, 0, dx5, -dy2, dx6, 0);
 	}
 }
 
@@ -65,7 +65,7 @@ internal class HFlex1Operator : CharStringOperator
 		int dx6 = interpreter.Operands.Shift();
 		interpreter.Operands.Clear();
 		CharStringOperator.CurveTo(interpreter, dx1, dy1, dx2, dy2, dx3, 0);
-		CharStringOperator.CurveTo(interpreter, dx4, 0, dx5, dy5, dx6, 0);
+		CharStringOperator.CurveTo(interpreter, dx4, 0, dx5, dy5, dx6, -(dy1 + dy2 + dy5));
 	}
 }
 
