@@ -463,7 +463,7 @@ namespace ComponentPro.Compression
 
 				// Data starts after the 30-byte local header plus the name and extra field, whose
 				// lengths SeekStream has just read from the local header.
-				fs.Position = disNumber + entry.OffsetOfHeader + 30 + entry.FileNameLength + entry.ExtraFieldLength;
+				fs.Position = disNumber + entry.OffsetOfHeader + 30 + entry.FileNameLength + entry.LocalExtraFieldLength;
 
 				stream = new FileSection (fs, true, entry.CompressedFileSize, entry.CompressionMethod, IsNewStream);
 			}
@@ -678,7 +678,7 @@ namespace ComponentPro.Compression
 		{
 			if ( ! File.Exists (pathName))
 			{
-				InitializeWithFile (pathName);
+				throw new FileNotFoundException (string.Format ("File not found: '{0}'.", pathName));
 			}
 			else
 			{
@@ -1170,7 +1170,7 @@ namespace ComponentPro.Compression
 			int compSize = br.ReadInt32 ();
 			int decompSize = br.ReadInt32 ();
 			FileNameLength = br.ReadInt16 ();
-			ExtraFieldLength = br.ReadInt16 ();
+			LocalExtraFieldLength = br.ReadInt16 ();
 
 			// Sizes from the local header are used only when the data-descriptor flag (bit 3) is
 			// clear and all three values are set; otherwise the central directory values remain.
@@ -1345,6 +1345,9 @@ namespace ComponentPro.Compression
 		{ get; set; }
 
 		internal short ExtraFieldLength
+		{ get; set; }
+
+		internal short LocalExtraFieldLength
 		{ get; set; }
 
 		internal short CompressionMethod
