@@ -106,8 +106,8 @@ namespace ComponentPro.Documents.Labels
         }
 
         /// <summary>
-        /// Range test is inclusive at both ends and uses the culture-sensitive string.CompareTo,
-        /// not byte order.
+        /// Range test is inclusive at both ends and uses ordinal comparison,
+        /// which follows byte order.
         /// </summary>
         protected bool CanMatch(string key)
         {
@@ -116,7 +116,7 @@ namespace ComponentPro.Documents.Labels
 
             var lower = this.Limits.Get<String>(0);
             var upper = this.Limits.Get<String>(1);
-            return key.CompareTo(lower.ToString()) >= 0 && !(key.CompareTo(upper.ToString()) > 0);
+            return string.CompareOrdinal(key, lower.ToString()) >= 0 && !(string.CompareOrdinal(key, upper.ToString()) > 0);
         }
 
         /// <summary>
