@@ -732,7 +732,8 @@ namespace ComponentPro.Documents.Native {
                         _builder.MeasuredContent((int) ops[count - 1]);
                         break;
                     case PdfOperator.SetStrokingColorSpaceGrey:
-                        _builder.ClrStrokeGray((int) ops[count - 1]);
+                        ObjectConverter.ToDouble(ops[count - 1], out gray);
+                        _builder.ClrStrokeGray(gray);
                         break;
                     case PdfOperator.SetHorizontalScaling:
                         ObjectConverter.ToDouble(ops[count - 1], out scale);
