@@ -47,7 +47,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
 
         public override c_WF GetColor(byte[] data, int offset)
         {
-            return AlternateSpace.GetColor(c_Z1B.c_A2B<double>(TintTransform.Calculate(new double[] { data[offset] })));
+            return AlternateSpace.GetColor(c_Z1B.c_A2B<double>(TintTransform.Calculate(new double[] { data[offset] / 255.0 })));
         }
 
         public override c_VF GetPaint(c_J3B resources, object[] components)
