@@ -129,7 +129,7 @@ namespace ComponentPro.Pdf.FormatModel
 		{
 			var line = new StringBuilder();
 
-			while (c_OYA() != 10)
+			while (c_OYA() != 10 && c_SA < c_SME)
 			{
 				line.Append((char)c_Z4());
 			}
