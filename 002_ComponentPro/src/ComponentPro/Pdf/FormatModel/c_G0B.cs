@@ -273,7 +273,8 @@ namespace ComponentPro.Pdf.FormatModel
 		/// </summary>
 		public IList<c_P5D> c_RGE()
 		{
-			ReadPageTree(c_WRD.c_QWD.c_F5B);
+			if (allPages.Count == 0)
+				ReadPageTree(c_WRD.c_QWD.c_F5B);
 			return allPages;
 		}
 
