@@ -314,9 +314,9 @@ namespace ComponentPro.Pdf.Inspector
             {
                 offset += step;
             }
-            while (!(items[offset] is c_PH));
+            while (offset >= 0 && offset < items.Count && !(items[offset] is c_PH));
 
-            return (c_PH)items[offset];
+            return offset >= 0 && offset < items.Count ? (c_PH)items[offset] : null;
         }
 
         internal void Close()
