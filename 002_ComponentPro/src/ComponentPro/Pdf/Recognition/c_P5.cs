@@ -84,11 +84,11 @@ namespace ComponentPro.Pdf.Recognition
         }
         override internal void c_O3(c_N3 writer)
         {
-            // Writing always reloads all three lists from the source stream, replacing any already
-            // held.
-            LoadScriptList();
-            LoadFeatureList();
-            LoadLookupList();
+            // Writing loads from the source stream only those lists not already held and whose
+            // offset is present.
+            if (scriptList == null && scriptListOffset != 0) LoadScriptList();
+            if (featureList == null && featureListOffset != 0) LoadFeatureList();
+            if (lookupList == null && lookupListOffset != 0) LoadLookupList();
             if ((scriptList == null) || (featureList == null) || (lookupList == null))
             {
                 // A zero flag byte tells c_L9 that no list data follows.
