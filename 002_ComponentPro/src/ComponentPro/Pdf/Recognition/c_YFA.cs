@@ -51,8 +51,12 @@ namespace ComponentPro.Pdf.Recognition
             // 0xFFFF marks no required feature; otherwise it is appended after the optional ones.
             if (requiredFeatureIndex != 0xFFFF)
             {
-                // Unlike the loop above, a null result here is added without a check.
-                features.Add(c_K7.c_R8(requiredFeatureIndex));
+                // As in the loop above, a null result here is skipped.
+                c_Q8 requiredFeature = c_K7.c_R8(requiredFeatureIndex);
+                if (requiredFeature != null)
+                {
+                    features.Add(requiredFeature);
+                }
             }
             return features;
         }
