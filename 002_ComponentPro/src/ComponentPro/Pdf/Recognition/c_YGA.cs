@@ -90,9 +90,8 @@ namespace ComponentPro.Pdf.Recognition
         override internal void c_O3(c_N3 writer)
         {
             c_GHA.c_O3(writer);
-            // Writes the offset count, assumed equal to the loaded set count since both come from
-            // the same array.
-            writer.c_V3((ushort)ligatureSetOffsets.Length);
+            // Writes the set count, taken from the same array whose sets are written below.
+            writer.c_V3((ushort)c_MHA.Length);
             foreach (c_RGA ligatureSet in c_MHA)
             {
                 ligatureSet.c_O3(writer);
