@@ -31,7 +31,7 @@ namespace ComponentPro.PdfInspector
             {
                 return defaultWidth;
             }
-            return glyph.Width + nominalWidth;
+            return unchecked((short)glyph.Width) + nominalWidth;
         }
 
         public void BuildGlyph(GlyphInfo glyph, double size)
