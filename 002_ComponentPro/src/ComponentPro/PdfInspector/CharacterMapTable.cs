@@ -40,7 +40,13 @@ namespace ComponentPro.PdfInspector
     {
       if (this.initialized)
         return;
-      this.activeSubtable = this.GetSubtable(((ushort) 3), ((ushort) 1));
+      this.activeSubtable = this.GetSubtable(((ushort) 3), ((ushort) 1)) ?? this.GetSubtable(PlatformWindows, WindowsSymbolEncoding);
+      if (this.activeSubtable == null && this.encodingRecords != null)
+      {
+        c_KAA record = Enumerable.FirstOrDefault<c_KAA>(this.encodingRecords, entry => entry.PlatformId == PlatformUnicode);
+        if (record != null)
+          this.activeSubtable = this.ReadSubtable(this.Reader, record);
+      }
       this.initialized = true;
     }
 
@@ -98,6 +104,12 @@ namespace ComponentPro.PdfInspector
     internal override void Write(c_N3 writer)
     {
       this.EnsureInitialized();
+      if (this.activeSubtable == null)
+      {
+        // A format no subtable has, which CreateCompact reads back as no subtable.
+        writer.c_V3(ushort.MaxValue);
+        return;
+      }
       this.activeSubtable.Write(writer);
     }
 
