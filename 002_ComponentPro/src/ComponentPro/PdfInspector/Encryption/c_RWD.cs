@@ -61,7 +61,8 @@ namespace ComponentPro.PdfInspector.Encryption
       {
         // algorithm 3.2
         byte[] ID = (ids == null ? null : ids.c_U3B<c_L2B>(0).c_YQB);
-        encryptionKey = ComputeKey(null, ID, c_G7.c_YQB,
+        byte[] pw = (password == null ? null : password.Select(ch => (byte)ch).ToArray());
+        encryptionKey = ComputeKey(pw, ID, c_G7.c_YQB,
           (int)c_SYD.c_YQB, c_TYD.c_YQB, c_UYD.c_YQB, false);
       }
     }
@@ -119,11 +120,11 @@ namespace ComponentPro.PdfInspector.Encryption
 
       // 3.2 step 7
       int n = (revisionNumber == 2 ? 5 : keyLength / 8);
-      // Revision 3 and later hash the digest 50 more times before it is truncated.
+      // Revision 3 and later hash the first n bytes of the digest 50 more times.
       byte[] key3 = new byte[n];
       if (revisionNumber >= 3)
       {
-        for (int i = 0; i < 50; i++) { key2 = c_LXD.c_NXD(key2); }
+        for (int i = 0; i < 50; i++) { key2 = c_LXD.c_NXD(key2.Take(n).ToArray()); }
       }
       // Array.Copy throws if the requested length exceeds the digest length.
       Array.Copy(key2, key3, key3.Length);
