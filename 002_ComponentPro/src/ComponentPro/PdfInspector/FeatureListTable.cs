@@ -33,7 +33,7 @@ namespace ComponentPro.PdfInspector
 
     public FeatureTable GetFeature(int index)
     {
-      if (this.features[index] == null)
+      if (this.features[index] == null && this.featureRecords != null)
         this.features[index] = this.ReadFeature(this.Reader, this.featureRecords[index]);
       return this.features[index];
     }
@@ -52,8 +52,8 @@ namespace ComponentPro.PdfInspector
 
     internal override void Write(c_N3 writer)
     {
-      writer.c_V3((ushort) this.featureRecords.Length);
-      for (int index = 0; index < this.featureRecords.Length; ++index)
+      writer.c_V3((ushort) this.features.Length);
+      for (int index = 0; index < this.features.Length; ++index)
       {
         FeatureTable feature = this.GetFeature(index);
         if (feature == null)
