@@ -223,6 +223,7 @@ namespace ComponentPro.PdfInspector
 						var temp_y = GetVerticalCenterDistance( expanded, point );
 						if ( temp_y < bestY ) {
 							bestY = temp_y;
+							bestX = temp_x;
 							nearest = line;
 						}
 						else if ( Math.Abs( bestY - temp_y ) < Tolerance && temp_x < bestX ) {
