@@ -59,7 +59,7 @@ namespace ComponentPro.PdfInspector
 
 		private void WriteLine(string text, params object[] args)
 		{
-			if (args != null)
+			if (args != null && args.Length > 0)
 				text = string.Format(text, args);
 
 			// Every line ends in CR LF, so each written line adds two bytes to later offsets.
