@@ -79,13 +79,20 @@ namespace ComponentPro.PdfInspector
 			foreach (var range in this.cidRanges)
 			{
 				// Ranges are checked in the order they were added and the first hit wins. The CID
-				// of the range start is returned as is, with no offset added for the code's place
-				// in the range.
+				// of the range start is offset by the code's place in the range.
 				if (range.c_P0 <= code && code <= range.c_Q0.c_P0)
-					return range.c_Q0.c_Q0;
+					return new c_AJD(ToInt(range.c_Q0.c_Q0) + ToInt(code) - ToInt(range.c_P0));
 			}
 
 			return new c_AJD();
+		}
+
+		private static int ToInt(c_AJD value)
+		{
+			var n = 0;
+			foreach (var b in value.c_N3D)
+				n = (n << 8) | b;
+			return n;
 		}
 
 		private c_K0<String, c_AJD> DecodeAt(byte[] bytes, int offset, int length, bool checkCodespace = true)
