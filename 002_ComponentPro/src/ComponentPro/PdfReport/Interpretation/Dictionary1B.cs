@@ -120,6 +120,10 @@ namespace ComponentPro.PdfReport.Interpretation
             {
                 return false;
             }
+            if (Reference == null)
+            {
+                return ReferenceEquals(this, other);
+            }
             return Reference == other.Reference;
         }
 
