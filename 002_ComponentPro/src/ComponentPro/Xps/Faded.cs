@@ -34,8 +34,8 @@ namespace ComponentPro.Xps
             ushort substCount = reader.c_C5();
 
             // input glyph ID array
-            inputGlyphs = new ushort[glyphCount];
-            for (int iIndex = 0; iIndex < glyphCount; iIndex++)
+            inputGlyphs = new ushort[glyphCount - 1];
+            for (int iIndex = 0; iIndex < glyphCount - 1; iIndex++)
                 inputGlyphs[iIndex] = reader.c_C5();       
 
             // substitution array
@@ -811,9 +811,9 @@ namespace ComponentPro.Xps
         internal override void c_L9(c_A2 reader)
         {
             ushort numTable = reader.c_C5();
+            subtables = new List<KerningSubtable>(numTable);
             if (numTable > 0)
             {
-                subtables = new List<KerningSubtable>(numTable);
                 for (int iIndex = 0; iIndex < numTable; iIndex++)
                 {
                     subtables.Add(KerningSubtable.LoadSubtable(c_K7, reader));
