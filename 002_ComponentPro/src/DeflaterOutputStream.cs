@@ -210,6 +210,7 @@ internal class DeflaterOutputStream : System.IO.Stream {
 					WriteFileRecord();
 				}
 			} finally {
+				discarded = true;
 				BaseStream.Close();
 				// Only the file-backed buffer leaves a file on disk; the in-memory buffer needs no
 				// deletion.
@@ -363,10 +364,7 @@ internal class DeflaterOutputStream : System.IO.Stream {
 			return;
 		}
 		int status = deflater.c_UJC(2);
-		while (status != 1) {
-			if (status != 0) {
-				throw new System.Exception("Error deflating!");
-			}
+		while (status == 0) {
 			int count = buffer.Length - deflater.c_AKC;
 			if (count > 0) {
 				baseStream.Write(buffer, 0, count);
@@ -374,7 +372,13 @@ internal class DeflaterOutputStream : System.IO.Stream {
 				deflater.c_XJC = buffer;
 				deflater.c_QNC = 0;
 			}
+			if (count < buffer.Length) {
+				return;
+			}
 			status = deflater.c_UJC(2);
+		}
+		if (status != -5) {
+			throw new System.Exception("Error deflating!");
 		}
 	}
 
