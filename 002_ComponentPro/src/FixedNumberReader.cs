@@ -12,8 +12,8 @@ internal class FixedNumberReader : OperandReader
 		byte b2 = reader.ReadByte();
 		byte b3 = reader.ReadByte();
 		byte b4 = reader.ReadByte();
-		int integerPart = b << 8 | b2;
+		int integerPart = (short)(b << 8 | b2);
 		int fractionPart = b3 << 8 | b4;
-		return integerPart / fractionPart;
+		return integerPart + fractionPart / 65536.0;
 	}
 }
