@@ -178,6 +178,20 @@ internal static class PlainTextSearch
         return SearchResult.NotFound;
     }
 
+    private static SearchResult LastByPosition(IEnumerable<SearchResult> results)
+    {
+        SearchResult last = null;
+        foreach (SearchResult r in results)
+        {
+            if (last == null || last.Range.EndPosition <= r.Range.EndPosition)
+            {
+                last = r;
+            }
+        }
+
+        return last;
+    }
+
     public static SearchResult FindPrevious(c_NFG document, TextPosition position,
         string[] searchTexts, bool caseSensitive, bool wholeWordsOnly)
     {
@@ -186,10 +200,10 @@ internal static class PlainTextSearch
         int pageIndex = document.c_WCD(position.c_TV);
         results = SearchPage(document.c_CD(pageIndex), searchTexts, 0, caseSensitive, wholeWordsOnly, false);
 
-        // LastOrDefault gives null when no match on this page ends at or before position.
+        // LastByPosition gives null when no match on this page ends at or before position.
         SearchResult found =
-        Enumerable.LastOrDefault(
-            results, delegate(SearchResult r) { return r.Range.EndPosition <= position; });
+        LastByPosition(Enumerable.Where(
+            results, delegate(SearchResult r) { return r.Range.EndPosition <= position; }));
 
         if (found != null)
         {
@@ -203,7 +217,7 @@ internal static class PlainTextSearch
 
             if (list.Count > 0)
             {
-                return list[list.Count - 1];
+                return LastByPosition(list);
             }
         }
 
