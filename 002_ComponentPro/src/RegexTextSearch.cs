@@ -69,7 +69,7 @@ internal static class RegexTextSearch
 
             foreach (Match match in matches)
             {
-                int groupIndex = RegexTextSearch.GetMatchedGroupIndex(match);
+                int groupIndex = wholeWordsOnly ? RegexTextSearch.GetMatchedGroupIndex(match) : 0;
                 // Regex indices are offsets into the separator-joined text. They are converted
                 // back to page-text offsets.
                 int matchStart = match.Groups[groupIndex].Index -
@@ -109,7 +109,7 @@ internal static class RegexTextSearch
         Match match = Regex.Match(text, pattern, regexOptions);
         if (match.Success)
         {
-            int groupIndex = RegexTextSearch.GetMatchedGroupIndex(match);
+            int groupIndex = wholeWordsOnly ? RegexTextSearch.GetMatchedGroupIndex(match) : 0;
             int matchStart = match.Groups[groupIndex].Index -
                 TextSearcher.ToPageTextOffset(startIndex + match.Groups[groupIndex].Index,
                     page, TextSearchOptions.c_DGG);
@@ -148,6 +148,7 @@ internal static class RegexTextSearch
         for (int i = 0; i < searchTexts.Length; i++)
         {
             string pattern = searchTexts[i];
+            index = position.Index;
 
             for (int k = pageIndex; k < document.c_JGG; k++)
             {
