@@ -133,12 +133,12 @@ internal class TextSearcher
         int i = 0;
         foreach (c_COE line in page.c_JHG)
         {
-            if (i + line.c_MHG + separator.Length >= index)
+            if (i + line.c_MHG + separator.Length > index)
             {
                 break;
             }
 
-            if (line.c_LHG.c_NHG)
+            if (line.c_LHG != null && line.c_LHG.c_NHG)
             {
                 i += separator.Length;
             }
