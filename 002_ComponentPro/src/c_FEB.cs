@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 internal class c_FEB
     {
@@ -98,9 +99,10 @@ internal class c_FEB
         private c_OFB ReadScan(c_LFB scanMarker)
         {
             scanMarker.c_DFB(this);
-            c_GEB[] components = new c_GEB[this.c_ZGB.c_CHB];
+            int scanComponentCount = this.c_DHB.c_EHB.Count();
+            c_GEB[] components = new c_GEB[scanComponentCount];
             
-            for (int i = 0; i < this.c_ZGB.c_CHB; i++)
+            for (int i = 0; i < scanComponentCount; i++)
                 components[i] = this.CreateComponent(this.c_DHB.c_EHB[i]);
 
             c_OFB scan = new c_OFB(components);
