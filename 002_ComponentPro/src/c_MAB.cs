@@ -63,7 +63,7 @@ internal class c_MAB : c_Y4, c_NNB
             case '}':
                 c_Z4();
                 return c_WOB.c_FOB;
-            case '>':
+            case '<':
                 return ReadBracketedString();
         }
 
