@@ -81,6 +81,11 @@ internal class GeometryPath
                     ExpandBounds(bezier.c_PS, ref minX, ref maxX, ref minY, ref maxY);
                     ExpandBounds(bezier.c_QS, ref minX, ref maxX, ref minY, ref maxY);
                 }
+                else if (segment is QuadraticBezierSegment) {
+                    QuadraticBezierSegment quad = (QuadraticBezierSegment)segment;
+                    ExpandBounds(quad.ControlPoint, ref minX, ref maxX, ref minY, ref maxY);
+                    ExpandBounds(quad.EndPoint, ref minX, ref maxX, ref minY, ref maxY);
+                }
             }
         }
         // A single point at (2,3) gives a zero-size rectangle at (2,3).
