@@ -209,7 +209,7 @@ using System.Text;
             var limit = codeSizes.Length - 1;
             Int16 step = 0;
 
-            while (step < limit)
+            while (index < limit)
             {
                 while (codeSizes[index] == size)
                 {
