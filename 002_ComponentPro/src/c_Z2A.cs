@@ -104,7 +104,7 @@ internal class DivideOperator : Type2Operator {
     public override void Execute(Type2CharStringInterpreter interpreter) {
         double divisor, dividend;
         divisor = interpreter.Stack.c_JYA();
-        dividend = interpreter.Stack.c_Q5A();
+        dividend = interpreter.Stack.c_JYA();
         interpreter.Stack.c_RYA(dividend / divisor);
     }
 }
