@@ -25,7 +25,7 @@ namespace ComponentPro.Windows.UI
 		/// The width to return to after a partial collapse; the drag handler and the width setter
 		/// both update it.
 		/// </summary>
-		private int thumbnailViewElementWidthWhenExpanded;
+		private int thumbnailViewElementWidthWhenExpanded = DEFAULT_WIDTH_WHEN_EXPANDED;
 		private bool isThumbnailViewElementPartiallyCollapsed;
 		private PdfViewerElement thumbnailViewElement;
 		private readonly PdfViewerElement viewerElement;
@@ -260,6 +260,7 @@ namespace ComponentPro.Windows.UI
 		/// </summary>
 		protected override SizeF MeasureOverride(SizeF availableSize)
 		{
+			var thumbnailViewElementWidth = this.IsActive ? this.thumbnailViewElementWidth : 0;
 			this.scrollElement.Measure(new SizeF(thumbnailViewElementWidth, availableSize.Height));
 			// The splitter is measured against all the space right of the strip, and its
 			// DesiredSize then offsets the viewer.
@@ -272,6 +273,7 @@ namespace ComponentPro.Windows.UI
 		{
 			// Arrange uses the same left-to-right split as MeasureOverride, so the two must change
 			// together.
+			var thumbnailViewElementWidth = this.IsActive ? this.thumbnailViewElementWidth : 0;
 			this.scrollElement.Arrange(new RectangleF(0, 0, thumbnailViewElementWidth, finalSize.Height));
 			this.splitterElement.Arrange(new RectangleF(thumbnailViewElementWidth, 0, finalSize.Width - thumbnailViewElementWidth, finalSize.Height));
 			this.viewerElement.Arrange(new RectangleF(thumbnailViewElementWidth + this.splitterElement.DesiredSize.Width, 0, finalSize.Width - thumbnailViewElementWidth - this.splitterElement.DesiredSize.Width, finalSize.Height));
@@ -398,14 +400,18 @@ namespace ComponentPro.Windows.UI
 				// 170.
 				var delta = e.X - this.thumbnailViewElement.BoundingRectangle.Right;
 				this.thumbnailViewElementWidth = this.thumbnailViewElement.BoundingRectangle.Width + delta;
-				// During a drag the remembered width is also written. When the new width falls
-				// under the threshold, PartiallyCollapseThumbnailViewElement then saves that
-				// sub-threshold value as the width to restore.
-				this.thumbnailViewElementWidthWhenExpanded = this.thumbnailViewElementWidth;
+				// During a drag the remembered width is also written, but only while the new
+				// width is at or above the threshold, so a sub-threshold value is never restored.
+				if (this.thumbnailViewElementWidth >= MAX_WIDTH_WHEN_COLLAPSED)
+				{
+					this.thumbnailViewElementWidthWhenExpanded = this.thumbnailViewElementWidth;
+				}
 
 				if (this.thumbnailViewElementWidth < MAX_WIDTH_WHEN_COLLAPSED)
 				{
+					var widthWhenExpanded = this.thumbnailViewElementWidthWhenExpanded;
 					this.PartiallyCollapseThumbnailViewElement();
+					this.thumbnailViewElementWidthWhenExpanded = widthWhenExpanded;
 				}
 				else
 				{
