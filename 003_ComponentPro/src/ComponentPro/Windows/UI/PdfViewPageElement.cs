@@ -218,7 +218,7 @@ namespace ComponentPro.Windows.UI
             // height, so that it matches the page area MeasureOverride reserved.
             float contentWidth = width - PdfViewerSettings.ThumbnailListPagePadding.Horizontal, contentHeight = height - PdfViewerSettings.ThumbnailListPagePadding.Top - PdfViewerSettings.ThumbnailListPagePadding.Bottom * 2 - m_pageNumberSize.Height;
             Font font = Control.DefaultFont;
-            RectangleF txtRect = new RectangleF((int)((width - m_pageNumberSize.Width) / 2) , height - m_pageNumberSize.Height - PdfViewerSettings.ThumbnailListPagePadding.Bottom + 2, width - m_pageNumberSize.Width, m_pageNumberSize.Height);
+            RectangleF txtRect = new RectangleF((int)((width - m_pageNumberSize.Width) / 2) , height - m_pageNumberSize.Height - PdfViewerSettings.ThumbnailListPagePadding.Bottom + 2, m_pageNumberSize.Width, m_pageNumberSize.Height);
             // The four padding strips around the page are filled with the thumbnail background
             // colour, and the bottom strip also holds the number label.
             graphics.FillRectangle(new RectangleF(0, 0, PdfViewerSettings.ThumbnailListPagePadding.Left, height), PdfViewerSettings.ThumbnailListBackColor);
@@ -418,6 +418,8 @@ namespace ComponentPro.Windows.UI
             // case the result is dropped.
             if (PdfViewerElement.IsDisposed || PdfViewerElement.IsDisposing || IsDisposed || IsDisposing)
                 return;
+            if (e.Error != null)
+                return;
             m_pageImage = e.Result as Bitmap;
             PdfViewerElement.CachePageImage(m_page, m_pageImage);
             Invalidate();
@@ -426,6 +428,8 @@ namespace ComponentPro.Windows.UI
         private void OnContentLoaded(object sender, RunWorkerCompletedEventArgs e)
         {
             if (PdfViewerElement.IsDisposed || PdfViewerElement.IsDisposing || IsDisposed || IsDisposing)
+                return;
+            if (e.Error != null)
                 return;
             Invalidate();
         }
