@@ -26,12 +26,13 @@ namespace ComponentPro.Windows.UI
             arrangeRect.X = this.ScrollOffset.Width;
 
             // A page wider than the area keeps its scrolled position. A narrower page is centred:
-            // an area 800 wide and a page 600 wide give X = 100. The width is then always set to
-            // the full area width.
+            // an area 800 wide and a page 600 wide give X = 100. The width is then set to
+            // the area width for a wider page; a narrower page keeps its own width.
             PointF p = arrangeRect.Width > finalSize.Width
                 ? arrangeRect.Location
                 : new PointF((finalSize.Width - arrangeRect.Width) / 2, arrangeRect.Y);
-            arrangeRect = new RectangleF(p, new SizeF(finalSize.Width, arrangeRect.Height));
+            float width = arrangeRect.Width > finalSize.Width ? finalSize.Width : arrangeRect.Width;
+            arrangeRect = new RectangleF(p, new SizeF(width, arrangeRect.Height));
 
             // In right-to-left layout the rectangle is mirrored inside the client rectangle after
             // centring.
