@@ -363,10 +363,9 @@ namespace ComponentPro.Windows.UI {
 		/// Load a document from the specified path.
 		/// </summary>
 		public void LoadDocument(string path) {
-			// If a previous load is still running, the flag is raised so that a worker run that
-			// finds it set cancels instead of importing.
+			// If a previous load is still running, that worker is asked to cancel.
 			if (DataStream != null && _loadWorker.IsBusy) {
-				_disposeCancelled = true;
+				_loadWorker.CancelAsync();
 			}
 			DataStream = System.IO.File.OpenRead(path);
 			LoadDocument(DataStream);
@@ -382,7 +381,7 @@ namespace ComponentPro.Windows.UI {
 			UpdateLayout();
 			if (_loadWorker != null) {
 				if (_loadWorker.IsBusy) {
-					_disposeCancelled = true;
+					_loadWorker.CancelAsync();
 				}
 				_loadWorker.Dispose();
 			}
@@ -494,8 +493,8 @@ namespace ComponentPro.Windows.UI {
                 // until the text arrives.
                 ElementTree.Control.Invoke(new System.Windows.Forms.MethodInvoker(delegate() {
                     Clipboard.SetText(text);
+					StopWaiting();
 				}));
-				StopWaiting();
             });
 			
 		}
@@ -902,8 +901,10 @@ namespace ComponentPro.Windows.UI {
 			if (stream != null) {
 				PdfFormatProvider provider = new PdfFormatProvider(stream, new FormatProviderSettings(_readingMode));
 				// The document field is assigned from the worker thread. The completion handler
-				// reads it afterwards.
-				this._viewerDocument=  provider.Import();
+				// reads it afterwards. A run that a newer load asked to cancel leaves it to that load.
+				PdfViewDocument document = provider.Import();
+				if (!((BackgroundWorker)sender).CancellationPending)
+					this._viewerDocument = document;
 			}
 
 		}
@@ -951,10 +952,11 @@ namespace ComponentPro.Windows.UI {
 
 		/// <summary>
 		/// BackgroundWorker raises this on the thread that started it, so UI work is allowed here.
-		/// Every path except the disposed one re-enables the viewer.
+		/// Every path except the disposed one re-enables the viewer; a replaced worker's completion
+		/// leaves the viewer to the newer load.
 		/// </summary>
 		private void _loadWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e) {
-			if (IsDisposed || IsDisposing)
+			if (IsDisposed || IsDisposing || sender != _loadWorker)
 				return;
 
 			_loadWorker.RunWorkerCompleted -= this._loadWorker_RunWorkerCompleted;
