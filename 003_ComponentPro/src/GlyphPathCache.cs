@@ -177,7 +177,9 @@ internal class GlyphPathCache
                         points[1] = new PointF((float)bezier.Point1.X, (float)bezier.Point1.Y);
                         points[2] = new PointF((float)bezier.Point2.X, (float)bezier.Point2.Y);
                         matrix.TransformPoints(points);
-                        path.AddBezier(points[0], points[1], points[2], points[2]);
+                        PointF c1 = new PointF(points[0].X + 2f / 3f * (points[1].X - points[0].X), points[0].Y + 2f / 3f * (points[1].Y - points[0].Y));
+                        PointF c2 = new PointF(points[2].X + 2f / 3f * (points[1].X - points[2].X), points[2].Y + 2f / 3f * (points[1].Y - points[2].Y));
+                        path.AddBezier(points[0], c1, c2, points[2]);
                         current = new PointF((float)bezier.Point2.X, (float)bezier.Point2.Y);
                     }
                 }
@@ -222,7 +224,10 @@ internal class GlyphPathCache
     public void Clear()
     {
         // Both caches are dropped, and later requests rebuild their paths.
-        glyphPaths.Clear();
-        outlinePaths.Clear();
+        lock (syncRoot)
+        {
+            glyphPaths.Clear();
+            outlinePaths.Clear();
+        }
     }
 }
