@@ -130,7 +130,7 @@ namespace ComponentPro.Data.Expressions
 			// and 4 the mean is 3, the squared deviations sum to 2, 2 / 2 = 1, and the root is 1.
 			IList<decimal> collection = new List<decimal>();
 			decimal total = 0;
-			foreach (object value in GetNonNullValues(items, expression, context))
+			foreach (object value in GetNonNullValues(items, expression, context.c_BXG))
 			{
 				c_QSG type = c_YRG.c_XVG(value.GetType());
 				// Numeric kinds convert directly; the two string kinds count only when they parse
@@ -307,7 +307,7 @@ namespace ComponentPro.Data.Expressions
 						}
 					}
 				}
-				sum = Add(sum, value, type);
+				sum = (count == 1 && (c_YRG.c_OUG(type) || type == c_QSG.c_YSG)) ? value : Add(sum, value, type);
 			}
 			return sum;
 		}
