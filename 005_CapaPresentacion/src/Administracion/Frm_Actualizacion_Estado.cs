@@ -102,8 +102,11 @@ namespace Capa_Presentacion.Administracion
 
             if (TxtNumDias.Text.Length == 0) return;
 
-            // TxtNumDias must hold an integer. Convert.ToInt32 throws on other text.
-            DataTable dt = new ConsultaAuth().ConsultaEstadoActualizacion(TxtVersion.Text,Convert.ToInt32(TxtNumDias.Text));
+            // TxtNumDias must hold an integer. Other text skips the reload like blank input.
+            int numDias;
+            if (!int.TryParse(TxtNumDias.Text, out numDias)) return;
+
+            DataTable dt = new ConsultaAuth().ConsultaEstadoActualizacion(TxtVersion.Text,numDias);
 
             // Columns are rebuilt on every load. ESTADO is kept hidden because IMG_ESTADO is
             // derived from it.
@@ -243,13 +246,17 @@ namespace Capa_Presentacion.Administracion
             BackgroundWorker bw = new BackgroundWorker();
             bw.DoWork += Bw_DoWork;
             bw.RunWorkerCompleted += Bw_RunWorkerCompleted;
-            bw.RunWorkerAsync();
+            bw.RunWorkerAsync(dtVersion);
         }
 
         private void Bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {
+                // A worker from an older load no longer owns dtVersion, so its result is ignored.
+                if (e.Result as DataTable != dtVersion)
+                    return;
+
                 DataTable dt = GridVersiones.DataSource as DataTable;
 
                 // If the grid is empty, this returns early and the loading images stay visible.
@@ -308,7 +315,9 @@ namespace Capa_Presentacion.Administracion
         private void Bw_DoWork(object sender, DoWorkEventArgs e)
         {
             // Runs on a worker thread. It sends one request per company, one after another, and
-            // fills only dtVersion without touching any control.
+            // fills only the table passed to it without touching any control.
+            DataTable destino = (DataTable)e.Argument;
+            e.Result = destino;
             DataTable dt = new ConsultaAuth().ConsultaGrid();
 
             foreach (DataRow row in dt.Rows)
@@ -329,10 +338,10 @@ namespace Capa_Presentacion.Administracion
                 {
                 }
 
-                DataRow nuevo = dtVersion.NewRow();
+                DataRow nuevo = destino.NewRow();
                 nuevo["COMPANY"] = COMPANY;
                 nuevo["VERSION"] = VERSION;
-                dtVersion.Rows.Add(nuevo);
+                destino.Rows.Add(nuevo);
             }
         }
 
