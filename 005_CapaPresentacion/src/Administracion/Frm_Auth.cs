@@ -348,6 +348,8 @@ namespace Capa_Presentacion.Administracion
                     // the form closes only when creation succeeds.
                     ConsultaAuth ConsultaAuth = new ConsultaAuth();
                     DataTable dt = ConsultaAuth.RecuperaServidorAlmacenamiento(Objeto.ID_COMPANY);
+                    if (dt.Rows[0]["TIPO"].ToString() != "AZURE" && CerrarFormAlFinalizar)
+                        Close();
                     if(dt.Rows[0]["TIPO"].ToString()== "AZURE")
                     {
                         if (GestionArchivos.CrearContenedor(Objeto.ID_COMPANY, dt.Rows[0]["CAD_CONN"].ToString()))
