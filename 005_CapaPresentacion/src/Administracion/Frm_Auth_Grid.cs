@@ -225,6 +225,8 @@ namespace Capa_Presentacion.Administracion
             if (this.gridConsulta.SelectedRowsCount == 1)
             {
                 int[] selRowHandle = this.gridConsulta.GetSelectedRows();
+                if (selRowHandle[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
+                    return;
 
                 int iCompany = (int)this.gridConsulta.GetRowCellValue(selRowHandle[0], "ID_COMPANY");
 
