@@ -113,12 +113,15 @@ namespace Capa_Presentacion.Administracion
             DataTable tabla = InicializarDataTable();
 
             Application excel = new Application();
-            Workbook evaluaciones_Excel = excel.Workbooks.Open(TxtRutaExcel.Text);
-            Worksheet worksheet = (Worksheet)evaluaciones_Excel.Worksheets[1];
-            Range range = worksheet.UsedRange;
+            Workbook evaluaciones_Excel = null;
+            Worksheet worksheet = null;
 
             try
             {
+                evaluaciones_Excel = excel.Workbooks.Open(TxtRutaExcel.Text);
+                worksheet = (Worksheet)evaluaciones_Excel.Worksheets[1];
+                Range range = worksheet.UsedRange;
+
                 // Reads only column 1 of UsedRange, row by row (1-based). Convert.ToString turns
                 // an empty cell into "", which then fails IsValidEmail.
                 for (int i = 1; i <= range.Rows.Count; i++)
@@ -147,9 +150,12 @@ namespace Capa_Presentacion.Administracion
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
 
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(worksheet);
-                evaluaciones_Excel.Close(true, null, null);
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(evaluaciones_Excel);
+                if (worksheet != null) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(worksheet);
+                if (evaluaciones_Excel != null)
+                {
+                    evaluaciones_Excel.Close(true, null, null);
+                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(evaluaciones_Excel);
+                }
                 excel.Quit();
                 System.Runtime.InteropServices.Marshal.FinalReleaseComObject(excel);
             }
@@ -597,9 +603,9 @@ namespace Capa_Presentacion.Administracion
                         if (!resp)
                         {
                             MessageBox.Show("Error al eliminar el contenedor: " + idCompanyFormacion.ToString());
-                            // Returns at once. Companies already removed stay removed, and this
+                            // Stops the removal at once. Companies already removed stay removed, and this
                             // and every later selected company are kept.
-                            return;
+                            break;
                         }
                     }
                     
