@@ -98,18 +98,18 @@ namespace Capa_Presentacion.Administracion
         {
             Utilidades.MostrarWaitingForm();
             SchedulerAccesos.Visible = false;
-            // Accesses are fetched from 93 days back up to today, but the timeline opens 20 days
-            // before today. For example, on day 100 the data starts at day 7 and the view at day
-            // 80.
-            DateTime fechaD = System.DateTime.Now.AddDays(-93);
-            SchedulerAccesos.Start = DateTime.Today.AddDays(-20);
+            // Accesses are fetched for the year and month selected in the combos, and the
+            // timeline opens on the first day of that month.
+            DateTime fechaD = new DateTime(Convert.ToInt32(CmbAno.Text), CmbMes.SelectedIndex + 1, 1);
+            DateTime fechaH = fechaD.AddMonths(1).AddDays(-1);
+            SchedulerAccesos.Start = fechaD;
             StorageAccesos.BeginUpdate();
             // Clearing first means that running this again reloads the appointments instead of
             // adding duplicates.
             StorageAccesos.Appointments.Clear();
             StorageAccesos.EndUpdate();
             //Obtenemos los accesos por empresa y fecha
-            DataTable dT_OtrosFormulas = new Login().GetCompanyFechaAcceso(fechaD, DateTime.Today);
+            DataTable dT_OtrosFormulas = new Login().GetCompanyFechaAcceso(fechaD, fechaH);
 
             StorageAccesos.BeginUpdate();
             //Creando eventos (fecha) de acuerdo a los accesos obtenidos
