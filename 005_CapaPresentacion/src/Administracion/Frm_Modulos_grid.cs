@@ -97,6 +97,8 @@ namespace Capa_Presentacion.Administracion
             if (gridConsulta.SelectedRowsCount == 1)
             {
                 int[] selectedRows = gridConsulta.GetSelectedRows();
+                if (selectedRows[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
+                    return;
                 // This is an unboxing cast, so the cell must hold an int.
                 int iRegistroAAbrir = (int)gridConsulta.GetRowCellValue(selectedRows[0], "ID_MODULO");
                 _RegistroActual = iRegistroAAbrir;
