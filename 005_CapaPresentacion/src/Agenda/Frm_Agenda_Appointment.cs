@@ -275,6 +275,7 @@ namespace Capa_Presentacion.Agenda
             // End before start: an alert is shown and nothing is saved. The form stays open.
             if (reg.FECHA_FIN < reg.FECHA_INI)
             {
+                Utilidades.CerrarWaitingForm();
                 Uc_MessageBox.Alert("tAtencion", "MFechaFinalEsMenorQueLaFechaDeInicio", Uc_MessageBox.Tipo.Error);
             }
             else
