@@ -173,9 +173,10 @@ namespace Capa_Presentacion.Base
             bool agrupar = false;
             foreach (ObjetoMenu Func in FuncionesMenu.Values)
             {
-                // The entries use valor[0] as the tag and valor[1] as the caption, the layout
-                // AnadirUtilidad stores. Only the first added entry starts a group, so one
-                // separator divides the fixed items from them.
+                // Only utility entries are listed. They use valor[0] as the tag and valor[1] as
+                // the caption, the layout AnadirUtilidad stores. Only the first listed entry
+                // starts a group, so one separator divides the fixed items from them.
+                if (Func.tipo != "U") continue;
                 item = new DXMenuItem(Convert.ToString(Func.valor[1]), MenuBotonDerechoClick);
                 item.Tag = Convert.ToString(Func.valor[0]);
                 if (!agrupar)
