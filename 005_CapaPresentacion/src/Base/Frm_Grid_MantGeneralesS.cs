@@ -332,7 +332,7 @@ namespace Capa_Presentacion.Base
         private void gvConsulta_DoubleClick(object sender, EventArgs e)
         {
             int[] selectedRows = gridConsulta.GetSelectedRows();
-            if (selectedRows[0] < 0) return;
+            if (selectedRows.Length == 0 || selectedRows[0] < 0) return;
 
             Base_AbrirFicha();
 
@@ -344,7 +344,7 @@ namespace Capa_Presentacion.Base
         private void gridControl_Click(object sender, EventArgs e)
         {
             int[] selectedRows = gridConsulta.GetSelectedRows();
-            if (selectedRows[0] < 0) return;
+            if (selectedRows.Length == 0 || selectedRows[0] < 0) return;
 
             Base_AbrirFicha();
         }
