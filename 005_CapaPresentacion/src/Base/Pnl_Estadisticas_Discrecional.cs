@@ -316,7 +316,7 @@ namespace Capa_Presentacion.Base
             {
 
             
-            ChartNumServicios.Series.Clear();
+            Invoke((MethodInvoker)(() => ChartNumServicios.Series.Clear()));
 
             ConsultaServicioDiscrecional negocio = new ConsultaServicioDiscrecional();
 
@@ -350,6 +350,8 @@ namespace Capa_Presentacion.Base
             seriesAnyAnterior.ValueScaleType = ScaleType.Numerical;
             seriesAnyAnterior.ValueDataMembers.AddRange(new string[] { "NUM_SERVICIOS" });
 
+            Invoke((MethodInvoker)delegate
+            {
             ChartNumServicios.Series.Add(seriesActual);
             ChartNumServicios.Series.Add(seriesAnyAnterior);
 
@@ -358,6 +360,7 @@ namespace Capa_Presentacion.Base
             ChartNumServicios.Legend.Visibility = DevExpress.Utils.DefaultBoolean.False;
             ((XYDiagram)ChartNumServicios.Diagram).AxisX.QualitativeScaleOptions.AutoGrid = false;
             ((XYDiagram)ChartNumServicios.Diagram).AxisX.QualitativeScaleOptions.GridSpacing = 1;
+            });
 
             }
             catch (Exception ex)
