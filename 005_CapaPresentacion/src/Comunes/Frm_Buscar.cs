@@ -2569,8 +2569,8 @@ namespace Capa_Presentacion.Comunes
                     }
                     else if (sTabla == "CONDUCTOR_CARACTERISTICA_MAESTRO")
                     {
-                        sCodigo = ((ConductorCaracteristicaMaestro)gvConsulta.GetRow(selRows[0])).COD_CARACTERISTICA.ToString();
-                        sDescripcion = ((ConductorCaracteristicaMaestro)gvConsulta.GetRow(selRows[0])).DESCRIPCION.ToString();
+                        sCodigo = Convert.ToString(gvConsulta.GetRowCellValue(selRows[0], "COD_CARACTERISTICA"));
+                        sDescripcion = Convert.ToString(gvConsulta.GetRowCellValue(selRows[0], "DESCRIPCION"));
                     }
                     else if (sTabla == "TALLER_ARTICULO")
                     {
