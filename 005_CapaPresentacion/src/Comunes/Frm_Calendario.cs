@@ -2527,11 +2527,19 @@ namespace Capa_Presentacion.Comunes
         }
 
         /// <summary>
-        /// The scheduled-routes check and any route deletion run on the whole range first;
-        /// SeleccionMasiva validates the dates only afterwards.
+        /// An invalid range is handed straight to SeleccionMasiva, which alerts and changes
+        /// nothing; otherwise the scheduled-routes check and any route deletion run first.
         /// </summary>
         private void BtFestivo_Click(object sender, EventArgs e)
         {
+            DateTime desde = TxtFechaDesde.DateTime;
+            DateTime hasta = TxtFechaHasta.DateTime;
+            if (desde > hasta || desde.Year != Ano || hasta.Year != Ano)
+            {
+                SeleccionMasiva(desde, hasta, "F");
+                return;
+            }
+
             bool Seguir = true;
             if (this.Tipo == "GLOBAL") // Es un calendario general, no uno particular de la empresa de transportes
             {
@@ -3664,6 +3672,7 @@ namespace Capa_Presentacion.Comunes
 
         private void BtCancelar_Click(object sender, EventArgs e)
         {
+            PermitirCerrar = true;
             this.Close();
         }
 
@@ -3809,8 +3818,8 @@ namespace Capa_Presentacion.Comunes
         #region EVENTO FORMCLOSING PARA EVITAR UTILIZAR LA X
 
         /// <summary>
-        /// Every close is cancelled until PermitirCerrar is set, and in this form only Aceptar sets
-        /// it.
+        /// Every close is cancelled until PermitirCerrar is set, and in this form only Aceptar and
+        /// Cancelar set it.
         /// </summary>
         private void Frm_Calendario_FormClosing(object sender, FormClosingEventArgs e)
         {
