@@ -163,6 +163,11 @@ namespace Capa_Presentacion.Comunes
                     if (Convert.ToBoolean(gvLineas.GetRowCellValue(i, "SELECCIONADO")))
                         rutas.Add(Convert.ToInt32(gvLineas.GetRowCellValue(i, "COD_SERV_RUTA")));
                 }
+                if (rutas.Count == 0)
+                {
+                    Capa_Presentacion.UserControls.Uc_MessageBox.Alert("tAtencion", "MNoHayNingunElementoSeleccionado", Capa_Presentacion.UserControls.Uc_MessageBox.Tipo.Error);
+                    return;
+                }
                 // The calendars are changed first, and services are deleted only if that succeeds.
                 // If the deletion fails, nothing here undoes the calendar change, and the form
                 // stays open.
