@@ -819,22 +819,22 @@ namespace Capa_Presentacion.Comunes
                         // earlier downloads of the same file. This name is used for both the
                         // download and the open.
                         TimeStamp = DateTime.Now.ToString("yyyyMMddHHmmss");
-                        NombreOriginal = Utilidades.AnadirTimestamARutaDeArchivo(TimeStamp, NombreOriginal);
                     }
+                    string nombreTemporal = Utilidades.QuitarCaracteresEspeciales(Utilidades.AnadirTimestamARutaDeArchivo(TimeStamp, NombreOriginal));
 
                     try
                     {
-                        // The file is downloaded into the temp folder under NombreOriginal. If it
+                        // The file is downloaded into the temp folder under the stamped name. If it
                         // fails and the prefix is "SER_", it is retried once with "SERV_". For any
                         // other prefix the failure is dropped and the open below is still
                         // attempted.
-                        GestionArchivos.Download(Prefijo, GUID, NombreOriginal);
+                        GestionArchivos.Download(Prefijo, GUID, nombreTemporal);
                     }
                     catch (Exception)
                     {
                         if (Prefijo == "SER_")
                         {
-                            GestionArchivos.Download("SERV_", GUID, NombreOriginal);
+                            GestionArchivos.Download("SERV_", GUID, nombreTemporal);
                         }
 
                     }
@@ -843,7 +843,7 @@ namespace Capa_Presentacion.Comunes
                     {
                         // When no program can open the file, the user is offered a save to disk
                         // instead, and GuardarFichero then closes the form.
-                        System.Diagnostics.Process.Start(temp + NombreOriginal);
+                        System.Diagnostics.Process.Start(temp + nombreTemporal);
                     }
                     catch (Exception)
                     {
