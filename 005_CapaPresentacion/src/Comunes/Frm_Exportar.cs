@@ -165,7 +165,7 @@ namespace Capa_Presentacion.Comunes
                 ExportarSpreadsheet(file_path);
 
             this.Close();
-            Exportado = true;
+            Exportado = Control != "GridControl" || Motivo != string.Empty;
         }
 
         private void ExportarGridControl(string sPathFile)
