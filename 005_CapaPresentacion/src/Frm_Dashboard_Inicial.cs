@@ -55,14 +55,12 @@ namespace Capa_Presentacion
        
         private void InicializarDatosEmpresa()
         {
-            // Keeps closing the last MDI child until only one is left. Children of this form's own
+            // Asks every other MDI child to close, once each. Children of this form's own
             // type are never closed.
-            while (this.MdiParent.MdiChildren.Length > 1)
+            foreach (Form child in this.MdiParent.MdiChildren)
             {
-                int numberofchildren = this.MdiParent.MdiChildren.Length - 1;
-
-                if (this.MdiParent.MdiChildren[numberofchildren].GetType() != this.GetType())
-                    this.MdiParent.MdiChildren[numberofchildren].Close();
+                if (child.GetType() != this.GetType())
+                    child.Close();
 
             }
             CmbEmpresa.Properties.Items.Clear();
@@ -97,12 +95,16 @@ namespace Capa_Presentacion
             empresa.Cargar_Imagen("LOGOTIPO");
             byte[] byteImage = new byte[0];
             byteImage = empresa.LOGOTIPO;
-            // If the company has no stored logo, ImgLogo keeps whatever image it already had.
+            // If the company has no stored logo, ImgLogo is cleared.
             if (byteImage != null)
             {
                 System.IO.MemoryStream ms = new System.IO.MemoryStream(byteImage);
 
                 ImgLogo.Image = Utilidades.ResizeImage(Image.FromStream(ms), ImgLogo.Size.Width, ImgLogo.Size.Height);
+            }
+            else
+            {
+                ImgLogo.Image = null;
             }
         }
 
