@@ -559,9 +559,10 @@ namespace Capa_Presentacion
             // Mostrar formulario del password y comprobar si es correcto el password
             Frm_MasterPassword F = new Frm_MasterPassword();
             F.ShowDialog();
-            if (F.Correcto) { }
+            if (!F.Correcto) return;
 
             Boolean Correcto = Utilidades.ValidarCaptcha();
+            if (!Correcto) return;
 
             // Solicitar path para guardar archivo
             string docPath = "";
@@ -598,7 +599,11 @@ namespace Capa_Presentacion
         #region Cancelar proceso de Carga de Datos / Cerrar formulario
         private void BtCancelar_Click(object sender, EventArgs e)
         {
-            if (bw.IsBusy) bw.CancelAsync();
+            if (bw.IsBusy)
+            {
+                bw.CancelAsync();
+                return;
+            }
 
             Close();
         }
