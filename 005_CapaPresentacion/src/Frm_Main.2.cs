@@ -478,18 +478,24 @@ namespace Capa_Presentacion
             {
                 if (Globals.ConConexionWebVolcano)
                 {
-                    string url = Utilidades.GetDynVar("url_popups");
-                    // Placeholders in the configured URL are replaced with the upper-case company
-                    // alias and the numeric company id.
-                    url = url.Replace("%COMPANY%", Globals.Empresa_Alias.ToUpper()).Replace("%ID_COMPANY%", Globals.ID_COMPANY.ToString());
-                    var Noticia = new System.Net.WebClient().DownloadString(url);
-                    // The service answers "0" when there is no news. Any other text opens the news
-                    // window.
-                    if (Noticia != "0")
+                    try
                     {
-                        Frm_Main_Noticias frm = new Frm_Main_Noticias();
-                        frm.MdiParent = this;
-                        frm.Show();
+                        string url = Utilidades.GetDynVar("url_popups");
+                        // Placeholders in the configured URL are replaced with the upper-case company
+                        // alias and the numeric company id.
+                        url = url.Replace("%COMPANY%", Globals.Empresa_Alias.ToUpper()).Replace("%ID_COMPANY%", Globals.ID_COMPANY.ToString());
+                        var Noticia = new System.Net.WebClient().DownloadString(url);
+                        // The service answers "0" when there is no news. Any other text opens the news
+                        // window.
+                        if (Noticia != "0")
+                        {
+                            Frm_Main_Noticias frm = new Frm_Main_Noticias();
+                            frm.MdiParent = this;
+                            frm.Show();
+                        }
+                    }
+                    catch (Exception)
+                    {
                     }
                 }
             }
