@@ -94,15 +94,28 @@ namespace Capa_Presentacion.Inicio
         {
             Utiles.Utilidades.MostrarWaitingForm();
 
-            string sql = "SELECT VALOR FROM PARAMS WHERE CLAVE='URL_VALIDACION_EQUIPO'";
-            DataTable dt = InterfaceSQL.EjecutarConsultaSQL(sql, (ListaParamsProc)null, (SqlTransaction)null, Globals.sqlConnAuth, false);
+            try
+            {
+                string sql = "SELECT VALOR FROM PARAMS WHERE CLAVE='URL_VALIDACION_EQUIPO'";
+                DataTable dt = InterfaceSQL.EjecutarConsultaSQL(sql, (ListaParamsProc)null, (SqlTransaction)null, Globals.sqlConnAuth, false);
 
-            string url = Convert.ToString(dt.Rows[0][0]);
-            url = url + "?op=request-pc-validation&ID_COMPANY=" + Globals.ID_COMPANY.ToString() + "&MAC=" + Mac + "&NOMBRE_PC=" + NombrePC + "&lang=" + Utiles.Datos.Cultura.IetfLanguageTag;
+                string url = Convert.ToString(dt.Rows[0][0]);
+                url = url + "?op=request-pc-validation&ID_COMPANY=" + Globals.ID_COMPANY.ToString() + "&MAC=" + Mac + "&NOMBRE_PC=" + NombrePC + "&lang=" + Utiles.Datos.Cultura.IetfLanguageTag;
 
-            string respuesta = new WebClient().DownloadString(url);
-
-            Utiles.Utilidades.CerrarWaitingForm();
+                string respuesta = new WebClient().DownloadString(url);
+            }
+            catch (WebException ex)
+            {
+                // The request row is already written, so a retry only sends it again.
+                PeticionEnviada = true;
+                Utiles.Utilidades.CerrarWaitingForm();
+                Uc_MessageBox.Alert("tError", ex.Message, Uc_MessageBox.Tipo.Error);
+                return;
+            }
+            finally
+            {
+                Utiles.Utilidades.CerrarWaitingForm();
+            }
 
             if (!TxtDescripcion.Text.ToUpper().Contains("VOLCANO"))
             {
