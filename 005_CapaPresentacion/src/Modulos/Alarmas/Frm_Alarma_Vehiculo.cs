@@ -516,9 +516,11 @@ namespace Capa_Presentacion.Modulos.Alarmas
                     Uc_MessageBox.Alert("tAtencion", "MOrdenesDeTrabajoGeneradasCorrectamente", Uc_MessageBox.Tipo.Info);
                 }
 
-                // Clearing the data source first makes AlarmasComponentesVehiculo rebuild the
-                // columns and bind the components table again.
+                // The lists are loaded again so the marks are not kept, then
+                // AlarmasComponentesVehiculo rebuilds the columns and binds the components table
+                // again.
                 GridAlarmas.DataSource = null;
+                CargarDatos();
                 AlarmasComponentesVehiculo();
 
 
