@@ -289,6 +289,8 @@ namespace Capa_Presentacion.Modulos.Alarmas
                     // row's work order, its operations and the revision link. Rows already
                     // committed stay committed, and the loop moves on to the next selected row.
                     System.Data.SqlClient.SqlTransaction TRANS = InterfaceSQL.AbrirTransaccion();
+                    try
+                    {
 
                     ConsultaVehiculoRevision CNvr = new ConsultaVehiculoRevision();
                     CNvr.TRANS = TRANS;
@@ -383,6 +385,14 @@ namespace Capa_Presentacion.Modulos.Alarmas
                         xMensajeDetalle += Environment.NewLine + Utiles.Utilidades.Traducir("tMantenimiento") + ": " + xMant.DESCRIPCION;
                         UserControls.Uc_MessageBox.Alert("tAtencion", "MSeHaProducidoUnErrorAlGenerarLaOrdenDeTrabajo", UserControls.Uc_MessageBox.Tipo.Warning, xMensajeDetalle);
 
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        xHayErrores = true;
+                        if (TRANS.Connection != null)
+                            InterfaceSQL.RollbackTransaccion(TRANS);
+                        UserControls.Uc_MessageBox.Alert("tAtencion", "MSeHaProducidoUnErrorAlGenerarLaOrdenDeTrabajo", UserControls.Uc_MessageBox.Tipo.Warning, Environment.NewLine + ex.Message);
                     }
                 }
             }
