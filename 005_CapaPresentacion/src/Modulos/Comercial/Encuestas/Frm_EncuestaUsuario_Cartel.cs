@@ -149,7 +149,8 @@ namespace Capa_Presentacion.Modulos.Comercial.Encuestas
                            System.IO.FileMode.Open,
                            System.IO.FileAccess.Read))
                     {
-                        ObjPic.Image = Image.FromStream(fs);
+                        using (Image tmp = Image.FromStream(fs))
+                            ObjPic.Image = new Bitmap(tmp);
                     }
                     // Width and height are read from the file as chosen, before any resize, so the
                     // limits below judge the original picture and not the 500x500 copy that gets
@@ -238,7 +239,10 @@ namespace Capa_Presentacion.Modulos.Comercial.Encuestas
                         }
                     }
                     else
+                    {
+                        Utilidades.CerrarWaitingForm();
                         Uc_MessageBox.Alert("MAtencion", str_error, Uc_MessageBox.Tipo.Error);
+                    }
                 }
             }
         }
@@ -247,6 +251,10 @@ namespace Capa_Presentacion.Modulos.Comercial.Encuestas
         {
             if (Uc_MessageBox.Confirm("MAtencion", "MDeseaBorrarImagen"))
             {
+                // CargarDatos overwrites the text boxes, so edited text is offered for saving first.
+                if (ComprobarCambiosTxt() && Uc_MessageBox.Confirm("tAtencion", "MQuiereGuardarLosCambios"))
+                    Aceptar();
+
                 Utilidades.MostrarWaitingForm();
 
                 EncuestaUsuarioCartel ficha = new ConsultaEncuestaUsuarioCartel().CargarFicha();
@@ -255,7 +263,6 @@ namespace Capa_Presentacion.Modulos.Comercial.Encuestas
 
                 // Reloading puts a default back in the cleared box: the template file for the
                 // header and description, or the active company logo for the poster logo.
-                // CargarDatos also ends in Previsualizar, which may ask to save edited text.
                 this.CargarDatos();
 
                 Utilidades.CerrarWaitingForm();
