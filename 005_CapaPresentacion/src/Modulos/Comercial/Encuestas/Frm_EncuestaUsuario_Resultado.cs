@@ -199,6 +199,7 @@ namespace Capa_Presentacion.Modulos.Comercial.Encuestas
                     if (serie_fact != Globals.SerieFact_Activa)
                     {
                         Uc_MessageBox.Alert("tAtencion", "MNoSePuedeAbrirLaFichaDelServicio", Uc_MessageBox.Tipo.Error);
+                        return;
                     }
                     Frm_Discrecional frm = new Frm_Discrecional(cod_servicio, serie_fact);
                     frm.ShowDialog();
