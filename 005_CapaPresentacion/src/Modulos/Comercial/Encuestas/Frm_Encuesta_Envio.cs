@@ -187,8 +187,6 @@ namespace Capa_Presentacion.Modulos.Comercial.Encuestas
         {
             
             int cod_encuesta = -1;
-            
-            Utilidades.MostrarWaitingForm();
 
             // A trip never surveyed has an empty ID_REGISTRO, which becomes 0 here and later
             // decides between inserting and updating the send record.
@@ -196,11 +194,21 @@ namespace Capa_Presentacion.Modulos.Comercial.Encuestas
             int cod_serv_discre = Convert.ToInt32(gvServicios.GetRowCellValue(i, "COD_SERV_DISCRE"));
             string serie_fact = Convert.ToString(gvServicios.GetRowCellValue(i, "SERIE_FACT"));
 
-            ConsultaServicioDiscrecional consultaServicioDiscrecional = new ConsultaServicioDiscrecional();
-            ServicioDiscrecional servicioDiscrecional = consultaServicioDiscrecional.CargarFicha(cod_serv_discre, serie_fact);
+            Utilidades.MostrarWaitingForm();
+            Cliente cliente;
+            try
+            {
+                ConsultaServicioDiscrecional consultaServicioDiscrecional = new ConsultaServicioDiscrecional();
+                ServicioDiscrecional servicioDiscrecional = consultaServicioDiscrecional.CargarFicha(cod_serv_discre, serie_fact);
 
-            ConsultaCliente consulta = new ConsultaCliente();
-            Cliente cliente = consulta.CargarFicha(servicioDiscrecional.COD_CLIENTE);
+                ConsultaCliente consulta = new ConsultaCliente();
+                cliente = consulta.CargarFicha(servicioDiscrecional.COD_CLIENTE);
+            }
+            finally
+            {
+                // Closed before the modal selection dialog opens, so the user can interact with it.
+                Utilidades.CerrarWaitingForm();
+            }
 
             // The first time a language appears, it is seeded with -1 so the lookup below cannot
             // fail.
@@ -213,11 +221,10 @@ namespace Capa_Presentacion.Modulos.Comercial.Encuestas
             frm_seleccion.Seleccion = this.EncuestasPorIdioma[cliente.COD_IDIOMA_COMUNICACION];
             frm_seleccion.ShowDialog();
 
-            // -1 means the dialog closed without a choice. The waiting form is closed before the
-            // alert so the message is not left behind it.
+            // -1 means the dialog closed without a choice. The waiting form is already closed, so
+            // the message is not left behind it.
             if (frm_seleccion.CodEncuesta == -1)
             {
-                Utilidades.CerrarWaitingForm();
                 Uc_MessageBox.Alert("tAtencion", "MNoHaSeleccionadoNingunaEncuesta", Uc_MessageBox.Tipo.Error);
             }
             else
@@ -257,9 +264,6 @@ namespace Capa_Presentacion.Modulos.Comercial.Encuestas
                 // and the trip description.
                 string subject = Utilidades.Traducir("tEncuestaCalidad") + ": " + fecha + " - " + descripcion;
 
-                // Closed before the modal mail dialog opens, so the user can interact with it.
-                Utilidades.CerrarWaitingForm();
-
 
                 try
                 {
@@ -298,9 +302,9 @@ namespace Capa_Presentacion.Modulos.Comercial.Encuestas
                     }
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    Uc_MessageBox.Alert("tError", ex.Message, Uc_MessageBox.Tipo.Error);
                 }
 
                 // Reloading runs after any survey choice, sent or not, so the tick icon and send
