@@ -323,6 +323,8 @@ namespace Capa_Presentacion.Modulos.Comercial.Encuestas
         {
             if (Estado == "INSERT")
             {
+                if (!Utiles.ValidarFormularios.ValidarForm(this, new string[] { TxtFecha.Name, TxtCodEncuesta.Name, TxtCodCliente.Name })) return;
+
                 EncuestaCliente ec = new EncuestaCliente();
                 ec.COD_ENCUESTA = Convert.ToInt32(TxtCodEncuesta.Text);
                 ec.FECHA = TxtFecha.DateTime;
