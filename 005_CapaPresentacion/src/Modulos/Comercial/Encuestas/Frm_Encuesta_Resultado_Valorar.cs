@@ -68,9 +68,9 @@ namespace Capa_Presentacion.Modulos.Comercial.Encuestas
         {
             decimal valorDecimal = Convert.ToDecimal(SpinValor.Value);
             if (valorDecimal < 0)
-                SpinValor.Value = 0;
+                valorDecimal = 0;
             if (valorDecimal > 10)
-                SpinValor.Value = 10;
+                valorDecimal = 10;
             // Math.Round rounds half to even here, so 6.5 becomes 6 and 7.5 becomes 8.
             SpinValor.Value = Math.Round(valorDecimal, 0);
 
