@@ -35,6 +35,9 @@ namespace Capa_Presentacion.Modulos.Comercial
 
             this.Ini = Ini;
             this.Fin = Fin;
+
+            schedulerControl1.LimitInterval.Start = this.Ini;
+            schedulerControl1.LimitInterval.End = new DateTime(this.Fin.Year, this.Fin.Month, this.Fin.Day, 23, 59, 59);
         }
 
         private void InitForm()
@@ -73,8 +76,8 @@ namespace Capa_Presentacion.Modulos.Comercial
 
             schedulerControl1.DayView.TopRowTime = schedulerControl1.DayView.WorkTime.Start;
 
-            // The constructor overwrites Ini and Fin after InitForm returns, so the limit below
-            // covers today plus six days while LoadDatos queries the range that was passed in.
+            // Default limit of today plus six days; the constructor resets it to the range that
+            // was passed in, which LoadDatos queries.
             Ini = DateTime.Today;
             Fin = Ini.AddDays(6);
 
@@ -148,15 +151,15 @@ namespace Capa_Presentacion.Modulos.Comercial
             DataTable PresupuestosEnviados = new DataTable();
 
             if (MostrarDiscrecionales) CargaTrabajoDiscrecional = oNegocio.ConsultaInformacionCargaTrabajoDiscrecional(Ini, Fin, 0);
-            if (MostrarPresupuestos) CargaTrabajoReiteracion = oNegocio.ConsultaInformacionCargaTrabajoReiteracion(Ini, Fin, 0);
-            if (MostrarRutas) PresupuestosEnviados = oNegocio.ConsultaPresupuestosEnviados(Ini, Fin, 0);
+            if (MostrarRutas) CargaTrabajoReiteracion = oNegocio.ConsultaInformacionCargaTrabajoReiteracion(Ini, Fin, 0);
+            if (MostrarPresupuestos) PresupuestosEnviados = oNegocio.ConsultaPresupuestosEnviados(Ini, Fin, 0);
 
             // With a flag off, its query never runs and nothing is merged, so the matching entries
             // simply don't appear.
             DtServicios = new DataTable();
             if (MostrarDiscrecionales) DtServicios.Merge(CargaTrabajoDiscrecional);
-            if (MostrarPresupuestos) DtServicios.Merge(CargaTrabajoReiteracion);
-            if (MostrarRutas) DtServicios.Merge(PresupuestosEnviados);
+            if (MostrarRutas) DtServicios.Merge(CargaTrabajoReiteracion);
+            if (MostrarPresupuestos) DtServicios.Merge(PresupuestosEnviados);
 
             // Batches the additions so the control redraws once at EndUpdate instead of once per
             // appointment.
