@@ -493,11 +493,12 @@ namespace Capa_Presentacion.Modulos.Comercial
 
         if (gv.MailEnviado)
         {
-          // On this path the send date is not changed, so the saved value is whatever
-          // txtFechaEnvio already holds.
+          // On this path the send date also becomes today before the quote is saved.
           if (System.Convert.ToString(CboEstado.EditValue) != "A" && System.Convert.ToString(CboEstado.EditValue) != "AP")
           {
             Utilidades.SeleccionarItemCombo(CboEstado, "E");
+
+            txtFechaEnvio.DateTime = DateTime.Today;
 
             //guardar datos
             GuardarDatosPresupuesto();
