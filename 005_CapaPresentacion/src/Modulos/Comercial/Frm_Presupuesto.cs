@@ -370,7 +370,7 @@ namespace Capa_Presentacion.Modulos.Comercial
             if (e.RowHandle >= 0)
             {
                 //SI TIENE EXPEDIENTE A LA FILA SE LE CAMBIARA EL COLOR
-                object oValor = gvSerDiscre.GetListSourceRowCellValue(e.RowHandle, "NUM_EXPEDIENTE");
+                object oValor = gvSerDiscre.GetListSourceRowCellValue(gvSerDiscre.GetDataSourceRowIndex(e.RowHandle), "NUM_EXPEDIENTE");
                 // Both null and DBNull must be excluded before converting; an empty string also
                 // counts as having no file number.
                 if (oValor != null)
@@ -390,7 +390,7 @@ namespace Capa_Presentacion.Modulos.Comercial
 
 
                 //Servicio Pendiente Confirmar
-                oValor = gvSerDiscre.GetListSourceRowCellValue(e.RowHandle, "AVISO_SERVICIO");
+                oValor = gvSerDiscre.GetListSourceRowCellValue(gvSerDiscre.GetDataSourceRowIndex(e.RowHandle), "AVISO_SERVICIO");
                 if (oValor != null)
                 {
                     if (oValor != DBNull.Value)
@@ -407,7 +407,7 @@ namespace Capa_Presentacion.Modulos.Comercial
                 }
 
                 //Servicio Interno
-                oValor = gvSerDiscre.GetListSourceRowCellValue(e.RowHandle, "SERVICIO_INTERNO");
+                oValor = gvSerDiscre.GetListSourceRowCellValue(gvSerDiscre.GetDataSourceRowIndex(e.RowHandle), "SERVICIO_INTERNO");
                 if (oValor != null)
                 {
                     if (oValor != DBNull.Value)
