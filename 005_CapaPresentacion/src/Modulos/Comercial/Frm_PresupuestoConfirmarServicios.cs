@@ -20,6 +20,7 @@ namespace Capa_Presentacion.Modulos.Comercial
     {
         int COD_PRESUPUESTO = 0;
         Dictionary<string, Image> ImagenesEstados = new Dictionary<string, Image>();
+        List<int> serviciosCreados = new List<int>();
 
         public Frm_PresupuestoConfirmarServicios(int codPresupuesto)
         {
@@ -214,6 +215,7 @@ namespace Capa_Presentacion.Modulos.Comercial
                         Uc_MessageBox.Alert("tAtencion", "MLosServiciosSeHanCreadoCorrectamente", Uc_MessageBox.Tipo.Info);
                         // Closing here also triggers the FormClosing notices for the same
                         // selection.
+                        serviciosCreados = codServ;
                         Close();
                     }
                 }
@@ -235,9 +237,8 @@ namespace Capa_Presentacion.Modulos.Comercial
             // The closing alert and API notice apply only to companies with this module.
             if (!modulos.TieneAcceso(Capa_Negocio.Modulos.MODULO.DESARROLLO_DORLADEX, Globals.ID_COMPANY)) return;
 
-            // The traffic-manager dialog is shown at most once per close. Acepto stays false until
-            // then, so selected rows met before the first near-date row are not notified. Once it
-            // is accepted, every later selected row is notified, whatever its date.
+            // The traffic-manager dialog is shown at most once per close. Only selected rows dated
+            // within the window are notified, and only once it is accepted.
             bool visto = false;
             bool acepto = false;
             // Commits a checkbox still being edited into the DataTable; without it the last tick
@@ -245,12 +246,14 @@ namespace Capa_Presentacion.Modulos.Comercial
             gvServicios.CloseEditor();
             gvServicios.UpdateCurrentRow();
             DataTable dataTable = GridServicios.DataSource as DataTable;
+            if (dataTable == null || serviciosCreados.Count == 0) return;
             
-            // Runs on every close, Cancel included, and reads the ticks straight from the
-            // DataTable, so rows hidden by the auto filter row still count here.
+            // Reads the ticks straight from the DataTable and notifies only the services
+            // created by Accept, so rows hidden by the auto filter row are skipped.
             foreach (DataRow dr in dataTable.Select("SEL = 1"))
             {
                 int COD_SERVICIO = Convert.ToInt32(dr["COD_SERVICIO"]);
+                if (!serviciosCreados.Contains(COD_SERVICIO)) continue;
                 DateTime FECHA_SALIDA = Convert.ToDateTime(dr["FECHA_SALIDA"]);
 
                 DateTime hoy = DateTime.Today;
@@ -266,7 +269,7 @@ namespace Capa_Presentacion.Modulos.Comercial
                     acepto = frm.Aceptar;
                 }
                 //Se realizan las llamadas a la API dependiendo de la respuesta del responsable de tráfico
-                if (acepto == true)
+                if (acepto == true && FECHA_SALIDA >= hoy && FECHA_SALIDA <= dosDiasDespues)
                 {
                     API Api = new API();
                     JObject RespuestaApi = Api.NotificarCambioPresupuesto(COD_PRESUPUESTO, COD_SERVICIO, "INSERT");
