@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using Capa_Presentacion.Utiles;
 using Capa_Presentacion.UserControls;
@@ -83,7 +84,7 @@ namespace Capa_Presentacion.Modulos.Comercial
             ConsultaPresupuestoConocido consulta = new ConsultaPresupuestoConocido();
         
             //Le paso a la clase los valores correspondientes...
-            pre.COD_CONOCIDO = Convert.ToInt32(TxtCodigo.Text);
+            pre.COD_CONOCIDO = int.Parse(TxtCodigo.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
             pre.DESCRIPCION = TxtDescripcion.Text;
 
             if (_sEstado == "UPDATE") // UPDATE
