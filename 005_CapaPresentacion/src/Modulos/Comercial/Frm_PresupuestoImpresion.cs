@@ -307,6 +307,7 @@ namespace Capa_Presentacion.Modulos.Comercial
                 }
                 else
                 {
+                    Utilidades.CerrarWaitingForm();
                     UserControls.Uc_MessageBox.Alert("tAlerta", "MHaOcurridoUnErrorAlGenerarElDocumento",
                     UserControls.Uc_MessageBox.Tipo.Error);
                     return;
@@ -314,6 +315,7 @@ namespace Capa_Presentacion.Modulos.Comercial
             }
             else
             {
+                Utilidades.CerrarWaitingForm();
                 UserControls.Uc_MessageBox.Alert("tError", "MDebeSeleccionarAlmenosUnServicio",
                 UserControls.Uc_MessageBox.Tipo.Error);
                 return;
