@@ -200,7 +200,7 @@ namespace Capa_Presentacion.Modulos.Comercial
                     this.tarifaSeleccionada_CodTarifa = objPresupuestoServicio.TARIFA_COD_TARIFA;
                     this.tarifaSeleccionada_CodTarifaTipoServicio = objPresupuestoServicio.TARIFA_COD_TARIFA_TIPO_SERVICIO;
                     this.tarifaSeleccionada_CodTarifaServicio = objPresupuestoServicio.TARIFA_COD_TARIFA_SERVICIO;
-                    this.tarifaSeleccionada_CodVehiculoTipo = objPresupuestoServicio.COD_VEHICULO_TIPO;
+                    this.tarifaSeleccionada_CodVehiculoTipo = objPresupuestoServicio.TARIFA_COD_VEHICULO_TIPO;
                 }
 
 
