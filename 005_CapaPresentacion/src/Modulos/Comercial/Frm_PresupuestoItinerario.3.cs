@@ -371,6 +371,9 @@ namespace Capa_Presentacion.Modulos.Comercial
                             // Si no hay registros de importe pues no hacemos nada. En la pestaña importes aparecerá mensaje de atención
                             if (registrosTarifaImporte.Rows.Count == 0)
                             {
+                                sEstado = "UPDATE";
+                                codServicio = objServicio.COD_SERVICIO;
+                                iUltimoIdInsertado = objServicio.COD_SERVICIO;
                                 Utilidades.CerrarWaitingForm();
                                 return;
                             }
