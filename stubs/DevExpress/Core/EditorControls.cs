@@ -322,6 +322,13 @@ namespace DevExpress.Data
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
 
+    public class DataController
+    {
+        readonly System.Collections.IList list;
+        public DataController(System.Collections.IList list) { this.list = list; }
+        public int ListSourceRowCount => list?.Count ?? 0;
+    }
+
     public class SubstituteFilterEventArgs : EventArgs
     {
         public SubstituteFilterEventArgs(DevExpress.Data.Filtering.CriteriaOperator filter) { Filter = filter; }

@@ -369,6 +369,8 @@ namespace DevExpress.XtraGrid.Views.Base
         // ---- row handles ----
         public int RowCount => display?.Count ?? rows.Count;
         public int DataRowCount => rows.Count;
+        /// <summary>The source's rows, shown or filtered out.</summary>
+        public DataController DataController => new DataController(list);
         public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
         public int GetVisibleRowHandle(int rowVisibleIndex) => VisibleHandle(rowVisibleIndex);
         public int GetDataSourceRowIndex(int rowHandle) => Source(rowHandle);

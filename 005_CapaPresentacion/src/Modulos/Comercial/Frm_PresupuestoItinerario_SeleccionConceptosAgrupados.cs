@@ -86,7 +86,7 @@ namespace Capa_Presentacion.Modulos.Comercial
         private void BtAceptar_Click(object sender, EventArgs e)
         {
             // An empty grid has nothing to save.
-            if (gvFacturacionCliente.RowCount == 0)
+            if (gvFacturacionCliente.DataController.ListSourceRowCount == 0)
             {
                 Close();
             }
@@ -95,12 +95,12 @@ namespace Capa_Presentacion.Modulos.Comercial
                 // Each line's record is reloaded by its COD_CONCEPTO and only the grouped flag is
                 // changed, so other fields keep their stored values. Each Update runs on its own:
                 // if one throws, earlier lines stay saved and the form stays open.
-                for (int fila = 0; fila < gvFacturacionCliente.RowCount; fila++)
+                for (int fila = 0; fila < gvFacturacionCliente.DataController.ListSourceRowCount; fila++)
                 {
                     PresupuestoServicioImporte ficha = new PresupuestoServicioImporte();
-                    int codConcepto = Convert.ToInt32(gvFacturacionCliente.GetRowCellValue(fila, "COD_CONCEPTO"));
+                    int codConcepto = Convert.ToInt32(gvFacturacionCliente.GetListSourceRowCellValue(fila, "COD_CONCEPTO"));
                     ficha = new ConsultaPresupuestoServicioImporte().CargarFicha(codPresupuesto, codServicio, codConcepto);
-                    if (Convert.ToInt32(gvFacturacionCliente.GetRowCellValue(fila, "SELECCIONADO")) == 1)
+                    if (Convert.ToInt32(gvFacturacionCliente.GetListSourceRowCellValue(fila, "SELECCIONADO")) == 1)
                         ficha.CONCEPTO_AGRUPADO = true;
                     else
                         ficha.CONCEPTO_AGRUPADO = false;
