@@ -402,7 +402,7 @@ namespace Capa_Presentacion.Modulos.Comercial
             this.TxtDescTipoServicio.Properties.AppearanceFocused.Options.UseBorderColor = true;
             this.TxtDescTipoServicio.Properties.Mask.BeepOnError = true;
             this.TxtDescTipoServicio.Properties.Mask.EditMask = "n0";
-            this.TxtDescTipoServicio.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.TxtDescTipoServicio.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.None;
             this.TxtDescTipoServicio.Size = new System.Drawing.Size(204, 20);
             this.TxtDescTipoServicio.TabIndex = 710;
             // 
