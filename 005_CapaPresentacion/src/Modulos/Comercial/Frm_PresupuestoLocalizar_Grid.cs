@@ -98,13 +98,10 @@ namespace Capa_Presentacion.Modulos.Comercial
                 // that parses as a date.
                 if (sValor.Length == 0 || DateTime.TryParse(sValor, out Fecha))
                 {
-                    if (formFiltro.TxtLugarSalida.Text == formFiltro.TxtLugarRegreso.Text)
-                    {
-                        // The filter row holds a single date, so it becomes a one-day range by
-                        // giving both bounds the same value.
-                        formFiltro.TxtFechaSalidaMin.Text = sValor;
-                        formFiltro.TxtFechaSalidaMax.Text = sValor;
-                    }
+                    // The filter row holds a single date, so it becomes a one-day range by
+                    // giving both bounds the same value.
+                    formFiltro.TxtFechaSalidaMin.Text = sValor;
+                    formFiltro.TxtFechaSalidaMax.Text = sValor;
                 }
                 else if (sValor.Length > 0)
                 {
