@@ -286,6 +286,7 @@ namespace Capa_Presentacion.Modulos.Comercial
                             int anularPresupuesto = presupuesto.AnularPresupuesto();
 
                             Utiles.Utilidades.CerrarWaitingForm();
+                            CargarServiciosARegularizar();
 
                             // A result of 1 means cancelled, -1 means failure, and -2 means a
                             // billed service blocked it. Any other value shows no message.
@@ -358,6 +359,7 @@ namespace Capa_Presentacion.Modulos.Comercial
                             int anularPresupuesto = presupuesto.AnularPresupuesto();
                             
                             Utiles.Utilidades.CerrarWaitingForm();
+                            CargarServiciosARegularizar();
 
                             if (anularPresupuesto == 1)
                             {
