@@ -13,9 +13,10 @@ namespace Capa_Presentacion.Modulos.Comercial
     {
         /// <summary>
         /// Sentinel -1 means the calculator has not supplied a net amount. Once BtCalc sets it,
-        /// that value is saved instead of whatever TxtImporte then holds.
+        /// that value is saved as long as TxtImporte still holds the text the calculator left.
         /// </summary>
         decimal ImporteSinIVA = -1;
+        string TextoImporteCalculadora = null;
         public string estado;
         public int codPresupuesto;
         public int codServicio;
@@ -83,9 +84,9 @@ namespace Capa_Presentacion.Modulos.Comercial
             ficha.COD_PRESUPUESTO = codPresupuesto;
             ficha.COD_SERVICIO = codServicio;
             ficha.CONCEPTO = TxtConcepto.Text;            
-            // A calculator result takes precedence over the typed amount, even if the text was
+            // A calculator result takes precedence over the typed amount, unless the text was
             // edited after the calculator closed.
-            if (ImporteSinIVA == -1)
+            if (ImporteSinIVA == -1 || TxtImporte.Text != TextoImporteCalculadora)
                 ficha.IMPORTE = Convert.ToDecimal(TxtImporte.Text);
             else
                 ficha.IMPORTE = ImporteSinIVA;
@@ -144,6 +145,7 @@ namespace Capa_Presentacion.Modulos.Comercial
                 Frm_Calculadora dlg = new Frm_Calculadora(IVA, TxtImporte);
                 dlg.ShowDialog();
                 ImporteSinIVA = dlg.ImporteSinIva;
+                TextoImporteCalculadora = TxtImporte.Text;
             }
         }
         /// <summary>
