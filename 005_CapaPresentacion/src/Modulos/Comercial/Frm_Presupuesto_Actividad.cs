@@ -434,8 +434,9 @@ namespace Capa_Presentacion.Modulos.Comercial
             frmDocumento.iCod1 = CodPresupuesto;
             frmDocumento.iCod2 = CodActividad;
             frmDocumento.ShowDialog();
-            // Reloads so CodDocumento and IdGuid reflect a document attached in the dialog.
-            CargarDatos();
+            // Rereads CodDocumento and IdGuid so they reflect a document attached in the dialog.
+            CodDocumento = new ConsultaPresupuestoActividadDocumento().RecuperaId(CodPresupuesto, CodActividad);
+            IdGuid = new ConsultaPresupuestoActividadDocumento().CargarFicha(CodPresupuesto, CodActividad, CodDocumento).ID_GUID;
         }
         #endregion
 
