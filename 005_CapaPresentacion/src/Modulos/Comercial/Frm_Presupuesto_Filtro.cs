@@ -88,7 +88,10 @@ namespace Capa_Presentacion.Modulos.Comercial
             Utilidades.AplicarMascaraFecha(TxtFechaAltaIni);
             Utilidades.AplicarMascaraFecha(TxtFechaAltaFin);
 
-            Utilidades.CargarComboValoresFijos(CmbEstado, this.imgList, 0, string.Empty, "PRESUPUESTO_ESTADO");
+            Utilidades.CargarComboOrigenPresupuesto(CboOrigen, this.ImgListTotal, 0,-1);
+            Utilidades.CargarComboConocidoPresupuesto(CboConocido, this.ImgListTotal, 0, -1);
+            Utilidades.CargarComboUsuarios(CmbUsuario, this.ImgListTotal, 0, -1);
+            CmbUsuario.SelectedIndex = -1;
             Utilidades.CargarComboValoresFijos(CmbEstado, this.imgList, 0, string.Empty, "PRESUPUESTO_ESTADO");
 
             Utilidades.AplicarMascaraFecha(TxtFechaEnvioMin);
