@@ -66,7 +66,7 @@ namespace Capa_Presentacion.Modulos.Comercial
 
 
             // Plain export list, with each entry in the form "DB_FIELD:translationKey".
-            // ExportarDetallado overwrites this field with its own list.
+            // ExportarDetallado uses its own list and then puts this one back.
             this.camposExportacion = "COD_PRESUPUESTO:tCodigo,ESTADO:tEstado,ATENDIDO_POR:tAtendidoPor,CONOCIDO:tConocido,FORMA_CONTACTO:tFormaContacto,FECHA_ALTA:tFechaAlta,CLI_NOMBRE:tCliente,CLI_TELEFONO_1:tTelefono,CLI_E_MAIL:tMail,ATENCION:tAtencion,REFERENCIA:tReferencia,TOTAL:tTotal,ANOTACIONES:tAnotaciones,FECHA_ENVIO:tFechaEnvio";
 
             // These must be the same columns handled in Base_AsignarFiltros and
@@ -539,10 +539,12 @@ namespace Capa_Presentacion.Modulos.Comercial
         {
             Utilidades.MostrarWaitingForm();
             this.gridViewExport.Columns.Clear();
-            // This replaces the plain export field list. Each entry is "DB_FIELD:translationKey",
-            // and an entry without ':' makes Campo[1] throw.
+            // This uses its own field list in place of the plain one while building the columns.
+            // Each entry is "DB_FIELD:translationKey", and an entry without ':' makes Campo[1] throw.
+            string camposPrevios = this.camposExportacion;
             this.camposExportacion = "COD_PRESUPUESTO:tCodigo,ESTADO:tEstadoPresupuesto,COD_IDIOMA:tIdioma,PRESUPUESTO_FORMA_CONTACTO_DESCRIPCION:tFormaContacto,PRESUPUESTO_CONOCIDO_DESCRIPCION:tConocido,ESTADO_SERVICIO:tEstado,FECHA_ALTA:tFechaAlta,FECHA_SALIDA:tFechaSalida,HORA_SALIDA:tHoraSalida,FECHA_LLEGADA:tFechaLlegada,HORA_LLEGADA:tHoraLlegada,COD_SERVICIO_TIPO:tTipoServicio,DESCRIPCION:tDescripcion,LUGAR_SALIDA:tLugarSalida,LUGAR_LLEGADA:tLugarLlegada,KMS:tKms,NUM_PLAZAS:tPlazas,TOTAL_IMPORTE:tTotalImporte,COD_CLIENTE:tCodigo,CLI_NOMBRE:tCliente,CLI_TELEFONO_1:tTelefono,CLI_TELEFONO_2:tMovil,CLI_E_MAIL:tEmail,NOM_PAIS:tPais,FECHA_ALTA_CLIENTE:tFechaAltaCliente,ATENDIDO_POR:tAtendidoPor,FECHA_PRIMER_PRESUPUESTO:tFechaPrimerPresupuestoCliente,CLIENTE_GRUPO:tGrupoClientes,FECHA_ENVIO:tFechaEnvio";
             string[] aCampos = camposExportacion.Split(',');
+            this.camposExportacion = camposPrevios;
             int NumCampos = aCampos.Length;
             // The export columns are rebuilt only when translated headers are enabled. Otherwise
             // the view is left with no columns after the Clear above.
