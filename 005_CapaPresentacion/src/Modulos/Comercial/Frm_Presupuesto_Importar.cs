@@ -57,9 +57,9 @@ namespace Capa_Presentacion.Modulos.Comercial
 
                 var extension_fichero = Path.GetExtension(dialog_ruta_archivo.FileName);
 
-                // The comparison is exact and case-sensitive, so any other extension, including
-                // ".XML", goes to the .PRESU loader.
-                if (extension_fichero == ".xml") CargarPresupuesto_XML();
+                // The comparison ignores case, so any extension other than ".xml" goes to the
+                // .PRESU loader.
+                if (string.Equals(extension_fichero, ".xml", StringComparison.OrdinalIgnoreCase)) CargarPresupuesto_XML();
                 else CargarPresupuesto_Presu();
             }
             else LimpiarFormulario(true);
@@ -217,8 +217,10 @@ namespace Capa_Presentacion.Modulos.Comercial
             XmlReaderSettings xmlSettings = new XmlReaderSettings();
             // Fragment conformance accepts content with several top-level elements.
             xmlSettings.ConformanceLevel = ConformanceLevel.Fragment;
-            // Nothing below is caught. Malformed content, a missing node, or fewer fields than
-            // indexed throws out of the method with the form already cleared.
+            // Malformed content, a missing node, or fewer fields than indexed is caught below and
+            // clears every field and the path.
+            try
+            {
             XPathDocument xpathdoc = new XPathDocument(XmlReader.Create(new StringReader(contenido_presu),
                                                              xmlSettings));
 
@@ -273,6 +275,11 @@ namespace Capa_Presentacion.Modulos.Comercial
             TxtLugarSalida.Text = datos_servicio_001[8].Trim();
             TxtPoblacionPresu.Text = datos_servicio_001[9].Trim();
             TxtLugarRegreso.Text = datos_servicio_001[10].Trim();
+            }
+            catch (Exception)
+            {
+                LimpiarFormulario(true);
+            }
 
         }
 
@@ -415,7 +422,7 @@ namespace Capa_Presentacion.Modulos.Comercial
                 // The presentation time is always the departure time.
                 ps.HORA_PRESENTACION = TxtHoraSalida.Time;
                 ps.DESCRIPCION = TxtDescripcion.Text;
-                ps.POBLACION_SALIDA = TxtPoblacion.Text;
+                ps.POBLACION_SALIDA = TxtPoblacionPresu.Text;
                 ps.DESCRIPCION_ITINERARIO = TxtItinerario.Text;
                 ps.LUGAR_SALIDA = TxtLugarSalida.Text;
                 ps.LUGAR_LLEGADA = TxtLugarRegreso.Text;
