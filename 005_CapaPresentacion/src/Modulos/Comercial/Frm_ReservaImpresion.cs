@@ -141,12 +141,14 @@ namespace Capa_Presentacion.Modulos.Comercial
                 }
                 else
                 {
+                    CerrarWaitingForm();
                     Uc_MessageBox.Alert("tAlerta", "MHaOcurridoUnErrorAlGenerarElDocumento", Uc_MessageBox.Tipo.Error);
                     return;
                 }
             }
             else
             {
+                CerrarWaitingForm();
                 Uc_MessageBox.Alert("tError", "MDebeSeleccionarAlmenosUnServicio", Uc_MessageBox.Tipo.Error);
                 return;
             }
