@@ -370,6 +370,7 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
             foreach (TextEdit txt in lista)
             {
                 TabDietasPasajero.Controls.Remove(txt);
+                txt.Dispose();
             }
         }
 
