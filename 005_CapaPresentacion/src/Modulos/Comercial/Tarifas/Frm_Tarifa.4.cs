@@ -127,6 +127,10 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
             {
                 Uc_MessageBox.Alert("tError", "MProcesoCanceladoPorElUsuario", Uc_MessageBox.Tipo.Error);
             }
+            else if (e.Error != null)
+            {
+                Uc_MessageBox.Alert("tError", "MHaOcurridoUnErrorAlImportar", Uc_MessageBox.Tipo.Error);
+            }
             else
             {
                 // Only read when not cancelled, because BackgroundWorker throws if Result is read
@@ -176,6 +180,8 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
             // report reads "1 / N" and the last "N / N".
             int count = 1;
 
+            try
+            {
             foreach (DataRow dr in data.dtExcel.Rows)
             {
                 string tipoServicioDescripcion = Convert.ToString(dr[columnasExportarImportar["TIPO_SERVICIO_DESCRIPCION"]]);
@@ -295,6 +301,11 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
                     e.Cancel = true;
                     break;
                 }
+            }
+            }
+            catch (Exception)
+            {
+                errorAlGuardar = true;
             }
 
             Tarifa t = new Tarifa();
