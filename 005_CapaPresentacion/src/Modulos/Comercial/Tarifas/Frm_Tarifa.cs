@@ -509,10 +509,12 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
                 // UPDATE so the next accept updates the same code instead of inserting it again.
                 int ret = tarifa.Insert();
 
-                // A failed insert is reported, but the code below still switches to UPDATE and
-                // reloads.
+                // A failed insert is reported and the form stays in INSERT.
                 if (ret != 1)
+                {
                     Uc_MessageBox.Alert("tError", "MErrorAlInsertatRegistro", Uc_MessageBox.Tipo.Error);
+                    return;
+                }
 
 
                 Estado = "UPDATE";
