@@ -14,7 +14,7 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
     public partial class Frm_Tarifa_AsignacionMasiva : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Node taken when an assignment starts. It is read by the worker and reset on completion.
+        /// Node taken when an assignment starts. Its codes are passed to the worker and it is reset on completion.
         /// </summary>
         TreeNode NodoSeleccionado = null;
 
@@ -290,23 +290,24 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
             bw.DoWork += new DoWorkEventHandler(bw_DoWork);
             // Progress and completion events are raised on the UI thread when started from it, so
             // those handlers update controls directly.
-            bw.RunWorkerAsync();
+            bw.RunWorkerAsync(new object[] { dt.Copy(), SeleccionadosCount, cod_tarifa, cod_tarifa_tipo_servicio, cod_tarifa_servicio, cod_vehiculo_tipo });
             #endregion
         }
 
         /// <summary>
-        /// Runs on the worker thread. It rereads the rate card, vehicle type and ticked rows, and
-        /// uses the node captured in Asignar rather than the tree's current selection.
+        /// Runs on the worker thread. It uses the rate card, vehicle type, node codes and a copy of
+        /// the rows captured in Asignar rather than the controls' current state.
         /// </summary>
         void bw_DoWork(object sender, DoWorkEventArgs e)
         {
-            DataTable dt = GridServicios.DataSource as DataTable;
-            int SeleccionadosCount = dt.Select("SELECCIONADO = '1'").Length;
+            object[] args = (object[])e.Argument;
+            DataTable dt = (DataTable)args[0];
+            int SeleccionadosCount = (int)args[1];
 
-            int cod_tarifa = Convert.ToInt32(CboTarifa.EditValue);
-            int cod_tarifa_tipo_servicio = Convert.ToInt32(NodoSeleccionado.Parent.Name);
-            int cod_tarifa_servicio = Convert.ToInt32(NodoSeleccionado.Name);
-            int cod_vehiculo_tipo = Convert.ToInt32(gvTipoVehiculo.GetRowCellValue(gvTipoVehiculo.GetSelectedRows()[0], "COD_VEHICULO_TIPO"));
+            int cod_tarifa = (int)args[2];
+            int cod_tarifa_tipo_servicio = (int)args[3];
+            int cod_tarifa_servicio = (int)args[4];
+            int cod_vehiculo_tipo = (int)args[5];
 
             int i2 = 0;
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -373,7 +374,10 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
             NodoSeleccionado = null;
             BtAsignar.Visible = true;
 
-            Uc_MessageBox.Alert("tAtencion", "MProcesoDeAsignacionDeTarifasFinalizado", Uc_MessageBox.Tipo.Info);
+            if (e.Error != null)
+                XtraMessageBox.Show(e.Error.Message, Utilidades.Traducir("tError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else
+                Uc_MessageBox.Alert("tAtencion", "MProcesoDeAsignacionDeTarifasFinalizado", Uc_MessageBox.Tipo.Info);
 
             // The reload rebuilds the table with every tick reset to 0 and shows the updated
             // totals.
