@@ -247,7 +247,7 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
 
                 if (estado == Estado.INSERT)
                 {
-                    objTI.COD_CONCEPTO = new ConsultaTarifaImporte().RecuperaId(objTI.COD_TARIFA, objTI.COD_TARIFA_TIPO_SERVICIO, objTI.COD_TARIFA_SERVICIO, objTI.COD_VEHICULO_TIPO) + 1;
+                    objTI.COD_CONCEPTO = new ConsultaTarifaImportePro().RecuperaId(objTI.COD_TARIFA, objTI.COD_TARIFA_TIPO_SERVICIO, objTI.COD_TARIFA_SERVICIO, objTI.COD_VEHICULO_TIPO) + 1;
                     objTI.Insert();
                 }
                 else if (estado == Estado.UPDATE)
