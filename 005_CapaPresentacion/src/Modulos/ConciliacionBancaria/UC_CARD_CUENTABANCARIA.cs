@@ -54,21 +54,27 @@ namespace Capa_Presentacion.Modulos.ConciliacionBancaria
             ImgBanco.ImageOptions.Image = Utilidades.ResizeImageManteniendoAspectRatio(ImagenBanco, ImgBanco.Size.Width, ImgBanco.Size.Height);
 
             // Names longer than 24 characters are cut to their first 20 plus "...", so 23 shown;
-            // names of 21 to 24 characters show whole. A null name throws here.
-            LblDescripcion.Text = NombreCuenta.Length > 24 ? NombreCuenta.Substring(0, 20) + "..." : NombreCuenta;
+            // names of 21 to 24 characters show whole. A null name leaves the label empty.
+            LblDescripcion.Text = NombreCuenta?.Length > 24 ? NombreCuenta.Substring(0, 20) + "..." : NombreCuenta;
             LblBalance.Text = $"{Globals.MonedaPrefijo} {Utilidades.ImporteSeparadoMillaresToString(Importe)} {Globals.MonedaSufijo}";
             LblIban.Text = Iban;
         }
 
         private void ReajustarSize()
         {
-            // Labels and image are refreshed only on resize, so property values set later show
-            // after the next ClientSizeChanged.
+            // Labels and image are refreshed on load and on resize, so property values set later
+            // show after the next ClientSizeChanged.
             ActualizarUi();
             PnlPadding.Location = new Point(Padding.Left, Padding.Top);
             // With the designer size 325x119, the panel goes to (10,5) at 305x109.
             PnlPadding.Size = new Size(this.Size.Width - Padding.Left - Padding.Right, this.Size.Height - Padding.Top - Padding.Bottom);
             this.Refresh();
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            ActualizarUi();
         }
 
         private void BtVerMovimientos_Click(object sender, EventArgs e)
