@@ -115,6 +115,7 @@ namespace Capa_Presentacion.Modulos.Dietas
             if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.GESTION_DIETAS))
             {
                 Uc_MessageBox.Alert("tAtencion", "MNoTienePermisosParaAccederADietas", Uc_MessageBox.Tipo.Warning);
+                Utilidades.CerrarWaitingForm();
             }
             else
             {
@@ -221,6 +222,8 @@ namespace Capa_Presentacion.Modulos.Dietas
                         BloquearElementos();                        
                         BtModificar.Visible = true;
                     }
+                    else
+                        modificar = true;
 
                     // Settled is checked after verified, so a settled record stays locked with
                     // BtModificar hidden even when it is also verified. Swapping the two blocks
@@ -414,7 +417,8 @@ namespace Capa_Presentacion.Modulos.Dietas
                 return;
             else
             {
-                // In UPDATE mode, edits trigger nothing until BtModificar sets modificar. In
+                // In UPDATE mode, edits trigger nothing until modificar is set, by BtModificar or
+                // on loading an unverified record. In
                 // INSERT mode this guard never returns. Settled records return earlier, whatever
                 // modificar holds.
                 if (!modificar && _sEstado == "UPDATE")
