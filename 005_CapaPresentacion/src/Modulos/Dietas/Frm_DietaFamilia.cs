@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Capa_Presentacion.Utiles;
@@ -76,7 +77,7 @@ namespace Capa_Presentacion.Modulos.Dietas
             DietaFamilia p = new DietaFamilia();
             ConsultaDietaFamilia cp = new ConsultaDietaFamilia();
 
-            p.COD_DIETA_FAMILIA = Convert.ToInt32(TxtCodigo.Text);
+            p.COD_DIETA_FAMILIA = int.Parse(TxtCodigo.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
             p.DESCRIPCION = TxtDescripcion.Text;
 
             if (_sEstado == "UPDATE")
