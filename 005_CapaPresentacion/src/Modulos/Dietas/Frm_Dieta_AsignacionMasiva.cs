@@ -48,6 +48,8 @@ namespace Capa_Presentacion.Modulos.Dietas
             LblNumServiciosSinCerrar.Text = string.Empty;
             Utilidades.AplicarMascaraFecha(TxtFechaIni);
             Utilidades.AplicarMascaraFecha(TxtFechaFin);
+            TxtFechaIni.EditValueChanged += (s, a) => PermitirGenerar = false;
+            TxtFechaFin.EditValueChanged += (s, a) => PermitirGenerar = false;
             LblDescripcion.Text = Utilidades.Traducir("tDescripcionAsignacionMasivaDietas").Replace("\n", Environment.NewLine);
             // The prefixes are added after the translation pass, so they sit in front of the
             // translated captions.
@@ -83,7 +85,7 @@ namespace Capa_Presentacion.Modulos.Dietas
             LblNumServiciosSinCerrar.Text = num.ToString();
             LblNumServiciosQueSeActualizan.Text = num2.ToString();
             Utilidades.CerrarWaitingForm();
-            // Only set after both counts have run, and nothing here clears it.
+            // Only set after both counts have run; changing either date clears it.
             PermitirGenerar = true;
         }
 
