@@ -451,50 +451,72 @@ namespace Capa_Presentacion.Modulos.Dietas
         {
             // Cargar la lista de COD_CONDUCTOR seleccionados
             List<int> ListConductor = new List<int>();
-            // Only rows the view currently shows are read, because row handles 0 to RowCount-1
-            // cover just the rows that pass the auto filter. Drivers hidden by the filter are
-            // never given an allowance, even when they are ticked.
-            for (int i = 0; i < gvConductores.RowCount; i++)
+            DateTime FechaJornada = DateTime.MinValue;
+            int CodConcepto = 0;
+            decimal Cantidad = 0, Precio = 0, Total = 0;
+            string Notas = string.Empty;
+            this.Invoke((MethodInvoker)delegate
             {
-                if (Convert.ToInt32(gvConductores.GetRowCellValue(i, "SELECCIONADO")) == 1)
+                // Only rows the view currently shows are read, because row handles 0 to RowCount-1
+                // cover just the rows that pass the auto filter. Drivers hidden by the filter are
+                // never given an allowance, even when they are ticked.
+                for (int i = 0; i < gvConductores.RowCount; i++)
                 {
-                    ListConductor.Add(Convert.ToInt32(gvConductores.GetRowCellValue(i, "COD_CONDUCTOR")));
+                    if (Convert.ToInt32(gvConductores.GetRowCellValue(i, "SELECCIONADO")) == 1)
+                    {
+                        ListConductor.Add(Convert.ToInt32(gvConductores.GetRowCellValue(i, "COD_CONDUCTOR")));
+                    }
                 }
-            }
+                FechaJornada = TxtFechaJornada.DateTime;
+                CodConcepto = Convert.ToInt32(TxtCodConcepto.Text);
+                Cantidad = Convert.ToDecimal(TxtCantidad.Text);
+                Precio = Convert.ToDecimal(TxtPrecio.Text);
+                Total = Convert.ToDecimal(TxtTotal.Text);
+                Notas = TxtNotas.Text;
+            });
 
             // Abrimos la transaccion
             System.Data.SqlClient.SqlTransaction Trans = InterfaceSQL.AbrirTransaccion();
 
-            // Generar las dietas
-            for (int i = 0; i < ListConductor.Count; i++)
+            try
             {
-                ConsultaConductor ConCond = new ConsultaConductor() { TRANS = Trans };
-                Conductor Fic_Cond = ConCond.CargarFicha(ListConductor[i]);
+                // Generar las dietas
+                for (int i = 0; i < ListConductor.Count; i++)
+                {
+                    ConsultaConductor ConCond = new ConsultaConductor() { TRANS = Trans };
+                    Conductor Fic_Cond = ConCond.CargarFicha(ListConductor[i]);
 
-                // Asignar dieta
-                ConsultaDieta ConDieta = new ConsultaDieta() { TRANS = Trans };
-                Dieta Fil = new Dieta() { TRANS = Trans };
-                // The new id is the value of RecuperaId plus one, read through the same
-                // transaction as the earlier inserts of this batch.
-                Fil.COD_DIETA = ConDieta.RecuperaId() + 1;
-                // The company is taken from the driver record. This is why BtAceptar_Click blocks
-                // drivers with a null or zero COD_EMPRESA before the batch starts.
-                Fil.COD_EMPRESA = Fic_Cond.COD_EMPRESA;
-                Fil.FECHA_DIETA = TxtFechaJornada.DateTime;
-                Fil.COD_CONDUCTOR = Fic_Cond.COD_CONDUCTOR;
-                // Concept, quantity, price, total and notes come from the form. Every driver in
-                // the batch gets the same values, and the total is not recalculated per driver.
-                Fil.COD_DIETA_CONCEPTO = Convert.ToInt32(TxtCodConcepto.Text);
-                Fil.CANTIDAD = Convert.ToDecimal(TxtCantidad.Text);
-                Fil.PRECIO_UNITARIO = Convert.ToDecimal(TxtPrecio.Text);
-                Fil.IMPORTE = Convert.ToDecimal(TxtTotal.Text);
-                Fil.NOTAS = TxtNotas.Text;
-                int RESULTADO = Fil.Insert();
-                if (RESULTADO != 1) this.HayErrores = true;
+                    // Asignar dieta
+                    ConsultaDieta ConDieta = new ConsultaDieta() { TRANS = Trans };
+                    Dieta Fil = new Dieta() { TRANS = Trans };
+                    // The new id is the value of RecuperaId plus one, read through the same
+                    // transaction as the earlier inserts of this batch.
+                    Fil.COD_DIETA = ConDieta.RecuperaId() + 1;
+                    // The company is taken from the driver record. This is why BtAceptar_Click blocks
+                    // drivers with a null or zero COD_EMPRESA before the batch starts.
+                    Fil.COD_EMPRESA = Fic_Cond.COD_EMPRESA;
+                    Fil.FECHA_DIETA = FechaJornada;
+                    Fil.COD_CONDUCTOR = Fic_Cond.COD_CONDUCTOR;
+                    // Concept, quantity, price, total and notes come from the form. Every driver in
+                    // the batch gets the same values, and the total is not recalculated per driver.
+                    Fil.COD_DIETA_CONCEPTO = CodConcepto;
+                    Fil.CANTIDAD = Cantidad;
+                    Fil.PRECIO_UNITARIO = Precio;
+                    Fil.IMPORTE = Total;
+                    Fil.NOTAS = Notas;
+                    int RESULTADO = Fil.Insert();
+                    if (RESULTADO != 1) this.HayErrores = true;
 
-                // mensaje de estado de proceso
-                int ProgreesPercentaje = Convert.ToInt32(((i + 1)) * 100 / ListConductor.Count);
-                bwDietas.ReportProgress(ProgreesPercentaje, (i + 1) + " / " + ListConductor.Count);
+                    // mensaje de estado de proceso
+                    int ProgreesPercentaje = Convert.ToInt32(((i + 1)) * 100 / ListConductor.Count);
+                    bwDietas.ReportProgress(ProgreesPercentaje, (i + 1) + " / " + ListConductor.Count);
+                }
+            }
+            catch
+            {
+                InterfaceSQL.RollbackTransaccion(Trans);
+                Trans.Dispose();
+                throw;
             }
 
             // A single failed insert rolls back the whole batch, so either every selected driver
@@ -520,7 +542,7 @@ namespace Capa_Presentacion.Modulos.Dietas
 
             // The grid is reloaded only on success. After a failure the driver list and its ticks
             // stay as they were, so the batch can be retried.
-            if (this.HayErrores)
+            if (this.HayErrores || e.Error != null)
             {
                 // Pintamos un mensaje si hay errores
                 UserControls.Uc_MessageBox.Alert("tError", "MErrorDietasMasivo", UserControls.Uc_MessageBox.Tipo.Error);
