@@ -80,7 +80,7 @@ namespace ComponentPro.Pdf.Recognition
             // before calling c_L9.
             writer.c_V3(c_FM);
             writer.c_V3(c_KFA);
-            writer.c_V3((ushort)subtableOffsets.Length);
+            writer.c_V3((ushort)(subtables != null ? subtables.Length : subtableOffsets.Length));
             foreach (c_ZGA subtable in c_ZHA)
             {
                 subtable.c_O3(writer);
