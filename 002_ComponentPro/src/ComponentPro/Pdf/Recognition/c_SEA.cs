@@ -52,8 +52,8 @@ namespace ComponentPro.Pdf.Recognition
         }
         override internal void c_O3(c_N3 writer)
         {
-            writer.c_V3((ushort)lookupOffsets.Length);
-            for (ushort i = 0; i < lookupOffsets.Length; i++)
+            writer.c_V3((ushort)lookups.Length);
+            for (ushort i = 0; i < lookups.Length; i++)
             {
                 c_S8 lookup = c_T8(i);
                 if (lookup == null)
