@@ -178,7 +178,8 @@ internal static class RegexTextSearch
 
         SearchResult found =
         Enumerable.LastOrDefault(
-            results, delegate(SearchResult r) { return r.Range.EndPosition <= position; });
+            Enumerable.OrderBy(results, delegate(SearchResult r) { return r.Range.EndPosition.Index; }),
+            delegate(SearchResult r) { return r.Range.EndPosition <= position; });
 
         if (found != null)
         {
@@ -191,7 +192,7 @@ internal static class RegexTextSearch
 
             if (results.Count > 0)
             {
-                return Enumerable.Last(results);
+                return Enumerable.Last(Enumerable.OrderBy(results, delegate(SearchResult r) { return r.Range.EndPosition.Index; }));
             }
         }
 
