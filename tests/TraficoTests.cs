@@ -33,6 +33,20 @@ namespace Tests
         }
 
         [Fact]
+        public void Discrecional_DuplicarMasivoUnaCopiaPorDia()
+        {
+            // Frm_Discre_DuplicarMasivo: the same service object is duplicated once for each chosen day; it still deletes afterwards
+            var consulta = new ConsultaServicioDiscrecional();
+            var original = new ServicioDiscrecional { COD_SERV_DISCRE = consulta.RecuperaId() + 1, SERIE_FACT = "A", DESCRIPCION = "LANZADERA", FECHA_SALIDA = Dia, HORA_SALIDA = Dia.AddHours(7), FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia.AddHours(8), NUM_PLAZAS = 30, COD_CLIENTE = Entorno.Cliente() };
+            Assert.Equal(1, original.Insert());
+            var copias = Enumerable.Range(0, 3).Select(i => original.Duplicar(false, true, false)).ToList();
+            Assert.All(copias, c => Assert.Equal("LANZADERA", consulta.CargarFicha(c, "A").DESCRIPCION));
+            Assert.Equal(3, copias.Distinct().Count());
+            foreach (int c in copias) Assert.Equal(1, consulta.CargarFicha(c, "A").Delete());
+            Assert.Equal(1, original.Delete());
+        }
+
+        [Fact]
         public void Discrecional_VistaPorDiasConLosPresupuestos()
         {
             // Frm_Discrecional_VistaPorDias with ChkPresupuestos: the day's services and quoted trips, by departure
