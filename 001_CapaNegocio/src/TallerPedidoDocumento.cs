@@ -141,9 +141,8 @@ namespace Capa_Negocio
             ListaParamsProc lstParams = new ListaParamsProc();
 
             // The key columns are set to the values they are matched on, so a document can't be
-            // moved or renumbered here. NOMBRE is bound but not in the SET list, so the stored
-            // name stays as it was.
-            strSQL = "UPDATE TALLER_PEDIDO_DOCUMENTO SET COD_TALLER_PEDIDO=@COD_TALLER_PEDIDO, COD_DOCUMENTO=@COD_DOCUMENTO, DESCRIPCION=@DESCRIPCION, COD_CATEGORIA=@COD_CATEGORIA, AUTOR=@AUTOR, FECHA=@FECHA, NOTAS=@NOTAS , CLAVES=@CLAVES, ID_GUID=@ID_GUID";
+            // moved or renumbered here.
+            strSQL = "UPDATE TALLER_PEDIDO_DOCUMENTO SET COD_TALLER_PEDIDO=@COD_TALLER_PEDIDO, COD_DOCUMENTO=@COD_DOCUMENTO, DESCRIPCION=@DESCRIPCION, NOMBRE=@NOMBRE, COD_CATEGORIA=@COD_CATEGORIA, AUTOR=@AUTOR, FECHA=@FECHA, NOTAS=@NOTAS , CLAVES=@CLAVES, ID_GUID=@ID_GUID";
             strSQL += " WHERE ID_COMPANY = @ID_COMPANY AND COD_TALLER_PEDIDO = @COD_TALLER_PEDIDO AND COD_DOCUMENTO = @COD_DOCUMENTO;";
 
             lstParams.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
