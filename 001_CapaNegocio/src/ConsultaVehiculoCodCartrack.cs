@@ -71,8 +71,6 @@ namespace Capa_Negocio
         {
             VehiculoCodCartrack oTOD;
             List<VehiculoCodCartrack> lstResultado = new List<VehiculoCodCartrack>();
-            // Each row goes through VehiculoCodCartrack.LlenaDatos, which also copies the row's
-            // ID_COMPANY into Globals.ID_COMPANY.
             foreach (DataRow dr in ConsultaGrid().Rows)
             {
                 oTOD = new VehiculoCodCartrack();

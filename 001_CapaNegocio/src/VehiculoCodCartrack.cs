@@ -111,12 +111,6 @@ namespace Capa_Negocio
 
         public void LlenaDatos(DataRow dr)
         {
-            if (dr.Table.Columns.IndexOf("ID_COMPANY") != -1)
-            {
-                // Loading a row that carries ID_COMPANY overwrites Globals.ID_COMPANY. Every later
-                // query or command in the process then uses that company.
-                if (dr["ID_COMPANY"].ToString().Length > 0) Globals.ID_COMPANY = Convert.ToInt32(dr["ID_COMPANY"]);
-            }
             if (dr.Table.Columns.IndexOf("COD_VEHICULO") != -1)
             {
                 // A DBNull or empty value keeps the constructor default, because DBNull.ToString()
