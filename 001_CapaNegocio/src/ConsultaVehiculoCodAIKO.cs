@@ -70,8 +70,6 @@ namespace Capa_Negocio
             VehiculoCodAiko dmdmantenimientos;
             System.Collections.Generic.List<VehiculoCodAiko> dtolista = new System.Collections.Generic.List<VehiculoCodAiko>();
 
-            // Each LlenaDatos call copies the row's ID_COMPANY into Globals.ID_COMPANY. These rows
-            // were filtered on that same value, so it stays as it was.
             foreach (DataRow dr in ConsultaGrid().Rows)
             {
                 dmdmantenimientos = new VehiculoCodAiko();
