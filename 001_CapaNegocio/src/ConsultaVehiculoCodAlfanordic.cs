@@ -70,8 +70,6 @@ namespace Capa_Negocio
             VehiculoCodAlfanordic dmdmantenimientos;
             System.Collections.Generic.List<VehiculoCodAlfanordic> dtolista = new System.Collections.Generic.List<VehiculoCodAlfanordic>();
 
-            // LlenaDatos writes each row's ID_COMPANY into Globals.ID_COMPANY. These rows all
-            // matched that value, so it does not change.
             foreach (DataRow dr in ConsultaGrid().Rows)
             {
                 dmdmantenimientos = new VehiculoCodAlfanordic();

@@ -109,11 +109,6 @@ namespace Capa_Negocio
         /// </summary>
         public void LlenaDatos(DataRow dr)
         {
-            // Loading a row with an ID_COMPANY column replaces the shared Globals.ID_COMPANY,
-            // which changes the company every later query uses.
-            if ((dr.Table.Columns.IndexOf("ID_COMPANY") != -1))
-                if ((dr["ID_COMPANY"].ToString().Length > 0))
-                    Capa_Negocio.Globals.ID_COMPANY = System.Convert.ToInt32(dr["ID_COMPANY"]);
             if ((dr.Table.Columns.IndexOf("COD_VEHICULO") != -1))
                 if ((dr["COD_VEHICULO"].ToString().Length > 0))
                     COD_VEHICULO = System.Convert.ToInt32(dr["COD_VEHICULO"]);
