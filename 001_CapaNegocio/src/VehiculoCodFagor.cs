@@ -127,12 +127,6 @@ namespace Capa_Negocio
 
         public void LlenaDatos(DataRow dr)
         {
-            // A row with ID_COMPANY overwrites Globals.ID_COMPANY, and every later command in the
-            // process then runs for that company.
-            if (dr.Table.Columns.IndexOf("ID_COMPANY") != -1)
-            {
-                if (dr["ID_COMPANY"].ToString().Length > 0) Globals.ID_COMPANY = Convert.ToInt32(dr["ID_COMPANY"]);
-            }
             if (dr.Table.Columns.IndexOf("COD_VEHICULO") != -1)
             {
                 if (dr["COD_VEHICULO"].ToString().Length > 0) COD_VEHICULO = Convert.ToInt32(dr["COD_VEHICULO"]);
