@@ -81,15 +81,10 @@ namespace Capa_Negocio
             return iRetorno;
         }
         /// <summary>
-        /// A column that is absent, empty or DBNull leaves the current value untouched. A row
-        /// carrying ID_COMPANY overwrites Globals.ID_COMPANY, which changes the company used by
-        /// every later command and query.
+        /// A column that is absent, empty or DBNull leaves the current value untouched.
         /// </summary>
         public void LlenaDatos(DataRow dr)
         {
-            if (dr.Table.Columns.IndexOf("ID_COMPANY") != -1)
-                if (dr["ID_COMPANY"].ToString().Length > 0)
-                    Globals.ID_COMPANY = Convert.ToInt32(dr["ID_COMPANY"]);
             if (dr.Table.Columns.IndexOf("COD_VEHICULO") != -1)
                 if (dr["COD_VEHICULO"].ToString().Length > 0)
                     COD_VEHICULO = Convert.ToInt32(dr["COD_VEHICULO"]);
