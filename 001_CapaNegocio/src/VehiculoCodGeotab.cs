@@ -109,14 +109,10 @@ namespace Capa_Negocio
         }
 
         /// <summary>
-        /// A column that is absent, empty or DBNull keeps the current value. A row carrying
-        /// ID_COMPANY overwrites Globals.ID_COMPANY for every later command and query.
+        /// A column that is absent, empty or DBNull keeps the current value.
         /// </summary>
         public void LlenaDatos(DataRow dr)
         {
-            if (dr.Table.Columns.IndexOf("ID_COMPANY") != -1)
-                if (dr["ID_COMPANY"].ToString().Length > 0)
-                    Globals.ID_COMPANY = Convert.ToInt32(dr["ID_COMPANY"]);
             if (dr.Table.Columns.IndexOf("COD_VEHICULO") != -1)
                 if (dr["COD_VEHICULO"].ToString().Length > 0)
                     COD_VEHICULO = Convert.ToInt32(dr["COD_VEHICULO"]);
@@ -185,8 +181,7 @@ namespace Capa_Negocio
         }
 
         /// <summary>
-        /// An empty table gives an empty list. Each row also sets Globals.ID_COMPANY through
-        /// LlenaDatos, to the same value the query filtered on.
+        /// An empty table gives an empty list.
         /// </summary>
         public List<VehiculoCodGeotab> CargarGrid()
         {
