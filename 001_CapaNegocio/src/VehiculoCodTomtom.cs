@@ -90,11 +90,6 @@ namespace Capa_Negocio
 
         public void LlenaDatos(DataRow dr)
         {
-            // Reading a row overwrites the process-wide Globals.ID_COMPANY. Rows from ConsultaGrid
-            // and ConsultaFicha are already filtered by that value, so for them it is rewritten
-            // unchanged. A row from any other source switches the company used by every later
-            // query.
-            if (dr.Table.Columns.IndexOf("ID_COMPANY") != -1) if (dr["ID_COMPANY"].ToString().Length > 0) Globals.ID_COMPANY = Convert.ToInt32(dr["ID_COMPANY"]);
             // A missing or NULL column keeps the previous value, because DBNull prints as an empty
             // string.
             if (dr.Table.Columns.IndexOf("COD_VEHICULO") != -1) if (dr["COD_VEHICULO"].ToString().Length > 0) COD_VEHICULO = Convert.ToInt32(dr["COD_VEHICULO"]);
