@@ -90,11 +90,6 @@ namespace Capa_Negocio
 
         public void LlenaDatos(DataRow dr)
         {
-            // This assignment changes Globals.ID_COMPANY for the whole process. Rows loaded
-            // through ConsultaGrid or ConsultaFicha carry the company they were queried with, so
-            // the value stays the same. A row from elsewhere redirects all later queries to its
-            // company.
-            if (dr.Table.Columns.IndexOf("ID_COMPANY") != -1) if (dr["ID_COMPANY"].ToString().Length > 0) Globals.ID_COMPANY = Convert.ToInt32(dr["ID_COMPANY"]);
             // Empty or NULL values are skipped, leaving the previous value. A non-numeric value
             // makes Convert.ToInt32 throw.
             if (dr.Table.Columns.IndexOf("COD_VEHICULO") != -1) if (dr["COD_VEHICULO"].ToString().Length > 0) COD_VEHICULO = Convert.ToInt32(dr["COD_VEHICULO"]);
