@@ -112,12 +112,6 @@ namespace Capa_Negocio
         /// </summary>
         public void LlenaDatos(DataRow dr)
         {
-            // Reading a row that carries ID_COMPANY overwrites the global company. Every later
-            // query or save in any class then runs against that company.
-            if (dr.Table.Columns.IndexOf("ID_COMPANY") != -1)
-                if(dr["ID_COMPANY"].ToString().Length > 0)
-                    Globals.ID_COMPANY= Convert.ToInt32(dr["ID_COMPANY"]);
-
             // A missing column or an empty value leaves the field as it was, because DBNull
             // converts to an empty string. Fields therefore keep the Init defaults of 0 and
             // string.Empty.
@@ -213,8 +207,6 @@ namespace Capa_Negocio
             VehiculoCodWemob objVehiculoCodWemob;
             List<VehiculoCodWemob> colVehiculoCodWemob = new List<VehiculoCodWemob>();
 
-            // ConsultaGrid returns only rows of Globals.ID_COMPANY, so the ID_COMPANY that each
-            // LlenaDatos call writes back equals the current value.
             foreach (DataRow dr in ConsultaGrid().Rows)
             {
                 objVehiculoCodWemob = new VehiculoCodWemob();
