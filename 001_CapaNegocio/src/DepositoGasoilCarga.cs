@@ -286,14 +286,12 @@ namespace Capa_Negocio
         }
 
         /// <summary>
-        /// The ID_COMPANY column is written to Globals.ID_COMPANY, not to this object. Loading a
-        /// row therefore changes the company every later query and command uses, and the ID_COMPANY
-        /// property keeps its previous value.
+        /// The ID_COMPANY column is written to this object's ID_COMPANY, not to Globals.ID_COMPANY.
         /// </summary>
         public void LlenaDatos(DataRow dr)
         {
             if (dr.Table.Columns.IndexOf("ID_COMPANY") != -1)
-                if (dr["ID_COMPANY"].ToString().Length > 0) Globals.ID_COMPANY = Convert.ToInt32(dr["ID_COMPANY"]);
+                if (dr["ID_COMPANY"].ToString().Length > 0) ID_COMPANY = Convert.ToInt32(dr["ID_COMPANY"]);
             if (dr.Table.Columns.IndexOf("COD_DEPOSITO_GASOIL") != -1)
                 if (dr["COD_DEPOSITO_GASOIL"].ToString().Length > 0) COD_DEPOSITO_GASOIL = Convert.ToInt32(dr["COD_DEPOSITO_GASOIL"]);
             if (dr.Table.Columns.IndexOf("ID_CARGA") != -1)
