@@ -16,5 +16,13 @@ namespace Tests
             Assert.Equal(ValidarNifCifNie.Tipo.CIF, ValidarNifCifNie.GetTipo("A58818501"));
             Assert.Equal(ValidarNifCifNie.Tipo.NIE, ValidarNifCifNie.GetTipo("X1234567L"));
         }
+
+        [Fact]
+        public void AceptaElControlConLetraDeUnNieYDeUnCif()
+        {
+            // A foreigner's ID whose control letter is Z, and a company's tax ID with prefix N and its letter control
+            Assert.True(ValidarNifCifNie.EsUnNieValido("Y0000000Z"));
+            Assert.True(ValidarNifCifNie.EsUnCifValido("N0032484H"));
+        }
     }
 }
