@@ -98,6 +98,25 @@ namespace Tests
         }
 
         [Fact]
+        public void Vehiculo_BorrarUnaIncidenciaNoBorraLaDeOtroVehiculo()
+        {
+            // Frm_VehiculoIncidencia numbers each vehicle's incidents from 1; Frm_Vehiculo's BtEliminarIncidencia deletes the vehicle's own
+            var consulta = new ConsultaVehiculoIncidencia();
+            var incidencias = new[] { "7701INC1", "7701INC2" }.Select(matricula =>
+            {
+                var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = matricula, TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+                Assert.Equal(1, vehiculo.Insert());
+                var incidencia = new VehiculoIncidencia { COD_VEHICULO = vehiculo.COD_VEHICULO, COD_VEHICULO_INCIDENCIA = consulta.RecuperaId(vehiculo.COD_VEHICULO) + 1, FECHA = DateTime.Today, OBSERVACIONES = "PINCHAZO" };
+                Assert.Equal(1, incidencia.Insert());
+                return incidencia;
+            }).ToArray();
+            Assert.Equal(1, new VehiculoIncidencia { COD_VEHICULO_INCIDENCIA = incidencias[0].COD_VEHICULO_INCIDENCIA, COD_VEHICULO = incidencias[0].COD_VEHICULO }.Delete());
+            Assert.Equal(0, consulta.ConsultaFicha(incidencias[0].COD_VEHICULO, incidencias[0].COD_VEHICULO_INCIDENCIA).Rows.Count);
+            Assert.Equal(1, consulta.ConsultaFicha(incidencias[1].COD_VEHICULO, incidencias[1].COD_VEHICULO_INCIDENCIA).Rows.Count);
+            Assert.Equal(1, incidencias[1].Delete());
+        }
+
+        [Fact]
         public void Proveedor_AltaListadoModificacionYBaja()
         {
             // Frm_Proveedor: next code, Insert, Update; Frm_Proveedor_Grid.CargarDatos and Base_Eliminar
