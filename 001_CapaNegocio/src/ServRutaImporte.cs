@@ -163,7 +163,6 @@ namespace Capa_Negocio
         /// </summary>
         public void LlenaDatos(DataRow dr)
         {
-			COD_SERV_RUTA = Convert.ToInt32(dr["COD_SERV_RUTA"]);
 			// For this and every column below, a value whose text is empty, which includes DBNull,
 			// leaves the current property value in place.
 			if (dr.Table.Columns.IndexOf("COD_SERV_RUTA") != -1)
