@@ -66,8 +66,7 @@ namespace Capa_Negocio
 			return TablaEstado;
 		}
 		/// <summary>
-		/// LlenaDatos reads COD_SERV_RUTA before checking whether the column exists, so the grid
-		/// query has to keep returning that column. DESCRIPCION is not copied into the objects.
+		/// DESCRIPCION is not copied into the objects.
 		/// </summary>
 		public List<ServRutaDieta> CargarGrid(int CodServRuta)
 		{

@@ -128,7 +128,6 @@ namespace Capa_Negocio
 
 		public void LlenaDatos(DataRow dr)
 		{
-			COD_SERV_RUTA = Convert.ToInt32(dr["COD_SERV_RUTA"]);
 			// Columns that are absent or NULL leave the current value unchanged.
 			if (dr.Table.Columns.IndexOf("COD_SERV_RUTA") != -1)
 				if (dr["COD_SERV_RUTA"].ToString().Length > 0)
