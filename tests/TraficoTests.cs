@@ -82,6 +82,24 @@ namespace Tests
         }
 
         [Fact]
+        public void ServicioRegular_ModificadoConservaSuEstadoYSeBorraAlForzarElDia()
+        {
+            // Frm_RutasServiciosReiteracion reloads the day service (CargarFicha), changes its seats and saves it (Update); Frm_Calendario_ForzarDias then deletes the day's services not invoiced
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA DEL MERCADO", FECHA_INICIO = Dia, FECHA_FIN = Dia.AddMonths(1), HORA_SALIDA = Dia.AddHours(8), HORA_LLEGADA = Dia.AddHours(9), LUNES = true, COD_CLIENTE = Entorno.Cliente() };
+            Assert.Equal(1, ruta.Insert());
+            var servicios = new ConsultaServReiteracion();
+            var servicio = new ServReiteracion { COD_SERV_REITERACION = servicios.RecuperaId() + 1, COD_SERV_RUTA = ruta.COD_SERV_RUTA, FECHA_SALIDA = Dia, HORA_SALIDA = Dia.AddHours(8), FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia.AddHours(9), ESTADO = "C" };
+            Assert.Equal(1, servicio.Insert());
+            ServReiteracion ficha = servicios.CargarFicha(servicio.COD_SERV_REITERACION);
+            ficha.NUM_PLAZAS = 30;
+            Assert.Equal(1, ficha.Update());
+            Assert.Equal("C", servicios.CargarFicha(servicio.COD_SERV_REITERACION).ESTADO);
+            Assert.True(new ServReiteracion().DeleteReiteracionRutasEnDia(new List<int> { ruta.COD_SERV_RUTA }, Dia));
+            Assert.Equal(0, servicios.Contar(new Dictionary<string, object> { { "COD_SERV_RUTA", ruta.COD_SERV_RUTA } }));
+            Assert.Equal(1, ruta.Delete());
+        }
+
+        [Fact]
         public void Expediente_AltaListadoYBaja()
         {
             // Frm_DiscrecionalExpediente: Insert takes the next code, a service joins it; Frm_DiscrecionalExpediente_Grid counts and lists it; its delete keeps the service, unlinked
