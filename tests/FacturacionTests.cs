@@ -118,6 +118,18 @@ namespace Tests
         }
 
         [Fact]
+        public void OtrosConceptos_DuplicadoEnSuPropiaSerie()
+        {
+            // Frm_OtrosConceptos_DuplicarMasivo duplicates a ticked charge of serie B while A is active: the copy takes the next code of serie B
+            var concepto = new OtrosConceptosFactura { SERIE_FACT = "B", FECHA = new DateTime(2026, 6, 1), COD_CLIENTE = Entorno.Cliente(), DESCRIPCION = "ALQUILER DE GARAJE" };
+            Assert.Equal(1, concepto.Insert());
+            int copia = new OtrosConceptosFactura { COD_OTROS_CONCEPTOS = concepto.COD_OTROS_CONCEPTOS, SERIE_FACT = "B" }.Duplicar(new DateTime(2026, 7, 1));
+            Assert.Equal(concepto.COD_OTROS_CONCEPTOS + 1, copia);
+            Assert.Equal(1, new OtrosConceptosFactura { COD_OTROS_CONCEPTOS = copia, SERIE_FACT = "B" }.Delete());
+            Assert.Equal(1, concepto.Delete());
+        }
+
+        [Fact]
         public void Factura_AnulacionAuditadaYListadaEntreLasAnuladas()
         {
             // Frm_Factura: anulling asks for a reason (Frm_Factura_Anular_Motivo) and runs FacturaCabecera.Delete; Frm_FacturasAnuladas_Grid lists it
