@@ -107,6 +107,8 @@ namespace Capa_Presentacion.Administracion
             if (gridConsulta.SelectedRowsCount == 1)
             {
                 int[] selecionadas = gridConsulta.GetSelectedRows();
+                if (selecionadas[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
+                    return;
                 // A direct cast, so the ID cell must hold a boxed int; any other type throws
                 // InvalidCastException.
                 int RegistroId = (int)gridConsulta.GetRowCellValue(selecionadas[0], "ID");
