@@ -304,6 +304,39 @@ namespace Tests
         }
 
         [Fact]
+        public void Calendario_UnFestivoDeOtroAnoNoBorraLosServiciosDeLaRuta()
+        {
+            // Frm_Calendario of a route: tFestivo on a day of another year is refused before anything is done; the route's service that day
+            // stays (the user was asked to delete it, it went, and then the day was refused), and tCancelar closes the calendar
+            var dia = new DateTime(DateTime.Today.Year + 1, 3, 4);
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA FESTIVO OTRO AÑO", COD_CLIENTE = Entorno.Cliente(), FECHA_INICIO = Dia, FECHA_FIN = dia, HORA_SALIDA = Dia.AddHours(7), HORA_LLEGADA = Dia.AddHours(8), LUNES = true };
+            Assert.Equal(1, ruta.Insert());
+            var servicio = new ServReiteracion { COD_SERV_REITERACION = new ConsultaServReiteracion().RecuperaId() + 1, COD_SERV_RUTA = ruta.COD_SERV_RUTA, FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(7), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(8), ESTADO = "A" };
+            Assert.Equal(1, servicio.Insert());
+            var si = new System.Windows.Forms.Timer { Interval = 50 };  // every message answered yes, as a user who confirms
+            si.Tick += (s, e) => { foreach (var m in System.Windows.Forms.Application.OpenForms.OfType<Capa_Presentacion.UserControls.Uc_MessageBox>().Where(m => m.Visible).ToList()) m.DialogResult = System.Windows.Forms.DialogResult.Yes; };
+            var f = Pantallas.Abrir(new Capa_Presentacion.Comunes.Frm_Calendario(ruta.COD_SERV_RUTA, "SERV_RUTA_FESTIVO"));
+            try
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaDesde").DateTime = dia;
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaHasta").DateTime = dia;
+                si.Start();
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtFestivo"));
+                si.Stop();
+                Assert.Equal(1, new ConsultaServReiteracion().Contar(new Dictionary<string, object> { { "COD_SERV_RUTA", ruta.COD_SERV_RUTA } }));
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtCancelar"));
+                Assert.True(f.IsDisposed);
+            }
+            finally
+            {
+                si.Dispose();
+                f.Dispose();
+                servicio.Delete();
+                ruta.Delete();
+            }
+        }
+
+        [Fact]
         public void LineaRegular() => Entorno.Mantenimiento(new ServRutaLineaRegular { COD_SERV_RUTA_LINEA_REGULAR = new ConsultaServRutaLineaRegular().RecuperaId() + 1, DESCRIPCION = "SORIA - MADRID", ID_LINEA = "VAC-100" },
             "COD_SERV_RUTA_LINEA_REGULAR", () => new ConsultaServRutaLineaRegular().CargarGrid(), "VAC", "VAC100", k => new ConsultaServRutaLineaRegular().CargarFicha((int)k));
 
