@@ -547,6 +547,22 @@ namespace Tests
         }
 
         [Fact]
+        public void EstadoVersiones_UnosDiasQueNoSonUnNumeroDejanLaLista()
+        {
+            // Frm_Actualizacion_Estado: days typed as "7 dias" leave the list as it was, as blank days do; BtActualizar failed on Convert.ToInt32
+            var f = Abrir(new Capa_Presentacion.Administracion.Frm_Actualizacion_Estado());
+            try
+            {
+                var grid = Campo<DevExpress.XtraGrid.GridControl>(f, "GridVersiones");
+                object lista = grid.DataSource;
+                Campo<TextEdit>(f, "TxtNumDias").Text = "7 dias";
+                Pantallas.Pulsar(Campo<Control>(f, "BtActualizar"));
+                Assert.Same(lista, grid.DataSource);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void DocumentosVolcano_ElGdprConLosDatosDeLaEmpresaActiva()
         {
             // DropDownDocumentosVolcano: the GDPR text, read from the address in DYNVAR url_GDPR_volcano, filled with the active company's name
