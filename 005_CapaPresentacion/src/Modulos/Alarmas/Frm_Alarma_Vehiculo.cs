@@ -432,6 +432,8 @@ namespace Capa_Presentacion.Modulos.Alarmas
                         // that row's work order; rows committed earlier in the loop stay
                         // committed.
                         SqlTransaction TRANS = InterfaceSQL.AbrirTransaccion();
+                        try
+                        {
                         VehiculoRevision re = new ConsultaVehiculoRevision() { TRANS = TRANS }.CargarFicha(codRevision, codVehiculo);
                         TallerOrdenTrabajo ot = new TallerOrdenTrabajo() { TRANS = TRANS };
                         TallerMantenimiento m = new ConsultaTallerMantenimiento() { TRANS = TRANS }.CargarFicha(re.COD_TALLER_MANTENIMIENTO);
@@ -506,6 +508,14 @@ namespace Capa_Presentacion.Modulos.Alarmas
                             mensaje = mensaje + Environment.NewLine + Utilidades.Traducir("tVehiculo") + ": " + re.COD_VEHICULO.ToString();
                             mensaje = mensaje + Environment.NewLine + Utilidades.Traducir("tMantenimiento") + ": " + m.DESCRIPCION;
                             Uc_MessageBox.Alert("tAtencion", "MSeHaProducidoUnErrorAlGenerarLaOrdenDeTrabajo", Uc_MessageBox.Tipo.Warning, mensaje);
+                        }
+                        }
+                        catch (Exception ex)
+                        {
+                            huboError = true;
+                            if (TRANS.Connection != null)
+                                InterfaceSQL.RollbackTransaccion(TRANS);
+                            Uc_MessageBox.Alert("tAtencion", "MSeHaProducidoUnErrorAlGenerarLaOrdenDeTrabajo", Uc_MessageBox.Tipo.Warning, Environment.NewLine + ex.Message);
                         }
                     }
                 }
