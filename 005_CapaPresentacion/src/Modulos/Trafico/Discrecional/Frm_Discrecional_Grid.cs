@@ -1468,13 +1468,13 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             // Negative handles, such as the auto-filter row, are never styled.
             if (e.RowHandle >= 0)
             {
-                object expDISCRE = gvConsulta.GetListSourceRowCellValue(e.RowHandle, "NUM_EXPEDIENTE");
+                object expDISCRE = gvConsulta.GetListSourceRowCellValue(gvConsulta.GetDataSourceRowIndex(e.RowHandle), "NUM_EXPEDIENTE");
                 if (expDISCRE != null && expDISCRE != DBNull.Value && Convert.ToString(expDISCRE)!=string.Empty)
                 {
                     e.Appearance.BackColor = Color.LemonChiffon;
                     e.HighPriority = true;
                 }
-                expDISCRE = gvConsulta.GetListSourceRowCellValue(e.RowHandle, "AVISO_SERVICIO");
+                expDISCRE = gvConsulta.GetListSourceRowCellValue(gvConsulta.GetDataSourceRowIndex(e.RowHandle), "AVISO_SERVICIO");
                 if (expDISCRE != null && expDISCRE != DBNull.Value)
                 {
                     // The flag is compared as text, so only a boolean true converted to "True"
@@ -1487,7 +1487,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                     }
                 }
 
-                expDISCRE = gvConsulta.GetListSourceRowCellValue(e.RowHandle, "SERVICIO_INTERNO");
+                expDISCRE = gvConsulta.GetListSourceRowCellValue(gvConsulta.GetDataSourceRowIndex(e.RowHandle), "SERVICIO_INTERNO");
                 if (expDISCRE != null && expDISCRE != DBNull.Value)
                 {
                     // Internal services carry the flag as the letter "S", not as a boolean.
@@ -1502,7 +1502,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                     }
                 }
 
-                expDISCRE = gvConsulta.GetListSourceRowCellValue(e.RowHandle, "PENDIENTE_REVISION_ALTA_OFICINA_VIRTUAL");
+                expDISCRE = gvConsulta.GetListSourceRowCellValue(gvConsulta.GetDataSourceRowIndex(e.RowHandle), "PENDIENTE_REVISION_ALTA_OFICINA_VIRTUAL");
                 if (expDISCRE != null && expDISCRE != DBNull.Value)
                 {
                     if (Convert.ToBoolean(expDISCRE))
