@@ -145,6 +145,26 @@ namespace Tests
         }
 
         [Fact]
+        public void AvisoDeRevision_TraspasadoATallerUnaSolaVez()
+        {
+            // Frm_Alarma_Vehiculo (Frm_Vehiculo_Grid's alarms): the ticked component revision becomes one work order (BtTrasapasarATaller); pressing it again makes no second one
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701OTR", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            var plan = new TallerMantenimiento { DESCRIPCION = "CORREA" };
+            Assert.Equal(1, plan.Insert());
+            Assert.Equal(1, new VehiculoRevision { COD_VEHICULO = vehiculo.COD_VEHICULO, COD_TALLER_MANTENIMIENTO = plan.COD_TALLER_MANTENIMIENTO, FECHA_AVISO = Dia, FECHA_REVISION = Dia.AddDays(10) }.Insert());
+            using (var frm = Pantallas.Abrir(new Capa_Presentacion.Modulos.Alarmas.Frm_Alarma_Vehiculo()))
+            {
+                var revisiones = (DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(frm, "GridAlarmas").DataSource;
+                revisiones.Select("COD_VEHICULO = " + vehiculo.COD_VEHICULO).Single()["SELECCIONADO"] = 1;
+                var traspasar = Pantallas.Campo<System.Windows.Forms.Control>(frm, "BtTrasapasarATaller");
+                foreach (int vez in new[] { 1, 2 })
+                    Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(traspasar));
+            }
+            Assert.Equal(1, new ConsultaTallerOrdenTrabajo().Contar(new Dictionary<string, object> { { "COD_VEHICULO", vehiculo.COD_VEHICULO } }));
+        }
+
+        [Fact]
         public void Pedido_AltaArticuloListadoYBaja()
         {
             // Frm_TallerPedido: Insert takes the next code, an article line; Frm_TallerPedido_Grid counts and lists it; its delete
