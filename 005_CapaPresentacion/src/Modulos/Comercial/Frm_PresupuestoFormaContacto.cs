@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -81,7 +82,7 @@ namespace Capa_Presentacion.Modulos.Comercial
                 PresupuestoFormaContacto pres = new PresupuestoFormaContacto();
                 ConsultaPresupuestoFormaContacto fpres = new ConsultaPresupuestoFormaContacto();
 
-                pres.COD_FORMA_CONTACTO = Convert.ToInt32(TxtCodigo.Text);
+                pres.COD_FORMA_CONTACTO = int.Parse(TxtCodigo.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 pres.DESCRIPCION = TxtDescripcion.Text;
                                                 
                 // _sEstado is set only by the constructors, to "UPDATE" or "INSERT".
