@@ -2,6 +2,7 @@ using Capa_Negocio;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using DevExpress.XtraEditors;
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -79,7 +80,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             //----------------------------------------------------
             ClienteGrupo c = new ClienteGrupo();
             ConsultaClienteGrupo consulta = new ConsultaClienteGrupo();
-            c.COD_CLIENTE_GRUPO = Convert.ToInt32(TxtCodigo.Text);
+            c.COD_CLIENTE_GRUPO = int.Parse(TxtCodigo.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
             c.DESCRIPCION = TxtDescripcion.Text;
 
 
