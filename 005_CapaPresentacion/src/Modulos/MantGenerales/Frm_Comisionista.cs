@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -129,7 +130,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
           Comisionista oFichaComisionista = new Comisionista();
           ConsultaComisionista oComisionista = new ConsultaComisionista();
 
-          oFichaComisionista.COD_COMISIONISTA = Convert.ToInt32(this.TxtCodigo.Text);
+          oFichaComisionista.COD_COMISIONISTA = int.Parse(this.TxtCodigo.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
           oFichaComisionista.NOMBRE = this.TxtNombre.Text;        
           oFichaComisionista.DOMICILIO = this.TxtDomicilio.Text;
           oFichaComisionista.COD_POSTAL = this.TxtCodPostal.Text;
