@@ -4,6 +4,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
     using Capa_Presentacion.UserControls;
     using Capa_Presentacion.Utiles;
     using DevExpress.XtraEditors;
+    using System.Globalization;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -98,7 +99,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                                                                                                           // numerico, que el tiene elementos asignados, tal... esto sí que tendrá que ajustarse a cada caso)
                                                                                                           // Validaciones, etc...
                                                                                                           // verificar que campos no validados por Validaciones Generales son validos, correctos, etc..
-                dato.COD_CONDUCTOR_INCIDENCIA_TIPO = Convert.ToInt32(this.TxtCodigo.Text);              // E implementar los propios MessageBox
+                dato.COD_CONDUCTOR_INCIDENCIA_TIPO = int.Parse(this.TxtCodigo.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture);              // E implementar los propios MessageBox
 
                 dato.DESCRIPCION = this.TxtDescripcion.Text;
                 // The colour is stored as its signed ARGB integer in text, so opaque red becomes
