@@ -1,4 +1,5 @@
 using DevExpress.XtraEditors;
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -91,7 +92,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             DepositoGasoil dp= new DepositoGasoil();
             ConsultaDepositoGasoil consulta = new ConsultaDepositoGasoil();
 
-            dp.COD_DEPOSITO_GASOIL = Convert.ToInt32(TxtCodigo.Text);
+            dp.COD_DEPOSITO_GASOIL = int.Parse(TxtCodigo.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
             dp.DESCRIPCION = TxtDescripcion.Text;
             if (_sEstado == "UPDATE")
             {
