@@ -1,5 +1,6 @@
 namespace Capa_Presentacion.Modulos.MantGenerales
 {
+    using System.Globalization;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -184,7 +185,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
 
             lib.DocumentoCategoria DocumentoCategoria = new lib.DocumentoCategoria();
             lib.ConsultaDocumentoCategoria cons = new lib.ConsultaDocumentoCategoria();
-            DocumentoCategoria.COD_CATEGORIA = Convert.ToInt32(TxtCodigo.Text);
+            DocumentoCategoria.COD_CATEGORIA = int.Parse(TxtCodigo.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
             
             DocumentoCategoria.DESCRIPCION = TxtDescripcion.Text;
             DocumentoCategoria.CATEGORIA_DRIVER = this.ChkCategoriaDriver.Checked;
