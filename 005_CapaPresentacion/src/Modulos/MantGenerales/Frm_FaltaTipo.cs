@@ -2,6 +2,7 @@ using Capa_Negocio;
 using Capa_Presentacion.Utiles;
 using Capa_Presentacion.UserControls;
 using DevExpress.XtraEditors;
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -89,7 +90,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
 
             if (!string.IsNullOrEmpty(TxtCodigo.Text))
             {
-                if (Convert.ToInt32(TxtCodigo.Text) < 1)
+                if (int.Parse(TxtCodigo.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < 1)
                 {
                     TxtCodigo.EditValue = string.Empty;
 
@@ -104,7 +105,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             FaltaTipo f = new FaltaTipo();
             ConsultaFaltaTipo cFaltaTipo = new ConsultaFaltaTipo();
 
-            f.COD_FALTA_TIPO = Convert.ToInt32(TxtCodigo.Text);
+            f.COD_FALTA_TIPO = int.Parse(TxtCodigo.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
             f.DESCRIPCION = TxtDescripcion.Text;
 
             if (_sEstado == "UPDATE")
