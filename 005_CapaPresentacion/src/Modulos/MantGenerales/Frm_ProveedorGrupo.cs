@@ -2,6 +2,7 @@ using Capa_Negocio;
 using Capa_Presentacion.UserControls;
 using Capa_Presentacion.Utiles;
 using DevExpress.XtraEditors;
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -73,7 +74,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             ConsultaProveedorGrupo cons2 = new ConsultaProveedorGrupo();
 
             // MaxLength 9 keeps the text within Int32, since 999,999,999 is below 2,147,483,647.
-            consulta.COD_PROVEEDOR_GRUPO = Convert.ToInt32(TxtCodigo.Text);
+            consulta.COD_PROVEEDOR_GRUPO = int.Parse(TxtCodigo.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
             consulta.DESCRIPCION = TxtDescripcion.Text;
 
             if (_sEstado == "UPDATE")
