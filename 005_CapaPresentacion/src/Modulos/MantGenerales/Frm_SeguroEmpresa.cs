@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -133,7 +134,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
 
             // TxtCodigo is in the required list above, and its mask allows at most 9 digits, so
             // the value fits an int (999,999,999 at most).
-            SE.COD_SEGURO_EMPRESA = Convert.ToInt32(TxtCodigo.Text);
+            SE.COD_SEGURO_EMPRESA = int.Parse(TxtCodigo.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
             SE.NOMBRE = TxtNombre.Text;
             SE.DOMICILIO = TxtDomicilio.Text;
             SE.COD_POSTAL = TxtCod_Postal.Text;
