@@ -1,5 +1,6 @@
 using Capa_Negocio;
 using DevExpress.Utils.Extensions;
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -69,7 +70,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
 			}
 			SeguroTipo t = new SeguroTipo();
 			ConsultaSeguroTipo consulta = new ConsultaSeguroTipo();
-			t.COD_SEGURO_TIPO = Convert.ToInt32(this.TxtCodigo.Text);
+			t.COD_SEGURO_TIPO = int.Parse(this.TxtCodigo.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 			t.NOMBRE = this.TxtNombre.Text;
 			if (this._sEstado.Equals(("UPDATE")))
 			{
