@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -83,7 +84,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             VehiculoIncidenciaTipo ficha = new VehiculoIncidenciaTipo();
             ConsultaVehiculoIncidenciaTipo consulta = new ConsultaVehiculoIncidenciaTipo();
 
-            ficha.COD_VEHICULO_INCIDENCIA_TIPO = Convert.ToInt32(TxtCodigo.Text);
+            ficha.COD_VEHICULO_INCIDENCIA_TIPO = int.Parse(TxtCodigo.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
             ficha.DESCRIPCION = TxtDescripcion.Text;
             // The color is stored as its ARGB integer in text. For example, opaque red is saved as
             // "-65536".
