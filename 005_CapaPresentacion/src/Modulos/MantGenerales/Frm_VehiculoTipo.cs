@@ -4,6 +4,7 @@ using Capa_Presentacion.Utiles;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -95,7 +96,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
 
             VehiculoTipo objVehTipo = new VehiculoTipo();
             ConsultaVehiculoTipo objConsulta = new ConsultaVehiculoTipo();
-            objVehTipo.COD_VEHICULO_TIPO = Convert.ToInt32(TxtCodigo.Text);
+            objVehTipo.COD_VEHICULO_TIPO = int.Parse(TxtCodigo.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
             objVehTipo.DESCRIPCION = TxtDescripcion.Text;
             // For example, Color.Red is stored as "-65536".
             objVehTipo.COLOR = TxtColor.Color.ToArgb().ToString();
