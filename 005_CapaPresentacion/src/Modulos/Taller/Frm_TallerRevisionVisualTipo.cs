@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -78,7 +79,7 @@ namespace Capa_Presentacion.Modulos.Taller
             TallerRevisionVisualTipo revision = new TallerRevisionVisualTipo();
             ConsultaTallerRevisionVisualTipo consulta = new ConsultaTallerRevisionVisualTipo();
 
-            revision.COD_REVISION_TIPO = Convert.ToInt32(TxtCodigo.Text);
+            revision.COD_REVISION_TIPO = int.Parse(TxtCodigo.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
             revision.DESCRIPCION = TxtDescripcion.Text;
 
             if (_sEstado == "UPDATE")
