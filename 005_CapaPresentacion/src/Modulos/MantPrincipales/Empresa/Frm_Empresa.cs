@@ -77,7 +77,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
                 double Peso = fileInfo.Length / 1024.0; // Pasar bytes a kb
                 using (FileStream fs = new FileStream(openFileDialog1.FileName, FileMode.Open, FileAccess.Read))
                 {
-                    ImagenCargada.Image = Image.FromStream(fs);
+                    using (Image tmp = Image.FromStream(fs))
+                        ImagenCargada.Image = new Bitmap(tmp);
                 }
 
                 // Height and width are read before any resizing. The size limits below therefore
