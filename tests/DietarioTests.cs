@@ -198,6 +198,21 @@ namespace Tests
         }
 
         [Fact]
+        public void CargaTrabajo_VisionOutlookConSoloLosPresupuestosEnviados()
+        {
+            // Frm_CargaTrabajo_VisionOutlook (Frm_CargaTrabajo's BtVisionOutlook) with only budgets ticked shows the sent budgets' itineraries
+            DateTime dia = DateTime.Today.AddDays(4);
+            var enviado = new Presupuesto { ESTADO = "E", CLI_NOMBRE = "OUTLOOK", COD_CLIENTE = Entorno.Cliente(), FECHA_ALTA = DateTime.Today, VER_TOTAL = "S", SEGUIMIENTO = "N", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, enviado.Insert());
+            Assert.Equal(1, new PresupuestoServicio { COD_PRESUPUESTO = enviado.COD_PRESUPUESTO, DESCRIPCION = "EN OUTLOOK", FECHA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_SALIDA = dia.AddHours(10), HORA_LLEGADA = dia.AddHours(11), NUM_VEHICULOS = 1, NUM_PLAZAS = 30, ESTADO = "N", MOSTRAR_EN_CARGA_DE_TRABAJO = true }.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Frm_CargaTrabajo_VisionOutlook(true, false, true, false, false, dia, dia)))
+            {
+                var citas = Pantallas.Campo<DevExpress.XtraScheduler.SchedulerStorage>(f, "schedulerStorage1").Appointments.Items;
+                Assert.Contains(citas, c => Convert.ToString(c.Id).StartsWith("PRESUPUESTO-" + enviado.COD_PRESUPUESTO + "-"));
+            }
+        }
+
+        [Fact]
         public void PrevisionDemanda_CadaDiaMarcadoConElColorDeSuTipo()
         {
             // Frm_CalendarioAltaDemanda (tPrevisionDemanda): the year's days of high demand (DiaAltaDemanda) in their type's colour (TIPO_ALTA_DEMANDA)
