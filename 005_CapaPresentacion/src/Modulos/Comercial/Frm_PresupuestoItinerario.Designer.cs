@@ -771,7 +771,7 @@ namespace Capa_Presentacion.Modulos.Comercial
             this.TxtDescIne.Properties.AppearanceFocused.Options.UseBorderColor = true;
             this.TxtDescIne.Properties.Mask.BeepOnError = true;
             this.TxtDescIne.Properties.Mask.EditMask = "n0";
-            this.TxtDescIne.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.TxtDescIne.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.None;
             this.TxtDescIne.Size = new System.Drawing.Size(313, 20);
             this.TxtDescIne.TabIndex = 3;
             // 
