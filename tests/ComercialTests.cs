@@ -503,6 +503,25 @@ namespace Tests
         }
 
         [Fact]
+        public void Tarifa_ImporteDelColaboradorNumeradoEntreLosSuyos()
+        {
+            // Frm_Tarifa_Importe (Frm_Tarifa's collaborator amounts): a new concept takes the number after the collaborator's own (TARIFA_IMPORTE_PRO), whatever the client's
+            var tarifa = new Tarifa { COD_TARIFA = new ConsultaTarifa().RecuperaId() + 1, DESCRIPCION = "TARIFA COLABORADOR", ESTADO = "A" };
+            Assert.Equal(1, tarifa.Insert());
+            Assert.Equal(1, new TarifaImporte { COD_TARIFA = tarifa.COD_TARIFA, COD_TARIFA_TIPO_SERVICIO = 1, COD_TARIFA_SERVICIO = 1, COD_VEHICULO_TIPO = 1, COD_CONCEPTO = 1, CONCEPTO = "TRASLADO", IMPORTE = 150m, COD_IVA = 1 }.Insert());
+            foreach (int concepto in new[] { 1, 2 })
+                Assert.Equal(1, new TarifaImportePro { COD_TARIFA = tarifa.COD_TARIFA, COD_TARIFA_TIPO_SERVICIO = 1, COD_TARIFA_SERVICIO = 1, COD_VEHICULO_TIPO = 1, COD_CONCEPTO = concepto, CONCEPTO = "TRAMO " + concepto, IMPORTE = 100m, COD_IVA = 1 }.Insert());
+            var tabla = Capa_Presentacion.Modulos.Comercial.Tarifas.Frm_Tarifa_Importe.Tabla.Colaborador;
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Tarifas.Frm_Tarifa_Importe(tabla, tarifa.COD_TARIFA, 1, 1, 1)))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtConcepto").Text = "PEAJE";
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtImporte").Text = "20";
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAceptar"));
+            }
+            Assert.Equal("PEAJE", new ConsultaTarifaImportePro().CargarFicha(tarifa.COD_TARIFA, 1, 1, 1, 3).CONCEPTO);
+        }
+
+        [Fact]
         public void Encuesta_ElCorreoLlevaSuEnlaceYLaPrivacidadDelIdiomaElegido()
         {
             // Frm_Encuesta: a survey saved in the language picked in its combo (the communication languages); its mail (Impresion.EmailEnvioEncuesta)
