@@ -49,6 +49,28 @@ namespace Tests
         }
 
         [Fact]
+        public void Dieta_LaPendienteGuardaElTotalDeSuNuevaCantidad()
+        {
+            // Frm_Dieta: an allowance pending validation opens with its fields open; a new quantity, once left, gives the total (TxtCantidad_Leave) that Aceptar saves
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.DIETAS))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.DIETAS }.Insert();
+            var concepto = new DietaConcepto { COD_DIETA_CONCEPTO = new ConsultaDietaConcepto().RecuperaId() + 1, DESCRIPCION = "CENA", PRECIO_UNIDAD = 10m };
+            Assert.Equal(1, concepto.Insert());
+            var dieta = new Dieta { COD_DIETA = new ConsultaDieta().RecuperaId() + 1, COD_EMPRESA = Globals.Empresa_Activa, FECHA_DIETA = Dia, COD_CONDUCTOR = NuevoConductor(), COD_DIETA_CONCEPTO = concepto.COD_DIETA_CONCEPTO, CANTIDAD = 1, PRECIO_UNITARIO = 10m, IMPORTE = 10m, PENDIENTE_VALIDAR = true };
+            Assert.Equal(1, dieta.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Dietas.Frm_Dieta(dieta.COD_DIETA)))
+            {
+                var cantidad = Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtCantidad");
+                cantidad.Focus();
+                cantidad.Text = "3";
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtPrecio").Focus();
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAceptar"));
+            }
+            Assert.Equal(30m, new ConsultaDieta().CargarFicha(dieta.COD_DIETA).IMPORTE);
+            Assert.Equal(1, dieta.Delete());
+        }
+
+        [Fact]
         public void ConceptoDeDieta()
         {
             // Frm_DietaConcepto_Grid lists the concepts with their group
