@@ -486,6 +486,27 @@ namespace Tests
         }
 
         [Fact]
+        public void Presupuesto_ConceptosAgrupadosTambienLosQueElFiltroOculta()
+        {
+            // Frm_PresupuestoItinerario_SeleccionConceptosAgrupados (Frm_Presupuesto's itinerary amounts, tUnificarConceptos): Aceptar saves each line's tick as
+            // CONCEPTO_AGRUPADO, a line the filter row hides as well
+            Presupuesto presupuesto = NuevoPresupuesto("P", "AGRUPADOS", new DateTime(2026, 10, 14));
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA AGRUPADOS", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            foreach (string concepto in new[] { "AUTOCAR", "PEAJE" })
+                Assert.Equal(1, new PresupuestoServicioImporte { COD_PRESUPUESTO = presupuesto.COD_PRESUPUESTO, COD_SERVICIO = 1, CONCEPTO = concepto, IMPORTE = 100m, COD_IVA = iva.COD_IVA }.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Frm_PresupuestoItinerario_SeleccionConceptosAgrupados(presupuesto.COD_PRESUPUESTO, 1)))
+            {
+                var vista = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvFacturacionCliente");
+                vista.SetRowCellValue(vista.LocateByValue("CONCEPTO", "PEAJE"), "SELECCIONADO", 1);
+                vista.SetRowCellValue(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle, "CONCEPTO", "AUTOCAR");
+                Assert.Equal(1, vista.RowCount);
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAceptar"));
+            }
+            Assert.True(Convert.ToBoolean(new ConsultaPresupuestoServicioImporte().ConsultaGrid(presupuesto.COD_PRESUPUESTO, 1).Select("CONCEPTO = 'PEAJE'").Single()["CONCEPTO_AGRUPADO"]));
+        }
+
+        [Fact]
         public void Tarifa_DuplicarYDuplicarConIncremento()
         {
             // Frm_Tarifa_Grid's utilities: Duplicar copies a tariff with its amounts under the next code; Frm_DuplicarTarifa_SubirPorcentaje's copy raises them by the percentage
