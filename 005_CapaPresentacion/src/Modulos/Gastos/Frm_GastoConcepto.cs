@@ -139,7 +139,7 @@ namespace Capa_Presentacion.Modulos.Gastos
 
             // Convert.ToInt32 relies on ValidarForm having passed. An empty or non-numeric code
             // reaching this line would throw.
-            gastoConcepto.COD_GASTO_CONCEPTO = Convert.ToInt32(TxtCodigo.Text);
+            gastoConcepto.COD_GASTO_CONCEPTO = int.Parse(TxtCodigo.Text, System.Globalization.NumberStyles.Number);
             gastoConcepto.DESCRIPCION = TxtDescripcion.Text;
             gastoConcepto.COD_GASTO_FAMILIA = Convert.ToInt32(TxtCodGastoFamilia.Text);
             gastoConcepto.DEDICADO_REPOSTAJE = ChkDedicadoRepostaje.Checked;
