@@ -137,7 +137,7 @@ namespace Capa_Presentacion.Modulos.Gastos
             Capa_Negocio.GastoConcepto gastoConcepto = new Capa_Negocio.GastoConcepto();
             Capa_Negocio.ConsultaGastoConcepto consultaGastoConcepto = new Capa_Negocio.ConsultaGastoConcepto();
 
-            // Convert.ToInt32 relies on ValidarForm having passed. An empty or non-numeric code
+            // int.Parse relies on ValidarForm having passed. An empty or non-numeric code
             // reaching this line would throw.
             gastoConcepto.COD_GASTO_CONCEPTO = int.Parse(TxtCodigo.Text, System.Globalization.NumberStyles.Number);
             gastoConcepto.DESCRIPCION = TxtDescripcion.Text;
