@@ -85,6 +85,22 @@ namespace Tests
             "COD_DIETA_FAMILIA", () => new ConsultaDietaFamilia().CargarGrid(), "DESCRIPCION", "ALOJAMIENTO", k => new ConsultaDietaFamilia().CargarFicha((int)k));
 
         [Fact]
+        public void GrupoDeDietas_ConUnCodigoDeMilQueLaMascaraMuestraConSeparador()
+        {
+            // Frm_DietaFamilia: the n0 mask shows a code of 1000 or more as "1.000"
+            int codigo = Math.Max(new ConsultaDietaFamilia().RecuperaId() + 1, 1000);
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Dietas.Frm_DietaFamilia()))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtCodigo").Text = codigo.ToString("N0");
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtDescripcion").Text = "PERNOCTAS";
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAceptar"));
+                Assert.Equal(codigo, f.iUltimoIdInsertado);
+            }
+            Assert.Equal("PERNOCTAS", new ConsultaDietaFamilia().CargarFicha(codigo).DESCRIPCION);
+            Assert.Equal(1, new DietaFamilia { COD_DIETA_FAMILIA = codigo }.Delete());
+        }
+
+        [Fact]
         public void Liquidacion_SumaLasDietasValidadasDelPeriodoUnaSolaVez()
         {
             // Frm_DietaLiquidacion_Proceso (BtDietasCalculoLiquidaciones): VDietaUnificada.LiquidarDietas; Frm_DietaLiquidacion_Grid (BtDietasConsultaLiquidaciones)
