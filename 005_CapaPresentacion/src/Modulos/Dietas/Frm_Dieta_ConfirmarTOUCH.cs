@@ -356,7 +356,7 @@ namespace Capa_Presentacion.Modulos.Dietas {
             int[] SelectedRows = gvDietas.GetSelectedRows();
 
             // Only the first selected row is used. A null date is passed on as default(DateTime).
-            DateTime? FechaDieta = (DateTime?)gvDietas.GetRowCellValue(SelectedRows[0], "FECHA_DIETA");
+            DateTime? FechaDieta = gvDietas.GetRowCellValue(SelectedRows[0], "FECHA_DIETA") as DateTime?;
             int CodServicio = (int)gvDietas.GetRowCellValue(SelectedRows[0], "COD_SERVICIO");
             int IdDieta = (int)gvDietas.GetRowCellValue(SelectedRows[0], "ID");
             // A row with no driver gives 0 and the button does nothing, because the other services
