@@ -16,6 +16,7 @@ namespace Capa_Presentacion.Modulos.Dietas
         /// Stays 0 while the dialog is open and is set to 1 when it closes.
         /// </summary>
         public int estadoCierre = 0;
+        private bool cerrandoConEscape = false;
         public bool ModuloDietasChile = false;
         public Boolean BloquearContarRegistros = false;
         public Frm_Dieta_Filtro()
@@ -241,6 +242,7 @@ namespace Capa_Presentacion.Modulos.Dietas
                 // Escape swaps in the snapshot taken when the form was last shown. The controls
                 // keep whatever the user typed.
                 Filtros = new Dictionary<string, object>(copiaFiltros);
+                cerrandoConEscape = true;
                 this.Close();
             }
         }
@@ -275,7 +277,9 @@ namespace Capa_Presentacion.Modulos.Dietas
 
         private void Frm_Dieta_Filtro_FormClosing(object sender, FormClosingEventArgs e)
         {
-            ContarRegistros();
+            if (!cerrandoConEscape)
+                ContarRegistros();
+            cerrandoConEscape = false;
             estadoCierre = 1;
         }
 
