@@ -34,7 +34,7 @@ namespace Capa_Presentacion.Modulos.Dietas
         /// <summary>
         /// Fixed row capacity for the whole period. Each day takes at least 14 rows, plus one per
         /// service, per unlinked allowance and per extra split turn. A 31-day month with nothing
-        /// booked fills 2 + 434 = 436 rows. Going past 2200 throws and the build stops.
+        /// booked fills 2 + 434 = 436 rows. Before each build the capacity is raised to fit the period.
         /// </summary>
         private int NumFilas = 2200;
         /// <summary>
@@ -171,10 +171,6 @@ namespace Capa_Presentacion.Modulos.Dietas
 
             try
             {
-                Celdas = new string[NumFilas, NumColumnas];
-                CeldasEstilos = new string[NumFilas, NumColumnas];
-                Acciones = new string[NumFilas];
-
                 DataTable dt = consulta.ConsultaGrid_LiquidacionDeHoras(codConductor, TxtFechaIni.DateTime, TxtFechaFin.DateTime);
                 DataTable dtServicios = new ConsultaDieta().ConsultaRelacionServiciosSpreadsheetSierra(TxtFechaIni.DateTime, TxtFechaFin.DateTime, codConductor);
 
@@ -187,6 +183,14 @@ namespace Capa_Presentacion.Modulos.Dietas
                     { "COD_CONDUCTOR", codConductor }
                 };
                 DataTable dtDietas = new ConsultaVDietaUnificada().ConsultaGrid(parametros);
+
+                // Each day takes at most 14 rows plus 9 extra split turns, plus its services and allowances.
+                int dias = Math.Max(0, (int)Math.Floor((TxtFechaFin.DateTime - TxtFechaIni.DateTime).TotalDays) + 1);
+                NumFilas = Math.Max(NumFilas, 2 + dias * 23 + dtServicios.Rows.Count + dtDietas.Rows.Count);
+
+                Celdas = new string[NumFilas, NumColumnas];
+                CeldasEstilos = new string[NumFilas, NumColumnas];
+                Acciones = new string[NumFilas];
 
                 // totalDietas sums service allowances and dietaDiaria the unlinked ones. ts
                 // accumulates worked time and totalExtras overtime.
@@ -538,6 +542,7 @@ namespace Capa_Presentacion.Modulos.Dietas
             catch (Exception ex)
             {
                 var day = fecha.ToString(@"yyyy-MM-dd");
+                Uc_MessageBox.AlertMensajeNoTag("tError", day + ": " + ex.Message, Uc_MessageBox.Tipo.Error);
             }
             finally
             {
@@ -674,7 +679,7 @@ namespace Capa_Presentacion.Modulos.Dietas
             long horas = totalMseg / (60 * 60 * 1000);
             long min = Math.Abs((totalMseg - (horas * 60 * 60 * 1000)) / (60 * 1000));
             
-            string tiempo = horas.ToString("00") + ":" + min.ToString("00");
+            string tiempo = (totalMseg < 0 && horas == 0 ? "-" : "") + horas.ToString("00") + ":" + min.ToString("00");
 
             return tiempo;
         }
