@@ -155,7 +155,7 @@ namespace Capa_Presentacion.Modulos.Dietas
                     double totalHorasEmpleado = 0; //horas totales de cada empleado
                     double totalHoreHabiles = 0; //horas extra de cada empleado
                     //row original con todos los datos de conductor
-                    DataRow rowOriginal = dt.Rows[i];
+                    DataRow rowOriginal = dt.Select("COD_CONDUCTOR = " + codConductorHE)[0];
 
                     //buscar registros del empleado seleccionado
                     DataRow[] rows = dtHE.Select("COD_CONDUCTOR = " + codConductorHE);
