@@ -203,7 +203,7 @@ namespace Capa_Presentacion.Modulos.Estadisticas
             //CONTROL DE ACCESO USUARIO/ENCUESTA
             if (ConsultaAcceso.TieneAcceso(Capa_Negocio.Modulos.MODULO.ENCUESTAS_USUARIO, Globals.ID_COMPANY) == false)
             {
-                foreach(TreeNode Categoria in TreeEstadisticas.Nodes)
+                foreach(TreeNode Categoria in TreeEstadisticas.Nodes.Cast<TreeNode>().ToList())
                 {
                     if (Categoria.Name == "NodoEncuestaUsuario")
                         Categoria.Remove();
