@@ -273,7 +273,7 @@ namespace Capa_Presentacion.Modulos.Estadisticas
             {
                 // Every country starts selected, so the first pie covers all of them.
                 row["CHK_SELECCIONADO"] = true;
-                if (gvDatos.RowCount > 1 && row["COD_PAIS"] != DBNull.Value)
+                if (nDatosGrid.Rows.Count > 1 && row["COD_PAIS"] != DBNull.Value)
                 {
                     if (eEmpresaActiva.COD_PAIS == Convert.ToString(row["COD_PAIS"]))
                     {
