@@ -152,6 +152,7 @@ namespace Capa_Presentacion.Modulos.Estadisticas
             }
 
             GridDatos.DataSource = dt;           
+            GridDatos.Visible = true;
         }
 
 
