@@ -230,12 +230,15 @@ namespace Capa_Presentacion.Modulos.Exportaciones
             if (!ValidarFormularios.ValidarForm(this, formularios.ToArray()))
                 return;
 
-            Utilidades.MostrarWaitingForm();
             int cod = -1;
-            // An empty code is sent as -1. Convert.ToInt32 throws for text outside the Int32
-            // range.
-            if (TxtCodigo.Text.Length > 0)
-                cod = Convert.ToInt32(TxtCodigo.Text);
+            // An empty code is sent as -1. Text outside the Int32 range shows the not-found
+            // message and leaves the grid as it is.
+            if (TxtCodigo.Text.Length > 0 && !int.TryParse(TxtCodigo.Text, out cod))
+            {
+                Uc_MessageBox.Alert("tError", "MNoSeHaEncontradoRegistro", Uc_MessageBox.Tipo.Error);
+                return;
+            }
+            Utilidades.MostrarWaitingForm();
             DateTime fechaIni = TxtFechaIni.DateTime;
             DateTime fechaFin = TxtFechaFin.DateTime;
 
@@ -359,9 +362,9 @@ namespace Capa_Presentacion.Modulos.Exportaciones
             {
                 if (txtRef.Text != string.Empty)
                 {
-                    int codVehiculo = Convert.ToInt32(txtRef.Text);
+                    int codVehiculo;
                     ConsultaVehiculo Vehiculo = new ConsultaVehiculo();
-                    if (Vehiculo.Existe(codVehiculo))
+                    if (int.TryParse(txtRef.Text, out codVehiculo) && Vehiculo.Existe(codVehiculo))
                     {
                         var regVehiculo = Vehiculo.CargarFicha(codVehiculo);
                         TxtDescripcion.Text = regVehiculo.MATRICULA;
@@ -381,9 +384,9 @@ namespace Capa_Presentacion.Modulos.Exportaciones
             {
                 if (txtRef.Text != string.Empty)
                 {
-                    int codConductor = Convert.ToInt32(txtRef.Text);
+                    int codConductor;
                     ConsultaConductor Conductor = new ConsultaConductor();
-                    if (Conductor.Existe(codConductor))
+                    if (int.TryParse(txtRef.Text, out codConductor) && Conductor.Existe(codConductor))
                     {
                         var regConductor = Conductor.CargarFicha(codConductor);
                         TxtDescripcion.Text = regConductor.NOMBRE;
