@@ -217,9 +217,9 @@ namespace Capa_Presentacion.Modulos.Facturacion.EnlaceContable
             DevExpress.XtraEditors.TextEdit txt = TxtCodCliente;
             if (txt.Text != "")
             {
-                int codigo = Convert.ToInt32(txt.Text);
+                int codigo;
                 ConsultaCliente cConsulta = new ConsultaCliente();
-                if (cConsulta.Existe(codigo))
+                if (int.TryParse(txt.Text, out codigo) && cConsulta.Existe(codigo))
                 {
                     Cliente cEntidad = cConsulta.CargarFicha(codigo);
 
@@ -1156,13 +1156,12 @@ namespace Capa_Presentacion.Modulos.Facturacion.EnlaceContable
             arrayToExport[0, numColumna] = Utilidades.Traducir("tNIF"); numColumna++;
             arrayToExport[0, numColumna] = Utilidades.Traducir("tNombre"); numColumna++;
 
-            // The header writes one three-column group per distinct POR_IVA, while the array width
-            // and the body use distinct COD_IVA. The two counts must be equal, or the columns run
-            // past the array.
-            DataTable dtIvasFacturas = dtIvas.DefaultView.ToTable(true, "POR_IVA");
+            // The header writes one three-column group per distinct COD_IVA, in the same order as
+            // the array width and the body, labelled with the lowest POR_IVA of that code.
+            DataTable dtIvasFacturas = dtIvas.DefaultView.ToTable(true, "COD_IVA");
             for (int j = 0; j < dtIvasFacturas.Rows.Count; j++)
             {
-                string iva = Convert.ToString(dtIvasFacturas.Rows[j]["POR_IVA"]) + "%";
+                string iva = Convert.ToString(dtIvas.Select("COD_IVA=" + Convert.ToInt32(dtIvasFacturas.Rows[j]["COD_IVA"]).ToString(), "POR_IVA ASC")[0]["POR_IVA"]) + "%";
 
                 arrayToExport[0, numColumna] = Utilidades.Traducir("tIVA") + " " + iva; numColumna++;
                 arrayToExport[0, numColumna] = Utilidades.Traducir("tBaseImponible") + " " + iva; numColumna++;
