@@ -161,10 +161,10 @@ namespace Capa_Presentacion.Modulos.Facturacion.EnlaceContable
             TextEdit txtBox = TxtCodCliente;
             if (txtBox.Text != "")
             {
-                // Convert.ToInt32 throws on non-numeric text in the code box.
-                int cod = Convert.ToInt32(txtBox.Text);
+                // Non-numeric text in the code box is treated as a code that is not found.
+                int cod;
                 ConsultaCliente con = new ConsultaCliente();
-                if (con.Existe(cod))
+                if (int.TryParse(txtBox.Text, out cod) && con.Existe(cod))
                 {
                     Cliente cli = con.CargarFicha(cod);
                     TxtDesCliente.Text = cli.NOMBRE;
@@ -204,10 +204,10 @@ namespace Capa_Presentacion.Modulos.Facturacion.EnlaceContable
             TextEdit txtBox = (TextEdit)sender;
             if (txtBox.Text != string.Empty)
             {
-                // Convert.ToInt32 throws on non-numeric text in the code box.
-                int cod = Convert.ToInt32(txtBox.Text);
+                // Non-numeric text in the code box is treated as a code that is not found.
+                int cod;
                 ConsultaProveedor con = new ConsultaProveedor();
-                if (con.Existe(cod))
+                if (int.TryParse(txtBox.Text, out cod) && con.Existe(cod))
                 {
                     Proveedor prov = con.CargarFicha(cod);
                     TxtProveedorDesc.Text = prov.NOMBRE;
