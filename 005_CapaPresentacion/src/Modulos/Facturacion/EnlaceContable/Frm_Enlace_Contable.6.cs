@@ -380,10 +380,9 @@ namespace Capa_Presentacion.Modulos.Facturacion.EnlaceContable
                     // Keeps COD_FACTURA from two characters before its first '-', so "ABC24-0015"
                     // gives "24-0015". It then prefixes "COB:", appends " | " and the client name,
                     // and cuts the result to 37. If the code has no '-', or has its '-' at index 0
-                    // or 1, Substring gets a negative start and throws
-                    // ArgumentOutOfRangeException.
-                    string CodFactRecibo = RellenaEspaciosEnBlanco(DELANTE_DETRAS.DETRAS, SubstringMaxLength("COB:" + Convert.ToString(Dr["COD_FACTURA"]).Substring(Convert.ToString(Dr["COD_FACTURA"]).IndexOf('-') - 2) + " | " + Convert.ToString(Dr["CLI_NOMBRE"]), 37), 37);
-                    string CodFactura = RellenaEspaciosEnBlanco(DELANTE_DETRAS.DETRAS, SubstringMaxLength(Convert.ToString(Dr["COD_FACTURA"]).Substring(Convert.ToString(Dr["COD_FACTURA"]).IndexOf('-') - 2), 25), 25);
+                    // or 1, the code is kept from its first character.
+                    string CodFactRecibo = RellenaEspaciosEnBlanco(DELANTE_DETRAS.DETRAS, SubstringMaxLength("COB:" + Convert.ToString(Dr["COD_FACTURA"]).Substring(Math.Max(0, Convert.ToString(Dr["COD_FACTURA"]).IndexOf('-') - 2)) + " | " + Convert.ToString(Dr["CLI_NOMBRE"]), 37), 37);
+                    string CodFactura = RellenaEspaciosEnBlanco(DELANTE_DETRAS.DETRAS, SubstringMaxLength(Convert.ToString(Dr["COD_FACTURA"]).Substring(Math.Max(0, Convert.ToString(Dr["COD_FACTURA"]).IndexOf('-') - 2)), 25), 25);
                     string ImporteCobro = RellenaEspaciosEnBlanco(DELANTE_DETRAS.DELANTE, Utilidades.ImporteToString(Convert.ToDecimal(Dr["IMPORTE"])).Replace(',', '.'), 16);
                     string cCliente2 = Convert.ToString(Dr["CLIENTE_CUENTA_CONTABLE"]).Trim();
                     cCliente2 = RellenaEspaciosEnBlanco(DELANTE_DETRAS.DETRAS, cCliente2, 12);
