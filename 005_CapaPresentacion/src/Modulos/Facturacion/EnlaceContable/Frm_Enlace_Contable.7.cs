@@ -82,10 +82,10 @@ namespace Capa_Presentacion.Modulos.Facturacion.EnlaceContable
             DArray[0, Col] = Utiles.Utilidades.Traducir("tNombre");
             Col++;
 
-            DataTable DIVAGROUP = DIVA.DefaultView.ToTable(true, "POR_IVA");
+            DataTable DIVAGROUP = DIVA.DefaultView.ToTable(true, "COD_IVA");
             for (int PosColIVA = 0; PosColIVA < DIVAGROUP.Rows.Count; PosColIVA++)
             {
-                string Porcentaje = Convert.ToString(DIVAGROUP.Rows[PosColIVA]["POR_IVA"]) + "%";
+                string Porcentaje = Convert.ToString(DIVA.Select("COD_IVA=" + Convert.ToInt32(DIVAGROUP.Rows[PosColIVA]["COD_IVA"]).ToString(), "POR_IVA ASC")[0]["POR_IVA"]) + "%";
                 DArray[0, Col] = Utiles.Utilidades.Traducir("tIVA") + " " + Porcentaje;
                 Col++;
                 DArray[0, Col] = Utiles.Utilidades.Traducir("tBaseImponible") + " " + Porcentaje;
