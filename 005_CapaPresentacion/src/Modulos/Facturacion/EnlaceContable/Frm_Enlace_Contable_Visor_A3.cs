@@ -101,7 +101,11 @@ namespace Capa_Presentacion.Modulos.Facturacion.EnlaceContable
         private void AjustarSplit()
         {
             // This keeps both panes equal, for example a height of 620 gives 310.
-            splitContainer1.SplitterDistance = splitContainer1.Size.Height / 2;
+            int distancia = splitContainer1.Size.Height / 2;
+            if (distancia < splitContainer1.Panel1MinSize
+                || distancia > splitContainer1.Size.Height - splitContainer1.Panel2MinSize - splitContainer1.SplitterWidth)
+                return;
+            splitContainer1.SplitterDistance = distancia;
         }
     }
 }
