@@ -135,19 +135,24 @@ namespace Capa_Presentacion.Modulos.Facturacion.EntreEmpresas
         private void BtExportar_Click(object sender, EventArgs e)
         {
             // Export shows the type as text. It writes "R" or "D" into TIPO on each visible row,
-            // which overwrites the values that double-click and settling read. The Buscar call at
-            // the end reloads the original values and resets all marks.
+            // which overwrites the values that double-click and settling read. The original values
+            // are put back after the dialog, and the Buscar call at the end reloads the rows and
+            // resets all marks.
             gvServicios.Columns["IMG_TIPO"].Visible = false;
             gvServicios.Columns["TIPO"].Visible = true;
 
+            List<string> TiposOriginales = new List<string>();
             for (int i = 0; i < gvServicios.RowCount; i++)
             {
+                TiposOriginales.Add(Convert.ToString(gvServicios.GetRowCellValue(i, "TIPO")));
                 if (Convert.ToString(gvServicios.GetRowCellValue(i, "TIPO")) == "REITERACION") gvServicios.SetRowCellValue(i, "TIPO", "R");
                 else gvServicios.SetRowCellValue(i, "TIPO", "D");
             }
 
             Frm_Exportar f = new Frm_Exportar(GridServicios, this.Text);
             f.ShowDialog();
+
+            for (int i = 0; i < TiposOriginales.Count; i++) gvServicios.SetRowCellValue(i, "TIPO", TiposOriginales[i]);
 
             gvServicios.Columns["IMG_TIPO"].Visible = true;
             gvServicios.Columns["TIPO"].Visible = false;
