@@ -374,15 +374,16 @@ namespace Capa_Presentacion.Modulos.Facturacion
             {
                 try
                 {
-                    // A failed download is ignored, and the program still tries to open the file.
+                    // The file is only opened when the download succeeds.
                     GestionArchivos.Download(Prefijo, ID_GUID, NombreOriginal);
+
+                    // Abrimos el fichero
+                    System.Diagnostics.Process.Start(carpetaTemporal + NombreOriginal);
                 }
                 catch (Exception) 
                 { 
+                    Uc_MessageBox.Alert("tError", "MHaOcurridoUnErrorAlGenerarElDocumento", Uc_MessageBox.Tipo.Error);
                 }
-
-                // Abrimos el fichero
-                System.Diagnostics.Process.Start(carpetaTemporal + NombreOriginal);
             }
             else
             {
