@@ -208,7 +208,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                     // The stored file is deleted first, and the record is deleted only when that
                     // succeeds; a failed file deletion leaves the record and its grid row in
                     // place.
-                    Boolean bBorradoArchivo = GestionArchivos.Eliminar("CON_", fcd.ID_GUID);
+                    Boolean bBorradoArchivo = GestionArchivos.Eliminar("FAC_", fcd.ID_GUID);
                     if (bBorradoArchivo)
                     {
                         iRetorno = fcd.Delete();
@@ -395,6 +395,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
         private void BtActividadEliminar_Click(object sender, EventArgs e)
         {
             Int32[] IdsFilasSeleccionadas = gvActividad.GetSelectedRows();
+            if (IdsFilasSeleccionadas.Length == 0) return;
             // Only the first selected activity is deleted.
             if (IdsFilasSeleccionadas[0] > -1)
             {
