@@ -162,7 +162,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             if (new ConsultaModulosAcceso().TieneAcceso(Capa_Negocio.Modulos.MODULO.INTEGRACION_dotERP_b2brouter, Globals.ID_COMPANY) && resultado != String.Empty)
             {
                 Utilidades.MostrarWaitingForm();
-                Capa_Negocio.b2brouter.b2brouter.SubirXmlFacturaResponse resultado2 = Capa_Negocio.b2brouter.b2brouter.SubirXmlFactura(resultado, COD_FACTURA);
+                Capa_Negocio.b2brouter.b2brouter.SubirXmlFacturaResponse resultado2 = Capa_Negocio.b2brouter.b2brouter.SubirXmlFactura(File.ReadAllText(resultado), new ConsultaEmpresa().CargarFicha(COD_EMPRESA).B2B_PROJECT_ID);
                 Utilidades.CerrarWaitingForm();
                 Frm_B2BRouter_ApiResponse frm = new Frm_B2BRouter_ApiResponse(resultado2);
                 frm.ShowDialog();
