@@ -363,6 +363,8 @@ namespace Capa_Presentacion.Modulos.Facturacion
         private void EliminarDescuento(int CodOtrosConceptos)
         {
             SqlTransaction scope_trans = InterfaceSQL.AbrirTransaccion();
+            try
+            {
 
             //---eliminar la linea detalle del descuento
 
@@ -421,9 +423,8 @@ namespace Capa_Presentacion.Modulos.Facturacion
             objFacturaCabeceraTotalesIVA.IMPORTE_IVA      -= objFacturaDetalleConcepto.IMPORTE * objIVADescuento.POR_IVA / 100;
 
             int resultadoCabeceraTotalesIVA = 0;
-            // Whether the row is deleted depends on IMPORTE_IVA alone, compared exactly with zero.
-            // IMPORTE_BASE is not looked at.
-            if (objFacturaCabeceraTotalesIVA.IMPORTE_IVA == 0)
+            // The row is deleted only when both IMPORTE_IVA and IMPORTE_BASE are exactly zero.
+            if (objFacturaCabeceraTotalesIVA.IMPORTE_IVA == 0 && objFacturaCabeceraTotalesIVA.IMPORTE_BASE == 0)
                 resultadoCabeceraTotalesIVA = objFacturaCabeceraTotalesIVA.Delete();
             else
                 resultadoCabeceraTotalesIVA = objFacturaCabeceraTotalesIVA.Update();
@@ -492,6 +493,12 @@ namespace Capa_Presentacion.Modulos.Facturacion
                 // The caller reloads the form after this returns, whether the change was committed
                 // or rolled back.
                 MessageBox.Show("error");
+            }
+            }
+            catch
+            {
+                InterfaceSQL.RollbackTransaccion(scope_trans);
+                throw;
             }
         }
 
