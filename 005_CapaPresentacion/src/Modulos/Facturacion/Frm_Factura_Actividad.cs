@@ -437,9 +437,9 @@ namespace Capa_Presentacion.Modulos.Facturacion
             frm.sCod2 = Serie;
             frm.iCod2 = CodActividad;
             frm.ShowDialog();
-            // Reload so that CodDocumento and the audit labels reflect what the document window
-            // saved.
-            CargarDatos();
+            // Refresh CodDocumento so that it reflects what the document window saved, without
+            // overwriting unsaved edits in the form fields.
+            CodDocumento = new Capa_Negocio.ConsultaFacturaCabeceraActividadDocumento().RecuperaId(this.CodFactura, this.CodEmpresa, this.Serie, this.CodActividad);
         }
 
         /// <summary>
