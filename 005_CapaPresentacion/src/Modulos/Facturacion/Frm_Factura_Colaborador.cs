@@ -393,6 +393,8 @@ namespace Capa_Presentacion.Modulos.Facturacion
 
         private void GridCobros_Nuevo()
         {
+            CargarImporteCobradoYPendiente();
+
             // Zero pending means the invoice is fully paid, so no payment dialog opens.
             if (importePendiente == 0m)
             {
