@@ -201,9 +201,10 @@ namespace Capa_Presentacion.Modulos.Facturacion
             // and returns focus so a valid code can be typed.
             if (TxtCodCliente.Text != "")
             {
-                int id = Convert.ToInt32(TxtCodCliente.Text);
+                int id;
+                bool codigoValido = int.TryParse(TxtCodCliente.Text, out id);
                 ConsultaProveedor datos = new ConsultaProveedor();
-                if (datos.Existe(id))
+                if (codigoValido && datos.Existe(id))
                 {
                     Proveedor ficha = datos.CargarFicha(id);
                     TxtDesCliente.Text = ficha.NOMBRE;
