@@ -105,7 +105,8 @@ namespace Capa_Presentacion.Modulos.Facturacion
 
         private void TxtPorcentaje_EditValueChanged(object sender, EventArgs e)
         {
-            CalcularPorcentaje();
+            if (ChkPorcentaje.Checked)
+                CalcularPorcentaje();
         }
 
         private void TxtImporte_EditValueChanged(object sender, EventArgs e)
@@ -142,6 +143,8 @@ namespace Capa_Presentacion.Modulos.Facturacion
             // All writes below, and the reads that set TRANS, share this one transaction, so
             // nothing is kept until the commit.
             System.Data.SqlClient.SqlTransaction Transaccion = InterfaceSQL.AbrirTransaccion();
+            try
+            {
 
             OtrosConceptosFactura objOtrosConceptos = new OtrosConceptosFactura();
             objOtrosConceptos.TRANS = Transaccion;
@@ -303,6 +306,12 @@ namespace Capa_Presentacion.Modulos.Facturacion
             {
                 InterfaceSQL.CommitTransaccion(Transaccion);
                 Close();
+            }
+            }
+            catch
+            {
+                InterfaceSQL.RollbackTransaccion(Transaccion);
+                throw;
             }
         }
 
