@@ -310,6 +310,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                 else
                 {
                     IndiceImagenEstadoOKKO = 0;
+                    ErrorEnAlgunaFactura = true;
                 }
 
                 // Integer division, so the last invoice always reports 100. For example, with 3
@@ -338,7 +339,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             }
             else
             {
-                if (ErrorEnAlgunaFactura)
+                if (ErrorEnAlgunaFactura || e.Error != null)
                 {
                     Uc_MessageBox.Alert("tError", "MErrorEnElProceso", Uc_MessageBox.Tipo.Error);
                 }
@@ -349,6 +350,9 @@ namespace Capa_Presentacion.Modulos.Facturacion
             }
 
             gvFacturas.Columns["IMG_PROCESADO"].Visible = false;
+            GridFacturas.Enabled = true;
+            ChkSeleccionarTodas.Enabled = true;
+            ChkEnviadas.Enabled = true;
 
             CargarDatos();
         }
@@ -500,6 +504,9 @@ namespace Capa_Presentacion.Modulos.Facturacion
             LblProgressBar.Text = "0 %";
             LblProgressBar.Visible = true;
             IndiceImagenEstadoOKKO = -1;
+            GridFacturas.Enabled = false;
+            ChkSeleccionarTodas.Enabled = false;
+            ChkEnviadas.Enabled = false;
             bw.RunWorkerAsync();
         }
 
