@@ -31,6 +31,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
         public Dictionary<string, object> copiaFiltros = new Dictionary<string, object>();
         public int estadoCierre = 0; // 0 = abierto, 1 = cerrado
         private string NombreCliente;
+        private bool cierreCancelado = false;
 
         /// <summary>
         /// While true, ContarRegistros returns without touching Filtros or the counter.
@@ -308,10 +309,10 @@ namespace Capa_Presentacion.Modulos.Facturacion
 
             if (TxtCodCliente.Text != string.Empty)
             {
-                var cod_cliente = Convert.ToInt32(TxtCodCliente.Text);
+                int cod_cliente;
                 var con = new ConsultaCliente();
 
-                if (con.Existe(cod_cliente))
+                if (int.TryParse(TxtCodCliente.Text, out cod_cliente) && con.Existe(cod_cliente))
                 {
                     Cliente cli = con.CargarFicha(cod_cliente);
                     TxtDesCliente.Text = cli.NOMBRE;
@@ -414,6 +415,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             if (e.KeyCode == Keys.Escape)
             {
                 Filtros = new Dictionary<string, object>(copiaFiltros);
+                cierreCancelado = true;
                 Close();
             }
         }
@@ -487,12 +489,14 @@ namespace Capa_Presentacion.Modulos.Facturacion
         #region Frm_Factura_Filtro_FormClosing()
 
         /// <summary>
-        /// Recount before closing so Filtros and the counter match the controls. estadoCierre = 1
+        /// Recount before closing so Filtros and the counter match the controls, except when the
+        /// dialog was cancelled with Escape and Filtros was restored. estadoCierre = 1
         /// lets the owner tell that the dialog was closed.
         /// </summary>
         private void Frm_Factura_Filtro_FormClosing(object sender, FormClosingEventArgs e)
         {
-            ContarRegistros();
+            if (!cierreCancelado) ContarRegistros();
+            cierreCancelado = false;
             estadoCierre = 1; //cerrado
         }
 
