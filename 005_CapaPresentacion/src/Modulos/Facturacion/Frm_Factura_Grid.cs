@@ -786,6 +786,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                 Utilidades.AnadirColumnaImporte(gridViewExport, "TOTAL", Utilidades.Traducir("tTotal"), i++, 10);
                 Utilidades.AnadirColumnaImporte(gridViewExport, "ANOTACIONES", Utilidades.Traducir("tNotas"), i++, 10);
                 gridControlExport.DataSource = tabla;
+                Utilidades.CerrarWaitingForm();
                 Frm_Exportar exportar = new Frm_Exportar(gridControlExport, this.Text);
                 exportar.ShowDialog();
             }
