@@ -34,6 +34,8 @@ namespace Capa_Presentacion.Modulos.Facturacion
         /// view and read by the worker and by ProgressChanged.
         /// </summary>
         List<int> IndicesFacturasAEnviar = new List<int>();
+        List<string> CodigosFacturasAEnviar = new List<string>();
+        bool CerrarAlFinalizar = false;
         private System.ComponentModel.BackgroundWorker bw;
         /// <summary>
         /// Index into ImgList for the last processed invoice: 0 means delete (upload failed) and 1
@@ -292,12 +294,16 @@ namespace Capa_Presentacion.Modulos.Facturacion
             if (bw.IsBusy) return;
 
             IndicesFacturasAEnviar.Clear();
+            CodigosFacturasAEnviar.Clear();
 
             // Only rows that pass the current filter are collected.
             for (int i = 0; i < gvFacturas.RowCount; i++)
             {
                 if (Convert.ToInt16(gvFacturas.GetRowCellValue(i, "SELECCIONADO")) == 1)
+                {
                     IndicesFacturasAEnviar.Add(i);
+                    CodigosFacturasAEnviar.Add(Convert.ToString(gvFacturas.GetRowCellValue(i, "COD_FACTURA")));
+                }
             }
 
             DataTable facturas = GridFacturas.DataSource as DataTable;
@@ -359,7 +365,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                 }
                 else
                 {
-                    string cod_factura = Convert.ToString(gvFacturas.GetRowCellValue(IndicesFacturasAEnviar[i], "COD_FACTURA"));
+                    string cod_factura = CodigosFacturasAEnviar[i];
                     var objFactura = new ConsultaFacturaCabecera().CargarFicha(cod_factura);
                     var imp = new Impresion();
                     var facturas = new string[] { cod_factura };
@@ -401,9 +407,18 @@ namespace Capa_Presentacion.Modulos.Facturacion
         {
             this.progressBar1.Visible = false;
             LblProgressBar.Visible = false;
+            if (CerrarAlFinalizar)
+            {
+                this.Close();
+                return;
+            }
             // A cancelled run shows only the cancellation message, even if some invoice failed
             // before it.
-            if (e.Cancelled)
+            if (e.Error != null)
+            {
+                UserControls.Uc_MessageBox.Alert("tError", "MErrorEnElProceso", UserControls.Uc_MessageBox.Tipo.Error);
+            }
+            else if (e.Cancelled)
             {
                 UserControls.Uc_MessageBox.Alert("tAtencion", "MProcesoFinalizadoPorElUsuario", UserControls.Uc_MessageBox.Tipo.Warning);
             }
@@ -455,7 +470,9 @@ namespace Capa_Presentacion.Modulos.Facturacion
         {
             if (bw.IsBusy)
             {
-                // The close is not cancelled here; the worker is only asked to stop.
+                // The close waits until the worker stops; the form closes when it finishes.
+                e.Cancel = true;
+                CerrarAlFinalizar = true;
                 bw.CancelAsync();
             }
         }
