@@ -178,8 +178,8 @@ namespace Capa_Presentacion.Modulos.Facturacion
                     fb.SelectedPath = defaultOpenDialogPath;
                 }
 
-                fb.ShowDialog();
-                // Only an empty path stops the export here.
+                if (fb.ShowDialog() != DialogResult.OK) return string.Empty;
+                // A cancelled dialog or an empty path stops the export here.
                 if (fb.SelectedPath == string.Empty) return string.Empty;
 
                 // The chosen folder is saved so the next export opens there.
@@ -667,13 +667,13 @@ namespace Capa_Presentacion.Modulos.Facturacion
 
         private void PDFViewer_PageSetupDialogShowing(object sender, DevExpress.XtraPdfViewer.PdfPageSetupDialogShowingEventArgs e)
         {
-            PdfPrinterSettings settings = new PdfPrinterSettings();
+            PdfPrinterSettings settings = e.PrinterSettings;
             string orientation = "Portrait";
             try
             {
                 if (rutaPDF != string.Empty)
                 {
-                    var html = System.IO.File.ReadAllText(rutaPDF);
+                    var html = System.IO.File.ReadAllText(rutaHtmlFactura);
                     var htmlTemplates = new HtmlTemplates();
                     // Orientation comes from the text between the pageOrientation comment markers.
                     // Only exactly "Landscape" gives landscape. A missing marker or a read error
