@@ -1263,7 +1263,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                         _Form.Colaborador = true;
                         _Form.MailCliente = new ConsultaProveedor().CargarFicha(CodProveedor).E_MAIL;
                     }
-                    if (TxtCodCliente.Text.Length > 0)
+                    else if (TxtCodCliente.Text.Length > 0)
                     {
                         _Form.MailCliente = new ConsultaCliente().CargarFicha(Convert.ToInt32(TxtCodCliente.Text)).E_MAIL;
                     }
