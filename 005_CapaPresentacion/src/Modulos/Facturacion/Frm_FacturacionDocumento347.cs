@@ -248,7 +248,10 @@ namespace Capa_Presentacion.Modulos.Facturacion
                 int[] selectRows = gvEmpresas.GetSelectedRows();
                 // The auto-filter row can be selected but holds no customer.
                 if (selectRows[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
+                {
+                    Utilidades.CerrarWaitingForm();
                     return;
+                }
 
                 int idCliente = 0;
                 if (CboAgrupacion.EditValue.ToString() == "cliente")
@@ -272,6 +275,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                     else
                     {
                         // Puede ser que el NIF haya sido modificado en el formulario y no exista
+                        Utilidades.CerrarWaitingForm();
                         return;
                     }
 
