@@ -216,6 +216,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
 
         private void BtCorreo_Click(object sender, EventArgs e)
         {
+            if (rutaArchivo == null) return;
             if (Convert.ToString(TreeFacturas.SelectedNode.Tag) != "FACTURA")
             {
                 LblFactura.Text = string.Empty;
@@ -276,6 +277,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
 
         private void BtGuardar_Click(object sender, EventArgs e)
         {
+            if (rutaArchivo == null) return;
             Utiles.Utilidades.MostrarWaitingForm();
 
             if (PDFViewer != null)
@@ -306,7 +308,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                 saveFileDialogE.FileName = Utiles.Utilidades.extraeNombreArchivoDesdeRuta(rutaPDF);
                 // The file is copied only if the user confirms the dialog. The generated PDF stays
                 // in place.
-                if (saveFileDialogE.ShowDialog() == DialogResult.OK) File.Copy(rutaPDF, saveFileDialogE.FileName);
+                if (saveFileDialogE.ShowDialog() == DialogResult.OK) File.Copy(rutaPDF, saveFileDialogE.FileName, true);
             }
             else
             {
@@ -317,6 +319,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
 
         private void BtImprimir_Click(object sender, EventArgs e)
         {
+            if (rutaArchivo == null) return;
             ImprimirPDFComponentPRO(true);
         }
 
@@ -371,7 +374,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
 
         private void PDFViewer_PageSetupDialogShowing(object sender, PdfPageSetupDialogShowingEventArgs e)
         {
-            PdfPrinterSettings printerSettings = new PdfPrinterSettings();
+            PdfPrinterSettings printerSettings = e.PrinterSettings;
             string pageOrientation = "Portrait";
 
             try
@@ -449,7 +452,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
         {
             // On XP the document is closed even when the viewer is hidden. On other systems it is
             // closed only while the viewer is visible.
-            if (ComprobarSOMostrarPDF() || (PDFViewer != null && PDFViewer.Visible))
+            if (PDFViewer != null && (ComprobarSOMostrarPDF() || PDFViewer.Visible))
             {
                 PDFViewer.CloseDocument();
             }
