@@ -170,7 +170,10 @@ namespace Capa_Presentacion.Modulos.Facturacion
             LblProgreso.Visible = true;
     
 
-            bw.RunWorkerAsync();
+            if (!bw.IsBusy)
+            {
+                bw.RunWorkerAsync();
+            }
         }
 
         /// <summary>  
