@@ -128,9 +128,9 @@ namespace Capa_Presentacion.Modulos.Facturacion
             // alerts, clears both boxes and returns focus.
             if (TxtCodCliente.Text != string.Empty)
             {
-                int codigo = Convert.ToInt32(TxtCodCliente.Text);
+                int codigo;
                 ConsultaCliente consulta = new ConsultaCliente();
-                if (consulta.Existe(codigo))
+                if (int.TryParse(TxtCodCliente.Text, out codigo) && consulta.Existe(codigo))
                 {
                     Cliente ficha = consulta.CargarFicha(codigo);
                     TxtDesCliente.Text = ficha.NOMBRE;
