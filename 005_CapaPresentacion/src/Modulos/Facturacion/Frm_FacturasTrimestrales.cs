@@ -340,6 +340,8 @@ namespace Capa_Presentacion.Modulos.Facturacion
             // Either way the progress controls are hidden and, below, the screen is re-enabled.
             if (e.Cancelled)
                 Uc_MessageBox.Alert("tAtencion", "MProcesoFinalizadoPorElUsuario", Uc_MessageBox.Tipo.Warning);
+            else if (e.Error != null)
+                Uc_MessageBox.Alert("tError", "MErrorAlCrearLaCarpetaZIP", Uc_MessageBox.Tipo.Error);
             else
                 TerminarProcesoExportar();
             HabilitarBotonesYCombosPantalla(true);
