@@ -140,18 +140,18 @@ namespace Capa_Presentacion.Modulos.Facturacion
             // + 12 + 1 = 14.
             int ColumnasTotales = 1;
             // Every month loop in this method walks from the start date one month at a time. It
-            // stops when the year passes the end year or the month number passes the end date's
-            // month.
+            // stops when the year passes the end year or, in the end year, the month number
+            // passes the end date's month.
             while (dtN.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (dtN.Month > TxtFechaFin.DateTime.Month) break;
+                if (dtN.Year == TxtFechaFin.DateTime.Year && dtN.Month > TxtFechaFin.DateTime.Month) break;
                 ColumnasTotales += 1;
                 dtN = dtN.AddMonths(1);
             }
             ColumnasTotales += 1;
 
             //Crea la cabecera
-            String[,] datos = new string[500, ColumnasTotales];
+            String[,] datos = new string[Math.Max(500, 11 + dtFacturas.Rows.Count + 3 * dtGastos.Rows.Count + dtGastosNominas.Rows.Count), ColumnasTotales];
             // This is keyed by the first index of datos, which is the sheet row, and
             // AplicarEstilos reads it to pick each row's style. A row with no entry keeps the
             // default look.
@@ -161,7 +161,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             dtN = TxtFechaIni.DateTime;
             while (dtN.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (dtN.Month > TxtFechaFin.DateTime.Month) break;
+                if (dtN.Year == TxtFechaFin.DateTime.Year && dtN.Month > TxtFechaFin.DateTime.Month) break;
                 datos[col, row] = dtN.ToString("yyyy");
                 estilos[col] = Estilos.CABECERA;
                 row++;
@@ -172,7 +172,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             dtN = TxtFechaIni.DateTime;
             while (dtN.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (dtN.Month > TxtFechaFin.DateTime.Month) break;
+                if (dtN.Year == TxtFechaFin.DateTime.Year && dtN.Month > TxtFechaFin.DateTime.Month) break;
                 datos[col, row] = Utilidades.UppercaseFirst(dtN.ToString("MMMM"));
                 estilos[col] = Estilos.CABECERA;
                 row++;
@@ -191,7 +191,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             dtN = TxtFechaIni.DateTime;
             while (dtN.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (dtN.Month > TxtFechaFin.DateTime.Month) break;
+                if (dtN.Year == TxtFechaFin.DateTime.Year && dtN.Month > TxtFechaFin.DateTime.Month) break;
 
                 //Calcula la suma de cada mes
                 int Year = dtN.Year;
@@ -229,7 +229,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             dtN = TxtFechaIni.DateTime;
             while (dtN.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (dtN.Month > TxtFechaFin.DateTime.Month) break;
+                if (dtN.Year == TxtFechaFin.DateTime.Year && dtN.Month > TxtFechaFin.DateTime.Month) break;
                 
                 //Ingresos
                 int Year = dtN.Year;
@@ -292,7 +292,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             decimal totalMesAnterior = decimal.MinValue;
             while (dtN.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (dtN.Month > TxtFechaFin.DateTime.Month) break;
+                if (dtN.Year == TxtFechaFin.DateTime.Year && dtN.Month > TxtFechaFin.DateTime.Month) break;
                 int Year = dtN.Year;
                 int Month = dtN.Month;
                 String Periodo = $"{Year}-{Month}";
@@ -323,7 +323,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                 dtN = TxtFechaIni.DateTime;
                 while (dtN.Year <= TxtFechaFin.DateTime.Year)
                 {
-                    if (dtN.Month > TxtFechaFin.DateTime.Month) break;
+                    if (dtN.Year == TxtFechaFin.DateTime.Year && dtN.Month > TxtFechaFin.DateTime.Month) break;
                     int Year = dtN.Year;
                     int Month = dtN.Month;
                     String Periodo = $"{Year}-{Month}";
@@ -359,7 +359,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             dtN = TxtFechaIni.DateTime;
             while (dtN.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (dtN.Month > TxtFechaFin.DateTime.Month) break;
+                if (dtN.Year == TxtFechaFin.DateTime.Year && dtN.Month > TxtFechaFin.DateTime.Month) break;
                 int Year = dtN.Year;
                 int Month = dtN.Month;
                 String Periodo = $"{Year}-{Month}";
@@ -410,7 +410,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                     dtN = TxtFechaIni.DateTime;
                     while (dtN.Year <= TxtFechaFin.DateTime.Year)
                     {
-                        if (dtN.Month > TxtFechaFin.DateTime.Month) break;
+                        if (dtN.Year == TxtFechaFin.DateTime.Year && dtN.Month > TxtFechaFin.DateTime.Month) break;
                         int Year = dtN.Year;
                         int Month = dtN.Month;
                         String Periodo = $"{Year}-{Month}";
@@ -448,7 +448,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                         dtN = TxtFechaIni.DateTime;
                         while (dtN.Year <= TxtFechaFin.DateTime.Year)
                         {
-                            if (dtN.Month > TxtFechaFin.DateTime.Month) break;
+                            if (dtN.Year == TxtFechaFin.DateTime.Year && dtN.Month > TxtFechaFin.DateTime.Month) break;
                             int Year = dtN.Year;
                             int Month = dtN.Month;
                             String Periodo = $"{Year}-{Month}";
@@ -488,7 +488,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                     dtN = TxtFechaIni.DateTime;
                     while (dtN.Year <= TxtFechaFin.DateTime.Year)
                     {
-                        if (dtN.Month > TxtFechaFin.DateTime.Month) break;
+                        if (dtN.Year == TxtFechaFin.DateTime.Year && dtN.Month > TxtFechaFin.DateTime.Month) break;
                         int Year = dtN.Year;
                         int Month = dtN.Month;
                         String Periodo = $"{Year}-{Month}";
@@ -522,7 +522,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                         dtN = TxtFechaIni.DateTime;
                         while (dtN.Year <= TxtFechaFin.DateTime.Year)
                         {
-                            if (dtN.Month > TxtFechaFin.DateTime.Month) break;
+                            if (dtN.Year == TxtFechaFin.DateTime.Year && dtN.Month > TxtFechaFin.DateTime.Month) break;
                             int Year = dtN.Year;
                             int Month = dtN.Month;
                             String Periodo = $"{Year}-{Month}";
@@ -560,7 +560,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                 dtN = TxtFechaIni.DateTime;
                 while (dtN.Year <= TxtFechaFin.DateTime.Year)
                 {
-                    if (dtN.Month > TxtFechaFin.DateTime.Month) break;
+                    if (dtN.Year == TxtFechaFin.DateTime.Year && dtN.Month > TxtFechaFin.DateTime.Month) break;
                     int Year = dtN.Year;
                     int Month = dtN.Month;
                     String Periodo = $"{Year}-{Month}";
@@ -587,7 +587,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                     dtN = TxtFechaIni.DateTime;
                     while (dtN.Year <= TxtFechaFin.DateTime.Year)
                     {
-                        if (dtN.Month > TxtFechaFin.DateTime.Month) break;
+                        if (dtN.Year == TxtFechaFin.DateTime.Year && dtN.Month > TxtFechaFin.DateTime.Month) break;
                         int Year = dtN.Year;
                         int Month = dtN.Month;
                         String Periodo = $"{Year}-{Month}";
@@ -611,7 +611,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             spreadsheetIngresosVSGastos.Document.Worksheets.Add();
             spreadsheetIngresosVSGastos.Document.Worksheets.RemoveAt(0);
             spreadsheetIngresosVSGastos.Document.Worksheets[0].Import(datos, 0, 0);
-            // datos.GetLength(0) is 500, so every grid row is checked for a style, including the
+            // datos.GetLength(0) is at least 500, so every grid row is checked for a style, including the
             // empty ones.
             AplicarEstilos(datos.GetLength(0), ColumnasTotales, estilos);
 
