@@ -38,9 +38,9 @@ namespace Capa_Presentacion.Modulos.Facturacion
             var txt = TxtCodCliente;
             if (txt.Text != "")
             {
-                int codigo = Convert.ToInt32(txt.Text);
+                int codigo;
                 ConsultaCliente con = new ConsultaCliente();
-                if (con.Existe(codigo))
+                if (int.TryParse(txt.Text, out codigo) && con.Existe(codigo))
                 {
                     Cliente ficha = con.CargarFicha(codigo);
                     TxtDesCliente.Text = ficha.NOMBRE;
@@ -88,7 +88,11 @@ namespace Capa_Presentacion.Modulos.Facturacion
 
             if (TxtCodCliente.Text.Length > 0)
             {
-                cliente = Convert.ToInt32(TxtCodCliente.Text);
+                if (!int.TryParse(TxtCodCliente.Text, out cliente))
+                {
+                    Uc_MessageBox.Alert("tError", "MNoSeHaEncontradoRegistro", Uc_MessageBox.Tipo.Error);
+                    return;
+                }
             }         
 
 
