@@ -191,9 +191,9 @@ namespace Capa_Presentacion.Modulos.Facturacion
             TextEdit txt = TxtCodCliente;
             if (txt.Text != "")
             {
-                int CodCliente = Convert.ToInt32(txt.Text);
+                int CodCliente;
                 ConsultaCliente con = new ConsultaCliente();
-                if (con.Existe(CodCliente))
+                if (int.TryParse(txt.Text, out CodCliente) && con.Existe(CodCliente))
                 {
                     Cliente Cliente = con.CargarFicha(CodCliente);
                     TxtDesCliente.Text = Cliente.NOMBRE;
@@ -461,24 +461,26 @@ namespace Capa_Presentacion.Modulos.Facturacion
             }
 
             DataTable dt = GridFacturas.DataSource as DataTable;
-            DataRow[] ListaFacturas = dt.Select("SELECCIONADO = True");
+            DataRow[] ListaFacturas = dt.Copy().Select("SELECCIONADO = True");
 
             // The bar is reset before starting; bw_ProgressChanged fills it from the worker.
             ProgressBarFacturas.Value = 0;
             ProgressBarFacturas.Visible = true;
-            bw.RunWorkerAsync();
+            bw.RunWorkerAsync(new object[] { ListaFacturas, Convert.ToInt32(TxtCodFormaCobro.Text), TxtFechaCobro.DateTime });
         }
 
         private void bw_DoWork(object sender, DoWorkEventArgs e)
         {
-            DataTable dt = GridFacturas.DataSource as DataTable;
-            DataRow[] ListaFacturas = dt.Select("SELECCIONADO = True");
+            object[] args = (object[])e.Argument;
+            DataRow[] ListaFacturas = (DataRow[])args[0];
 
             bool HayError = false;
             
             // All payments and status updates share one transaction, so either every selected
             // invoice is saved or none is.
             SqlTransaction TRANS = InterfaceSQL.AbrirTransaccion();
+            try
+            {
             for (int i = 0; i < ListaFacturas.Length; i++)
             {
                 DataRow row = ListaFacturas[i];
@@ -491,8 +493,8 @@ namespace Capa_Presentacion.Modulos.Facturacion
                 reg.SERIE = Globals.SerieFact_Activa;
                 reg.TRANS = TRANS;
 
-                reg.COD_FORMA_COBRO = Convert.ToInt32(TxtCodFormaCobro.Text);
-                reg.FECHA = TxtFechaCobro.DateTime;
+                reg.COD_FORMA_COBRO = (int)args[1];
+                reg.FECHA = (DateTime)args[2];
                 // The payment stored is the share allocated on screen, not the invoice total.
                 reg.IMPORTE = Convert.ToDecimal(row["REPARTIDO_RESULTADO"]);
 
@@ -520,8 +522,14 @@ namespace Capa_Presentacion.Modulos.Facturacion
                 bw.ReportProgress(progreso);
                 Thread.Sleep(10);
             }
+            }
+            catch
+            {
+                InterfaceSQL.RollbackTransaccion(TRANS);
+                throw;
+            }
             
-            if (HayError) InterfaceSQL.RollbackTransaccion(TRANS);
+            if (HayError) { InterfaceSQL.RollbackTransaccion(TRANS); throw new InvalidOperationException(); }
             else { InterfaceSQL.CommitTransaccion(TRANS);}   
         }
 
@@ -531,6 +539,11 @@ namespace Capa_Presentacion.Modulos.Facturacion
             ProgressBarFacturas.Refresh();
             ProgressBarFacturas.Visible = false;
             ProgressBarFacturas.Value = 0;
+            if (e.Error != null)
+            {
+                Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error);
+                return;
+            }
             // Reloading drops the invoices now fully paid and resets all allocations and totals.
             Buscar();
         }
