@@ -193,7 +193,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             for (int r = 0; r < dtDiscre.Rows.Count; r++)
             {
                 var cod = dtDiscre.Rows[r]["COD_EXPEDIENTE"];
-                if (cod != DBNull.Value && cod.ToString().Length > 0)
+                if (cod != DBNull.Value && cod.ToString().Length > 0 && Convert.ToInt32(cod) != 0)
                 {
                     if (!CodigosExpedientes.Contains(Convert.ToInt32(cod)))
                     {
@@ -307,7 +307,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
 
                 GridView view = sender as GridView;
                 var cod = view.GetListSourceRowCellValue(e.ListSourceRow, "COD_EXPEDIENTE");
-                if (cod != DBNull.Value && cod.ToString().Length > 0)
+                if (cod != DBNull.Value && cod.ToString().Length > 0 && Convert.ToInt32(cod) != 0)
                 {
                     int visible = Convert.ToInt32(view.GetListSourceRowCellValue(e.ListSourceRow, "ROW_VISIBLE_EXPEDIENTE"));
                     if (visible != 1)
@@ -330,7 +330,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             int rowHandleSelected = rowsSelected[0];
 
             var cod = gvServicios.GetRowCellValue(rowHandleSelected, "COD_EXPEDIENTE");
-            if (cod != null && cod.ToString().Length == 0)
+            if (cod != null && (cod.ToString().Length == 0 || Convert.ToInt32(cod) == 0))
                 return;
 
             CheckEdit ch = sender as CheckEdit;
@@ -432,7 +432,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             int rowHandleSelected = rowsSelected[0];
 
             var cod = gvRutas.GetRowCellValue(rowHandleSelected, "COD_SERV_AGREGACION");
-            if (cod.ToString().Length == 0)
+            if (cod.ToString().Length == 0 || Convert.ToInt32(cod) == 0)
                 return;
 
             CheckEdit ch = sender as CheckEdit;
@@ -585,7 +585,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                         else if (gr.Name == "GridRutas")
                             column = "COD_SERV_AGREGACION";
 
-                        if (Convert.ToString(DT.Rows[r][column]).Length > 0)
+                        if (Convert.ToString(DT.Rows[r][column]).Length > 0 && Convert.ToInt32(DT.Rows[r][column]) != 0)
                         {
                             // Buscamos si hay mas registros con el mismo Cod_Expediente de ruta / agregación
                             var row = Convert.ToInt32(DT.Rows[r][column]);
