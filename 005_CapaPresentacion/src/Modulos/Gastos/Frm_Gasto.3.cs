@@ -581,7 +581,7 @@ namespace Capa_Presentacion.Modulos.Gastos
         /// <summary>
         /// The mode follows the lines. More than one distinct concept means per-line mode and the
         /// header concept is cleared. Exactly one fills the header from it and returns to general
-        /// mode. With no lines the current mode is kept.
+        /// mode. With no lines, or only lines without a concept, the current mode is kept.
         /// </summary>
         private void ComprobarVisualizacionGastoConcepto()
         {
@@ -606,6 +606,8 @@ namespace Capa_Presentacion.Modulos.Gastos
             }
             else
             {
+                if (Convert.IsDBNull(dtGastoConceptosDiferentes.Rows[0]["COD_GASTO_CONCEPTO"])) return;
+
                 int cod_gasto_concepto = Convert.ToInt32(dtGastoConceptosDiferentes.Rows[0]["COD_GASTO_CONCEPTO"]);
                 TxtCodGastoConcepto.Text = Convert.ToString(cod_gasto_concepto);
 
