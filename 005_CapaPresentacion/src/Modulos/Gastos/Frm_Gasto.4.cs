@@ -177,7 +177,13 @@ namespace Capa_Presentacion.Modulos.Gastos
 
             // This always opens the first row (handle 0), not the focused one. The button only
             // becomes visible once the grid has at least one row.
-            int COD_DOCUMENTO = (int)gvDocumentos.GetRowCellValue(0, "COD_DOCUMENTO");
+            object valorDocumento = gvDocumentos.GetRowCellValue(0, "COD_DOCUMENTO");
+            if (valorDocumento == null || valorDocumento == DBNull.Value)
+            {
+                Utilidades.CerrarWaitingForm();
+                return;
+            }
+            int COD_DOCUMENTO = (int)valorDocumento;
             GastoDocumento _GastoDocumento = new ConsultaGastoDocumento().CargarFicha(Convert.ToInt32(CmbEmpresa.EditValue), COD_GASTO, COD_DOCUMENTO);
 
             try
