@@ -195,11 +195,12 @@ namespace Capa_Presentacion.Modulos.Gastos
             // boxes and returns focus.
             if (txtCodGastoFamilia.Text != "")
             {
-                int iCodGastoFamilia = Convert.ToInt32(txtCodGastoFamilia.Text);
+                int iCodGastoFamilia;
+                bool bCodigoNumerico = int.TryParse(txtCodGastoFamilia.Text, out iCodGastoFamilia);
 
                 Capa_Negocio.ConsultaGastoFamilia consGastoFamilia = new Capa_Negocio.ConsultaGastoFamilia();
 
-                if (consGastoFamilia.Existe(iCodGastoFamilia))
+                if (bCodigoNumerico && consGastoFamilia.Existe(iCodGastoFamilia))
                 {
                     Capa_Negocio.GastoFamilia gastoFamilia = consGastoFamilia.CargarFicha(iCodGastoFamilia);
                     TxtDescGastoFamilia.Text = gastoFamilia.DESCRIPCION;
