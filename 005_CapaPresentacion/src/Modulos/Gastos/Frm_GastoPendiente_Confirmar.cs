@@ -99,8 +99,9 @@ namespace Capa_Presentacion.Modulos.Gastos
                 Image documento = null;
 
                 using (var ms = new System.IO.MemoryStream(gasto.FOTO))
+                using (var imagenStream = Image.FromStream(ms))
                 {
-                    documento = Image.FromStream(ms);                    
+                    documento = new Bitmap(imagenStream);
                 }
 
                 var rect = this.RectangleToScreen(this.ClientRectangle);
