@@ -265,7 +265,8 @@ namespace Capa_Presentacion.Modulos.Gastos
             frm.ShowDialog();
 
             // Refrescar
-            this.CargarDatos();
+            this.CodDocumento = new Capa_Negocio.ConsultaGastoActividadDocumento().RecuperaId(CodGasto, CodEmpresa, CodActividad);
+            this.IdGuid = new Capa_Negocio.ConsultaGastoActividadDocumento().CargarFicha(CodGasto, CodEmpresa, CodActividad, CodDocumento).ID_GUID;
         }
         #endregion
 
@@ -324,6 +325,9 @@ namespace Capa_Presentacion.Modulos.Gastos
                         break;
                     case "R":
                         SeleccionarActividadTipo(Utilidades.ActividadTipo.Reunion);
+                        break;
+                    default:
+                        SeleccionarActividadTipo(Utilidades.ActividadTipo.Null);
                         break;
                 }
 
