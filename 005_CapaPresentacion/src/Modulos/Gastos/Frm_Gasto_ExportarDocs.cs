@@ -216,6 +216,7 @@ namespace Capa_Presentacion.Modulos.Gastos
         private void bw_DoWork(object sender, DoWorkEventArgs e)
         {
             var _Inventario = (e.Argument is DataTable) ? (DataTable)e.Argument : null;
+            var _HayErrores = false;
             for (int i = 0; i < _Inventario.Rows.Count; i++)
             {
                 // Cancellation is checked only between documents, so the document being downloaded
@@ -226,9 +227,9 @@ namespace Capa_Presentacion.Modulos.Gastos
                     break;
                 }
 
-                // A failure on one document is swallowed and the loop moves to the next. Because
-                // of that, RunWorkerCompleted reports success even when some files were not
-                // downloaded.
+                // A failure on one document is recorded and the loop moves to the next. If any
+                // document failed, the run ends with an error, so RunWorkerCompleted does not
+                // report success when some files were not downloaded.
                 try
                 {
                     var _Message = string.Format("{0} / {1}", i + 1, _Inventario.Rows.Count);
@@ -243,11 +244,10 @@ namespace Capa_Presentacion.Modulos.Gastos
                     _FactFecha = _FactFecha + "_" + Convert.ToString(_Inventario.Rows[i]["CONCEPTO"]);
                     _FactFecha = _FactFecha + "_" + Convert.ToString(_Inventario.Rows[i]["COD_DOCUMENTO"]);
                     var _Nombre = Convert.ToString(_Inventario.Rows[i]["NOMBRE"]);
-                    // The last 4 characters of NOMBRE are used as the extension, so "factura.pdf"
-                    // gives ".pdf". A name shorter than 4 characters throws and the document is
-                    // skipped. The resulting name looks like
+                    // The extension of NOMBRE, with its dot, is used, so "factura.pdf" gives
+                    // ".pdf" and "factura.docx" gives ".docx". The resulting name looks like
                     // <date>_<COD_GASTO>_<CONCEPTO>_<COD_DOCUMENTO>.pdf.
-                    _FactFecha = _FactFecha + _Nombre.Substring(_Nombre.Length - 4);
+                    _FactFecha = _FactFecha + Path.GetExtension(_Nombre);
 
                     // Every character that is invalid in a file name or path is replaced by "-".
                     // For example, slashes from the date text become dashes.
@@ -262,8 +262,13 @@ namespace Capa_Presentacion.Modulos.Gastos
                     Capa_Negocio.Documentos.GestionArchivos.Download("GAS_", Convert.ToString(_Inventario.Rows[i]["ID_GUID"]), _FactFecha, RutaDirectorioExportacion);
                 }
                 catch (Exception)
-                { }
+                {
+                    _HayErrores = true;
+                }
             }
+
+            if (_HayErrores)
+                throw new Exception("MErrorDuranteLaExportacionDeDocumentosDeGastos");
         }
 
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
