@@ -485,6 +485,8 @@ namespace Capa_Presentacion.Modulos.Gastos
             }
             else
                 TxtDesConductor.Text = string.Empty;
+
+            ContarRegistros();
         }
 
         private void BtBuscarConductor_Click(object sender, EventArgs e)
