@@ -900,6 +900,7 @@ namespace Capa_Presentacion.Modulos.Gastos
                     //-----------------------------------------------------
                     gridControlExport.DataSource = dt;
                     Frm_Exportar ventanaExportar = new Frm_Exportar(this.gridControlExport, this.Text);
+                    Utilidades.CerrarWaitingForm();
                     ventanaExportar.ShowDialog();
 
                 }
