@@ -205,6 +205,8 @@ namespace Capa_Presentacion.Modulos.Gastos
         private void BtLiquidar_Click(object sender, EventArgs e)
         {
             DataTable Datos = GridGastos.DataSource as DataTable;
+            if (Datos == null)
+                return;
             Datos.AcceptChanges();
 
             DataRow[] FilaDatos = Datos.Select("SELECCIONADO = 1");
@@ -235,7 +237,11 @@ namespace Capa_Presentacion.Modulos.Gastos
             Frm_AnotacionesImpDatatables Frm = new Frm_AnotacionesImpDatatables();
             Frm.ShowDialog();
             if (Frm.cancelado)
+            {
+                Utilidades.CerrarWaitingForm();
+                CargarDatos();
                 return;
+            }
 
             string texto = Frm.texto;
             // Driver and period lines go above the user's notes in the report.
