@@ -155,12 +155,11 @@ namespace Capa_Presentacion.Modulos.Gastos
                 ID_Gasto = ID_Gasto == 0 ? ConsultaGasto.RecuperaId(Gasto.COD_EMPRESA) + 1 : ID_Gasto + 1;
                 Gasto.COD_GASTO = ID_Gasto;
                 Gasto.DESCRIPCION = TxtDescripcion.Text;
-                // Convert.ToInt32 throws on an empty concept or supplier code; these fields are on
-                // the ignored list passed to ValidarForm, so that call does not stop them being
-                // empty here.
-                Gasto.COD_GASTO_CONCEPTO = Convert.ToInt32(TxtCodGastoConcepto.Text);
+                // An empty concept or supplier code is taken as 0; these fields are on the ignored
+                // list passed to ValidarForm, so that call does not stop them being empty here.
+                Gasto.COD_GASTO_CONCEPTO = String.IsNullOrEmpty(TxtCodGastoConcepto.Text) ? 0 : Convert.ToInt32(TxtCodGastoConcepto.Text);
                 Gasto.COD_VEHICULO = Convert.ToInt32(dr["COD_VEHICULO"]);
-                Gasto.COD_PROVEEDOR = Convert.ToInt32(TxtCod_Proveedor.Text);
+                Gasto.COD_PROVEEDOR = String.IsNullOrEmpty(TxtCod_Proveedor.Text) ? 0 : Convert.ToInt32(TxtCod_Proveedor.Text);
                 Gasto.FACTURA_FECHA = TxtFacturaFecha.DateTime;
                 Gasto.FACTURA_NUM = TxtFactura.Text;
                 Gasto.NOTAS = String.Empty;
@@ -342,6 +341,8 @@ namespace Capa_Presentacion.Modulos.Gastos
             {
                 return;
             }
+
+            CalcularReparticion();
 
             // One expense header is inserted per selected vehicle, then its cost lines; the return
             // values of Insert are not checked before the form closes.
