@@ -135,6 +135,7 @@ namespace Capa_Presentacion.Modulos.Gastos
 
             if (dtArchivos.Rows.Count == 0)
             {
+                GridVencimientos_CargarDatos();
                 return;
             }
             else if (dtArchivos.Rows.Count == 1)
