@@ -175,6 +175,7 @@ namespace Capa_Presentacion.Modulos.Gastos
             if (importe == 0)
             {
                 Uc_MessageBox.Alert("tError", "MElImporteNoPuedeSer0", Uc_MessageBox.Tipo.Error);
+                Utilidades.CerrarWaitingForm();
                 return;
             }
 
@@ -188,7 +189,10 @@ namespace Capa_Presentacion.Modulos.Gastos
             {
                 var preguntar = Uc_MessageBox.Confirm("tAtencion", "MLaEmpresaDelVehiculoSeleccionadoEsDistintaALaEmpresaDelGastoQuiereContinuar");
                 if (!preguntar)
+                {
+                    Utilidades.CerrarWaitingForm();
                     return;
+                }
             }
 
 
@@ -206,6 +210,7 @@ namespace Capa_Presentacion.Modulos.Gastos
                 if (consulta.Existe(codGasto, codEmpresa, codVehiculo))
                 {
                     Uc_MessageBox.Alert("tError", "MEsteVehiculoYaEstaAsignadoAlGasto", Uc_MessageBox.Tipo.Error);
+                    Utilidades.CerrarWaitingForm();
                 }
                 else
                 {
