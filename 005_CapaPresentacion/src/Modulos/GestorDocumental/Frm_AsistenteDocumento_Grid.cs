@@ -74,9 +74,14 @@ namespace Capa_Presentacion.Modulos.GestorDocumental
 
 		private void Frm_AsistenteDocumento_Grid_Load(object sender, EventArgs e)
 		{
-			this.CargarDatos();
-
-			Utilidades.CerrarWaitingForm();
+			try
+			{
+				this.CargarDatos();
+			}
+			finally
+			{
+				Utilidades.CerrarWaitingForm();
+			}
 		} // Frm_AsistenteDocumento_Grid_Load
 
 		protected override void CargarDatos()
