@@ -96,7 +96,8 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             {
                 TxtRutaArchivoXML.Text = OpenFileDialog1.FileName;
                 LeerXML();
-                ImportarServicios();
+                if (TxtRutaArchivoXML.Text != String.Empty)
+                    ImportarServicios();
             }
             else
             {
@@ -247,6 +248,8 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show("Error al importar servicios (Belrinex) -> " + ex.Message + Environment.NewLine + ex.StackTrace);
+                Servicios.Clear();
+                TxtRutaArchivoXML.Text = String.Empty;
             }
         }
         private void ImportarServicios()
@@ -265,6 +268,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             // bw_DoWork joins it, and only bw_RunWorkerCompleted commits it or rolls it back.
             trans = InterfaceSQL.AbrirTransaccion();
 
+            BtImportar.Enabled = false;
             bw.RunWorkerAsync();
         }
         private void bw_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
@@ -305,6 +309,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
         private void bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             ProgressBar.Visible = false;
+            BtImportar.Enabled = true;
             LblProgressBar.Visible = false;
 
             // An exception inside DoWork arrives here as e.Error rather than being thrown, and it
