@@ -206,9 +206,10 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             }
             catch (Exception ex)
             {
-                // Bookings read before the error are still grouped below, and the method still
-                // returns true.
+                // A read error stops here with false, so nothing read so far is grouped or
+                // imported.
                 MessageBox.Show("Error al importar servicios (GoVacation) -> " + ex.Message + Environment.NewLine + ex.StackTrace);
+                return false;
             }
 
             // PickUpTime is "HHmm", so this string sort is a time-of-day sort that ignores the
@@ -276,7 +277,8 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
                             }
                             else
                             {
-                                try
+                                if (string.IsNullOrEmpty(serv.DepartureDate) || serv.DepartureDate.Length != 8) oServ.FECHA_LLEGADA = FechaSalida;
+                                else try
                                 {
                                     // DepartureDate is tried as YYYYDDMM first, then as YYYYMMDD
                                     // if that gives an invalid month. "20152007" gives 20 July on
@@ -346,7 +348,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
                             {
                                 foreach (GoVacationBookingDetails BD in BookingDetailsFiltrado)
                                 {
-                                    if (BD.PartyName != serv.PartyName)
+                                    if (BD.PartyName != serv.PartyName && !BD.Procesado)
                                     {
                                         TOTAL_PAX += BD.Passengers.Count;
                                         Temp += " - " + BD.PartyName + Environment.NewLine;
@@ -398,7 +400,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             //PRIORIDAD 'ServiceDate'
             //El formato al que viene el campo "ServiceDate" es => YYYYMMDD ==> 20150720
             //Pero a veces puede venir el campo "DepartureDate" vacío y "ServiceDate" está rellenado correctamente
-            if (FechaSalida.Year == 1900 && service_date.Length > 0) FechaSalida = CambiarFormatoFecha_Servicio(service_date);
+            if (FechaSalida == DateTime.MinValue && service_date.Length > 0) FechaSalida = CambiarFormatoFecha_Servicio(service_date);
 
             return FechaSalida;
         }
@@ -430,13 +432,18 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             Utilidades.MostrarWaitingForm();
 
             string excelFile = TxtRutaArchivoExcel.Text;
-            Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
-            Microsoft.Office.Interop.Excel.Workbook wb = excelApp.Workbooks.Open(excelFile);
-            Microsoft.Office.Interop.Excel.Worksheet ws = (Microsoft.Office.Interop.Excel.Worksheet)wb.Worksheets[1];
-            Microsoft.Office.Interop.Excel.Range excelRange = ws.UsedRange;
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
+            Microsoft.Office.Interop.Excel.Workbook wb = null;
+            Microsoft.Office.Interop.Excel.Worksheet ws = null;
+            Microsoft.Office.Interop.Excel.Range excelRange = null;
 
             try
             {
+                excelApp = new Microsoft.Office.Interop.Excel.Application();
+                wb = excelApp.Workbooks.Open(excelFile);
+                ws = (Microsoft.Office.Interop.Excel.Worksheet)wb.Worksheets[1];
+                excelRange = ws.UsedRange;
+
                 PIDCodesTenerife.Clear();
                 PIDZonasTenerife.Clear();
 
@@ -468,8 +475,8 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             {
                 // This runs on error too, so Excel is closed and its COM objects are released,
                 // children before parent.
-                wb.Close(true);
-                excelApp.Quit();
+                if (wb != null) wb.Close(true);
+                if (excelApp != null) excelApp.Quit();
 
                 releaseObject(ws);
                 releaseObject(wb);
@@ -521,6 +528,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
                 AsyncWork.DoWork += new DoWorkEventHandler(bw_DoWork);
                 // All inserts share this transaction, so any failure undoes the whole file.
                 trans = InterfaceSQL.AbrirTransaccion();
+                BtImportar.Enabled = false;
                 AsyncWork.RunWorkerAsync();
             }
         }
@@ -565,6 +573,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
         {
             this.ProgressBar.Visible = false;
             this.LblProgressBar.Visible = false;
+            BtImportar.Enabled = true;
 
             // An exception thrown in bw_DoWork arrives here as e.Error.
             if (e.Error != null)
