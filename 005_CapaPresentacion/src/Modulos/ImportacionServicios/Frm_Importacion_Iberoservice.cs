@@ -385,6 +385,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             bw.DoWork += new DoWorkEventHandler(bw_DoWork);
             //Abrimos la transaccion para todos los Insert, Update
             trans = InterfaceSQL.AbrirTransaccion();
+            BtImportar.Enabled = false;
             bw.RunWorkerAsync();
         }
 
@@ -426,6 +427,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
         {
             ProgressBar.Visible = false;
             LblProgressBar.Visible = false;
+            BtImportar.Enabled = true;
 
             if (e.Error != null)
             {
