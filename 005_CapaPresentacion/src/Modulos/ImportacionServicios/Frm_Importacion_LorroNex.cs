@@ -24,6 +24,10 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
         /// Filled by LeerXML and inserted by bw_DoWork in list order.
         /// </summary>
         List<ServicioDiscrecional> Servicios = new List<ServicioDiscrecional>();
+        /// <summary>
+        /// Set by LeerXML: false when the file could not be read completely.
+        /// </summary>
+        private bool lecturaCorrecta;
 
         #region Controles y Eventos
 
@@ -106,7 +110,8 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             {
                 TxtRutaArchivoXML.Text = openFileDialog.FileName;
                 LeerXML();
-                ImportarServicios();
+                if (lecturaCorrecta)
+                    ImportarServicios();
             }
             else
             {
@@ -122,6 +127,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
         {
             // Cleared first so a second import does not insert the previous file's services again.
             Servicios.Clear();
+            lecturaCorrecta = true;
 
             try
             {
@@ -314,6 +320,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             }
             catch (Exception ex)
             {
+                lecturaCorrecta = false;
                 MessageBox.Show("Error al importar servicios (LorroNex) -> " + ex.Message + Environment.NewLine + ex.StackTrace);
             }
         }
@@ -344,9 +351,11 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
 
             // The transaction is opened on the UI thread before the worker starts.
             // bw_RunWorkerCompleted commits or rolls it back once per run.
+            int codCliente = Convert.ToInt32(TxtCodCliente.Text);
+            BtImportar.Enabled = false;
             trans = InterfaceSQL.AbrirTransaccion();
 
-            worker.RunWorkerAsync();
+            worker.RunWorkerAsync(codCliente);
         }
 
         private void bw_DoWork(object sender, DoWorkEventArgs e)
@@ -378,7 +387,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
 
                 // Every service gets the client chosen on the form. The client value in the XML
                 // goes only to GRUPO_RESPONSABLE.
-                oServicio.COD_CLIENTE = Convert.ToInt32(TxtCodCliente.Text);
+                oServicio.COD_CLIENTE = (int)e.Argument;
 
                 int res = oServicio.Insert();
 
@@ -396,6 +405,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
         {
             ProgressBar.Visible = false;
             LblProgressBar.Visible = false;
+            BtImportar.Enabled = true;
 
             // An exception thrown by Insert inside DoWork arrives here as e.Error, not as a crash.
             if (e.Error != null)
