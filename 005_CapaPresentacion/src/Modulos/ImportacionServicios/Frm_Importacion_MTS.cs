@@ -125,6 +125,9 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
 
         private void ImportarServicios()
         {
+            BtImportar.Enabled = false;
+            BtLeerXML.Enabled = false;
+
             // desactivar auditoría y comprobaciones masivas del dietario
             DesactivarAuditoriaYComprobacionesDietario();
 
@@ -306,6 +309,8 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
         {
             ProgressBar.Visible = false;
             LblProgressBar.Visible = false;
+            BtImportar.Enabled = true;
+            BtLeerXML.Enabled = true;
 
             if (e.Error != null)
             {
