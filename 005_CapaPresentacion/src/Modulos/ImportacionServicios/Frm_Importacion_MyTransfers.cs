@@ -145,7 +145,8 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
                 {
                     TxtRutaArchivoXML.Text = OD.FileName;
                     LeerXML();
-                    ImportarServicios();
+                    if (servicios.Count > 0)
+                        ImportarServicios();
                 }
                 else
                 {
@@ -172,7 +173,10 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             if (!xmlContent.Contains("<root>"))
             {
                 // Corregir el XML
-                xmlContent = xmlContent.Replace("<booking>", "<root><booking>").Replace("</booking>", "</booking></root>");
+                int inicio = xmlContent.IndexOf("<booking>");
+                int fin = xmlContent.LastIndexOf("</booking>");
+                if (inicio >= 0 && fin >= inicio)
+                    xmlContent = xmlContent.Insert(fin + "</booking>".Length, "</root>").Insert(inicio, "<root>");
                 System.IO.File.WriteAllText(TxtRutaArchivoXML.Text, xmlContent);
             }
 
@@ -231,7 +235,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
                     // Example notes for one extra: "Extra: X | Cantidad: 2", then "-----", then
                     // the vehicle type line and the adult, child and infant counts. The separator
                     // is written only when there is at least one extra.
-                    if (item.extraInformation.Length > 0)
+                    if (item.extraInformation != null && item.extraInformation.Length > 0)
                     {
                         foreach (rootBookingExtraDetails extra in item.extraInformation)
                         {
@@ -250,6 +254,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
                 // Any failure while reading or converting is shown with its stack trace and is not
                 // rethrown to the caller.
                 Uc_MessageBox.AlertMensajeNoTag("Error", "Error al importar servicios (mytransfers) -> " + ex.Message + Environment.NewLine + ex.StackTrace, Uc_MessageBox.Tipo.Error);
+                servicios.Clear();
             }
         }
 
@@ -269,6 +274,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
             bw.DoWork += new DoWorkEventHandler(bw_DoWork);
 
+            BtImportar.Enabled = false;
             // RunWorkerAsync returns at once, and the outcome is handled only in
             // bw_RunWorkerCompleted.
             bw.RunWorkerAsync();
@@ -347,6 +353,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             ProgressBar.Visible = false;
+            BtImportar.Enabled = true;
 
             // Exceptions thrown in bw_DoWork arrive here as e.Error. An error and a cancel both
             // roll back, and only a normal finish commits and closes the form.
