@@ -224,6 +224,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             // write in bw_DoWork must carry it.
             trans = InterfaceSQL.AbrirTransaccion();
 
+            BtImportar.Enabled = false;
             //RECORREMOS LOS SERVICIOS ENCONTRADOS EN EL ARCHIVO XML Y REALIZAMOS LAS TAREAS
             bw.RunWorkerAsync();
 
@@ -267,11 +268,20 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
                 {
                     // A match by NIF takes the stored customer code, so the service is linked to
                     // the existing record.
-                    ClienteServicio.COD_CLIENTE = CCliente.CargarFichaPorNif(ClienteServicio.NIF).COD_CLIENTE;
+                    Cliente ClienteBD = CCliente.CargarFichaPorNif(ClienteServicio.NIF);
+                    ClienteServicio.COD_CLIENTE = ClienteBD.COD_CLIENTE;
                     if (HanCambiadoLosDatosDelCliente(ClienteServicio))
                     {
-                        ClienteServicio.TRANS = trans;
-                        ResultadoCliente = ClienteServicio.Update();
+                        ClienteBD.NOMBRE = ClienteServicio.NOMBRE;
+                        ClienteBD.DOMICILIO = ClienteServicio.DOMICILIO;
+                        ClienteBD.COD_POSTAL = ClienteServicio.COD_POSTAL;
+                        ClienteBD.POBLACION = ClienteServicio.POBLACION;
+                        ClienteBD.TELEFONO_1 = ClienteServicio.TELEFONO_1;
+                        ClienteBD.TELEFONO_2 = ClienteServicio.TELEFONO_2;
+                        ClienteBD.FAX = ClienteServicio.FAX;
+                        ClienteBD.E_MAIL = ClienteServicio.E_MAIL;
+                        ClienteBD.TRANS = trans;
+                        ResultadoCliente = ClienteBD.Update();
                     }
                     else
                     {
@@ -292,6 +302,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
                     ClienteServicio.COD_CLIENTE_GRUPO = 3;
                     
                     ResultadoCliente = ClienteServicio.Insert();
+                    ClientesExistentes.Add(ClienteServicio);
                 }
                 // ==========================================================
                 // ================= GESTION DISCRECIONAL ===================
@@ -376,6 +387,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             ProgressBar.Visible = false;
+            BtImportar.Enabled = true;
             LblProgressBar.Visible = false;
 
             // An exception thrown in bw_DoWork arrives here as e.Error and rolls back everything.
@@ -454,7 +466,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
                 Cliente.POBLACION.Trim() != ClienteXML.POBLACION.Trim() ||
                 Cliente.TELEFONO_1.Trim() != ClienteXML.TELEFONO_1.Trim() ||
                 Cliente.TELEFONO_2.Trim() != ClienteXML.TELEFONO_2.Trim() ||
-                Cliente.TELEFONO_3.Trim() != ClienteXML.TELEFONO_3.Trim() ||
+                (!string.IsNullOrEmpty(ClienteXML.TELEFONO_3) && (Cliente.TELEFONO_3 ?? string.Empty).Trim() != ClienteXML.TELEFONO_3.Trim()) ||
                 Cliente.E_MAIL.Trim() != ClienteXML.E_MAIL.Trim())
             { 
                 return true;
