@@ -150,7 +150,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             try
             {
                 XmlSerializer s0 = new XmlSerializer(typeof(bookings));
-                using (FileStream fileStream = new FileStream(TxtRutaArchivoXML.Text, FileMode.Open))
+                using (FileStream fileStream = new FileStream(TxtRutaArchivoXML.Text, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     using (var reader = XmlReader.Create(fileStream))
                     {
@@ -166,9 +166,17 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             if (bookings != null)
             {
                 // Array
-                foreach (var booking in bookings.booking)
+                try
                 {
-                    AddServicio(booking);
+                    foreach (var booking in bookings.booking)
+                    {
+                        AddServicio(booking);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    error = true;
+                    System.Windows.Forms.MessageBox.Show("Error al importar servicios (Suntransfer) -> " + ex.Message + System.Environment.NewLine + ex.StackTrace);
                 }
             }
             else
@@ -180,7 +188,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
                     bookingsBooking booking = null;
                     XmlSerializer s1 = new XmlSerializer(typeof(bookingsBooking));
 
-                    using (FileStream fileStream = new FileStream(TxtRutaArchivoXML.Text, FileMode.Open))
+                    using (FileStream fileStream = new FileStream(TxtRutaArchivoXML.Text, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         using (var reader1 = XmlReader.Create(fileStream))
                         {
@@ -308,6 +316,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             bw.ProgressChanged += new ProgressChangedEventHandler(bw_ProgressChanged);
             bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
             bw.DoWork += new DoWorkEventHandler(bw_DoWork);
+            BtImportar.Enabled = false;
             bw.RunWorkerAsync();
         }
 
@@ -376,6 +385,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             ProgressBar.Visible = false;
+            BtImportar.Enabled = true;
             LblProgressBar.Visible = false;
             if (e.Error != null)
             {
