@@ -20,6 +20,8 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
         /// </summary>
         List<ServicioDiscrecional> Servicios = new List<ServicioDiscrecional>();
         Dictionary<string, string> Zonas = new Dictionary<string, string>();
+        bool importando = false;
+        bool errorLectura = false;
         #endregion
 
         #region Constructor
@@ -99,6 +101,9 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
 
         private void BtImportar_Click(object sender, EventArgs e)
         {
+            if (importando)
+                return;
+
             List<string> Controles = new List<string>();
             Controles.Add(TxtCodCliente.Name.ToString());
             Controles.Add(CboTipoServicioParte.Name);
@@ -116,7 +121,8 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             {
                 TxtRutaArchivoXML.Text = OpenDialog.FileName;
                 LeerXML();
-                ImportarServicios();
+                if (!errorLectura)
+                    ImportarServicios();
             }
             else
             {
@@ -131,6 +137,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             // The list is cleared for each file so that a second import does not insert the first
             // file's services again.
             Servicios.Clear();
+            errorLectura = false;
 
             try
             {
@@ -301,8 +308,9 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             }
             catch (Exception e)
             {
-                // Only a message is shown. BtImportar_Click still calls ImportarServicios, so the
-                // groups added before the error are imported.
+                // A message is shown and BtImportar_Click does not call ImportarServicios, so
+                // nothing from this file is imported.
+                errorLectura = true;
                 MessageBox.Show("Error al importar servicios (Thomas Cook Northern Europe) -> " + e.Message + Environment.NewLine + e.StackTrace);
             }
         }
@@ -323,6 +331,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
 
             // The transaction is opened before the worker starts. It is ended only in
             // bw_RunWorkerCompleted, by commit or by rollback.
+            importando = true;
             trans = InterfaceSQL.AbrirTransaccion();
             bw.RunWorkerAsync();
         }
@@ -370,6 +379,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
 
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            importando = false;
             ProgressBar.Visible = false;
             LblProgressBar.Visible = false;
 
