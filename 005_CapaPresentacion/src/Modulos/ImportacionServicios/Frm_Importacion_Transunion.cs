@@ -19,6 +19,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
     public class Frm_Importacion_Transunion : DevExpress.XtraEditors.XtraForm
     {
         private SqlTransaction trans;
+        private bool errorLectura;
 
         private DevExpress.XtraEditors.LabelControl labelControl25;
         private DevExpress.XtraEditors.SimpleButton BtBuscarCliente;
@@ -113,7 +114,8 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
                 TxtRutaArchivoXML.Text = openFileDialog.FileName;
 
                 LeerXML();
-                ImportarServicios();
+                if (!errorLectura)
+                    ImportarServicios();
             }
             else
             {
@@ -133,6 +135,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             // file again.
             ListPartes.Clear();
             Servicios.Clear();
+            errorLectura = false;
 
             try
             {
@@ -233,11 +236,11 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
                     else if (tipoServicio == "SALIDA")
                     {
                         s.DESCRIPCION = "SALIDA " + parte.LugarPresentacion + " -> AEROPUERTO";
-                        // The points are ordered by HoraVuelo as plain strings and the last one is
-                        // taken, so the arrival time is the flight time that sorts highest as
-                        // text. Every point must have a HoraVuelo in "H:m" form for the parse
+                        // The points are ordered by HoraVuelo as times of day and the last one is
+                        // taken, so the arrival time is the latest flight time. Every point must
+                        // have a HoraVuelo in "H:m" form for the parse
                         // below.
-                        string horaVuelo = parte.Puntos.OrderBy(o => o.HoraVuelo).ToList()[parte.Puntos.Count - 1].HoraVuelo;
+                        string horaVuelo = parte.Puntos.OrderBy(o => DateTime.ParseExact(o.HoraVuelo, "H:m", CultureInfo.InvariantCulture)).ToList()[parte.Puntos.Count - 1].HoraVuelo;
                         s.FECHA_LLEGADA = DateTime.ParseExact(parte.Fecha + " " + horaVuelo, "ddMMyyyy H:m", CultureInfo.InvariantCulture);
 
                         // Only a DiaSiguiente that becomes exactly "si" after lowercasing and
@@ -285,6 +288,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             }
             catch (Exception ex)
             {
+                errorLectura = true;
                 MessageBox.Show("Error al importar servicios (Transunion) -> " + ex.Message + Environment.NewLine + ex.StackTrace);
             }
         }
@@ -306,6 +310,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             // commit or a rollback.
             trans = InterfaceSQL.AbrirTransaccion();
 
+            BtImportar.Enabled = false;
             bw.RunWorkerAsync();
         }
 
@@ -359,6 +364,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
         /// </summary>
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            BtImportar.Enabled = true;
             ProgressBar.Visible = false;
             LblProgressBar.Visible = false;
 
