@@ -21,7 +21,18 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             Utilidades.MostrarWaitingForm();
             ConsultaServicioDiscrecional consultaServicioDiscrecional = new ConsultaServicioDiscrecional();
             Excel.Application objExcel = new Excel.Application();
-            Excel.Workbook worbook = objExcel.Workbooks.Open(TxtRutaArchivoXML.Text, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            Excel.Workbook worbook;
+            try
+            {
+                worbook = objExcel.Workbooks.Open(TxtRutaArchivoXML.Text, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            }
+            catch
+            {
+                objExcel.Quit();
+                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(objExcel);
+                Utilidades.CerrarWaitingForm();
+                throw;
+            }
             Excel.Worksheet worksheets = (Excel.Worksheet)worbook.Worksheets[1];
             Excel.Range hoja = worksheets.UsedRange;
             int fila = -1;
@@ -106,6 +117,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             }
             catch (Exception)
             {
+                Utilidades.CerrarWaitingForm();
                 Uc_MessageBox.Alert("tError", "MFormatoIncorrecto", Uc_MessageBox.Tipo.Error);
                 // The finally block still runs after this return, so Excel is closed even when a
                 // row fails.
