@@ -16,7 +16,18 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             Utilidades.MostrarWaitingForm();
             var oDiscre = new ConsultaServicioDiscrecional();
             Microsoft.Office.Interop.Excel.Application oXL = new Microsoft.Office.Interop.Excel.Application();
-            Workbook oWB = oXL.Workbooks.Open(TxtRutaArchivoXML.Text);
+            Workbook oWB;
+            try
+            {
+                oWB = oXL.Workbooks.Open(TxtRutaArchivoXML.Text);
+            }
+            catch
+            {
+                oXL.Quit();
+                Marshal.FinalReleaseComObject(oXL);
+                Utilidades.CerrarWaitingForm();
+                throw;
+            }
 
             Worksheet oSheet = (Worksheet)oWB.Worksheets[1];
 
@@ -86,6 +97,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             {
                 // Any bad cell stops the whole read. Rows added before it stay in ListServicios.
                 Uc_MessageBox.Alert("tError", "MFormatoIncorrecto", Uc_MessageBox.Tipo.Error);
+                Utilidades.CerrarWaitingForm();
                 return;
             }
             finally
