@@ -192,6 +192,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
 
             ProgressBar.Value = 0;
             ProgressBar.Visible = true;
+            trans = null;
             bw.RunWorkerAsync();
         }
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -201,9 +202,10 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
 
             // Error is checked before e.Cancelled. An unknown service type also sets e.Cancel, so
             // this order shows the service-type message instead of the user-cancel warning.
-            if (Error)
+            if (Error || e.Error != null)
             {
-                InterfaceSQL.RollbackTransaccion(trans);
+                // An error before bw_DoWork opened the transaction leaves it null.
+                if (trans != null) InterfaceSQL.RollbackTransaccion(trans);
                 if (ServicioTipoNoExistente == String.Empty)
                 {
                     Uc_MessageBox.Alert("tError", "MErrorAlImportarServicios", Uc_MessageBox.Tipo.Error);
@@ -525,7 +527,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             }
             else
             {
-                this.Close();
+                e.Cancel = false;
             }
         }
 
