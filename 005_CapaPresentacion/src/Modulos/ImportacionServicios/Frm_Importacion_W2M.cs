@@ -190,12 +190,15 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             v_servicios.Clear();
             Utilidades.MostrarWaitingForm();
             Excel.Application xlApp = new Excel.Application();
-            Excel.Workbook xlWorkbook = xlApp.Workbooks.Open(TxtRutaArchivoXLS.Text);
-            Excel.Worksheet xlWorksheet = (Excel.Worksheet)xlWorkbook.Worksheets[1];
-            Excel.Range xlRange = xlWorksheet.UsedRange;
+            Excel.Workbook xlWorkbook = null;
+            Excel.Worksheet xlWorksheet = null;
+            Excel.Range xlRange = null;
 
             try
             {
+                xlWorkbook = xlApp.Workbooks.Open(TxtRutaArchivoXLS.Text);
+                xlWorksheet = (Excel.Worksheet)xlWorkbook.Worksheets[1];
+                xlRange = xlWorksheet.UsedRange;
                 String strEnter = System.Environment.NewLine;
 
                 int servicio_nr_orden = 1;
@@ -377,7 +380,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
 
 
                     //Comprobamos si el Número de Orden NO ha Cambiado --> Servicio Agrupado 
-                    mismo_nr_orden = (operativa == ant_operativa && vehiculo == ant_vehiculo) ? true : false;
+                    mismo_nr_orden = (v_servicios.Count > 0 && operativa == ant_operativa && vehiculo == ant_vehiculo) ? true : false;
                     // Rows are only merged with the row directly above them, so the file must
                     // arrive sorted by operation and vehicle. A matching row further down starts a
                     // new service.
@@ -486,7 +489,8 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             finally
             {
                 //close and release
-                xlWorkbook.Close(true, null, null);
+                if (xlWorkbook != null)
+                    xlWorkbook.Close(true, null, null);
                 // Excel is quit before its COM objects are released so that no Excel process is
                 // left running. The workbook is closed with save set to true just above.
                 xlApp.Quit();
@@ -587,6 +591,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             // is committed or rolled back only in bw_RunWorkerCompleted.
             trans = InterfaceSQL.AbrirTransaccion();
 
+            BtImportar.Enabled = false;
             bw.RunWorkerAsync();
         }
 
@@ -635,6 +640,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
         {
             // restablecer la interfaz de usuario independientemente del resultado de la operación asíncrona
             ProgressBar.Visible = false;
+            BtImportar.Enabled = true;
             // The error and cancel paths both roll back the whole transaction, so an import saves
             // either all services or none.
             LblProgressBar.Visible = false;
