@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Capa_Negocio;
 using Capa_Negocio.afterbanks;
@@ -402,7 +403,7 @@ namespace Capa_Presentacion.Modulos.Integraciones.Afterbanks
             }
         }
 
-        private async void GvConexiones_CustomDrawGroupRow(object sender, DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventArgs e)
+        private void GvConexiones_CustomDrawGroupRow(object sender, DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventArgs e)
         {
             // Only group headers (negative handles) are custom drawn. Data rows use the default
             // painting.
@@ -416,7 +417,7 @@ namespace Capa_Presentacion.Modulos.Integraciones.Afterbanks
             DataRow dataRow = gvConexiones.GetDataRow(gvConexiones.GetDataRowHandleByGroupRowHandle(e.RowHandle));
             string service = Convert.ToString(dataRow["SERVICIO"]);
             AfterbanksBancoImageCache afterbanksBancoImageCache = new AfterbanksBancoImageCache();
-            Image image = await afterbanksBancoImageCache.GetImageAsync(service);
+            Image image = Task.Run(() => afterbanksBancoImageCache.GetImageAsync(service)).GetAwaiter().GetResult();
             if (image != null)
             {
                 image = Utilidades.ResizeImageManteniendoAspectRatio(image, _rowHeight, _rowHeight);
