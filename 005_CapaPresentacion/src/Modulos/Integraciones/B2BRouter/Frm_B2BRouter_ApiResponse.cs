@@ -46,9 +46,12 @@ namespace Capa_Presentacion.Modulos.Integraciones.B2BRouter
 
             // An enum ToString gives the name, so 201 shows as "Created", not "201".
             TxtStatusCode.Text = Response.ResponseStatusCode.ToString();
-            // The reply must be JSON text, or DeserializeObject throws while the dialog is being
-            // shown. It is parsed and turned back into text so it displays indented.
-            TxtMensaje.Text = (JsonConvert.DeserializeObject(Response.ResponseMessage, new JsonSerializerSettings { Formatting = Newtonsoft.Json.Formatting.Indented })).ToString();
+            // A JSON reply is parsed and turned back into text so it displays indented; any other
+            // reply is shown as it came.
+            object mensaje = null;
+            try { mensaje = JsonConvert.DeserializeObject(Response.ResponseMessage, new JsonSerializerSettings { Formatting = Newtonsoft.Json.Formatting.Indented }); }
+            catch (Exception) { }
+            TxtMensaje.Text = mensaje != null ? mensaje.ToString() : Response.ResponseMessage;
         }
 
         private void BtCopiarUrl_Click(object sender, EventArgs e)
