@@ -191,7 +191,10 @@ namespace Capa_Presentacion.Modulos.Integraciones.B2BRouter
             LblProgressTicketbai.Text = $"{data.index} / {data.total}";
             // COD_FACTURA is what ties a worker report back to its grid row.
             int rowHandle = gvFacturas.LocateByValue("COD_FACTURA", data.codFactura);
-            gvFacturas.SetRowCellValue(rowHandle, "ESTADO", data.correcto ? "ok" : "ko");
+            foreach (DataRow fila in ((DataTable)GridFacturas.DataSource).Rows)
+            {
+                if (Convert.ToString(fila["COD_FACTURA"]) == (string)data.codFactura) fila["ESTADO"] = data.correcto ? "ok" : "ko";
+            }
             if (data.correcto)
             {
                 TxtLogFacturas.Text += $"[{DateTime.Now.ToString("HH:mm:ss")}] {data.codFactura} - OK" + Environment.NewLine;
