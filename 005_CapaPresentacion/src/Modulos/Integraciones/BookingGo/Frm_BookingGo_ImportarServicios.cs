@@ -567,6 +567,7 @@ namespace Capa_Presentacion.Modulos.Integraciones.BookingGo
                         // Any failed insert rolls back every service and amount written so far, so
                         // an import either creates all selected rows or none.
                         myTRANS.Rollback();
+                        Utilidades.CerrarWaitingForm();
                         Uc_MessageBox.Alert("tError", "Error al insertar registros", Uc_MessageBox.Tipo.Error);
                         return;
                     }
@@ -588,6 +589,7 @@ namespace Capa_Presentacion.Modulos.Integraciones.BookingGo
                     if (resultadoImporte == -1)
                     {
                         myTRANS.Rollback();
+                        Utilidades.CerrarWaitingForm();
                         Uc_MessageBox.Alert("tError", "Error al insertar registros", Uc_MessageBox.Tipo.Error);
                         return;
                     }
@@ -595,6 +597,8 @@ namespace Capa_Presentacion.Modulos.Integraciones.BookingGo
             }
 
             myTRANS.Commit();
+
+            Utilidades.CerrarWaitingForm();
 
             Close();
         }
@@ -714,7 +718,8 @@ namespace Capa_Presentacion.Modulos.Integraciones.BookingGo
             // their selection. Rows already imported are never checked or unchecked by this box.
             for (int i = 0; i < gvServicios.RowCount; i++)
             {
-                if(Convert.ToInt32(gvServicios.GetRowCellValue(i, "EXISTE")) == 0)
+                object existe = gvServicios.GetRowCellValue(i, "EXISTE");
+                if(existe == DBNull.Value || Convert.ToInt32(existe) == 0)
                     gvServicios.SetRowCellValue(i, "SELECCIONADO", ChkTodos.Checked ? 1 : 0);
             }
         }
