@@ -228,6 +228,7 @@ namespace Capa_Presentacion.Modulos.Integraciones.Fomento
 
             if (!Utiles.ValidarFormularios.ValidarForm(this, ControlesNoValidados.ToArray()))
             {
+                Utiles.Utilidades.CerrarWaitingForm();
                 return;
             }
 
@@ -458,10 +459,10 @@ namespace Capa_Presentacion.Modulos.Integraciones.Fomento
             var dt = GridServicios.DataSource as DataTable;
             bool existenDatosPorIncluir = false;
             string txtMensaje = Utiles.Utilidades.Traducir("MFaltanDatosPorIntroducir") + ": " + Environment.NewLine;
-            for (int i = 0; i < gvServicios.RowCount; i++)
+            foreach (DataRow row in dt.Rows)
             {
-                if (Convert.ToInt32(gvServicios.GetRowCellValue(i, "SELECCIONADO")) != 1) continue;
-                var codigoServicio = Convert.ToInt32(gvServicios.GetRowCellValue(i, "CODIGO"));
+                if (Convert.ToInt32(row["SELECCIONADO"]) != 1) continue;
+                var codigoServicio = Convert.ToInt32(row["CODIGO"]);
                 if (!RowSinAlgunDato.Contains(codigoServicio)) continue;
                 txtMensaje += Environment.NewLine + Utiles.Utilidades.Traducir("tServicio") + " " + codigoServicio.ToString() + ": ";
 
@@ -469,7 +470,7 @@ namespace Capa_Presentacion.Modulos.Integraciones.Fomento
                 // label. An empty column not named adds nothing.
                 foreach (DataColumn col in dt.Columns)
                 {
-                    if (!String.IsNullOrEmpty(Convert.ToString(gvServicios.GetRowCellValue(i, col.ColumnName)))) continue;
+                    if (!String.IsNullOrEmpty(Convert.ToString(row[col.ColumnName]))) continue;
 
                     string columnaFaltaDato = string.Empty;
                     if (col.ColumnName == "COD_VEHICULO")
@@ -628,7 +629,13 @@ namespace Capa_Presentacion.Modulos.Integraciones.Fomento
             bwComunicarFomento.ProgressChanged += BwComunicarFomento_ProgressChanged;
             bwComunicarFomento.RunWorkerCompleted += BwComunicarFomento_RunWorkerCompleted;
             bwComunicarFomento.DoWork += BwComunicarFomento_DoWork;
-            bwComunicarFomento.RunWorkerAsync();
+            List<int> codigos = new List<int>();
+            for (int i = 0; i < gvServicios.RowCount; i++)
+            {
+                if (Convert.ToInt32(gvServicios.GetRowCellValue(i, "SELECCIONADO")) == 1)
+                    codigos.Add(Convert.ToInt32(gvServicios.GetRowCellValue(i, "CODIGO")));
+            }
+            bwComunicarFomento.RunWorkerAsync(codigos);
         }
 
         /// <summary>
@@ -781,7 +788,8 @@ namespace Capa_Presentacion.Modulos.Integraciones.Fomento
         }
         private void BwComunicarFomento_DoWork(object sender, DoWorkEventArgs e)
         {
-            for (int i = 0; i < gvServicios.RowCount; i++)
+            var codigos = (List<int>)e.Argument;
+            foreach (int codigoServicio in codigos)
             {
                 // Cancellation is checked once per row, before that row's API call, so a call
                 // already under way finishes.
@@ -792,10 +800,7 @@ namespace Capa_Presentacion.Modulos.Integraciones.Fomento
                     return;
                 }
 
-                int seleccionado = Convert.ToInt32(gvServicios.GetRowCellValue(i, "SELECCIONADO"));
-                // Rows with 0 are skipped, and each row with 1 is sent in its own API call.
-                if (seleccionado == 0) continue;
-                int codigoServicio = Convert.ToInt32(gvServicios.GetRowCellValue(i, "CODIGO"));
+                // Only selected rows were collected, and each is sent in its own API call.
                 JObject oRespuesta = new API().RVTC_AltaServicio(codigoServicio, Globals.SerieFact_Activa);
 
                 string rvtcId = string.Empty;
@@ -809,27 +814,28 @@ namespace Capa_Presentacion.Modulos.Integraciones.Fomento
                     // Any estado other than "ok" counts as a failure here, and the user chooses
                     // whether to go on with the next row.
                     var msjError = Convert.ToString(oRespuesta["mensaje"]);
-                    Uc_MessageBox.Alert("tError", msjError, Uc_MessageBox.Tipo.Error);
+                    this.Invoke((Action)(() => Uc_MessageBox.Alert("tError", msjError, Uc_MessageBox.Tipo.Error)));
                     // Declining requests cancellation and stops the loop at once.
-                    if (!Uc_MessageBox.Confirm("tAtencion", "MDeseaContinuarConElProceso"))
+                    if (!(bool)this.Invoke((Func<bool>)(() => Uc_MessageBox.Confirm("tAtencion", "MDeseaContinuarConElProceso"))))
                     {
                         bwComunicarFomento.CancelAsync();
                         return;
                     }
                 }
-                // The percent is always 0, and UserState carries the row handle and the id. A
+                // The percent is always 0, and UserState carries the service code and the id. A
                 // failed row reports an empty id, which blanks its RVTC_ID cell until the reload.
-                bwComunicarFomento.ReportProgress(0, new List<object>() { i, rvtcId });
+                bwComunicarFomento.ReportProgress(0, new List<object>() { codigoServicio, rvtcId });
             }
         }
 
         private void BwComunicarFomento_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            // Runs on the UI thread. It writes the id into the row the worker reported and moves
-            // focus there so progress is visible.
+            // Runs on the UI thread. It writes the id into the row of the reported service and
+            // moves focus there so progress is visible.
             var p = e.UserState as List<object>;
-            int row = Convert.ToInt32(p[0]);
+            int row = gvServicios.LocateByValue("CODIGO", Convert.ToInt32(p[0]));
             string rvtcId = Convert.ToString(p[1]);
+            if (row == GridControl.InvalidRowHandle) return;
             gvServicios.SetRowCellValue(row, "RVTC_ID", rvtcId);
             gvServicios.FocusedRowHandle = row;
         }
