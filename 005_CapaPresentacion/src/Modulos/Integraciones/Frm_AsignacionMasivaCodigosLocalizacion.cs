@@ -232,14 +232,16 @@ namespace Capa_Presentacion.Modulos.Integraciones
                         };
                     }
                 }
-                // The grids are bound only when the whole CSV was read. A failure above skips both
-                // assignments and ends in the empty catch, and the steps after the catch still
-                // run.
+                // The grids get the platform rows only when the whole CSV was read. A failure above
+                // skips both assignments and the catch binds empty tables instead, and the steps
+                // after the catch still run.
                 GridVehiculos_SePuedenAsignar.DataSource = dtSePuedenAsignar;
                 GridVehiculos_ExistePlataformaNoVolcano.DataSource = dtExisteEnPlataforma_NoExisteEnVolcano;
             }
             catch (Exception)
             {
+                GridVehiculos_SePuedenAsignar.DataSource = dtSePuedenAsignar.Clone();
+                GridVehiculos_ExistePlataformaNoVolcano.DataSource = dtExisteEnPlataforma_NoExisteEnVolcano.Clone();
             }
 
             // Must run after the first grid is bound. The list of Volcano assignments missing from
@@ -1232,7 +1234,7 @@ namespace Capa_Presentacion.Modulos.Integraciones
                                 dr["DEVICE_NEW"] = mc.DEVICE;
                                 // Assumes ConsultaCodigosLocalizacion has a row for every matched
                                 // vehicle. If the Select finds none, indexing [0] throws and the
-                                // whole load ends in the catch below, with neither grid rebound.
+                                // whole load ends in the catch below, which binds empty tables.
                                 dr["ORGANIZATION_OLD"] = Convert.ToString(dtTodosVolcano.Select(string.Format("COD_VEHICULO = {0}", COD_VEHICULO))[0]["PEPLINK_ORGANIZATION"]);
                                 dr["GRUPO_OLD"] = Convert.ToString(dtTodosVolcano.Select(string.Format("COD_VEHICULO = {0}", COD_VEHICULO))[0]["PEPLINK_GRUPO"]);
                                 dr["DEVICE_OLD"] = Convert.ToString(dtTodosVolcano.Select(string.Format("COD_VEHICULO = {0}", COD_VEHICULO))[0]["PEPLINK_DEVICE"]);
@@ -1273,6 +1275,8 @@ namespace Capa_Presentacion.Modulos.Integraciones
             {
                 // Unlike the generic load, a failure here is reported to the user.
                 Uc_MessageBox.Alert("tAtencion", "Error al consultar los datos de la plataforma", Uc_MessageBox.Tipo.Error);
+                GridVehiculos_SePuedenAsignar.DataSource = dtSePuedenAsignar.Clone();
+                GridVehiculos_ExistePlataformaNoVolcano.DataSource = dtExisteEnPlataforma_NoExisteEnVolcano.Clone();
             }
 
             CargarDatos_AsignadoVolcanoNoExistePlataforma();
