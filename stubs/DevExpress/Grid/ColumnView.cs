@@ -374,6 +374,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
         public int GetVisibleRowHandle(int rowVisibleIndex) => VisibleHandle(rowVisibleIndex);
         public int GetDataSourceRowIndex(int rowHandle) => Source(rowHandle);
+        public int GetRowHandle(int dataSourceIndex) { int h = rows.IndexOf(dataSourceIndex); return h < 0 ? GridControl.InvalidRowHandle : h; }
         public int GetFocusedDataSourceRowIndex() => Source(focused);
 
         public override object GetRow(int rowHandle) { int s = Source(rowHandle); return s < 0 ? null : list[s]; }

@@ -253,8 +253,10 @@ namespace Capa_Presentacion.Modulos.Integraciones.Geoactio
 
             // Every shown row is marked 0 (loading icon) for both targets before the worker
             // starts. Each row gets its final status when its progress report arrives.
+            List<int> filasFuente = new List<int>();
             for(int i=0; i<gvServicios.RowCount; i++)
             {
+                filasFuente.Add(gvServicios.GetDataSourceRowIndex(i));
                 gvServicios.SetRowCellValue(i, "ENVIADO", 0);
                 gvServicios.SetRowCellValue(i, "ENVIADO_PRE", 0);
             }
@@ -267,19 +269,22 @@ namespace Capa_Presentacion.Modulos.Integraciones.Geoactio
             bwEnvio.ProgressChanged += (obj, evt) => envioGeoactio_ProgressChanged(obj, evt);
             bwEnvio.RunWorkerCompleted += (obj, evt) => envioGeoactio_RunWorkerCompleted(obj, evt);
             bwEnvio.DoWork += (obj, evt) => envioGeoactio_DoWork(obj, evt);
-            bwEnvio.RunWorkerAsync();
+            bwEnvio.RunWorkerAsync(filasFuente);
         }
 
         private void envioGeoactio_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Row handles 0..RowCount-1 are the rows the view currently shows, in its current
-            // sort. A filter typed in the auto-filter row therefore limits which trips are sent.
-            int numRows = gvServicios.RowCount;
+            // The rows sent are the ones the view showed when Enviar was pressed, in that sort,
+            // identified by data source index. A filter typed in the auto-filter row therefore
+            // limits which trips are sent.
+            List<int> filasFuente = (List<int>)e.Argument;
+            int numRows = filasFuente.Count;
             for (int fila = 0; fila < numRows; fila++)
             {
+                int indice = filasFuente[fila];
                 string url = string.Empty;
                 string url_pre = string.Empty;
-                string instancia = Convert.ToString(gvServicios.GetRowCellValue(fila, "GEOACTIO_INSTANCIA"));
+                string instancia = string.Empty;
 
                 // Cancellation is checked once per row, before any request, so a row already
                 // started always finishes both calls.
@@ -292,20 +297,24 @@ namespace Capa_Presentacion.Modulos.Integraciones.Geoactio
                 // {tiempo_posicionamiento} is filled from the TAG column. Discrecional rows send
                 // an empty route_short_name because that column holds DBNull.
                 string urlParameters = "?trip_id={trip_id}&hora_inicio={hora_inicio}&hora_final={hora_final}&route_short_name={route_short_name}&id_conductor={id_conductor}&tipo_servicio={tipo_servicio}&id_vehicle={id_vehicle}&nombre_vehicle={nombre_vehicle}&tiempo_posicionamiento={tiempo_posicionamiento}&nombre_conductor={nombre_conductor}&telefono_conductor={telefono_conductor}&plazas_sentados={plazas_sentados}&plazas_pie={plazas_pie}&plazas_adaptadas={plazas_adaptadas}";
-                urlParameters = urlParameters.Replace("{trip_id}", Convert.ToString(gvServicios.GetRowCellValue(fila, "TRIP_ID")));
-                urlParameters = urlParameters.Replace("{hora_inicio}", Convert.ToDateTime(gvServicios.GetRowCellValue(fila, "HORA_INICIO")).ToString("yyyy-MM-dd HH:mm:ss"));
-                urlParameters = urlParameters.Replace("{hora_final}", Convert.ToDateTime(gvServicios.GetRowCellValue(fila, "HORA_FINAL")).ToString("yyyy-MM-dd HH:mm:ss"));
-                urlParameters = urlParameters.Replace("{route_short_name}", Convert.ToString(gvServicios.GetRowCellValue(fila, "ROUTE_SHORT_NAME")));
-                urlParameters = urlParameters.Replace("{id_conductor}", Convert.ToString(gvServicios.GetRowCellValue(fila, "ID_CONDUCTOR")));
-                urlParameters = urlParameters.Replace("{tipo_servicio}", Convert.ToString(gvServicios.GetRowCellValue(fila, "TIPO_SERVICIO")));
-                urlParameters = urlParameters.Replace("{id_vehicle}", Convert.ToString(gvServicios.GetRowCellValue(fila, "ID_VEHICLE")));
-                urlParameters = urlParameters.Replace("{nombre_vehicle}", Convert.ToString(gvServicios.GetRowCellValue(fila, "NOMBRE_VEHICLE")));
-                urlParameters = urlParameters.Replace("{plazas_sentados}", Convert.ToString(gvServicios.GetRowCellValue(fila, "NUM_PLAZAS_SENTADAS")));
-                urlParameters = urlParameters.Replace("{plazas_pie}", Convert.ToString(gvServicios.GetRowCellValue(fila, "NUM_PLAZAS_PIE")));
-                urlParameters = urlParameters.Replace("{plazas_adaptadas}", Convert.ToString(gvServicios.GetRowCellValue(fila, "ADAPTADAS")));
-                urlParameters = urlParameters.Replace("{tiempo_posicionamiento}", Convert.ToString(gvServicios.GetRowCellValue(fila, "TAG")));
-                urlParameters = urlParameters.Replace("{nombre_conductor}", Convert.ToString(gvServicios.GetRowCellValue(fila, "NOMBRE_CONDUCTOR")));
-                urlParameters = urlParameters.Replace("{telefono_conductor}", Convert.ToString(gvServicios.GetRowCellValue(fila, "TELEFONO_CONDUCTOR")));
+                this.Invoke((Action)(() =>
+                {
+                    instancia = Convert.ToString(gvServicios.GetListSourceRowCellValue(indice, "GEOACTIO_INSTANCIA"));
+                    urlParameters = urlParameters.Replace("{trip_id}", Convert.ToString(gvServicios.GetListSourceRowCellValue(indice, "TRIP_ID")));
+                    urlParameters = urlParameters.Replace("{hora_inicio}", Convert.ToDateTime(gvServicios.GetListSourceRowCellValue(indice, "HORA_INICIO")).ToString("yyyy-MM-dd HH:mm:ss"));
+                    urlParameters = urlParameters.Replace("{hora_final}", Convert.ToDateTime(gvServicios.GetListSourceRowCellValue(indice, "HORA_FINAL")).ToString("yyyy-MM-dd HH:mm:ss"));
+                    urlParameters = urlParameters.Replace("{route_short_name}", Convert.ToString(gvServicios.GetListSourceRowCellValue(indice, "ROUTE_SHORT_NAME")));
+                    urlParameters = urlParameters.Replace("{id_conductor}", Convert.ToString(gvServicios.GetListSourceRowCellValue(indice, "ID_CONDUCTOR")));
+                    urlParameters = urlParameters.Replace("{tipo_servicio}", Convert.ToString(gvServicios.GetListSourceRowCellValue(indice, "TIPO_SERVICIO")));
+                    urlParameters = urlParameters.Replace("{id_vehicle}", Convert.ToString(gvServicios.GetListSourceRowCellValue(indice, "ID_VEHICLE")));
+                    urlParameters = urlParameters.Replace("{nombre_vehicle}", Convert.ToString(gvServicios.GetListSourceRowCellValue(indice, "NOMBRE_VEHICLE")));
+                    urlParameters = urlParameters.Replace("{plazas_sentados}", Convert.ToString(gvServicios.GetListSourceRowCellValue(indice, "NUM_PLAZAS_SENTADAS")));
+                    urlParameters = urlParameters.Replace("{plazas_pie}", Convert.ToString(gvServicios.GetListSourceRowCellValue(indice, "NUM_PLAZAS_PIE")));
+                    urlParameters = urlParameters.Replace("{plazas_adaptadas}", Convert.ToString(gvServicios.GetListSourceRowCellValue(indice, "ADAPTADAS")));
+                    urlParameters = urlParameters.Replace("{tiempo_posicionamiento}", Convert.ToString(gvServicios.GetListSourceRowCellValue(indice, "TAG")));
+                    urlParameters = urlParameters.Replace("{nombre_conductor}", Convert.ToString(gvServicios.GetListSourceRowCellValue(indice, "NOMBRE_CONDUCTOR")));
+                    urlParameters = urlParameters.Replace("{telefono_conductor}", Convert.ToString(gvServicios.GetListSourceRowCellValue(indice, "TELEFONO_CONDUCTOR")));
+                }));
 
                 // This starts at 1, so when PRO_URL is empty no request is made and the row still
                 // reports 1, with an empty URL and reply. The PRE block below follows the same
@@ -404,10 +413,10 @@ namespace Capa_Presentacion.Modulos.Integraciones.Geoactio
                 }
 
                 // The list order is a contract with envioGeoactio_ProgressChanged, which reads it
-                // by index: 0 row handle, 1 and 2 production status and reply, 3 production URL, 4
-                // to 6 the same for PRE. Change both together. The percentage is always 0 and is
-                // not read.
-                bwEnvio.ReportProgress(0, new List<object>() { fila, enviado, respuesta, url, enviado_pre, respuesta_pre, url_pre });
+                // by index: 0 data source row index, 1 and 2 production status and reply, 3
+                // production URL, 4 to 6 the same for PRE. Change both together. The percentage is
+                // always 0 and is not read.
+                bwEnvio.ReportProgress(0, new List<object>() { indice, enviado, respuesta, url, enviado_pre, respuesta_pre, url_pre });
             }
         }
         
@@ -419,7 +428,7 @@ namespace Capa_Presentacion.Modulos.Integraciones.Geoactio
         {
             List<object> lstValores = e.UserState as List<object>;
 
-            int fila = Convert.ToInt32(lstValores[0]);
+            int fila = gvServicios.GetRowHandle(Convert.ToInt32(lstValores[0]));
             gvServicios.SetRowCellValue(fila, "ENVIADO", Convert.ToInt32(lstValores[1]));
             gvServicios.SetRowCellValue(fila, "RESULTADO", Convert.ToString(lstValores[2]));
             gvServicios.SetRowCellValue(fila, "URL", Convert.ToString(lstValores[3]));
@@ -516,7 +525,8 @@ namespace Capa_Presentacion.Modulos.Integraciones.Geoactio
 
         private void BtCancelar_Click(object sender, EventArgs e)
         {
-            bwEnvio.CancelAsync();
+            if (bwEnvio != null)
+                bwEnvio.CancelAsync();
         }
 
         /// <summary>
@@ -547,8 +557,8 @@ namespace Capa_Presentacion.Modulos.Integraciones.Geoactio
         {
             Frm_Estadistica_IndicarPeriodo period = new Frm_Estadistica_IndicarPeriodo();
             // The default range runs from two years before today to twenty years after.
-            period.TxtFechaIni.DateTime = new DateTime(DateTime.Today.Year - 2, DateTime.Today.Month, DateTime.Today.Day);
-            period.TxtFechaFin.DateTime = new DateTime(DateTime.Today.Year + 20, DateTime.Today.Month, DateTime.Today.Day);
+            period.TxtFechaIni.DateTime = DateTime.Today.AddYears(-2);
+            period.TxtFechaFin.DateTime = DateTime.Today.AddYears(20);
             period.ShowDialog();
             DateTime fecha_ini = period.TxtFechaIni.DateTime;
             DateTime fecha_fin = period.TxtFechaFin.DateTime;
