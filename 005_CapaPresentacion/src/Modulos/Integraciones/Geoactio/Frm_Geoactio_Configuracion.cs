@@ -271,17 +271,17 @@ namespace Capa_Presentacion.Modulos.Integraciones.Geoactio
             companyConfigGeoactio.SMTP_PASSWORD = Convert.ToString(TxtSMTPPassword.EditValue);
             companyConfigGeoactio.SMTP_CORREO = Convert.ToString(TxtSMTPCorreo.EditValue);
             companyConfigGeoactio.CORREO_DESTINO = Convert.ToString(TxtCorreoDestino.EditValue);
-            // estado is only ever "INSERT" or "UPDATE", set on load. The form closes after this
-            // block even when the save failed and the alert was shown.
+            // estado is only ever "INSERT" or "UPDATE", set on load. The form stays open when
+            // the save failed and the alert was shown.
             if (estado == "INSERT")
             {
                 int insert = companyConfigGeoactio.Insert();
-                if (insert == -1) Uc_MessageBox.Alert("tError", "MErrorAlInsertatRegistro", Uc_MessageBox.Tipo.Error);
+                if (insert == -1) { Uc_MessageBox.Alert("tError", "MErrorAlInsertatRegistro", Uc_MessageBox.Tipo.Error); return; }
             }
             else if (estado == "UPDATE")
             {
                 int update = companyConfigGeoactio.Update();
-                if (update == -1) Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error);
+                if (update == -1) { Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error); return; }
             }
 
             //Cerramos el formulario
