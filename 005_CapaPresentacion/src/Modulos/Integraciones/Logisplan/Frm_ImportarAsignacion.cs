@@ -223,6 +223,7 @@ namespace Capa_Presentacion.Modulos.Integraciones.Logisplan
                 Uc_MessageBox.Alert("tError", Utilidades.Traducir("MErrorAlTratarElArchivo") + ":" + Environment.NewLine + Environment.NewLine + ex.Message, Capa_Presentacion.UserControls.Uc_MessageBox.Tipo.Error);
                 // The path is cleared so that a file that failed to load does not look selected.
                 TxtRutaFichero.Text = string.Empty;
+                GridServicios.DataSource = null;
             }
             finally
             {
