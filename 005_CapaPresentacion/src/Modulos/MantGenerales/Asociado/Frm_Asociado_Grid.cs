@@ -29,9 +29,6 @@ public class Frm_Asociado_Grid : Frm_Grid_MantGenerales
         InitializeComponent();
         Utilidades.AplicarIdiomaFormulario(this);
         Text = Utilidades.Traducir("tAsociadoCon");
-        // Only administrators may use this screen; for anyone else the form is closed.
-        if (!new ConsultaUsuario().EsUsuarioAdministrador(Globals.LoggedUserID))
-            Close();
         _columnaID = "COD_ASOCIADO";
         campoOrden = "DESCRIPCION";
         dirOrden = "ASC";
@@ -58,6 +55,13 @@ public class Frm_Asociado_Grid : Frm_Grid_MantGenerales
 
     private void Frm_Asociado_Grid_Load(object sender, EventArgs e)
     {
+        // Only administrators may use this screen; for anyone else the form is closed once
+        // Load has ended (closing within Load disposes it while it is being shown).
+        if (!new ConsultaUsuario().EsUsuarioAdministrador(Globals.LoggedUserID))
+        {
+            BeginInvoke(new System.Windows.Forms.MethodInvoker(Close));
+            return;
+        }
         CargarDatos();
     }
 
