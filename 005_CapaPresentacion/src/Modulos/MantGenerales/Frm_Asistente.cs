@@ -1234,7 +1234,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
 
             byte[] byterray = File.ReadAllBytes(Path);
 
-            if (FotoAsistente.Appearance.Image != null)
+            if (byterray == null && FotoAsistente.Appearance.Image != null)
             {
                 MemoryStream streamer = new MemoryStream();
                 FotoAsistente.Appearance.Image.Save(streamer, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -1277,12 +1277,12 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                         string Documento = string.Empty;
 
 
-                        int CodEmpresaADM = new ConsultaConductor().CargarFicha(this.cod_asistente).COD_EMPRESA;
+                        int CodEmpresaADM = new ConsultaAsistente().CargarFicha(this.cod_asistente).COD_EMPRESA;
                         // A company code of 0 falls back to the active company.
                         if (CodEmpresaADM == 0)
                             CodEmpresaADM = Globals.Empresa_Activa;
 
-                        Documento = Imprimir.DocumentoEntregaMaterialConductor(CodEmpresaADM, personaQueRecogeMaterial, cod_asistente, Id_Material, TipoImpresion);
+                        Documento = Imprimir.DocumentoEntregaMaterialAsistente(CodEmpresaADM, personaQueRecogeMaterial, cod_asistente, Id_Material);
 
                         Utilidades.CerrarWaitingForm();
 
