@@ -15,6 +15,9 @@ namespace Capa_Presentacion.Modulos.MantGenerales
         public Dictionary<string, object> copiaFiltros = new Dictionary<string, object>();
         public int estadoCierre = 0;
         public bool BloquearContarRegistros = false;
+        private string copiaCodCliente = string.Empty;
+        private string copiaNombre = string.Empty;
+        private int copiaIndiceEstado = -1;
 
         #endregion Atributos
 
@@ -113,8 +116,14 @@ namespace Capa_Presentacion.Modulos.MantGenerales
         {
             if (e.KeyCode == Keys.Escape)
             {
-                // Puts back the filters copied when the form was shown. estadoCierre stays 0, so
-                // the caller can tell the dialog was cancelled.
+                // Puts back the boxes and filters copied when the form was shown. estadoCierre
+                // stays 0, so the caller can tell the dialog was cancelled.
+                bool filtroContarRegistrosTemporal = BloquearContarRegistros;
+                BloquearContarRegistros = true;
+                TxtCodCliente.Text = copiaCodCliente;
+                TxtNombre.Text = copiaNombre;
+                CboEstado.SelectedIndex = copiaIndiceEstado;
+                BloquearContarRegistros = filtroContarRegistrosTemporal;
                 Filtros = new Dictionary<string, object>(copiaFiltros);
                 this.Close();
             }
@@ -129,6 +138,9 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                 estadoCierre = 0;
                 // This snapshot is what Escape restores.
                 copiaFiltros = new Dictionary<string, object>(Filtros);
+                copiaCodCliente = TxtCodCliente.Text;
+                copiaNombre = TxtNombre.Text;
+                copiaIndiceEstado = CboEstado.SelectedIndex;
             }
         }
 
