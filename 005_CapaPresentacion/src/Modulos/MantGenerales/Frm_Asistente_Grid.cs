@@ -44,7 +44,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             // Base_RecuperarFiltros writes back.
             ColumnasFiltrables = new List<string>() { "COD_ASISTENTE", "NOMBRE" };
             camposExportacion = "COD_ASISTENTE:tCodigo,NIF:tNIF,NOMBRE:tNombre,DOMICILIO:tDomicilio,POBLACION:tPoblacion,PROVINCIA:tProvincia" +
-                                ":COD_POSTAL:tCodPostal,FECHA_NACIMIENTO:tFechaNacimiento,TELEFONO_1:tTelefono,TELEFONO_2:tTelefono," +
+                                ",COD_POSTAL:tCodPostal,FECHA_NACIMIENTO:tFechaNacimiento,TELEFONO_1:tTelefono,TELEFONO_2:tTelefono," +
                                 "E_MAIL:tEmail,ESTADO:tEstado,NUM_SEGURIDAD_SOCIAL:tNumSeguridadSocial,FECHA_ALTA_EMPRESA:tFechaAltaEmpresa," +
                                 "FECHA_BAJA_EMPRESA:tFechaBajaEmpresa,FECHA_REVISION_MEDICA:tFechaRevisionMedica,FECHA_FIN_CONTRATO:tFechaFinContrato," +
                                 "FECHA_FINPRUEBAS:tFechaFinPruebas";
