@@ -86,9 +86,10 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             // An empty code clears the shown name instead of being looked up.
             if (txtEdit.Text != string.Empty)
             {
-                int Cod = Convert.ToInt32(txtEdit.Text);
+                int Cod;
+                bool CodValido = int.TryParse(txtEdit.Text, out Cod);
                 ConsultaAsistente Consulta = new ConsultaAsistente();
-                if (Consulta.Existe(Cod))
+                if (CodValido && Consulta.Existe(Cod))
                 {
                     Asistente Ficha = Consulta.CargarFicha(Cod);
                     TxtAsistente1Desc.Text = Ficha.NOMBRE;
