@@ -164,7 +164,9 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             }
             else
             {
+                this.ChkTodos.CheckedChanged -= this.ChkTodos_CheckedChanged;
                 CargarGrid(Convert.ToInt32(COD_CATEGORIA));
+                this.ChkTodos.CheckedChanged += this.ChkTodos_CheckedChanged;
                 // Restores focus to the same row handle after the grid is rebound.
                 PosicionarRegistro(selRow[0]);
             }
@@ -225,6 +227,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                         // permissions grid appears for the new category.
                         this.iUltimoIdInsertado = DocumentoCategoria.COD_CATEGORIA;
                         this.estado = "UPDATE";
+                        Utilidades.BloquearTxt(this.TxtCodigo);
 
                         LoadDatos();
                     }
