@@ -93,6 +93,8 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             if (gridConsulta.SelectedRowsCount == 1)
             {
                 int[] selectedRows = gridConsulta.GetSelectedRows();
+                if (selectedRows[0] == -2147483646)
+                    return;
                 int iCodigoRutaFomento = ((ServRutaLineaRegularRutaFomento)gridConsulta.GetRow(selectedRows[0])).COD_SERV_RUTA_LINEA_REGULAR_RUTA_FOMENTO;
                 int iCodigoRutaRegular = ((ServRutaLineaRegularRutaFomento)gridConsulta.GetRow(selectedRows[0])).COD_SERV_RUTA_LINEA_REGULAR;
                 _RegistroActual = iCodigoRutaFomento;
