@@ -101,6 +101,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             {
                 //Identificador del registro seleccionado
                 int[] iFilaSeleccionada = this.gridConsulta.GetSelectedRows();
+                if (iFilaSeleccionada[0] == -2147483646) return;
 
                 // The cast requires the grid rows to be ServRutaLineaRegular objects.
                 int iID = ((ServRutaLineaRegular)this.gridConsulta.GetRow((Int32)iFilaSeleccionada[0])).COD_SERV_RUTA_LINEA_REGULAR;
