@@ -40,6 +40,8 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             // The wait form opens only after validation passes, and every branch below closes it
             // before showing a message or closing this form.
             Utilidades.MostrarWaitingForm("tGuardando");
+            try
+            {
 
             // In update mode the stored record is loaded first, so any column this form does not
             // assign keeps its saved value. In insert mode the fields start from a fresh
@@ -129,6 +131,12 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                     Utilidades.CerrarWaitingForm();
                     Close();
                 }
+            }
+            }
+            catch
+            {
+                Utilidades.CerrarWaitingForm();
+                throw;
             }
 
         }
