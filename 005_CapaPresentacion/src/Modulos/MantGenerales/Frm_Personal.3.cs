@@ -226,8 +226,10 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             if (filasSeleccionadas.Length != 1) return;
             if (filasSeleccionadas[0] == GridControl.NewItemRowHandle) return;
 
-            bool bVISIBLE_DRIVER = Convert.ToBoolean(gvDocumentacion.GetRowCellValue(filasSeleccionadas[0], "VISIBLE_DRIVER"));
-            bool bREQUIERE_FIRMA = Convert.ToBoolean(gvDocumentacion.GetRowCellValue(filasSeleccionadas[0], "REQUIERE_FIRMA"));
+            object vVISIBLE_DRIVER = gvDocumentacion.GetRowCellValue(filasSeleccionadas[0], "VISIBLE_DRIVER");
+            object vREQUIERE_FIRMA = gvDocumentacion.GetRowCellValue(filasSeleccionadas[0], "REQUIERE_FIRMA");
+            bool bVISIBLE_DRIVER = vVISIBLE_DRIVER != DBNull.Value && Convert.ToBoolean(vVISIBLE_DRIVER);
+            bool bREQUIERE_FIRMA = vREQUIERE_FIRMA != DBNull.Value && Convert.ToBoolean(vREQUIERE_FIRMA);
             bool bLEIDO = Convert.ToBoolean(gvDocumentacion.GetRowCellValue(filasSeleccionadas[0], "LEIDO"));
             // Printing needs all three flags. The print icon depends only on LEIDO, so a click on
             // a read row that is not visible or needs no signature returns here without doing
