@@ -139,6 +139,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                 if (dtConceptos.Select("SELECCIONADO = 1").Length == 0)
                 {
                     Uc_MessageBox.Alert("tAtencion", "MNoHasSeleccionadoNingunRegistro", Uc_MessageBox.Tipo.Info);
+                    dtConceptos = new DataTable();
                     return;
                 }
                 // Hacer copia con solo los registros seleccionados
