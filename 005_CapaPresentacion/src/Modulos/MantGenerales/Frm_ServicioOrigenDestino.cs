@@ -105,11 +105,13 @@ namespace Capa_Presentacion.Modulos.MantGenerales
         {
             Comunes.Frm_MunicipiosIne frm = new Comunes.Frm_MunicipiosIne();
             frm.ShowDialog();
-            TxtCodMunicipio.Text = Convert.ToString(frm.codPoblacion);
-            // The code box is always set, so a lookup closed without a choice puts "0" there; the
-            // town name is replaced only for a code above 0.
-            if (Convert.ToInt32(TxtCodMunicipio.EditValue) > 0)
+            // Both boxes are set only for a code above 0, so a lookup closed without a choice
+            // leaves the code and the town name as they were.
+            if (Convert.ToInt32(frm.codPoblacion) > 0)
+            {
+                TxtCodMunicipio.Text = Convert.ToString(frm.codPoblacion);
                 TxtPoblacion.Text = frm.descPoblacion;
+            }
         }
 
         private void BtBorrarProvinciaMunicipio_Click(object sender, EventArgs e)
