@@ -123,6 +123,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                 // The error is not shown here. It is kept in sErrorAlCargar, prefixed with the
                 // form's type name.
                 sErrorAlCargar = sOrigenError + ex.Message;
+                Utilidades.CerrarWaitingForm();
             }
         }
 
