@@ -204,7 +204,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             else
             if (e.Column.FieldName == "IMG_EXISTEN_DOCUMENTOS")
             {
-                object oValor = Convert.ToString(gvConsulta.GetListSourceRowCellValue(e.ListSourceRowIndex, "NUM_DOCUMENTOS"));
+                object oValor = gvConsulta.GetListSourceRowCellValue(e.ListSourceRowIndex, "NUM_DOCUMENTOS");
                 if (oValor != DBNull.Value && Convert.ToInt32(oValor) > 0)
                     e.Value = ImgRevisionVisual.Images["image_file_16px.png"];
             }
