@@ -111,6 +111,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             }
             else if (this.Estado == "UPDATE")
             {
+                Datos.COD_CARACTERISTICA = this.CodCaracteristica;
                 int R = Datos.Update();
                 if (R == -1)
                     Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error);
