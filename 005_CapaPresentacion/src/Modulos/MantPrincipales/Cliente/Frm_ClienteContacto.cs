@@ -133,6 +133,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
             catch (Exception ex)
             {
                 sErrorAlCargar = sOrigenError + ex.Message;
+                // A contact that did not load whole is not left open, so Aceptar cannot write
+                // the half-filled fields over the stored one.
+                if (sEstado == "UPDATE") this.Close();
             }
         }
 
@@ -219,7 +222,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
             if (ChkVerTelConductorOV.Checked) oNuevo.VER_TEL_CONDUCTOR_OV = true; else oNuevo.VER_TEL_CONDUCTOR_OV = false;
             if (ChkVerVehiculoAsignadoOV.Checked) oNuevo.VER_VEHICULO_ASIGNADO_OV = true; else oNuevo.VER_VEHICULO_ASIGNADO_OV = false;
 
-            oNuevo.ANTELACION_ALTA_SERVICIOS_OV = Convert.ToInt32(TxtAntelacionAltaServicioOV.Text);
+            int iAntelacionOV;
+            int.TryParse(TxtAntelacionAltaServicioOV.Text, out iAntelacionOV);
+            oNuevo.ANTELACION_ALTA_SERVICIOS_OV = iAntelacionOV;
 
             if (ChkVerPlazasVehiculoOV.Checked) oNuevo.VER_PLAZAS_VEHICULO_OV = true; else oNuevo.VER_PLAZAS_VEHICULO_OV = false;
 
