@@ -128,6 +128,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
             {
                 // Filters by the new client's code so it appears in the list.
                 FrmFiltros.TxtCodCliente.Text = Convert.ToString(frmAux.iUltimoIdInsertado);
+                iOffset = 0;
                 FrmFiltros.ContarRegistros();
                 CargarDatos();
             }
