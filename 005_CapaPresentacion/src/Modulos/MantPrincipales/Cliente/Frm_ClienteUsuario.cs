@@ -126,6 +126,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
                     // A second Aceptar then updates instead of inserting again, and the QR button
                     // can appear.
                     _codUsuario = iUltimoIdInsertado;
+                    _codCliente = Convert.ToInt32(TxtCodCliente.Text);
                     sEstado = "UPDATE";
                     CargarDatos();
                 }
