@@ -64,13 +64,18 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
             ListUsuarios.Clear();
             GridUsuarios.DataSource = null;
 
-            Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
-            Microsoft.Office.Interop.Excel.Workbook xlWorkbook = xlApp.Workbooks.Open(TxtRutaArchivo.Text);
-            Microsoft.Office.Interop.Excel.Worksheet xlWorksheet = (Microsoft.Office.Interop.Excel.Worksheet)xlWorkbook.Worksheets[1];
-            Microsoft.Office.Interop.Excel.Range xlRange = xlWorksheet.UsedRange;
+            Microsoft.Office.Interop.Excel.Application xlApp = null;
+            Microsoft.Office.Interop.Excel.Workbook xlWorkbook = null;
+            Microsoft.Office.Interop.Excel.Worksheet xlWorksheet = null;
+            Microsoft.Office.Interop.Excel.Range xlRange = null;
 
             try
             {
+                xlApp = new Microsoft.Office.Interop.Excel.Application();
+                xlWorkbook = xlApp.Workbooks.Open(TxtRutaArchivo.Text);
+                xlWorksheet = (Microsoft.Office.Interop.Excel.Worksheet)xlWorkbook.Worksheets[1];
+                xlRange = xlWorksheet.UsedRange;
+
                 // Row 1 is taken as the header. Data runs from row 2 to the last row of UsedRange,
                 // with columns 1 to 7 read as name, phone 1, phone 2, school, course, birth date
                 // and notes.
@@ -107,12 +112,20 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
                 GC.WaitForPendingFinalizers();
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlRange);
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlWorksheet);
-                xlWorkbook.Close(true, null, null);
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlWorkbook);
-                xlApp.Quit();
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlApp);
+                if (xlRange != null)
+                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlRange);
+                if (xlWorksheet != null)
+                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlWorksheet);
+                if (xlWorkbook != null)
+                {
+                    xlWorkbook.Close(true, null, null);
+                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlWorkbook);
+                }
+                if (xlApp != null)
+                {
+                    xlApp.Quit();
+                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlApp);
+                }
 
                 // The list is bound even after an error, so the rows read before the failing row
                 // are still shown and can be saved.
