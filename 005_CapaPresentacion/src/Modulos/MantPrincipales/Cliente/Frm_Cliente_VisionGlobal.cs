@@ -418,7 +418,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
 
 		private void TabControl_Click(object sender, EventArgs e)
 		{
-			// Any click on the tab control reloads the selected tab from its first page.
+			// Any click on the tab control reloads the selected tab from its first page, in its default order.
+			campoOrden = string.Empty;
+			dirOrden = string.Empty;
 			if (TabControl.SelectedTabPage.Name == "TabServicios")
 			{
 				iOffset = 0;
