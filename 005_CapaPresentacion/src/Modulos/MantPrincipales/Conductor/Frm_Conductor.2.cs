@@ -22,8 +22,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         {
             int[] registros = gvAnticipos.GetSelectedRows();
             // The auto-filter row has no record behind it, so reading its key would fail. The form
-            // is not opened for that row or for an empty selection.
-            if (registros.Length == 0 || registros[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
+            // is not opened for that row, for a group row or for an empty selection.
+            if (registros.Length == 0 || registros[0] < 0)
                 return;
 
             int codAnticipo = (int)gvAnticipos.GetRowCellValue(registros[0], "COD_ANTICIPO");
