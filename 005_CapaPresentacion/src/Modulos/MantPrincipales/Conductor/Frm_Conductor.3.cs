@@ -136,8 +136,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             if (ind_selec.Length != 1) return;
             if (ind_selec[0] == DevExpress.XtraGrid.GridControl.InvalidRowHandle) return;
 
-            bool VisibleDriver = Convert.ToBoolean(gvDocumentacion.GetRowCellValue(ind_selec[0], "VISIBLE_DRIVER"));
-            bool Firma = Convert.ToBoolean(gvDocumentacion.GetRowCellValue(ind_selec[0], "REQUIERE_FIRMA"));
+            object valor_driver = gvDocumentacion.GetRowCellValue(ind_selec[0], "VISIBLE_DRIVER");
+            object valor_firma = gvDocumentacion.GetRowCellValue(ind_selec[0], "REQUIERE_FIRMA");
+            bool VisibleDriver = valor_driver != DBNull.Value && Convert.ToBoolean(valor_driver);
+            bool Firma = valor_firma != DBNull.Value && Convert.ToBoolean(valor_firma);
             bool Leido = Convert.ToBoolean(gvDocumentacion.GetRowCellValue(ind_selec[0], "LEIDO"));
 
             if (!VisibleDriver || !Firma || !Leido) return;
