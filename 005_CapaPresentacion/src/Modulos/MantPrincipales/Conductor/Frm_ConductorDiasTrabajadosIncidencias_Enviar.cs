@@ -172,6 +172,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         {
             if (CboCuentaCorreo.SelectedIndex == -1) return;
 
+            if (bw.IsBusy) return;
+
             // Luego cojo todas las filas del Grid y las marcadas para envio
             if (gvConductores.RowCount == 0) return;
 
@@ -200,6 +202,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         {
             DataTable Dt = GridConductores.DataSource as DataTable;
             DataRow[] FilasSeleccionados = Dt.Select("SELECCIONADO = True");
+
+            bool todosEnviados = true;
 
             for (int fila = 0; fila < FilasSeleccionados.Length; fila++)
             {
@@ -233,18 +237,21 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
                     email.AnadirTextoMail(MessageBody);
 
                     bool enviado = email.Enviar();
+                    if (!enviado) todosEnviados = false;
 
                     // Reportamos el progreso...
                     int Progreso = ((fila + 1) * 100) / FilasSeleccionados.Length;
                     bw.ReportProgress(Progreso);
                 }
             }
+
+            e.Result = todosEnviados;
         }
 
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // A cancellation and an error both show the same cancelled message.
-            if ((e.Cancelled == true) || (e.Error != null))
+            // A cancellation, an error or a failed send all show the same cancelled message.
+            if ((e.Cancelled == true) || (e.Error != null) || Equals(e.Result, false))
             {
                 Uc_MessageBox.Alert("tError", "MProcesoCancelado", Uc_MessageBox.Tipo.Error);
             }
