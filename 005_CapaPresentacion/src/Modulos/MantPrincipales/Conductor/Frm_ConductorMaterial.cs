@@ -121,6 +121,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         {
             Capa_Presentacion.Modulos.MantGenerales.Frm_PrecargarPlantilla_Material frm = new Capa_Presentacion.Modulos.MantGenerales.Frm_PrecargarPlantilla_Material();
             frm.ShowDialog();
+            if (frm.material.ID_PLANTILLA_MATERIAL == -1)
+                return;
             // The template overwrites the description and notes but leaves both dates as they are.
             TxtDescripcion.Text = frm.material.DESCRIPCION;
             TxtNotas.Text = frm.material.NOTAS;
