@@ -121,7 +121,16 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             parametros.Add("PERIODO_FIN", TxtPeriodoFin.DateTime);
             // The driver key is added only when a code is typed; otherwise the query gets no
             // COD_CONDUCTOR.
-            if (TxtCodConductor.Text.Length > 0) parametros.Add("COD_CONDUCTOR", Convert.ToInt32(TxtCodConductor.Text));
+            if (TxtCodConductor.Text.Length > 0)
+            {
+                int codConductor;
+                if (!int.TryParse(TxtCodConductor.Text, out codConductor))
+                {
+                    Uc_MessageBox.Alert("tError", "MNoSeHaEncontradoRegistro", Uc_MessageBox.Tipo.Error);
+                    return;
+                }
+                parametros.Add("COD_CONDUCTOR", codConductor);
+            }
             parametros.Add("ESTADO", CboEstado.EditValue);
 
             // Consulta
@@ -151,10 +160,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
 
             if (txt.Text != "")
             {
-                int codConductor = Convert.ToInt32(txt.Text);
+                int codConductor;
 
                 ConsultaConductor consulta = new ConsultaConductor();
-                if (consulta.Existe(codConductor))
+                if (int.TryParse(txt.Text, out codConductor) && consulta.Existe(codConductor))
                 {
                     Capa_Negocio.Conductor conductor = consulta.CargarFicha(codConductor);
                     TxtDesConductor.Text = conductor.NOMBRE;
