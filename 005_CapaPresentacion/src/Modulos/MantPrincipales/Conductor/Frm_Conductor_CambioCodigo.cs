@@ -51,7 +51,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
 
             //Controles adicionales
 
-            int NewCodigo = Convert.ToInt32(TxtNuevoCodigo.Text);
+            int NewCodigo;
+            int.TryParse(TxtNuevoCodigo.Text, out NewCodigo);
 
             if (NewCodigo == 0)
             {
