@@ -67,7 +67,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             if (!(ValidarFormularios.ValidarForm(this, lista.ToArray()))) return;
 
             var Datos = new ConductorLavadoMaestro();
-            Datos.COD_LAVADO = System.Convert.ToInt32(TxtCodigo.Text);
+            Datos.COD_LAVADO = this.Estado == "UPDATE" ? this.CodLavado : System.Convert.ToInt32(TxtCodigo.Text);
             Datos.DESCRIPCION = TxtDescripcion.Text;
             if (this.Estado == "UPDATE")
             {
