@@ -662,6 +662,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             FormClosing += new FormClosingEventHandler(Frm_Conductor_Faltas_Filtro_FormClosing);
             Load += new EventHandler(Frm_Conductor_Faltas_Filtro_Load);
             Shown += new EventHandler(Frm_Conductor_Faltas_Filtro_Shown);
+            VisibleChanged += new EventHandler(Frm_Siniestro_Filtro_VisibleChanged);
             ((System.ComponentModel.ISupportInitialize)panelControl2).EndInit();
             panelControl2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)TxtFechaFin.Properties.CalendarTimeProperties).EndInit();
