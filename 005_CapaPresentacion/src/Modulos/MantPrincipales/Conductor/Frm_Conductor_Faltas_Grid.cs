@@ -127,8 +127,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
                 gridControlConsulta.DataSource = consulta.ConsultaGrid(FrmFiltro.Filtros, campoOrden, dirOrden, iOffset, iBloqueRegistros, false);
                 Utilidades.CerrarWaitingForm();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Utilidades.CerrarWaitingForm();
+                MessageBox.Show(sOrigenError + ex.Message, Utilidades.Traducir("tError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
