@@ -317,9 +317,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
 
         private void Frm_Conductor_Filtro_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason == CloseReason.ApplicationExitCall || e.CloseReason == CloseReason.WindowsShutDown || e.CloseReason == CloseReason.TaskManagerClosing) return;
             //Evitar que cierre el formulario y lo reutilizo siempre
             e.Cancel = true;
-            // Closing is cancelled and the window is only hidden, so the same instance and its
+            // Apart from application exit and shutdown, closing is cancelled and the window is only hidden, so the same instance and its
             // controls keep the last filters. Every close path ends here: BtMostrar, Escape and
             // the title-bar button.
             this.Visible = false;
