@@ -508,6 +508,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             if (gridConsulta.SelectedRowsCount == 1)
             {
                 int[] filasSeleccionadas = gridConsulta.GetSelectedRows();
+                // The auto-filter row can be the selected one, and it carries no driver code.
+                if (filasSeleccionadas[0] == GridControl.AutoFilterRowHandle) return;
                 // The direct cast expects COD_CONDUCTOR to arrive as a boxed int from the data
                 // source.
                 int codUsuario = (int)gridConsulta.GetRowCellValue(filasSeleccionadas[0], "COD_CONDUCTOR");
@@ -620,14 +622,17 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
 
                 // IMPORTANTE LLAMARLO PRIMERO, ActualizarValoresNavegacion trata los datos en el formulario que
                 // han sido asignados por CargarDatos en la carga del Grid.
-                iNumTotalRegistros = consulta.ContarConductores(formFiltro.Filtros);
+                int iTotal = consulta.ContarConductores(formFiltro.Filtros);
 
                 // Cargamos el listado de donde se recuperan los datos para el "gvConsulta"
-                gridControlConsulta.DataSource = consulta.ConsultaGrid(formFiltro.Filtros, campoOrden, dirOrden, iOffset, iBloqueRegistros);
+                DataTable dtDatos = consulta.ConsultaGrid(formFiltro.Filtros, campoOrden, dirOrden, iOffset, iBloqueRegistros);
+                iNumTotalRegistros = iTotal;
+                gridControlConsulta.DataSource = dtDatos;
             }
 
-            catch (Exception)
+            catch (Exception ex)
             {
+                Uc_MessageBox.Alert("tError", ex.Message, Uc_MessageBox.Tipo.Error);
             }
         }
         #endregion
