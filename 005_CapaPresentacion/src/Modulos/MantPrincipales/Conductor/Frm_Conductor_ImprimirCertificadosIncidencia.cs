@@ -414,8 +414,6 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             ErrorEnAlgunaCertificado = false;
             tipoImpresion = "IMPRESION_MASIVA";
 
-            Utilidades.MostrarWaitingForm(Utilidades.Traducir("tImprimirCertificados"));
-
             DataTable DT = GridIncidencias.DataSource as DataTable;
             if (DT != null)
             {
@@ -436,6 +434,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
                     if (id_persona == 0) return;
 
                     progressBarCertificados.Visible = true;
+
+                    Utilidades.MostrarWaitingForm(Utilidades.Traducir("tImprimirCertificados"));
 
                     bw.RunWorkerAsync();
                 }
@@ -519,6 +519,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
 
         private void Bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                ErrorEnAlgunaCertificado = true;
+
             if (e.Cancelled)
             {
                 Uc_MessageBox.Alert("tAtencion", "MProcesoFinalizadoPorElUsuario", Uc_MessageBox.Tipo.Warning);
@@ -552,6 +555,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
                         else
                         {
                             Uc_MessageBox.Alert("tAlerta", "MHaOcurridoUnErrorAlGenerarElDocumento", Uc_MessageBox.Tipo.Error);
+                            Utilidades.CerrarWaitingForm();
+                            progressBarCertificados.Visible = false;
                             return;
                         }
 
