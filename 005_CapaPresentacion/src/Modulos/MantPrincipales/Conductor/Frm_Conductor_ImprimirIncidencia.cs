@@ -84,9 +84,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             if (TxtCodCliente.Text != string.Empty)
             {
                 // The numeric mask applied in Init keeps this text to digits.
-                int Codigo = Convert.ToInt32(TxtCodCliente.Text);
+                int Codigo;
                 ConsultaConductor ConsultaConductor = new ConsultaConductor();
-                if (ConsultaConductor.Existe(Codigo))
+                if (int.TryParse(TxtCodCliente.Text, out Codigo) && ConsultaConductor.Existe(Codigo))
                 {
                     Capa_Negocio.Conductor FichaConductor = ConsultaConductor.CargarFicha(Codigo);
                     TxtDesConductor.Text = FichaConductor.NOMBRE;
@@ -134,7 +134,15 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             // With an empty code box, codConductor keeps its current value, 0 unless a caller set
             // it first.
             if (TxtCodConductor.Text != string.Empty)
-                codConductor = Convert.ToInt32(TxtCodConductor.Text);
+            {
+                int codigo;
+                if (!int.TryParse(TxtCodConductor.Text, out codigo))
+                {
+                    Uc_MessageBox.Alert("tError", "MNoSeHaEncontradoRegistro", Uc_MessageBox.Tipo.Error);
+                    return;
+                }
+                codConductor = codigo;
+            }
             fechaIni = TxtFechaIni.DateTime;
             fechaFin = TxtFechaFin.DateTime;
 
