@@ -165,7 +165,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             GridDiasTrabajadorStorage.EndUpdate();
 
             //Establecemos el ancho de la vista
-            this.GridDiasTrabajados.TimelineView.Scales[0].Width = (this.GridDiasTrabajados.ClientSize.Width - this.GridDiasTrabajados.TimelineView.ViewInfo.ResourceHeaders[0].Bounds.Width - 2) / 31;
+            if (this.GridDiasTrabajados.TimelineView.ViewInfo.ResourceHeaders.Count > 0)
+                this.GridDiasTrabajados.TimelineView.Scales[0].Width = (this.GridDiasTrabajados.ClientSize.Width - this.GridDiasTrabajados.TimelineView.ViewInfo.ResourceHeaders[0].Bounds.Width - 2) / 31;
         
         }
 
