@@ -219,9 +219,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
                 // Type 0 means no type. Loaded rows use 0 for a null type, so they get no colour.
                 if (tipoValue != DBNull.Value && Convert.ToInt32(tipoValue) > 0)
                 {
-                    // This expects a matching type row. Indexing [0] on an empty Select result
-                    // throws.
-                    string param = Convert.ToString(dtTurnoTipo.Select(String.Format("COD_TURNO_TIPO = {0}", tipoValue))[0]["COLOR"]);
+                    // A type with no matching row gets no colour.
+                    DataRow[] tipos = dtTurnoTipo.Select(String.Format("COD_TURNO_TIPO = {0}", tipoValue));
+                    string param = tipos.Length > 0 ? Convert.ToString(tipos[0]["COLOR"]) : String.Empty;
                     // COLOR holds a packed ARGB integer, and "-1" means no colour.
                     // Color.FromArgb(int) takes alpha from the top byte.
                     if (!String.IsNullOrEmpty(param) && param != "-1")
@@ -358,10 +358,18 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
                     }
                 }
 
-                // Setting Checked raises ChkVerificado_CheckedChanged whenever the value differs.
-                // That handler saves the flag and calls this method again. GridTurnos still holds
-                // the previous table then, because the grid is rebound only at the end.
-                this.ChkVerificado.Checked = Convert.ToBoolean(tt.Rows[0]["VERIFICADO"]);
+                // Setting Checked raises ChkVerificado_CheckedChanged whenever the value differs,
+                // so the handler is detached while the loaded flag is shown. GridTurnos still holds
+                // the previous table here, because the grid is rebound only at the end.
+                this.ChkVerificado.CheckedChanged -= this.ChkVerificado_CheckedChanged;
+                try
+                {
+                    this.ChkVerificado.Checked = Convert.ToBoolean(tt.Rows[0]["VERIFICADO"]);
+                }
+                finally
+                {
+                    this.ChkVerificado.CheckedChanged += this.ChkVerificado_CheckedChanged;
+                }
                 this.TxtAnotaciones.Text = Convert.ToString(tt.Rows[0]["NOTAS"]);
                 this.LblTiempoTotal.Text = Utiles.Utilidades.HoraDecimalToHHMM(horaDecimal);
 
@@ -373,8 +381,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
                     DateTime jinicio = Convert.ToDateTime(tturnos.Rows[0]["TURNO_INI"]);
                     Int32 n = tturnos.Rows.Count;
 
-                    // When the last listed shift is still open, the standby label is left as it
-                    // was.
+                    // When the last listed shift is still open, the standby label shows no time.
                     if (tturnos.Rows[n - 1]["TURNO_FIN"] != DBNull.Value)
                     {
                         DateTime jfin = Convert.ToDateTime(tturnos.Rows[n - 1]["TURNO_FIN"]);
@@ -383,6 +390,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
                         disponible = disponible - horaDecimal;
 
                         this.LblTiempoDisposicion.Text = Utiles.Utilidades.HoraDecimalToHHMM(disponible);
+                    }
+                    else
+                    {
+                        this.LblTiempoDisposicion.Text = "--:--";
                     }
                 }
 
@@ -547,9 +558,12 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
 
         private void GridTurnos_DoubleClick(object sender, EventArgs e)
         {
-            this.AbrirFichaTurno();
-            this.CargarDatos();
-            this.GridTurnos_PosicionarRegistro(this._RegistroActualTurno);
+            if (!this.ChkVerificado.Checked)
+            {
+                this.AbrirFichaTurno();
+                this.CargarDatos();
+                this.GridTurnos_PosicionarRegistro(this._RegistroActualTurno);
+            }
         }
 
         private void AbrirFichaTurno()
@@ -590,8 +604,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         {
             if (e.KeyCode == Keys.Return)
             {
-                // Enter opens the shift editor only on an unverified day. Double-click and the
-                // grid button do not check the flag.
+                // Enter and double-click open the shift editor only on an unverified day. The
+                // grid button does not check the flag.
                 if (!this.ChkVerificado.Checked)
                 {
                     this.AbrirFichaTurno();
@@ -606,7 +620,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             if (this.dateEdit1.DateTime == DateTime.MinValue)
                 return;
 
+            this.ChkVerificado.CheckedChanged -= this.ChkVerificado_CheckedChanged;
             this.ChkVerificado.Checked = false;
+            this.ChkVerificado.CheckedChanged += this.ChkVerificado_CheckedChanged;
             this.fecha = this.dateEdit1.DateTime;
             this.CargarDatos();
         }
