@@ -197,6 +197,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
                 var columna = this.gvConductores.FocusedColumn.FieldName;
                 var valor = this.gvConductores.GetRowCellValue(rows[0], columna);
                 Base_AsignarFiltros(columna, valor);
+                this.iOffset = 0;
                 CargarDatos();
             }
         }
@@ -347,8 +348,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
                 // label and the paging buttons.
                 this.GridConductores.DataSource = consultaConductor.ConsultaGrid(this.FrmFiltros.Filtros, this.campoOrden, this.dirOrden, this.iOffset, this.iBloqueRegistros);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message, Utilidades.Traducir("tError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void MostrarFiltro()
@@ -420,11 +422,13 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             // "P" selects own staff in the filter combo before reloading. "C" is used for outside
             // partners.
             Utilidades.SeleccionarItemCombo(this.FrmFiltros.CmbTipo, "P");
+            this.iOffset = 0;
             this.CargarDatos();
         }
         private void BtMostrarColaboradores_Click(object sender, EventArgs e)
         {
             Utilidades.SeleccionarItemCombo(this.FrmFiltros.CmbTipo, "C");
+            this.iOffset = 0;
             this.CargarDatos();
         }
     }
