@@ -21,6 +21,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
     {
         private int CodConductor;
         private Capa_Negocio.Conductor conductor;
+        private bool PermisosInsertados = false;
 
         private DevExpress.XtraEditors.SimpleButton BtPartirServicio;
         private DevExpress.XtraEditors.CheckEdit ChkJefeDeTrafico;
@@ -126,11 +127,14 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
 
             if(DtPermisos.Rows.Count == 0)
             {
-                ConductorPermisosMobile Permi = new ConductorPermisosMobile();
-                Permi.COD_CONDUCTOR = this.CodConductor;
-                Permi.Insert();
-
-                LoadDatos();
+                if (!PermisosInsertados)
+                {
+                    PermisosInsertados = true;
+                    ConductorPermisosMobile Permi = new ConductorPermisosMobile();
+                    Permi.COD_CONDUCTOR = this.CodConductor;
+                    if (Permi.Insert() == 1)
+                        LoadDatos();
+                }
             }
             else
             {
