@@ -339,7 +339,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         {
             // Destacar las jornadas que son en fin de semana
             if (e.RowHandle < 0) return;
-            object value = gvJornadas.GetListSourceRowCellValue(e.RowHandle, "DIA_SEMANA");
+            object value = gvJornadas.GetRowCellValue(e.RowHandle, "DIA_SEMANA");
             if (value != null && (value.ToString() == Utiles.Utilidades.Traducir("tSabado")
                 || value.ToString() == Utiles.Utilidades.Traducir("tDomingo")))
             {
@@ -351,7 +351,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             if (JornadasSolapadas.Keys.Contains(CodConductor))
             {
                 // Days without a workday use -1, which never matches an overlapping id.
-                int idJornada = gvJornadas.GetListSourceRowCellValue(e.RowHandle, "ID_JORNADA") == DBNull.Value ? -1 : Convert.ToInt32(gvJornadas.GetListSourceRowCellValue(e.RowHandle, "ID_JORNADA"));
+                int idJornada = gvJornadas.GetRowCellValue(e.RowHandle, "ID_JORNADA") == DBNull.Value ? -1 : Convert.ToInt32(gvJornadas.GetRowCellValue(e.RowHandle, "ID_JORNADA"));
                 if (JornadasSolapadas[CodConductor].Contains(idJornada))
                 {
                     e.Appearance.BackColor = Color.Red;
