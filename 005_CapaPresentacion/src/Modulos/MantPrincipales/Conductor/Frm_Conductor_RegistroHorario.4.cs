@@ -48,10 +48,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             if (ResourceId.StartsWith("TURNOS"))
             {
                 // The total label takes the right 35% of the header and loses 30 px of height.
-                // Example: width 200 gives a label 70 wide at X = 130.
+                // Example: width 200 gives a label 70 wide, 130 from the header's left edge.
                 Rectangle boundsHorasTotal = e.Bounds;
                 boundsHorasTotal.Width = (e.Bounds.Width * 35 / 100);
-                boundsHorasTotal.X = e.Bounds.Width - boundsHorasTotal.Width;
+                boundsHorasTotal.X = e.Bounds.Right - boundsHorasTotal.Width;
                 boundsHorasTotal.Y = e.Bounds.Y;
                 boundsHorasTotal.Height -= 30;
 
@@ -436,8 +436,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         {
             if (e.Column.FieldName == "IMG_TURNO_METADATA")
             {
-                string Turno_Ini_Metadata = Convert.ToString(gvTurnos.GetRowCellValue(e.ListSourceRowIndex, "TURNO_INI_METADATA"));
-                string Turno_Fin_Metadata = Convert.ToString(gvTurnos.GetRowCellValue(e.ListSourceRowIndex, "TURNO_FIN_METADATA"));
+                string Turno_Ini_Metadata = Convert.ToString(gvTurnos.GetListSourceRowCellValue(e.ListSourceRowIndex, "TURNO_INI_METADATA"));
+                string Turno_Fin_Metadata = Convert.ToString(gvTurnos.GetListSourceRowCellValue(e.ListSourceRowIndex, "TURNO_FIN_METADATA"));
                 JObject oTurnoIni = Turno_Ini_Metadata == string.Empty ? new JObject() : JObject.Parse(Turno_Ini_Metadata);
                 JObject oTurnoFin = Turno_Fin_Metadata == string.Empty ? new JObject() : JObject.Parse(Turno_Fin_Metadata);
                 if (oTurnoIni.ContainsKey("LAT") || oTurnoFin.ContainsKey("LAT"))
@@ -487,8 +487,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         {
             //Comprobar que hay al menos un registro seleccionado
             DataTable dt = GridConductores.DataSource as DataTable;
-            if (dt != null)
-                if (dt.Select("SELECCIONADO = 1").Length == 0)
+            if (dt == null || dt.Select("SELECCIONADO = 1").Length == 0)
                 {
                     Uc_MessageBox.Alert("tAtencion", "MNoHasSeleccionadoNingunRegistro", Uc_MessageBox.Tipo.Info);
                     return;
