@@ -176,14 +176,18 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor {
                     return;
                 }
                 if (rowHandlesJornadas.Length == 0) {
+                    Utilidades.CerrarWaitingForm();
+                    gvConductores.FocusedRowChanged += GvConductores_FocusedRowChanged;
+                    gvJornadas.FocusedRowChanged += GvJornadas_FocusedRowChanged;
+                    OcultarBotonImprimir();
                     return;
                 }
-                if (gvJornadas.GetRowCellValue(rowHandlesConductores[0], "ID_JORNADA") != DBNull.Value)
-                    IdJornada = Convert.ToInt32(gvJornadas.GetRowCellValue(rowHandlesConductores[0], "ID_JORNADA"));
+                if (gvJornadas.GetRowCellValue(rowHandlesJornadas[0], "ID_JORNADA") != DBNull.Value)
+                    IdJornada = Convert.ToInt32(gvJornadas.GetRowCellValue(rowHandlesJornadas[0], "ID_JORNADA"));
                 // Keeps the focused workday row's handle next to the day's id and date.
                 numRowJornada = gvJornadas.FocusedRowHandle;
-                if (gvJornadas.GetRowCellValue(rowHandlesConductores[0], "FECHA_JORNADA") != DBNull.Value)
-                    Dia = Convert.ToDateTime(gvJornadas.GetRowCellValue(rowHandlesConductores[0], "FECHA_JORNADA"));
+                if (gvJornadas.GetRowCellValue(rowHandlesJornadas[0], "FECHA_JORNADA") != DBNull.Value)
+                    Dia = Convert.ToDateTime(gvJornadas.GetRowCellValue(rowHandlesJornadas[0], "FECHA_JORNADA"));
 
                 // Turnos y servicios de la jornada
                 ObtenerTurnos();
