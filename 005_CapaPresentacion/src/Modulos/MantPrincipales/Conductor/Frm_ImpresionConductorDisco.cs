@@ -43,9 +43,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             // focus back on the code.
             if (txt.Text != string.Empty)
             {
-                int codigo = System.Convert.ToInt32(txt.Text);
+                int codigo;
                 Capa_Negocio.ConsultaConductor consulta = new Capa_Negocio.ConsultaConductor();
-                if (consulta.Existe(codigo))
+                if (int.TryParse(txt.Text, out codigo) && consulta.Existe(codigo))
                 {
                     Capa_Negocio.Conductor ficha = consulta.CargarFicha(codigo);
                     TxtDesConductor.Text = ficha.NOMBRE;
@@ -84,9 +84,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         {
             DevExpress.XtraEditors.TextEdit txt = (DevExpress.XtraEditors.TextEdit)sender; if (txt.Text != string.Empty)
             {
-                int codigo = System.Convert.ToInt32(txt.Text);
+                int codigo;
                 Capa_Negocio.ConsultaVehiculo consulta = new Capa_Negocio.ConsultaVehiculo();
-                if (consulta.Existe(codigo))
+                if (int.TryParse(txt.Text, out codigo) && consulta.Existe(codigo))
                 {
                     Capa_Negocio.Vehiculo ficha = consulta.CargarFicha(codigo);
                     TxtDesVehiculo.Text = ficha.MATRICULA;
