@@ -325,9 +325,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             Archivos.Clear();
             Archivos.AddRange(OrdenadoPorNumero);
 
-            // The merged file is named after the lowest page, e.g. nomina_3.pdf and nomina_7.pdf
-            // give nomina_3_union.pdf.
-            string PathUnion = Path.GetDirectoryName(Archivos[0]) + "\\" + Path.GetFileNameWithoutExtension(Archivos[0]) + "_union.pdf";
+            // The merged file is named after the lowest page plus a unique part, e.g. nomina_3.pdf
+            // and nomina_7.pdf give nomina_3_{guid}_union.pdf.
+            string PathUnion = Path.GetDirectoryName(Archivos[0]) + "\\" + Path.GetFileNameWithoutExtension(Archivos[0]) + "_" + Guid.NewGuid().ToString("N") + "_union.pdf";
             if (File.Exists(PathUnion))
                 File.Delete(PathUnion);
 
@@ -494,6 +494,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             BtAceptar.Enabled = true;
             BarProgreso.Visible = false;
             LblProgreso.Visible = false;
+            if (e.Error != null || ErrorAlPublicar)
+                Uc_MessageBox.Alert("tError", "MErrorEnElProceso", Uc_MessageBox.Tipo.Error, e.Error != null ? e.Error.Message : string.Empty);
             // The form closes after every run, whether or not any driver failed.
             Close();
         }
