@@ -136,6 +136,8 @@ namespace DevExpress.XtraEditors.Repository
             FormatEditValue = item.FormatEditValue; ParseEditValue = item.ParseEditValue; Click = item.Click; DoubleClick = item.DoubleClick;
             KeyDown = item.KeyDown; KeyPress = item.KeyPress; KeyUp = item.KeyUp; Validating = item.Validating; Enter = item.Enter; Leave = item.Leave;
         }
+        // a new item of the same kind with these settings
+        public virtual object Clone() { var item = (RepositoryItem)Activator.CreateInstance(GetType()); item.Assign(this); return item; }
         // an editor of this kind, with these settings (the grid part uses it for in-place editing)
         public virtual BaseEdit CreateEditor()
         {
@@ -438,6 +440,11 @@ namespace DevExpress.XtraEditors.Repository
         public Color StartColor { get; set; }
         public Color EndColor { get; set; }
         public ProgressViewStyle ProgressViewStyle { get; set; }
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemProgressBar p) { Minimum = p.Minimum; Maximum = p.Maximum; Step = p.Step; ShowTitle = p.ShowTitle; PercentView = p.PercentView; StartColor = p.StartColor; EndColor = p.EndColor; ProgressViewStyle = p.ProgressViewStyle; }
+        }
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItem

@@ -45,21 +45,46 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             Column2.PercentView = false;
 
             gvConductores.RowCellStyle += GvConductores_RowCellStyle;
+            gvConductores.CustomRowCellEdit += GvConductores_CustomRowCellEdit;
+        }
+
+        private readonly Dictionary<int, RepositoryItemProgressBar> itemsPorcentaje = new Dictionary<int, RepositoryItemProgressBar>();
+
+        private RepositoryItemProgressBar ObtenerItemPorcentaje(decimal sValue)
+        {
+            int tramo = sValue < 25 ? 0 : sValue < 50 ? 1 : sValue < 75 ? 2 : 3;
+            RepositoryItemProgressBar item;
+            if (!itemsPorcentaje.TryGetValue(tramo, out item))
+            {
+                item = (RepositoryItemProgressBar)this.gvConductores.Columns["PORCENTAJE"].ColumnEdit.Clone();
+                GridConductores.RepositoryItems.Add(item);
+                itemsPorcentaje.Add(tramo, item);
+            }
+            return item;
+        }
+
+        private void GvConductores_CustomRowCellEdit(object sender, CustomRowCellEditEventArgs e)
+        {
+            if (e.Column == this.gvConductores.Columns["PORCENTAJE"])
+            {
+                object sValor = this.gvConductores.GetRowCellValue(e.RowHandle, e.Column);
+                if (sValor != DBNull.Value) e.RepositoryItem = ObtenerItemPorcentaje(Convert.ToDecimal(sValor));
+            }
         }
 
         /// <summary>
-        /// The progress-bar item is shared by every cell of the column, so its colours are set
-        /// again for each cell just before it is styled.
+        /// Each colour band has its own progress-bar item, and its colours are set here when a
+        /// cell of that band is styled.
         /// </summary>
         private void GvConductores_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             if (e.Column == this.gvConductores.Columns["PORCENTAJE"])
             {
-                // Null percentages keep whatever colours the item last had.
+                // Null percentages keep the column's default item and colours.
                 if (this.gvConductores.GetRowCellValue(e.RowHandle, e.Column) != DBNull.Value)
                 {
                     decimal sValue = Convert.ToDecimal(this.gvConductores.GetRowCellValue(e.RowHandle, e.Column));
-                    RepositoryItemProgressBar sItem = e.Column.ColumnEdit as RepositoryItemProgressBar; 
+                    RepositoryItemProgressBar sItem = ObtenerItemPorcentaje(sValue); 
                     // COLOR: rojo 75% o más - naranja 50% - amarillo 25% - verde menos de 25%
                     if (sValue < 25)
                     {
