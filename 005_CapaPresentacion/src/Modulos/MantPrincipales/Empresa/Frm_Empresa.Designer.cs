@@ -79,7 +79,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
 			UsuarioMantenimiento.PERMISO permiso = UsuarioMantenimiento.PERMISO.EMPRESA;
 			if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, permiso))
 			{
+				Utilidades.CerrarWaitingForm();
 				Uc_MessageBox.Alert("tAtencion", "MNoTienePermisosParaAccederAEmpresa", Uc_MessageBox.Tipo.Warning);
+				this.BeginInvoke(new MethodInvoker(this.Close));
 				return;
 			}
 			this.CargarComboContable();
