@@ -155,6 +155,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
         /// </summary>
         private void Frm_EmpresaAfiliado_Filtro_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             this.Visible = false;
             // Recount on hide so Filtros matches the controls when the caller reads it.
