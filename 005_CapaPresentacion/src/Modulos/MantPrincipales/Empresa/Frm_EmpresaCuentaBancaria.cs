@@ -97,12 +97,14 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
             if (TxtIBAN.Text.Length > 0 && !Utiles.Utilidades.IsValidIBAN(TxtIBAN.Text))
             {
                 Uc_MessageBox.Alert("tAtencion", "MElIBANIntroducidoNoCumpleConLaEstructuraCorrecta", UserControls.Uc_MessageBox.Tipo.Warning);
+                return;
             }
 
             //Mensaje si el SWIFT no tiene el formato correcto
             if (TxtSWIFT.Text.Length > 0 && !Utiles.Utilidades.IsValidSwift(TxtSWIFT.Text))
             {
                 Uc_MessageBox.Alert("tAtencion", "MElSWIFTIntroducidoNoCumpleConElFormatoCorrecto", UserControls.Uc_MessageBox.Tipo.Warning);
+                return;
             }
 
             Capa_Negocio.EmpresaCuenta empresaCuenta = new Capa_Negocio.EmpresaCuenta();
