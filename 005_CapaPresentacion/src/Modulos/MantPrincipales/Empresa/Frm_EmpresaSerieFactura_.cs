@@ -153,7 +153,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
                     EmpresaSerieFactura entidad = new EmpresaSerieFactura();
 
                     //Cargar los datos para que no reste valores
-                    entidad = objeto.CargarFicha(entidad.COD_EMPRESA, entidad.EJERCICIO, entidad.SERIE_AGRUPA);
+                    entidad = objeto.CargarFicha(this._codEmpresa, this._ejercicio, this._serie) ?? entidad;
 
                     //Asignar los datos de los controles a la entidad
                     entidad.COD_EMPRESA = Convert.ToInt32(this._codEmpresa);
