@@ -156,9 +156,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
             Utilidades.CargarComboCuentaBancaria(cboCuenta, ImgList, cod_Cliente: 0, cod_Leasing: -1, cod_Empresa: codEmpresa);
             Utilidades.AnadirImageItemCombo(cboCuenta, "-- " + Utilidades.Traducir("tSinCuenta") + " --", "-1");
 
-            // This also runs for the destination combo, so changing the target company reloads the
-            // grid from the origin choices and resets the ticks.
-            CargarDatos();
+            // Only the origin choices drive the grid query, so changing the target company keeps the
+            // loaded rows and their ticks.
+            if (cboEmpresa == cboEmpresaOrigen)
+                CargarDatos();
         }
 
         private void SeleccionarTodos()
@@ -183,6 +184,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
         private List<int> GetClientesSeleccionados()
         {
             DataTable dataSource = GridClientes.DataSource as DataTable;
+
+            if (dataSource == null) return new List<int>();
 
             // Ticked rows are taken from the whole table, not just the visible ones. Field<int>
             // throws if COD_CLIENTE holds DBNull.
