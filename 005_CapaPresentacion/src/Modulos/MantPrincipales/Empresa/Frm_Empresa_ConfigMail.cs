@@ -29,6 +29,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
         /// </summary>
         public int IdRegistro = -1;
         public int CodUsuario = 0;
+        bool GuardadoCorrecto = false;
         #endregion
 
         private System.ComponentModel.IContainer components = null;
@@ -116,6 +117,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
         private void Aceptar(bool CerrarAlTerminar)
         {
             #region Campos obligatorios
+            GuardadoCorrecto = false;
             List<string> camposObligatorios = new List<string>();
 
             camposObligatorios.Add(TxtDescripcion.Name.ToString());
@@ -196,6 +198,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
                     }
                 }
 
+                GuardadoCorrecto = true;
                 if (CerrarAlTerminar)
                     this.Close();
             }
@@ -242,10 +245,13 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
                     // Saving happens only after the mail was sent, and false keeps the form open
                     // so the confirmation can be shown.
                     Aceptar(false);
-                    // The record now exists, so a later save or test from this still-open form
-                    // updates it instead of inserting a second one.
-                    Estado = "UPDATE";
-                    UserControls.Uc_MessageBox.Alert("tConfiguracion", "MConfiguracionGuardadaYFuncionandoCorrectamente", UserControls.Uc_MessageBox.Tipo.Info);
+                    if (GuardadoCorrecto)
+                    {
+                        // The record now exists, so a later save or test from this still-open form
+                        // updates it instead of inserting a second one.
+                        Estado = "UPDATE";
+                        UserControls.Uc_MessageBox.Alert("tConfiguracion", "MConfiguracionGuardadaYFuncionandoCorrectamente", UserControls.Uc_MessageBox.Tipo.Info);
+                    }
                 }
             }
         }
