@@ -92,8 +92,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
             }
             else if (e.Column.FieldName == "IMG_AFILIADO")
             {
-                var dataAfiliado = Convert.ToBoolean(gvConsulta.GetListSourceRowCellValue(e.ListSourceRowIndex, "AFILIADO"));
-                if (dataAfiliado)
+                object dataAfiliado = gvConsulta.GetListSourceRowCellValue(e.ListSourceRowIndex, "AFILIADO");
+                if (dataAfiliado != DBNull.Value && Convert.ToBoolean(dataAfiliado))
                     e.Value = ImgEmpresa.Images["add_folder_16px.png"];
             }
         }
