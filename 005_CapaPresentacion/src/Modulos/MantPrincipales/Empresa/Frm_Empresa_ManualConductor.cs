@@ -58,6 +58,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
         private void Frm_Empresa_ManualConductor_Load(object sender, EventArgs e)
         {
             CargarDatos();
+            Utilidades.CerrarWaitingForm();
         }
 
         private void CargarDatos()
