@@ -304,9 +304,11 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
 
 
             // A copy is used so the added TITULO column never ends up in the grid's bound table.
-            // This throws if DataSource is not a DataTable, for example when the first query
+            // Nothing is printed if DataSource is not a DataTable, for example when the first query
             // failed.
-            DataTable ImprimirDatos = (GridManuales.DataSource as DataTable).Copy();
+            DataTable origenDatos = GridManuales.DataSource as DataTable;
+            if (origenDatos == null) return;
+            DataTable ImprimirDatos = origenDatos.Copy();
 
             ImprimirDatos.Columns.Add("TITULO", typeof(string));
 
