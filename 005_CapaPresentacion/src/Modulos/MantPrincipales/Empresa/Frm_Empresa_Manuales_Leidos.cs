@@ -143,6 +143,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
             int[] selRows = gvManuales.GetSelectedRows();
             if (selRows.Length != 1) return;
             if (selRows[0] == GridControl.InvalidRowHandle) return;
+            if (gvManuales.IsGroupRow(selRows[0])) return;
 
             int CodManual = Convert.ToInt32(gvManuales.GetRowCellValue(selRows[0], "COD_MANUAL"));
             int CodEmpresa = Convert.ToInt32(gvManuales.GetRowCellValue(selRows[0], "COD_EMPRESA"));
