@@ -275,7 +275,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
 
                 // The path is joined by plain concatenation, so TEMP_PATH_IMPRESIONES must end
                 // with a directory separator. The file opens in its associated application.
-                System.Diagnostics.Process.Start(path + this.NombreOriginal);
+                if (System.IO.File.Exists(path + this.NombreOriginal))
+                    System.Diagnostics.Process.Start(path + this.NombreOriginal);
+                else
+                    UserControls.Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", UserControls.Uc_MessageBox.Tipo.Error);
             }
             else
             {
@@ -405,6 +408,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
                     }
                     else
                     {
+                        InterfaceSQL.RollbackTransaccion(trans);
                         UserControls.Uc_MessageBox.Alert("tError", "MErrorAlSubirArchivo", UserControls.Uc_MessageBox.Tipo.Error);
                     }
                     this.Close();
@@ -427,6 +431,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
             cER.COD_MANUAL = CodManual;
             cER.COD_EMPRESA = CodEmpresa;
             cER.TRANS = trans;
+            _errorEliminar = false;
 
             foreach (DataRow dr in dtCR.Rows)
             {
@@ -435,6 +440,12 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
                 cER.COD_CONDUCTOR_TIPO = Convert.ToInt32(dr["COD_CONDUCTOR_TIPO"]);
 
                 EliminarTipoConductor(cER, trans);
+                if (_errorEliminar)
+                {
+                    UserControls.Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro",
+                       UserControls.Uc_MessageBox.Tipo.Error);
+                    return;
+                }
             }
             foreach (DataRow dr in dtCR.Rows)
             {
@@ -457,14 +468,17 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
             this.Close();
         }
 
+        private bool _errorEliminar = false;
+
         /// <summary>
-        /// A Delete result of -1 rolls back the caller's transaction.
+        /// A Delete result of -1 rolls back the caller's transaction and sets _errorEliminar.
         /// </summary>
         private void EliminarTipoConductor(Capa_Negocio.EmpresaRolesManual conductorTipo, SqlTransaction trans)
         {
             int resultado = conductorTipo.Delete();
             if (resultado == -1)
             {
+                _errorEliminar = true;
                 InterfaceSQL.RollbackTransaccion(trans);
             }
         }
