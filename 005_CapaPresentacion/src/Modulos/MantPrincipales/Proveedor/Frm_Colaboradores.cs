@@ -75,11 +75,24 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
 
         private void Aceptar()
         {
+            int codVehiculo, codConductor;
+            if (!int.TryParse(TxtCodVehiculo.Text, out codVehiculo))
+            {
+                TxtCodVehiculo.Focus();
+                TxtCodVehiculo.SelectAll();
+                return;
+            }
+            if (!int.TryParse(TxtCodConductor.Text, out codConductor))
+            {
+                TxtCodConductor.Focus();
+                TxtCodConductor.SelectAll();
+                return;
+            }
             ConsultaVehiculo consultaVehiculo = new ConsultaVehiculo();
             consultaVehiculo.TRANS = trans;
             // Both codes are checked before any insert, so a duplicate writes nothing and leaves
             // the form open for correction.
-            if (consultaVehiculo.Existe(Convert.ToInt32(TxtCodVehiculo.Text)))
+            if (consultaVehiculo.Existe(codVehiculo))
             {
                 Uc_MessageBox.Alert("tAlerta", "MYaExisteRegistroConCodigo", Uc_MessageBox.Tipo.Error);
                 TxtCodVehiculo.Focus();
@@ -89,7 +102,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
             {
                 ConsultaConductor consultaConductor = new ConsultaConductor();
                 consultaConductor.TRANS = trans;
-                if (consultaConductor.Existe(Convert.ToInt32(TxtCodConductor.Text)))
+                if (consultaConductor.Existe(codConductor))
                 {
                     Uc_MessageBox.Alert("tAlerta", "MYaExisteRegistroConCodigo", Uc_MessageBox.Tipo.Error);
                     TxtCodConductor.Focus();
@@ -100,7 +113,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
                     int inserta;
                     Capa_Negocio.Conductor conductor = new Capa_Negocio.Conductor();
                     conductor.TRANS = trans;
-                    conductor.COD_CONDUCTOR = Convert.ToInt32(TxtCodConductor.Text);
+                    conductor.COD_CONDUCTOR = codConductor;
                     conductor.NOMBRE = pro.NOMBRE;
                     conductor.TIPO = "C";
                     conductor.COD_CONDUCTOR_TIPO = 1;
@@ -115,7 +128,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
                     }
                     Capa_Negocio.Vehiculo vehiculo = new Capa_Negocio.Vehiculo();
                     vehiculo.TRANS = trans;
-                    vehiculo.COD_VEHICULO = Convert.ToInt32(TxtCodVehiculo.Text);
+                    vehiculo.COD_VEHICULO = codVehiculo;
                     vehiculo.MATRICULA = pro.NOMBRE;
                     vehiculo.TIPO = "C";
                     vehiculo.COD_CONDUCTOR = conductor.COD_CONDUCTOR;
