@@ -22,6 +22,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
 
         public DataTable DtServicios;
         public string camposExportacion;
+        private int CodColaboradorConsultado;
 
         #endregion
 
@@ -172,7 +173,11 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
             // expediente. Clicks on headers or other columns fall through to the grid.
             if (hInfo.Column.FieldName == "IMG_EXPEDIENTE" && hInfo.InRow)
             {
-                int CodigoExpediente = Convert.ToInt32(gvFacturacionColaborador.GetRowCellValue(hInfo.RowHandle, "COD_EXPEDIENTE"));
+                string TextoExpediente = Convert.ToString(gvFacturacionColaborador.GetRowCellValue(hInfo.RowHandle, "COD_EXPEDIENTE"));
+                if (string.IsNullOrEmpty(TextoExpediente))
+                    return;
+
+                int CodigoExpediente = Convert.ToInt32(TextoExpediente);
 
                 Frm_DiscrecionalExpediente frm = new Frm_DiscrecionalExpediente(CodigoExpediente);
                 frm.ShowDialog();
@@ -272,6 +277,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
                 // CodigoDiscreOCodigoRuta must run before the table is bound, so the grid's COD_
                 // column already holds its final value when it is first drawn.
                 GridFacturacionColaborador.DataSource = DtServicios;
+                CodColaboradorConsultado = CodColaborador.GetValueOrDefault();
 
                 ConsultarTotales(CodColaborador, FechaSalida, FechaLlegada, SoloDiscre);
             }
@@ -386,7 +392,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
         
         private void FacturacionColaboradores()
         {
-            int CodColaborador = Convert.ToInt32(TxtCodColaborador.Text);
+            int CodColaborador = CodColaboradorConsultado;
 
             DataTable DtServicios = GridFacturacionColaborador.DataSource as DataTable;
             // The selection dialog receives the rows currently bound to the grid, together with
