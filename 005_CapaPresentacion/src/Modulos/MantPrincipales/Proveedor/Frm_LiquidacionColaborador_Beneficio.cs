@@ -101,6 +101,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
                 return;
 
             Utilidades.MostrarWaitingForm();
+            try
+            {
             // The chart and the grid are cleared before querying, so old results never appear next
             // to the new range.
             Grafico.Series.Clear();
@@ -149,6 +151,12 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
             // With a single series, a legend adds nothing.
             Grafico.Legend.Visible = false;
             Utilidades.CerrarWaitingForm();
+            }
+            catch
+            {
+                Utilidades.CerrarWaitingForm();
+                throw;
+            }
 
         }
 
