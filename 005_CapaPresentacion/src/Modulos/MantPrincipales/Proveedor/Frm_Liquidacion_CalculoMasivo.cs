@@ -47,6 +47,13 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
             // nothing is deleted while a field is missing.
             if (!ValidarFormularios.ValidarForm(this, Listado.ToArray())) { return; }
 
+            int importe;
+            if (!int.TryParse(TxtImporte.Text, out importe))
+            {
+                Uc_MessageBox.Alert("tError", "MSeHaProducidoUnErrorEnElCalculoMasivoDeImportes", Uc_MessageBox.Tipo.Error);
+                return;
+            }
+
             bool respuesta = Uc_MessageBox.Confirm("tAtencion", "MSeActualizaranLosImportesALosColaboradores", Utilidades.Traducir("tDeseaContinuar"));
 
             if (respuesta)
@@ -67,7 +74,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
                 }
 
                 // The margin and the VAT code are passed as integers.
-                respuesta = objServDisImpProv.CalculoMasivoImportes(CodColaborador, FechaIni, FechaFin, TxtConcepto.Text, Convert.ToInt32(TxtImporte.Text), Convert.ToInt32(CmbIVA.EditValue));
+                respuesta = objServDisImpProv.CalculoMasivoImportes(CodColaborador, FechaIni, FechaFin, TxtConcepto.Text, importe, Convert.ToInt32(CmbIVA.EditValue));
 
                 // The dialog closes only on success. After an error it stays open so the user can
                 // retry.
