@@ -313,7 +313,13 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
                 BorrarConceptos.COD_SERV_DISCRE = Codigo;
                 BorrarConceptos.SERIE_FACT = SerieFact;
                 BorrarConceptos.COD_CONCEPTO = CodigoConcepto;
-                BorrarConceptos.Delete();
+                if (BorrarConceptos.Delete() == -1)
+                {
+                    Utilidades.CerrarWaitingForm();
+                    Uc_MessageBox.Alert("tAtencion", "MImposibleEliminarRegistrosRelacionados", Uc_MessageBox.Tipo.Error);
+                    LoadDatos();
+                    return;
+                }
             }
 
 
