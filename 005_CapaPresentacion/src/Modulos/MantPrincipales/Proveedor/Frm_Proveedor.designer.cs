@@ -396,6 +396,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
             if (!BlnExisteRelacion)
             {
                 this.Visible = false;
+                Utilidades.CerrarWaitingForm();
                 Uc_MessageBox.Alert("tAtencion", "MNoTienePermisosParaAccederAProveedores", Uc_MessageBox.Tipo.Warning);
                 this.Close();
                 return;
