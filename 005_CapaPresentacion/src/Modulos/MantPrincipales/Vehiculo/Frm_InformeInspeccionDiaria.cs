@@ -86,9 +86,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 
             if (txt.Text != "")
             {
-                int COD_VEHICULO = Convert.ToInt32(txt.Text);
+                int COD_VEHICULO;
+                bool codigoValido = int.TryParse(txt.Text, out COD_VEHICULO);
                 ConsultaVehiculo _consultaV = new ConsultaVehiculo();
-                if (_consultaV.Existe(COD_VEHICULO))
+                if (codigoValido && _consultaV.Existe(COD_VEHICULO))
                 {
                     Capa_Negocio.Vehiculo registro = _consultaV.CargarFicha(COD_VEHICULO);
                     this.TxtDesVehiculo.Text = registro.MATRICULA;
