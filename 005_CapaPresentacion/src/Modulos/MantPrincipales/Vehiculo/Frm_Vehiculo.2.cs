@@ -429,6 +429,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                             Uc_MessageBox.Alert("tAtencion", "MVehiculoHaSidoInsertado", Uc_MessageBox.Tipo.Info);
                             // cambio de estado de 'alta' a 'modificacion'
                             for (int i = 0; i < TabControl.TabPages.Count; i++) TabControl.TabPages[i].PageVisible = true;
+                            if (!Utilidades.PuedoVerPreciosTrafico()) TabGastos.PageVisible = false;
                             sEstado = "UPDATE";
                             _codVehiculo = vehiculo.COD_VEHICULO;
                             Utilidades.BloquearTxt(TxtCodigo);
