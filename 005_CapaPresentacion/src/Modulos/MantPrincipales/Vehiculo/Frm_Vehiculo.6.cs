@@ -318,7 +318,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             Utilidades.AnadirColumna(gvSiniestros, "MATRICULA", Utilidades.Traducir("tMatricula"), 80, 70);
             Utilidades.AnadirColumna(gvSiniestros, "NOMBRE_CONDUCTOR", Utilidades.Traducir("tConductor"), 90, 70);
 
+            gvSiniestros.CustomUnboundColumnData -= new CustomColumnDataEventHandler(gvSiniestros_CustomUnboundColumnData);
             gvSiniestros.CustomUnboundColumnData += new CustomColumnDataEventHandler(gvSiniestros_CustomUnboundColumnData);
+            gvSiniestros.DoubleClick -= new EventHandler(gvSiniestros_DoubleClick);
             gvSiniestros.DoubleClick += new EventHandler(gvSiniestros_DoubleClick);
         }
 
@@ -527,7 +529,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                 return;
 
             byte[] Image = File.ReadAllBytes(@strFileName);
-            if (LblImage.Appearance.Image != null)
+            if (Image == null && LblImage.Appearance.Image != null)
             {
                 MemoryStream mStream = new MemoryStream();
                 LblImage.Appearance.Image.Save(mStream, System.Drawing.Imaging.ImageFormat.Jpeg);
