@@ -97,6 +97,13 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                 return;
             }
 
+            // A record that failed to load is not saved over.
+            if (sEstado == "UPDATE" && sErrorAlCargar != string.Empty)
+            {
+                Alert("tError", "MErrorAlGuardarRegistro", Tipo.Error);
+                return;
+            }
+
             VehiculoMaterial pVehiculoDotacion = new VehiculoMaterial();
 
             pVehiculoDotacion.COD_VEHICULO = Convert.ToInt32(_codVehiculo);
