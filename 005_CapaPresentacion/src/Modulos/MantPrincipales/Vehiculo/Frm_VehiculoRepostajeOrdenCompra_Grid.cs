@@ -230,9 +230,13 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 			}
 			else if (Columna == "FECHA_HORA")
 			{
-				// An empty value skips TryParse, so dFecha keeps DateTime.Now from its declaration
-				// and both dates are set to now.
-				if (sValor.Length == 0 || DateTime.TryParse(sValor, out dFecha))
+				// An empty value clears both dates so no date filter applies.
+				if (sValor.Length == 0)
+				{
+					FrmFiltro.TxtFechaIni.EditValue = null;
+					FrmFiltro.TxtFechaFin.EditValue = null;
+				}
+				else if (DateTime.TryParse(sValor, out dFecha))
 				{
 					// Start and end get the same date so the filter covers that single date.
 					// Base_RecuperarFiltros shows a date in the filter row only when the two
