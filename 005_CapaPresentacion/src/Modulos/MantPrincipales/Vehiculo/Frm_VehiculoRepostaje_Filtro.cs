@@ -947,6 +947,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             this.TxtKms.Properties.AppearanceFocused.Options.UseBorderColor = true;
             this.TxtKms.Size = new System.Drawing.Size(345, 20);
             this.TxtKms.TabIndex = 8;
+            this.TxtKms.Leave += new System.EventHandler(this.TxtCodigo_Leave);
             // 
             // TxtMatricula
             // 
@@ -961,6 +962,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             this.TxtMatricula.Properties.AppearanceFocused.Options.UseBorderColor = true;
             this.TxtMatricula.Size = new System.Drawing.Size(345, 20);
             this.TxtMatricula.TabIndex = 6;
+            this.TxtMatricula.Leave += new System.EventHandler(this.TxtCodigo_Leave);
             // 
             // TxtDescProveedor
             // 
