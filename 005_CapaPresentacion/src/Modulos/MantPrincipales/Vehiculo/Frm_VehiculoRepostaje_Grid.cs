@@ -326,8 +326,16 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                     // A date typed in the filter row sets both ends of the range, so it filters
                     // one exact day. Base_RecuperarFiltros only writes a date back when both ends
                     // are equal.
-                    formFiltro.TxtFechaIni.DateTime = Fecha;
-                    formFiltro.TxtFechaFin.DateTime = Fecha;
+                    if (sValor.Length == 0)
+                    {
+                        formFiltro.TxtFechaIni.EditValue = null;
+                        formFiltro.TxtFechaFin.EditValue = null;
+                    }
+                    else
+                    {
+                        formFiltro.TxtFechaIni.DateTime = Fecha;
+                        formFiltro.TxtFechaFin.DateTime = Fecha;
+                    }
                    
                 }
                 else if(sValor.Length>0)
