@@ -58,8 +58,10 @@ namespace Capa_Presentacion.Modulos.MantGenerales
         {
             Frm_PrecargarPlantilla_Material frm = new Frm_PrecargarPlantilla_Material();
             frm.ShowDialog();
-            // Overwrites whatever the user had already typed in both fields with the template's
-            // values.
+            // Closed without choosing a template, the fields are left as they are. Otherwise the
+            // template's values overwrite whatever the user had already typed in both fields.
+            if (frm.material.ID_PLANTILLA_MATERIAL == -1)
+                return;
             TxtDescripcion.Text = frm.material.DESCRIPCION;
             TxtNotas.Text = frm.material.NOTAS;
         }
