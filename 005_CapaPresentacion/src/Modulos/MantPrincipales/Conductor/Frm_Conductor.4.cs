@@ -174,7 +174,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             // Unlike the fault buttons, a multiple selection is accepted here and only the first
             // selected row is used.
             if (selectedRowHandles.Length == 0) return;
-            if (selectedRowHandles[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
+            // Negative handles (the auto-filter row, group rows) have no advance behind them.
+            if (selectedRowHandles[0] < 0) return;
             // The direct cast needs the cell to hold a boxed int. DBNull or any other type throws
             // InvalidCastException.
             int idAnticipo = (int)gvAnticipos.GetRowCellValue(selectedRowHandles[0], "COD_ANTICIPO");
