@@ -305,7 +305,7 @@ namespace Capa_Presentacion.Base
         {
             if ((e.KeyCode == Keys.F3) && (panel.BtFiltro.Visible)) { MostrarFiltro(); }
             // Online server-side filtering: Tab, Enter, Left or Right in the auto-filter row sends
-            // the typed value of the focused column to Base_AsignarFiltros and reloads.
+            // the typed value of the focused column to Base_AsignarFiltros and reloads from the first page.
             if ((ColumnasFiltrables.Count > 0) && (Capa_Negocio.Globals.UbicacionBD == "ONLINE"))
             {
                 int[] List = gvConsulta.GetSelectedRows();
@@ -318,6 +318,7 @@ namespace Capa_Presentacion.Base
                     string Columna = gvConsulta.FocusedColumn.FieldName;
                     object Valor = gvConsulta.GetRowCellValue(List[0], Columna);
                     Base_AsignarFiltros(Columna, Valor);
+                    iOffset = 0;
                     CargarDatos();
                 }
             }
