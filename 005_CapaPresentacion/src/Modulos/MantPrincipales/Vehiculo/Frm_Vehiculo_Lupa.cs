@@ -232,6 +232,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo  {
                 String Columna = gvVehiculos.FocusedColumn.FieldName;
                 object Valor = gvVehiculos.GetRowCellValue(selectedRows[0], Columna);
                 Base_AsignarFiltros(Columna, Valor);
+                iOffset = 0;
                 CargarDatos();
             }
         }
