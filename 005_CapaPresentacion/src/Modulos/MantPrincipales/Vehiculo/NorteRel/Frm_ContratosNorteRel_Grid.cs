@@ -106,6 +106,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.NorteRel
                     var nombreCol = gvConsulta.FocusedColumn.FieldName;
                     var valor = gvConsulta.GetRowCellValue(SelectedRows[0], nombreCol);
                     Base_AsignarFiltros(nombreCol, valor);
+                    iOffset = 0;
                     CargarDatos();
                 }
             }
