@@ -945,11 +945,13 @@ namespace Capa_Presentacion.Modulos.Nominas
         /// <summary>
         /// The merged file sits next to the first page, named after it with "_union", e.g.
         /// nomina_0_union.pdf. That name still matches nomina_*.pdf, so the next split deletes it.
+        /// When another driver's merge of this split already took that name (both share their
+        /// first page), a unique part is added so that merge is not overwritten.
         /// </summary>
         private string UnirPaginas(List<string> Archivos)
         {
             string rutaPdf = Path.Combine(Path.GetDirectoryName(Archivos[0]), Path.GetFileNameWithoutExtension(Archivos[0]) + "_union.pdf");
-            if (File.Exists(rutaPdf)) File.Delete(rutaPdf);
+            if (File.Exists(rutaPdf)) rutaPdf = Path.Combine(Path.GetDirectoryName(Archivos[0]), Path.GetFileNameWithoutExtension(Archivos[0]) + "_" + Guid.NewGuid().ToString("N") + "_union.pdf");
 
             using (PdfDocumentProcessor documentoUnion = new PdfDocumentProcessor())
             {
