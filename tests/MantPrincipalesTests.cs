@@ -402,6 +402,23 @@ namespace Tests
         }
 
         [Fact]
+        public void RegistroHorario_CambiarLaFechaNoDesverificaElDiaMostrado()
+        {
+            // Frm_Conductor_Jornadas on a verified day: picking another date in the date box loads that day and leaves the shown day verified (it was saved unverified)
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR CAMBIA FECHA", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var dia = new DateTime(2026, 3, 9);
+            var jornada = new ConductorJornada { COD_CONDUCTOR = conductor.COD_CONDUCTOR, FECHA_JORNADA = dia, TURNO_1_INI = dia.AddHours(8), TURNO_1_FIN = dia.AddHours(16), VERIFICADO = true };
+            Assert.Equal(1, jornada.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_Conductor_Jornadas(conductor.COD_CONDUCTOR, dia, jornada.ID_JORNADA)))
+            {
+                Assert.True(Pantallas.Campo<DevExpress.XtraEditors.CheckEdit>(f, "ChkVerificado").Checked);
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "dateEdit1").DateTime = dia.AddDays(1);
+            }
+            Assert.True(new ConsultaConductorJornada().CargarFicha(conductor.COD_CONDUCTOR, jornada.ID_JORNADA).VERIFICADO);
+        }
+
+        [Fact]
         public void Documentacion_DeClientesYAsistentes()
         {
             // BtClienteDocumento, BtAsistentesDocumento: Frm_Documento saves the document numbered per client / per attendee; each document manager lists it with its owner's name and category
