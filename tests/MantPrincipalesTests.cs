@@ -419,6 +419,25 @@ namespace Tests
         }
 
         [Fact]
+        public void Chequeo_ModificarConOtroCodigoEscritoGuardaElChequeoAbierto()
+        {
+            // Frm_Conductor_Chequeo opened on a check type: a code typed over the code box does not send the save to another type (it overwrote that one and left this one as it was)
+            var consulta = new ConsultaConductorLavadoMaestro();
+            var abierto = new ConductorLavadoMaestro { COD_LAVADO = consulta.RecuperaId() + 1, DESCRIPCION = "INTERIOR" };
+            var otro = new ConductorLavadoMaestro { COD_LAVADO = abierto.COD_LAVADO + 1, DESCRIPCION = "EXTERIOR" };
+            Assert.Equal(1, abierto.Insert());
+            Assert.Equal(1, otro.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_Conductor_Chequeo(abierto.COD_LAVADO)))
+            {
+                f.TxtCodigo.Text = otro.COD_LAVADO.ToString();
+                Pantallas.Campo<Control>(f, "TxtDescripcion").Text = "INTERIOR Y MALETERO";
+                Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtAceptar"));
+            }
+            Assert.Equal("INTERIOR Y MALETERO", consulta.CargarFicha(abierto.COD_LAVADO).DESCRIPCION);
+            Assert.Equal("EXTERIOR", consulta.CargarFicha(otro.COD_LAVADO).DESCRIPCION);
+        }
+
+        [Fact]
         public void Documentacion_DeClientesYAsistentes()
         {
             // BtClienteDocumento, BtAsistentesDocumento: Frm_Documento saves the document numbered per client / per attendee; each document manager lists it with its owner's name and category
