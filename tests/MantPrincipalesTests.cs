@@ -438,6 +438,19 @@ namespace Tests
         }
 
         [Fact]
+        public void AnticiposPendientes_UnCodigoDeConductorDeOnceCifrasSeRechaza()
+        {
+            // Frm_Conductor_AnticiposPendientes: a driver code longer than an int (the box takes 20 digits) is answered "not found" and cleared when the box is left (it crashed)
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_Conductor_AnticiposPendientes()))
+            {
+                f.TxtCodConductor.Text = "12345678901";
+                var salir = f.GetType().GetMethod("TxtCodConductor_Leave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => salir.Invoke(f, new object[] { f.TxtCodConductor, EventArgs.Empty })));
+                Assert.Equal(string.Empty, f.TxtCodConductor.Text);
+            }
+        }
+
+        [Fact]
         public void Documentacion_DeClientesYAsistentes()
         {
             // BtClienteDocumento, BtAsistentesDocumento: Frm_Documento saves the document numbered per client / per attendee; each document manager lists it with its owner's name and category
