@@ -451,6 +451,20 @@ namespace Tests
         }
 
         [Fact]
+        public void Material_CerrarLasPlantillasSinElegirConservaLoEscrito()
+        {
+            // Frm_ConductorMaterial: the template picker closed without choosing one leaves the typed description and notes (it blanked them)
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_ConductorMaterial(1)))
+            {
+                f.TxtDescripcion.Text = "CHALECO REFLECTANTE";
+                Pantallas.Campo<Control>(f, "TxtNotas").Text = "TALLA L";
+                Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.Modulos.MantGenerales.Frm_PrecargarPlantilla_Material>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtImportarMaterial"))));
+                Assert.Equal("CHALECO REFLECTANTE", f.TxtDescripcion.Text);
+                Assert.Equal("TALLA L", Pantallas.Campo<Control>(f, "TxtNotas").Text);
+            }
+        }
+
+        [Fact]
         public void Documentacion_DeClientesYAsistentes()
         {
             // BtClienteDocumento, BtAsistentesDocumento: Frm_Documento saves the document numbered per client / per attendee; each document manager lists it with its owner's name and category
