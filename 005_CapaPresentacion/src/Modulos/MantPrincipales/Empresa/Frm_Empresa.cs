@@ -175,7 +175,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
                     }
                 }
                 else
+                {
+                    Utilidades.CerrarWaitingForm();
                     Uc_MessageBox.Alert("MAtencion", msgOut, Capa_Presentacion.UserControls.Uc_MessageBox.Tipo.Error);
+                }
             }
         }
 
