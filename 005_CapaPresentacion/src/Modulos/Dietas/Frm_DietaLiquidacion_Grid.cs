@@ -196,9 +196,12 @@ namespace Capa_Presentacion.Modulos.Dietas {
             else if (Columna == "NOMBRE")
                 formFiltro.TxtDesConductor.Text = strValor;
             else if (Columna == "FECHA") {
-                // The empty case short-circuits TryParse, so dFecha keeps DateTime.Now and an
-                // empty FECHA cell sets both start and end to the current moment.
-                if (strValor.Length == 0 || DateTime.TryParse(strValor, out dFecha)) {
+                // An empty FECHA cell clears both dates, so no date filter applies.
+                if (strValor.Length == 0) {
+                    formFiltro.TxtFechaIni.EditValue = null;
+                    formFiltro.TxtFechaFin.EditValue = null;
+                }
+                else if (DateTime.TryParse(strValor, out dFecha)) {
                     formFiltro.TxtFechaIni.DateTime = dFecha;
                     formFiltro.TxtFechaFin.DateTime = dFecha;
                 }
