@@ -857,5 +857,25 @@ namespace Tests
                     Assert.Equal(nombre(etiqueta), controles.Where(c => c.Top == etiqueta.Top && c.Left > etiqueta.Left).OrderBy(c => c.Left).Select(nombre).FirstOrDefault());
             }
         }
+
+        [Fact]
+        public void EmpresaSerie_GuardarConservaElContadorDeLaOtraNumeracion()
+        {
+            // Frm_Empresa's series tab, tModificar: Frm_EmpresaSerieFactura saves the active numbering's counter (A) and keeps the other one (B) as stored
+            int serie = new Random().Next(50, 99), ejercicio = 2037;
+            Entorno.Sql("DELETE FROM EMPRESA_SERIE_FACTURA WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@P0 AND EJERCICIO=@P1 AND SERIE_AGRUPA=@P2", Globals.Empresa_Activa, ejercicio, serie);
+            Assert.Equal(1, new EmpresaSerieFactura { COD_EMPRESA = Globals.Empresa_Activa, EJERCICIO = ejercicio, SERIE_AGRUPA = serie, DESCRIPCION = "SERIE", VALOR_A = 5, VALOR_B = 9, SERIE_ABONO = "N" }.Insert());
+            try
+            {
+                using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Empresa.Frm_EmpresaSerieFactura(Globals.Empresa_Activa, ejercicio, serie)))
+                {
+                    Pantallas.Campo<Control>(f, "TxtDescripcion").Text = "SERIE CAMBIADA";
+                    Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtAceptar"));
+                }
+                var guardada = new ConsultaEmpresaSerieFactura().CargarFicha(Globals.Empresa_Activa, ejercicio, serie);
+                Assert.Equal(new object[] { "SERIE CAMBIADA", 5, 9 }, new object[] { guardada.DESCRIPCION, guardada.VALOR_A, guardada.VALOR_B });
+            }
+            finally { Entorno.Sql("DELETE FROM EMPRESA_SERIE_FACTURA WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@P0 AND EJERCICIO=@P1 AND SERIE_AGRUPA=@P2", Globals.Empresa_Activa, ejercicio, serie); }
+        }
     }
 }
