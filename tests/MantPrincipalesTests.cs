@@ -877,5 +877,20 @@ namespace Tests
             }
             finally { Entorno.Sql("DELETE FROM EMPRESA_SERIE_FACTURA WHERE ID_COMPANY=@ID_COMPANY AND COD_EMPRESA=@P0 AND EJERCICIO=@P1 AND SERIE_AGRUPA=@P2", Globals.Empresa_Activa, ejercicio, serie); }
         }
+
+        [Fact]
+        public void EmpresaCambioMasivoCuenta_ElegirLaEmpresaDestinoConservaLosClientesDesmarcados()
+        {
+            // Frm_Empresa's tCambioMasivoCuentaBancaria: a client unticked in the list stays unticked when the destination company is picked
+            int cod = Entorno.Cliente();
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Empresa.Frm_Empresa_CambioMasivoCuentaBancaria(Globals.Empresa_Activa)))
+            {
+                var grid = Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "GridClientes");
+                Fila((DataTable)grid.DataSource, "COD_CLIENTE", cod)["SELECCIONADO"] = 0;
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "cboEmpresaDestino").SelectedIndex = 0;
+                Application.DoEvents();
+                Assert.Equal(0, Convert.ToInt32(Fila((DataTable)grid.DataSource, "COD_CLIENTE", cod)["SELECCIONADO"]));
+            }
+        }
     }
 }
