@@ -892,5 +892,20 @@ namespace Tests
                 Assert.Equal(0, Convert.ToInt32(Fila((DataTable)grid.DataSource, "COD_CLIENTE", cod)["SELECCIONADO"]));
             }
         }
+
+        [Fact]
+        public void InformeInspeccionDiaria_UnCodigoDeVehiculoDeOnceCifrasSeDaPorNoEncontrado()
+        {
+            // BtInformeInspeccionDiaria: the vehicle box's mask takes up to 20 digits; leaving it with 11 says the vehicle was not found and clears it
+            string aviso = null;
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.Frm_InformeInspeccionDiaria()))
+            {
+                var codigo = Pantallas.Campo<Control>(f, "TxtCodVehiculo");
+                codigo.Text = "12345678901";
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(codigo, new object[] { EventArgs.Empty }), m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
+                Assert.Equal("", codigo.Text);
+            }
+            Assert.Equal("MNoSeHaEncontradoRegistro", aviso);
+        }
     }
 }
