@@ -907,5 +907,23 @@ namespace Tests
             }
             Assert.Equal("MNoSeHaEncontradoRegistro", aviso);
         }
+
+        [Fact]
+        public void Empresa_SinPermisoLaFichaSeCierraTrasElAviso()
+        {
+            // Frm_Empresa_Grid's tNuevo for a user without the companies' permission (EMPRESA): Frm_Empresa warns and closes
+            Entorno.Sql("DELETE FROM USUARIO_PERMISO WHERE ID_COMPANY=@ID_COMPANY AND COD_USUARIO=@P0 AND COD_MANTENIMIENTO=@P1", Globals.LoggedUserID, (int)UsuarioMantenimiento.PERMISO.EMPRESA);
+            string aviso = null;
+            try
+            {
+                var ficha = new Capa_Presentacion.Modulos.MantPrincipales.Empresa.Frm_Empresa();
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Abrir(ficha), m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
+                Application.DoEvents();
+                Assert.Equal("MNoTienePermisosParaAccederAEmpresa", aviso);
+                Assert.False(ficha.Visible);
+                ficha.Dispose();
+            }
+            finally { new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.EMPRESA }.Insert(); }
+        }
     }
 }
