@@ -13,6 +13,7 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
         public Dictionary<string, object> Filtros = new Dictionary<string, object>();
         public Dictionary<string, object> copiaFiltros = new Dictionary<string, object>();
         public int estadoCierre = 0;
+        private bool cierreCancelado = false;
         public bool BloquearContarRegistros = false;
         public Frm_OtrosConceptos_Filtro()
         {
@@ -176,12 +177,14 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
                 // again on the next showing. Callers must reread Filtros, because any reference
                 // they held before is replaced.
                 this.Filtros = new Dictionary<string, object>(this.copiaFiltros);
+                cierreCancelado = true;
                 this.Close();
             }
         }
         private void Frm_OtrosConceptos_Filtro_FormClosing(object sender, FormClosingEventArgs e)
         {
-            ContarRegistros();
+            if (!cierreCancelado) ContarRegistros();
+            cierreCancelado = false;
             estadoCierre = 1;
         }
 
