@@ -377,10 +377,9 @@ namespace Capa_Presentacion.Modulos.Estadisticas
             {
                 dr["CHK_SELECCIONADO"] = true;
                 // Every country starts ticked. The active company's own country is unticked only
-                // when the grid view already shows more than one row at this point, which is
-                // before the new table is bound below. Rows with no country code are not compared
-                // and stay ticked.
-                if (gvDatos.RowCount > 1)
+                // when the new table has more than one row. Rows with no country code are not
+                // compared and stay ticked.
+                if (TablaFacturacionPais.Rows.Count > 1)
                 {
                     if (dr["COD_PAIS"] != DBNull.Value)
                     {
