@@ -273,6 +273,28 @@ namespace Tests
                 Assert.Equal(Capa_Presentacion.Utiles.Utilidades.Traducir("tPeriodoFinal"), Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvConsulta").Columns["PERIODO_2"].Caption);
         }
 
+        [Fact]
+        public void Horas_SieteMesesConUnDiaCortoDanSuTotalYSusHorasDeMenos()
+        {
+            // Frm_Dieta_Horas (compensating overtime): seven months fill more rows than the sheet's first 2200, and a day of 7:30 against 8 hours gives -00:30
+            int codConductor = NuevoConductor();
+            var dia = new DateTime(2032, 3, 10);
+            Assert.Equal(1, new ConductorJornada { COD_CONDUCTOR = codConductor, FECHA_JORNADA = dia, TURNO_1_INI = dia.AddHours(8), TURNO_1_FIN = dia.AddHours(15.5) }.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Dietas.Frm_Dieta_Horas()))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.CheckEdit>(f, "ChkCompensarHorasExtra").Checked = true;
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtCodConductor").Text = codConductor.ToString();
+                var error = Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() =>
+                {
+                    Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaIni").DateTime = new DateTime(2032, 1, 1);
+                    Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaFin").DateTime = new DateTime(2032, 7, 31);
+                });
+                Assert.Null(error);
+                Assert.Equal("07:30", Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtTotalHorasJornada").Text);
+                Assert.Equal("-00:30", Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtTotalHorasExtra").Text);
+            }
+        }
+
         static int Liquidadas(int codConductor, int numLiquidacion) =>
             new ConsultaDieta().ConsultaGrid(new Dictionary<string, object> { { "COD_CONDUCTOR", codConductor } }).Rows.Cast<DataRow>().Count(r => r["NUM_LIQUIDACION"] is int n && n == numLiquidacion);
     }
