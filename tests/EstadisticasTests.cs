@@ -154,5 +154,17 @@ namespace Tests
                 Assert.Equal(1, Mes((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(frm, "GridDatos").DataSource, "TIPO_DESCRIPCION", "Externo", 3));
             }
         }
+
+        [Fact]
+        public void RendimientoServicio_LosServiciosDelPeriodoSeVen()
+        {
+            // Frm_RendimientoServicio: loading the period (Return in a date, or Aceptar) shows the grid the designer leaves hidden
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Estadisticas.Frm_RendimientoServicio()))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaIni").DateTime = new DateTime(2027, 3, 1);
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAceptar"));
+                Assert.True(Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "GridDatos").Visible);
+            }
+        }
     }
 }
