@@ -349,5 +349,19 @@ namespace Tests
                 Dialogos(Exportar("anuladas", "1"), grid.ExportarDatos);
             Assert.Contains(Filas(ruta), f => f.StartsWith("ANULADA-77;"));
         }
+
+        [Fact]
+        public void ServiciosDelConductor_UnCodigoDeOnceCifrasNoSeEncuentra()
+        {
+            // Frm_Conductor_Vehiculo_Servicios (a driver's services): its 20-digit mask takes a code past the Int32 range; leaving the box says it is not found and clears it
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Exportaciones.Frm_Conductor_Vehiculo_Servicios(Capa_Presentacion.Modulos.Exportaciones.Tipo.Conductor)))
+            {
+                var codigo = Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtCodigo");
+                codigo.Text = "12345678901";
+                Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() =>
+                    typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(codigo, new object[] { EventArgs.Empty })));
+                Assert.Equal(string.Empty, codigo.Text);
+            }
+        }
     }
 }
