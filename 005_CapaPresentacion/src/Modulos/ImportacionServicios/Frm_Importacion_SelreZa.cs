@@ -90,7 +90,8 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             {
                 TxtRutaArchivoXML.Text = ofdialog.FileName;
                 this.LeerExcel();
-                this.ImportarServicios();
+                if (TxtRutaArchivoXML.Text != string.Empty)
+                    this.ImportarServicios();
             }
             else
             {
@@ -109,7 +110,16 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             Microsoft.Office.Interop.Excel.Application objetoExcel = new Microsoft.Office.Interop.Excel.Application();
             Workbook excelfile;
 
-            excelfile = objetoExcel.Workbooks.Open(TxtRutaArchivoXML.Text, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            try
+            {
+                excelfile = objetoExcel.Workbooks.Open(TxtRutaArchivoXML.Text, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            }
+            catch
+            {
+                objetoExcel.Quit();
+                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(objetoExcel);
+                throw;
+            }
             Microsoft.Office.Interop.Excel.Worksheet sheetActual = (Microsoft.Office.Interop.Excel.Worksheet)excelfile.Worksheets[1];
             Range rango = sheetActual.UsedRange;
             try
@@ -288,9 +298,10 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             }
             catch (Exception ex)
             {
-                // Errors are shown here and not rethrown, so BtImportar_Click still goes on to
-                // import the services built before the failure.
+                // Errors are shown here and not rethrown. The path is cleared, so BtImportar_Click
+                // imports none of the services built before the failure.
                 MessageBox.Show(string.Concat("Error al importar servicios (SelreZa) -> ", ex.Message, Environment.NewLine, ex.StackTrace));
+                TxtRutaArchivoXML.Text = string.Empty;
             }
             finally
             {
@@ -325,6 +336,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             // uses it, and bw_RunWorkerCompleted commits or rolls it back, so the import is all or
             // nothing.
             trans = Capa_Negocio.InterfaceSQL.AbrirTransaccion();
+            BtImportar.Enabled = false;
             backgroundworker.RunWorkerAsync();
         }
 
@@ -366,6 +378,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
         {
             ProgressBar.Visible = false;
             LblProgressBar.Visible = false;
+            BtImportar.Enabled = true;
             // Error holds an exception thrown inside bw_DoWork.
             if (e.Error != null)
             {
