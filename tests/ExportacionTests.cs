@@ -259,6 +259,30 @@ namespace Tests
         }
 
         [Fact]
+        public void LaImportacionBelrinexConUnParteMalNoGuardaLosAnteriores()
+        {
+            // Frm_Importacion_Belrinex: a file whose second Parte lacks its Garaje attribute; the error is shown and the first Parte is not saved either
+            string marca = "BELRINEX " + DateTime.Now.Ticks, dia = DateTime.Today.ToString("dd/MM/yy"), ruta = Path.Combine(Carpeta, "belrinex.xml");
+            string parte(string no, string garaje) => $"<Parte NoParte=\"{no}\" {garaje}Cliente=\"C\" TTOO=\"T\" CodigoServicio=\"Entrada\" Fecha=\"{dia}\" ZonaTrabajo=\"Z\" HoraInicio=\"08:00\" LugarPresentacion=\"L\" DiaSiguiente=\"No\">"
+                + $"<Vuelos><Vuelo RefVuelo=\"IB1\" Hora=\"07:00\" IATA=\"TFS\" TTOO=\"T\" EntSal=\"E\" Fecha=\"{dia}\" AeropuertoLocal=\"{marca}\"/></Vuelos>"
+                + "<Lineas><Punto PuntoRecogida=\"1\" NombrePunto=\"HOTEL\" Hora=\"08:00\" TTOO=\"T\" ZonaFisica=\"Z\" Adultos=\"2\" Niños=\"0\" Vuelos=\"IB1\" Observaciones=\"\"/></Lineas></Parte>";
+            Directory.CreateDirectory(Carpeta);
+            File.WriteAllText(ruta, "<Partes>" + parte("P1", "Garaje=\"G\" ") + parte("P2", "") + "</Partes>");
+            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.ImportacionServicios.Frm_Importacion_Belrinex()))
+            {
+                Pantallas.Campo<Control>(pantalla, "TxtCodCliente").Text = Entorno.Cliente().ToString();
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(pantalla, "CboTipoServicioParte").SelectedIndex = 0;
+                var hasta = DateTime.Now.AddSeconds(30);
+                Dialogos(f => f.Controls.OfType<ComboBox>().Any() ? ElegirArchivo(f, ruta) : null, () =>
+                {
+                    Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtImportar"));
+                    while (Pantallas.Campo<Control>(pantalla, "ProgressBar").Visible && DateTime.Now < hasta) Application.DoEvents();
+                });
+            }
+            Assert.DoesNotContain(new ConsultaServicioDiscrecional().ConsultaGrid().Rows.Cast<DataRow>().Select(r => Convert.ToString(r["DESCRIPCION"])), d => d.StartsWith(marca));
+        }
+
+        [Fact]
         public void LaExportacionDTServicesEscribeLosServiciosDelAno()
         {
             // Frm_ExportacionXML_DTServices: the year's services (YEAR(FECHA_SALIDA) compared with the year sent as text) go to the XML file chosen
