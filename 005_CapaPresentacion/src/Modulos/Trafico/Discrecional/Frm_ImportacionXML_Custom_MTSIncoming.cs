@@ -49,7 +49,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 // LeerXML must fill Servicios_XML before the worker starts, because the worker
                 // only iterates that list.
                 LeerXML();
-                ImportarServicios();
+                if (TxtRutaArchivoXML.Text != string.Empty)
+                    ImportarServicios();
             }
             else
             {
@@ -74,6 +75,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             // The transaction is opened on the UI thread and shared with the worker. It is
             // committed or rolled back only in bw_RunWorkerCompleted.
             trans = InterfaceSQL.AbrirTransaccion();
+            BtImportar.Enabled = false;
             bw.RunWorkerAsync();
         }
 
@@ -167,6 +169,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
         void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             ProgressBar.Visible = false;
+            BtImportar.Enabled = true;
             LblProgressBar.Visible = false;
 
             // Errors and cancellations both roll back everything. Only a clean run commits and
@@ -595,9 +598,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             }
             catch (Exception ex)
             {
-                // A read error is only shown. The caller still goes on to import whatever
-                // groupings were parsed before the failure.
+                // A read error is shown and the path cleared, so the caller imports none of the
+                // groupings parsed before the failure.
                 MessageBox.Show("Error al importar servicios (MTS) -> " + ex.Message + Environment.NewLine + ex.StackTrace);
+                TxtRutaArchivoXML.Text = string.Empty;
             }
         }
 
