@@ -90,7 +90,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 // LeerExcel runs synchronously, so Servicios is complete before ImportarServicios
                 // starts saving it.
                 LeerExcel();
-                ImportarServicios();
+                if (TxtRutaArchivoXML.Text != string.Empty)
+                    ImportarServicios();
             }
             else
             {
@@ -270,6 +271,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             // The transaction opens on the UI thread before the worker starts. Every insert shares
             // it, and only bw_RunWorkerCompleted commits it or rolls it back.
             trans = Capa_Negocio.InterfaceSQL.AbrirTransaccion();
+            BtImportar.Enabled = false;
             bw.RunWorkerAsync();
         }
 
@@ -313,6 +315,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             ProgressBar.Visible = false;
+            BtImportar.Enabled = true;
             LblProgressBar.Visible = false;
 
             // An exception thrown by an insert on the worker arrives here as e.Error. Nothing from
