@@ -100,7 +100,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             {
                 TxtRutaArchivoXML.Text = dlg.FileName;
                 LeerXML();
-                ImportarServicios();
+                if (TxtRutaArchivoXML.Text != string.Empty)
+                    ImportarServicios();
             }
             else
             {
@@ -310,6 +311,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show("Error al importar servicios (Ultramar) -> " + ex.Message + Environment.NewLine + ex.StackTrace);
+                TxtRutaArchivoXML.Text = string.Empty;
             }
         }
         private void ImportarServicios()
@@ -328,6 +330,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             // bw_DoWork attaches trans to every service. bw_RunWorkerCompleted is the only place
             // that commits or rolls it back.
             trans = InterfaceSQL.AbrirTransaccion();
+            BtImportar.Enabled = false;
             bw.RunWorkerAsync();
         }
 
@@ -374,6 +377,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             ProgressBar.Visible = false;
+            BtImportar.Enabled = true;
             LblProgressBar.Visible = false;
 
             // An exception thrown inside bw_DoWork arrives here as e.Error and rolls back the
