@@ -107,7 +107,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             {
                 TxtRutaArchivoXML.Text = open.FileName;
                 LeerXML();
-                ImportarServicios();
+                if (TxtRutaArchivoXML.Text != string.Empty)
+                    ImportarServicios();
             }
             else
             {
@@ -224,6 +225,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             catch (Exception e)
             {
                 MessageBox.Show("Error al importar servicios (Ultramar) -> " + e.Message + Environment.NewLine + e.StackTrace);
+                TxtRutaArchivoXML.Text = string.Empty;
             }
         }
 
@@ -245,6 +247,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             // the whole file is saved as one unit.
             trans = InterfaceSQL.AbrirTransaccion();
 
+            BtImportar.Enabled = false;
             worker.RunWorkerAsync();
         }
 
@@ -296,6 +299,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             ProgressBar.Visible = false;
+            BtImportar.Enabled = true;
             LblProgressBar.Visible = false;
 
             if (e.Error != null)
