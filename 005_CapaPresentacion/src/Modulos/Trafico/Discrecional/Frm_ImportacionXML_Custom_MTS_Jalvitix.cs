@@ -87,7 +87,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             {
                 TxtRutaArchivoXML.Text = openFileDialog1.FileName;
                 LeerXML();
-                ImportarServicios();
+                if (TxtRutaArchivoXML.Text != string.Empty)
+                    ImportarServicios();
             }
             else 
             {
@@ -389,8 +390,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             catch (Exception ex)
             {
                 // Any failing grouping ends the whole read. Services built before it stay in the
-                // list, and the caller still goes on to import them.
+                // list, but the path is cleared, so the caller imports none of them.
                 MessageBox.Show("Error al importar servicios (MTS) -> " + ex.Message + Environment.NewLine + ex.StackTrace);
+                TxtRutaArchivoXML.Text = string.Empty;
             }
         }
 
@@ -412,6 +414,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             // bw_RunWorkerCompleted. Every insert shares it, so either all services are kept or
             // none are.
             trans = InterfaceSQL.AbrirTransaccion();
+            BtImportar.Enabled = false;
             bw.RunWorkerAsync();
         }
 
@@ -451,6 +454,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             ProgressBar.Visible = false;
+            BtImportar.Enabled = true;
             LblProgressBar.Visible = false;
             // An exception thrown by an insert in bw_DoWork arrives here and rolls back everything
             // inserted so far.
