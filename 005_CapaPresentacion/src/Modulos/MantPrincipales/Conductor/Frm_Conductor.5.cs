@@ -136,7 +136,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
 
                 double tiempoParticion = 0; // si la particion no esta completa, no indicamos nada
                 double tiempoDiferencia = 0;
-                if (turnosCompletos > 0)
+                if (turnosCompletos > 0 && nueva["TURNO_1_INI"] != DBNull.Value)
                 {
                     c_fin = "TURNO_" + turnosCompletos.ToString() + "_FIN";
                     DateTime d2 = Convert.ToDateTime(nueva[c_fin]);
