@@ -406,11 +406,11 @@ namespace Capa_Presentacion.Modulos.Comercial
         {
             Frm_MunicipiosIne Frm_Municipio = new Frm_MunicipiosIne();
             Frm_Municipio.ShowDialog();
-            // The code box always takes the picker's value, so a 0 from the picker writes "0"
-            // while the town name is kept.
-            TxtCodMunicipioOrigen.Text = Convert.ToString(Frm_Municipio.codPoblacion);
-            if (Convert.ToInt32(TxtCodMunicipioOrigen.Text) != 0)
+            // A 0 from the picker (closed without a choice) leaves the code and the town name as
+            // they were.
+            if (Frm_Municipio.codPoblacion != 0)
             {
+                TxtCodMunicipioOrigen.Text = Convert.ToString(Frm_Municipio.codPoblacion);
                 TxtPoblacionSalida.Text = Frm_Municipio.descPoblacion;
             }
         }
@@ -419,11 +419,11 @@ namespace Capa_Presentacion.Modulos.Comercial
         {
             Frm_MunicipiosIne Frm_Municipio = new Frm_MunicipiosIne();
             Frm_Municipio.ShowDialog();
-            // The code box always takes the picker's value, so a 0 from the picker writes "0"
-            // while the town name is kept.
-            TxtCodMunicipioDestino.Text = Convert.ToString(Frm_Municipio.codPoblacion);
-            if (Convert.ToInt32(TxtCodMunicipioDestino.Text) != 0)
+            // A 0 from the picker (closed without a choice) leaves the code and the town name as
+            // they were.
+            if (Frm_Municipio.codPoblacion != 0)
             {
+                TxtCodMunicipioDestino.Text = Convert.ToString(Frm_Municipio.codPoblacion);
                 TxtPoblacionLlegada.Text = Frm_Municipio.descPoblacion;
             }
         }
