@@ -312,11 +312,10 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
         {
             Comunes.Frm_MunicipiosIne frm = new Comunes.Frm_MunicipiosIne();
             frm.ShowDialog();
-            // The code is always overwritten with the dialog's result. A result of 0 means none
-            // was chosen, and the town name is then kept.
-            TxtCodMunicipioOrigen.Text = Convert.ToString(frm.codPoblacion);
-            if (Convert.ToInt32(TxtCodMunicipioOrigen.Text) != 0)
+            // A result of 0 means none was chosen, and the code and the town name are then kept.
+            if (frm.codPoblacion != 0)
             {
+                TxtCodMunicipioOrigen.Text = Convert.ToString(frm.codPoblacion);
                 TxtPoblacionSalida.Text = frm.descPoblacion;
             }
         }
@@ -325,9 +324,9 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
         {
             Comunes.Frm_MunicipiosIne frm = new Comunes.Frm_MunicipiosIne();
             frm.ShowDialog();
-            TxtCodMunicipioDestino.Text = Convert.ToString(frm.codPoblacion);
-            if (Convert.ToInt32(TxtCodMunicipioDestino.Text) != 0)
+            if (frm.codPoblacion != 0)
             {
+                TxtCodMunicipioDestino.Text = Convert.ToString(frm.codPoblacion);
                 TxtPoblacionLlegada.Text = frm.descPoblacion;
             }
         }
