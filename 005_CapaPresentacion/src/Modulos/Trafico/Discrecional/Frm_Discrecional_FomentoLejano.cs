@@ -33,10 +33,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
         {
             Capa_Presentacion.Comunes.Frm_MunicipiosIne municipios = new Capa_Presentacion.Comunes.Frm_MunicipiosIne();
             municipios.ShowDialog();
-            TxtCodMunicipio.Text = Convert.ToString(municipios.codPoblacion);
-            // The town name is copied only for a positive code; otherwise the previous name stays.
-            if (Convert.ToInt32(TxtCodMunicipio.EditValue) > 0)
+            // The code and the town name are copied only for a positive code; otherwise both stay.
+            if (municipios.codPoblacion > 0)
+            {
+                TxtCodMunicipio.Text = Convert.ToString(municipios.codPoblacion);
                 TxtPoblacion.Text = municipios.descPoblacion;
+            }
         }
 
         private void BtBorrarProvinciaMunicipio_Click(object sender, EventArgs e)
