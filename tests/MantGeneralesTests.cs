@@ -347,5 +347,22 @@ namespace Tests
                 Assert.Equal("1 - 1 (01)", Pantallas.Campo<Capa_Presentacion.Base.Pnl_Acciones>(grid, "panel").LblNumRegistros.Text);
             }
         }
+
+        [Fact]
+        public void Asociado_QuienNoEsAdministradorNoLaAbre()
+        {
+            // BtAsociado for a user who is no administrator: the grid closes itself; its Show (Frm_Main.AbrirFormulario) met a form disposed in its constructor
+            var usuarios = new ConsultaUsuario();
+            if (usuarios.ObtenerIDUsuario("NOADMIN") == 0)
+                Assert.Equal(1, new Usuario { COD_USUARIO = usuarios.RecuperaId() + 1, USUARIO = "NOADMIN", CONTRA = "noadmin", NOMBRE = "NO ADMINISTRADOR", TIPO = "N" }.Insert());
+            int antes = Globals.LoggedUserID;
+            Globals.LoggedUserID = usuarios.ObtenerIDUsuario("NOADMIN");
+            try
+            {
+                using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Asociado.Frm_Asociado_Grid()))
+                    Assert.False(grid.Visible);
+            }
+            finally { Globals.LoggedUserID = antes; }
+        }
     }
 }
