@@ -364,5 +364,32 @@ namespace Tests
             }
             finally { Globals.LoggedUserID = antes; }
         }
+
+        [Fact]
+        public void CaracteristicaDeVehiculos_ElCodigoCambiadoNoPisaOtra()
+        {
+            // BtCaracteristicasVehiculos, a characteristic opened to edit (Frm_VehiculoCaracteristica): a code typed over another one's does not save over that one
+            var consulta = new ConsultaVehiculoCaracteristicaMaestro();
+            var wifi = new VehiculoCaracteristicaMaestro { COD_CARACTERISTICA = consulta.RecuperaId() + 1, DESCRIPCION = "WIFI" };
+            var usb = new VehiculoCaracteristicaMaestro { COD_CARACTERISTICA = wifi.COD_CARACTERISTICA + 1, DESCRIPCION = "USB" };
+            Assert.Equal(1, wifi.Insert());
+            Assert.Equal(1, usb.Insert());
+            try
+            {
+                using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Frm_VehiculoCaracteristica(wifi.COD_CARACTERISTICA)))
+                {
+                    f.TxtCodigo.Text = usb.COD_CARACTERISTICA.ToString();
+                    f.TxtDescripcion.Text = "WIFI 5G";
+                    Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtAceptar"));
+                }
+                Assert.Equal("USB", consulta.CargarFicha(usb.COD_CARACTERISTICA).DESCRIPCION);
+                Assert.Equal("WIFI 5G", consulta.CargarFicha(wifi.COD_CARACTERISTICA).DESCRIPCION);
+            }
+            finally
+            {
+                wifi.Delete();
+                usb.Delete();
+            }
+        }
     }
 }
