@@ -391,5 +391,30 @@ namespace Tests
                 usb.Delete();
             }
         }
+
+        [Fact]
+        public void PrecargarConceptos_SinNadaMarcadoNoDevuelveNinguno()
+        {
+            // Frm_PrecargarConceptos_Grid (a quote's or a file's concepts to load): tAceptar with nothing ticked warns; the window then closed gives its caller no concept
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA CONCEPTOS", POR_IVA = 21m };
+            Assert.Equal(1, iva.Insert());
+            var concepto = new CompanyConfigConceptos { ID_CONCEPTO = new ConsultaCompanyConfigConceptos().RecuperaId() + 1, DESCRIPCION = "PEAJES", COD_IVA = iva.COD_IVA };
+            Assert.Equal(1, concepto.Insert());
+            try
+            {
+                using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Frm_PrecargarConceptos_Grid()))
+                {
+                    Assert.NotEqual(0, Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvConceptos").RowCount);
+                    Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtAceptar"))));
+                    f.Close();
+                    Assert.Equal(0, f.dtConceptos.Rows.Count);
+                }
+            }
+            finally
+            {
+                concepto.Delete();
+                iva.Delete();
+            }
+        }
     }
 }
