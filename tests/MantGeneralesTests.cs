@@ -416,5 +416,27 @@ namespace Tests
                 iva.Delete();
             }
         }
+
+        [Fact]
+        public void Personal_JornadasConElPrimerTurnoVacio()
+        {
+            // Frm_Personal_Grid, a staff member's tJornadasLaborales: a day with no first shift and a whole second one is listed with its hours
+            var persona = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "PERSONAL JORNADAS", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, persona.Insert());
+            var dia = new DateTime(2026, 3, 3);
+            Assert.Equal(1, new ConductorJornada { COD_CONDUCTOR = persona.COD_CONDUCTOR, FECHA_JORNADA = dia, TURNO_2_INI = dia.AddHours(15), TURNO_2_FIN = dia.AddHours(19) }.Insert());
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.JORNADAS_LABORALES))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.JORNADAS_LABORALES }.Insert();
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Frm_Personal(string.Empty, persona.COD_CONDUCTOR)))
+            {
+                Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(f, "TabControl").SelectedTabPage = Pantallas.Campo<DevExpress.XtraTab.XtraTabPage>(f, "TabJornadasLaborales");
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtJornadaPeriodoIni").DateTime = dia.AddDays(-1);
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtJornadaPeriodoFin").DateTime = dia.AddDays(1);
+                Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtMostrarJornada"));
+                var vista = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvJornadasLaborales");
+                Assert.Equal(3, vista.RowCount);  // a row a day of the period
+                Assert.Equal(4.0, Convert.ToDouble(vista.GetRowCellValue(1, "TIEMPO_JORNADA")));
+            }
+        }
     }
 }
