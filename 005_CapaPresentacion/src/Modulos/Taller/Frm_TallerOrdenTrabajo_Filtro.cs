@@ -28,6 +28,7 @@ namespace Capa_Presentacion.Modulos.Taller
         /// 0 while the form is shown; set to 1 by BtMostrar and by FormClosing.
         /// </summary>
         public int estadoCierre = 0;
+        private bool cierreCancelado = false;
         /// <summary>
         /// When true, ContarRegistros does nothing; Limpiar sets it temporarily.
         /// </summary>
@@ -271,6 +272,7 @@ namespace Capa_Presentacion.Modulos.Taller
             {
                 // Replaces Filtros with the copy taken when the form was last shown, then closes.
                 Filtros = new Dictionary<string, object>(copiaFiltros);
+                cierreCancelado = true;
                 Close();
             }
         }
@@ -320,7 +322,8 @@ namespace Capa_Presentacion.Modulos.Taller
         /// </summary>
         private void Frm_TallerOrdenTrabajo_Filtro_FormClosing( object sender, FormClosingEventArgs e )
         {
-            ContarRegistros();
+            if (!cierreCancelado) ContarRegistros();
+            cierreCancelado = false;
             estadoCierre = 1;
         }
 
