@@ -478,10 +478,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
 
             frmDoc.ShowDialog();
 
-            // Refreshes CodDocumento, but also rereads the stored activity. Unsaved edits to
-            // description, type, reminder, notes and completion are replaced by the stored values.
-            // Participant edits are kept.
-            CargarDatos();
+            // Refreshes CodDocumento only, so unsaved edits in the form fields are kept.
+            CodDocumento = new ConsultaProveedorActividadDocumento().RecuperaId(CodProveedor, CodActividad);
 
         }
         /// <summary>
