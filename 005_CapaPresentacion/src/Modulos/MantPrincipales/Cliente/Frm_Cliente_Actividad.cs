@@ -440,9 +440,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
             frm.iCod2 = CodActividad;
             frm.ShowDialog();
 
-            // Reloads the document id and GUID. In UPDATE this also overwrites the editors with
-            // the stored values.
-            CargarDatos();
+            // Reloads the document id only, so unsaved edits in the editors are kept.
+            CodDocumento = new Capa_Negocio.ConsultaClienteActividadDocumento().RecuperaId(CodCliente, CodActividad);
         }
   
         /// <summary>
