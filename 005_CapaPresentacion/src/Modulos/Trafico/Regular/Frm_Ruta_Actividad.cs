@@ -495,10 +495,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             frmDocumento.iCod2 = CodActividad; //Codigo actividad
             frmDocumento.ShowDialog();
 
-            // Reloads to pick up the new document code and GUID. It also refills description,
-            // type, reminder, notes and done flag from the store, replacing unsaved edits in those
-            // fields.
-            CargarDatos();
+            // Picks up the new document code only, so unsaved edits in the form fields are kept.
+            CodDocumento = new ConsultaServRutaActividadDocumento().RecuperaId(CodServRuta, CodActividad);
         }
 
 
