@@ -379,5 +379,42 @@ namespace Tests
             }
             finally { Entorno.Sql("UPDATE EMPRESA SET SOFT_CONTABILIDAD=NULL WHERE ID_COMPANY=@ID_COMPANY"); }
         }
+
+        [Fact]
+        public void EnlaceContableHistorico_A3_UnGrupoDeColumnasPorCodigoDeIva()
+        {
+            // Frm_EnlaceContable (tHistorico) for A3: an invoice with two VAT codes of the same rate gets two column groups, and the header row
+            // names them all up to the total and the operation type (the headers went by distinct rate: one group, the last columns unnamed)
+            var dia = new DateTime(2001, 1, 1).AddDays(new Random().Next(3650));
+            string carpeta = Path.Combine(Path.GetTempPath(), "h7enlace" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(carpeta);
+            string codigo = Factura("A3", dia, "43000003", out Capa_Negocio.Cliente cliente);
+            int general = new ConsultaIVA().RecuperaId();
+            var iva = new IVA { COD_IVA = general + 1, NOMBRE = "GENERAL BIS", POR_IVA = 21m, CUENTA_CONTABLE = "47700022" };
+            Assert.Equal(1, iva.Insert());
+            Entorno.Sql("INSERT INTO FACTURA_CABECERA_TOTALES_IVA (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, COD_IVA, IMPORTE_BASE, IMPORTE_IVA) VALUES (@ID_COMPANY, @P0, @P1, 'A', @P3, 50, 10.5);"
+                + "INSERT INTO SERVICIO_TIPO (ID_COMPANY, COD_SERVICIO_TIPO, DESCRIPCION, COLOR, POR_DEFECTO) VALUES (@ID_COMPANY, @P0, 'ENLACE A3', '-1', 0);"
+                + "INSERT INTO FACTURA_DETALLE (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, COD_SERVICIO, TIPO, COD_SERVICIO_TIPO) VALUES (@ID_COMPANY, @P0, @P1, 'A', 1, 'D', @P0);"
+                + "INSERT INTO FACTURA_DETALLE_TOTALES_IVA (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, COD_SERVICIO, TIPO, COD_IVA, IMPORTE_BASE, IMPORTE_IVA) VALUES (@ID_COMPANY, @P0, @P1, 'A', 1, 'D', @P2, 100, 21), (@ID_COMPANY, @P0, @P1, 'A', 1, 'D', @P3, 50, 10.5)",
+                codigo, Globals.Empresa_Activa, general, iva.COD_IVA);
+            try
+            {
+                using (var form = Pantallas.Abrir(new Capa_Presentacion.Modulos.Facturacion.EnlaceContable.Frm_EnlaceContable()))
+                {
+                    Buscar(form, dia);
+                    Pantallas.Campo<System.Windows.Forms.Control>(form, "TxtRutaDirectorioEnlaceContable").Text = carpeta;
+                    Responder(form, Pantallas.Campo<System.Windows.Forms.Button>(form, "BtTraspasar").PerformClick, carpeta);
+                }
+                using (var xls = File.OpenRead(Directory.GetFiles(carpeta, "*VOLCANO_A3_*").Single()))
+                using (var libro = new ClosedXML.Excel.XLWorkbook(xls))
+                {
+                    var cabecera = libro.Worksheet(1).Row(1);
+                    Assert.StartsWith("tIVA ", cabecera.Cell(9).GetString());
+                    Assert.Equal("tTotal", cabecera.Cell(12).GetString());
+                    Assert.Equal("Tipo op.", cabecera.Cell(13).GetString());
+                }
+            }
+            finally { Entorno.Sql("UPDATE EMPRESA SET SOFT_CONTABILIDAD=NULL WHERE ID_COMPANY=@ID_COMPANY"); }
+        }
     }
 }

@@ -782,5 +782,20 @@ namespace Tests
             using (var frm = Pantallas.Abrir(new Frm_Factura(codFactura, Globals.Empresa_Activa, "A")))
                 Assert.Equal(121m, Convert.ToDecimal(Pantallas.Campo<Control>(frm, "TxtTotal").Text));
         }
+
+        [Fact]
+        public void FacturaDescuento_ElImporteTecleadoSeQueda()
+        {
+            // Frm_Factura_Descuento (Frm_Factura's discount) in amount mode: 1 off 300 stays 1 and leaves 299 (the percentage's handler
+            // rewrote the amount from the rounded 0.33 %, to 0.99)
+            string codFactura = NuevaFactura(new DateTime(2026, 11, 3), 300m);
+            using (var frm = Pantallas.Abrir(new Frm_Factura_Descuento(codFactura, Globals.Empresa_Activa, "A")))
+            {
+                var importe = Pantallas.Campo<Control>(frm, "TxtImporte");
+                importe.Text = "1";
+                Assert.Equal(1m, Convert.ToDecimal(importe.Text));
+                Assert.Equal(299m, Convert.ToDecimal(Pantallas.Campo<Control>(frm, "TxtSumaImportesDesuesDescuento").Text));
+            }
+        }
     }
 }
