@@ -416,5 +416,20 @@ namespace Tests
             }
             finally { Entorno.Sql("UPDATE EMPRESA SET SOFT_CONTABILIDAD=NULL WHERE ID_COMPANY=@ID_COMPANY"); }
         }
+
+        [Fact]
+        public void EnlaceContable_CodigoDeClienteConLetras()
+        {
+            // Frm_Enlace_Contable: letters typed in the client's code and the field left give "not found" and clear it (Convert.ToInt32 threw out of Leave)
+            using (var form = Pantallas.Abrir(new Capa_Presentacion.Modulos.Facturacion.EnlaceContable.Frm_Enlace_Contable()))
+            {
+                var codigo = Pantallas.Campo<System.Windows.Forms.Control>(form, "TxtCodCliente");
+                codigo.Text = "abc";
+                var aviso = Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() =>
+                    typeof(System.Windows.Forms.Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(codigo, new object[] { EventArgs.Empty }));
+                Assert.NotNull(aviso);
+                Assert.Equal("", codigo.Text);
+            }
+        }
     }
 }
