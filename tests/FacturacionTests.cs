@@ -789,12 +789,20 @@ namespace Tests
             // Frm_Factura_Descuento (Frm_Factura's discount) in amount mode: 1 off 300 stays 1 and leaves 299 (the percentage's handler
             // rewrote the amount from the rounded 0.33 %, to 0.99)
             string codFactura = NuevaFactura(new DateTime(2026, 11, 3), 300m);
-            using (var frm = Pantallas.Abrir(new Frm_Factura_Descuento(codFactura, Globals.Empresa_Activa, "A")))
+            try
             {
-                var importe = Pantallas.Campo<Control>(frm, "TxtImporte");
-                importe.Text = "1";
-                Assert.Equal(1m, Convert.ToDecimal(importe.Text));
-                Assert.Equal(299m, Convert.ToDecimal(Pantallas.Campo<Control>(frm, "TxtSumaImportesDesuesDescuento").Text));
+                using (var frm = Pantallas.Abrir(new Frm_Factura_Descuento(codFactura, Globals.Empresa_Activa, "A")))
+                {
+                    var importe = Pantallas.Campo<Control>(frm, "TxtImporte");
+                    importe.Text = "1";
+                    Assert.Equal(1m, Convert.ToDecimal(importe.Text));
+                    Assert.Equal(299m, Convert.ToDecimal(Pantallas.Campo<Control>(frm, "TxtSumaImportesDesuesDescuento").Text));
+                }
+            }
+            finally
+            {
+                // nothing was saved: the invoice goes, so the client's pending amount stays as the other tests expect
+                Entorno.Sql("DELETE FROM FACTURA_CABECERA_TOTALES WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@P0; DELETE FROM FACTURA_CABECERA WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@P0", codFactura);
             }
         }
     }
