@@ -200,8 +200,8 @@ namespace Capa_Presentacion.Modulos.Facturacion
         {
             if (TxtCodCliente.Text == string.Empty) { TxtDesCliente.Text = string.Empty; return; }
             ConsultaCliente consulta = new ConsultaCliente();
-            int codigo = Convert.ToInt32(TxtCodCliente.Text);
-            if (consulta.Existe(codigo)) TxtDesCliente.Text = consulta.CargarFicha(codigo).NOMBRE;
+            int codigo;
+            if (int.TryParse(TxtCodCliente.Text, out codigo) && consulta.Existe(codigo)) TxtDesCliente.Text = consulta.CargarFicha(codigo).NOMBRE;
             else
             {
                 Uc_MessageBox.Alert("tError", "MNoSeHaEncontradoRegistro", Uc_MessageBox.Tipo.Error);
