@@ -113,9 +113,9 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
         {
             if (TxtCodCliente.Text.Length > 0)
             {
-                int codCliente = Convert.ToInt32(TxtCodCliente.Text);
+                int codCliente;
                 ConsultaCliente consultaClientes = new ConsultaCliente();
-                if (consultaClientes.Existe(codCliente))
+                if (int.TryParse(TxtCodCliente.Text, out codCliente) && consultaClientes.Existe(codCliente))
                 {
                     TxtDesCliente.Text = consultaClientes.CargarFicha(codCliente).NOMBRE;
                     ContarRegistros();
