@@ -376,9 +376,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 			TextEdit txt = (TextEdit)sender;
 			if (!string.IsNullOrEmpty(txt.Text))
 			{
-				int cod = Convert.ToInt32(txt.Text);
+				int cod;
 				ConsultaCliente cs = new ConsultaCliente();
-				if (cs.Existe(cod))
+				if (int.TryParse(txt.Text, out cod) && cs.Existe(cod))
 				{
 					Cliente c = cs.CargarFicha(cod);
 					TxtDesCliente.Text = c.NOMBRE;
