@@ -196,9 +196,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Incidencias
             TextEdit txt = (TextEdit)sender;
             if (txt.Text != string.Empty)
             {
-                Int32 cod = Convert.ToInt32(txt.Text);
+                Int32 cod;
                 ConsultaCliente cn = new ConsultaCliente();
-                if (cn.Existe(cod))
+                if (Int32.TryParse(txt.Text, out cod) && cn.Existe(cod))
                 {
                     Cliente oCliente = cn.CargarFicha(cod);
                     TxtDesCliente.Text = oCliente.NOMBRE;
