@@ -260,9 +260,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             TextEdit txt = TxtCodCliente;
             if (txt.Text != string.Empty)
             {
-                int codCliente = Convert.ToInt32(txt.Text);
+                int codCliente;
                 ConsultaCliente consulta = new ConsultaCliente();
-                if (consulta.Existe(codCliente))
+                if (int.TryParse(txt.Text, out codCliente) && consulta.Existe(codCliente))
                 {
                     Cliente cliente = consulta.CargarFicha(codCliente);
                     TxtDescCliente.Text = cliente.NOMBRE;
