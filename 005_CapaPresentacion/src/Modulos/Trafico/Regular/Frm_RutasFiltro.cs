@@ -216,12 +216,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         {
             if (TxtCodCliente.Text != string.Empty)
             {
-                int Codigo = Convert.ToInt32(TxtCodCliente.Text);
+                int Codigo;
                 ConsultaCliente ConsultaCliente = new ConsultaCliente();
 
                 // An unknown code raises an alert, empties both the code and the name, and returns
                 // focus to the code. An empty code only clears the name.
-                if (ConsultaCliente.Existe(Codigo))
+                if (int.TryParse(TxtCodCliente.Text, out Codigo) && ConsultaCliente.Existe(Codigo))
                 {
                     Cliente Ficha = ConsultaCliente.CargarFicha(Codigo);
                     TxtDesCliente.Text = Ficha.NOMBRE;
