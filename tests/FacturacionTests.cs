@@ -805,5 +805,18 @@ namespace Tests
                 Entorno.Sql("DELETE FROM FACTURA_CABECERA_TOTALES WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@P0; DELETE FROM FACTURA_CABECERA WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@P0", codFactura);
             }
         }
+
+        [Fact]
+        public void IngresosVSGastos_UnPeriodoQueCruzaElAnoMuestraSusMeses()
+        {
+            // Frm_IngresosVSGastos (BtIngresosVSGastos) from November to February: a column for each month of both years, not an empty sheet
+            using (var pantalla = new Frm_IngresosVSGastos(Globals.Empresa_Activa))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(pantalla, "TxtFechaIni").DateTime = new DateTime(2025, 11, 1);
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(pantalla, "TxtFechaFin").DateTime = new DateTime(2026, 2, 28);
+                var hoja = Pantallas.Campo<DevExpress.XtraSpreadsheet.SpreadsheetControl>(pantalla, "spreadsheetIngresosVSGastos").Document.Worksheets[0];
+                Assert.Equal(new[] { "2025", "2025", "2026", "2026", "" }, Enumerable.Range(1, 5).Select(c => hoja[0, c].Value.ToString()));
+            }
+        }
     }
 }
