@@ -818,5 +818,22 @@ namespace Tests
                 Assert.Equal(new[] { "2025", "2025", "2026", "2026", "" }, Enumerable.Range(1, 5).Select(c => hoja[0, c].Value.ToString()));
             }
         }
+
+        [Fact]
+        public void FiltroDeFacturas_EscapeDeshaceLosCambios()
+        {
+            // Frm_Factura_Filtro (F3 on Frm_Factura_Grid): a filter typed, then Escape, leaves the filters as they were when the dialog opened
+            using (var filtro = new Frm_Factura_Filtro())
+            {
+                Pantallas.Abrir(filtro);
+                filtro.Filtros.TryGetValue("COD_FACTURA", out object antes);
+                filtro.TxtCodFactura.Text = "0012026-01-99999";
+                filtro.ContarRegistros();
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(filtro, new object[] { new KeyEventArgs(Keys.Escape) });
+                filtro.Filtros.TryGetValue("COD_FACTURA", out object despues);
+                Assert.Equal(1, filtro.estadoCierre);
+                Assert.Equal(antes, despues);
+            }
+        }
     }
 }
