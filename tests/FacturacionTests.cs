@@ -835,5 +835,20 @@ namespace Tests
                 Assert.Equal(antes, despues);
             }
         }
+
+        [Fact]
+        public void PendienteDeFacturar_UnCodigoDeClienteLargoSeRechaza()
+        {
+            // Frm_Pendiente_Facturar (BtPendienteDeFacturar): a client code of twelve digits (its box takes twenty) is not a client: the
+            // screen says so and clears it, where Convert.ToInt32 overflowed
+            using (var frm = Pantallas.Abrir(new Frm_Pendiente_Facturar()))
+            {
+                var codigo = Pantallas.Campo<Control>(frm, "TxtCodCliente");
+                codigo.Text = "123456789012";
+                Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() =>
+                    frm.GetType().GetMethod("TxtCodCliente_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { codigo, EventArgs.Empty })));
+                Assert.Equal(string.Empty, codigo.Text);
+            }
+        }
     }
 }
