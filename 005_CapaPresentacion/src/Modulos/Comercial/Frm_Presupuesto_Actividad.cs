@@ -104,6 +104,7 @@ namespace Capa_Presentacion.Modulos.Comercial
                     case "L": SeleccionarActividadTipo(ActividadTipo.Llamada); break;
                     case "T": SeleccionarActividadTipo(ActividadTipo.Tarea); break;
                     case "R": SeleccionarActividadTipo(ActividadTipo.Reunion); break;
+                    default: SeleccionarActividadTipo(ActividadTipo.Null); break;
                 }
 
                 // DateTime.MinValue means no reminder, so the date and time editors are left
