@@ -120,6 +120,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
                     case "L": SeleccionarActividadTipo(Utilidades.ActividadTipo.Llamada); break;
                     case "T": SeleccionarActividadTipo(Utilidades.ActividadTipo.Tarea); break;
                     case "R": SeleccionarActividadTipo(Utilidades.ActividadTipo.Reunion); break;
+                    default: SeleccionarActividadTipo(Utilidades.ActividadTipo.Null); break;
                 }
                 // DateTime.MinValue means no reminder, so the date and time editors are left
                 // empty.
@@ -440,8 +441,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
             frm.iCod2 = CodActividad;
             frm.ShowDialog();
 
-            // Reloads the document id only, so unsaved edits in the editors are kept.
+            // Rereads the document id and GUID, keeping the unsaved edits in the editors.
             CodDocumento = new Capa_Negocio.ConsultaClienteActividadDocumento().RecuperaId(CodCliente, CodActividad);
+            IdGuid = new Capa_Negocio.ConsultaClienteActividadDocumento().CargarFicha(CodCliente, CodActividad, CodDocumento).ID_GUID;
         }
   
         /// <summary>
