@@ -103,8 +103,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
 
                 TxtDescripcion.Text = objActividad.DESCRIPCION;
                 // Maps the stored one-letter code to a type. These letters must stay equal to the
-                // first letter of each ActividadTipo name, which Aceptar stores. An unknown code
-                // selects nothing here.
+                // first letter of each ActividadTipo name, which Aceptar stores. An empty or unknown
+                // code selects no type.
                 switch (objActividad.COD_ACTIVIDAD_TIPO)
                 {
                     case "N": SeleccionarActividadTipo(Utilidades.ActividadTipo.Nota); break;
@@ -112,6 +112,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
                     case "L": SeleccionarActividadTipo(Utilidades.ActividadTipo.Llamada); break;
                     case "T": SeleccionarActividadTipo(Utilidades.ActividadTipo.Tarea); break;
                     case "R": SeleccionarActividadTipo(Utilidades.ActividadTipo.Reunion); break;
+                    default: SeleccionarActividadTipo(Utilidades.ActividadTipo.Null); break;
                 }
                 // DateTime.MinValue means no reminder. The date editor and the time editor are
                 // both filled from the same stored value.
@@ -478,8 +479,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
 
             frmDoc.ShowDialog();
 
-            // Refreshes CodDocumento only, so unsaved edits in the form fields are kept.
+            // Refreshes CodDocumento and IdGuid only, so unsaved edits in the form are kept.
             CodDocumento = new ConsultaProveedorActividadDocumento().RecuperaId(CodProveedor, CodActividad);
+            IdGuid = new ConsultaProveedorActividadDocumento().CargarFicha(CodProveedor, CodActividad, CodDocumento).ID_GUID;
 
         }
         /// <summary>
