@@ -130,6 +130,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                         SeleccionarActividadTipo(Utilidades.ActividadTipo.Reunion);
                         break;
                     default:
+                        SeleccionarActividadTipo(Utilidades.ActividadTipo.Null);
                         break;
                 }
 
@@ -495,8 +496,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             frmDocumento.iCod2 = CodActividad; //Codigo actividad
             frmDocumento.ShowDialog();
 
-            // Picks up the new document code only, so unsaved edits in the form fields are kept.
+            // Rereads the new document code and GUID, keeping unsaved edits in the form.
             CodDocumento = new ConsultaServRutaActividadDocumento().RecuperaId(CodServRuta, CodActividad);
+            IdGuid = new ConsultaServRutaActividadDocumento().CargarFicha(CodServRuta, CodActividad, CodDocumento).ID_GUID;
         }
 
 
