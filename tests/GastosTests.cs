@@ -351,5 +351,16 @@ namespace Tests
             }
             finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.GASTOS); }
         }
+
+        [Fact]
+        public void Gasto_ElResumenSinDocumentosMuestraSusVencimientos()
+        {
+            // Frm_Gasto_Resumen of an expense with a due date and no document: its due dates' grid lists it
+            var gasto = new Gasto { COD_EMPRESA = Globals.Empresa_Activa, DESCRIPCION = "CUOTA SIN FACTURA", FACTURA_FECHA = Dia, FECHA_GASTO = Dia, APLICA = "E", PAGADO = "N" };
+            Assert.Equal(1, gasto.Insert());
+            Assert.Equal(1, new GastoVencimiento { COD_GASTO = gasto.COD_GASTO, COD_EMPRESA = gasto.COD_EMPRESA, FECHA = Dia, IMPORTE = 150m, PAGADO = "N" }.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Gastos.Frm_Gasto_Resumen(gasto.COD_EMPRESA, gasto.COD_GASTO)))
+                Assert.Single(((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "GridVencimientos").DataSource).Rows.Cast<DataRow>());
+        }
     }
 }
