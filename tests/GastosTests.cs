@@ -362,5 +362,26 @@ namespace Tests
             using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Gastos.Frm_Gasto_Resumen(gasto.COD_EMPRESA, gasto.COD_GASTO)))
                 Assert.Single(((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "GridVencimientos").DataSource).Rows.Cast<DataRow>());
         }
+
+        [Fact]
+        public void GastoActividad_SinTipoSeGuardaSinTipo()
+        {
+            // Frm_Gasto_Actividad of an activity stored with no type (every icon unselected), saved with tAceptar: it stays without type, not a note
+            var gasto = new Gasto { COD_EMPRESA = Globals.Empresa_Activa, DESCRIPCION = "REVISION", FACTURA_FECHA = Dia, FECHA_GASTO = Dia, APLICA = "E" };
+            Assert.Equal(1, gasto.Insert());
+            var actividad = new GastoActividad { COD_GASTO = gasto.COD_GASTO, COD_EMPRESA = gasto.COD_EMPRESA, DESCRIPCION = "PEDIR PRESUPUESTO", COD_ACTIVIDAD_TIPO = string.Empty };
+            Assert.Equal(1, actividad.Insert());
+            Assert.Equal(1, new GastoActividadUsuario { COD_GASTO = gasto.COD_GASTO, COD_EMPRESA = gasto.COD_EMPRESA, COD_ACTIVIDAD = actividad.COD_ACTIVIDAD, COD_USUARIO = Globals.LoggedUserID }.Insert());
+            // the participants offered are the users with the expenses' permission
+            var permisos = new ConsultaUsuarioMantenimiento();
+            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.GASTOS) == 1;
+            try
+            {
+                using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Gastos.Frm_Gasto_Actividad(gasto.COD_GASTO, gasto.COD_EMPRESA, actividad.COD_ACTIVIDAD)))
+                    Assert.Null(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtAceptar"))));
+            }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.GASTOS); }
+            Assert.Equal(string.Empty, new ConsultaGastoActividad().CargarFicha(gasto.COD_GASTO, gasto.COD_EMPRESA, actividad.COD_ACTIVIDAD).COD_ACTIVIDAD_TIPO);
+        }
     }
 }
