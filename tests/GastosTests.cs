@@ -383,5 +383,38 @@ namespace Tests
             finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.GASTOS); }
             Assert.Equal(string.Empty, new ConsultaGastoActividad().CargarFicha(gasto.COD_GASTO, gasto.COD_EMPRESA, actividad.COD_ACTIVIDAD).COD_ACTIVIDAD_TIPO);
         }
+
+        [Fact]
+        public void LiquidacionConductor_LiquidadosSinImprimirSalenDeLaLista()
+        {
+            // Frm_Gasto_LiquidacionConductor (BtLiquidarGastos): the ticked expense settled with BtLiquidar (confirmed), the report's notes cancelled: it leaves the pending list
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR SIN INFORME", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "VIAJE SIN INFORME", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = conductor.COD_CONDUCTOR, FECHA_SALIDA = Dia, HORA_SALIDA = Dia, FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia };
+            Assert.Equal(1, servicio.Insert());
+            var gasto = new Gasto { COD_EMPRESA = Globals.Empresa_Activa, DESCRIPCION = "PARKING", FECHA_GASTO = Dia, FACTURA_FECHA = Dia, COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, COD_CONDUCTOR = conductor.COD_CONDUCTOR, PAGADO_CONDUCTOR = true, APLICA = "E" };
+            Assert.Equal(1, gasto.Insert());
+            Assert.Equal(1, new GastoImporte { COD_GASTO = gasto.COD_GASTO, COD_EMPRESA = gasto.COD_EMPRESA, CONCEPTO = "PARKING", IMPORTE = 18m, COD_IVA = -1 }.Insert());
+            var si = new Timer { Interval = 50 };  // the confirmation answered yes, as a user who settles
+            si.Tick += (s, e) => { foreach (var m in Application.OpenForms.OfType<Capa_Presentacion.UserControls.Uc_MessageBox>().Where(m => m.Visible).ToList()) m.DialogResult = DialogResult.Yes; };
+            try
+            {
+                using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Gastos.Frm_Gasto_LiquidacionConductor()))
+                {
+                    Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaIni").DateTime = Dia;
+                    Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaFin").DateTime = Dia;
+                    f.TxtConductor_Cod.Text = conductor.COD_CONDUCTOR.ToString();
+                    f.GetType().GetMethod("CargarDatos", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, null);
+                    var grid = Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "GridGastos");
+                    ((DataTable)grid.DataSource).Select("COD_GASTO = " + gasto.COD_GASTO).Single()["SELECCIONADO"] = 1;
+                    si.Start();
+                    Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.Reports.Frm_AnotacionesImpDatatables>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtLiquidar"))));
+                    si.Stop();
+                    Assert.Empty(((DataTable)grid.DataSource).Select("COD_GASTO = " + gasto.COD_GASTO));
+                }
+            }
+            finally { si.Dispose(); }
+            Assert.Equal(0, new ConsultaGasto().ConsultaGastosPendientesDeLiquidarConConductor(Globals.Empresa_Activa, Dia, Dia, conductor.COD_CONDUCTOR).Rows.Count);
+        }
     }
 }
