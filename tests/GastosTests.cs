@@ -416,5 +416,33 @@ namespace Tests
             finally { si.Dispose(); }
             Assert.Equal(0, new ConsultaGasto().ConsultaGastosPendientesDeLiquidarConConductor(Globals.Empresa_Activa, Dia, Dia, conductor.COD_CONDUCTOR).Rows.Count);
         }
+
+        [Fact]
+        public void ReparticionVehiculo_AceptarGuardaLosDatosCambiadosTrasMarcarElVehiculo()
+        {
+            // Frm_Gasto_ReparticionVehiculo: a vehicle ticked with the header filled, then the description changed; tAceptar saves the vehicle's expense with the new description
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701-REP", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            var proveedor = new Proveedor { COD_PROVEEDOR = new ConsultaProveedor().RecuperaId() + 1, NOMBRE = "NEUMATICOS REPARTIDOS" };
+            Assert.Equal(1, proveedor.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Gastos.Frm_Gasto_ReparticionVehiculo()))
+            {
+                Pantallas.Campo<Control>(f, "TxtDescripcion").Text = "CUATRO RUEDAS";
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFacturaFecha").DateTime = Dia;
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaGasto").DateTime = Dia;
+                Pantallas.Campo<Control>(f, "TxtCodGastoConcepto").Text = "1";
+                Pantallas.Campo<DevExpress.XtraEditors.ComboBoxEdit>(f, "CboTipoGasto").SelectedIndex = 0;
+                Pantallas.Campo<Control>(f, "TxtCod_Proveedor").Text = proveedor.COD_PROVEEDOR.ToString();
+                ((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "GridVehiculos").DataSource).Select("COD_VEHICULO = " + vehiculo.COD_VEHICULO).Single()["SELECCIONADO"] = 1;
+                // the tick's EditValueChanged
+                Assert.Null(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => f.GetType().GetMethod("Frm_Gasto_ReparticionVehiculo_EditValueChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty })));
+                Pantallas.Campo<Control>(f, "TxtDescripcion").Text = "CUATRO RUEDAS Y ALINEADO";
+                Assert.Null(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtAceptar"))));
+            }
+            var p = new ListaParamsProc();
+            p.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
+            p.Add("COD_VEHICULO", SqlDbType.Int, vehiculo.COD_VEHICULO);
+            Assert.Equal("CUATRO RUEDAS Y ALINEADO", InterfaceSQL.EjecutarConsultaSQL("SELECT DESCRIPCION FROM GASTO WHERE ID_COMPANY=@ID_COMPANY AND COD_VEHICULO=@COD_VEHICULO", p).Rows.Cast<DataRow>().Single()["DESCRIPCION"]);
+        }
     }
 }
