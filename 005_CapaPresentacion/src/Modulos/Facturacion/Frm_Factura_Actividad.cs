@@ -101,8 +101,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             {
                 Capa_Negocio.FacturaCabeceraActividad Ficha = new Capa_Negocio.ConsultaFacturaCabeceraActividad().CargarFicha(this.CodFactura, this.CodEmpresa, this.Serie, this.CodActividad);
                 this.TxtDescripcion.Text = Ficha.DESCRIPCION;
-                // A code outside N/M/L/T/R matches no case and leaves the current selection
-                // unchanged.
+                // A code outside N/M/L/T/R (an activity stored with no type) selects no type.
                 switch (Ficha.COD_ACTIVIDAD_TIPO)
                 {
                     case "N": SeleccionarActividadTipo(ActividadTipo.Nota); break;
@@ -110,6 +109,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                     case "L": SeleccionarActividadTipo(ActividadTipo.Llamada); break;
                     case "T": SeleccionarActividadTipo(ActividadTipo.Tarea); break;
                     case "R": SeleccionarActividadTipo(ActividadTipo.Reunion); break;
+                    default: SeleccionarActividadTipo(ActividadTipo.Null); break;
                 }
                 // MinValue is the stored "no reminder" value. In that case the date and time
                 // editors are left empty.
