@@ -1358,9 +1358,19 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             LblProgressBar.Visible = false;
             ProgressBar.Visible = false;
 
-            UserControls.Uc_MessageBox.Alert("tInformacion",
-                                             "MImportacionDeRepostajesFinalizada",
-                                             UserControls.Uc_MessageBox.Tipo.Info);
+            if (e.Error != null)
+            {
+                UserControls.Uc_MessageBox.Alert("tError",
+                                                 "MErrorAlImportarLosRepostajes",
+                                                 UserControls.Uc_MessageBox.Tipo.Error,
+                                                 Environment.NewLine + e.Error.Message);
+            }
+            else
+            {
+                UserControls.Uc_MessageBox.Alert("tInformacion",
+                                                 "MImportacionDeRepostajesFinalizada",
+                                                 UserControls.Uc_MessageBox.Tipo.Info);
+            }
 
             // Closing here means one import run per opening of the form.
             this.Close();
@@ -1490,9 +1500,19 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             LblProgressBar.Visible = false;
             ProgressBar.Visible = false;
             
-            UserControls.Uc_MessageBox.Alert("tInformacion",
-                                             "MImportacionDeRepostajesFinalizada",
-                                             UserControls.Uc_MessageBox.Tipo.Info);
+            if (e.Error != null)
+            {
+                UserControls.Uc_MessageBox.Alert("tError",
+                                                 "MErrorAlImportarLosRepostajes",
+                                                 UserControls.Uc_MessageBox.Tipo.Error,
+                                                 Environment.NewLine + e.Error.Message);
+            }
+            else
+            {
+                UserControls.Uc_MessageBox.Alert("tInformacion",
+                                                 "MImportacionDeRepostajesFinalizada",
+                                                 UserControls.Uc_MessageBox.Tipo.Info);
+            }
 
             this.Close();
         }
