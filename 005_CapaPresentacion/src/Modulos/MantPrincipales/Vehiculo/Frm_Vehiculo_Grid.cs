@@ -749,6 +749,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             {
                 int tmp;
                 int[] selectedRowHandles = gridConsulta.GetSelectedRows();
+                if (selectedRowHandles[0] == GridControl.AutoFilterRowHandle) return;
                 // The direct cast unboxes the cell, so the value must be a boxed Int32. Other
                 // methods in this form use Convert.ToInt32 instead, which also accepts other
                 // numeric types.
