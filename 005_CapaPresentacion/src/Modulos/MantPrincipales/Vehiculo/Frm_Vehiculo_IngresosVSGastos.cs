@@ -117,11 +117,14 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             var listaControlesObligatorios = new List<string>();
             listaControlesObligatorios.Add(TxtFechaIni.Name);
             listaControlesObligatorios.Add(TxtFechaFin.Name);
-            listaControlesObligatorios.Add(TxtCodVehiculo.Name);
-            listaControlesObligatorios.Add(TxtDesVehiculo.Name);
+            if (TxtCodVehiculo.Text.Length > 0)
+            {
+                listaControlesObligatorios.Add(TxtCodVehiculo.Name);
+                listaControlesObligatorios.Add(TxtDesVehiculo.Name);
+            }
             listaControlesObligatorios.Add(CboEmpresa.Name);
             // This stops without loading when a required control fails validation. The vehicle
-            // code and description are both in the list.
+            // code and description are in the list only when a code is entered.
             if (!Utiles.ValidarFormularios.ValidarForm(this, listaControlesObligatorios.ToArray())) return;
 
             var codEmpresaSeleccionado = Convert.ToString(CboEmpresa.EditValue);
@@ -424,7 +427,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                     }
 
                     //Ahora los totales del concepto
-                    var condicionConcepto = string.Format("COD_GASTO_CONCEPTO = {0}", codConcepto);
+                    var condicionConcepto = string.Format("COD_GASTO_CONCEPTO = {0} AND COD_GASTO_FAMILIA = {1}", codConcepto, codCategoria);
                     val = dtGasDetalle.Compute("SUM(TOTAL_IMPORTE)", condicionConcepto);
                     var importeTotalConcepto = val == DBNull.Value ? 0 : Convert.ToDecimal(val);
 
@@ -490,7 +493,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             // index 13.
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month) break;
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month) break;
                 totalColumnas++;
                 // Only Year and Month of fechaTemp are read, so the day drift from AddMonths (31
                 // Jan 2024, 29 Feb, 29 Mar) does not change which months are visited.
@@ -514,7 +517,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month) break;
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month) break;
                 // There are two header rows: row 0 shows the year over each month and row 1 the
                 // month name. This keeps month columns unambiguous when the period spans more than
                 // one year.
@@ -530,7 +533,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                     break;
                 // "MMMM" gives the current culture's month name, and UppercaseFirst capitalises
                 // it.
@@ -558,7 +561,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                     break;
                 var año = fechaTemp.Year;
                 var mes = fechaTemp.Month;
@@ -595,7 +598,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                     break;
                 var año = fechaTemp.Year;
                 var mes = fechaTemp.Month;
@@ -698,7 +701,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                 fechaTemp = TxtFechaIni.DateTime;
                 while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
                 {
-                    if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                    if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                         break;
                     var año = fechaTemp.Year;
                     var mes = fechaTemp.Month;
@@ -744,7 +747,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                     break;
                 var año = fechaTemp.Year;
                 var mes = fechaTemp.Month;
@@ -815,7 +818,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                 fechaTemp = TxtFechaIni.DateTime;
                 while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
                 {
-                    if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                    if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                         break;
                     var año = fechaTemp.Year;
                     var mes = fechaTemp.Month;
@@ -865,7 +868,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                     fechaTemp = TxtFechaIni.DateTime;
                     while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
                     {
-                        if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                        if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                             break;
                         var año = fechaTemp.Year;
                         var mes = fechaTemp.Month;
@@ -915,7 +918,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                     break;
                 var año = fechaTemp.Year;
                 var mes = fechaTemp.Month;
@@ -958,7 +961,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                     break;
                 var año = fechaTemp.Year;
                 var mes = fechaTemp.Month;
@@ -995,7 +998,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                     break;
                 var año = fechaTemp.Year;
                 var mes = fechaTemp.Month;
@@ -1036,7 +1039,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                     break;
                 var año = fechaTemp.Year;
                 var mes = fechaTemp.Month;
@@ -1080,7 +1083,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                     break;
                 var año = fechaTemp.Year;
                 var mes = fechaTemp.Month;
@@ -1115,7 +1118,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                     break;
                 var año = fechaTemp.Year;
                 var mes = fechaTemp.Month;
@@ -1150,7 +1153,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                     break;
                 var año = fechaTemp.Year;
                 var mes = fechaTemp.Month;
@@ -1190,7 +1193,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                     break;
                 var año = fechaTemp.Year;
                 var mes = fechaTemp.Month;
@@ -1236,7 +1239,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                     break;
                 var año = fechaTemp.Year;
                 var mes = fechaTemp.Month;
@@ -1271,7 +1274,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                     break;
                 var año = fechaTemp.Year;
                 var mes = fechaTemp.Month;
@@ -1306,7 +1309,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                     break;
                 var año = fechaTemp.Year;
                 var mes = fechaTemp.Month;
@@ -1349,7 +1352,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             fechaTemp = TxtFechaIni.DateTime;
             while (fechaTemp.Year <= TxtFechaFin.DateTime.Year)
             {
-                if (fechaTemp.Month > TxtFechaFin.DateTime.Month)
+                if (fechaTemp.Year == TxtFechaFin.DateTime.Year && fechaTemp.Month > TxtFechaFin.DateTime.Month)
                     break;
                 var año = fechaTemp.Year;
                 var mes = fechaTemp.Month;
