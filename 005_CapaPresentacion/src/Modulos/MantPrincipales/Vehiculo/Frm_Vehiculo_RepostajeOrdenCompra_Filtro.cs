@@ -109,9 +109,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             DevExpress.XtraEditors.TextEdit texto = (DevExpress.XtraEditors.TextEdit)sender;
             if (texto.Text != string.Empty)
             {
-                int codigo = Convert.ToInt32(texto.Text);
+                int codigo;
                 ConsultaVehiculo negocio = new ConsultaVehiculo();
-                if (negocio.Existe(codigo))
+                if (int.TryParse(texto.Text, out codigo) && negocio.Existe(codigo))
                 {
                     Capa_Negocio.Vehiculo vehiculo = negocio.CargarFicha(codigo);
                     TxtDesVehiculo.Text = vehiculo.MATRICULA;
@@ -157,9 +157,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             DevExpress.XtraEditors.TextEdit texto = (DevExpress.XtraEditors.TextEdit)sender;
             if (texto.Text != string.Empty)
             {
-                int codigo = Convert.ToInt32(texto.Text);
+                int codigo;
                 ConsultaConductor negocio = new ConsultaConductor();
-                if (negocio.Existe(codigo))
+                if (int.TryParse(texto.Text, out codigo) && negocio.Existe(codigo))
                 {
                     Capa_Negocio.Conductor conductor = negocio.CargarFicha(codigo);
                     TxtDesConductor.Text = conductor.NOMBRE;
