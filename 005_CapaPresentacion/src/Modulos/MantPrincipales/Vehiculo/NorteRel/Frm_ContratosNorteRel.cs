@@ -557,17 +557,15 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.NorteRel
                     dateEditInicio.Text = string.Empty;
                     dateEditFin.Text = string.Empty;
                     dateEditInicio.Focus();
+                    return;
                 }
 
-                if (dateEditInicio.DateTime <= dateEditFin.DateTime || dateEditFin.DateTime != DateTime.MinValue)
-                {
-                    Datos.FECHA_FINAL = Convert.ToDateTime(Convert.ToString(dateEditFin.DateTime));
-                }
-                else
+                if (dateEditDevolucion.DateTime != DateTime.MinValue && dateEditDevolucion.DateTime < dateEditFin.DateTime)
                 {
                     Uc_MessageBox.Alert("tError", "MFechaDevolucionFin", Uc_MessageBox.Tipo.Error);
                     dateEditDevolucion.Text = string.Empty;
                     dateEditDevolucion.Focus();
+                    return;
                 }
 
                 Datos.KM_INICIAL = Convert.ToInt32(TxtKmInicial.EditValue);
@@ -858,7 +856,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.NorteRel
                 else
                 {
                     Uc_MessageBox.Alert("tError", "MNoSeHaEncontradoRegistro", Uc_MessageBox.Tipo.Error);
-                    LimpiarDatosEmpresaAdministrador();
+                    LimpiarDatosEmpresa();
                 }
             }
             else
@@ -1168,6 +1166,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.NorteRel
             if (SoloLectura) return;
 
             int[] filas = gvDocumentacion.GetSelectedRows();
+            if (filas.Length == 0) return;
             int CodDocumento = (int)gvDocumentacion.GetRowCellValue((int)filas[0], "COD_DOCUMENTO");
 
             Frm_Documento Frm = new Frm_Documento("_CONTRATOS_NORTEREL", (int)CodDocumento, "CHB_");
