@@ -192,6 +192,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.NorteRel
         {
             int FilaEditFilter = GridControl.AutoFilterRowHandle;
             DateTime fecha;
+            bool cerrado;
             string valorFiltro = Convert.ToString(Valor);
             if (Columna == "COD_CONTRATO")
             {
@@ -213,7 +214,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.NorteRel
             }
             else if (Columna == "_TIPO_CONTRATO")
                 if (Valor == null)
-                    formFiltro.TxtCodigoContrato.Text = string.Empty;
+                    formFiltro.CmbContrato.EditValue = null;
                 else
                 {
                     int valorInt;
@@ -228,7 +229,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.NorteRel
                         Utilidades.SeleccionarItemComboPorDescripcion(formFiltro.CmbContrato, Convert.ToString(valorFiltro));
                 }
             else if (Columna == "_CONTRATO_CERRADO")
-                formFiltro.checkEditContratoCerrado.EditValue = Convert.ToBoolean(valorFiltro);
+                formFiltro.checkEditContratoCerrado.EditValue = bool.TryParse(valorFiltro, out cerrado) ? (object)cerrado : null;
             else if (Columna == "FECHA_CONTRATO")
             {
                 // Accepts an empty value (clears the filter), any 10-character value, or anything
