@@ -113,6 +113,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.NorteRel
         /// </summary>
         private void Frm_Contratos_Filtro_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+            {
+                return;
+            }
             e.Cancel = true;
             this.Visible = false;
             // Recounts before the caller reads Filtros, in case the last edit has not yet raised
