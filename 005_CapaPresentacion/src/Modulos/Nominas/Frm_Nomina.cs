@@ -305,11 +305,11 @@ namespace Capa_Presentacion.Modulos.Nominas
             nominaConcepto.IMPORTE = IMPORTE;
 
             // The concept is saved as soon as its cell is left, not on Aceptar. A stored concept
-            // with a positive amount is updated, a stored one with zero is deleted, and any
+            // with a non-zero amount is updated, a stored one with zero is deleted, and any
             // concept not yet stored is inserted.
             bool bExiste = new ConsultaNominaConcepto().Existe(this.codEmpresa, this.codNomina, codNominaConcepto);
             // UPDATE
-            if (bExiste && IMPORTE > decimal.Zero)
+            if (bExiste && IMPORTE != decimal.Zero)
             {
                 nominaConcepto.Update();
             }
