@@ -202,7 +202,7 @@ namespace Capa_Presentacion.Modulos.Nominas
             int columnas = GetNumColumnas();  // 3 columnas fijas + columnas por cada mes
 
             // Inicializar los datos a mostrar el spreadsheet
-            int numRowsDto = dtNominas.Rows.Count + 500;
+            int numRowsDto = 2 + GetConductores().Rows.Count * (GetConceptosDeNominas().Rows.Count + 2);
             // Working buffer only. Rows are written downward by the cursor and trimmed to the
             // styled rows before import.
             string[,] datosSpreadsheet = new string[numRowsDto, columnas];
@@ -454,10 +454,10 @@ namespace Capa_Presentacion.Modulos.Nominas
             DateTime fechaFinal = TxtFechaFin.DateTime;
 
             // Iterar por cada uno de los meses
-            for (DateTime fecha = fechaInicial; fecha <= fechaFinal; fecha = fecha.AddMonths(1))
+            for (DateTime fecha = new DateTime(fechaInicial.Year, fechaInicial.Month, 1); fecha <= fechaFinal; fecha = fecha.AddMonths(1))
             {
-                // Months are stepped from the start date itself while not past the end date. Rows
-                // with a null IMPORTE count as 0.
+                // Months are stepped from the first day of the start month while not past the end
+                // date. Rows with a null IMPORTE count as 0.
                 decimal total = dtNominas.AsEnumerable()
                                          .Where(row => row.Field<int>("ANO") == fecha.Year && row.Field<int>("MES") == fecha.Month)
                                          .Sum(row => (row.IsNull("IMPORTE") ? 0 : row.Field<decimal>("IMPORTE")));
