@@ -148,9 +148,9 @@ namespace Capa_Presentacion.Modulos.Nominas
             // An empty code clears the name shown beside it, so the two boxes cannot disagree.
             if (txt.Text != "")
             {
-                int numID = Convert.ToInt32(txt.Text);
+                int numID;
                 ConsultaConductor consulta = new ConsultaConductor();
-                if (consulta.Existe(numID))
+                if (int.TryParse(txt.Text, out numID) && consulta.Existe(numID))
                 {
                     Conductor modConductor = consulta.CargarFicha(numID);
                     TxtDesConductor.Text = modConductor.NOMBRE;
