@@ -190,7 +190,7 @@ namespace Capa_Presentacion.Modulos.Nominas
 
             if (!ValidarFormularios.ValidarForm(this, excepciones.ToArray())) return;
 
-            Conductor ficha = new ConsultaConductor().CargarFicha(Convert.ToInt32(TxtCodConductor.EditValue));
+            Conductor ficha = string.IsNullOrEmpty(TxtCodConductor.Text) ? null : new ConsultaConductor().CargarFicha(Convert.ToInt32(TxtCodConductor.Text));
 
             DataTable dt = GridNominas.DataSource as DataTable;
             if (dt == null) return;
@@ -204,10 +204,10 @@ namespace Capa_Presentacion.Modulos.Nominas
             if (frm.cancelado) return;
 
             string comentario = frm.texto;
-            // The report header always has the name and the tax ID. The blank line and the note
+            // The report header has the name and the tax ID when a driver code is given. The blank line and the note
             // are added only when the note is not empty. With name A, tax ID B and no note, it is
             // "Empleado: A <br> NIF/NIE: B".
-            comentario = "Empleado: " + ficha.NOMBRE + " <br> NIF/NIE: " + ficha.NIF + (string.IsNullOrEmpty(comentario) ? string.Empty : "<br><br>") + comentario;
+            comentario = (ficha == null ? string.Empty : "Empleado: " + ficha.NOMBRE + " <br> NIF/NIE: " + ficha.NIF + (string.IsNullOrEmpty(comentario) ? string.Empty : "<br><br>")) + comentario;
 
             Utilidades.MostrarWaitingForm();
             Impresion impresion = new Impresion();
