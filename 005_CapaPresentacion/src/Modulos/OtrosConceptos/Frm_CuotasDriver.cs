@@ -300,17 +300,17 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
 
             // The footer totals are computed over the whole DataTable, so the grid's auto-filter
             // row does not change them.
-            decimal totalDrivers = Convert.ToDecimal(dtLocalizaModificado.Compute("SUM(TOTAL)", String.Empty));
+            decimal totalDrivers = dtLocalizaModificado.Rows.Count == 0 ? 0 : Convert.ToDecimal(dtLocalizaModificado.Compute("SUM(TOTAL)", String.Empty));
             TxtTotal.Text = Utilidades.ImporteToString(totalDrivers);
 
-            decimal totalLocaliza = Convert.ToDecimal(dtLocalizaModificado.Compute("SUM(TOTAL_LOCALIZA)", String.Empty));
+            decimal totalLocaliza = dtLocalizaModificado.Rows.Count == 0 ? 0 : Convert.ToDecimal(dtLocalizaModificado.Compute("SUM(TOTAL_LOCALIZA)", String.Empty));
             TxtTotalLocaliza.Text = Utilidades.ImporteToString(totalLocaliza);
 
 
-            decimal totalAlarm = Convert.ToDecimal(dtLocalizaModificado.Compute("SUM(TOTAL_ALARM)", String.Empty));
+            decimal totalAlarm = dtLocalizaModificado.Rows.Count == 0 ? 0 : Convert.ToDecimal(dtLocalizaModificado.Compute("SUM(TOTAL_ALARM)", String.Empty));
             TxtTotalAlarm.Text = Utilidades.ImporteToString(totalAlarm);
 
-            decimal totalVtc = Convert.ToDecimal(dtLocalizaModificado.Compute("SUM(VTC_TOTAL)", String.Empty));
+            decimal totalVtc = dtLocalizaModificado.Rows.Count == 0 ? 0 : Convert.ToDecimal(dtLocalizaModificado.Compute("SUM(VTC_TOTAL)", String.Empty));
             TxtTotalVTC.Text = Utilidades.ImporteToString(totalVtc);
 
             gridConceptos.DataSource = dtLocalizaModificado;
@@ -338,6 +338,7 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
 
 
             var dt = gridConceptos.DataSource as DataTable;
+            if (dt == null) return;
 
             // This is the main company's VAT code, which every line uses unless the client opts
             // out.
@@ -461,7 +462,7 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
 
 
                     // ALARM
-                    DataRow[] conceptosAlarm = dt.Select(string.Format("COD_CLIENTE_WELVATIATEC = {0} AND TIENE_ALARM_ACTIVADO = {1}", codCliente, true));
+                    DataRow[] conceptosAlarm = dt.Select(string.Format("COD_CLIENTE_WELVATIATEC = {0} AND TIENE_ALARM_ACTIVADO = {1}", codCliente, 1));
                     otrosConceptosFactura.DeleteConceptosAlarm(otrosConceptosFactura.COD_OTROS_CONCEPTOS);
 
                     foreach (DataRow conceptoObj in conceptosAlarm)
