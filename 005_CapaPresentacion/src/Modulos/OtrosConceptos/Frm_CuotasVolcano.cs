@@ -67,7 +67,7 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
 
             ConsultaFacturaCabecera consultaFacturas = new ConsultaFacturaCabecera();
             DataTable datos = consultaFacturas.ConsultaCobrosVolcano(TxtFechaIni.DateTime, TxtFechaFin.DateTime);
-            datos.Columns.Add("SELECCIONADO");
+            datos.Columns.Add("SELECCIONADO", typeof(int));
             // The type must be set before any value is stored. Being int, the "SELECCIONADO = 1"
             // filters compare numbers.
             datos.Columns["SELECCIONADO"].DataType = typeof(int);
