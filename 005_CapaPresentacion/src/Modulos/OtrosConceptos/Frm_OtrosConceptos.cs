@@ -290,6 +290,9 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
                 BtBuscarCliente.Enabled = false;
                 Capa_Presentacion.Utiles.Utilidades.BloquearTxt(TxtDescripcion);
                 Capa_Presentacion.Utiles.Utilidades.BloquearTxt(CmbFormaPago);
+                Capa_Presentacion.Utiles.Utilidades.BloquearTxt(CmbTipoConcepto);
+                Capa_Presentacion.Utiles.Utilidades.BloquearTxt(TxtReferencia);
+                BtAceptar.Enabled = false;
 
                 BtConceptoNuevo.Enabled = false;
                 BtConceptoModificar.Enabled = false;
