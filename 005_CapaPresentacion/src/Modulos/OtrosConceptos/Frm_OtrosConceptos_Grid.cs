@@ -157,6 +157,7 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
                 // reloading.
                 formFiltro.TxtFechaIni.DateTime = form.TxtFecha.DateTime;
                 formFiltro.TxtFechaFin.DateTime = form.TxtFecha.DateTime;
+                iOffset = 0;
                 formFiltro.ContarRegistros();
                 CargarDatos();
             }
