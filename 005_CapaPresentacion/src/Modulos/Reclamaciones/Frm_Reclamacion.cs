@@ -22,6 +22,10 @@ namespace Capa_Presentacion.Modulos.Reclamaciones
         /// successful insert switches it to "UPDATE".
         /// </summary>
         string Estado;
+        /// <summary>
+        /// True when the last call to Aceptar saved the record.
+        /// </summary>
+        bool Guardado;
 
         /// <summary>
         /// The linked service is either discretionary or a reiteration. If both are set, Aceptar
@@ -224,6 +228,7 @@ namespace Capa_Presentacion.Modulos.Reclamaciones
         /// </summary>
         private void Aceptar(bool Cerrar)
         {
+            Guardado = false;
             #region Validar Form
             //Validar Form
             var ValidarCampos = new System.Collections.Generic.List<string>();
@@ -323,6 +328,7 @@ namespace Capa_Presentacion.Modulos.Reclamaciones
                     // tabs for the new code.
                     this.CodReclamacion = r.COD_RECLAMACION;
                     Estado = "UPDATE";
+                    Guardado = true;
                     LoadDatos();
                 }
                 #endregion
@@ -341,6 +347,7 @@ namespace Capa_Presentacion.Modulos.Reclamaciones
                     UserControls.Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", UserControls.Uc_MessageBox.Tipo.Error);
                 else
                 {
+                    Guardado = true;
                     if (Cerrar) this.Close();
                 }
                 #endregion
@@ -757,6 +764,7 @@ namespace Capa_Presentacion.Modulos.Reclamaciones
                 }
                 else
                 {
+                    ServDiscreRelacionado = null;
                     ServReiteracionRelacionado = new ConsultaServReiteracion().CargarFicha(frm.CodServicio);
                     ServRutaRelacionado = new ConsultaServicioRuta().CargarFicha(ServReiteracionRelacionado.COD_SERV_RUTA);
                     TxtCodServicio.Text = ServRutaRelacionado.COD_SERV_RUTA.ToString();
@@ -819,6 +827,7 @@ namespace Capa_Presentacion.Modulos.Reclamaciones
             #endregion
 
             Aceptar(false);
+            if (!Guardado) return;
 
             Utilidades.MostrarWaitingForm();
 
