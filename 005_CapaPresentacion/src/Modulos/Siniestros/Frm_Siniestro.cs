@@ -463,11 +463,12 @@ namespace Capa_Presentacion.Modulos.Siniestros
                 reg.COD_SINIESTRO = Convert.ToInt32(TxtCodigo.Text);
 
                 ConsultaSiniestro GestConsulta = new ConsultaSiniestro();
-                // If the code is already taken, an error is shown and the form stays open without
-                // saving.
+                // If the code is already taken, an error is shown, a new code is proposed and the
+                // form stays open without saving.
                 if (GestConsulta.Existe(reg.COD_SINIESTRO))
                 {
                     Uc_MessageBox.Alert("tAtencion", "MYaExisteRegistroConCodigo", Uc_MessageBox.Tipo.Error);
+                    TxtCodigo.Text = Convert.ToString(GestConsulta.RecuperaId() + 1);
                     return;
                 }
                 else
