@@ -190,9 +190,10 @@ namespace Capa_Presentacion.Modulos.Siniestros
             // not exist raises an alert, clears both fields and returns focus to the code.
             if (CampoCodigo.Text != string.Empty)
             {
-                int codigo = Convert.ToInt32(CampoCodigo.Text);
+                int codigo;
+                bool codigoValido = int.TryParse(CampoCodigo.Text, out codigo);
                 ConsultaVehiculo consulta = new ConsultaVehiculo();
-                if (consulta.Existe(codigo) == true)
+                if (codigoValido && consulta.Existe(codigo) == true)
                 {
                     Vehiculo elemento = consulta.CargarFicha(codigo);
                     // The vehicle description shows the plate, not a name.
@@ -245,9 +246,10 @@ namespace Capa_Presentacion.Modulos.Siniestros
             // unknown code alerts and clears both fields.
             if (CampoCodigo.Text != string.Empty)
             {
-                int codigo = Convert.ToInt32(CampoCodigo.Text);
+                int codigo;
+                bool codigoValido = int.TryParse(CampoCodigo.Text, out codigo);
                 ConsultaConductor consulta = new ConsultaConductor();
-                if (consulta.Existe(codigo) == true)
+                if (codigoValido && consulta.Existe(codigo) == true)
                 {
                     Conductor elemento = consulta.CargarFicha(codigo);
                     // The driver description shows the driver's name.
