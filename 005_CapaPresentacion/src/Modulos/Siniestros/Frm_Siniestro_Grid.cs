@@ -187,7 +187,11 @@ namespace Capa_Presentacion.Modulos.Siniestros
                 gridControlConsulta.DataSource = oConsultaSiniestro.ConsultaGrid(FrmFiltro.Filtros, "S.COD_SINIESTRO", "DESC", iOffset, iBloqueRegistros, false);
                 Utilidades.CerrarWaitingForm();
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                Utilidades.CerrarWaitingForm();
+                Uc_MessageBox.Alert("tError", "M0008", Uc_MessageBox.Tipo.Error);
+            }
         }
 
         #region GRID
