@@ -31,7 +31,17 @@ namespace Capa_Presentacion.Modulos.Sistema
             // work begins.
             List<Proveedor> ListaProveedores = new List<Proveedor>();
             Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.Application();
-            Workbook excelWorkbook = app.Workbooks.Open(ruta);
+            Workbook excelWorkbook;
+            try
+            {
+                excelWorkbook = app.Workbooks.Open(ruta);
+            }
+            catch
+            {
+                app.Quit();
+                Marshal.FinalReleaseComObject(app);
+                throw;
+            }
             Worksheet excelWorksheet = (Worksheet)excelWorkbook.Worksheets[1];
 
             Microsoft.Office.Interop.Excel.Range UsedRange = excelWorksheet.UsedRange;
@@ -82,7 +92,7 @@ namespace Capa_Presentacion.Modulos.Sistema
                     proveedor.COD_PROVEEDOR_GRUPO = ID_Grupo;
                     proveedor.COD_FORMA_PAGO = ID_FormaPago;
                     // A non-numeric code throws and lands in the catch below. Any rows already
-                    // added to the list before that are still imported afterwards.
+                    // added to the list before that are discarded there, so nothing is imported.
                     proveedor.COD_PROVEEDOR = Convert.ToInt32((UsedRange.Cells[i, 1] as Microsoft.Office.Interop.Excel.Range).Value2);
                     proveedor.NIF = Convert.ToString((UsedRange.Cells[i, 2] as Microsoft.Office.Interop.Excel.Range).Value2);
                     proveedor.NOMBRE = Convert.ToString((UsedRange.Cells[i, 3] as Microsoft.Office.Interop.Excel.Range).Value2);
@@ -106,6 +116,7 @@ namespace Capa_Presentacion.Modulos.Sistema
             }
             catch (Exception ex)
             {
+                ListaProveedores.Clear();
                 MessageBox.Show("Error al leer Excel. ¿Tiene formato correcto?" + Environment.NewLine + Environment.NewLine + ex.Message);
             }
             finally
