@@ -81,7 +81,7 @@ namespace Capa_Presentacion.Modulos.Sistema
 
             }
             catch (System.Exception x)
-            { MessageBox.Show("Error al leer Excel. ¿Tiene formato correcto?" + System.Environment.NewLine + System.Environment.NewLine + x.Message); }
+            { asistentes.Clear(); MessageBox.Show("Error al leer Excel. ¿Tiene formato correcto?" + System.Environment.NewLine + System.Environment.NewLine + x.Message); }
             finally
             {
                 LblProgresoAsistente.Text = "Liberando excel de memoria";
