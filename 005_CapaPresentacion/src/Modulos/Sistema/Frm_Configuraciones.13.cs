@@ -62,7 +62,18 @@ namespace Capa_Presentacion.Modulos.Sistema
             List<ServRutaParada> listaParadasExcel = new List<ServRutaParada>();
 
             Microsoft.Office.Interop.Excel.Application Exc = new Microsoft.Office.Interop.Excel.Application();
-            Microsoft.Office.Interop.Excel.Workbook workbook = Exc.Workbooks.Open(Path);
+            Microsoft.Office.Interop.Excel.Workbook workbook;
+            try
+            {
+                workbook = Exc.Workbooks.Open(Path);
+            }
+            catch (Exception ex)
+            {
+                Exc.Quit();
+                Marshal.FinalReleaseComObject(Exc);
+                System.Windows.Forms.MessageBox.Show("Error al abrir Excel." + Environment.NewLine + Environment.NewLine + ex.Message);
+                return;
+            }
             Microsoft.Office.Interop.Excel.Worksheet worksheet = workbook.Worksheets[1];
             Microsoft.Office.Interop.Excel.Range xlRng = worksheet.UsedRange;
 
@@ -126,6 +137,8 @@ namespace Capa_Presentacion.Modulos.Sistema
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show("Error al leer Excel. ¿Tiene formato correcto? (código, num plazas...)" + Environment.NewLine + Environment.NewLine + ex.Message);
+                LblProgreso.Visible = false;
+                return;
             }
             finally
             {
