@@ -103,12 +103,12 @@ namespace Capa_Presentacion.Modulos.Sistema
             companyConfig.TPV_PASS = TxtPassTPV.Text;
             companyConfig.EMAIL_ENCUESTAS = TxtEmailEncuestas.Text;
             companyConfig.CHECK_MOSTRAR_TEL_CONDUCTOR = ChkTelConductorFinder.Checked;
-            // These four fields have no empty check. They must hold integers, or Convert.ToInt32
-            // throws before anything is saved.
-            companyConfig.MIN_ANTERIOR_DISCRE = Convert.ToInt32(TxtMinAntesDiscre.Text);
-            companyConfig.MIN_POSTERIOR_DISCRE = Convert.ToInt32(TxtMinPosteriorDiscre.Text);
-            companyConfig.MIN_ANTERIOR_RUTA = Convert.ToInt32(TxtMinAntesRuta.Text);
-            companyConfig.MIN_POSTERIOR_RUTA = Convert.ToInt32(TxtMinPosteriorRuta.Text);
+            // Empty fields leave these four properties unassigned. Non-empty text must hold
+            // integers, or Convert.ToInt32 throws before anything is saved.
+            if (TxtMinAntesDiscre.Text.Length > 0) companyConfig.MIN_ANTERIOR_DISCRE = Convert.ToInt32(TxtMinAntesDiscre.Text);
+            if (TxtMinPosteriorDiscre.Text.Length > 0) companyConfig.MIN_POSTERIOR_DISCRE = Convert.ToInt32(TxtMinPosteriorDiscre.Text);
+            if (TxtMinAntesRuta.Text.Length > 0) companyConfig.MIN_ANTERIOR_RUTA = Convert.ToInt32(TxtMinAntesRuta.Text);
+            if (TxtMinPosteriorRuta.Text.Length > 0) companyConfig.MIN_POSTERIOR_RUTA = Convert.ToInt32(TxtMinPosteriorRuta.Text);
 
 
             // Modulo OV
