@@ -26,7 +26,17 @@ namespace Capa_Presentacion.Modulos.Sistema
             Excel.Application m_excExcelApp = new Excel.Application();
 
             // Open the XLSX document and populate Excel._Workbook object.
-            Excel.Workbook m_excWorkbook = m_excExcelApp.Workbooks.Open(m_strFilePath);
+            Excel.Workbook m_excWorkbook;
+            try
+            {
+                m_excWorkbook = m_excExcelApp.Workbooks.Open(m_strFilePath);
+            }
+            catch
+            {
+                m_excExcelApp.Quit();
+                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(m_excExcelApp);
+                throw;
+            }
 
             // Gets the first worksheet of the current workbook.
             Excel.Worksheet m_excWorksheet = (Excel.Worksheet)m_excWorkbook.Worksheets[1];
@@ -98,8 +108,9 @@ namespace Capa_Presentacion.Modulos.Sistema
             }
             catch (Exception ex)
             {
-                // Rows read before the failure stay in the list and are still saved below, so a
-                // partly bad sheet imports its leading rows.
+                // Rows read before the failure are discarded, so a partly bad sheet imports
+                // nothing.
+                m_lscAllCells.Clear();
                 MessageBox.Show("Error al leer Excel. ¿Tiene formato correcto?" + Environment.NewLine + Environment.NewLine + ex.Message);
             }
             finally
