@@ -13,7 +13,17 @@ namespace Capa_Presentacion.Modulos.Sistema
             List<Conductor> lConductor = new List<Conductor>();
 
             Microsoft.Office.Interop.Excel.Application oXL = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
-            Microsoft.Office.Interop.Excel.Workbook oWB = oXL.Workbooks.Open(sRuta);
+            Microsoft.Office.Interop.Excel.Workbook oWB;
+            try
+            {
+                oWB = oXL.Workbooks.Open(sRuta);
+            }
+            catch
+            {
+                oXL.Quit();
+                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(oXL);
+                throw;
+            }
             Microsoft.Office.Interop.Excel.Worksheet oSheet = (Microsoft.Office.Interop.Excel.Worksheet)oWB.Worksheets[1];
             Microsoft.Office.Interop.Excel.Range oRng = oSheet.UsedRange;
 
@@ -91,9 +101,10 @@ namespace Capa_Presentacion.Modulos.Sistema
             }
             catch (Exception e)
             {
-                // The exception is only reported. Rows read before it stay in lConductor and are
-                // still imported if no date error was logged.
+                // The exception is reported and the rows read before it are discarded, so
+                // nothing is imported.
                 MessageBox.Show("Error al leer Excel. ¿Tiene formato correcto?" + Environment.NewLine + Environment.NewLine + e.Message);
+                lConductor.Clear();
             }
             finally
             {
