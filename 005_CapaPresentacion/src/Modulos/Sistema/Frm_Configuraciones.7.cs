@@ -23,7 +23,17 @@ namespace Capa_Presentacion.Modulos.Sistema
             int conductor = 9999;
             List<Vehiculo> lVehiculo = new List<Vehiculo>();
             Microsoft.Office.Interop.Excel.Application oXL = new Microsoft.Office.Interop.Excel.Application();
-            Microsoft.Office.Interop.Excel.Workbook oWB = oXL.Workbooks.Open(oRuta);
+            Microsoft.Office.Interop.Excel.Workbook oWB;
+            try
+            {
+                oWB = oXL.Workbooks.Open(oRuta);
+            }
+            catch
+            {
+                oXL.Quit();
+                Marshal.FinalReleaseComObject(oXL);
+                throw;
+            }
             Microsoft.Office.Interop.Excel.Worksheet oSheet = (Microsoft.Office.Interop.Excel.Worksheet)oWB.Worksheets[1];
             Microsoft.Office.Interop.Excel.Range oRng = oSheet.UsedRange;
             PBVehiculo.Minimum = 0;
@@ -67,8 +77,8 @@ namespace Capa_Presentacion.Modulos.Sistema
             }
             catch (Exception ex)
             {
-                // Rows read before the failing one stay in lVehiculo and are still inserted below;
-                // after this message the import goes on with them.
+                // Rows read before the failing one are discarded, so nothing is imported.
+                lVehiculo.Clear();
                 MessageBox.Show("Error al leer Excel. ¿Tiene formato correcto? (código, num plazas...)" + Environment.NewLine + Environment.NewLine + ex.Message);
             }
             finally
@@ -91,7 +101,7 @@ namespace Capa_Presentacion.Modulos.Sistema
                 PBVehiculo.Value = 0;
                 PBVehiculo.Visible = false;
             }
-            // An empty sheet, or a failure on the first data row, ends here. No transaction is
+            // An empty sheet, or a failure on any data row, ends here. No transaction is
             // opened and no placeholder vehicle is added.
             if (lVehiculo.Count == 0)
                 return;
