@@ -20,7 +20,14 @@ namespace Capa_Presentacion.Modulos.Sistema {
             List<Proveedor> lista = new List<Proveedor>();
 
             Excel.Application oXL = new Excel.Application();
-            Excel.Workbook workbook = oXL.Workbooks.Open(FicheroExcel);
+            Excel.Workbook workbook;
+            try {
+                workbook = oXL.Workbooks.Open(FicheroExcel);
+            } catch {
+                oXL.Quit();
+                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(oXL);
+                throw;
+            }
             Excel.Worksheet x = (Excel.Worksheet)workbook.Worksheets[1];
             Excel.Range rango = x.UsedRange;
 
@@ -90,6 +97,7 @@ namespace Capa_Presentacion.Modulos.Sistema {
                     LblProgresoProveedor.Refresh();
                 }
             } catch (Exception e) {
+                lista.Clear();
                 System.Windows.Forms.MessageBox.Show("Error al leer Excel. ¿Tiene formato correcto?" + System.Environment.NewLine + System.Environment.NewLine + e.Message);
             } finally {
                 LblProgresoProveedor.Text = "Liberando excel de memoria";
