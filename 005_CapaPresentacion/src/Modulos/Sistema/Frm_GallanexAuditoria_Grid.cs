@@ -172,6 +172,7 @@ namespace Capa_Presentacion.Modulos.Sistema
                 this.panel.BtCrear.Text = "Ver recientes";
             }
             // Reloads from the newly chosen store with the current filter.
+            iOffset = 0;
             CargarDatos();
         }
 
