@@ -283,6 +283,7 @@ namespace Capa_Presentacion.Modulos.Sistema
                 string filePath = Globals.TEMP_PATH_IMPRESIONES + fileName;
 
                 pdfViewer.LoadDocument(filePath);
+                splitContainerControl1.PanelVisibility = SplitPanelVisibility.Both;
                 // The viewer is made visible and brought forward because it may have been hidden
                 // when the layout collapsed to the grid panel.
                 pdfViewer.Visible = true;
