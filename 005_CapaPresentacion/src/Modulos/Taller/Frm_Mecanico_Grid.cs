@@ -158,6 +158,9 @@ namespace Capa_Presentacion.Modulos.Taller
             if (gridConsulta.SelectedRowsCount == 1)
             {
                 var rows = gridConsulta.GetSelectedRows();
+                // The auto-filter row is not a data record and has no code to open.
+                if (rows[0] == GridControl.AutoFilterRowHandle)
+                    return;
                 // A direct unboxing cast, so it throws InvalidCastException unless the cell holds
                 // an Int32.
                 int iCOD_CONDUCTOR = (int)gridConsulta.GetRowCellValue(rows[0], "COD_CONDUCTOR");
