@@ -135,9 +135,9 @@ namespace Capa_Presentacion.Modulos.Taller
             if (TxtFamilia.Text != "")
             {
                 // The numeric mask on TxtCodFamilia means only digits reach this conversion.
-                int Codigo = System.Convert.ToInt32(TxtFamilia.Text);
+                int Codigo;
                 ConsultaTallerArticuloFamilia ConFamilia = new ConsultaTallerArticuloFamilia();
-                if (ConFamilia.Existe(Codigo))
+                if (int.TryParse(TxtFamilia.Text, out Codigo) && ConFamilia.Existe(Codigo))
                 {
                     TallerArticuloFamilia Fichatxt = ConFamilia.CargarFicha(Codigo);
                     TxtDesFamilia.Text=Fichatxt.DESCRIPCION;
