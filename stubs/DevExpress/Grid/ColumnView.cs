@@ -372,6 +372,7 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The source's rows, shown or filtered out.</summary>
         public DataController DataController => new DataController(list);
         public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
+        public bool IsDataRow(int rowHandle) => Source(rowHandle) >= 0;
         public int GetVisibleRowHandle(int rowVisibleIndex) => VisibleHandle(rowVisibleIndex);
         public int GetDataSourceRowIndex(int rowHandle) => Source(rowHandle);
         public int GetRowHandle(int dataSourceIndex) { int h = rows.IndexOf(dataSourceIndex); return h < 0 ? GridControl.InvalidRowHandle : h; }

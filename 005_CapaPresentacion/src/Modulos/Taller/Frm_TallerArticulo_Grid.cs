@@ -114,7 +114,7 @@ namespace Capa_Presentacion.Modulos.Taller
 
             GridHitInfo hitInfo = this.gvConsulta.CalcHitInfo(e.ControlMousePosition);
 
-            if (!hitInfo.InRow) return;
+            if (!hitInfo.InRow || !this.gvConsulta.IsDataRow(hitInfo.RowHandle)) return;
 
             // Each hover over a row loads the full record from the data layer to get its
             // description and picture.
