@@ -53,8 +53,8 @@ namespace Capa_Presentacion.Modulos.Taller
             if (_sEstado == "INSERT")
             {
                 ConsultaTallerManoObra clsTallerManoObra = new ConsultaTallerManoObra();
-                // The proposed code is fixed when the form loads, and Insert saves with this same
-                // value. For example, if RecuperaId returns 41, the new entry is saved with code
+                // The proposed code is computed when the form loads and computed again just before
+                // Insert saves. For example, if RecuperaId returns 41, the new entry is saved with code
                 // 42.
                 _id = clsTallerManoObra.RecuperaId() + 1;
 
@@ -113,6 +113,8 @@ namespace Capa_Presentacion.Modulos.Taller
             }
             else if (_sEstado == "INSERT")
             {
+                _id = new ConsultaTallerManoObra().RecuperaId() + 1;
+                clsDatosTallerManoObra.COD_MANO_OBRA = _id;
                 int iResult = clsDatosTallerManoObra.Insert();
 
                 if (iResult == -1)
