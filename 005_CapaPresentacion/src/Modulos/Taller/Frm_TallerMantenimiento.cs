@@ -262,6 +262,10 @@ namespace Capa_Presentacion.Modulos.Taller
                     // operations can now be linked. Unlike the update path, the form stays open.
                     this._idMantenimiento = Mantenimiento.COD_TALLER_MANTENIMIENTO;
                     this._sEstado = "UPDATE";
+                    BtQuitar.Visible = true;
+                    BtQuitarTodo.Visible = true;
+                    BtAnadir.Visible = true;
+                    BtPonerTodo.Visible = true;
                     this.Load_Formulario();
 
                 }
