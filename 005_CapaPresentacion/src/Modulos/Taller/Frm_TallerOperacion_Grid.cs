@@ -107,6 +107,9 @@ namespace Capa_Presentacion.Modulos.Taller
                 int estado = 0;
 
                 int[] filasSeleccionadas = gridConsulta.GetSelectedRows();
+
+                // With the auto filter row focused there is no record to delete.
+                if (filasSeleccionadas[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
                 int codRegistro = int.Parse(gridConsulta.GetRowCellValue(filasSeleccionadas[0], "COD_TALLER_OPERACION").ToString());
                 _RegistroActual = codRegistro;
 
