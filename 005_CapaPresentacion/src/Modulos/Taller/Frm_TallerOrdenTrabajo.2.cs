@@ -113,7 +113,11 @@ namespace Capa_Presentacion.Modulos.Taller
                 {
                     int returnResult = objeto.Update();
                     if (returnResult == -1)
+                    {
+                        Utilidades.CerrarWaitingForm();
                         Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error);
+                        return;
+                    }
                     else
                     {
                         Utilidades.CerrarWaitingForm();
