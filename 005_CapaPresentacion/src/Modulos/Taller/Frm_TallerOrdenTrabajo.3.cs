@@ -91,18 +91,18 @@ namespace Capa_Presentacion.Modulos.Taller
             DataTable dtDetalles = (DataTable)gridMecanicos.DataSource;
             if (dtDetalles != null)
             {
-                // With no rows, LblMecanicos and lbImporte keep their previous text.
+                // With no rows, LblMecanicos shows a zero amount and lbImporte is still refreshed.
                 if (dtDetalles.Rows.Count > 0)
                 {
                     for (int i = 0; i < dtDetalles.Rows.Count; i++)
                     {
                         total = total + Convert.ToDecimal(dtDetalles.Rows[i]["IMPORTE_TOTAL"].ToString());
                     }
-
-                    LblMecanicos.Text = Utilidades.ImporteToString(total) + " €";
-                    TotalOrdenTrabajo = TotalOrdenTrabajo + total;
-                    lbImporte.Text = Utilidades.ImporteToString(TotalOrdenTrabajo);
                 }
+
+                LblMecanicos.Text = Utilidades.ImporteToString(total) + " €";
+                TotalOrdenTrabajo = TotalOrdenTrabajo + total;
+                lbImporte.Text = Utilidades.ImporteToString(TotalOrdenTrabajo);
             }
         }
 
@@ -157,6 +157,7 @@ namespace Capa_Presentacion.Modulos.Taller
             if (gvMecancios.SelectedRowsCount == 1)
             {
                 int[] filaSeleccionada = gvMecancios.GetSelectedRows();
+                if (filaSeleccionada[0] == GridControl.AutoFilterRowHandle) return;
                 int COD_TALLER_ORDEN_TRABAJO = (int)gvMecancios.GetRowCellValue(filaSeleccionada[0], "COD_TALLER_ORDEN_TRABAJO");
                 int ID_REGISTRO = (int)gvMecancios.GetRowCellValue(filaSeleccionada[0], "ID_REGISTRO");
 
@@ -317,6 +318,9 @@ namespace Capa_Presentacion.Modulos.Taller
 
             if (!ValidarFormularios.ValidarForm(this, control.ToArray())) return;
 
+            // Asked before the transaction opens, so no locks are held while the user answers.
+            bool crearSiguienteRevision = CodRevisionPreventiva > 0 && Uc_MessageBox.Confirm("tAtencion", "MDeseaCrearLaSiguienteRevision");
+
             // Every write below shares one transaction. It is committed only if each update or
             // insert reported exactly 1 affected row, otherwise it is rolled back.
             Utilidades.MostrarWaitingForm();
@@ -324,6 +328,8 @@ namespace Capa_Presentacion.Modulos.Taller
 
             bool OK = true;
             int resultado = -1;
+            try
+            {
 
             // Selects the "F" state before ESTADO is read from the combo, so the saved order
             // carries it.
@@ -386,8 +392,8 @@ namespace Capa_Presentacion.Modulos.Taller
                 if (resultado != 1) OK = false;
 
 
-                // The user is asked while the transaction is still open.
-                if (Uc_MessageBox.Confirm("tAtencion", "MDeseaCrearLaSiguienteRevision"))
+                // The answer was collected before the transaction opened.
+                if (crearSiguienteRevision)
                 {
                     Capa_Negocio.VehiculoRevision NuevaRevision = Revision;
 
@@ -431,7 +437,6 @@ namespace Capa_Presentacion.Modulos.Taller
 
                         if (actualizado)
                         {
-                            Uc_MessageBox.Alert("tInformacion", "MSeHaGeneradoUnaNuevaRevisionPreventiva", Uc_MessageBox.Tipo.Info);
                             // Tells the caller that it can close its service list.
                             CerrarFormRevisiones = true;
                             
@@ -451,10 +456,20 @@ namespace Capa_Presentacion.Modulos.Taller
                 new VehiculoRevisionVisual() { TRANS = TRANS }.CerrarRevisionVisual_OrdenTrabajo(OrdenTrabajo.COD_TALLER_ORDEN_TRABAJO);
             }
 
+            }
+            catch (Exception)
+            {
+                OK = false;
+            }
+
             if (OK) InterfaceSQL.CommitTransaccion(TRANS);
             else InterfaceSQL.RollbackTransaccion(TRANS);
 
             Utilidades.CerrarWaitingForm();
+
+            // Shown once the transaction has ended, so no locks are held while it is open.
+            if (CerrarFormRevisiones)
+                Uc_MessageBox.Alert("tInformacion", "MSeHaGeneradoUnaNuevaRevisionPreventiva", Uc_MessageBox.Tipo.Info);
 
             // The form closes whether the transaction was committed or rolled back.
             Close();
