@@ -23,6 +23,7 @@ namespace Capa_Presentacion.Modulos.Taller
         public int CodTallerOrdenTrabajo;
         public int Cod_Material;
         public decimal ultimoStock;
+        private string _sCodigoImporte = string.Empty;
 
         public Frm_TallerOrdenTrabajoArticulo(int CodTallerOrdenTrabajo)
         {
@@ -68,6 +69,7 @@ namespace Capa_Presentacion.Modulos.Taller
                 TallerOrdenTrabajoArticulo objFicha = objConsulta.CargarFicha(Cod_Material);
 
                 TxtCodigo.Text = Convert.ToString(objFicha.COD_ARTICULO);
+                _sCodigoImporte = TxtCodigo.Text;
                 TxtDescripcion.Text = objFicha.DESCRIPCION;
                
                 TxtUnidades.Text = objFicha.UNIDADES.ToString();
@@ -169,6 +171,7 @@ namespace Capa_Presentacion.Modulos.Taller
             }
 
             TxtImporteUnidad.Text = Convert.ToString(importe);
+            _sCodigoImporte = TxtCodigo.Text;
         }
 
         private void TxtUnidades_Leave(object sender, EventArgs e)
@@ -230,7 +233,8 @@ namespace Capa_Presentacion.Modulos.Taller
                 {
                     TallerArticulo objFicha = objConsulta.CargarFicha(cod_Articulo);
                     TxtDescripcion.Text = objFicha.DESCRIPCION;
-                    AsignarImporteUltimaCompra();
+                    if (txtBuscar.Text != _sCodigoImporte)
+                        AsignarImporteUltimaCompra();
                 }
                 else
                 {
