@@ -254,6 +254,9 @@ namespace Capa_Presentacion.Modulos.Taller
 
                 // Acts only with exactly one selected row. With none or several, nothing happens.
                 int[] selectedRows = gridConsulta.GetSelectedRows();
+                //No hacer nada si la fila seleccionada es la de los filtros.
+                if (selectedRows[0] == -2147483646)
+                    return;
                 int codTallerRegistro = (int)gridConsulta.GetRowCellValue(selectedRows[0], "COD_TALLER_ORDEN_TRABAJO");
                 _RegistroActual = codTallerRegistro;
                 TallerOrdenTrabajo oMecanico = new TallerOrdenTrabajo();
@@ -476,7 +479,10 @@ namespace Capa_Presentacion.Modulos.Taller
             f.ShowDialog();
 
             if (f.estado == 0)
+            {
+                Utilidades.CerrarWaitingForm();
                 return;
+            }
 
             ConsultaTallerOrdenTrabajo oConsulta = new ConsultaTallerOrdenTrabajo();
             DataTable dtDatos;
@@ -542,7 +548,10 @@ namespace Capa_Presentacion.Modulos.Taller
             f.ShowDialog();
 
             if (f.estado == 0)
+            {
+                Utilidades.CerrarWaitingForm();
                 return;
+            }
 
             ConsultaTallerOrdenTrabajo oConsulta = new ConsultaTallerOrdenTrabajo();
             DataTable dtDatos;
@@ -656,7 +665,10 @@ namespace Capa_Presentacion.Modulos.Taller
             f.ShowDialog();
 
             if (f.estado == 0)
+            {
+                Utilidades.CerrarWaitingForm();
                 return;
+            }
 
             ConsultaTallerOrdenTrabajoOperacion oConsulta = new ConsultaTallerOrdenTrabajoOperacion();
             DataTable dtDatos;
@@ -763,8 +775,9 @@ namespace Capa_Presentacion.Modulos.Taller
             // stop using the per-plate list above.
             camposExportacion = "COD_TALLER_ORDEN_TRABAJO:tCodigo,ESTADO_DESCRIPCION:tEstado,PRIORIDAD_DESCRIPCION:tPrioridad," +
                                 "COD_VEHICULO:tVehiculo,MATRICULA:tMatricula,IMGCOD_REVISION_PREVENTIVA:tTipo,MANTENIMIENTO_DESCRIPCION:tRevisionReparacion," +
-                                "FECHA_ENTRADA:tEntrada,OBSERVACIONES:tObservaciones,TIPO:tTipo,PROVEEDOR:tProveedor," +
-                                "FECHA_SALIDA:tSalida";
+                                "FECHA_ENTRADA:tEntrada,KMS_ENTRADA:tKms,OBSERVACIONES:tObservaciones,TIPO:tTipo,PROVEEDOR:tProveedor," +
+                                "FECHA_SALIDA:tSalida,ORIGEN_AVERIA:tOrigenAveria,TOTAL_ARTICULOS:tTotalArticulos," +
+                                "TOTAL_OPERARIOS:tTotalOperarios,TOTAL_GASTOS:tGastos";
         }
 
         /// <summary>
