@@ -1027,7 +1027,6 @@ namespace Capa_Presentacion.Modulos.Taller
                 }
                 else
                 {
-                    btAceptar = true;
                     /*RECUPERAMOS EL PEDIDO Y AÑADIMOS EL ESTADO*/
                     PEDIDO.ESTADO = Convert.ToString(CboEstado.EditValue);
                     PEDIDO.Update();
