@@ -188,7 +188,7 @@ namespace Capa_Presentacion.Modulos.Taller
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.TxtFechaIni.Properties.Mask.BeepOnError = true;
             this.TxtFechaIni.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.None;
-            this.TxtFechaIni.Properties.MaxLength = 9;
+            this.TxtFechaIni.Properties.MaxLength = 10;
             this.TxtFechaIni.Size = new System.Drawing.Size(100, 20);
             this.TxtFechaIni.TabIndex = 13;
             this.TxtFechaIni.Leave += new System.EventHandler(this.TxtFechaIni_Leave);
