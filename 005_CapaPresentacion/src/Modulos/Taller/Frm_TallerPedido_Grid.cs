@@ -206,6 +206,7 @@ namespace Capa_Presentacion.Modulos.Taller
                 int[] nFilasSeleccionadas;
 
                 nFilasSeleccionadas = gridConsulta.GetSelectedRows();
+                if (nFilasSeleccionadas[0] == GridControl.AutoFilterRowHandle) return;
                 // Acts only when exactly one row is selected. Delete returning -1 reports the
                 // record could not be removed, 1 reports success, and any other value does
                 // nothing.
