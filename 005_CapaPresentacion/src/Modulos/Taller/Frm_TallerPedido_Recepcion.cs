@@ -303,6 +303,7 @@ namespace Capa_Presentacion.Modulos.Taller
                 CambiarUnidadesRecibidas();
 
                 _estado = "UPDATE";
+                gvRecepcion.Columns["UNIDADES_RECIBIDAS"].OptionsColumn.AllowEdit = false;
                 ModoUpdate(CodPedido, CodRecepcion, CodProveedor);
 
                 // The receipt now exists, so documents can be attached to it.
