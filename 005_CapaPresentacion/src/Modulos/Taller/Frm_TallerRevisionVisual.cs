@@ -306,6 +306,17 @@ namespace Capa_Presentacion.Modulos.Taller
             //Necesita tener un vehiculo
             if (TxtCodVehiculo.Text.Length == 0) return;
 
+            // An order already generated here whose inspection was not saved is reused, not inserted again.
+            if (CodTallerOrdenTrabajo > 0)
+            {
+                Aceptar();
+                return;
+            }
+
+            // The inspection must be valid before the order is inserted.
+            if (!ValidarFormularios.ValidarForm(this, new string[] { TxtCodConductor.Name, TxtCodVehiculo.Name, TxtFecha.Name, TxtCodOrigenAveria.Name, TxtNotas.Name }))
+                return;
+
             TallerOrdenTrabajo ordenTrabajo = new TallerOrdenTrabajo();
 
             // The new order code is one above the value RecuperaId returns: if it returns 41, the
