@@ -152,10 +152,11 @@ namespace Capa_Presentacion.Modulos.Taller
             DevExpress.XtraEditors.TextEdit me = (DevExpress.XtraEditors.TextEdit)sender;
             if (me.Text!=string.Empty)
             {
-                // The text must parse as an Int32, or Convert.ToInt32 throws.
-                int pCodigo = Convert.ToInt32(me.Text);
+                // Text that does not parse as an Int32 is treated as an unknown code.
+                int pCodigo;
+                bool pValido = int.TryParse(me.Text, out pCodigo);
                 ConsultaVehiculo cTabla = new ConsultaVehiculo();
-                if (cTabla.Existe(pCodigo))
+                if (pValido && cTabla.Existe(pCodigo))
                 {
                     Vehiculo cLinea = cTabla.CargarFicha(pCodigo);
                     TxtDesVehiculo.Text = cLinea.MATRICULA; 
@@ -197,10 +198,11 @@ namespace Capa_Presentacion.Modulos.Taller
             DevExpress.XtraEditors.TextEdit me = (DevExpress.XtraEditors.TextEdit)sender;
             if (me.Text != string.Empty)
             {
-                // The text must parse as an Int32, or Convert.ToInt32 throws.
-                int pCodigo = Convert.ToInt32(me.Text);
+                // Text that does not parse as an Int32 is treated as an unknown code.
+                int pCodigo;
+                bool pValido = int.TryParse(me.Text, out pCodigo);
                 ConsultaConductor cTabla = new ConsultaConductor();
-                if (cTabla.Existe(pCodigo))
+                if (pValido && cTabla.Existe(pCodigo))
                 {
                     Conductor cLinea = cTabla.CargarFicha(pCodigo);
                     TxtDesConductor.Text = cLinea.NOMBRE;  
