@@ -290,7 +290,7 @@ namespace Capa_Presentacion.Modulos.Taller
         {
             // NumDias 0 means the user typed a date. Any other value moves the current day by that
             // many days.
-            DiaDietario = (NumDias == 0) ? TxtDiaDietario.DateTime : DiaDietario.AddDays(NumDias);
+            DiaDietario = (NumDias == 0) ? ((TxtDiaDietario.Text.Length == 0) ? DiaDietario : TxtDiaDietario.DateTime) : DiaDietario.AddDays(NumDias);
             // Writing the date back to the editor raises its EditValueChanged, which re-enters
             // with 0 and reads this same date.
             if (NumDias != 0) TxtDiaDietario.DateTime = DiaDietario;
@@ -396,7 +396,8 @@ namespace Capa_Presentacion.Modulos.Taller
                 texto = apt.Description + Environment.NewLine +
                          Utilidades.HoraToString(apt.Start) + " - " + Utilidades.HoraToString(apt.End) + Environment.NewLine +
                          Utilidades.Traducir("tPlazas") + ": " + NumPlazas.ToString() + Environment.NewLine +
-                         Utilidades.Traducir("tVehiculo") + ": " + DatosVehiculo;
+                         Utilidades.Traducir("tVehiculo") + ": " + DatosVehiculo + Environment.NewLine +
+                         DatosConductores;
                 imagen = ImgListTotal.Images[IconIndex];
             }
             else if (tipo == "INCIDENCIA")
