@@ -123,7 +123,7 @@ namespace Capa_Presentacion.Modulos.Taller
         {
             Load_Formulario();
 
-            Utilidades.MostrarWaitingForm();
+            Utilidades.CerrarWaitingForm();
         }
 
         private void Load_Formulario()
@@ -214,7 +214,7 @@ namespace Capa_Presentacion.Modulos.Taller
         {
             permiteCambiarVehiculo = false;
             TxtCodVehiculo.Text = Convert.ToString(codVehiculo);
-            TxtCodVehiculo.Text = new ConsultaVehiculo().CargarCodigoMatricula(codVehiculo).DESCRIPCION;
+            TxtMatricula.Text = new ConsultaVehiculo().CargarCodigoMatricula(codVehiculo).DESCRIPCION;
             Utilidades.BloquearTxt(TxtCodVehiculo);
             BtBuscarVehiculo.Visible = false;
         }
