@@ -135,10 +135,10 @@ namespace Capa_Presentacion.Modulos.Taller
             {
                 // Comprueba que existe el vehículo en la base de datos, y carga sus datos, y si no, lanza una ventana de aviso.
 
-                int CodVehiculo = Convert.ToInt32(Control.Text);
+                int CodVehiculo;
 
                 ConsultaVehiculo Datos = new ConsultaVehiculo();
-                if (Datos.Existe(CodVehiculo))
+                if (int.TryParse(Control.Text, out CodVehiculo) && Datos.Existe(CodVehiculo))
                 {
                     Vehiculo Ficha = Datos.CargarFicha(CodVehiculo);
                     TxtDesVehiculo.Text = Ficha.MATRICULA;
