@@ -267,6 +267,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Bloques
                     e.Handled = true;
                 }
             }
+            hatch.Dispose();
+            backBrush.Dispose();
+            backBrushBlanco.Dispose();
         }
 
         private void CargarDatos()
