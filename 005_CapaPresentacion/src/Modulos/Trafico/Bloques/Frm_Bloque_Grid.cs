@@ -153,6 +153,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Bloques
             {
                 int[] rows = this.gridConsulta.GetSelectedRows();
 
+                if (rows[0] == GridControl.AutoFilterRowHandle)
+                    return;
+
                 int nCODBLOQUE = (int)gridConsulta.GetRowCellValue(rows[0], "COD_SERV_RUTA_BLOQUE");
                 _RegistroActual = nCODBLOQUE;
 
