@@ -245,6 +245,11 @@ namespace Capa_Presentacion.Modulos.Trafico.CierreJornadas
             string serie = Convert.ToString(gvServicios.GetRowCellValue(vuelta, "SERIE_FACT"));
             DateTime fechaSalida = Convert.ToDateTime(gvServicios.GetRowCellValue(vuelta, "FECHA_SALIDA"));
             DateTime fechaLlegada = Convert.ToDateTime(gvServicios.GetRowCellValue(vuelta, "FECHA_LLEGADA"));
+            if (gvServicios.GetRowCellValue(vuelta, "HORA_SALIDA_CONDUCTOR") is DBNull || gvServicios.GetRowCellValue(vuelta, "HORA_LLEGADA_CONDUCTOR") is DBNull)
+            {
+                Uc_MessageBox.Alert("tAtencion", "MNoHayPosicionesRegistradas", Uc_MessageBox.Tipo.Info);
+                return;
+            }
             DateTime horaSalidaConductor = Convert.ToDateTime(gvServicios.GetRowCellValue(vuelta, "HORA_SALIDA_CONDUCTOR"));
             DateTime horaLlegadaConductor = Convert.ToDateTime(gvServicios.GetRowCellValue(vuelta, "HORA_LLEGADA_CONDUCTOR"));
             // Driver times are joined to the service's own departure and arrival dates to bound
@@ -387,6 +392,8 @@ namespace Capa_Presentacion.Modulos.Trafico.CierreJornadas
         }
         private void LoadDatos()
         {
+            // The kilometre worker reads the grid while it runs; its completion reloads the list.
+            if (bwObtenerKilometrosLocalizacion.IsBusy) return;
             List<(int, string)> erroresKms = new List<(int, string)>();
             bool accesoHoraPresentacionCliente = (new ConsultaModulosAcceso()).TieneAcceso(Capa_Negocio.Modulos.MODULO.TRAFICO_CIERRE_SERVICIOS_VISION_GLOBAL_2, Globals.ID_COMPANY);
             int codigoLinea = 0;
@@ -632,6 +639,11 @@ namespace Capa_Presentacion.Modulos.Trafico.CierreJornadas
         }
         private void bwObtenerKilometrajeLocalizacion_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (IsDisposed)
+            {
+                Utiles.Utilidades.CerrarWaitingForm();
+                return;
+            }
             // Reloads before the message so the grid shows what was persisted, not only the cells
             // set during progress.
             LoadDatos();
@@ -639,7 +651,7 @@ namespace Capa_Presentacion.Modulos.Trafico.CierreJornadas
             {
                 Uc_MessageBox.Alert("tAtencion", "MProcesoFinalizadoPorElUsuario", Uc_MessageBox.Tipo.Warning);
             }
-            else if (ErrorProcesoObtencionKilometrajeLocalizacion)
+            else if (e.Error != null || ErrorProcesoObtencionKilometrajeLocalizacion)
             {
                 Uc_MessageBox.Alert("tError", "MErrorEnElProceso", Uc_MessageBox.Tipo.Error);
             }
@@ -723,7 +735,7 @@ namespace Capa_Presentacion.Modulos.Trafico.CierreJornadas
         }
         private void BtExportar_Click(object sender, EventArgs e)
         {
-            DataTable dataSource = (DataTable)GridServicios.DataSource;
+            DataTable dataSource = ((DataTable)GridServicios.DataSource).Clone();
             try
             {
                 // Removing a missing column throws, and the empty catch lets the export go on.
@@ -831,9 +843,9 @@ namespace Capa_Presentacion.Modulos.Trafico.CierreJornadas
                 return;
             Utiles.Utilidades.MostrarWaitingForm();
             DataTable dt = this.GridServicios.DataSource as DataTable;
-            // Services without a driver departure time are closed with the client's times and zero
-            // kilometres.
-            var rows = dt.Select("HORA_SALIDA_CONDUCTOR IS NULL");
+            // Services without a driver departure time but with client times are closed with the
+            // client's times and zero kilometres.
+            var rows = dt.Select("HORA_SALIDA_CONDUCTOR IS NULL AND HORA_SALIDA_CLIENTE IS NOT NULL AND HORA_LLEGADA_CLIENTE IS NOT NULL");
             foreach (DataRow fila in rows)
             {
                 int codServicio = Convert.ToInt32(fila["COD_SERVICIO"]);
