@@ -60,6 +60,8 @@ namespace Capa_Presentacion.Modulos.Trafico.CierreJornadas
                 //Insert
                 ConductorDisco cd = new ConductorDisco();
 
+                try
+                {
                 //SIEMPRE BORRO Y CONSERVO LAS CLAVES
                 if (IdDisco != -1) 
                 {
@@ -100,6 +102,11 @@ namespace Capa_Presentacion.Modulos.Trafico.CierreJornadas
                     cd.VERIFICADO = (this.ChkVerificado.Checked ) ? "S" : "N";
 
                     res = cd.Insert();
+                }
+                }
+                catch (Exception)
+                {
+                    res = 0;
                 }
 
                 // Commit only when the insert reports exactly one row. A failed delete or insert
