@@ -3,6 +3,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using System;
 using System.Data;
+using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using static Capa_Negocio.Modulos;
@@ -173,7 +174,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Compass
 
                     // The "puntos=" prefix is added only when there are rows. With an empty table
                     // the body posted to the map page is empty.
-                    cadenaPuntos = "puntos=" + cadenaPuntos;
+                    cadenaPuntos = "puntos=" + WebUtility.UrlEncode(cadenaPuntos);
                 }
 
                 // The body is the UTF-8 bytes of cadenaPuntos. The form content type makes the
