@@ -57,11 +57,14 @@ namespace Capa_Presentacion.Modulos.Trafico.Compass
         {
             if (Tipo == "GEOPOSICION")
             {
-                HtmlElement inputLat = WebBrowserMapa.Document.GetElementById("lat");
-                HtmlElement inputLng = WebBrowserMapa.Document.GetElementById("lng");
+                HtmlElement inputLat = WebBrowserMapa.Document != null ? WebBrowserMapa.Document.GetElementById("lat") : null;
+                HtmlElement inputLng = WebBrowserMapa.Document != null ? WebBrowserMapa.Document.GetElementById("lng") : null;
 
-                Latitud = inputLat.GetAttribute("value");
-                Longitud = inputLng.GetAttribute("value");                
+                if (inputLat != null && inputLng != null)
+                {
+                    Latitud = inputLat.GetAttribute("value");
+                    Longitud = inputLng.GetAttribute("value");
+                }
             }
             this.Close();
         }
