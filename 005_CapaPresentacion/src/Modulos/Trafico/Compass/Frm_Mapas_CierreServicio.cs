@@ -93,7 +93,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Compass
             HtmlElement HayTrayecto = WebBrowserMapa.Document.GetElementById("TxtHayTrayecto");
             // The page reports through hidden inputs; "N" means no GPS track and hides the slider,
             // and any other value counts as a track.
-            string sHayTrayecto = Convert.ToString(HayTrayecto.GetAttribute("value"));
+            string sHayTrayecto = HayTrayecto == null ? "N" : Convert.ToString(HayTrayecto.GetAttribute("value"));
 
             if (sHayTrayecto == "N")
             {
