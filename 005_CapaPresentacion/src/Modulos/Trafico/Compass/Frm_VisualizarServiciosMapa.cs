@@ -412,6 +412,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Compass
                 HtmlElement TxtLoading = WebBrowserMapa.Document.GetElementById("TxtLoading");
                 loading = Convert.ToString(TxtLoading.GetAttribute("value"));
                 System.Threading.Thread.Sleep(500);
+                Application.DoEvents();
             }
 
             if(loading == "S")
