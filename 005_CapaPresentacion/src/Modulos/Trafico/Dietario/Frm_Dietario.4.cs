@@ -309,7 +309,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 
         /// <summary>
         /// A failed unassignment cancels the delete so the scheduler and database stay in step.
-        /// NO_MOVER "1" returns without setting Cancel and without touching the database.
+        /// NO_MOVER "1" cancels the delete without touching the database.
         /// </summary>
         private void schedulerStorage1_AppointmentDeleting(object sender, PersistentObjectCancelEventArgs e)
         {
@@ -324,6 +324,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 string noMover = Convert.ToString(apt.CustomFields["NO_MOVER"]);
                 if (noMover == "1")
                 {
+                    e.Cancel = true;
                     return;
                 }
             }
@@ -509,7 +510,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                             // The dialog opens only when no remembered choice exists. Unless
                             // "don't ask again" is ticked, the choice is cleared after use so the
                             // next change asks again. If the dialog closes with no choice, nothing
-                            // is persisted and the change is not cancelled.
+                            // is persisted and the change is cancelled.
                             if (Globals.DietarioAccionCambioVehiculo == string.Empty)
                             {
                                 frm.ShowDialog();
@@ -565,6 +566,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                                     apt.CustomFields["COD_VEHICULO"] = cod_vehiculo;
                                 }
                             }
+                            else
+                            {
+                                e.Cancel = true;
+                            }
                         }
                     }
 
@@ -611,9 +616,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             
 
                 DataRow[] rows;
-                // Filtered by COD_SERV only, and rows[0] is read without a length check, so at
+                // Filtered by service and table, and rows[0] is read without a length check, so at
                 // least one row must match. Its COD_CONDUCTOR is the driver before the move.
-                rows = ((DataTable)schedulerStorage1.Appointments.DataSource).Select("COD_SERV = '" + cod_serv.ToString() + "'");
+                rows = ((DataTable)schedulerStorage1.Appointments.DataSource).Select("COD_SERV = '" + cod_serv.ToString() + "' AND TABLA = '" + tabla + "'");
                 int cod_conductor_actual = cod_conductor;
                 cod_conductor_actual = Convert.ToInt32(rows[0]["COD_CONDUCTOR"].ToString());
                 // Driver changed. With the module enabled, the vehicle comes from the new driver's
@@ -675,7 +680,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 
                     int resul3 = new Capa_Negocio.Dietario().AsignarVehiculoYConductor(tabla, cod_serv, cod_vehiculo, cod_conductor, serie_fact, false,this.DiaDietario,this.DiaDietario,this.DiaDietario,this.DiaDietario);
                     if (resul3 < 1)
+                    {
                         e.Cancel = true;
+                        return;
+                    }
                     else
                     {
                         if (new Capa_Negocio.Dietario().DietarioConIncidencias(this.DiaDietario,tabla,cod_serv,serie_fact))
