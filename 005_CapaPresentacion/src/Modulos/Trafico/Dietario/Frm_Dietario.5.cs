@@ -328,12 +328,14 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
         #region VisibilidadRecursos
         private void TxtVehiculosVisibles_EditValueChanged(object sender, EventArgs e)
         {
+            int VehiculosVisibles;
+            if (TxtVehiculosVisibles.Text.Length > 0 && !int.TryParse(TxtVehiculosVisibles.Text, out VehiculosVisibles)) return;
             Utiles.Utilidades.MostrarWaitingForm();
             Usuario Usuario = new ConsultaUsuario().CargarFicha(Globals.LoggedUserID);
             // CONTRA is set to an empty string before the whole record is written back.
             Usuario.CONTRA = string.Empty;
             // Empty text keeps the stored count but still saves and reloads. Non-numeric text
-            // makes Convert.ToInt32 throw.
+            // returns above without saving.
             if (TxtVehiculosVisibles.Text.Length > 0) Usuario.VEHICULOS_VISIBLES_DIETARIO = Convert.ToInt32(TxtVehiculosVisibles.Text);
             Usuario.Update();
             LoadDatos();
