@@ -782,6 +782,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             else
             {
                 InterfaceSQL.RollbackTransaccion(Tran);
+                StringProcedure = "";
                 Uc_MessageBox.Alert("tError", "MErrorGuardandoLosCambios", Uc_MessageBox.Tipo.Error);
             }
         }
@@ -1108,6 +1109,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
         /// </summary>
         private void BtVolverACargarAsignacionPorDefecto_Click(object sender, EventArgs e)
         {
+            if (Utiles.Utilidades.ControlAccesoDietario(this.DiaDietario, false) == "LECTURA")
+                return;
             if (Uc_MessageBox.Confirm("tAtencion", "MSeVaARestaurarLaAsignacionDeVehiculoYConductorPorDefectoDeseaContinuar"))
             {
                 int resultado = new Capa_Negocio.Dietario().BorrarAsignacionBloques(this.DiaDietario);
