@@ -267,8 +267,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             if (rows[0] == GridControl.InvalidRowHandle) return;
             int r = rows[0];
 
-            // Uses only the time part of FechaSalida, padded to "hh:mm" in the same way.
-            string hhmm = FechaSalida.ToShortTimeString();
+            // Uses the row's departure time, padded to "hh:mm" in the same way.
+            DateTime horaDeSalida = Convert.ToDateTime(gvConductores.GetRowCellValue(r, "HORA_SALIDA"));
+            string hhmm = horaDeSalida.ToShortTimeString();
             if (hhmm.Length < 5) hhmm = "0" + hhmm;
 
             gvConductores.SetRowCellValue(r, "HORA_PRESENTACION", hhmm);
