@@ -82,7 +82,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             // Runs even without the alarms module. With no stored alarm and a positive offset, the
             // alarm time defaults to HORA_SALIDA minus MINUTOS_VOLCANO_ALARMA. For example,
             // "07:30" minus 45 gives 06:45.
-            if (Row["FECHA_HORA_ALARMA"] == DBNull.Value && TConductor.MINUTOS_VOLCANO_ALARMA > 0)
+            if (Row["FECHA_HORA_ALARMA"] == DBNull.Value && TConductor.MINUTOS_VOLCANO_ALARMA > 0 && Row["HORA_SALIDA"] != DBNull.Value)
             {
                 // HORA_SALIDA is parsed the same way as HORA_PRESENTACION, so it must start with
                 // "HH:mm".
