@@ -372,6 +372,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             }
             catch (Exception)
             {
+                throw;
             }
         } // Bw_DoWork
 
