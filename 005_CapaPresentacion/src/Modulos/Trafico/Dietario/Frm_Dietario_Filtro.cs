@@ -434,10 +434,15 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 
         private void RadioServicios_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (!"SOLO_REGULAR".Equals(RadioServicios.EditValue))
+            {
+                TxtCodLineaRegular.Text = string.Empty;
+                TxtDesLineaRegular.Text = string.Empty;
+            }
             ContarRegistros();
             // ContarRegistros has already run above, so the visibility change below does not
-            // affect this count. Hiding the line fields does not clear TxtCodLineaRegular, and
-            // LINIA_REGULAR is still sent while it holds text.
+            // affect this count. The line fields are emptied above whenever they are to be hidden,
+            // so LINIA_REGULAR is only sent for regular-only services.
             bool bMostrarLineaRegular = false;
 
             // Línea regular
