@@ -151,8 +151,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 {
                     // The company's configured colour is an ARGB integer and is reloaded for every
                     // painted row that matches.
-                    int nColor = Convert.ToInt32(new ConsultaCompanyConfig().CargarFicha(Globals.ID_COMPANY).COLOR_ALTA_SERVICIO_OV);
-                    if (Convert.ToString(nColor).Length > 0)
+                    int.TryParse(new ConsultaCompanyConfig().CargarFicha(Globals.ID_COMPANY).COLOR_ALTA_SERVICIO_OV, out int nColor);
+                    if (nColor != 0)
                         e.Appearance.BackColor = Color.FromArgb(nColor);
                     else
                         e.Appearance.BackColor = Color.MediumPurple;
