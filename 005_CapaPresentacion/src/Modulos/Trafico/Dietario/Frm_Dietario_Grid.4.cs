@@ -461,9 +461,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             Servicios.Merge(MANTDIETARIO.GridObtenerServiciosReiteracion(DiaDietario, FrmFiltro.Filtros));
 
             // Circuits that departed on an earlier day are dropped here, so the snapshot covers
-            // only services leaving on DiaDietario itself. CopyToDataTable throws when no row
-            // matches, so a day with no such service never reaches Insert.
-            Servicios = Servicios.Select("FECHA_SALIDA = '" + DiaDietario + "'").CopyToDataTable();
+            // only services leaving on DiaDietario itself. When no row matches, an empty table
+            // with the same columns is used, so the snapshot is saved with no services.
+            System.Data.DataRow[] FilasDia = Servicios.Select("FECHA_SALIDA = '" + DiaDietario + "'");
+            Servicios = FilasDia.Length > 0 ? FilasDia.CopyToDataTable() : Servicios.Clone();
 
             //Guardar en tabla historial
             DietarioHistorial Historico = new DietarioHistorial();
@@ -589,7 +590,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 
         /// <summary>
         /// When the user sorts by a column and no custom ordering is active, this adds sort entries
-        /// for that column ascending, then presentation time ascending. Rows that tie on the chosen
+        /// for that column in the user's direction, then presentation time ascending. Rows that tie on the chosen
         /// column then stay in chronological order. With no sorted column it does nothing.
         /// </summary>
         private void gvServicios_StartSorting(object sender, EventArgs e)
@@ -600,13 +601,16 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 return;
 
             var FirstColumn = this.gvServicios.SortedColumns[0];
+            var FirstColumnOrder = FirstColumn.SortOrder;
             var HoraPresentacionColumn = this.gvServicios.Columns["HORA_PRESENTACION_DATETIME"];
+            this.gvServicios.StartSorting -= gvServicios_StartSorting;
             this.gvServicios.SortInfo.AddRange(new[]{
                 new
-                    DevExpress.XtraGrid.Columns.GridColumnSortInfo(FirstColumn, DevExpress.Data.ColumnSortOrder.Ascending),
+                    DevExpress.XtraGrid.Columns.GridColumnSortInfo(FirstColumn, FirstColumnOrder),
                 new
                     DevExpress.XtraGrid.Columns.GridColumnSortInfo(HoraPresentacionColumn, DevExpress.Data.ColumnSortOrder.Ascending)
             });
+            this.gvServicios.StartSorting += gvServicios_StartSorting;
         }
     }
 }
