@@ -70,10 +70,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 else
                 {
 
-                    // The first and second drivers are compared as the text of their cells. On a
+                    // The typed first driver and the second driver cell are compared as text. On a
                     // match the grid is reloaded to drop the typed value, and focus goes back to
                     // the same row handle.
-                    string ConductorEditaCol = this.gvServicios.GetRowCellValue(RowHandle, "COD_CONDUCTOR").ToString();
+                    string ConductorEditaCol = Dato;
                     string ConductorEditaCol2 = this.gvServicios.GetRowCellValue(RowHandle, "COD_CONDUCTOR_2_EDIT").ToString();
                     if (ConductorEditaCol2 == ConductorEditaCol)
                     {
@@ -370,9 +370,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 {
                     this.gvServicios.SetRowCellValue(RowHandle, "COD_CONDUCTOR_2_EDIT", string.Empty);
                     this.gvServicios.SetRowCellValue(RowHandle, "CONDUCTOR_2", string.Empty);
-                    ServicioDiscrecional sd = new ConsultaServicioDiscrecional().CargarFicha(col_cod_serv,col_serie);
-                    sd.COD_CONDUCTOR_2 = 0;
-                    sd.Update();
+                    if (col_tabla == "DISCRE")
+                    {
+                        ServicioDiscrecional sd = new ConsultaServicioDiscrecional().CargarFicha(col_cod_serv,col_serie);
+                        sd.COD_CONDUCTOR_2 = 0;
+                        sd.Update();
+                    }
                 }
                 else
                 {
@@ -579,7 +582,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             {
                 // Without access the visual view is not opened.
                 if (!ControlAccesoDietario())
+                {
+                    Utilidades.CerrarWaitingForm();
+                    Frm.Dispose();
                     return;
+                }
             }
 
 
