@@ -172,7 +172,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             {
                 // In control mode access is checked only after the form is built. If it is
                 // refused, nothing is shown and the grid is not reloaded.
-                if (!ControlAccesoDietario()) return;                
+                if (!ControlAccesoDietario())
+                {
+                    Utiles.Utilidades.CerrarWaitingForm();
+                    return;
+                }
             }            
             frmVisionGlobal.ShowDialog();
             // Re-reads the day after the global view closes, whatever that dialog changed.
