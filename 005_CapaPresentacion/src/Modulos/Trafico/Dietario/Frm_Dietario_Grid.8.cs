@@ -625,6 +625,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 // rows that the grid filter hides.
                 foreach (DataRow row in seleccionados)
                 {
+                    // Rows with no departure date are skipped.
+                    if (row["FECHA_SALIDA"] == DBNull.Value || row["FECHA_SALIDA"].ToString().Length == 0)
+                    {
+                        continue;
+                    }
                     DateTime fechaSalida = Convert.ToDateTime(row["FECHA_SALIDA"]);
                     // Services that departed before the day on screen are skipped without notice,
                     // so only this day's and later departures change.
@@ -660,7 +665,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             else if (UserControls.Uc_MessageBox.Confirm("tAtencion", "MDeseaQuitarElVehiculoYConductorDeLosServiciosSeleccionados"))
             {
                 Capa_Negocio.Dietario D = new Capa_Negocio.Dietario();
-                for (int i = 0; i < gvServicios.RowCount; i++)
+                for (int i = 0; i < gvServicios.DataController.ListSourceRowCount; i++)
                 {
                     object check = gvServicios.GetListSourceRowCellValue(i, "SELECCIONADO");
                     if (check != DBNull.Value && Convert.ToBoolean(check))
