@@ -83,7 +83,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             Utilidades.AplicarMascaraEntero(TxtCodConductorAsigMasivo);
             Utilidades.AplicarMascaraEntero(TxtCodVehiculoAsigMasivo);
 
-            if (Estado == "LECTURA") BtAsignacionBloques.Enabled = false;
+            Load += (s, e) => { if (Estado == "LECTURA") BtAsignacionBloques.Enabled = false; };
 
             AccesoModuloIndicarAsistente = true;
             AccesoModuloDriver = new ConsultaModulosAcceso().TieneAcceso(Capa_Negocio.Modulos.MODULO.DRIVER, Globals.ID_COMPANY);
