@@ -264,6 +264,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
 
@@ -273,7 +274,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 			// schedule.
 			RecargarDietario = true;
 
-			UserControls.Uc_MessageBox.Alert("tAtencion", "MSeHanCopiadoCorrectamenteLasAsignaciones", UserControls.Uc_MessageBox.Tipo.Info);
+			if (e.Error != null)
+				UserControls.Uc_MessageBox.Alert("tError", "MErrorEnElProceso", UserControls.Uc_MessageBox.Tipo.Error, e.Error.Message);
+			else
+				UserControls.Uc_MessageBox.Alert("tAtencion", "MSeHanCopiadoCorrectamenteLasAsignaciones", UserControls.Uc_MessageBox.Tipo.Info);
 
 			this.Close();
 		}
@@ -309,6 +313,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 
 			Utilidades.MostrarWaitingForm();
 
+			try
+			{
 			Capa_Negocio.Dietario consultaDietario = new Capa_Negocio.Dietario();
 
 			DataTable dtServicios = consultaDietario.GridObtenerServiciosDiscrecionales(DiaDietario, Filtros);
@@ -413,8 +419,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 			}
 
 			GridServicios.DataSource = dtServicios;
-
-			Utilidades.CerrarWaitingForm();
+			}
+			finally
+			{
+				Utilidades.CerrarWaitingForm();
+			}
 		}
 
 		private void ChkMostrarModificados_CheckedChanged(object sender, EventArgs e)
