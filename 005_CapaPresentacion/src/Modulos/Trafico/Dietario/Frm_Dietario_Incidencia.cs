@@ -369,6 +369,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
         /// </summary>
         private void BtExportar_Click(object sender, EventArgs e)
         {
+            DataTable DtIncidencias = (DataTable)this.GridIncidencias.DataSource;
             for (int i = 0; i < DtIncidencias.Rows.Count; i++)
             {
                 string tipo = DtIncidencias.Rows[i]["TIPO_INCI"].ToString();
@@ -408,6 +409,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             }
 
             this.gvIncidencias.Columns["TIPO_INCI"].Visible = false;
+            DtIncidencias.RejectChanges();
         }
        
 
