@@ -61,7 +61,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
         void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Services published before the cancel stay published. The form closes in both cases.
-            if (e.Cancelled == true)
+            if (e.Error != null || e.Cancelled == true)
             {
                 UserControls.Uc_MessageBox.Alert("tAtencion", "MErrorAlPublicarServicios", UserControls.Uc_MessageBox.Tipo.Warning);
             }
