@@ -248,6 +248,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
         {
             // Pantalla de carga...
             Utilidades.MostrarWaitingForm();
+            try
+            {
 
             // Seconds are dropped so the comparison below works at minute precision. Example: date
             // 24/10 with time 14:37:52 gives 24/10 14:37:00.
@@ -287,15 +289,20 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             dt.AcceptChanges();
 
             GridUltimaUbicacionVehiculo.DataSource = dt;
-
+            }
+            finally
+            {
             // Cerramos la pantalla de carga...
             Utilidades.CerrarWaitingForm();
+            }
         }
 
         private void CargarConductores()
         {
             // Pantalla de carga...
             Utilidades.MostrarWaitingForm();
+            try
+            {
 
             DateTime fechaHora = new DateTime(TxtFecha.DateTime.Year, TxtFecha.DateTime.Month, TxtFecha.DateTime.Day, TxtHora.Time.Hour, TxtHora.Time.Minute, 0);
 
@@ -326,9 +333,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             dt.AcceptChanges();
 
             GridUltimaUbicacionConductor.DataSource = dt;
-
+            }
+            finally
+            {
             // Cerramos la pantalla de carga...
             Utilidades.CerrarWaitingForm();
+            }
         }
 
         private void TxtFecha_EditValueChanged(object sender, EventArgs e)
