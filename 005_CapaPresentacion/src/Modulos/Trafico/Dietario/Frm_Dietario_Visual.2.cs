@@ -121,7 +121,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 DateTime HoraL = Convert.ToDateTime(ServiciosAsignados.Rows[i]["HORA_LLEGADA"]);
                 // IDs
                 int CodV = Convert.ToInt32(ServiciosAsignados.Rows[i]["COD_VEHICULO"].ToString());
-                int CodC = Convert.ToInt32(ServiciosAsignados.Rows[i]["COD_CONDUCTOR"].ToString());
+                int CodC = ServiciosAsignados.Rows[i]["COD_CONDUCTOR"].ToString() == "" ? 0 : Convert.ToInt32(ServiciosAsignados.Rows[i]["COD_CONDUCTOR"].ToString());
                 // Inicio
                 DateTime fechaInicio = new DateTime(FechaI.Year, FechaI.Month, FechaI.Day, HoraP.Hour, HoraP.Minute, HoraP.Second);
                 ServiciosAsignados.Rows[i]["INICIO"] = fechaInicio;
@@ -240,8 +240,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                     DateTime HoraP = Convert.ToDateTime(row2["HORA_PRESENTACION"]);
                     DateTime HoraL = Convert.ToDateTime(row2["HORA_LLEGADA"]);
                     // IDs
-                    int CodV = Convert.ToInt32(row2["COD_VEHICULO"].ToString());
-                    int CodC = Convert.ToInt32(row2["COD_CONDUCTOR"].ToString());
+                    int CodV = row2["COD_VEHICULO"].ToString() == "" ? 0 : Convert.ToInt32(row2["COD_VEHICULO"].ToString());
+                    int CodC = row2["COD_CONDUCTOR"].ToString() == "" ? 0 : Convert.ToInt32(row2["COD_CONDUCTOR"].ToString());
                     // Inicio
                     DateTime fechaInicio = new DateTime(FechaI.Year, FechaI.Month, FechaI.Day, HoraP.Hour, HoraP.Minute, HoraP.Second);
                     row2["INICIO"] = fechaInicio;
@@ -250,6 +250,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                     DateTime fechaFin = new DateTime(FechaL.Year, FechaL.Month, FechaL.Day, HoraL.Hour, HoraL.Minute, HoraL.Second);
                     row2["FIN"] = fechaFin;
                     row2["SERVICIO_FIN"] = fechaFin;
+                    while (fechaFin < fechaInicio)
+                    {
+                        fechaFin = fechaFin.AddDays(1);
+                    }
                     // Owner
                     row2["OWNER_ID"] = row2["COD_CONDUCTOR_2"];
                     // Appointment ID
