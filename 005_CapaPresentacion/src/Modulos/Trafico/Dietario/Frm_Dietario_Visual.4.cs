@@ -500,6 +500,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                             if (Retorno < 1)
                             {
                                 CargarDatos();
+                                return;
                             }
                             else
                             {
