@@ -323,7 +323,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 if (NumServicios > 0)
                 {
                     Impresion Imp = new Impresion();
-                    String RutaHTMLParte = ConductorSierraGenerarHTMLParteTrabajo(CodColaborador);
+                    String RutaHTMLParte = ColaboradorSierraGenerarHTMLParteTrabajo(CodColaborador);
 
                     RutaPDFParte = RutaHTMLParte.Replace(".html", ".pdf");
                     Imp.HTML2PDF(RutaHTMLParte, RutaPDFParte);
