@@ -107,13 +107,14 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 string pdfCartel = Impresion.Cartel(Nombre, ConductorServicio);
                 string pdfCartel2 = pdfCartel.Replace(".html", ".pdf");
                 Impresion.HTML2PDF(pdfCartel, pdfCartel2);
+                Utilidades.CerrarWaitingForm();
                 em.AnadirArchivoAdjunto(pdfCartel2);
             }
 
             em.AnadirDestinatario(Mail);
             em.AnadirTextoMail(HTML);
             bool BEnviado = em.Enviar();
-             LogEnvioPartes(CodColaborador, "COLABORADOR");
+            if (BEnviado) LogEnvioPartes(CodColaborador, "COLABORADOR");
         }
         /// <summary>
         /// Only rows not yet sent (ENVIADO null or empty) are changed.
