@@ -193,12 +193,16 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             bwEnvio.ProgressChanged += new ProgressChangedEventHandler(envioGeoactio_ProgressChanged);
             bwEnvio.RunWorkerCompleted += new RunWorkerCompletedEventHandler(envioGeoactio_RunWorkerCompleted);
             bwEnvio.DoWork += new DoWorkEventHandler(envioGeoactio_DoWork);
-            bwEnvio.RunWorkerAsync();
+            List<DataRow> filasEnvio = new List<DataRow>();
+            for (int row = 0; row < gvServicios.RowCount; row++)
+                filasEnvio.Add(gvServicios.GetDataRow(row));
+            bwEnvio.RunWorkerAsync(filasEnvio);
         }
 
         private void envioGeoactio_DoWork(object sender, DoWorkEventArgs e)
         {
-            int filas = gvServicios.RowCount;
+            List<DataRow> filasEnvio = (List<DataRow>)e.Argument;
+            int filas = filasEnvio.Count;
             for (int row = 0; row < filas; row++)
             {
                 if (bwEnvio.CancellationPending)
@@ -208,22 +212,22 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 }
 
                 string url = $"http://api.fleetservice.example/index.php/api/tripvehicle?trip_id={{trip_id}}&hora_inicio={{hora_inicio}}&hora_final={{hora_final}}&route_short_name={{route_short_name}}&cod_atm={{cod_atm}}&id_conductor={{id_conductor}}&tipo_servicio={{tipo_servicio}}&id_vehicle={{id_vehicle}}&nombre_vehicle={{nombre_vehicle}}&sae={{sae}}&tiempo_posicionamiento={{tiempo_posicionamiento}}&nombre_conductor={{nombre_conductor}}&telefono_conductor={{telefono_conductor}}&plazas_sentados={{plazas_sentados}}&plazas_pie={{plazas_pie}}&plazas_adaptadas={{plazas_adaptadas}}";
-                url = url.Replace("{trip_id}", Convert.ToString(gvServicios.GetRowCellValue(row, "TRIP_ID")));
-                url = url.Replace("{hora_inicio}", Convert.ToDateTime(gvServicios.GetRowCellValue(row, "HORA_INICIO")).ToString("yyyy-MM-dd HH:mm:ss"));
-                url = url.Replace("{hora_final}", Convert.ToDateTime(gvServicios.GetRowCellValue(row, "HORA_FINAL")).ToString("yyyy-MM-dd HH:mm:ss"));
-                url = url.Replace("{route_short_name}", Convert.ToString(gvServicios.GetRowCellValue(row, "ROUTE_SHORT_NAME")));
-                url = url.Replace("{cod_atm}", Convert.ToString(gvServicios.GetRowCellValue(row, "COD_ATM")));
-                url = url.Replace("{id_conductor}", Convert.ToString(gvServicios.GetRowCellValue(row, "ID_CONDUCTOR")));
-                url = url.Replace("{tipo_servicio}", Convert.ToString(gvServicios.GetRowCellValue(row, "TIPO_SERVICIO")));
-                url = url.Replace("{id_vehicle}", Convert.ToString(gvServicios.GetRowCellValue(row, "ID_VEHICLE")));
-                url = url.Replace("{nombre_vehicle}", Convert.ToString(gvServicios.GetRowCellValue(row, "NOMBRE_VEHICLE")));
-                url = url.Replace("{sae}", Convert.ToString(gvServicios.GetRowCellValue(row, "SAE")));
-                url = url.Replace("{plazas_sentados}", Convert.ToString(gvServicios.GetRowCellValue(row, "NUM_PLAZAS_SENTADAS")));
-                url = url.Replace("{plazas_pie}", Convert.ToString(gvServicios.GetRowCellValue(row, "NUM_PLAZAS_PIE")));
-                url = url.Replace("{plazas_adaptadas}", Convert.ToString(gvServicios.GetRowCellValue(row, "ADAPTADAS")));
-                url = url.Replace("{tiempo_posicionamiento}", Convert.ToString(gvServicios.GetRowCellValue(row, "TAG")));
-                url = url.Replace("{nombre_conductor}", Convert.ToString(gvServicios.GetRowCellValue(row, "NOMBRE_CONDUCTOR")));
-                url = url.Replace("{telefono_conductor}", Convert.ToString(gvServicios.GetRowCellValue(row, "TELEFONO_CONDUCTOR")));
+                url = url.Replace("{trip_id}", Uri.EscapeDataString(Convert.ToString(filasEnvio[row]["TRIP_ID"])));
+                url = url.Replace("{hora_inicio}", Uri.EscapeDataString(Convert.ToDateTime(filasEnvio[row]["HORA_INICIO"]).ToString("yyyy-MM-dd HH:mm:ss")));
+                url = url.Replace("{hora_final}", Uri.EscapeDataString(Convert.ToDateTime(filasEnvio[row]["HORA_FINAL"]).ToString("yyyy-MM-dd HH:mm:ss")));
+                url = url.Replace("{route_short_name}", Uri.EscapeDataString(Convert.ToString(filasEnvio[row]["ROUTE_SHORT_NAME"])));
+                url = url.Replace("{cod_atm}", Uri.EscapeDataString(Convert.ToString(filasEnvio[row]["COD_ATM"])));
+                url = url.Replace("{id_conductor}", Uri.EscapeDataString(Convert.ToString(filasEnvio[row]["ID_CONDUCTOR"])));
+                url = url.Replace("{tipo_servicio}", Uri.EscapeDataString(Convert.ToString(filasEnvio[row]["TIPO_SERVICIO"])));
+                url = url.Replace("{id_vehicle}", Uri.EscapeDataString(Convert.ToString(filasEnvio[row]["ID_VEHICLE"])));
+                url = url.Replace("{nombre_vehicle}", Uri.EscapeDataString(Convert.ToString(filasEnvio[row]["NOMBRE_VEHICLE"])));
+                url = url.Replace("{sae}", Uri.EscapeDataString(Convert.ToString(filasEnvio[row]["SAE"])));
+                url = url.Replace("{plazas_sentados}", Uri.EscapeDataString(Convert.ToString(filasEnvio[row]["NUM_PLAZAS_SENTADAS"])));
+                url = url.Replace("{plazas_pie}", Uri.EscapeDataString(Convert.ToString(filasEnvio[row]["NUM_PLAZAS_PIE"])));
+                url = url.Replace("{plazas_adaptadas}", Uri.EscapeDataString(Convert.ToString(filasEnvio[row]["ADAPTADAS"])));
+                url = url.Replace("{tiempo_posicionamiento}", Uri.EscapeDataString(Convert.ToString(filasEnvio[row]["TAG"])));
+                url = url.Replace("{nombre_conductor}", Uri.EscapeDataString(Convert.ToString(filasEnvio[row]["NOMBRE_CONDUCTOR"])));
+                url = url.Replace("{telefono_conductor}", Uri.EscapeDataString(Convert.ToString(filasEnvio[row]["TELEFONO_CONDUCTOR"])));
 
                 int result = 1;
                 string info = string.Empty;
@@ -292,21 +296,21 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                     infoPre = ex.Message;
                 }
 
-                bwEnvio.ReportProgress(0, new List<object>() { row, result, info, url, resultPre, infoPre, urlPre });
+                bwEnvio.ReportProgress(0, new List<object>() { filasEnvio[row], result, info, url, resultPre, infoPre, urlPre });
             }
         }
 
         private void envioGeoactio_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             List<object> lstValores = e.UserState as List<object>;
-            int row = Convert.ToInt32(lstValores[0]);
-            gvServicios.SetRowCellValue(row, "ENVIADO", Convert.ToInt32(lstValores[1]));
-            gvServicios.SetRowCellValue(row, "RESULTADO", Convert.ToString(lstValores[2]));
-            gvServicios.SetRowCellValue(row, "URL", Convert.ToString(lstValores[3]));
-            gvServicios.SetRowCellValue(row, "ENVIADO_PRE", Convert.ToInt32(lstValores[4]));
-            gvServicios.SetRowCellValue(row, "RESULTADO_PRE", Convert.ToString(lstValores[5]));
-            gvServicios.SetRowCellValue(row, "URL_PRE", Convert.ToString(lstValores[6]));
-            gvServicios.FocusedRowHandle = row;
+            DataRow fila = (DataRow)lstValores[0];
+            fila["ENVIADO"] = Convert.ToInt32(lstValores[1]);
+            fila["RESULTADO"] = Convert.ToString(lstValores[2]);
+            fila["URL"] = Convert.ToString(lstValores[3]);
+            fila["ENVIADO_PRE"] = Convert.ToInt32(lstValores[4]);
+            fila["RESULTADO_PRE"] = Convert.ToString(lstValores[5]);
+            fila["URL_PRE"] = Convert.ToString(lstValores[6]);
+            gvServicios.FocusedRowHandle = gvServicios.GetRowHandle(fila.Table.Rows.IndexOf(fila));
         }
 
         private void envioGeoactio_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -396,8 +400,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
         private bool SubirCargaTrabajo()
         {
             Modulos.Estadisticas.Frm_Estadistica_IndicarPeriodo indicarPeriodo = new Modulos.Estadisticas.Frm_Estadistica_IndicarPeriodo();
-            indicarPeriodo.TxtFechaIni.DateTime = new DateTime(DateTime.Today.Year-2, DateTime.Today.Month, DateTime.Today.Day);
-            indicarPeriodo.TxtFechaFin.DateTime = new DateTime(DateTime.Today.Year+20, DateTime.Today.Month, DateTime.Today.Day);
+            indicarPeriodo.TxtFechaIni.DateTime = DateTime.Today.AddYears(-2);
+            indicarPeriodo.TxtFechaFin.DateTime = DateTime.Today.AddYears(20);
             indicarPeriodo.ShowDialog();
             DateTime fechaInicio = indicarPeriodo.TxtFechaIni.DateTime;
             DateTime fechaFin = indicarPeriodo.TxtFechaFin.DateTime;
@@ -449,20 +453,26 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 
                 string clavePrivada = Utilidades.GetDecryptedDynVar("zalvelix_cuenta_google");
                 string jsonFilePath = Globals.TEMP_PATH_IMPRESIONES + "gsauth.json";
-                StreamWriter sw = new StreamWriter(jsonFilePath);
-                sw.WriteLine(clavePrivada);
-                sw.Close();
-
-                Environment.SetEnvironmentVariable("GOOGLE_APPLICATION_CREDENTIALS", jsonFilePath);
-                string fileLocation = Globals.TEMP_PATH_IMPRESIONES + nombreArchivoCSV + ".csv";
-                var uploadClient = StorageClient.Create();
-                using (var f = File.OpenRead(fileLocation))
+                try
                 {
-                    string objectName = Path.GetFileName(fileLocation);
-                    uploadClient.UploadObject("zalvelix_volcano_uploads", objectName, null, f);
+                    StreamWriter sw = new StreamWriter(jsonFilePath);
+                    sw.WriteLine(clavePrivada);
+                    sw.Close();
+
+                    Environment.SetEnvironmentVariable("GOOGLE_APPLICATION_CREDENTIALS", jsonFilePath);
+                    string fileLocation = Globals.TEMP_PATH_IMPRESIONES + nombreArchivoCSV + ".csv";
+                    var uploadClient = StorageClient.Create();
+                    using (var f = File.OpenRead(fileLocation))
+                    {
+                        string objectName = Path.GetFileName(fileLocation);
+                        uploadClient.UploadObject("zalvelix_volcano_uploads", objectName, null, f);
+                    }
+                    File.Delete(fileLocation);
                 }
-                File.Delete(jsonFilePath);
-                File.Delete(fileLocation);
+                finally
+                {
+                    if (File.Exists(jsonFilePath)) File.Delete(jsonFilePath);
+                }
                 Utilidades.CerrarWaitingForm();
 
                 Uc_MessageBox.AlertMensajeNoTag("Proceso correcto", $"El archivo CSV con la carga de trabajo se ha subido a Google Storage", UserControls.Uc_MessageBox.Tipo.Info);
