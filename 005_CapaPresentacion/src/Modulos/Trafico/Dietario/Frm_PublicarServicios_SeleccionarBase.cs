@@ -86,6 +86,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             // Cancel leaves the list untouched, so it stays empty unless Accept was pressed.
             ListConductores.Clear();
 
+            gvConductores.CloseEditor();
+            gvConductores.UpdateCurrentRow();
+
             DataTable dtDatos = GridConductores.DataSource as DataTable;
 
             // This reads the DataTable itself, so ticked rows hidden by the auto-filter row are
