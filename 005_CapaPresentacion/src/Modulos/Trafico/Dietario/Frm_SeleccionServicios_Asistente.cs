@@ -113,6 +113,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
         {
             DataTable dtServiciosAsistente = new Capa_Negocio.Dietario().ObtenerServiciosNotificarAAsistentes(DiaDietario);
             DataRow FilaAsistente = gvServicios.GetDataRow(i);
+            if (FilaAsistente == null) return;
             Int32 CodigoAsistente = Convert.ToInt32(FilaAsistente["COD_ASISTENTE"]);
             String EmailConductor = Convert.ToString(FilaAsistente["ASISTENTE_MAIL"]);
             // The code is converted to int before filtering, so the filter is always a plain
