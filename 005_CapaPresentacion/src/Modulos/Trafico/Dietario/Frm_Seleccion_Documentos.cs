@@ -152,6 +152,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                     }
                 }
 
+                Utilidades.CerrarWaitingForm();
                 // Modal: this screen waits until the mail form is closed.
                 Frm.ShowDialog();
             }
