@@ -933,6 +933,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 // so neither the route sheet nor the signs are shown.
                 if (CamposPartes == "NO-SERVICIOS")
                 {
+                    Utilidades.CerrarWaitingForm();
                     Uc_MessageBox.Alert("tAtencion", "MNoHayServiciosDiscrecionalesParaImprimir", Uc_MessageBox.Tipo.Info);
                     return;
                 }
