@@ -200,7 +200,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                         // address instead of the client's real address.
                         if (Globals.DebugMode == "RELEASE" && Utilidades.SoyMaquinaDesarrollo())
                         {
-                            if (Uc_MessageBox.Confirm("tAtencion", "MEstasEnModoRelease", "¿Cambiar la dirección por una direccion de prueba (pruebas@correo.example)?"))
+                            if ((bool)this.Invoke(new Func<bool>(() => Uc_MessageBox.Confirm("tAtencion", "MEstasEnModoRelease", "¿Cambiar la dirección por una direccion de prueba (pruebas@correo.example)?"))))
                             {
                                 EMail = "pruebas@correo.example";
                             }
@@ -210,7 +210,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                         {
                             DataRow[] result = DtServicios.Select("SERVICIO_COD_CLIENTE='" + CodCliente.ToString() + "'");
 
-                            EnviarServiciosAlCliente(result, EMail, string.Empty);
+                            this.Invoke(new Action(() => EnviarServiciosAlCliente(result, EMail, string.Empty)));
 
                         }
                     }
