@@ -25,6 +25,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
         /// Written by the sender loop and read by the progress label.
         /// </summary>
         string NombreConductor;
+        /// <summary>
+        /// Driver code that goes with NombreConductor for the mail being sent.
+        /// </summary>
+        int CodConductorEnvio;
 
         // Variables auxiliares.
         public Dictionary<string, object> Filtros;
@@ -35,7 +39,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
         public bool SoloConductoresSinServicios = false;
 
         /// <summary>
-        /// Set by the preview (HTML) and by the XML generation, and read when attaching files.
+        /// Set by the preview (HTML) and by the XML generation; the XML path is read when attaching files.
         /// </summary>
         string RutaPDFAdjunto = string.Empty;
         string RutaXMLAdjunto = string.Empty;
@@ -448,6 +452,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             DataTable dtCV = (DataTable)GridConductores.DataSource;
             NombreConductor = Convert.ToString(dtCV.Rows[i]["CONDUCTOR_NOMBRE"]);
             int codConductor = Convert.ToInt32(dtCV.Rows[i]["COD_CONDUCTOR"]);
+            CodConductorEnvio = codConductor;
             string EmailConductor = new ConsultaConductor().ObtenerEmail(codConductor);
 
             // Filtramos por el conductor.
@@ -528,6 +533,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 
                         // Filtramos por el conductor.
                         int codConductor = Convert.ToInt32(dtCV.Rows[i]["COD_CONDUCTOR"]);
+                        CodConductorEnvio = codConductor;
                         string EmailConductor = new ConsultaConductor().ObtenerEmail(codConductor);
                         if (Globals.DebugMode == "RELEASE" && Utilidades.SoyMaquinaDesarrollo())
                         {
@@ -585,10 +591,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 
             Empresa empresa = new ConsultaEmpresa().CargarFicha(Globals.Empresa_Activa);
 
-            // The driver code and name used in the header and for the notes come from the grid's
-            // first selected row, not from the rows in servicios or the worker's loop index.
-            int codConductor = Convert.ToInt32(gvConductores.GetRowCellValue(gvConductores.GetSelectedRows()[0], "COD_CONDUCTOR"));
-            string Conductor = Convert.ToString(gvConductores.GetRowCellValue(gvConductores.GetSelectedRows()[0], "CONDUCTOR_NOMBRE"));
+            // The driver code and name used in the header and for the notes are the ones the
+            // caller set for the driver being sent.
+            int codConductor = CodConductorEnvio;
+            string Conductor = NombreConductor;
 
             ConductorDietarioNotas dietNotas = new ConsultaConductorDietarioNotas().CargarFicha(codConductor, DiaDietario);
 
@@ -697,6 +703,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 cuerpo = cuerpo.Replace("{SERVICIOS}", cuerpoServ);
             }
 
+            string rutaHTML = new Capa_Presentacion.Reports.Impresion().PartesTrabajo(DiaDietario, Convert.ToString(codConductor), false, 0, "", SoloColaboradores ? "PARTES-TRABAJO-COLABORADOR" : "PARTES-TRABAJO", false);
             if (SoloColaboradores)
             {
                 // Must run before the attachment step below, because it sets RutaXMLAdjunto.
@@ -706,15 +713,15 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             {
                 // The PDF sits beside the HTML preview under the same name, for example
                 // partes.html becomes partes.pdf.
-                string rutaPDF = RutaPDFAdjunto.Replace(".html", ".pdf");
-                new Capa_Presentacion.Reports.Impresion().HTML2PDF(RutaPDFAdjunto, rutaPDF);
+                string rutaPDF = rutaHTML.Replace(".html", ".pdf");
+                new Capa_Presentacion.Reports.Impresion().HTML2PDF(rutaHTML, rutaPDF);
                 f = new Capa_Presentacion.Comunes.Frm_EnvioMail_MailBee(EmailConductor, Utilidades.Traducir("tPartesDeTrabajo") + ": " + Utilidades.FechaToString(DiaDietario), rutaPDF);
                 f.AdjuntarArchivo2(RutaXMLAdjunto);
             }
             else
             {
-                string rutaPDF = RutaPDFAdjunto.Replace(".html", ".pdf");
-                new Capa_Presentacion.Reports.Impresion().HTML2PDF(RutaPDFAdjunto, rutaPDF);
+                string rutaPDF = rutaHTML.Replace(".html", ".pdf");
+                new Capa_Presentacion.Reports.Impresion().HTML2PDF(rutaHTML, rutaPDF);
                 f = new Capa_Presentacion.Comunes.Frm_EnvioMail_MailBee(EmailConductor, Utilidades.Traducir("tPartesDeTrabajo") + ": " + Utilidades.FechaToString(DiaDietario), rutaPDF);
 
             }
@@ -824,8 +831,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             // No preview is built for an empty selection or for the auto-filter row at the top of
             // the grid.
             var index = gvConductores.GetSelectedRows();
-            if (index.Length == 0) { wbParteTrabajo = new WebBrowser(); return; }
-            if (index[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) { wbParteTrabajo = new WebBrowser(); return; }
+            if (index.Length == 0) { wbParteTrabajo.Navigate("about:blank"); return; }
+            if (index[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) { wbParteTrabajo.Navigate("about:blank"); return; }
             var codConductor = Convert.ToString(gvConductores.GetRowCellValue(index[0], "COD_CONDUCTOR"));
 
             var ruta = string.Empty;
@@ -839,9 +846,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             {
                 tipo = "PARTES-TRABAJO";
             }
-            // The preview file for the focused driver is also the source that
-            // EnviarParteAlConductor converts to PDF and attaches, so the attachment follows
-            // whichever row was last focused.
+            // The preview file for the focused driver is kept in RutaPDFAdjunto.
             ruta = new Capa_Presentacion.Reports.Impresion().PartesTrabajo(DiaDietario, codConductor, false, 0, "", tipo, false);
 
             wbParteTrabajo.Navigate(ruta);
