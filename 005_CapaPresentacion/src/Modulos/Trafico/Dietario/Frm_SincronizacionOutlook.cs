@@ -36,6 +36,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
         private void BtSincronizar_Click(object sender, EventArgs e)
         {
             Utilidades.MostrarWaitingForm();
+            try
+            {
 
             Capa_Negocio.Dietario objDietario = new Capa_Negocio.Dietario();
 
@@ -100,8 +102,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                     AnadirAppointmentOutlook(objRow, sServicio);
                 }
             }
-
-            Utilidades.CerrarWaitingForm();
+            }
+            finally
+            {
+                Utilidades.CerrarWaitingForm();
+            }
 
             // The success message appears only if no row failed. On failure the form still closes.
             if (!ErrorEnElProcesoDeSincronizacion)
