@@ -39,9 +39,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
         public override string GetContinueItemEndFormat(IAppointmentViewInfo aptViewInfo)
         {
             string[] temp = aptViewInfo.Appointment.Description.Split('~');
-            // The description must contain a '~': without one, Split yields a single element and
-            // index 1 throws. For "A~B~C" this returns "B".
-            return temp[1];
+            // Without a '~', Split yields a single element and an empty string is returned.
+            // For "A~B~C" this returns "B".
+            return temp.Length > 1 ? temp[1] : string.Empty;
         }
 
     }
