@@ -76,9 +76,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
         private void BtAceptar_Click(object sender, EventArgs e)
         {
+            if (WebBrowserMapa.Document == null) return;
             HtmlElement el_lat = WebBrowserMapa.Document.GetElementById("lat");
             HtmlElement el_lng = WebBrowserMapa.Document.GetElementById("lng");
             HtmlElement el_dir = WebBrowserMapa.Document.GetElementById("direccion");
+            if (el_lat == null || el_lng == null || el_dir == null) return;
 
             // An empty field keeps the coordinate passed in, so accepting without picking a point
             // returns the original one.
