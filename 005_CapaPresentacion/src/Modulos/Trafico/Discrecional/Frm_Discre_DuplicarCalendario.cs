@@ -344,6 +344,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
         private void BtAceptar_Click(object sender, EventArgs e)
         {
+            if (bw.IsBusy) return;
             // With nothing marked "D" or "E" the array equals its snapshot, so closing does not
             // prompt.
             if (!AlgunoSeleccionado())
