@@ -236,12 +236,14 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 		{
 			// MachacarImportes is read by bw_DoWork for the whole run, so it must be set before
 			// Aceptar starts the worker.
+			if (bw.IsBusy) return;
 			MachacarImportes = false;
 			Aceptar();
 		}
 
 		private void BtReemplazarImporte_Click(object sender, System.EventArgs e)
 		{
+			if (bw.IsBusy) return;
 			MachacarImportes = true;
 			Aceptar();
 		}
@@ -257,12 +259,13 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 			lControles.Add(Convert.ToString(CmbIVA.Name));
 			if (!ValidarFormularios.ValidarForm(this, lControles.ToArray())) return;
 
-			List<int> lFilas = new List<int>();
+			List<KeyValuePair<int, string>> lFilas = new List<KeyValuePair<int, string>>();
 			// Only rows the view currently shows are checked. Rows hidden by the auto-filter row
 			// are skipped even if ticked, the same as in ChkTodos_CheckedChanged.
 			for (int i = 0; i < gvServicios.RowCount; i++)
 			{
-				if (Convert.ToInt32(gvServicios.GetRowCellValue(i, "SELECCIONADO")) == 1) lFilas.Add(i);
+				if (Convert.ToInt32(gvServicios.GetRowCellValue(i, "SELECCIONADO")) == 1)
+					lFilas.Add(new KeyValuePair<int, string>(Convert.ToInt32(gvServicios.GetRowCellValue(i, "COD_SERV_DISCRE")), Convert.ToString(gvServicios.GetRowCellValue(i, "SERIE_FACT"))));
 			}
 
 			progressBar1.Value = 0;
@@ -275,7 +278,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 			// RunWorkerAsync so progress and cancel work.
 			bw.WorkerReportsProgress = true;
 			bw.WorkerSupportsCancellation = true;
-			bw.RunWorkerAsync(lFilas);
+			bw.RunWorkerAsync(new object[] { lFilas, CmbIVA.EditValue, TxtConcepto.Text, TxtImporte.Text });
 		}
 		#endregion
 
@@ -288,10 +291,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 		private void bw_DoWork(object sender, DoWorkEventArgs e)
 		{
 			ConsultaServicioDiscrecionalImporte cs = new ConsultaServicioDiscrecionalImporte();
-			List<int> lFilas = e.Argument as List<int>;
+			object[] aArgs = (object[])e.Argument;
+			List<KeyValuePair<int, string>> lFilas = (List<KeyValuePair<int, string>>)aArgs[0];
 			int iProcesadas = 0;
 
-			foreach (int intRow in lFilas)
+			foreach (KeyValuePair<int, string> fila in lFilas)
 			{
 				// Cancelar la tarea si se ha elegido "Cancelar"
 				if (bw.CancellationPending)
@@ -300,8 +304,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 					break;
 				}
 
-				int codServDiscre = Convert.ToInt32(gvServicios.GetRowCellValue(intRow, "COD_SERV_DISCRE"));
-				string serieFact  = Convert.ToString(gvServicios.GetRowCellValue(intRow, "SERIE_FACT"));
+				int codServDiscre = fila.Key;
+				string serieFact  = fila.Value;
 				if (MachacarImportes)
 				{
 					List<ServicioDiscrecionalImporte> lImportes = cs.CargarGrid(codServDiscre, serieFact);
@@ -319,11 +323,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 				// only sees what is left.
 				sdi.COD_CONCEPTO = cs.RecuperaId(codServDiscre, serieFact) + 1;
 
-				sdi.COD_IVA = Convert.ToInt32(CmbIVA.EditValue);
-				sdi.CONCEPTO = TxtConcepto.Text;
+				sdi.COD_IVA = Convert.ToInt32(aArgs[1]);
+				sdi.CONCEPTO = (string)aArgs[2];
 				// The amount is parsed from the text on every service with the current culture. It
 				// is the same value for all rows.
-				sdi.IMPORTE = Convert.ToDecimal(TxtImporte.Text);
+				sdi.IMPORTE = Convert.ToDecimal((string)aArgs[3]);
 				sdi.Insert();
 
 				iProcesadas++;
@@ -339,7 +343,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 			LblProgressBar.Visible = false;
 			BtCancelarBW.Visible = false;
 
-			if (e.Cancelled)
+			if (e.Error != null)
+				XtraMessageBox.Show(e.Error.Message, Utilidades.Traducir("tError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+			else if (e.Cancelled)
 				Uc_MessageBox.Alert("tAtencion", "MProcesoFinalizadoPorElUsuario", Uc_MessageBox.Tipo.Warning);
 			else
 				Uc_MessageBox.Alert("tAtencion", "MProcesoFinalizado", Uc_MessageBox.Tipo.Info);
