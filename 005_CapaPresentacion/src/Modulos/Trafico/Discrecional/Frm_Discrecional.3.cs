@@ -221,7 +221,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                     else
                     {
                         BtPartirServicio.Visible = true;
-                        if ((TxtFechaSalida.DateTime != TxtFechaLlegada.DateTime) && (TxtNumExpediente.Text.Length == 0)) BtPartirServicioCircuito.Visible = true;
+                        if (objServicioDiscrecional.FECHA_SALIDA != objServicioDiscrecional.FECHA_LLEGADA) BtPartirServicioCircuito.Visible = true;
                         else BtPartirServicioCircuito.Visible = false;
                     }
                     if (objServicioDiscrecional.COD_PRESUPUESTO > 0)
@@ -552,9 +552,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                     #endregion
                     
                     BtRecibo.Visible = true;
-                    // This sets the button to visible regardless of the company-access result
-                    // computed above. Only the price-permission check further down hides it again.
-                    BtRendimiento.Visible = true;
+                    // This sets the button from the company-access result computed above. The
+                    // price-permission check further down may hide it again.
+                    BtRendimiento.Visible = tieneAccesoEmpresa;
 
                     // Replaces the default base combo selection with the record's base.
                     Utilidades.CargarComboBase(CmbBase, ImgListTotal, 0, objServicioDiscrecional.COD_BASE);
