@@ -512,25 +512,29 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             // the server recorded on the audit row. Only the exact text "PRODUCCION" selects
             // PRODUCCION; any other value, including empty, selects CALIDAD.
             Globals.Servidor = sServidor == "PRODUCCION" ? ConsultaGALLANEXAuditoria.Servidor.PRODUCCION : ConsultaGALLANEXAuditoria.Servidor.CALIDAD;
+            try
+            {
+                Impresion ofrmImpresion = new Impresion();
+                string sPathHtml = ofrmImpresion.Auditoria_ServDiscre(iIdRegistro);
 
-            Impresion ofrmImpresion = new Impresion();
-            string sPathHtml = ofrmImpresion.Auditoria_ServDiscre(iIdRegistro);
-
-            // Abrir Informe con la versión anterior
-            formReport = new Frm_Report(sPathHtml);
-            formReport.BtAnterior.Visible = true;
-            formReport.BtSiguiente.Visible = true;
-            // The previous/next buttons call back into this form. They move the focused row in
-            // gvVersionesAnteriores and reload the same report window through the formReport
-            // field.
-            formReport.BtAnterior.Click += new System.EventHandler(this.BtAnterior_Click);
-            formReport.BtSiguiente.Click += new System.EventHandler(this.BtSiguiente_Click);
-            formReport.ShowDialog();
-
-            // ShowDialog blocks until the report closes. Until then Globals.Servidor stays on the
-            // audit row's server, and the previous/next handlers save and restore around their own
-            // switch.
-            Globals.Servidor = sDefaultServidor;
+                // Abrir Informe con la versión anterior
+                formReport = new Frm_Report(sPathHtml);
+                formReport.BtAnterior.Visible = true;
+                formReport.BtSiguiente.Visible = true;
+                // The previous/next buttons call back into this form. They move the focused row in
+                // gvVersionesAnteriores and reload the same report window through the formReport
+                // field.
+                formReport.BtAnterior.Click += new System.EventHandler(this.BtAnterior_Click);
+                formReport.BtSiguiente.Click += new System.EventHandler(this.BtSiguiente_Click);
+                formReport.ShowDialog();
+            }
+            finally
+            {
+                // ShowDialog blocks until the report closes. Until then Globals.Servidor stays on the
+                // audit row's server, and the previous/next handlers save and restore around their own
+                // switch.
+                Globals.Servidor = sDefaultServidor;
+            }
         }
 
         private void BtSiguiente_Click(object sender, EventArgs e)
