@@ -57,7 +57,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
       if (servicioDiscrecional2.RVTC_ID > 0 && !servicioDiscrecional2.RVTC_INICIADO)
       {
         // A "ko" reply only raises an alert. The local cancellation below still goes ahead.
-        if (Convert.ToString(new API().RVTC_AnulaServicio(servicioDiscrecional2.COD_SERV_DISCRE, Globals.SerieFact_Activa)["estado"]) == "ko")
+        if (Convert.ToString(new API().RVTC_AnulaServicio(servicioDiscrecional2.COD_SERV_DISCRE, this.SerieFact)["estado"]) == "ko")
           UserControls.Uc_MessageBox.Alert("tError", "MErrorAlAnularServicioFomento", UserControls.Uc_MessageBox.Tipo.Error);
       }
       servicioDiscrecional2.ESTADO = "A";
