@@ -635,6 +635,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
             // Surveys are offered in the customer's communication language.
             Comercial.Encuestas.Frm_Encuesta_Envio_SeleccionEncuesta frm = new Comercial.Encuestas.Frm_Encuesta_Envio_SeleccionEncuesta(cliente.COD_IDIOMA_COMUNICACION);
+            Utilidades.CerrarWaitingForm();
             frm.ShowDialog();
             if (frm.CodEncuesta == -1)
             {
@@ -644,6 +645,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             else
                 CodEncuesta = frm.CodEncuesta;
 
+            Utilidades.MostrarWaitingForm();
             Reports.Impresion imp = new Reports.Impresion();
 
             string cuerpo = imp.EmailEnvioEncuesta(codigoServicioDiscrecional, serieFactura, CodEncuesta);
