@@ -252,7 +252,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 {
                     Uc_MessageBox.Alert("tError", "MLaHoraDeSalidaNoPuedeSerAnteriorALaDePresentacionNiLaDeLlegadaAnteriorALaDeSalida", Uc_MessageBox.Tipo.Error);
                 }
-                else if (Convert.ToDecimal(TxtKmsIniciales.Text) > Convert.ToDecimal(TxtKmsFinales.Text))
+                else if ((TxtKmsIniciales.Text.Length > 0 ? Convert.ToDecimal(TxtKmsIniciales.Text) : 0) > (TxtKmsFinales.Text.Length > 0 ? Convert.ToDecimal(TxtKmsFinales.Text) : 0))
                 {
                     Uc_MessageBox.Alert("tError", "MKilometrosFinalesNoMenoresIniciales", Uc_MessageBox.Tipo.Error);
                 }
