@@ -279,7 +279,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 }
                 catch (Exception) { }
                 // Abrir el fichero
-                Process.Start(tempPath + NOMBRE_ORIGINAL);
+                if (File.Exists(tempPath + NOMBRE_ORIGINAL))
+                    Process.Start(tempPath + NOMBRE_ORIGINAL);
+                else
+                    Uc_MessageBox.Alert("tError", "MNoSeHaEncontradoRegistro", Uc_MessageBox.Tipo.Error);
             }
             else
             {
