@@ -85,9 +85,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             }
             catch (Exception exc)
             {
-                // The error is only stored, not shown, and the grid keeps whatever it showed
-                // before.
+                // The error is stored and shown, and the grid, count and sum are cleared.
                 sErrorAlCargar = sOrigenError + exc.Message;
+                GridComisionistas.DataSource = null;
+                LblCountServicios.Text = "0";
+                TxtSumaComisionista.Text = string.Empty;
+                XtraMessageBox.Show(sErrorAlCargar, Utilidades.Traducir("tAtencion"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
