@@ -68,8 +68,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
         private Frm_Discrecional Discre;
 
         /// <summary>
-        /// Toggled by BtModificar. While it is false, an UPDATE form ignores the lookup and
-        /// recalculation handlers, so a loaded allowance cannot change until Modificar is pressed.
+        /// Toggled by BtModificar, and set on loading an allowance pending validation. While it is
+        /// false, an UPDATE form ignores the lookup and recalculation handlers, so a loaded
+        /// allowance cannot change until Modificar is pressed.
         /// </summary>
         public bool modificar = false;
 
@@ -258,12 +259,14 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
                 ChkValidado.Checked = !ObjetoDiscreDieta.PENDIENTE_VALIDAR;
 
-                // A validated allowance opens locked, and Modificar unlocks it.
+                // A validated allowance opens locked, and Modificar unlocks it. One pending
+                // validation opens unlocked, as if Modificar had been pressed.
                 if (ChkValidado.Checked)
                 {
                     BloquearElementos();
                     BtModificar.Visible = true;
                 }
+                else modificar = true;
 
                 // This check runs after the validated block, so a settled allowance stays locked
                 // and hides the Modificar button that the block above may have just shown.
