@@ -62,7 +62,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                     Res = Registro.Insert();
 
                     if (Res == -1)
+                    {
                         Capa_Presentacion.UserControls.Uc_MessageBox.Alert("tError", "MErrorAlInsertatRegistro", UserControls.Uc_MessageBox.Tipo.Error);
+                        return;
+                    }
 
                     Capa_Presentacion.UserControls.Uc_MessageBox.Alert("tAtencion", "MAsigneLosServiciosQuePertenecenAEsteExpediente", UserControls.Uc_MessageBox.Tipo.Info);
 
@@ -485,6 +488,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             // action.
             if (indiceRegistros[0] == -2147483646) return;
 
+            Capa_Negocio.ServicioDiscrecional RegistroImporteFijo = null;
             if (gvServicios.RowCount > 1)
             {
                 // The flag becomes true as soon as any other row has EXPEDIENTE_IMPORTE_FIJO false
@@ -504,7 +508,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 {
                     // In that case one other row gets the flag cleared. That row is row 1 when
                     // deleting row 0, and row 0 otherwise, so deleting row 3 of 4 changes row 0.
-                    // This update happens before the confirmation below.
+                    // This change is saved only after the selected trip has been deleted.
                     int fila = 0;
                     if (indiceRegistros[0] == 0) fila = 1;
 
@@ -512,7 +516,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                     String serie = Convert.ToString((gvServicios.GetRowCellValue(fila, "SERIE_FACT")));
                     Capa_Negocio.ServicioDiscrecional Registro = new Capa_Negocio.ConsultaServicioDiscrecional().CargarFicha(coServicio, serie);
                     Registro.EXPEDIENTE_IMPORTE_FIJO = false;
-                    Registro.Update();
+                    RegistroImporteFijo = Registro;
                 }
             }
 
@@ -532,6 +536,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 if (Registro.COD_FACTURA != String.Empty)
                 {
                     Capa_Presentacion.UserControls.Uc_MessageBox.Alert("tAlerta", "MEliminarServicioDiscrecionalFacturado", UserControls.Uc_MessageBox.Tipo.Error);
+                    Utiles.Utilidades.CerrarWaitingForm();
                     return;
                 }
 
@@ -546,11 +551,13 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                             "MParaEliminarElServicioDebeAnularElItinerarioDelPresupuesto",
                             UserControls.Uc_MessageBox.Tipo.Warning
                         );
+                        Utiles.Utilidades.CerrarWaitingForm();
                         return;
                     }
 
                     if (!Capa_Presentacion.UserControls.Uc_MessageBox.Confirm("tAlerta", "MElServicioPerteneceAUnPresupuestoDeseaEliminarDeTodasFormas"))
                     {
+                        Utiles.Utilidades.CerrarWaitingForm();
                         return;
                     }
                 }
@@ -565,6 +572,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 }
                 else
                 {
+                    if (RegistroImporteFijo != null)
+                        RegistroImporteFijo.Update();
                     CargarDatosServicios();
                 }
 
