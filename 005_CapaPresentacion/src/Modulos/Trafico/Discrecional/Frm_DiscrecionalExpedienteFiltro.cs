@@ -232,6 +232,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional {
         /// Evento del boton Mostrar
         /// </summary>
         private void Mostrar() {
+            EstadoCierre=1;
             this.Close();
         }
         /// <summary>
@@ -244,8 +245,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional {
         private void Frm_DiscrecionalExpedienteFiltro_FormClosing(object sender, FormClosingEventArgs e) {
             // Recounts on close so Filtros holds the current editor values even when Enter closes
             // the form before the focused field fires its Leave.
-            ContarRegistros();
-            EstadoCierre=1;
+            if (EstadoCierre==1) {
+                ContarRegistros();
+            }
         }
 
         private void TxtCodTipoServicio_KeyDown(object sender, KeyEventArgs e) {
