@@ -86,9 +86,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             TextEdit txt = (TextEdit)sender;
             if (txt.Text != "")
             {
-                int CodigoVehiculo = Convert.ToInt32(txt.Text);
+                int CodigoVehiculo;
                 ConsultaVehiculo CVehiculos = new ConsultaVehiculo();
-                if (CVehiculos.Existe(CodigoVehiculo))
+                if (int.TryParse(txt.Text, out CodigoVehiculo) && CVehiculos.Existe(CodigoVehiculo))
                 {
                     Vehiculo Ficha = CVehiculos.CargarFicha(CodigoVehiculo);
                     TxtDesVehiculo.Text = Ficha.MATRICULA;
@@ -146,9 +146,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             TextEdit txt = (TextEdit)sender;
             if (txt.Text != "")
             {
-                int CodigoRegistro = Convert.ToInt32(txt.Text);
+                int CodigoRegistro;
                 ConsultaConductor CConductor = new ConsultaConductor();
-                if (CConductor.Existe(CodigoRegistro))
+                if (int.TryParse(txt.Text, out CodigoRegistro) && CConductor.Existe(CodigoRegistro))
                 {
                     Conductor Ficha = CConductor.CargarFicha(CodigoRegistro);
                     TxtDesConductor.Text = Ficha.NOMBRE;
