@@ -177,6 +177,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional {
         /// can never be marked for duplication.
         /// </summary>
         private void lbl_Click(object sender, EventArgs e) {
+            if (bw.IsBusy) return;
             LabelControl l = (LabelControl)sender;
             string[] Coordenadas = l.Name.Split(new char[] { '_' });
             int Mes = Convert.ToInt32(Coordenadas[0]);
@@ -347,7 +348,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional {
         }
         /// <summary>
         /// Runs on the worker thread and reads array and identificadores as they stood when the run
-        /// started. The UI marking handlers write to the same grids.
+        /// started. The UI marking handlers leave the grids untouched while a run is active.
         /// </summary>
         private void bw_DoWork(object sender, DoWorkEventArgs e) {
             //Si estoy duplicando un expediente que no tenia TAG tengo que actualizarlo en ficha
@@ -456,12 +457,14 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional {
         }
 
         private void simpleButton1_Click(object sender, EventArgs e) {
+            if (bw.IsBusy) return;
             if (!ComprobarCambios()) return;
 
             Ano--;
             LoadDatos();
         }
         private void simpleButton2_Click(object sender, EventArgs e) {
+            if (bw.IsBusy) return;
             if (!ComprobarCambios()) return;
 
             Ano++;
@@ -477,6 +480,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional {
         /// Unchecking also clears days that were marked one by one or by month.
         /// </summary>
         private void MarcarTodosLosDias(bool Marcar, DayOfWeek Dia) {
+            if (bw.IsBusy) return;
             for (DateTime dt = new DateTime(Ano, 1, 1); dt <= new DateTime(Ano, 12, 31); dt = dt.AddDays(1)) {
                 if (dt.DayOfWeek == Dia) {
                     if (Marcar && array[dt.Month - 1, dt.Day - 1] == "N") {
@@ -523,6 +527,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional {
         /// every non-existing day to "N", including days marked by a weekday box.
         /// </summary>
         private void MarcarTodoElMes(bool Marcar, int Mes) {
+            if (bw.IsBusy) return;
             DateTime Inicio = new DateTime(Ano, Mes, 1);
             DateTime Fin = new DateTime(Ano, Mes, DateTime.DaysInMonth(Ano, Mes));
 
