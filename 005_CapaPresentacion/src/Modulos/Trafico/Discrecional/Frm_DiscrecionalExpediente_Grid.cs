@@ -230,6 +230,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             {
                 int[] selection;
                 selection = gridConsulta.GetSelectedRows();
+                if (selection[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) //Si hemos seleccionado el filtro...
+                    return;
                 int IntCodigo = (int)gridConsulta.GetRowCellValue(selection[0], "COD_EXPEDIENTE");
 
                 Frm_DiscrecionalExpediente_Eliminar frm = new Frm_DiscrecionalExpediente_Eliminar(IntCodigo);
@@ -376,6 +378,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 {
                     //Mensaje ok, abrir ficha de nuevo elemento.
                     Frm_DiscrecionalExpediente frm = new Frm_DiscrecionalExpediente(codNuevoExp);
+                    frm.LargoRecorrido = LargoRecorrido;
                     frm.ShowDialog();
                     _RegistroActual = frm.CodExpediente;
 
