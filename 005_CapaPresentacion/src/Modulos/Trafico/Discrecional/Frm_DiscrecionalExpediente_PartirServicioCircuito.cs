@@ -231,6 +231,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 // TRANS is set before CrearExpediente so the new booking file is created inside
                 // the same transaction as the day services.
                 objOriginal.TRANS = trans;
+                try
+                {
                 CodExpediente = objOriginal.CrearExpediente();
                 ConsultaServicioDiscrecional objCon = new ConsultaServicioDiscrecional();
                 // objCon shares the transaction so CargarFicha runs inside it while the duplicate
@@ -264,7 +266,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                     objSerAux.POBLACION_SALIDA = Convert.ToString(gvServicios.GetRowCellValue(i, "POBLACION_SALIDA"));
                     objSerAux.LUGAR_LLEGADA = Convert.ToString(gvServicios.GetRowCellValue(i, "LUGAR_LLEGADA"));
                     objSerAux.POBLACION_LLEGADA = Convert.ToString(gvServicios.GetRowCellValue(i, "POBLACION_LLEGADA"));
-                    objSerAux.KMS = (decimal)Convert.ToInt32(gvServicios.GetRowCellValue(i, "KMS"));
+                    objSerAux.KMS = (decimal)Convert.ToInt32(gvServicios.GetRowCellValue(i, "KMS") is DBNull ? 0 : gvServicios.GetRowCellValue(i, "KMS"));
                     objSerAux.COD_EXPEDIENTE = CodExpediente;
                     // Vehicle and both drivers come from the original for every day.
                     objSerAux.COD_VEHICULO = objOriginal.COD_VEHICULO;
@@ -278,6 +280,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                     int filasAfectadas = objSerAux.Update();
                     if (filasAfectadas != 1)
                         error = true;
+                }
+                }
+                catch (Exception)
+                {
+                    error = true;
                 }
 
                 // The waiting form is closed before any message box is shown.
