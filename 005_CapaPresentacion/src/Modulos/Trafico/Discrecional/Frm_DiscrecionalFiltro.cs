@@ -381,6 +381,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             CmbBIncidencias.SelectedIndex = -1;
             CmbBAvisoServicio.SelectedIndex = -1;
             CmbBAnulado.SelectedIndex = -1;
+            CmbBServicioInterno.SelectedIndex = -1;
             CboGrupo.SelectedIndex = -1;
             CboEmpresa.SelectedIndex = -1;
             CboPendienteRevisionAltaOV.SelectedIndex = -1;
@@ -418,8 +419,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             TextEdit x = (TextEdit)sender;
             if (!x.Text.Equals(string.Empty))
             {
-                int Codigo = Convert.ToInt32(x.Text);
-                if (new ConsultaCliente().Existe(Codigo))
+                int Codigo;
+                if (int.TryParse(x.Text, out Codigo) && new ConsultaCliente().Existe(Codigo))
                 {
                     Cliente c = new ConsultaCliente().CargarFicha(Codigo);
                     TxtDesCliente.Text = c.NOMBRE;
