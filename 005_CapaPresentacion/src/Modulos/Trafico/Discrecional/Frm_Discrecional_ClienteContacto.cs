@@ -99,7 +99,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
         private void CambiarCodigo()
         {
-            ServicioDiscrecional t = new ConsultaServicioDiscrecional().CargarFicha(CodServDiscre, Globals.SerieFact_Activa);
+            ServicioDiscrecional t = new ConsultaServicioDiscrecional().CargarFicha(CodServDiscre, this.SerieFact);
             if (this.Cliente_Contacto)
             {
                 int[] arrRows = gvConsultaContactos.GetSelectedRows();
@@ -192,7 +192,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
                 Utilidades.MostrarWaitingForm();
 
-                ServicioDiscrecional t = new ConsultaServicioDiscrecional().CargarFicha(CodServDiscre, Globals.SerieFact_Activa);
+                ServicioDiscrecional t = new ConsultaServicioDiscrecional().CargarFicha(CodServDiscre, this.SerieFact);
                 
                 if (this.Cliente_Contacto)
                 {
