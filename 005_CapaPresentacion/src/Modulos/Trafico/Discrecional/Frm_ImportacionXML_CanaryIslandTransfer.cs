@@ -90,6 +90,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 // LeerExcel runs synchronously, so Servicios is complete before ImportarServicios
                 // starts saving it.
                 LeerExcel();
+                // A read error clears the path, and then nothing from the file is imported.
                 if (TxtRutaArchivoXML.Text != string.Empty)
                     ImportarServicios();
             }
@@ -111,12 +112,15 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             Utilidades.MostrarWaitingForm();
 
             Excel.Application excel = new Excel.Application();
-            Excel.Workbook workbook = excel.Workbooks.Open(TxtRutaArchivoXML.Text);
-            Excel.Worksheet xlWorksheet = (Excel.Worksheet)workbook.Worksheets[1];
-            Excel.Range xlRange = xlWorksheet.UsedRange;
+            Excel.Workbook workbook = null;
+            Excel.Worksheet xlWorksheet = null;
 
             try
             {
+                workbook = excel.Workbooks.Open(TxtRutaArchivoXML.Text);
+                xlWorksheet = (Excel.Worksheet)workbook.Worksheets[1];
+                Excel.Range xlRange = xlWorksheet.UsedRange;
+
                 // If no default service type is configured, "T" is used.
                 ServicioTipo ServicioTipoDefecto = new ConsultaServicioTipo().ObtenerServicioTipoPorDefecto();
                 if (ServicioTipoDefecto == null || string.IsNullOrEmpty(ServicioTipoDefecto.COD_SERVICIO_TIPO))
@@ -227,7 +231,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             }
             finally
             {
-                ((Excel._Workbook)workbook).Close(true);
+                if (workbook != null)
+                    ((Excel._Workbook)workbook).Close(true);
                 excel.Quit();
 
                 releaseObject(xlWorksheet);
