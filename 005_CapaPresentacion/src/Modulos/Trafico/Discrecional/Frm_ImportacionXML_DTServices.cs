@@ -129,8 +129,20 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             Excel.Worksheet xlWorkSheet;
 
             xlApp = new Excel.Application();
-            // The third argument opens the workbook read-only.
-            xlWorkBook = xlApp.Workbooks.Open(Convert.ToString(TxtRutaArchivoPID.Text), 0, true, 5, "", "", true, Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
+            try
+            {
+                // The third argument opens the workbook read-only.
+                xlWorkBook = xlApp.Workbooks.Open(Convert.ToString(TxtRutaArchivoPID.Text), 0, true, 5, "", "", true, Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
+            }
+            catch (Exception ex)
+            {
+                xlApp.Quit();
+                releaseObject(xlApp);
+                Utilidades.CerrarWaitingForm();
+                MessageBox.Show("Error al importar el fichero XSL --> " + ex.Message + Environment.NewLine + Environment.NewLine + ex.StackTrace);
+                TxtRutaArchivoPID.Text = string.Empty;
+                return;
+            }
             xlWorkSheet = (Excel.Worksheet)xlWorkBook.Worksheets[1];
 
             // Cells indexes below are relative to UsedRange's top-left cell, so the layout expects
@@ -246,6 +258,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
         private void BtAbrirServicios_Click(object sender, EventArgs e)
         {
+            List<string> ListaCampos = new List<string>();
+            ListaCampos.Add(TxtCodCliente.Name.ToString());
+            if (!ValidarFormularios.ValidarForm(this, ListaCampos.ToArray()))
+                return;
+
             OpenFileDialog dlg = new OpenFileDialog();
             dlg.Filter = Utilidades.Traducir("tArchivosConExtensionXML") + " (.xml)" + "|*.xml";
             dlg.FilterIndex = 1;
@@ -302,6 +319,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
             List<BookingDetails> ListBookings = new List<BookingDetails>();
             ListServicioDiscrecional.Clear();
+            // Enabled again only once this file has been read in full.
+            BtImportar.Enabled = false;
 
             try
             {
@@ -401,10 +420,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 MessageBox.Show("Error al importar el fichero XML --> " + ex.Message + Environment.NewLine + Environment.NewLine + ex.StackTrace);
                 System.Windows.Forms.Clipboard.SetText(ex.Message + Environment.NewLine + Environment.NewLine + ex.StackTrace);
                 TxtRutaArchivoServicios.Text = string.Empty; 
+                Utilidades.CerrarWaitingForm();
+                return;
             }			
 
-			// This runs even after the catch above, using whatever bookings were parsed before the
-			// failing node. PickUpTime is compared as text, which matches time order only because
+			// This runs only when every booking node was read. PickUpTime is compared as text,
+			// which matches time order only because
 			// times are fixed four-digit HHmm, so "0930" sorts before "1015".
 			ListBookings = ListBookings.OrderBy(x => x.PickUpTime).ToList();
 
@@ -488,6 +509,13 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                     List<BookingDetails> bookings = new List<BookingDetails>();
                     bookings.Add(objBooking);
                     ServicioDiscrecional oServicioDiscrecional = RellenarContenidoServicioDiscrecional(bookings);
+                    if (oServicioDiscrecional.COD_SERVICIO_TIPO == string.Empty)
+                    {
+                        Utilidades.CerrarWaitingForm();
+                        Uc_MessageBox.AlertMensajeNoTag("tError", "El aeropuerto " + airport + " no es válido", Uc_MessageBox.Tipo.Error);
+                        TxtRutaArchivoServicios.EditValue = string.Empty;
+                        return;
+                    }
                     ListServicioDiscrecional.Add(oServicioDiscrecional);
                 }
             }
@@ -727,16 +755,25 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             dtCopy.Columns.Add("llegada", typeof(int));
             foreach (string hotel in ListHotelesBusqueda)
             {
-                // Each hotel name here must match a sheet row exactly; otherwise orderedRows is
-                // empty and indexing it throws. With duplicate names, the first row's order is
+                // A hotel name with no sheet row, such as the empty name of an unknown PID, gets
+                // order 0. With duplicate names, the first row's order is
                 // used. Quotes are doubled for the filter expression.
                 DataRow[] orderedRows = dtPID.Select("hotel = '" + hotel.Replace("'", "''") + "'");
 
                 DataRow fila = dtCopy.NewRow();
 
-                fila["hotel"] = Convert.ToString(orderedRows[0]["hotel"]);
-                fila["salida"] = Convert.ToInt32(orderedRows[0]["salida"]);
-                fila["llegada"] = Convert.ToInt32(orderedRows[0]["llegada"]);
+                if (orderedRows.Length > 0)
+                {
+                    fila["hotel"] = Convert.ToString(orderedRows[0]["hotel"]);
+                    fila["salida"] = Convert.ToInt32(orderedRows[0]["salida"]);
+                    fila["llegada"] = Convert.ToInt32(orderedRows[0]["llegada"]);
+                }
+                else
+                {
+                    fila["hotel"] = hotel;
+                    fila["salida"] = 0;
+                    fila["llegada"] = 0;
+                }
 
                 dtCopy.Rows.Add(fila);
             }
@@ -848,6 +885,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             bw.DoWork += new DoWorkEventHandler(bw_DoWork);
 
             // Any exception, cancellation or failed insert rolls back the whole batch.
+            BtImportar.Enabled = false;
             trans = InterfaceSQL.AbrirTransaccion();
             bw.RunWorkerAsync();
         }
@@ -909,6 +947,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
             ProgressBar.Visible = false;
             LbProgressBar.Visible = false;
+            BtImportar.Enabled = true;
 
             if (e.Error != null)
             {
