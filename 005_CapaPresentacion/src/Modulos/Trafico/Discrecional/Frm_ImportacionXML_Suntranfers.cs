@@ -44,11 +44,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             if (TxtCodCliente.Text != "")
             {
                 ConsultaCliente ConsCliente = new ConsultaCliente();
-                // Convert.ToInt32 throws on text that is not numeric.
-                int iCodCliente = Convert.ToInt32(TxtCodCliente.Text);
+                // Text that is not numeric is treated as a code that was not found.
+                int iCodCliente;
+                bool bNumerico = int.TryParse(TxtCodCliente.Text, out iCodCliente);
 
 
-                if (ConsCliente.Existe(iCodCliente))
+                if (bNumerico && ConsCliente.Existe(iCodCliente))
                 {
                     Cliente cli = ConsCliente.CargarFicha(iCodCliente);
                     TxtDesCliente.Text = cli.NOMBRE;
