@@ -28,7 +28,17 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             Utilidades.MostrarWaitingForm();
             ConsultaServicioDiscrecional consultaServicio = new ConsultaServicioDiscrecional();
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
-            Microsoft.Office.Interop.Excel.Workbook workBook = excelApp.Workbooks.Open(TxtRutaArchivoXML.Text);
+            Microsoft.Office.Interop.Excel.Workbook workBook;
+            try
+            {
+                workBook = excelApp.Workbooks.Open(TxtRutaArchivoXML.Text);
+            }
+            catch (Exception)
+            {
+                excelApp.Quit();
+                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(excelApp);
+                throw;
+            }
             Microsoft.Office.Interop.Excel.Worksheet worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workBook.Worksheets[1];
             Microsoft.Office.Interop.Excel.Range excelRange = worksheet.UsedRange;
             int intRow = -1;
@@ -115,6 +125,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             {
                 // Any unparsable cell ends the whole import here. The finally block still shuts
                 // Excel, and the return skips the review setup below.
+                Utilidades.CerrarWaitingForm();
                 Uc_MessageBox.Alert("tError", "MFormatoIncorrecto", Uc_MessageBox.Tipo.Error);
                 return;
             }
@@ -128,8 +139,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 System.Runtime.InteropServices.Marshal.FinalReleaseComObject(worksheet);
-                // SaveChanges is passed as true.
-                workBook.Close(true, null, null);
+                // SaveChanges is passed as false.
+                workBook.Close(false, null, null);
                 System.Runtime.InteropServices.Marshal.FinalReleaseComObject(workBook);
                 excelApp.Quit();
                 System.Runtime.InteropServices.Marshal.FinalReleaseComObject(excelApp);
