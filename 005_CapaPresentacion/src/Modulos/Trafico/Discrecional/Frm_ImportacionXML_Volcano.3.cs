@@ -226,6 +226,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
             ProgressBar.Value = 0;
             ProgressBar.Visible = true;
+            trans = null;
             bw.RunWorkerAsync();
         }
 
@@ -236,9 +237,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
             // Error is tested first because a failed run also sets e.Cancel. Without this order, a
             // failure would be reported as a user cancellation.
-            if (Error)
+            if (Error || e.Error != null)
             {
-                InterfaceSQL.RollbackTransaccion(trans);
+                // An error before bw_DoWork opened the transaction leaves it null.
+                if (trans != null) InterfaceSQL.RollbackTransaccion(trans);
                 if (ServicioTipoNoExistente == string.Empty)
                 {
                     Uc_MessageBox.Alert("tError", "MErrorAlImportarServicios", Uc_MessageBox.Tipo.Error);
