@@ -309,11 +309,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             // file, so there is nothing to check.
             if (!AccesoModulo55Sierra) return;
 
-            // Bookings without a vehicle code keep the default value, so that value is grouped and
-            // checked against the fleet like any real code; the distinct-by-code grouping keeps
+            // Bookings without a vehicle or driver code keep the default value zero, which is
+            // left out of the check; the distinct-by-code grouping keeps
             // one booking per code, so a code used by many bookings is reported once.
-            List<ServicioXML> vehiculos = ListServicios.GroupBy(serv => serv.COD_VEHICULO).Select(s => s.First()).ToList();
-            List<ServicioXML> conductores = ListServicios.GroupBy(serv => serv.COD_CONDUCTOR).Select(s => s.First()).ToList();
+            List<ServicioXML> vehiculos = ListServicios.Where(serv => serv.COD_VEHICULO != 0).GroupBy(serv => serv.COD_VEHICULO).Select(s => s.First()).ToList();
+            List<ServicioXML> conductores = ListServicios.Where(serv => serv.COD_CONDUCTOR != 0).GroupBy(serv => serv.COD_CONDUCTOR).Select(s => s.First()).ToList();
 
             var where = new Dictionary<string, object>();
             where.Add("TIPO", "P"); //Tipo Propio
