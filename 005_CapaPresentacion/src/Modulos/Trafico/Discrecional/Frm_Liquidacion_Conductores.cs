@@ -227,6 +227,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
   
         private void BtMarcarFacturadoEntreEmpresas_Click(object sender, EventArgs e)
         {
+            if (!ValidarForm())
+                return;
             if (Uc_MessageBox.Confirm("tAtencion", "MQuiereLiquidarEstosServicios"))
             {
                 int codConductor = Convert.ToInt32(TxtCodConductor.Text);
