@@ -27,8 +27,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
         bool AccesoModuloRetencionesColombia = false;
         /// <summary>
         /// -1 means the calculator has not been used. Once BtCalc_Click sets it, the calculator's
-        /// net amount is saved instead of whatever TxtImporte holds, and nothing resets it back to
-        /// -1.
+        /// net amount is saved instead of whatever TxtImporte holds, until the amount is edited
+        /// again, which resets it back to -1.
         /// </summary>
         decimal ImporteSinIVA = -1;
         /// <summary>
@@ -84,6 +84,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             Utilidades.EstiloFocus(this);
             Capa_Presentacion.Utiles.Utilidades.AplicarMascaraImporte(TxtImporte);
             TxtImporte.Properties.MaxLength = 15;
+            TxtImporte.EditValueChanged += (s, ev) => ImporteSinIVA = -1;
             // Access to this module decides whether the goods/service type is shown, loaded and
             // saved.
             if (new ConsultaModulosAcceso().TieneAcceso(Capa_Negocio.Modulos.MODULO.RETENCIONES_COLOMBIA, Globals.ID_COMPANY)) AccesoModuloRetencionesColombia = true;
