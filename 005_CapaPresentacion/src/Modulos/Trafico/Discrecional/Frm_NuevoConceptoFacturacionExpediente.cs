@@ -42,6 +42,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             Utilidades.AplicarIdiomaFormulario(this);
             Utilidades.EstiloFocus(this);
             Utilidades.AplicarMascaraImporte(TxtImporte);
+            TxtImporte.EditValueChanged += (s, ev) => { this.ImporteSinIVA = -1; };
 
             // Module access is read once when the form is built and then drives both loading and
             // saving.
@@ -121,7 +122,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             // Minus one means the calculator was not used, so the amount shown in TxtImporte is
             // saved. Otherwise the calculator's net amount replaces what was typed. It also
             // replaces the value set just above and keeps applying to any later saves from this
-            // dialog.
+            // dialog until the amount is edited.
             if (this.ImporteSinIVA == -1)
                 oServicioDiscrecionalExpedienteImporte.IMPORTE = Convert.ToDecimal(TxtImporte.EditValue);
             else
