@@ -258,11 +258,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
             if (txtCliente.Text != "")
             {
-                int codcliente = Convert.ToInt32(txtCliente.Text);
+                int codcliente;
+                bool codigoValido = int.TryParse(txtCliente.Text, out codcliente);
 
                 Capa_Negocio.ConsultaCliente cc = new Capa_Negocio.ConsultaCliente();
                 //Si encuentra el registro devuelve un true y carga el nombre en TxtDesCliente
-                if (cc.Existe(codcliente) == true)
+                if (codigoValido && cc.Existe(codcliente) == true)
                 {
                     Capa_Negocio.Cliente cli = cc.CargarFicha(codcliente);
                     TxtDesCliente.Text = cli.NOMBRE;
