@@ -157,6 +157,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Incidencias
                 reg.ID_INCIDENCIA = IdIncidencia;
                 result = reg.Update();
             }
+            Utilidades.CerrarWaitingForm();
             // Only a result of 1 closes the form; anything else, including the initial -1, keeps
             // the input so the user can retry.
             if (result == 1)
