@@ -168,6 +168,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Incidencias
             }
             else
                 TxtDesIncidenciaTipo.Text = string.Empty;
+            if (txt.Text == string.Empty)
+                ContarRegistros();
         }
 
         private void TxtCodIncidenciaTipo_KeyDown(object sender, KeyEventArgs e)
@@ -214,6 +216,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Incidencias
             }
             else
                 TxtDesCliente.Text = string.Empty;
+            if (txt.Text == string.Empty)
+                ContarRegistros();
         }
 
         private void TxtCodCliente_KeyDown(object sender, KeyEventArgs e)
@@ -254,6 +258,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Incidencias
             }
             else
                 TxtDesConductor.Text = string.Empty;
+            if (txt.Text == string.Empty)
+                ContarRegistros();
         }
 
         private void TxtCodConductor_KeyDown(object sender, KeyEventArgs e)
@@ -307,6 +313,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Incidencias
             }
             else
                 TxtDesVehiculo.Text = string.Empty;
+            if (txt.Text == string.Empty)
+                ContarRegistros();
         }
 
         private void BtBuscarVehiculo_Click(object sender, EventArgs e)
