@@ -13,7 +13,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         /// <summary>
         /// -1 means the calculator has not produced a net amount. While it stays -1, Aceptar saves
         /// the typed amount. After the calculator runs, its result is saved instead of the text
-        /// box.
+        /// box, until the amount is changed again.
         /// </summary>
         decimal ImporteSinIVA = -1;
 
@@ -50,6 +50,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             Utilidades.AplicarIdiomaFormulario(this);
             Utilidades.EstiloFocus(this);
             Utilidades.AplicarMascaraImporte(TxtImporte);
+            TxtImporte.EditValueChanged += (s, ev) => ImporteSinIVA = -1;
 
             ConsultaModulosAcceso ConsultaModulos = new ConsultaModulosAcceso();
             // The licence is checked once, here. Both Load and Aceptar rely on this flag to show
