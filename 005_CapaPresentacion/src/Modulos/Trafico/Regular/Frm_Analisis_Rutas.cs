@@ -110,7 +110,6 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             List<string> camposObligatorios = new List<string>();
             camposObligatorios.Add(TxtFechaIni.Name);
             camposObligatorios.Add(TxtFechaFin.Name);
-            camposObligatorios.Add(TxtCodCliente.Name);
             // On failed validation the grids and chart are emptied, so results from an earlier
             // query never sit beside filter values they don't match.
             if (!ValidarFormularios.ValidarForm(this, camposObligatorios.ToArray()))
