@@ -609,8 +609,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         /// Builds the grid for the current Ano. It makes two header rows with day numbers 1 to 31
         /// at y = 33 and y = 308, and one row per month from y = 55. Cells step by Alto - 1 = 21
         /// px, so neighbouring borders overlap by one pixel. Day 31 sits at x = 78 + 30 * 21 = 708,
-        /// and December's row at y = 55 + 11 * 21 = 286. Only day cells get a Name and a Tag
-        /// starting with "CAL", which lookups and BorrarLabelsCalendario depend on.
+        /// and December's row at y = 55 + 11 * 21 = 286. Only day cells get a Name, which lookups
+        /// depend on. Every label gets a Tag starting with "CAL", which BorrarLabelsCalendario
+        /// depends on.
         /// </summary>
         private void CrearEstructuraCalendario()
         {
@@ -630,6 +631,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 lbl.Location = new Point(x, y);
                 lbl.Size = new Size(Alto, Alto);
                 lbl.Text = (i + 1).ToString();
+                lbl.Tag = "CAL";
                 lbl.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
                 lbl.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
                 this.Controls.Add(lbl);
@@ -645,6 +647,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 lbl.Location = new Point(x, y);
                 lbl.Size = new Size(Alto, Alto);
                 lbl.Text = (i + 1).ToString();
+                lbl.Tag = "CAL";
                 lbl.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
                 lbl.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
                 this.Controls.Add(lbl);
@@ -1293,6 +1296,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             foreach (Control ctl in aux)
             {
                 this.Controls.Remove(ctl);
+                ctl.Dispose();
             }
         }
 
