@@ -45,7 +45,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 return;
             }
             // A handle that is not a data row counts as no selection.
-            if (Registros[0] == DevExpress.XtraGrid.GridControl.InvalidRowHandle)
+            if (!gvPlacas.IsDataRow(Registros[0]))
             {
                 this.Close();
                 return;
