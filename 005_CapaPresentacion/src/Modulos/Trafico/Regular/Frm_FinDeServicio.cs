@@ -11,6 +11,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
 {
     public partial class Frm_FinDeServicio : DevExpress.XtraEditors.XtraForm
     {
+        private int codClienteListado;
+
         public Frm_FinDeServicio()
         {
             InitializeComponent();
@@ -114,6 +116,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 fila["SELECCIONADO"] = true;
 
             GridRutas.DataSource = dt;
+            codClienteListado = Convert.ToInt32(TxtCliente.Text);
         }
 
         private void ChkTodos_CheckedChanged(object sender, EventArgs e)
@@ -195,7 +198,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
 
             Utilidades.MostrarWaitingForm();
             Impresion impresion = new Impresion();
-            String pdf = impresion.AppSchoolsInformeFinServicio(TxtFecha.DateTime, Convert.ToInt32(TxtCliente.Text), filas);
+            String pdf = impresion.AppSchoolsInformeFinServicio(TxtFecha.DateTime, codClienteListado, filas);
             Utilidades.CerrarWaitingForm();
 
             // An empty path is how a failed PDF is reported.
