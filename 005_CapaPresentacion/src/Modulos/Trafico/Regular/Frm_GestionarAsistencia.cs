@@ -37,6 +37,13 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         private void Frm_GestionarAsistencia_Load(object sender, EventArgs e)
         {
             Utilidades.CargarComboAnyosGenerico(CmbAno, 2, 5);
+
+            // Editor de un checkbox vacío
+            emptyEditor = new RepositoryItemButtonEdit();
+            emptyEditor.Buttons.Clear();
+            emptyEditor.TextEditStyle = TextEditStyles.DisableTextEditor;
+            emptyEditor.Tag = "VACIO";
+
             // Both handlers are attached before the month combo is filled, so choosing the current
             // month there can already run Buscar and fill the grid when the form opens. The year
             // combo is filled earlier, before any handler is attached.
@@ -49,12 +56,6 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             gvAsistencia.RowCellClick += gvAsistencia_RowCellClick;
             gvAsistencia.Click += gvAsistencia_Click;
             gvAsistencia.CustomRowCellEdit += gvAsistencia_CustomRowCellEdit;
-
-            // Editor de un checkbox vacío
-            emptyEditor = new RepositoryItemButtonEdit();
-            emptyEditor.Buttons.Clear();
-            emptyEditor.TextEditStyle = TextEditStyles.DisableTextEditor;
-            emptyEditor.Tag = "VACIO";
         }
 
         #region GRID ASISTENCIA
@@ -161,6 +162,13 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
 
             // One trip lookup serves the whole column, because every row shares the same date.
             ServReiteracion SERV_REITERACION = new ConsultaServReiteracion().CargarFicha(CodServRuta, FECHA_SALIDA);
+            if (SERV_REITERACION.COD_SERV_REITERACION == 0)
+            {
+                Utilidades.CerrarWaitingForm();
+                Uc_MessageBox.Alert("tAtencion", "MLaRutaNoSeRealizoElDia", Tipo.Error, FECHA_SALIDA.FechaToString());
+                gvAsistencia.RefreshData();
+                return;
+            }
 
             for (int i = 0; i < gvAsistencia.RowCount; i++)
             {
@@ -189,6 +197,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         {
             // The target state is the inverse of the value now stored in the cell. The cell itself
             // changes only after the database call succeeds.
+            if (gvAsistencia.GetRowCellValue(RowHandle, "COD_CLIENTE") == DBNull.Value || gvAsistencia.GetRowCellValue(RowHandle, "COD_USUARIO") == DBNull.Value)
+            {
+                return;
+            }
             bool Seleccionado = !Convert.ToBoolean(gvAsistencia.GetRowCellValue(RowHandle, Columna));
             DateTime FECHA_SALIDA = new DateTime(Convert.ToInt32(CmbAno.EditValue), Convert.ToInt32(CmbMes.EditValue), Convert.ToInt32(gvAsistencia.Columns[Columna].Caption));
 
