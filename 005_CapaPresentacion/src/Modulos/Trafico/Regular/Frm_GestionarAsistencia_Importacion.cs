@@ -162,13 +162,15 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 {
                     foreach (var linea in v_lineas)
                     {
-                        // Only truly empty lines are skipped. A whitespace-only line makes
-                        // DatosFichero return null, and indexing it throws into the catch below.
+                        // Empty lines are skipped, and so are whitespace-only lines, for which
+                        // DatosFichero returns null.
                         if (linea.Length <= 0)
                             continue;
 
 
                         var dato_linea = DatosFichero(linea);
+                        if (dato_linea == null)
+                            continue;
 
                         if (dato_linea["Tipo"] == "M")
                         {
@@ -235,9 +237,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                     var dato_linea = DatosFichero(linea);
 
 
-                    // This check runs after DatosFichero, which returns null for an empty line, so
-                    // the null is never indexed.
-                    if (linea.Length <= 0)
+                    // DatosFichero returns null for an empty or whitespace-only line, so such a
+                    // line is skipped before the result is indexed.
+                    if (dato_linea == null)
                         continue;
 
                     if (dato_linea["Tipo"] == "R")
@@ -462,8 +464,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 TxtRutaArchivo.Text = "";
                 return;
             }
-
-            Utilidades.CerrarWaitingForm();
+            finally
+            {
+                Utilidades.CerrarWaitingForm();
+            }
         }
 
         /// <summary>
