@@ -118,8 +118,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         // Para importar todas las paradas
         private void BtImportarTodasParadas_Click(object sender, EventArgs e)
         {
-            // With no rows the form stays open and no message is shown.
-            if (gvParadasRuta.DataRowCount > 0)
+            // With no rows, or no source route, the form stays open and no message is shown.
+            if (gvParadasRuta.DataRowCount > 0 && TxtCodRuta.Text != "")
             {
                 // DataRowCount counts only rows that pass the auto-filter, so "all" copies just
                 // the stops currently shown, in their current order.
@@ -172,6 +172,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         {
             // Si la lista esta vacía no hacemos nada
             if (gvParadasRuta.GetSelectedRows().Length == 0) return;
+
+            // Sin ruta de origen no se puede cargar la parada
+            if (TxtCodRuta.Text == "") return;
 
             // Si hay algun registro seleccionado lo importamos
             if (!(gvParadasRuta.GetSelectedRows()[0] == GridControl.AutoFilterRowHandle))
