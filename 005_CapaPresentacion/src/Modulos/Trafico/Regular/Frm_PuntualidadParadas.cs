@@ -85,7 +85,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
 
                             // Only the first row for each day and stop is used; a missing actual
                             // time leaves the cell empty.
-                            if (sources[0]["FECHA_HORA"] != DBNull.Value)
+                            if (sources.Length > 0 && sources[0]["FECHA_HORA"] != DBNull.Value)
                             {
 
                                 DateTime fechahora_anotacion = Convert.ToDateTime(sources[0]["FECHA_HORA"]);
