@@ -162,6 +162,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             DateTime fechafin = new DateTime(ano, mes, DateTime.DaysInMonth(ano, mes));
 
             Reports.Impresion printing = new Reports.Impresion();
+            if (TxtTolerancia.Text.Length == 0) TxtTolerancia.Text = "0";
             var pathPDF = printing.PasoPorParadaMasivo(ListaRutas, fechaini, fechafin, TxtClienteDesc.Text, string.Empty, Convert.ToInt32(TxtTolerancia.Text));
           
             Utiles.Utilidades.CerrarWaitingForm();
