@@ -306,7 +306,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             ControlesObligatorios.Add(TxtKmsFinales.Name.ToString());
             ControlesObligatorios.Add(TxtHoraSalidaConductor.Name.ToString());
             ControlesObligatorios.Add(TxtHoraLlegadaConductor.Name.ToString());
-            ControlesObligatorios.Add(TxtNumPlazas.Name);
+            ControlesObligatorios.Add(TxtNumPlazasConductor.Name);
             // Nothing more happens when the required fields fail validation.
             if (!ValidarFormularios.ValidarForm(this, ControlesObligatorios.ToArray())) { }
             else
