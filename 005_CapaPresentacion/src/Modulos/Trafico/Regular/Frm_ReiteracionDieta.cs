@@ -127,6 +127,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 this.ChkValidado.Checked = !servReiteracionDieta.PENDIENTE_VALIDAR;
                 if (servReiteracionDieta.NUM_LIQUIDACION > 0) this.Liquidado = true; else this.Liquidado = false;
                 if (this.ChkValidado.Checked) { this.BloquearElementos(); this.BtModificar.Visible = true; }
+                else this.modificar = true;
                 // This must run after the verified check so that settlement wins. A settled diet
                 // stays locked and loses the modify button even when it is also verified.
                 if (this.Liquidado) { this.BloquearElementos();this.BtModificar.Visible = false; }
@@ -273,8 +274,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         {
             if (this.Liquidado) return;
             // EditValueChanged fires while CargarDatos fills quantity and price, so in UPDATE mode
-            // the total is only recomputed after BtModificar sets modificar. Without this guard,
-            // opening a saved diet would overwrite its stored IMPORTE.
+            // the total is only recomputed once modificar is set, by BtModificar or, for an
+            // unverified diet, after loading. Without this guard, opening a saved diet would
+            // overwrite its stored IMPORTE.
             if (!this.modificar && this.Estado=="UPDATE") return;
             if (this.TxtCantidad.Text != String.Empty && this.TxtPrecio.Text != String.Empty)
             {
