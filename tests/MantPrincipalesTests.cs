@@ -925,5 +925,33 @@ namespace Tests
             }
             finally { new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.EMPRESA }.Insert(); }
         }
+
+        [Fact]
+        public void VehiculoIngresosVSGastos_SinVehiculoMuestraTodosLosVehiculos()
+        {
+            // Frm_Vehiculo_Grid's IngresosVSGastos opens it with no vehicle: the all-vehicles sheet, with no warning (it asked for a vehicle and showed nothing)
+            using (var f = new Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.Frm_Vehiculo_IngresosVSGastos())
+            {
+                Assert.Null(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Abrir(f)));
+                var hoja = Pantallas.Campo<DevExpress.XtraSpreadsheet.SpreadsheetControl>(f, "spreadsheetIngresosVSGastos").Document.Worksheets[0];
+                Assert.Equal("tTotalIngresos (tSinIVA)", hoja[1, 0].Value.ToString());
+            }
+        }
+
+        [Fact]
+        public void VehiculoIngresosVSGastos_UnPeriodoQueCruzaElAnoMuestraSusMeses()
+        {
+            // Frm_Vehiculo's BtIngresosVSGastos from November to February: a column for each month of both years (it had none)
+            using (var f = new Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.Frm_Vehiculo_IngresosVSGastos())
+            {
+                f.TxtCodVehiculo.Text = "1";
+                f.TxtDesVehiculo.Text = "7701XYZ";
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaIni").DateTime = new DateTime(2025, 11, 1);
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaFin").DateTime = new DateTime(2026, 2, 28);
+                Pantallas.Abrir(f);
+                var hoja = Pantallas.Campo<DevExpress.XtraSpreadsheet.SpreadsheetControl>(f, "spreadsheetIngresosVSGastos").Document.Worksheets[0];
+                Assert.Equal(new[] { "2025", "2025", "2026", "2026", "" }, Enumerable.Range(1, 5).Select(c => hoja[0, c].Value.ToString()));
+            }
+        }
     }
 }
