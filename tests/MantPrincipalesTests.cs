@@ -953,5 +953,23 @@ namespace Tests
                 Assert.Equal(new[] { "2025", "2025", "2026", "2026", "" }, Enumerable.Range(1, 5).Select(c => hoja[0, c].Value.ToString()));
             }
         }
+
+        [Fact]
+        public void ContratoNorteRel_UnaFechaFinAnteriorAlInicioNoSeGuarda()
+        {
+            // Frm_ContratosNorteRel opened from Frm_ContratosNorteRel_Grid: an end date before the start date is refused and the stored contract keeps its dates (it was saved without them)
+            int cod = new Consulta_Contratos_NorteRel().RecuperaId("AT") + 1;
+            Assert.Equal(1, new _Contratos_NorteRel { COD_CONTRATO = cod, TIPO_CONTRATO = "TEMPORAL", FECHA_CONTRATO = new DateTime(2026, 3, 1), FECHA_INICIO = new DateTime(2026, 3, 1), FECHA_FINAL = new DateTime(2026, 3, 20) }.Insert());
+            string aviso = null;
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.NorteRel.Frm_ContratosNorteRel(cod, "TEMPORAL")))
+            {
+                void Rellenar(Control c) { foreach (Control h in c.Controls) { if (h is DevExpress.XtraEditors.TextEdit t && !(h is DevExpress.XtraEditors.PopupBaseEdit) && t.Text == "") t.Text = "1"; Rellenar(h); } }
+                Rellenar(f);
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "dateEditFin").DateTime = new DateTime(2026, 2, 20);
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtAceptar")), m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
+            }
+            Assert.Equal("MFechaFinInicio", aviso);
+            Assert.Equal(new DateTime(2026, 3, 20), new Consulta_Contratos_NorteRel().CargarFicha(cod, "AT").FECHA_FINAL);
+        }
     }
 }
