@@ -971,5 +971,19 @@ namespace Tests
             Assert.Equal("MFechaFinInicio", aviso);
             Assert.Equal(new DateTime(2026, 3, 20), new Consulta_Contratos_NorteRel().CargarFicha(cod, "AT").FECHA_FINAL);
         }
+
+        [Fact]
+        public void RepostajeOrdenCompraFiltro_UnCodigoDeVehiculoDeOnceCifrasSeDaPorNoEncontrado()
+        {
+            // Frm_VehiculoRepostajeOrdenCompra_Grid's filter: leaving the vehicle box with 11 digits (its mask takes 20) says not found and clears it (it crashed)
+            string aviso = null;
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.Frm_Vehiculo_RepostajeOrdenCompra_Filtro()))
+            {
+                f.TxtCodVehiculo.Text = "12345678901";
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f.TxtCodVehiculo, new object[] { EventArgs.Empty }), m => aviso = m.Controls.Find("LblMensaje", true)[0].Text);
+                Assert.Equal("", f.TxtCodVehiculo.Text);
+            }
+            Assert.Equal("MNoSeHaEncontradoRegistro", aviso);
+        }
     }
 }
