@@ -437,12 +437,14 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
         }
 
         /// <summary>
-        /// Closing never disposes the window: it is hidden so the same instance, with its controls
+        /// A user's close never disposes the window: it is hidden so the same instance, with its controls
         /// and Filtros, can be shown again. Filtros is rebuilt from the controls before
         /// estadoCierre is set to 1, so a caller that sees 1 reads the final criteria.
         /// </summary>
         private void Frm_Vehiculo_Filtro_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             this.Visible = false;
             ContarRegistros();
