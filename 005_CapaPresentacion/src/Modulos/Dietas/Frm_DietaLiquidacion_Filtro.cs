@@ -114,9 +114,11 @@ namespace Capa_Presentacion.Modulos.Dietas
 
         private void Frm_DietaLiquidacion_Filtro_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled and the form is only hidden, so the caller can still read
+            // A user's close is cancelled and the form is only hidden, so the caller can still read
             // Filtros and estadoCierre afterwards. The recount refreshes Filtros from the controls
             // first.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             Visible = false;
             ContarRegistros();
