@@ -985,5 +985,24 @@ namespace Tests
             }
             Assert.Equal("MNoSeHaEncontradoRegistro", aviso);
         }
+
+        [Fact]
+        public void ContratosNorteRelGrid_TabEnLaCeldaVaciaDeCerradosDelFiltroNoFalla()
+        {
+            // Frm_ContratosNorteRel_Grid online: Tab in the filter row's empty closed-contract cell reloads with the box unticked (it threw FormatException)
+            string ubicacion = Globals.UbicacionBD;
+            Globals.UbicacionBD = "ONLINE";
+            try
+            {
+                using (var g = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.NorteRel.Frm_ContratosNorteRel_Grid()))
+                {
+                    g.gvConsulta.FocusedRowHandle = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
+                    g.gvConsulta.FocusedColumn = g.gvConsulta.Columns["_CONTRATO_CERRADO"];
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(g, new object[] { new KeyEventArgs(Keys.Tab) });
+                    Assert.False(g.formFiltro.checkEditContratoCerrado.Checked);
+                }
+            }
+            finally { Globals.UbicacionBD = ubicacion; }
+        }
     }
 }
