@@ -317,8 +317,8 @@ namespace Capa_Presentacion.Modulos.Taller
 
 
         /// <summary>
-        /// Runs on every close path, including Escape and BtMostrar. Filtros is rebuilt from the
-        /// controls and estadoCierre ends at 1.
+        /// Runs on every close path, including Escape and BtMostrar. Except after Escape, Filtros is
+        /// rebuilt from the controls; estadoCierre ends at 1.
         /// </summary>
         private void Frm_TallerOrdenTrabajo_Filtro_FormClosing( object sender, FormClosingEventArgs e )
         {
