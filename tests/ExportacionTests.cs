@@ -186,6 +186,20 @@ namespace Tests
         }
 
         [Fact]
+        public void UnAsistenteConCodigoErroneoDejaElLibroSinImportar()
+        {
+            // Frm_Configuraciones (BtImportarAsistente): a row whose code is not a number stops the reading, and the rows read before it are not imported
+            int cod = new ConsultaAsistente().RecuperaId() + 1;
+            string ruta = DePlantilla("asistentes_plantilla.xlsx", new object[] { cod, "33333333P", "ASISTENTE LEIDO" }, new object[] { "X", "44444444A", "ASISTENTE ERRONEO" });
+            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.Sistema.Frm_Configuraciones()))
+            {
+                Pantallas.Campo<Control>(pantalla, "TxtRutaAsistente").Text = ruta;
+                Dialogos(f => null, () => Pantallas.Pulsar(Pantallas.Campo<Control>(pantalla, "BtImportarAsistente")));
+            }
+            Assert.False(new ConsultaAsistente().Existe(cod));
+        }
+
+        [Fact]
         public void LosClientesSeImportanDeSuPlantillaExcel()
         {
             // Frm_Configuraciones (BtImportarCliente): the rows are saved once Excel is released (Marshal.FinalReleaseComObject)
