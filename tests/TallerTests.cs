@@ -76,6 +76,20 @@ namespace Tests
             "COD_MANO_OBRA", () => new ConsultaTallerManoObra().CargarGrid(), "IMPORTE", 45m, k => new ConsultaTallerManoObra().CargarFicha((int)k));
 
         [Fact]
+        public void ManoDeObra_LaNuevaSeGuardaAunqueOtraSeHayaDadoDeAltaMientras()
+        {
+            // Frm_TallerManoObra (BtTallerManosDeObra → new): another entry saved while the dialog is open; accepting still saves this one, under the next free code
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Taller.Frm_TallerManoObra()))
+            {
+                Assert.Equal(1, new TallerManoObra { COD_MANO_OBRA = new ConsultaTallerManoObra().RecuperaId() + 1, DESCRIPCION = "DE OTRA VENTANA", IMPORTE = 30m }.Insert());
+                Pantallas.Campo<System.Windows.Forms.Control>(f, "TxtDescripcion").Text = "PEON";
+                Pantallas.Campo<System.Windows.Forms.Control>(f, "TxtImporte").Text = "20";
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAceptar")));
+                Assert.Equal("PEON", new ConsultaTallerManoObra().CargarFicha(f.iUltimoIdInsertado).DESCRIPCION);
+            }
+        }
+
+        [Fact]
         public void Mantenimiento() => Entorno.Mantenimiento(new TallerMantenimiento { DESCRIPCION = "REVISION 30000", INTERVALO_KMS = true, INTERVALO_KMS_PRO = 30000 },
             "COD_TALLER_MANTENIMIENTO", () => new ConsultaTallerMantenimiento().CargarGrid(), "INTERVALO_KMS_PRO", 40000, k => new ConsultaTallerMantenimiento().CargarFicha((int)k));
 
