@@ -38,6 +38,25 @@ namespace Tests
         }
 
         [Fact]
+        public void OrdenTaller_ElPrecioTecleadoSeConservaAlVolverAlCodigoDelArticulo()
+        {
+            // Frm_TallerOrdenTrabajoArticulo (an order's material → new): the article's code taken, the unit price typed; leaving the code again keeps that price
+            var articulo = new TallerArticulo { COD_ARTICULO = new ConsultaTallerArticulo().RecuperaId() + 1, DESCRIPCION = "LIQUIDO DE FRENOS" };
+            Assert.Equal(1, articulo.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Taller.Frm_TallerOrdenTrabajoArticulo(1)))
+            {
+                var codigo = Pantallas.Campo<System.Windows.Forms.Control>(f, "TxtCodigo");
+                var precio = Pantallas.Campo<System.Windows.Forms.Control>(f, "TxtImporteUnidad");
+                Action salir = () => typeof(System.Windows.Forms.Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(codigo, new object[] { EventArgs.Empty });
+                codigo.Text = articulo.COD_ARTICULO.ToString();
+                salir();
+                precio.Text = "12";
+                salir();
+                Assert.Equal(12m, Convert.ToDecimal(precio.Text));
+            }
+        }
+
+        [Fact]
         public void IngresosVsGastosDelVehiculo_MaterialYManoDeObraDeLaOrden()
         {
             // Frm_Vehiculo_IngresosVSGastos: the workshop rows of the month sum an order's article lines (material) and mechanics' lines (labour) once each
