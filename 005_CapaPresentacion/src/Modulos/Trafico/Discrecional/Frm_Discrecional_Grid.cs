@@ -1511,10 +1511,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                         string color = new ConsultaCompanyConfig().CargarFicha(Globals.ID_COMPANY).COLOR_ALTA_SERVICIO_OV;
 
                         Color c = System.Drawing.Color.MediumPurple;
-                        // An empty setting falls back to MediumPurple. Otherwise the text is
+                        // An empty or "0" setting falls back to MediumPurple. Otherwise the text is
                         // parsed as a packed ARGB integer, so "-16776961" (0xFF0000FF) gives
                         // opaque blue.
-                        if (!string.IsNullOrEmpty(color)) c = System.Drawing.Color.FromArgb(Convert.ToInt32(color));
+                        if (!string.IsNullOrEmpty(color) && color != "0") c = System.Drawing.Color.FromArgb(Convert.ToInt32(color));
 
                         e.Appearance.BackColor = c;
                         e.Appearance.ForeColor = System.Drawing.Color.White;
