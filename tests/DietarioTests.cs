@@ -463,6 +463,41 @@ namespace Tests
             }
         }
 
+        static Form VisionGlobal(DateTime dia)
+        {
+            var f = Pantallas.Abrir(new Frm_CierreServicios_VisionGlobal());
+            Control<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaFin").DateTime = dia;
+            Control<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaIni").DateTime = dia;
+            return f;
+        }
+
+        [Fact]
+        public void CierreServiciosVisionGlobal_ExportarNoQuitaElTipoALaLista()
+        {
+            // Frm_CierreServicios_VisionGlobal (BtExportar): the exported copy drops TIPO; the list keeps it, by which a charter opens its own closing
+            var dia = new DateTime(2027, 2, 5);
+            var servicio = Servicio(dia.AddHours(9), dia.AddHours(11), "EXPORTAR");
+            using (var f = VisionGlobal(dia))
+            {
+                Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Exportar>(() => Pulsar(f, "BtExportar")));
+                Assert.Equal("DISCRE", Tabla(f, "GridServicios").Select("COD_SERVICIO = " + servicio.COD_SERV_DISCRE).Single()["TIPO"]);
+            }
+        }
+
+        [Fact]
+        public void CierreServiciosVisionGlobal_CerrarServiciosDejaAbiertoElQueNoTieneHoras()
+        {
+            // Frm_CierreServicios_VisionGlobal (BtCerrarServicios): the day's services with no closing are closed with the client's times; one with none is left open
+            var dia = new DateTime(2027, 2, 8);
+            Assert.Equal(1, new ServicioDiscrecional { DESCRIPCION = "SIN HORAS", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = dia, FECHA_LLEGADA = dia }.Insert());
+            var servicio = Servicio(dia.AddHours(9), dia.AddHours(11), "CON HORAS");
+            using (var f = VisionGlobal(dia))
+            {
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pulsar(f, "BtCerrarServicios"), m => m.DialogResult = DialogResult.Yes);
+                Assert.Equal(dia.AddHours(9), Tabla(f, "GridServicios").Select("COD_SERVICIO = " + servicio.COD_SERV_DISCRE).Single()["HORA_SALIDA_CONDUCTOR"]);
+            }
+        }
+
         [Fact]
         public void DietarioMes_ElTituloMuestraElPeriodoConElDiaPrimero()
         {
