@@ -964,6 +964,19 @@ namespace Tests
         }
 
         [Fact]
+        public void Dietario_GuardaElEstadoDeUnDiaSinSalidas()
+        {
+            // Frm_Dietario_Grid (BTDDietarioHistorial → tGuardar): the state of a day from which no service leaves is saved too, with no services
+            var dia = new DateTime(1990, 1, 7);
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Dietario.Frm_Dietario_Grid(dia)))
+            {
+                var menu = (DevExpress.Utils.Menu.DXPopupMenu)Pantallas.Campo<DevExpress.XtraEditors.DropDownButton>(f, "BTDDietarioHistorial").DropDownControl;
+                typeof(DevExpress.Utils.Menu.DXMenuItem).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(menu.Items.Single(i => (string)i.Tag == "GUARDAR"), null);
+            }
+            Assert.Equal(1, new ConsultaDietarioHistorial().ConsultaGrid(dia).Rows.Count);
+        }
+
+        [Fact]
         public void Discrecional_LaFechaTecleadaSinBarrasTomaSuFecha()
         {
             // Frm_Discrecional (BtDiscrecional → tNuevo): a date box (short date, dd/MM/yyyy) takes the date typed as its digits, "15122026", as 15/12/2026
