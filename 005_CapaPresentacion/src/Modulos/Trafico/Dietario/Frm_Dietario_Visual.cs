@@ -311,7 +311,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             {
                 List<int> conductoresConServicio = new List<int>();
                 foreach (DataRow servicio in ServiciosAsignados.Rows)
-                    conductoresConServicio.Add(Convert.ToInt32(servicio["COD_CONDUCTOR"].ToString()));
+                    conductoresConServicio.Add(servicio["COD_CONDUCTOR"].ToString() == "" ? 0 : Convert.ToInt32(servicio["COD_CONDUCTOR"].ToString()));
 
                 DataTable conductores = new ConsultaConductor().CargarConductores();
                 List<int> filasDescartadas = new List<int>();
