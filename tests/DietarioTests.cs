@@ -541,6 +541,23 @@ namespace Tests
         }
 
         [Fact]
+        public void DietarioVisual_ElServicioConVehiculoYSinConductorEnLosDosModos()
+        {
+            // Frm_Dietario_Visual (Frm_Dietario_Grid's visual view): a service with its vehicle and no driver yet is on the vehicle's row; the drivers' mode (BtModoConductor) loads the day too
+            var dia = new DateTime(2027, 5, 11);
+            int vehiculo = Vehiculo("7701VIS");
+            var servicio = Servicio(dia.AddHours(9), dia.AddHours(11), "SIN CONDUCTOR", vehiculo);
+            using (var f = Pantallas.Abrir(new Frm_Dietario_Visual(dia)))
+            {
+                Func<object> fila = () => f.ServiciosAsignados.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["COD_SERV"]) == servicio.COD_SERV_DISCRE)["OWNER_ID"];
+                Assert.Equal(vehiculo, fila());
+                Pulsar(f, "BtModoConductor");
+                Assert.Equal(0, fila());
+            }
+            servicio.Delete();
+        }
+
+        [Fact]
         public void Touch_ElMenuMuestraEnteroSuBotonVolver()
         {
             // Frm_Touch_Menu: the driver's name over three rows of screens and Volver, each row about as tall as the others and within the window
