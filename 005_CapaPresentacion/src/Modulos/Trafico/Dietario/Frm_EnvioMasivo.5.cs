@@ -416,6 +416,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 string Ruta2 = oImpresion.Cartel(CarteleraPasajero, Subtitulo);
                 string RutaPDF2 = Ruta2.Replace(".html", ".pdf");
                 oImpresion.HTML2PDF(Ruta2, RutaPDF2);
+                Utilidades.CerrarWaitingForm();
                 oEmail.AnadirArchivoAdjunto(RutaPDF2);
             }
 
