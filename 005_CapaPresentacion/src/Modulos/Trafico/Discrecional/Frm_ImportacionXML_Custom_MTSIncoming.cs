@@ -227,8 +227,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                     int Suma_PAX = 0;
                     string itinerario = string.Empty;
                     // Item(0) returns null when a node is missing, so any absent required element
-                    // throws here. The outer catch then stops the whole file, and the groupings
-                    // already read stay in the list.
+                    // throws here. The outer catch then stops the whole file, and none of the
+                    // groupings already read is imported.
                     string serviceId = xmlGrouping.SelectNodes("serviceId").Item(0).InnerText;
                     string vehicleName = xmlGrouping.SelectNodes("serviceUnitVehicleName").Item(0).InnerText;
                     string distributorCode = xmlGrouping.SelectNodes("bookings/bookingItem/distributorCode").Item(0).InnerText;
@@ -328,7 +328,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                                 paxINF_Node = xmlBooking.SelectNodes("paxINF").Item(0).InnerText;
                                 // This counter adds paxCHD, not paxINF, and the result is printed
                                 // later as the children total.
-                                PAX_INF_Node += Convert.ToInt32(paxCHD_Node);
+                                PAX_INF_Node += PaxAEntero(paxCHD_Node);
 
                                 accommodationtCode_Node = string.Empty;
                                 accommodationtName_Node = string.Empty;
@@ -418,10 +418,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                                 // Each line is "hotel|||pax|||lead|||pickup". The separator must
                                 // not appear inside a field, or the later Split will not give
                                 // exactly four parts and the line is dropped.
-                                itinerario += accommodationtName_Node + "|||" + (Convert.ToInt32(paxADT_Node) + Convert.ToInt32(paxCHD_Node) + Convert.ToInt32(paxINF_Node)).ToString() + "|||" + paxLeadName_Node + "|||" + pickup + Environment.NewLine;
-                                // An empty pax field makes Convert.ToInt32 throw here. The guarded
-                                // conversions further down run too late to prevent that.
-                                Suma_PAX += Convert.ToInt32(paxADT_Node) + Convert.ToInt32(paxCHD_Node) + Convert.ToInt32(paxINF_Node);
+                                itinerario += accommodationtName_Node + "|||" + (PaxAEntero(paxADT_Node) + PaxAEntero(paxCHD_Node) + PaxAEntero(paxINF_Node)).ToString() + "|||" + paxLeadName_Node + "|||" + pickup + Environment.NewLine;
+                                // An empty pax field counts as zero here, as in the conversions
+                                // further down.
+                                Suma_PAX += PaxAEntero(paxADT_Node) + PaxAEntero(paxCHD_Node) + PaxAEntero(paxINF_Node);
 
                                 accomodation.Discre_Accommodation = new _ServDiscre_MTS_Accommodation();
                                 accomodation.Discre_Accommodation.CODE = accommodationtCode_Node;
@@ -603,6 +603,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 MessageBox.Show("Error al importar servicios (MTS) -> " + ex.Message + Environment.NewLine + ex.StackTrace);
                 TxtRutaArchivoXML.Text = string.Empty;
             }
+        }
+
+        private static int PaxAEntero(string valor)
+        {
+            return string.IsNullOrEmpty(valor) ? 0 : Convert.ToInt32(valor);
         }
 
         private void TxtCodCliente_KeyDown(object sender, KeyEventArgs e)
