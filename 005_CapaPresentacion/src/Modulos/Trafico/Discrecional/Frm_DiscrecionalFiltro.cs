@@ -475,8 +475,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             TextEdit x = (TextEdit)sender;
             if (!x.Text.Equals(string.Empty))
             {
-                int Codigo = Convert.ToInt32(x.Text);
-                if (new ConsultaVehiculo().Existe(Codigo))
+                int Codigo;
+                if (int.TryParse(x.Text, out Codigo) && new ConsultaVehiculo().Existe(Codigo))
                 {
                     Vehiculo c = new ConsultaVehiculo().CargarFicha(Codigo);
                     TxtDesVehiculo.Text = c.MATRICULA;
@@ -512,8 +512,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             TextEdit x = (TextEdit)sender;
             if (!x.Text.Equals(string.Empty))
             {
-                int Codigo = Convert.ToInt32(x.Text);
-                if (new ConsultaConductor().Existe(Codigo))
+                int Codigo;
+                if (int.TryParse(x.Text, out Codigo) && new ConsultaConductor().Existe(Codigo))
                 {
                     Conductor c = new ConsultaConductor().CargarFicha(Codigo);
                     TxtDesConductor.Text = c.NOMBRE;
