@@ -108,11 +108,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional {
         /// </summary>
         private void TxtCodCliente_Leave(object sender, EventArgs e) {
             if (TxtCodCliente.Text!=String.Empty) {
-                Int32 CodCliente=Convert.ToInt32(TxtCodCliente.Text);
+                Int32 CodCliente;
 
                 ConsultaCliente myCons=new ConsultaCliente();
 
-                bool existe=myCons.Existe(CodCliente);
+                bool existe=Int32.TryParse(TxtCodCliente.Text,out CodCliente) && myCons.Existe(CodCliente);
 
                 if (existe==true) {
                     Cliente myDato=myCons.CargarFicha(CodCliente);
