@@ -120,9 +120,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             TextEdit oTxt = (TextEdit)sender;
             if (oTxt.Text != string.Empty)
             {
-                int CodConductor = Convert.ToInt32(oTxt.Text);
+                int CodConductor;
                 ConsultaConductor oConsulta = new ConsultaConductor();
-                if (oConsulta.Existe(CodConductor))
+                if (int.TryParse(oTxt.Text, out CodConductor) && oConsulta.Existe(CodConductor))
                 {
                     Conductor oConductor = oConsulta.CargarFicha(CodConductor);
                     TxtDesConductor.Text = oConductor.NOMBRE;
