@@ -993,5 +993,25 @@ namespace Tests
             }
             finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); }
         }
+
+        [Fact]
+        public void Discrecional_ElContactoElegidoVaAlServicioDeSuSerie()
+        {
+            // Frm_Discrecional (a service of series B, A active) → BtContacto: the contact double-clicked becomes that service's group responsible
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "SERIE B", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = Dia, HORA_SALIDA = Dia, FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia };
+            Globals.SerieFact_Activa = "B";  // Insert takes the active series
+            try { Assert.Equal(1, servicio.Insert()); }
+            finally { Globals.SerieFact_Activa = "A"; }
+            Assert.Equal(1, new ClienteContacto { COD_CLIENTE = Entorno.Cliente(), NOMBRE = "LUIS SERIE B" }.Insert());
+            using (var f = new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional_ClienteContacto(servicio.COD_SERV_DISCRE, "B"))
+                Pantallas.Dialogo<Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional_ClienteContacto>(() => f.ShowDialog(), c =>
+                {
+                    var grid = Pantallas.Campo<DevExpress.XtraGrid.GridControl>(c, "GridContactos");
+                    var vista = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                    Pantallas.DobleClic(grid, Enumerable.Range(0, vista.RowCount).Single(i => (string)vista.GetRowCellValue(i, "NOMBRE") == "LUIS SERIE B"));
+                });
+            Assert.Equal("LUIS SERIE B", new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, "B").GRUPO_RESPONSABLE);
+        }
+
     }
 }
