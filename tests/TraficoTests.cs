@@ -1013,5 +1013,25 @@ namespace Tests
             Assert.Equal("LUIS SERIE B", new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, "B").GRUPO_RESPONSABLE);
         }
 
+        [Fact]
+        public void Discrecional_ElImporteTecleadoTrasLaCalculadoraEsElGuardado()
+        {
+            // Frm_Discrecional → a billing line (Frm_NuevoConceptoFacturacion): the calculator's net amount, then 50 typed in the amount box: 50 is saved
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA CALCULADORA", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "CALCULADORA", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = Dia, HORA_SALIDA = Dia, FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia };
+            Assert.Equal(1, servicio.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_NuevoConceptoFacturacion(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT, "CLIENTE")))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtConcepto").Text = "TRASLADO";
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CmbIVA").EditValue = iva.COD_IVA;
+                Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Calculadora>(() => Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtCalc")),
+                    c => { c.Controls.Find("TxtImporteConIva", true)[0].Text = "121"; c.AcceptButton.PerformClick(); });
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtImporte").Text = "50";
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAceptar"));
+            }
+            Assert.Equal(50m, new ConsultaServicioDiscrecionalImporte().ConsultaGrid(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT).Rows[0]["IMPORTE"]);
+        }
+
     }
 }
