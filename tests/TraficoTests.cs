@@ -1033,5 +1033,23 @@ namespace Tests
             Assert.Equal(50m, new ConsultaServicioDiscrecionalImporte().ConsultaGrid(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT).Rows[0]["IMPORTE"]);
         }
 
+        [Fact]
+        public void Discrecional_ElCircuitoConLosKmsBorradosSePartePorDias()
+        {
+            // Frm_Discrecional (a two-day service) → BtPartirServicio: the first day's kms cleared, then accepted (confirmed): the days are saved, the first with 0 kms
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "CIRCUITO", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = Dia, HORA_SALIDA = Dia.AddHours(9), FECHA_LLEGADA = Dia.AddDays(1), HORA_LLEGADA = Dia.AddDays(1).AddHours(18), KMS = 400m };
+            Assert.Equal(1, servicio.Insert());
+            var si = new System.Windows.Forms.Timer { Interval = 50 };  // the confirmation answered yes
+            si.Tick += (s, e) => { foreach (var m in System.Windows.Forms.Application.OpenForms.OfType<Capa_Presentacion.UserControls.Uc_MessageBox>().Where(m => m.Visible).ToList()) m.DialogResult = System.Windows.Forms.DialogResult.Yes; };
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_DiscrecionalExpediente_PartirServicioCircuito(new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT))))
+            {
+                ((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "GridServicios").DataSource).Rows[0]["KMS"] = DBNull.Value;
+                si.Start();
+                try { Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAceptar")); }
+                finally { si.Dispose(); }
+                Assert.True(f.ExpedienteCreado);
+            }
+            Assert.Equal(0m, new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT).KMS);
+        }
     }
 }
