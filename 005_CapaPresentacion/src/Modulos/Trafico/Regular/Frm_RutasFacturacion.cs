@@ -16,7 +16,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         string Tabla;
         /// <summary>
         /// Minus one means the reverse calculator has not been used. Once it has, Accept saves the
-        /// calculator's pre-tax figure instead of whatever is in TxtImporte.
+        /// calculator's pre-tax figure instead of whatever is in TxtImporte, until the amount is
+        /// changed again.
         /// </summary>
         decimal ImporteSinIVA = Decimal.MinusOne;
         bool AccesoModuloRetencionesColombia = false;
@@ -52,6 +53,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             Utilidades.EstiloFocus(this);
             Utilidades.AplicarMascaraImporte(TxtImporte);
             TxtImporte.Properties.MaxLength = 15;
+            TxtImporte.EditValueChanged += (s, ev) => ImporteSinIVA = Decimal.MinusOne;
 
             // Checked once per form instance; the type combo and its label stay hidden without
             // this module.
