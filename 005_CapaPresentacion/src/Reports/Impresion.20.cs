@@ -78,12 +78,11 @@ namespace Capa_Presentacion.Reports
                             // compared as a quoted string taken from the column name.
                             DataRow[] filteredRow = dtdVolcado.Select("FECHA = '" + actFecha + "' AND NUM_PARADA = '" + actColName + "'");
 
-                            // Each date and stop pair is expected to have at least one row in
-                            // dtdVolcado. Any exception in this block, including a missing pair,
-                            // stops filling the rest of the route. Cells already filled keep their
-                            // values and the others stay empty, which later prints as a stop with
-                            // no content.
-                            if (filteredRow[0]["FECHA_HORA"] != DBNull.Value) //Solo realizado si existe asistencia real a la parada
+                            // A date and stop pair without a row in dtdVolcado leaves its cell
+                            // empty. Any exception in this block stops filling the rest of the
+                            // route. Cells already filled keep their values and the others stay
+                            // empty, which later prints as a stop with no content.
+                            if (filteredRow.Length > 0 && filteredRow[0]["FECHA_HORA"] != DBNull.Value) //Solo realizado si existe asistencia real a la parada
                             {
                                 DateTime fechaIterConversion = Convert.ToDateTime(filteredRow[0]["FECHA_HORA"]);
                                 // Seconds are dropped so the difference below counts whole minutes
