@@ -1051,5 +1051,25 @@ namespace Tests
             }
             Assert.Equal(0m, new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT).KMS);
         }
+
+        [Fact]
+        public void ReiteracionDieta_LaPendienteGuardaElTotalDeSuNuevaCantidad()
+        {
+            // Frm_ReiteracionDieta (a route service's allowance): one pending validation opens with its fields open; a new quantity gives the total that Aceptar saves
+            var concepto = new DietaConcepto { COD_DIETA_CONCEPTO = new ConsultaDietaConcepto().RecuperaId() + 1, DESCRIPCION = "COMIDA RUTA", PRECIO_UNIDAD = 10m };
+            Assert.Equal(1, concepto.Insert());
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR RUTA", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var servicio = new ServReiteracion { COD_SERV_REITERACION = new ConsultaServReiteracion().RecuperaId() + 1, COD_SERV_RUTA = RutaConParada("RUTA DIETA").COD_SERV_RUTA, COD_CONDUCTOR = conductor.COD_CONDUCTOR, FECHA_SALIDA = Dia, HORA_SALIDA = Dia.AddHours(8), FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia.AddHours(9), ESTADO = "A" };
+            Assert.Equal(1, servicio.Insert());
+            var dieta = new ServReiteracionDieta { COD_SERV_REITERACION = servicio.COD_SERV_REITERACION, COD_EMPRESA = Globals.Empresa_Activa, FECHA_DIETA = Dia, COD_DIETA_CONCEPTO = concepto.COD_DIETA_CONCEPTO, COD_CONDUCTOR = conductor.COD_CONDUCTOR, CANTIDAD = 1, PRECIO_UNITARIO = 10m, IMPORTE = 10m, PENDIENTE_VALIDAR = true };
+            Assert.Equal(1, dieta.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_ReiteracionDieta(servicio.COD_SERV_REITERACION, Globals.Empresa_Activa, dieta.COD_DIETA)))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtCantidad").Text = "3";
+                Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(f, "BtAceptar"));
+            }
+            Assert.Equal(30m, new ConsultaServReiteracionDieta().CargarFicha(servicio.COD_SERV_REITERACION, dieta.COD_DIETA, Globals.Empresa_Activa).IMPORTE);
+        }
     }
 }
