@@ -1071,5 +1071,20 @@ namespace Tests
             }
             Assert.Equal(30m, new ConsultaServReiteracionDieta().CargarFicha(servicio.COD_SERV_REITERACION, dieta.COD_DIETA, Globals.Empresa_Activa).IMPORTE);
         }
+
+        [Fact]
+        public void CalendarioRuta_OtroAnoSustituyeSusEtiquetas()
+        {
+            // Frm_Calendario_Ruta (a route's calendar): changing year builds the year's day labels, its day-number headers too, in place of the old ones, which are released
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_Calendario_Ruta(RutaConParada("RUTA CALENDARIO").COD_SERV_RUTA)))
+            {
+                int controles = f.Controls.Count;
+                var dia = f.Controls.Find("1_1", false).Single();
+                Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton2"));
+                Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton1"));
+                Assert.Equal(controles, f.Controls.Count);
+                Assert.True(dia.IsDisposed);
+            }
+        }
     }
 }
