@@ -1086,5 +1086,23 @@ namespace Tests
                 Assert.True(dia.IsDisposed);
             }
         }
+
+        [Fact]
+        public void FinDeServicio_ElInformeEsDelClienteListado()
+        {
+            // Frm_FinDeServicio (BtInformeFinServicio): the routes listed for a client are printed for it, even once its box is emptied
+            var ruta = RutaConParada("RUTA FIN SERVICIO");
+            Assert.Equal(1, new ServReiteracion { COD_SERV_REITERACION = new ConsultaServReiteracion().RecuperaId() + 1, COD_SERV_RUTA = ruta.COD_SERV_RUTA, FECHA_SALIDA = Dia, HORA_SALIDA = Dia.AddHours(8), FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia.AddHours(9), ESTADO = "A" }.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_FinDeServicio()))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFecha").DateTime = Dia;
+                var cliente = Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtCliente");
+                cliente.Text = ruta.COD_CLIENTE.ToString();
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtClienteDesc").Text = "CLIENTE";
+                Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(f, "BtBuscar"));
+                cliente.Text = "";
+                Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.Reports.Frm_Report>(() => Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(f, "BtAceptar"))));
+            }
+        }
     }
 }
