@@ -1104,5 +1104,27 @@ namespace Tests
                 Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.Reports.Frm_Report>(() => Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(f, "BtAceptar"))));
             }
         }
+
+        [Fact]
+        public void AgregacionFacturacion_ElImporteCambiadoTrasLaCalculadoraSeGuarda()
+        {
+            // Frm_AgregacionFacturacion (an aggregation's billing line): the inverse calculator writes its net amount in the box; an amount typed after it is the one saved
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA AGREGACION", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            int agregacion = new ConsultaServAgregacion().RecuperaId() + 1;
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_AgregacionFacturacion(agregacion)))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtConcepto").Text = "SERVICIO AGREGADO";
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CmbIVA").EditValue = iva.COD_IVA;
+                Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Calculadora>(() => Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(f, "BtCalculadoraInversa")), c =>
+                {
+                    c.Controls.Find("TxtImporteConIva", false)[0].Text = "110";
+                    ((DevExpress.XtraEditors.SimpleButton)c.AcceptButton).PerformClick();
+                });
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtImporte").Text = "50";
+                Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(f, "BtAceptar"));
+            }
+            Assert.Equal(50m, new ConsultaServAgregacionImporte().ConsultaGrid(agregacion).Rows.Cast<DataRow>().Single()["IMPORTE"]);
+        }
     }
 }
