@@ -850,5 +850,23 @@ namespace Tests
                 Assert.Equal(string.Empty, codigo.Text);
             }
         }
+
+        [Fact]
+        public void CuotasVolcano_ListaLasFacturasDelPeriodo()
+        {
+            // Frm_OtrosConceptos_Grid → CuotasWelvatia: Frm_CuotasVolcano lists the period's invoices, where typing the ticks' column after the rows were in threw
+            var formaPago = new FormaPago { COD_FORMA_PAGO = new ConsultaFormaPago().RecuperaId() + 1, DESCRIPCION = "DOMICILIADO", NUM_VENCIMIENTO = 1 };
+            Assert.Equal(1, formaPago.Insert());
+            var dia = new DateTime(2030, 1, 1).AddDays(new Random().Next(365));
+            string codFactura = NuevaFactura(dia, 50m);
+            Entorno.Sql("UPDATE FACTURA_CABECERA SET COD_FORMA_PAGO = @P0 WHERE ID_COMPANY = @ID_COMPANY AND COD_FACTURA = @P1", formaPago.COD_FORMA_PAGO, codFactura);
+            using (var frm = Pantallas.Abrir(new Capa_Presentacion.Modulos.OtrosConceptos.Frm_CuotasVolcano()))
+            {
+                foreach (string n in new[] { "TxtFechaIni", "TxtFechaFin" }) Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(frm, n).DateTime = dia;
+                Pantallas.Pulsar(Pantallas.Campo<Control>(frm, "BtBuscar"));
+                var datos = (DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(frm, "GridFacturas").DataSource;
+                Assert.Equal(codFactura, datos.Rows.Cast<DataRow>().Single()["COD_FACTURA"]);
+            }
+        }
     }
 }
