@@ -52,6 +52,28 @@ namespace Tests
         }
 
         [Fact]
+        public void Nomina_UnImporteNegativoActualizaElConceptoGuardado()
+        {
+            // Frm_Nomina: a stored concept given a negative amount is updated when its cell is left (EditorImporte_Leave), where a second amount was inserted beside it
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR AJUSTE", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var concepto = new NominaConceptoMaestro { COD_NOMINA_CONCEPTO = new ConsultaNominaConceptoMaestro().RecuperaId() + 1, DESCRIPCION = "REGULARIZACION", PERMITIR_MODIFICAR = true };
+            Assert.Equal(1, concepto.Insert());
+            var n = new Nomina { COD_EMPRESA = Globals.Empresa_Activa, COD_CONDUCTOR = conductor.COD_CONDUCTOR, ANO = 2026, MES = 5, DESCRIPCION = "NOMINA 5" };
+            Assert.Equal(1, n.Insert());
+            Assert.Equal(1, new NominaConcepto { COD_EMPRESA = n.COD_EMPRESA, COD_NOMINA = n.COD_NOMINA, COD_NOMINA_CONCEPTO = concepto.COD_NOMINA_CONCEPTO, IMPORTE = 100m }.Insert());
+            using (var form = Pantallas.Abrir(new Frm_Nomina(n.COD_NOMINA)))
+            {
+                var vista = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvConceptos");
+                vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(i => Convert.ToInt32(vista.GetRowCellValue(i, "COD_NOMINA_CONCEPTO")) == concepto.COD_NOMINA_CONCEPTO);
+                vista.SetRowCellValue(vista.FocusedRowHandle, "IMPORTE", -40m);
+                typeof(Frm_Nomina).GetMethod("EditorImporte_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal(new object[] { -40m }, new ConsultaNominaConcepto().ConsultaGrid(Globals.Empresa_Activa, n.COD_NOMINA).Rows.Cast<DataRow>()
+                .Where(r => Convert.ToInt32(r["COD_NOMINA_CONCEPTO"]) == concepto.COD_NOMINA_CONCEPTO).Select(r => r["IMPORTE"]));
+        }
+
+        [Fact]
         public void Nomina_ListadoSinConceptosOSinConceptosDeCosteEmpresa()
         {
             // The company's concepts set aside: with none, and with only one that may be modified, the payslips still list
