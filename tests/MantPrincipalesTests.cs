@@ -1004,5 +1004,27 @@ namespace Tests
             }
             finally { Globals.UbicacionBD = ubicacion; }
         }
+
+        [Fact]
+        public void Siniestro_ConSuCodigoTomadoSeGuardaConOtro()
+        {
+            // BtVehiculo → tSiniestros → tNuevo: Frm_Siniestro refuses the proposed code once another user stored a claim with it, then saves under the next one,
+            // where the code stayed and every Aceptar was refused
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "4321-SNT", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            using (var frm = Pantallas.Abrir(new Capa_Presentacion.Modulos.Siniestros.Frm_Siniestro()))
+            {
+                int propuesto = Convert.ToInt32(frm.TxtCodigo.Text);
+                Assert.Equal(1, new Siniestro { COD_SINIESTRO = propuesto, COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA = new DateTime(2026, 3, 2), SITUACION = "A", IMPUTACION = "P", DESCRIPCION = "OTRO USUARIO" }.Insert());
+                Pantallas.Campo<Control>(frm, "TxtCodVehiculo").Text = vehiculo.COD_VEHICULO.ToString();
+                frm.TxtFecha.DateTime = new DateTime(2026, 3, 3);
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(frm, "CboImputacion").SelectedIndex = 0;
+                Pantallas.Campo<Control>(frm, "TxtDescripcion").Text = "ROCE EN COCHERA";
+                var aceptar = Pantallas.Campo<Control>(frm, "BtAceptar");
+                Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(aceptar)));
+                Assert.Null(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(aceptar)));
+                Assert.Equal("ROCE EN COCHERA", new ConsultaSiniestro().CargarFicha(propuesto + 1).DESCRIPCION);
+            }
+        }
     }
 }
