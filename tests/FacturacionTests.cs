@@ -680,6 +680,17 @@ namespace Tests
         }
 
         [Fact]
+        public void OtrosConceptos_FacturadoNoSeGuarda()
+        {
+            // Frm_OtrosConceptos opened on an invoiced record is read-only: Aceptar, which saved its type and reference, is off
+            var concepto = new OtrosConceptosFactura { SERIE_FACT = Globals.SerieFact_Activa, FECHA = new DateTime(2026, 6, 1), COD_CLIENTE = Entorno.Cliente(), DESCRIPCION = "ALQUILER FACTURADO" };
+            Assert.Equal(1, concepto.Insert());
+            Entorno.Sql("UPDATE OTROS_CONCEPTOS_FACTURA SET COD_FACTURA = @P0 WHERE ID_COMPANY = @ID_COMPANY AND COD_OTROS_CONCEPTOS = @P1 AND SERIE_FACT = @P2", NuevaFactura(new DateTime(2026, 6, 9), 10m), concepto.COD_OTROS_CONCEPTOS, concepto.SERIE_FACT);
+            using (var frm = Pantallas.Abrir(new Capa_Presentacion.Modulos.OtrosConceptos.Frm_OtrosConceptos(concepto.COD_OTROS_CONCEPTOS, concepto.SERIE_FACT)))
+                Assert.False(Pantallas.Campo<Control>(frm, "BtAceptar").Enabled);
+        }
+
+        [Fact]
         public void Facturacion_PantallaFacturaLosOtrosConceptosDelCliente()
         {
             // Frm_Facturacion with tOtrosConceptos ticked: the client's other concept of the month pre-invoiced with its line (STORED_PREFACTURACION_2 left it out:
