@@ -47,7 +47,7 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
             int idx = 0;
             Utilidades.AnadirColumna(gvConceptos, "ID_COMPANY", "Id Company", idx++, 75);
             Utilidades.AnadirColumna(gvConceptos, "COD_EMP", "Company", idx++, 200, true, true);
-            Utilidades.AnadirColumna(gvConceptos, "COD_CLIENTE_WELVATIATEC", "Cod Cliente", idx++, 75, true, true);
+            Utilidades.AnadirColumna(gvConceptos, "COD_CLIENTE_OBMERIX", "Cod Cliente", idx++, 75, true, true);
             Utilidades.AnadirColumna(gvConceptos, "NOMBRE", "Cliente", idx++, 200);
 
 
@@ -277,9 +277,9 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
             {
                 // A name is only filled in when exactly one client matches the code. Rows without
                 // a client code keep a null NOMBRE, and billing skips them too.
-                if (row["COD_CLIENTE_WELVATIATEC"] == DBNull.Value) continue;
+                if (row["COD_CLIENTE_OBMERIX"] == DBNull.Value) continue;
 
-                int codCliente = Convert.ToInt32(row["COD_CLIENTE_WELVATIATEC"]);
+                int codCliente = Convert.ToInt32(row["COD_CLIENTE_OBMERIX"]);
                 DataRow[] cliente = dtClientes.Select("COD_CLIENTE = " + codCliente);
 
                 if (cliente.Length != 1) continue;
@@ -359,9 +359,9 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
             // billed, in the order they are displayed.
             for (int i = 0; i < gvConceptos.RowCount; ++i)
             {
-                if (gvConceptos.GetRowCellValue(i, "COD_CLIENTE_WELVATIATEC") == DBNull.Value) continue;
+                if (gvConceptos.GetRowCellValue(i, "COD_CLIENTE_OBMERIX") == DBNull.Value) continue;
 
-                int codCliente = Convert.ToInt32(gvConceptos.GetRowCellValue(i, "COD_CLIENTE_WELVATIATEC"));
+                int codCliente = Convert.ToInt32(gvConceptos.GetRowCellValue(i, "COD_CLIENTE_OBMERIX"));
 
 
                 // Lines are only written for clients that already have an other-concepts record
@@ -373,7 +373,7 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
                     // Several companies can share one client code. Their driver accesses and
                     // totals are added into a single line, and the shown price comes from the last
                     // matching row.
-                    DataRow[] conceptos = dt.Select("COD_CLIENTE_WELVATIATEC = " + codCliente);
+                    DataRow[] conceptos = dt.Select("COD_CLIENTE_OBMERIX = " + codCliente);
 
 
                     // DRIVER
@@ -422,7 +422,7 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
 
 
                     // LOCALIZA
-                    DataRow[] conceptosLocaliza = dt.Select(string.Format("COD_CLIENTE_WELVATIATEC = {0}", codCliente));
+                    DataRow[] conceptosLocaliza = dt.Select(string.Format("COD_CLIENTE_OBMERIX = {0}", codCliente));
                     // The existing Localiza lines are removed first, so rows with 0 vehicles leave
                     // nothing behind after a rerun.
                     otrosConceptosFactura.DeleteConceptosLocaliza(otrosConceptosFactura.COD_OTROS_CONCEPTOS);
@@ -462,7 +462,7 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
 
 
                     // ALARM
-                    DataRow[] conceptosAlarm = dt.Select(string.Format("COD_CLIENTE_WELVATIATEC = {0} AND TIENE_ALARM_ACTIVADO = {1}", codCliente, 1));
+                    DataRow[] conceptosAlarm = dt.Select(string.Format("COD_CLIENTE_OBMERIX = {0} AND TIENE_ALARM_ACTIVADO = {1}", codCliente, 1));
                     otrosConceptosFactura.DeleteConceptosAlarm(otrosConceptosFactura.COD_OTROS_CONCEPTOS);
 
                     foreach (DataRow conceptoObj in conceptosAlarm)
@@ -506,7 +506,7 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
 
 
                     // VTC
-                    DataRow[] conceptosVtc = dt.Select(string.Format("COD_CLIENTE_WELVATIATEC = {0}", codCliente));
+                    DataRow[] conceptosVtc = dt.Select(string.Format("COD_CLIENTE_OBMERIX = {0}", codCliente));
                     otrosConceptosFactura.DeleteConceptosVtc(otrosConceptosFactura.COD_OTROS_CONCEPTOS);
                     foreach (DataRow conceptoObj in conceptosVtc)
                     {
