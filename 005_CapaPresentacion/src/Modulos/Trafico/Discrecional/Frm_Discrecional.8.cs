@@ -443,6 +443,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             // A return date before the departure follows the departure.
             if (TxtFechaLlegada.Text.Length == 0 || TxtFechaLlegada.DateTime.Date < TxtFechaSalida.DateTime.Date)
                 TxtFechaLlegada.DateTime = TxtFechaSalida.DateTime;
+            // LoadDatos sets the return date first, so the split button is worked out again here
+            // with the departure date of the record.
+            TxtFechaLlegada_EditValueChanged(sender, e);
         }
 
         private void TxtFechaLlegada_EditValueChanged(object sender, EventArgs e)
