@@ -1126,5 +1126,24 @@ namespace Tests
             }
             Assert.Equal(50m, new ConsultaServAgregacionImporte().ConsultaGrid(agregacion).Rows.Cast<DataRow>().Single()["IMPORTE"]);
         }
+
+        [Fact]
+        public void Discrecional_ElServicioDeVariosDiasSePuedePartirEnCircuito()
+        {
+            // Frm_Discrecional (BtDiscrecional → a stored service): a service of several days, in no case file, offers its split into a circuit (BtPartirServicioCircuito); one of a single day does not
+            var permisos = new ConsultaUsuarioMantenimiento();
+            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO) == 1;
+            var servicios = new[] { 0, 2 }.Select(dias => new ServicioDiscrecional { DESCRIPCION = "CIRCUITO", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = Dia, HORA_SALIDA = Dia, FECHA_LLEGADA = Dia.AddDays(dias), HORA_LLEGADA = Dia }).ToList();
+            try
+            {
+                foreach (var servicio in servicios)
+                {
+                    Assert.Equal(1, servicio.Insert());
+                    using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional(servicio.COD_SERV_DISCRE, "A")))
+                        Assert.Equal(servicio.FECHA_LLEGADA != Dia, Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(ficha, "BtPartirServicioCircuito").Visible);
+                }
+            }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); foreach (var servicio in servicios) servicio.Delete(); }
+        }
     }
 }
