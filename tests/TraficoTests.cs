@@ -1145,5 +1145,27 @@ namespace Tests
             }
             finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.TRAFICO); foreach (var servicio in servicios) servicio.Delete(); }
         }
+
+        [Fact]
+        public void Discrecional_LaDietaPendienteGuardaElTotalDeSuNuevaCantidad()
+        {
+            // Frm_DiscrecionalDietas (a service's allowance, opened from its allowances tab): one pending validation opens with its fields open; a new quantity gives the total that Aceptar saves
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR DIETA", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "CON DIETA", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = conductor.COD_CONDUCTOR, FECHA_SALIDA = Dia, HORA_SALIDA = Dia, FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia };
+            Assert.Equal(1, servicio.Insert());
+            var concepto = new DietaConcepto { COD_DIETA_CONCEPTO = new ConsultaDietaConcepto().RecuperaId() + 1, DESCRIPCION = "COMIDA", PRECIO_UNIDAD = 10m };
+            Assert.Equal(1, concepto.Insert());
+            var dieta = new ServicioDiscrecionalDietas { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, COD_EMPRESA = Globals.Empresa_Activa, FECHA_DIETA = Dia, COD_CONDUCTOR = conductor.COD_CONDUCTOR, COD_DIETA_CONCEPTO = concepto.COD_DIETA_CONCEPTO, CANTIDAD = 1, PRECIO_UNITARIO = 10m, IMPORTE = 10m, PENDIENTE_VALIDAR = true };
+            Assert.Equal(1, dieta.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_DiscrecionalDietas(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT, dieta.COD_DIETA)))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtCantidad").Text = "3";
+                Assert.Null(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAceptar"))));
+            }
+            Assert.Equal(30m, new ConsultaServicioDiscrecionalDietas().CargarFicha(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT, dieta.COD_DIETA).IMPORTE);
+            Assert.Equal(1, dieta.Delete());
+            Assert.Equal(1, servicio.Delete());
+        }
     }
 }
