@@ -1167,5 +1167,30 @@ namespace Tests
             Assert.Equal(1, dieta.Delete());
             Assert.Equal(1, servicio.Delete());
         }
+
+        [Fact]
+        public void ValoracionMasiva_PulsadoDosVecesAnadeElImporteUnaVez()
+        {
+            // Frm_Discre_ValoracionMasiva (BtDiscrecional → Utilidades → tValoracionMasiva): the services found, ticked, get the amount once though tAgregarImporte is pressed again while it runs
+            var dia = new DateTime(2032, 5, 5);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "SIN VALORAR", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA VALORACION", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discre_ValoracionMasiva()))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaIni").DateTime = dia;
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaFin").DateTime = dia;
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtBuscar"));
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CmbIVA").EditValue = iva.COD_IVA;
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtConcepto").Text = "SUPLEMENTO";
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtImporte").Text = "25";
+                var boton = Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAgregarImporte");
+                var bw = Pantallas.Campo<System.ComponentModel.BackgroundWorker>(f, "bw");
+                Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => { Pantallas.Pulsar(boton); Pantallas.Pulsar(boton); while (bw.IsBusy) System.Windows.Forms.Application.DoEvents(); }));
+            }
+            Assert.Equal(new[] { 25m }, new ConsultaServicioDiscrecionalImporte().CargarGrid(servicio.COD_SERV_DISCRE, "A").Select(i => i.IMPORTE));
+            Assert.Equal(1, servicio.Delete());
+        }
     }
 }
