@@ -1192,5 +1192,16 @@ namespace Tests
             Assert.Equal(new[] { 25m }, new ConsultaServicioDiscrecionalImporte().CargarGrid(servicio.COD_SERV_DISCRE, "A").Select(i => i.IMPORTE));
             Assert.Equal(1, servicio.Delete());
         }
+
+        [Fact]
+        public void Coordenadas_AceptarAntesDeCargarElMapa()
+        {
+            // Frm_Discre_Coordenadas (a service's BtGeolocalizacionSalida): Aceptar pressed before the map page has loaded leaves the point as it was
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discre_Coordenadas("28.1", "-15.4")))
+            {
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAceptar"));
+                Assert.Equal("28.1", f.CoordX);
+            }
+        }
     }
 }
