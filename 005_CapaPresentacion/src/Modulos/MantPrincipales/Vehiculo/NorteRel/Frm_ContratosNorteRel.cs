@@ -388,7 +388,6 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.NorteRel
 
                 int iSiguienteCodigo;
                 iSiguienteCodigo = Consulta.RecuperaId(combotipoTipoBD);
-                Utilidades.SeleccionarItemCombo(CmbContrato, combotipoTipoBD);
 
                 iSiguienteCodigo = iSiguienteCodigo + 1;
 
