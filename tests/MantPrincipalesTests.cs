@@ -973,6 +973,18 @@ namespace Tests
         }
 
         [Fact]
+        public void ContratoNorteRel_ElNuevoTemporalProponeSuCodigo()
+        {
+            // Frm_ContratosNorteRel_Grid → new contract: the form opens as TEMPORAL with the next AT code (opening emptied the type and threw)
+            int cod = new Consulta_Contratos_NorteRel().RecuperaId("AT") + 1;
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.NorteRel.Frm_ContratosNorteRel()))
+            {
+                Assert.Equal("TEMPORAL", Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CmbContrato").EditValue);
+                Assert.Equal(cod.ToString(), Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtCodigoContrato").Text);
+            }
+        }
+
+        [Fact]
         public void RepostajeOrdenCompraFiltro_UnCodigoDeVehiculoDeOnceCifrasSeDaPorNoEncontrado()
         {
             // Frm_VehiculoRepostajeOrdenCompra_Grid's filter: leaving the vehicle box with 11 digits (its mask takes 20) says not found and clears it (it crashed)
