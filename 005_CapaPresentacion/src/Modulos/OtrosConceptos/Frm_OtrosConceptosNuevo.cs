@@ -66,6 +66,7 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
             Utilidades.AplicarIdiomaFormulario(this);
             Utilidades.EstiloFocus(this);
             Utilidades.AplicarMascaraImporte(TxtImporte);
+            TxtImporte.EditValueChanged += (s, ev) => ImporteSinIVA = -1;
             TxtImporte.Properties.MaxLength = 15;
 
             // Module access is read once, at construction. The goods-or-service combo stays hidden
@@ -131,8 +132,8 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
             ofi.COD_OTROS_CONCEPTOS = CodOtrosConceptos;
             ofi.SERIE_FACT = SerieFactura;
             ofi.CONCEPTO = TxtConcepto.Text;
-            // After a calculator run, its net amount is saved even if the text box was edited
-            // afterwards. A later calculator run that returns -1 restores the typed amount.
+            // After a calculator run, its net amount is saved until the text box is edited again.
+            // A later calculator run that returns -1 restores the typed amount.
             if (ImporteSinIVA == -1)
                 ofi.IMPORTE = Convert.ToDecimal(TxtImporte.Text);
             else
