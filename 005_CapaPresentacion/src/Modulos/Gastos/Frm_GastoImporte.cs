@@ -17,7 +17,7 @@ namespace Capa_Presentacion.Modulos.Gastos
         private int CodEmpresa;
         /// <summary>
         /// Minus one means the calculator has not been used. Once the calculator sets it, Aceptar
-        /// saves this value instead of the amount field, even if the field is edited afterwards.
+        /// saves this value instead of the amount field, until the field is edited again.
         /// </summary>
         private System.Decimal ImporteSinIVA = System.Decimal.MinusOne;
         private bool AbiertoDesdeReparticionDeGastos = false;
@@ -103,6 +103,7 @@ namespace Capa_Presentacion.Modulos.Gastos
 
             Utiles.Utilidades.AplicarMascaraNumerico(TxtCodGastoConcepto, 20);
             Utiles.Utilidades.AplicarMascaraImporte(TxtImporte);
+            TxtImporte.EditValueChanged += (s, ev) => ImporteSinIVA = System.Decimal.MinusOne;
 
             Utiles.Utilidades.BloquearTxt(TxtDescGastoConcepto);
             // This must run after InitializeComponent, because it replaces the designer's limit of
