@@ -444,5 +444,28 @@ namespace Tests
             p.Add("COD_VEHICULO", SqlDbType.Int, vehiculo.COD_VEHICULO);
             Assert.Equal("CUATRO RUEDAS Y ALINEADO", InterfaceSQL.EjecutarConsultaSQL("SELECT DESCRIPCION FROM GASTO WHERE ID_COMPANY=@ID_COMPANY AND COD_VEHICULO=@COD_VEHICULO", p).Rows.Cast<DataRow>().Single()["DESCRIPCION"]);
         }
+
+        [Fact]
+        public void GastoImporte_ElImporteTecleadoTrasLaCalculadoraSeGuarda()
+        {
+            // Frm_Gasto → tNuevo (an amount line, Frm_GastoImporte): the calculator writes its net amount in the box; an amount typed after it is the one saved
+            var gasto = new Gasto { COD_EMPRESA = Globals.Empresa_Activa, DESCRIPCION = "PEAJES", FECHA_GASTO = Dia, TIPO_GASTO = "G", APLICA = "E" };
+            Assert.Equal(1, gasto.Insert());
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA PEAJES", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Gastos.Frm_GastoImporte(gasto.COD_EMPRESA, gasto.COD_GASTO)))
+            {
+                f.TxtConcepto.Text = "PEAJE";
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "CmbIVA").EditValue = iva.COD_IVA;
+                Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Calculadora>(() => Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(f, "BtCalc")), c =>
+                {
+                    c.Controls.Find("TxtImporteConIva", false)[0].Text = "110";
+                    ((DevExpress.XtraEditors.SimpleButton)c.AcceptButton).PerformClick();
+                });
+                f.TxtImporte.Text = "50";
+                Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(f, "BtAceptar"));
+            }
+            Assert.Equal(50m, new ConsultaGastoImporte().ConsultaGrid(gasto.COD_EMPRESA, gasto.COD_GASTO).Rows.Cast<DataRow>().Single()["IMPORTE"]);
+        }
     }
 }
