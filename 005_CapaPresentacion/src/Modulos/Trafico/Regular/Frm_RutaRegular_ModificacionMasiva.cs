@@ -229,8 +229,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         }
 
         /// <summary>
-        /// Rebuilds the grid from the current filters and resets every selection to the state of
-        /// ChkTodos.
+        /// Rebuilds the grid from the current filters and sets the selection of the rows that pass
+        /// the auto-filter to the state of ChkTodos. Hidden rows start unselected.
         /// </summary>
         private void CargarDatos()
         {
@@ -257,7 +257,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             DtServicios.Columns.Add("SELECCIONADO", typeof(int));
 
             foreach (DataRow row in DtServicios.Rows)
-                row["SELECCIONADO"] = ChkTodos.Checked ? 1 : 0;
+                row["SELECCIONADO"] = 0;
 
             // Marks the seeded flags as unchanged, so the freshly loaded table has no pending
             // edits.
@@ -266,8 +266,17 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             GridServicios.DataSource = DtServicios;
             serviciosTotal = DtServicios.Rows.Count;
 
-            // The starting count matches how the rows were just seeded from ChkTodos.
-            ActualizarLabelServiciosSeleccionados(ChkTodos.Checked ? DtServicios.Rows.Count : 0);
+            // Only rows that pass the auto-filter take the state of ChkTodos.
+            if (ChkTodos.Checked)
+            {
+                for (int i = 0; i < gvServicios.RowCount; i++)
+                    gvServicios.SetRowCellValue(i, "SELECCIONADO", 1);
+
+                DtServicios.AcceptChanges();
+            }
+
+            // The starting count matches how the visible rows were just seeded from ChkTodos.
+            ActualizarLabelServiciosSeleccionados(ChkTodos.Checked ? gvServicios.RowCount : 0);
 
             bool visible = DtServicios.Rows.Count > 0;
 
