@@ -40,6 +40,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         /// </summary>
         public bool ClickChkTodos = false;
         private BackgroundWorker bw;
+        private List<int> ReiteracionesEliminadas = new List<int>();
         private Color ColorSeleccionados = Color.LemonChiffon;
 
         /// <summary>
@@ -571,7 +572,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             }
 
             pbReiteraciones.Minimum = 0;
-            // The bar's maximum is the number of selected rows, the same count the worker selects
+            // The bar's maximum is the number of selected rows, the same count the worker receives
             // and reports as its total.
             pbReiteraciones.Maximum = rows.Length;
             pbReiteraciones.Value = 0;
@@ -581,32 +582,33 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             // called then.
             BtAceptar.Enabled = false;
 
-            bw.RunWorkerAsync();
+            List<int> Codigos = new List<int>();
+            foreach (DataRow dRow in rows) Codigos.Add(Convert.ToInt32(dRow["COD_SERV_REITERACION"]));
+            ReiteracionesEliminadas.Clear();
+            bw.RunWorkerAsync(Codigos.ToArray());
         }
 
         private void Bw_DoWork(object sender, DoWorkEventArgs e)
         {
-            string sWhere = string.Format("SELECCIONADO = {0}", 1);
-            DataRow[] rows = DtServicios.Select(sWhere);
+            int[] Codigos = (int[])e.Argument;
 
-            for (int ROW = 0; ROW < rows.Length; ROW++)
+            for (int ROW = 0; ROW < Codigos.Length; ROW++)
             {
                 // Once a stop is requested, e.Cancel stays true. The remaining iterations skip
                 // their delete, and services already deleted stay deleted.
                 if (bw.CancellationPending) e.Cancel = true;
                 if (!e.Cancel)
                 {
-                    DataRow Servicio = rows[ROW];
-                    int COD_SERV_REITERACION = Convert.ToInt32(Servicio["COD_SERV_REITERACION"]);
+                    int COD_SERV_REITERACION = Codigos[ROW];
 
                     ServReiteracion sReiteracion = new ServReiteracion();
                     sReiteracion.COD_SERV_REITERACION = COD_SERV_REITERACION;
 
-                    sReiteracion.Delete();
+                    if (sReiteracion.Delete() != -1) ReiteracionesEliminadas.Add(COD_SERV_REITERACION);
 
                     // Progress travels as "done-total" text, for example "3-10", because the
                     // percentage argument is left at 0.
-                    bw.ReportProgress(0, string.Format("{0}-{1}", ROW + 1, rows.Length));
+                    bw.ReportProgress(0, string.Format("{0}-{1}", ROW + 1, Codigos.Length));
                 }
             }
         }
@@ -618,11 +620,17 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             LblProgreso.Visible = false;
             BtAceptar.Enabled = true;
 
-            // On a stop or error the grids are rebuilt from the in-memory table without querying
-            // again. Only the success path reloads from the database through LoadDatos.
+            // On a stop or error the grids are rebuilt from the in-memory table, less the services
+            // already deleted, without querying again. Only the success path reloads from the
+            // database through LoadDatos.
             if (e.Cancelled || e.Error != null)
             {
                 Uc_MessageBox.Alert("tError", "MProcesoCancelado", Uc_MessageBox.Tipo.Error);
+                foreach (int COD_SERV_REITERACION in ReiteracionesEliminadas)
+                {
+                    foreach (DataRow dRow in DtServicios.Select(string.Format("COD_SERV_REITERACION = {0}", COD_SERV_REITERACION))) DtServicios.Rows.Remove(dRow);
+                }
+                DtServicios.AcceptChanges();
                 LoadRutas();
                 LoadReiteracion();
                 UpdateCountReiteracionesQueSeVanABorrar();
