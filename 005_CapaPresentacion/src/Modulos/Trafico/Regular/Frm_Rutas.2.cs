@@ -499,8 +499,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             if (filasSeleccionadas.Length == 0)
                 return;
 
-            // This check rejects int.MinValue as the selected handle.
-            if (filasSeleccionadas[0] == int.MinValue)
+            // This check rejects int.MinValue and the filter row handle as the selected handle.
+            if (filasSeleccionadas[0] == int.MinValue || filasSeleccionadas[0] == -2147483646)
                 return;
 
             int CodConcepto = (int)gvFacturacionCliente.GetRowCellValue(filasSeleccionadas[0], "COD_CONCEPTO");
