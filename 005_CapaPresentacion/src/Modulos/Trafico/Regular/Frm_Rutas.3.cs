@@ -582,6 +582,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 // here.
                 if (f.COD_FACTURA.Length > 0)
                 {
+                    Utiles.Utilidades.CerrarWaitingForm();
                     UserControls.Uc_MessageBox.Alert("tError", "MNoPosibleEliminarServicioFacturado", UserControls.Uc_MessageBox.Tipo.Error);
                 }
                 else
