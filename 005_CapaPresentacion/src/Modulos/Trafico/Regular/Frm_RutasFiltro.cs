@@ -78,6 +78,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         public int EstadoCierre = 0;
         public bool ES_LINEA_REGULAR = false;
         private bool formularioCargado = false;
+        private bool filtrosRestaurados = false;
         public SimpleButton BtLineaRegular;
         public Uc_TextBox TxtDesLineaRegular;
         public Uc_TextBox TxtCodLineaRegular;
@@ -195,6 +196,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 // Escape replaces Filtros with a copy of the snapshot taken when the form last
                 // became visible, then closes.
                 Filtros = new Dictionary<string, object>(CopiaFiltros);
+                filtrosRestaurados = true;
                 this.Close();
             }
             else if (e.KeyCode == Keys.Return)
@@ -535,9 +537,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
 
         private void Frm_RutasFiltro_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Filtros is rebuilt from the controls before closing, so the caller reads the values
-            // on screen.
-            ContarRegistros();
+            // Unless Escape restored the snapshot, Filtros is rebuilt from the controls before
+            // closing, so the caller reads the values on screen.
+            if (!filtrosRestaurados)
+                ContarRegistros();
+            filtrosRestaurados = false;
             EstadoCierre = 1;
         }
 
