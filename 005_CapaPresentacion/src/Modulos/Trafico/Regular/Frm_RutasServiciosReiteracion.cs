@@ -351,7 +351,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             objServReiteracion.HORA_PRESENTA    = dtPresenta;
             objServReiteracion.HORA_SALIDA      = dtSalida;
             objServReiteracion.HORA_LLEGADA     = dtLlegada;
-            objServReiteracion.NUM_PLAZAS      = Convert.ToInt32(TxtNumPlazas.Text);
+            if (TxtNumPlazas.Text.Length > 0)
+                objServReiteracion.NUM_PLAZAS      = Convert.ToInt32(TxtNumPlazas.Text);
 
             // An empty pay box saves 0. On load only amounts above 0 are shown, so a 0 comes back
             // as an empty box.
@@ -513,7 +514,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                         // An existing driver is replaced by the vehicle's driver only after the
                         // user confirms.
                         bool bCambiar = Uc_MessageBox.Confirm("tAtencion", "MYaHayUnConductorAsignadoDeseaCambiarElConductor");
-                        if (bCambiar)
+                        if (bCambiar && objVehiculo.COD_CONDUCTOR > 0)
                         {
                             Conductor objConductor = new ConsultaConductor().CargarFicha(objVehiculo.COD_CONDUCTOR);
                             TxtCodConductor1.Text = objConductor.COD_CONDUCTOR.ToString();
@@ -571,7 +572,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 if (TxtCodConductor1.Text.Length > 0)
                 {
                     bool bCambiar = Uc_MessageBox.Confirm("tAtencion", "MYaHayUnConductorAsignadoDeseaCambiarElConductor");
-                    if (bCambiar)
+                    if (bCambiar && objVehiculo.COD_CONDUCTOR > 0)
                     {
                         Conductor objConductor = new ConsultaConductor().CargarFicha(objVehiculo.COD_CONDUCTOR);
                         TxtCodConductor1.Text = objConductor.COD_CONDUCTOR.ToString();
