@@ -197,7 +197,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             // Same pattern as the other code boxes. A known code fills the description and
             // recounts. An unknown code shows an error, clears both boxes and refocuses the code
             // box without recounting, so Filtros keeps the earlier value until the next refresh.
-            // An empty box clears only the description, also without a recount.
+            // An empty box clears the description and recounts.
             if (TxtCodServRuta.Text != string.Empty)
             {
                 // Non-numeric text makes Convert.ToInt32 throw before the existence check runs.
@@ -219,7 +219,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 }
             }
             else
+            {
                 TxtDescServRuta.Text = string.Empty;
+                ContarRegistros();
+            }
         }
 
         private void TxtCodVehiculo_Leave(object sender, EventArgs e)
@@ -246,7 +249,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 }
             }
             else
+            {
                 TxtDesVehiculo.Text = string.Empty;
+                ContarRegistros();
+            }
         }
 
         private void TxtCodConductor_Leave(object sender, EventArgs e)
@@ -271,7 +277,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 }
             }
             else
+            {
                 TxtDesConductor.Text = string.Empty;
+                ContarRegistros();
+            }
         }
 
         private void TxtCodCliente_Leave(object sender, EventArgs e)
@@ -296,7 +305,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 }
             }
             else
+            {
                 TxtDesCliente.Text = string.Empty;
+                ContarRegistros();
+            }
         }
 
         /// <summary>
@@ -389,7 +401,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 }
             }
             else
+            {
                 TxtDescAgregacion.Text = string.Empty;
+                ContarRegistros();
+            }
         }
 
         private void TxtCodAgregacion_KeyDown(object sender, KeyEventArgs e)
@@ -459,7 +474,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 }
             }
             else
+            {
                 TxtDesAsistente.Text = string.Empty;
+                ContarRegistros();
+            }
         }
 
         private void BtBuscarAsistente_Click(object sender, EventArgs e)
