@@ -74,8 +74,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
 
             ServRutaAsistente DatosSerRutaAsistente = new ServRutaAsistente();
             DatosSerRutaAsistente.COD_SERV_RUTA = CodServRuta;
-            // Convert.ToInt32 throws FormatException on empty text. The Leave handler empties this
-            // box when the code is not found.
+            // The box is never empty here: ValidarForm above stops an empty one, as the Leave
+            // handler leaves it when the code is not found.
             DatosSerRutaAsistente.COD_ASISTENTE = Convert.ToInt32(TxtCodAsistenteTAB.Text);
             DatosSerRutaAsistente.FECHA = TxtPeriodoAsistente.DateTime;
 
@@ -90,18 +90,25 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             }
             else if (Estado == "UPDATE")
             {
-                // An update is a Delete followed by an Insert of the values now in the editors. If
-                // Delete returns -1, nothing is inserted.
-                int posicion = DatosSerRutaAsistente.Delete();
+                // An update is a Delete of the original record followed by an Insert of the values
+                // now in the editors. If Delete returns -1, nothing is inserted.
+                ServRutaAsistente DatosOriginal = new ServRutaAsistente();
+                DatosOriginal.COD_SERV_RUTA = CodServRuta;
+                DatosOriginal.COD_ASISTENTE = CodAsistente;
+                DatosOriginal.FECHA = Fecha;
+                int posicion = DatosOriginal.Delete();
                 if (posicion == -1)
                     Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error);
                 else
                 {
-                    // If this Insert fails after the Delete succeeded, the error is shown and the
-                    // dialog stays open.
+                    // If this Insert fails after the Delete succeeded, the original record is
+                    // inserted again, the error is shown and the dialog stays open.
                     posicion = DatosSerRutaAsistente.Insert();
                     if (posicion == -1)
+                    {
+                        DatosOriginal.Insert();
                         Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error);
+                    }
                     else
                         Close();
                 }
