@@ -84,9 +84,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular.Objetos_Perdidos
         {
             string descripcion = new ConsultaObjetoPerdidoTipo().CargarFicha(cod_objeto_perdido_tipo).DESCRIPCION;
 
-            // NewItemRowHandle is a fixed handle for the grid's new-item row, not an index into
+            // AutoFilterRowHandle is a fixed handle for the grid's auto-filter row, not an index into
             // the data.
-            int fila_nueva = GridControl.NewItemRowHandle;
+            int fila_nueva = GridControl.AutoFilterRowHandle;
             gvObjetosPerdidos.SetRowCellValue(fila_nueva, "TIPO_DESCRIPCION", descripcion);
         }
 
@@ -106,8 +106,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular.Objetos_Perdidos
 
             // No selection or more than one selected row does nothing.
             if (selectedIndex.Length != 1) return;
-            // The new-item row holds no stored item, so it is skipped. It is also where
-            // CargarFiltroTipo writes the type description.
+            // The new-item row holds no stored item, so it is skipped. CargarFiltroTipo writes
+            // the type description to the auto-filter row instead.
             if (selectedIndex[0] == GridControl.NewItemRowHandle) return;
 
             int cod_objeto_perdido = Convert.ToInt32(gvObjetosPerdidos.GetRowCellValue(selectedIndex[0], "COD_OBJETO_PERDIDO"));
