@@ -803,8 +803,8 @@ namespace Capa_Presentacion.Modulos.Usuarios
                 // The stored record is loaded first so that fields this form does not edit keep
                 // their values; the assignments below then overwrite the edited ones.
                 Whichuser = CUsuario.CargarFicha(_idUsuario);
-                Whichuser.CONTRA = TxtContrasena.Text.ToString();
             }
+            Whichuser.CONTRA = TxtContrasena.Text.ToString();
 
             Whichuser.COD_USUARIO = Convert.ToInt32(TxtCodigo.Text);
             Whichuser.USUARIO = Convert.ToString(TxtUsuario.Text);
@@ -842,7 +842,7 @@ namespace Capa_Presentacion.Modulos.Usuarios
                 int iResult = Whichuser.Update();
                 Utilidades.CerrarWaitingForm();
 
-                if (iResult == -1) Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error);
+                if (iResult == -1) { Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error); return; }
                 else
                 {
                     this.iUltimoIdInsertado = Whichuser.COD_USUARIO;
