@@ -109,11 +109,11 @@ namespace Capa_Presentacion.Reports
 		//*********************************
 		public void eliminarSnipet(ref string markup_plantilla, string strInicio, string strFin)
 		{
-			// Every fragment from a start marker to the first end marker is cut out. The loop
-			// stops when no end marker remains.
+			// Every fragment from a start marker to the first end marker after it is cut out.
+			// The loop stops when no end marker follows the start marker.
 			for (int InicioSnipet = markup_plantilla.IndexOf(strInicio); InicioSnipet > -1; InicioSnipet = markup_plantilla.IndexOf(strInicio))
 			{
-				int FinSnipet = markup_plantilla.IndexOf(strFin);
+				int FinSnipet = markup_plantilla.IndexOf(strFin, InicioSnipet);
 				if (FinSnipet < 0) return;
 				FinSnipet += strFin.Length;
 				markup_plantilla = markup_plantilla.Substring(0, InicioSnipet) + markup_plantilla.Substring(FinSnipet, markup_plantilla.Length - FinSnipet);
