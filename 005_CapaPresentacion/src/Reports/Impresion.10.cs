@@ -417,7 +417,7 @@ namespace Capa_Presentacion.Reports
                 Dictionary<string, object> _Servicio = new Dictionary<string, object>();
                 Capa_Negocio.Cliente cliente = clientes.Find(x => x.COD_CLIENTE == servicio.COD_CLIENTE);
                 Capa_Negocio.Vehiculo vehiculo = vehiculos.Find(x => x.COD_VEHICULO == servicio.COD_VEHICULO);
-                Capa_Negocio.Conductor conductor_1 = conductores.Find(x => x.COD_CONDUCTOR == servicio.COD_CONDUCTOR_1);
+                Capa_Negocio.Conductor conductor_1 = conductores.Find(x => x.COD_CONDUCTOR == servicio.COD_CONDUCTOR_1) ?? new Capa_Negocio.Conductor();
                 // The second driver starts as an empty object and is only looked up when
                 // COD_CONDUCTOR_2 is above zero.
                 Capa_Negocio.Conductor conductor_2 = new Capa_Negocio.Conductor();
@@ -433,13 +433,13 @@ namespace Capa_Presentacion.Reports
                 _Servicio["EMPRESA_NOMBRE"] = empresa.NOMBRE;
                 _Servicio["EMPRESA_CIF"] = empresa.NIF;
                 _Servicio["COD_SERVICIO"] = servicio.COD_SERV_DISCRE;
-                _Servicio["CLIENTE_NOMBRE"] = cliente.NOMBRE;
+                _Servicio["CLIENTE_NOMBRE"] = cliente?.NOMBRE;
                 _Servicio["NUM_FUEC"] = servicio.NUM_FUEC;
                 _Servicio["SERVICIO_TIPO"] = "";
                 // When no service type matches, indexing [0] throws. The empty catch then leaves
                 // the description as "".
                 try { _Servicio["SERVICIO_TIPO"] = TABLA_SERVICIOS_TIPO.Select("COD_SERVICIO_TIPO = '" + servicio.COD_SERVICIO_TIPO + "'")[0]["DESCRIPCION"]; } catch (Exception) { }
-                _Servicio["CLIENTE_CIF"] = cliente.NIF;
+                _Servicio["CLIENTE_CIF"] = cliente?.NIF;
                 _Servicio["DESCRIPCION"] = servicio.DESCRIPCION;
                 _Servicio["LUGAR_SALIDA"] = servicio.LUGAR_SALIDA;
                 _Servicio["POBLACION_SALIDA"] = servicio.POBLACION_SALIDA;
@@ -471,12 +471,12 @@ namespace Capa_Presentacion.Reports
                 _Servicio["EMPRESA_PAIS"] = new ConsultaPais().CargarFicha(empresa.COD_PAIS).NOMBRE; 
                 _Servicio["EMPRESA_EMAIL"] = empresa.EMAIL;
 
-                _Servicio["MATRICULA"] = vehiculo.MATRICULA;
-                _Servicio["MARCA"] = vehiculo.MARCA;
-                _Servicio["MODELO"] = vehiculo.MODELO;
-                _Servicio["COD_VEHICULO"] = vehiculo.COD_VEHICULO;
-                _Servicio["NUM_TARJETA"] = vehiculo.NUM_TARJETA;
-                _Servicio["TIPO_VEHICULO"] = TipoVehiculo.Find(x => x.COD_VEHICULO_TIPO == vehiculo.COD_VEHICULO_TIPO).DESCRIPCION;
+                _Servicio["MATRICULA"] = vehiculo?.MATRICULA;
+                _Servicio["MARCA"] = vehiculo?.MARCA;
+                _Servicio["MODELO"] = vehiculo?.MODELO;
+                _Servicio["COD_VEHICULO"] = vehiculo?.COD_VEHICULO;
+                _Servicio["NUM_TARJETA"] = vehiculo?.NUM_TARJETA;
+                _Servicio["TIPO_VEHICULO"] = TipoVehiculo.Find(x => vehiculo != null && x.COD_VEHICULO_TIPO == vehiculo.COD_VEHICULO_TIPO)?.DESCRIPCION;
                 _Servicio["CONDUCTOR_1_NOMBRE"] = conductor_1.NOMBRE;
                 _Servicio["CONDUCTOR_1_NIF"] = conductor_1.NIF;
                 _Servicio["CONDUCTOR_1_CLASE_PERMISO"] = conductor_1.CLASE_PERMISO;
@@ -494,8 +494,8 @@ namespace Capa_Presentacion.Reports
                     _Servicio["CONDUCTOR_2_CADUCIDAD_PERMISO"] = Utilidades.FechaHoraToStringUI(conductor_2.FECHA_CADUCIDAD_PERMISO);
                 }
 
-                _Servicio["CLIENTE_TELEFONO"] = cliente.TELEFONO_1;
-                _Servicio["CLIENTE_DIRECCION"] = cliente.DOMICILIO;
+                _Servicio["CLIENTE_TELEFONO"] = cliente?.TELEFONO_1;
+                _Servicio["CLIENTE_DIRECCION"] = cliente?.DOMICILIO;
 
                 _Servicios.Add(_Servicio);
             }
