@@ -259,7 +259,7 @@ namespace Capa_Presentacion.Reports
             parametros["FECHA_HORA_LLEGADA_SERV_DISCRE"] = Utilidades.FechaToString(servicio.FECHA_LLEGADA) + " " + Utilidades.HoraToString(servicio.HORA_LLEGADA);
             parametros["NUM_PLAZAS_SERV_DISCRE"] = servicio.NUM_PLAZAS;
             parametros["@OBSERVACIONES"] = (encCli.OBSERVACIONES.Length > 0);
-            parametros["OBSERVACIONES"] = encCli.OBSERVACIONES.Replace(Environment.NewLine, "<br />");
+            parametros["OBSERVACIONES"] = System.Net.WebUtility.HtmlEncode(encCli.OBSERVACIONES).Replace(Environment.NewLine, "<br />");
 
             DataTable encuestaTipo = new ConsultaEncuestaTipo().ConsultaGrid(encuesta_id);
             Dictionary<string, object> encuestaTipoPreguntaFiltro = new Dictionary<string, object>();
