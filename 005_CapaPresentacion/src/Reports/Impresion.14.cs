@@ -85,10 +85,6 @@ namespace Capa_Presentacion.Reports
                 registro["NOTAS"] = Convert.ToString(dtDietas.Rows[counter]["NOTAS"]);
                 registro["@NOTAS"] = registro["NOTAS"] != string.Empty;
 
-                registro["CANTIDAD"] = Utilidades.ImporteToString(Convert.ToDecimal(dtDietas.Rows[counter]["CANTIDAD"]));
-                registro["PRECIO_UNITARIO"] = Utilidades.ImporteToString(Convert.ToDecimal(dtDietas.Rows[counter]["PRECIO_UNITARIO"]));
-                registro["SUBTOTAL"] = Utilidades.ImporteToString(Convert.ToDecimal(dtDietas.Rows[counter]["CANTIDAD"]) * Convert.ToDecimal(dtDietas.Rows[counter]["PRECIO_UNITARIO"]));
-                
                 decimal cantidad_vDietas = 0;
                 decimal precio_unitario_vDietas = 0;
                 // Missing quantity or price counts as zero in the driver total.
@@ -96,6 +92,10 @@ namespace Capa_Presentacion.Reports
                     cantidad_vDietas = Convert.ToDecimal(dtDietas.Rows[counter]["CANTIDAD"]);
                 if (dtDietas.Rows[counter]["PRECIO_UNITARIO"] != DBNull.Value)
                     precio_unitario_vDietas = Convert.ToDecimal(dtDietas.Rows[counter]["PRECIO_UNITARIO"]);
+
+                registro["CANTIDAD"] = Utilidades.ImporteToString(cantidad_vDietas);
+                registro["PRECIO_UNITARIO"] = Utilidades.ImporteToString(precio_unitario_vDietas);
+                registro["SUBTOTAL"] = Utilidades.ImporteToString(cantidad_vDietas * precio_unitario_vDietas);
 
                 totalConductor += (cantidad_vDietas * precio_unitario_vDietas);
                 
