@@ -151,6 +151,7 @@ namespace Capa_Presentacion.Reports {
             List<Dictionary<string, object>> Listado = new List<Dictionary<string, object>>();
             foreach (DataRow Fila in dt.Rows) {
                 _cod_empresa = Convert.ToInt32(Fila["COD_EMPRESA"]);
+                emp = new ConsultaEmpresa().CargarFicha(_cod_empresa);
                 emp.Cargar_Imagen("LOGOTIPO_1");
 
                 SERIE = Convert.ToString(Fila["SERIE"]);
