@@ -226,12 +226,13 @@ namespace Capa_Presentacion.Reports
                         contenido.Add(grupoCab);
 
                         // Subtotals restart for each group. Time columns are reset to zero hours
-                        // and get no decimal subtotal entry.
+                        // and also get a zero decimal entry so the subtotal row reaches them.
                         foreach (var item in arrTotales)
                         {
                             if (listColTime.Contains(item))
                             {
                                 subtotalesTime[item] = new TimeSpan(0, 0, 0);
+                                subtotalesDecimal[item] = decimal.Zero;
                                 continue;
                             }
                             subtotalesDecimal[item] = decimal.Zero;
