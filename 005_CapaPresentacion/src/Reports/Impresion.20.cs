@@ -177,11 +177,11 @@ namespace Capa_Presentacion.Reports
                             if (Convert.ToString(ParadaDia["DIFERENCIA"]).Length > 0)
                             {
                                 int secs = Convert.ToInt32(ParadaDia["DIFERENCIA"]);
-                                // The flag is set when the minute difference is below the
-                                // tolerance. With a tolerance of 2, a pass 3 minutes late (-3) and
-                                // one exactly on time (0) are both flagged, while one 2 minutes
-                                // early (2) is not.
-                                if (secs < MinutosToleranciaPasoPorParada)
+                                // The flag is set when the pass is later than the tolerance
+                                // allows. With a tolerance of 2, a pass 3 minutes late (-3) is
+                                // flagged, while one exactly on time (0) or 2 minutes early (2)
+                                // is not.
+                                if (secs < -MinutosToleranciaPasoPorParada)
                                     ParadaDia["@RETRASO"] = true;
                             }
                                 
