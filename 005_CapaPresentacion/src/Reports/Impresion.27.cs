@@ -93,7 +93,7 @@ namespace Capa_Presentacion.Reports
                     templateValues["NOMBRE_ASISTENTE"] = buscarValorEnXml(docXml, XML_PATH2, "NOMBRE_ASISTENTE");
                 }
 
-                templateValues["KMS"] = Utilidades.NumeroSeparadorDeMillaresConDecimales(Convert.ToDouble(buscarValorEnXml(docXml, XML_PATH, "KMS")));
+                templateValues["KMS"] = buscarValorEnXml(docXml, XML_PATH, "KMS") == "" ? "" : Utilidades.NumeroSeparadorDeMillaresConDecimales(Convert.ToDouble(buscarValorEnXml(docXml, XML_PATH, "KMS")));
                 templateValues["OBSERVACIONES"] = buscarValorEnXml(docXml, XML_PATH, "OBSERVACIONES");
                 templateValues["OBSERVACIONES_INTERNAS"] = buscarValorEnXml(docXml, XML_PATH, "OBSERVACIONES_INTERNAS");
                 templateValues["TAG"] = buscarValorEnXml(docXml, XML_PATH, "TAG");
