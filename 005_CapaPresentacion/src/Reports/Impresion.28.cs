@@ -146,11 +146,10 @@ namespace Capa_Presentacion.Reports
 
                 if (doc.SelectNodes("/data/PRESUPUESTO_TOTALES/row/TOTAL").Count > 0)
                 {
-                    // The snapshot stores amounts with a dot, and Convert.ToDecimal uses the
-                    // current culture. The dot is swapped for a comma, which assumes a culture
-                    // whose decimal separator is a comma. Example: "1234.50" becomes "1234,50" and
+                    // The snapshot stores amounts with a dot, so the text is parsed with the
+                    // invariant culture whatever the current culture is. Example: "1234.50"
                     // parses as 1234.50.
-                    Parameters["TOTAL_PRESUPUESTO"] = Utilidades.ImporteToString(Convert.ToDecimal(doc.SelectNodes("/data/PRESUPUESTO_TOTALES/row/TOTAL").Item(0).InnerText.Replace(".", ",")));
+                    Parameters["TOTAL_PRESUPUESTO"] = Utilidades.ImporteToString(Convert.ToDecimal(doc.SelectNodes("/data/PRESUPUESTO_TOTALES/row/TOTAL").Item(0).InnerText, System.Globalization.CultureInfo.InvariantCulture));
                 }
 
                 // The numeric quote code is the key used to pick each service's child rows out of
@@ -305,7 +304,7 @@ namespace Capa_Presentacion.Reports
                                     ReportImporteItem["CONCEPTO"] = Importe.SelectNodes("CONCEPTO").Item(0).InnerText;
                                     // An amount that fails to parse drops only that line; the
                                     // other amounts of the service still show.
-                                    ReportImporteItem["IMPORTE"] = Utilidades.ImporteToString(Convert.ToDecimal(Importe.SelectNodes("IMPORTE").Item(0).InnerText.Replace(".", ",")));
+                                    ReportImporteItem["IMPORTE"] = Utilidades.ImporteToString(Convert.ToDecimal(Importe.SelectNodes("IMPORTE").Item(0).InnerText, System.Globalization.CultureInfo.InvariantCulture));
                                     ReportsImporteList.Add(ReportImporteItem);
                                 }
                             }
@@ -320,7 +319,7 @@ namespace Capa_Presentacion.Reports
                             {
                                 if (Convert.ToInt32(Totales.SelectNodes("COD_PRESUPUESTO").Item(0).InnerText) == COD_PRESUPUESTO && Convert.ToInt32(Totales.SelectNodes("COD_SERVICIO").Item(0).InnerText) == COD_SERVICIO)
                                 {
-                                    ReportServicioItem["TOTAL_ITINERARIO"] = Utilidades.ImporteToString(Convert.ToDecimal(Totales.SelectNodes("TOTAL_IMPORTE").Item(0).InnerText.Replace(".", ",")));
+                                    ReportServicioItem["TOTAL_ITINERARIO"] = Utilidades.ImporteToString(Convert.ToDecimal(Totales.SelectNodes("TOTAL_IMPORTE").Item(0).InnerText, System.Globalization.CultureInfo.InvariantCulture));
                                 }
                             }
                             catch (Exception) { }
