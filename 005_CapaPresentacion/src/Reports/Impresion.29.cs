@@ -837,12 +837,12 @@ namespace Capa_Presentacion.Reports
 
             try
             {
-                // A failed write is swallowed, so the caller gets no signal and the file may be
-                // missing.
+                // A failed write is passed on to the caller once the documents are closed.
                 mergedDoc.WriteToFile(rutaArchivoPDF);
             }
             catch (Exception)
             {
+                throw;
                 
             }
             finally
