@@ -567,8 +567,10 @@ namespace Capa_Presentacion.Reports
                     // every rate, zero rates included), not from the header TOTAL. For example,
                     // 121.00 invoiced and 50.00 collected leaves 71.00 to pay. Compute returns
                     // DBNull when no row matches the filter.
-                    decimal totalFactura = Convert.ToDecimal(DtFacturaCabeceraTotalesIVA.Compute("SUM(IMPORTE_BASE) + SUM(IMPORTE_IVA)", string.Format("COD_FACTURA='{0}'", codFactActual)));
-                    decimal totalCobrado = Convert.ToDecimal(dtCobros.Compute("SUM(IMPORTE)", string.Format("COD_FACTURA='{0}'", codFactActual)));
+                    object sumaFactura = DtFacturaCabeceraTotalesIVA.Compute("SUM(IMPORTE_BASE) + SUM(IMPORTE_IVA)", string.Format("COD_FACTURA='{0}'", codFactActual));
+                    object sumaCobrado = dtCobros.Compute("SUM(IMPORTE)", string.Format("COD_FACTURA='{0}'", codFactActual));
+                    decimal totalFactura = sumaFactura == DBNull.Value ? 0 : Convert.ToDecimal(sumaFactura);
+                    decimal totalCobrado = sumaCobrado == DBNull.Value ? 0 : Convert.ToDecimal(sumaCobrado);
 
                     dicFactura["COBRO_TOTAL_FACTURA"] = string.Format("{0:N2}", totalFactura);
                     dicFactura["COBRO_TOTAL_COBRADO"] = string.Format("{0:N2}", totalCobrado);
