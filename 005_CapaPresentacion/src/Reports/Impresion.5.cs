@@ -529,7 +529,9 @@ namespace Capa_Presentacion.Reports
 			d["EMPRESA"] = empresa.NOMBRE.ToUpper();
 			d["CONDUCTOR"] = conductor.NOMBRE.ToUpper();
 			d["NIF-CONDUCTOR"] = conductor.NIF.ToUpper();
-			d["OBSERVACIONES"] = conductorMaterial.NOTAS.ToUpper();
+			d["DESCRIPCION"] = conductorMaterial.DESCRIPCION.ToUpper();
+			d["@OBSERVACIONES"] = true;
+			d["NOTAS"] = conductorMaterial.NOTAS.ToUpper();
 			d["POBLACION"] = empresa.POBLACION.ToUpper();
 			d["FECHA-FIRMA"] = Utilidades.FechaToString(DateTime.Today);
 			string text2 = string.Empty;
