@@ -176,12 +176,13 @@ namespace Capa_Presentacion.Reports
                 if (TIPO_IMPRESION == "PARTES-TRABAJO-SERVICIO")
                 {
                     // On a service sheet each row carries the company that owns its vehicle. A
-                    // vehicle whose COD_EMPRESA is 0 falls back to the active company.
+                    // service with no vehicle, or a vehicle whose COD_EMPRESA is 0, falls back to
+                    // the active company.
                     // DatosEmpresa is reassigned here, so the contract text further down uses the
                     // vehicle's company, not the one loaded before the loop.
                     ConsultaVehiculo cv = new ConsultaVehiculo();
-                    Vehiculo vehic = cv.CargarFicha(Convert.ToInt32(TablaConsulta.Rows[i]["SERVICIO_COD_VEHICULO"]));
-                    if (vehic.COD_EMPRESA == 0)
+                    Vehiculo vehic = TablaConsulta.Rows[i]["SERVICIO_COD_VEHICULO"] == DBNull.Value ? null : cv.CargarFicha(Convert.ToInt32(TablaConsulta.Rows[i]["SERVICIO_COD_VEHICULO"]));
+                    if (vehic == null || vehic.COD_EMPRESA == 0)
                     {
                         DatosEmpresa = new ConsultaEmpresa().CargarFicha(Globals.Empresa_Activa);
                     }
@@ -470,7 +471,7 @@ namespace Capa_Presentacion.Reports
                             .CargarFicha(Convert.ToInt32(Fila["SERVICIO_COD_SERVICIO"]), Convert.ToString(Fila["SERVICIO_SERIE_FACTURA"]));
 
                         //----------
-                        Vehiculo datosVehiculo = new ConsultaVehiculo()
+                        Vehiculo datosVehiculo = Fila["SERVICIO_COD_VEHICULO"] == DBNull.Value ? new Vehiculo() : new ConsultaVehiculo()
                             .CargarFicha(Convert.ToInt32(Fila["SERVICIO_COD_VEHICULO"]));
 
                         //----------
