@@ -113,7 +113,7 @@ namespace Capa_Presentacion.Reports
                     dic["SERVICIO_COD_VEHICULO"] = dr["SERVICIO_COD_VEHICULO"];
                     dic["SERVICIO_MATRICULA"] = dr["SERVICIO_MATRICULA"];
                     dic["SERVICIO_NUM_PLAZAS"] = dr["SERVICIO_NUM_PLAZAS"];
-                    dic["@SERVICIO_NUM_PLAZAS"] = dic["SERVICIO_NUM_PLAZAS"] != string.Empty;
+                    dic["@SERVICIO_NUM_PLAZAS"] = !string.IsNullOrEmpty(Convert.ToString(dic["SERVICIO_NUM_PLAZAS"]));
                     dic["SERVICIO_DESCRIPCION"] = dr["SERVICIO_DESCRIPCION"];
                     dic["SERVICIO_FECHA_SALIDA"] = Utiles.Utilidades.FechaToString(Convert.ToDateTime(dr["SERVICIO_FECHA_SALIDA"]));
                     // ToShortTimeString follows the current culture's time format.
@@ -149,13 +149,13 @@ namespace Capa_Presentacion.Reports
                         dic["@REITERACION"] = false;
                         dic["@DISCRECIONAL"] = true;
                         dic["SERVICIO_LUGAR_SALIDA"] = dr["SERVICIO_LUGAR_SALIDA"];
-                        dic["@SERVICIO_LUGAR_SALIDA"] = dic["SERVICIO_LUGAR_SALIDA"] != string.Empty;
+                        dic["@SERVICIO_LUGAR_SALIDA"] = !string.IsNullOrEmpty(Convert.ToString(dic["SERVICIO_LUGAR_SALIDA"]));
                         dic["SERVICIO_POBLACION_SALIDA"] = dr["SERVICIO_POBLACION_SALIDA"];
-                        dic["@SERVICIO_POBLACION_SALIDA"] = dic["SERVICIO_POBLACION_SALIDA"] != string.Empty;
+                        dic["@SERVICIO_POBLACION_SALIDA"] = !string.IsNullOrEmpty(Convert.ToString(dic["SERVICIO_POBLACION_SALIDA"]));
                         dic["SERVICIO_LUGAR_LLEGADA"] = dr["SERVICIO_LUGAR_LLEGADA"];
-                        dic["@SERVICIO_LUGAR_LLEGADA"] = dic["SERVICIO_LUGAR_LLEGADA"] != string.Empty;
+                        dic["@SERVICIO_LUGAR_LLEGADA"] = !string.IsNullOrEmpty(Convert.ToString(dic["SERVICIO_LUGAR_LLEGADA"]));
                         dic["SERVICIO_POBLACION_LLEGADA"] = dr["SERVICIO_POBLACION_LLEGADA"];
-                        dic["@SERVICIO_POBLACION_LLEGADA"] = dic["SERVICIO_POBLACION_LLEGADA"] != string.Empty;
+                        dic["@SERVICIO_POBLACION_LLEGADA"] = !string.IsNullOrEmpty(Convert.ToString(dic["SERVICIO_POBLACION_LLEGADA"]));
 
                         var itinerario = Convert.ToString(dr["SERVICIO_DESC_ITINERARIO"]);
                         itinerario = Utiles.Utilidades.ReemplazarNewLinesPorBR(itinerario);
@@ -163,11 +163,11 @@ namespace Capa_Presentacion.Reports
                         dic["@ITINERARIO"] = dic["ITINERARIO"] != string.Empty;
 
                         dic["SERVICIO_NUM_VUELO"] = dr["SERVICIO_NUM_VUELO"];
-                        dic["@SERVICIO_NUM_VUELO"] = dic["SERVICIO_NUM_VUELO"] != string.Empty;
+                        dic["@SERVICIO_NUM_VUELO"] = !string.IsNullOrEmpty(Convert.ToString(dic["SERVICIO_NUM_VUELO"]));
                         dic["SERVICIO_GRUPO_RESPONSABLE"] = dr["SERVICIO_GRUPO_RESPONSABLE"];
-                        dic["@SERVICIO_GRUPO_RESPONSABLE"] = dic["SERVICIO_GRUPO_RESPONSABLE"] != string.Empty;
+                        dic["@SERVICIO_GRUPO_RESPONSABLE"] = !string.IsNullOrEmpty(Convert.ToString(dic["SERVICIO_GRUPO_RESPONSABLE"]));
                         dic["SERVICIO_NOMBRE_GRUPO"] = dr["SERVICIO_NOMBRE_GRUPO"];
-                        dic["@SERVICIO_NOMBRE_GRUPO"] = dic["SERVICIO_NOMBRE_GRUPO"] != string.Empty;
+                        dic["@SERVICIO_NOMBRE_GRUPO"] = !string.IsNullOrEmpty(Convert.ToString(dic["SERVICIO_NOMBRE_GRUPO"]));
 
                         var anotaciones = Convert.ToString(dr["SERVICIO_ANOTACIONES"]);
                         anotaciones = Utiles.Utilidades.ReemplazarNewLinesPorBR(anotaciones);
@@ -314,8 +314,8 @@ namespace Capa_Presentacion.Reports
                     dic["SERVICIO_DESC_ITINERARIO"] = Utiles.Utilidades.ReemplazarNewLinesPorBR(Convert.ToString(dr["SERVICIO_DESC_ITINERARIO"]));
                 }
 
-                var codConductor = Convert.ToInt32(dr["COD_CONDUCTOR"]);
-                var conductor = new ConsultaConductor().CargarFicha(codConductor);
+                var codConductor = dr["COD_CONDUCTOR"] != DBNull.Value ? Convert.ToInt32(dr["COD_CONDUCTOR"]) : 0;
+                var conductor = dr["COD_CONDUCTOR"] != DBNull.Value ? new ConsultaConductor().CargarFicha(codConductor) : null;
                 // Unless the driver's or partner's own phone is to be shown, any driver whose TIPO
                 // is not "P" appears under the company name and the company's first phone number.
                 if (!mostrarTelefonoConductorColaborador && dr["COD_CONDUCTOR"] != DBNull.Value && !string.IsNullOrEmpty(Convert.ToString(dr["COD_CONDUCTOR"])))
