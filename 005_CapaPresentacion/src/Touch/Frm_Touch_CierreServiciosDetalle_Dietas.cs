@@ -169,6 +169,7 @@ namespace Capa_Presentacion.Touch
 
                 int[] Filas = gvDietas.GetSelectedRows();
                 if (Filas.Length == 0) return;
+                if (Filas[0] == GridControl.AutoFilterRowHandle) return;
                 Tabla.COD_SERV_DISCRE = CodServicio;
                 Tabla.SERIE_FACT = SerieFact;
                 Tabla.COD_DIETA = (int)gvDietas.GetRowCellValue(Filas[0], "ID");
@@ -200,6 +201,7 @@ namespace Capa_Presentacion.Touch
 
                 int[] Filas = gvDietas.GetSelectedRows();
                 if (Filas.Length == 0) return;
+                if (Filas[0] == GridControl.AutoFilterRowHandle) return;
                 Tabla.COD_SERV_REITERACION = CodServicio;
                 Tabla.COD_DIETA = (int)gvDietas.GetRowCellValue(Filas[0], "ID");
                 Tabla.COD_EMPRESA = (int)gvDietas.GetRowCellValue(Filas[0], "COD_EMPRESA");
