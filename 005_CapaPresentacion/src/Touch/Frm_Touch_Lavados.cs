@@ -32,7 +32,7 @@ namespace Capa_Presentacion.Touch
             Utilidades.AnadirColumnaImagen(gvLavados, "IMG", " ", 1, 36);
             Utilidades.AnadirColumna(gvLavados, "DESCRIPCION", Utilidades.Traducir("tDescripcion"), 2, 380);
             Utilidades.AnadirColumna(gvLavados, "COD_LAVADO", "", 3, 20, false);
-            gvLavados.Click += gvLavados_Click;
+            gvLavados.RowClick += gvLavados_Click;
 
             ControladorTactil = new Touch_BotonesTactiles(this);
         }
@@ -86,7 +86,11 @@ namespace Capa_Presentacion.Touch
                 this.TxtVehiculo.Text = Frm.Matricula;
             }
             else
+            {
                 CodVehiculo = -1;
+                this.TxtVehiculo.Text = string.Empty;
+                GridLavados.DataSource = null;
+            }
         }
 
         private void CargarDatos()
