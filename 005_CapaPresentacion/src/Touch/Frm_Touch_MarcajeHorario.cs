@@ -80,6 +80,8 @@ namespace Capa_Presentacion.Touch
 
             // The transaction is already open, so when this check fails nothing is written, Error
             // stays "OK", and the empty transaction is committed and the form closes.
+            try
+            {
             if (TxtTurno1Ini.Text.Length > 0 && TxtTurno1Fin.Text.Length > 0 && TxtTurno1HoraIni.Text.Length > 0 && TxtTurno1HoraFin.Text.Length > 0 && CodConductor != -1)
             {
                 Capa_Negocio.ConductorJornada cjornada = new Capa_Negocio.ConductorJornada();
@@ -95,11 +97,11 @@ namespace Capa_Presentacion.Touch
                 cjornada.TURNO_1_INI = new DateTime(TxtTurno1Ini.DateTime.Year, TxtTurno1Ini.DateTime.Month, TxtTurno1Ini.DateTime.Day, TxtTurno1HoraIni.Time.Hour, TxtTurno1HoraIni.Time.Minute, 0);
                 cjornada.TURNO_1_FIN = new DateTime(TxtTurno1Fin.DateTime.Year, TxtTurno1Fin.DateTime.Month, TxtTurno1Fin.DateTime.Day, TxtTurno1HoraFin.Time.Hour, TxtTurno1HoraFin.Time.Minute, 0);
 
-                // DateTime.MinValue marks "no second shift". Only empty text in one of the four
-                // second-shift editors keeps it; their visibility is not checked.
+                // DateTime.MinValue marks "no second shift". A continuous day, or empty text in one
+                // of the four second-shift editors, keeps it.
                 cjornada.TURNO_2_FIN = DateTime.MinValue;
                 cjornada.TURNO_2_INI = DateTime.MinValue;
-                if(TxtTurno2FechaIni.Text != String.Empty && TxtTurno2FechaFin.Text != String.Empty && TxtTurno2HoraIni.Text != String.Empty && TxtTurno2HoraFin.Text != String.Empty)
+                if(checkButton2.Checked && TxtTurno2FechaIni.Text != String.Empty && TxtTurno2FechaFin.Text != String.Empty && TxtTurno2HoraIni.Text != String.Empty && TxtTurno2HoraFin.Text != String.Empty)
                 {
                     cjornada.TURNO_2_INI = new DateTime(TxtTurno2FechaIni.DateTime.Year, TxtTurno2FechaIni.DateTime.Month, TxtTurno2FechaIni.DateTime.Day, TxtTurno2HoraIni.Time.Hour, TxtTurno2HoraIni.Time.Minute, 0);
                     cjornada.TURNO_2_FIN = new DateTime(TxtTurno2FechaFin.DateTime.Year, TxtTurno2FechaFin.DateTime.Month, TxtTurno2FechaFin.DateTime.Day, TxtTurno2HoraFin.Time.Hour, TxtTurno2HoraFin.Time.Minute, 0);
@@ -126,6 +128,11 @@ namespace Capa_Presentacion.Touch
                 // back the transaction and shows the error.
                 if (Row != 1)
                     Error = "ERROR_CONDUCTOR_JORNADA";
+            }
+            }
+            catch (Exception)
+            {
+                Error = "ERROR_CONDUCTOR_JORNADA";
             }
             Utilidades.CerrarWaitingForm();
             
