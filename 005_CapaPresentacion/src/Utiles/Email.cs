@@ -63,7 +63,7 @@ namespace Capa_Presentacion.Utiles
                 string[] dest = Correo.Split(';');
                 foreach (string de in dest)
                 {
-                    AnadirDestinatario(de.Trim());
+                    if (de.Trim().Length > 0) AnadirDestinatario(de.Trim());
                 }
             }
         }
