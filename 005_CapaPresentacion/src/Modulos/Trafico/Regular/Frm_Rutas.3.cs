@@ -114,7 +114,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             if (Seleccionados.Length == 0) { return; }
             // This skips handles that are not real data rows, so GetRowCellValue is never cast
             // from one.
-            if (Seleccionados[0] == DevExpress.XtraGrid.GridControl.InvalidRowHandle) { return; }
+            if (Seleccionados[0] == DevExpress.XtraGrid.GridControl.InvalidRowHandle || Seleccionados[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) { return; }
 
             // An attendant row is identified by COD_ASISTENTE together with FECHA. The edit form
             // and the delete handler both need the pair, so both columns must stay in the grid.
@@ -373,7 +373,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             if (SoloLectura) { return; }
             int[] Seleccionados = gvFacColaboradores.GetSelectedRows();
             if (Seleccionados.Length == 0) { return; }
-            if (Seleccionados[0] == DevExpress.XtraGrid.GridControl.InvalidRowHandle) { return; }
+            if (Seleccionados[0] == DevExpress.XtraGrid.GridControl.InvalidRowHandle || Seleccionados[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) { return; }
 
             int CodConcepto = (int)gvFacColaboradores.GetRowCellValue(Seleccionados[0], "COD_CONCEPTO");
 
