@@ -156,13 +156,15 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             dtDatos.Columns.Add("SELECCIONADO", typeof(int));
 
             foreach (DataRow row in dtDatos.Rows)
-                row["SELECCIONADO"] = ChkTodos.Checked ? 1 : 0;
+                row["SELECCIONADO"] = 0;
             // Marks the new column's values as original, so the rows start out unmodified.
             dtDatos.AcceptChanges();
 
             GridDiscrecional.DataSource = dtDatos;
             serviciosTotal = dtDatos.Rows.Count;
-            ActualizarLabelServiciosSeleccionados(ChkTodos.Checked ? dtDatos.Rows.Count : 0);
+            ActualizarLabelServiciosSeleccionados(0);
+            // Only the rows that pass the auto-filter take the state of ChkTodos.
+            if (ChkTodos.Checked) ChkTodos_CheckedChanged(ChkTodos, EventArgs.Empty);
             // Saving and the field editors stay disabled while the search returns no rows. The
             // designer also starts them disabled.
             bool activar = dtDatos.Rows.Count > 0;
