@@ -153,11 +153,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 DateTime.TryParse(Convert.ToString(row["HORA_LLEGADA"]), out LLEGADA_VIS);
                 row["HORA_PRESENTACION_VIS"] = PRESENTACION_VIS;
                 row["HORA_LLEGADA_VIS"] = LLEGADA_VIS;
-                // New rows start ticked or not according to ChkTodos.
-                row["SELECCIONADO"] = ChkTodos.Checked ? 1 : 0;
+                row["SELECCIONADO"] = 0;
             }
             RutasActuales.AcceptChanges();
             GridRutas.DataSource = RutasActuales;
+            // Only the rows that pass the auto-filter take the state of ChkTodos.
+            if (ChkTodos.Checked) ChkTodos_CheckedChanged(ChkTodos, EventArgs.Empty);
             Utilidades.CerrarWaitingForm();
         } // CargarDatos
 
