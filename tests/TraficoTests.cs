@@ -612,6 +612,29 @@ namespace Tests
         }
 
         [Fact]
+        public void RutasModificacionMasiva_BuscarConElFiltroSoloMarcaLasRutasQueSeVen()
+        {
+            // Frm_RutaRegular_ModificacionMasiva (routes): with the auto-filter row set and tTodos ticked, tBuscar reloads the grid and ticks only the
+            // routes the filter shows, since tAceptar updates every ticked row of the table
+            var rutas = new[] { "MASIVA VISIBLE", "MASIVA OCULTA" }.Select(descripcion =>
+            {
+                var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = descripcion, COD_CLIENTE = Entorno.Cliente(), FECHA_INICIO = Dia, FECHA_FIN = DateTime.Today.AddMonths(1), HORA_SALIDA = Dia.AddHours(8), HORA_LLEGADA = Dia.AddHours(9), LUNES = true };
+                Assert.Equal(1, ruta.Insert());
+                return ruta;
+            }).ToArray();
+            using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_RutaRegular_ModificacionMasiva("RUTA")))
+            {
+                var vista = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(pantalla, "gvServicios");
+                vista.SetAutoFilterValue(vista.Columns["DESCRIPCION"], "MASIVA VISIBLE", DevExpress.XtraGrid.Columns.AutoFilterCondition.Contains);
+                Pantallas.Campo<DevExpress.XtraEditors.CheckEdit>(pantalla, "ChkTodos").Checked = true;
+                Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(pantalla, "BtBuscar"));
+                var tabla = (DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(pantalla, "GridServicios").DataSource;
+                Assert.Equal(new[] { rutas[0].COD_SERV_RUTA }, tabla.Select("SELECCIONADO = 1").Select(r => Convert.ToInt32(r["COD_SERV_RUTA"])));
+            }
+            foreach (var ruta in rutas) Assert.Equal(1, ruta.Delete());
+        }
+
+        [Fact]
         public void ListadoAsistencia_SubidasDeCadaUsuarioEnSuParada()
         {
             // Frm_ListadoAsistencia_Mobile (BtListadoAsistencia): the month's list of each route's stops, their riders and the days each one boarded (the app's SERV_REITERACION_USUARIO)
