@@ -100,6 +100,25 @@ namespace Tests
         }
 
         [Fact]
+        public void ServicioRegular_SeGuardaConLasPlazasVacias()
+        {
+            // Frm_RutasServiciosReiteracion (BtServiciosRegulares, a day service): Aceptar with the seats box emptied saves the service
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA SIN PLAZAS", FECHA_INICIO = Dia, FECHA_FIN = Dia.AddMonths(1), HORA_SALIDA = Dia.AddHours(8), HORA_LLEGADA = Dia.AddHours(9), LUNES = true, COD_CLIENTE = Entorno.Cliente() };
+            Assert.Equal(1, ruta.Insert());
+            var servicio = new ServReiteracion { COD_SERV_REITERACION = new ConsultaServReiteracion().RecuperaId() + 1, COD_SERV_RUTA = ruta.COD_SERV_RUTA, FECHA_SALIDA = Dia, HORA_SALIDA = Dia.AddHours(8), FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia.AddHours(9), ESTADO = "A", NUM_PLAZAS = 30 };
+            Assert.Equal(1, servicio.Insert());
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_RutasServiciosReiteracion(servicio.COD_SERV_REITERACION)))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtNumPlazas").Text = "";
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtImporteConductor").Text = "25";
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(ficha, "BtAceptar"));
+            }
+            Assert.Equal(25m, new ConsultaServReiteracion().CargarFicha(servicio.COD_SERV_REITERACION).IMPORTE_CONDUCTOR);
+            Assert.Equal(1, servicio.Delete());
+            Assert.Equal(1, ruta.Delete());
+        }
+
+        [Fact]
         public void Expediente_AltaListadoYBaja()
         {
             // Frm_DiscrecionalExpediente: Insert takes the next code, a service joins it; Frm_DiscrecionalExpediente_Grid counts and lists it; its delete keeps the service, unlinked
