@@ -119,6 +119,30 @@ namespace Tests
         }
 
         [Fact]
+        public void RutaAsistente_ElAsistenteCambiadoSustituyeAlAnterior()
+        {
+            // Frm_ServRutaAsistente (a route's tAsistentes, a row double-clicked): the assignment changed to another assistant replaces the old one
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA CON MONITORA", FECHA_INICIO = Dia, FECHA_FIN = Dia.AddMonths(1), HORA_SALIDA = Dia.AddHours(8), HORA_LLEGADA = Dia.AddHours(9), LUNES = true, COD_CLIENTE = Entorno.Cliente() };
+            Assert.Equal(1, ruta.Insert());
+            var antes = new Asistente { NOMBRE = "MONITORA", ESTADO = "A" };
+            Assert.Equal(1, antes.Insert());
+            var despues = new Asistente { NOMBRE = "MONITOR", ESTADO = "A" };
+            Assert.Equal(1, despues.Insert());
+            Assert.Equal(1, new ServRutaAsistente { COD_SERV_RUTA = ruta.COD_SERV_RUTA, COD_ASISTENTE = antes.COD_ASISTENTE, FECHA = Dia }.Insert());
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Regular.Frm_ServRutaAsistente(ruta.COD_SERV_RUTA, antes.COD_ASISTENTE, Dia)))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(ficha, "TxtCodAsistenteTAB").Text = despues.COD_ASISTENTE.ToString();
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(ficha, "BtAceptar"));
+            }
+            var asignados = new ConsultaServRutaAsistente().ConsultaGrid(ruta.COD_SERV_RUTA).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["COD_ASISTENTE"]));
+            Assert.Equal(new[] { despues.COD_ASISTENTE }, asignados);
+            Assert.Equal(1, new ServRutaAsistente { COD_SERV_RUTA = ruta.COD_SERV_RUTA, COD_ASISTENTE = despues.COD_ASISTENTE, FECHA = Dia }.Delete());
+            Assert.Equal(1, antes.Delete());
+            Assert.Equal(1, despues.Delete());
+            Assert.Equal(1, ruta.Delete());
+        }
+
+        [Fact]
         public void Expediente_AltaListadoYBaja()
         {
             // Frm_DiscrecionalExpediente: Insert takes the next code, a service joins it; Frm_DiscrecionalExpediente_Grid counts and lists it; its delete keeps the service, unlinked
