@@ -58,6 +58,24 @@ namespace Tests
         }
 
         [Fact]
+        public void Usuario_ElNuevoEntraConLaContrasenaTecleada()
+        {
+            // Frm_Usuario (BtUsuarios → tNuevo): the new user logs in with the password typed in its screen
+            using (var ficha = Abrir(new Capa_Presentacion.Modulos.Usuarios.Frm_Usuario()))
+            {
+                Campo<TextEdit>(ficha, "TxtUsuario").Text = "PRUEBA_ALTA";
+                Campo<TextEdit>(ficha, "TxtNombre").Text = "PRUEBA ALTA";
+                Campo<TextEdit>(ficha, "TxtMail").Text = "alta@example.com";
+                Campo<TextEdit>(ficha, "TxtContrasena").Text = "Abcdef1!";
+                Pulsar(ficha, "BtAceptar");
+            }
+            var consulta = new ConsultaUsuario();
+            int cod = consulta.ObtenerIDUsuario("PRUEBA_ALTA");
+            try { Assert.True(consulta.Login("PRUEBA_ALTA", "Abcdef1!")); }
+            finally { if (cod > 0) new Usuario { COD_USUARIO = cod }.Delete(); }
+        }
+
+        [Fact]
         public void Usuario_NuevoRecibeLaClavePorCorreoYLaValida()
         {
             // the demo company of database/seed.sql, a user made in the users' screen; its first login's dialog (Frm_Usuario_ValidarEmail) mails the key
