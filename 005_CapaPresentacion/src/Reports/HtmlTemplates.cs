@@ -98,9 +98,9 @@ namespace Capa_Presentacion.Reports
 			int InicioSnipet = markup_plantilla.IndexOf(strInicio);
 			if (InicioSnipet < 0) return string.Empty;
 			InicioSnipet += strInicio.Length;
-			// The end marker is searched from the start of the string. If it comes before the
-			// start marker, the result is empty.
-			int FinSnipet = markup_plantilla.IndexOf(strFin);
+			// The end marker is searched from the start marker on, so one earlier in the text is
+			// skipped.
+			int FinSnipet = markup_plantilla.IndexOf(strFin, InicioSnipet);
 			if (FinSnipet < 0) return string.Empty;
 			int LonSnipet = FinSnipet - InicioSnipet;
 			if (LonSnipet < 0) return string.Empty;
