@@ -422,7 +422,7 @@ namespace Capa_Presentacion.Reports
                 // COD_CONDUCTOR_2 is above zero.
                 Capa_Negocio.Conductor conductor_2 = new Capa_Negocio.Conductor();
                 if (servicio.COD_CONDUCTOR_2 > 0)
-                    conductor_2 = conductores.Find(x => x.COD_CONDUCTOR == servicio.COD_CONDUCTOR_2);
+                    conductor_2 = conductores.Find(x => x.COD_CONDUCTOR == servicio.COD_CONDUCTOR_2) ?? new Capa_Negocio.Conductor();
 
                 _Servicio["LOGOTIPO"] = logotipo;
                 // Both logo keys receive the company logo path.
