@@ -243,6 +243,19 @@ namespace Tests
         }
 
         [Fact]
+        public void PartesTrabajoColombia_ContratoDelServicioSinVehiculo()
+        {
+            // Frm_Seleccion_Partes' route sheet in the Colombia format (Impresion.PartesTrabajoColombia_DISCRECIONAL): a service of the day with no vehicle yet gets its contract
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR FUEC", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var dia = new DateTime(2026, 11, 10);
+            var servicio = new ServicioDiscrecional { COD_SERV_DISCRE = new ConsultaServicioDiscrecional().RecuperaId() + 1, SERIE_FACT = "A", DESCRIPCION = "CONTRATO FUEC", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = conductor.COD_CONDUCTOR, FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(8), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(14) };
+            Assert.Equal(1, servicio.Insert());
+            Assert.Contains("CONTRATO FUEC", System.IO.File.ReadAllText(new Capa_Presentacion.Reports.Impresion().PartesTrabajoColombia_DISCRECIONAL(dia, servicio.COD_SERV_DISCRE)));
+            Assert.Equal(1, servicio.Delete());
+        }
+
+        [Fact]
         public void Incidencia_AltaListadoYSolucion()
         {
             // Frm_Incidencia: Insert takes the next id; Frm_IncidenciasGrid counts the unified incidents by state; its delete
