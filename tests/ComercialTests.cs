@@ -319,6 +319,20 @@ namespace Tests
         }
 
         [Fact]
+        public void EncuestaCliente_ImpresaConLasObservacionesComoLasEscribio()
+        {
+            // Frm_Encuesta_Resultado's BtImprimir (Impresion.Encuesta): the client's remarks print as text
+            var encuesta = new Encuesta { NOMBRE = "OPINION", COD_IDIOMA = "es" };
+            Assert.Equal(1, encuesta.Insert());
+            var dia = new DateTime(2026, 9, 15);
+            var servicio = new ServicioDiscrecional { DESCRIPCION = "OPINADO", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia };
+            Assert.Equal(1, servicio.Insert());
+            Assert.Equal(1, new EncuestaCliente { COD_ENCUESTA = encuesta.COD_ENCUESTA, FECHA = dia, COD_CLIENTE = Entorno.Cliente(), TIPO_SERVICIO = "DISCRE", CODIGO_SERVICIO = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, OBSERVACIONES = "Esperamos <10 min & bien" }.Insert());
+            string html = System.IO.File.ReadAllText(new Capa_Presentacion.Reports.Impresion().Encuesta(new ConsultaEncuestaCliente().RecuperaId()));
+            Assert.Contains("Esperamos &lt;10 min &amp; bien", html);
+        }
+
+        [Fact]
         public void EncuestaUsuario_NotaDeCadaRespuestaYLaActivaNoSeBorra()
         {
             // Frm_EncuestaUsuario (DropDownEncuestas' passengers' surveys) saves the survey, its blocks and questions; Frm_EncuestaUsuario_Grid_Resultados lists the
