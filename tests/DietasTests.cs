@@ -128,6 +128,21 @@ namespace Tests
         static Dictionary<string, object> DelDia(DateTime dia, int codConductor) => new Dictionary<string, object> { { "FECHA_DIETA_INI", dia }, { "FECHA_DIETA_FIN", dia }, { "COD_CONDUCTOR", codConductor } };
 
         [Fact]
+        public void Preliquidacion_LaDietaPendienteSinPrecioCuentaCero()
+        {
+            // Frm_DietaLiquidacion_Proceso's pre-settlement listing (Impresion.PreliquidacionDietas): a pending allowance whose price is null in the database
+            var concepto = new DietaConcepto { COD_DIETA_CONCEPTO = new ConsultaDietaConcepto().RecuperaId() + 1, DESCRIPCION = "MERIENDA" };
+            Assert.Equal(1, concepto.Insert());
+            int codConductor = NuevoConductor();
+            var dieta = new Dieta { COD_DIETA = new ConsultaDieta().RecuperaId() + 1, COD_EMPRESA = Globals.Empresa_Activa, FECHA_DIETA = Dia, COD_CONDUCTOR = codConductor, COD_DIETA_CONCEPTO = concepto.COD_DIETA_CONCEPTO, CANTIDAD = 2 };
+            Assert.Equal(1, dieta.Insert());
+            Entorno.Sql("UPDATE DIETA SET PRECIO_UNITARIO = NULL WHERE ID_COMPANY = @ID_COMPANY AND COD_DIETA = @P0", dieta.COD_DIETA);
+            string listado = System.IO.File.ReadAllText(new Capa_Presentacion.Reports.Impresion().PreliquidacionDietas(Globals.Empresa_Activa, Dia, Dia, codConductor, new List<int>()));
+            Assert.Contains("MERIENDA", listado);
+            Assert.Equal(1, dieta.Delete());
+        }
+
+        [Fact]
         public void AsignacionMasiva_UnaDietaACadaConductorDelDiaEnUnaTransaccion()
         {
             // Frm_Dieta_AsignacionMasiva2: the drivers working the day (ConsultaConductoresQueTrabajanElDia); bwDietas_DoWork gives each ticked one the same allowance in one transaction
