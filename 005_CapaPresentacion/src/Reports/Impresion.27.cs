@@ -123,11 +123,11 @@ namespace Capa_Presentacion.Reports
                 // parsed without their own checks.
                 if (buscarValorEnXml(docXml, XML_PATH2, "TOTAL").Length > 0)
                 {
-                    // Dots are swapped for commas before Convert.ToDecimal, which parses with the
-                    // current culture.
-                    templateValues["TOTAL_IMPORTE"] = Utilidades.ImporteToString(Convert.ToDecimal(buscarValorEnXml(docXml, XML_PATH2, "TOTAL_IMPORTE").Replace(".", ",")));
-                    templateValues["TOTAL_IVA"] = Utilidades.ImporteToString(Convert.ToDecimal(buscarValorEnXml(docXml, XML_PATH2, "TOTAL_IVA").Replace(".", ",")));
-                    templateValues["TOTAL"] = Utilidades.ImporteToString(Convert.ToDecimal(buscarValorEnXml(docXml, XML_PATH2, "TOTAL").Replace(".", ",")));
+                    // The snapshot stores amounts with a dot, so they are parsed with the
+                    // invariant culture.
+                    templateValues["TOTAL_IMPORTE"] = Utilidades.ImporteToString(Convert.ToDecimal(buscarValorEnXml(docXml, XML_PATH2, "TOTAL_IMPORTE"), System.Globalization.CultureInfo.InvariantCulture));
+                    templateValues["TOTAL_IVA"] = Utilidades.ImporteToString(Convert.ToDecimal(buscarValorEnXml(docXml, XML_PATH2, "TOTAL_IVA"), System.Globalization.CultureInfo.InvariantCulture));
+                    templateValues["TOTAL"] = Utilidades.ImporteToString(Convert.ToDecimal(buscarValorEnXml(docXml, XML_PATH2, "TOTAL"), System.Globalization.CultureInfo.InvariantCulture));
                 }
 
 
