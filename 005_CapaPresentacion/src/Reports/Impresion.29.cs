@@ -86,10 +86,9 @@ namespace Capa_Presentacion.Reports
 
                 if (this.buscarValorEnXml(xml, pathNodosTotales, "TOTAL_IMPORTE") != String.Empty)
                 {
-                    // The snapshot stores decimals with a dot, and Convert.ToDecimal reads them in
-                    // the current culture. The swap assumes a comma-decimal culture, for example
-                    // "1234.50" becomes "1234,50" and parses as 1234.50.
-                    Datos.Add("TOTAL_IMPORTE", Utilidades.ImporteToString(Convert.ToDecimal(this.buscarValorEnXml(xml, pathNodosTotales, "TOTAL_IMPORTE").Replace(".", ","))));
+                    // The snapshot stores decimals with a dot, so they are parsed with the
+                    // invariant culture: "1234.50" parses as 1234.50.
+                    Datos.Add("TOTAL_IMPORTE", Utilidades.ImporteToString(Convert.ToDecimal(this.buscarValorEnXml(xml, pathNodosTotales, "TOTAL_IMPORTE"), System.Globalization.CultureInfo.InvariantCulture)));
                 }
 
                 // LAS FORMAS DE COBRO LA DAMOS VUELTA....
@@ -106,7 +105,7 @@ namespace Capa_Presentacion.Reports
                         Dictionary<string, object> dictCobro = new Dictionary<string, object>();
 
                         dictCobro.Add("FECHA_COBRO", Utilidades.FechaToString(Convert.ToDateTime(row.SelectNodes("FECHA").Item(0).InnerText)));
-                        dictCobro.Add("IMPORTE", Utilidades.ImporteToString(Convert.ToDecimal(row.SelectNodes("IMPORTE").Item(0).InnerText.Replace(".", ","))));
+                        dictCobro.Add("IMPORTE", Utilidades.ImporteToString(Convert.ToDecimal(row.SelectNodes("IMPORTE").Item(0).InnerText, System.Globalization.CultureInfo.InvariantCulture)));
 
                         // The code goes into the filter unquoted and is compared as a number, so
                         // it must be numeric text.
