@@ -122,10 +122,9 @@ namespace Capa_Presentacion.Reports
                 datos["POBLACION_LLEGADA"] = this.buscarValorEnXml(xml, path, "POBLACION_LLEGADA");
                 datos["ANOTACIONES"] = this.buscarValorEnXml(xml, path, "ANOTACIONES");
                 var importeTemp = this.buscarValorEnXml(xml, path, "KMS");
-                // The stored decimal point is turned into a comma before Convert.ToDecimal. This
-                // assumes the current culture uses a comma as the decimal separator: "12.5"
-                // becomes "12,5", which parses as 12.5 in that culture.
-                datos["KMS"] = (string.IsNullOrEmpty(importeTemp) ? string.Empty : Utilidades.ImporteToString(Convert.ToDecimal(importeTemp.Replace(".", ","))));
+                // The snapshot stores decimals with a dot, so "12.5" is parsed with the invariant
+                // culture as 12.5.
+                datos["KMS"] = (string.IsNullOrEmpty(importeTemp) ? string.Empty : Utilidades.ImporteToString(Convert.ToDecimal(importeTemp, System.Globalization.CultureInfo.InvariantCulture)));
                 datos["OBSERVACIONES"] = this.buscarValorEnXml(xml, path, "OBSERVACIONES");
                 datos["COD_FACTURA"] = this.buscarValorEnXml(xml, path, "COD_FACTURA");
                 datos["COD_FACTURA_PRO"] = this.buscarValorEnXml(xml, path, "COD_FACTURA_PRO");
@@ -243,9 +242,8 @@ namespace Capa_Presentacion.Reports
                     {
                         Dictionary<string, object> importesRow = new Dictionary<string, object>();
                         importesRow["CONCEPTO"] = node.SelectNodes("CONCEPTO").Item(0).InnerText;
-                        // Same point-to-comma conversion as KMS, so the same culture assumption
-                        // holds.
-                        importesRow["IMPORTE"] = Utilidades.ImporteToString(Convert.ToDecimal(node.SelectNodes("IMPORTE").Item(0).InnerText.Replace(".", ",")));
+                        // Parsed with the invariant culture, as KMS.
+                        importesRow["IMPORTE"] = Utilidades.ImporteToString(Convert.ToDecimal(node.SelectNodes("IMPORTE").Item(0).InnerText, System.Globalization.CultureInfo.InvariantCulture));
                         importes.Add(importesRow);
                     }
                 }
@@ -256,7 +254,7 @@ namespace Capa_Presentacion.Reports
                 {
                     if (node.SelectNodes("TOTAL_IMPORTE").Count > 0)
                     {
-                        datos["TOTAL_IMPORTE"] = Utilidades.ImporteToString(Convert.ToDecimal(node.SelectNodes("TOTAL_IMPORTE").Item(0).InnerText.Replace(".", ",")));
+                        datos["TOTAL_IMPORTE"] = Utilidades.ImporteToString(Convert.ToDecimal(node.SelectNodes("TOTAL_IMPORTE").Item(0).InnerText, System.Globalization.CultureInfo.InvariantCulture));
                     }
                 }
 
