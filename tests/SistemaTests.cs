@@ -629,6 +629,15 @@ namespace Tests
         }
 
         [Fact]
+        public void AuditoriaAntifraude_RutaModificadaSinKmsSeMuestra()
+        {
+            // Frm_GallanexAuditoria_Grid (double-click on a route's change): a route saved without kilometres has no KMS in its snapshot; the sheet is still made
+            Entorno.Sql("DELETE FROM GALLANEX_AUDITORIA WHERE ID_COMPANY=@ID_COMPANY AND ID_REGISTRO=770201; INSERT INTO GALLANEX_AUDITORIA (ID_REGISTRO, FECHA_HORA, COD_USER, TABLA, CODIGO, ACCION, DATA, MAC_PC, ID_COMPANY) VALUES "
+                + "(770201, @P0, 'ANA', 'SERV_RUTA', '77', 'U', '<data><SERV_RUTA><row><COD_SERV_RUTA>77</COD_SERV_RUTA><DESCRIPCION>RUTA SIN KMS</DESCRIPCION></row></SERV_RUTA></data>', 'MAC1', @ID_COMPANY)", DateTime.Today);
+            Assert.Contains("RUTA SIN KMS", File.ReadAllText(new Capa_Presentacion.Reports.Impresion().Auditoria_ServRuta(770201)));
+        }
+
+        [Fact]
         public void AltaCompanyFormaciones_RechazaRepetidasYExistentesYDaDeBaja()
         {
             // Frm_Formacion_CrearCompanyMasivo (administration company 9999): pasted e-mails give a FORMACION_ company each, none created while one
