@@ -626,6 +626,19 @@ namespace Tests
         }
 
         [Fact]
+        public void ImprimirConDetalle_UnionQueNoSeEscribeDaError()
+        {
+            // Frm_Factura (BtImprimirConDetalle) and the mass prints join their PDFs with Impresion.MergePDF before showing the joined file:
+            // when it can't be written (here its folder is missing) the caller hears of it rather than opening a file that isn't there
+            string pdf = System.IO.Directory.CreateDirectory(Globals.TEMP_PATH_IMPRESIONES).FullName + "/hoja.pdf";
+            var hoja = new PdfSharp.Pdf.PdfDocument();
+            hoja.AddPage();
+            hoja.Save(pdf);
+            string unido = Globals.TEMP_PATH_IMPRESIONES + "no-existe/factura.pdf";
+            Assert.ThrowsAny<Exception>(() => new Capa_Presentacion.Reports.Impresion().MergePDF(unido, new List<string> { pdf }));
+        }
+
+        [Fact]
         public void Resumen_SuNuevoAnadeUnCobro()
         {
             // Frm_Factura_Resumen (BtFacturacionConsulta, double-click): tNuevo adds a collection through Frm_Cobro; a print preview released meanwhile
