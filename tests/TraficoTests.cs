@@ -239,6 +239,10 @@ namespace Tests
             var fila = partes.ListadoImpresionPartes_TMP_DIETARIO_CONDUCTOR(dia, conductor.COD_CONDUCTOR.ToString()).Rows.Cast<DataRow>().Single();
             Assert.Equal("CLIENTE", fila["SERVICIO_DESC_CLIENTE"]);
             Assert.Equal(dia.AddHours(8), Convert.ToDateTime(fila["SERVICIO_HORA_SALIDA"]));
+            // Frm_Discrecional's BtParte: the service's sheet, with the company's VTC contract, while it has no vehicle yet
+            Entorno.Sql("UPDATE EMPRESA SET TEXTO_CONTRATO_VTC = 'CONTRATO {{MATRICULA}}' WHERE ID_COMPANY = @ID_COMPANY AND COD_EMPRESA = @P0", Globals.Empresa_Activa);
+            try { Assert.Contains("CONDUCTOR PARTE", System.IO.File.ReadAllText(new Capa_Presentacion.Reports.Impresion().PartesTrabajo(dia, conductor.COD_CONDUCTOR.ToString(), false, servicio.COD_SERV_DISCRE, "A", "PARTES-TRABAJO-SERVICIO", false))); }
+            finally { Entorno.Sql("UPDATE EMPRESA SET TEXTO_CONTRATO_VTC = NULL WHERE ID_COMPANY = @ID_COMPANY AND COD_EMPRESA = @P0", Globals.Empresa_Activa); }
             Assert.Equal(1, servicio.Delete());
         }
 
