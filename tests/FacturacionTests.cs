@@ -59,6 +59,22 @@ namespace Tests
         }
 
         [Fact]
+        public void Factura_ConLosCobrosDeUnLoteEnElQueUnaNoTieneCobros()
+        {
+            // Impresion.Factura with the collections shown, for two invoices of 110 (base and VAT rows): 50 collected on the first only
+            var forma = new FormaCobro { COD_FORMA_COBRO = new ConsultaFormaCobro().RecuperaId() + 1, DESCRIPCION = "EFECTIVO" };
+            Assert.Equal(1, forma.Insert());
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 10", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            string[] facturas = { NuevaFactura(new DateTime(2032, 5, 11), 110m), NuevaFactura(new DateTime(2032, 5, 11), 110m) };
+            foreach (string f in facturas)
+                Entorno.Sql("INSERT INTO FACTURA_CABECERA_TOTALES_IVA (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, COD_IVA, IMPORTE_BASE, IMPORTE_IVA) VALUES (@ID_COMPANY, @P0, @P1, 'A', @P2, 100, 10);", f, Globals.Empresa_Activa, iva.COD_IVA);
+            Assert.Equal(1, new FacturaCabeceraCobro { COD_FACTURA = facturas[0], COD_EMPRESA = Globals.Empresa_Activa, SERIE = "A", COD_FORMA_COBRO = forma.COD_FORMA_COBRO, FECHA = new DateTime(2032, 5, 12), IMPORTE = 50m }.Insert());
+            string html = System.IO.File.ReadAllText(new Capa_Presentacion.Reports.Impresion().Factura(facturas, Globals.Empresa_Activa, "A", "FACTURA", "FACTURA", true, false, false, false, false, true));
+            Assert.Contains("60,00", html);
+        }
+
+        [Fact]
         public void LimiteDeCredito_CadaFacturaUnaVezAunqueTengaVariosCobros()
         {
             // 1100 with two collections of 300 leaves 500 pending: under a limit of 1000
