@@ -167,6 +167,8 @@ namespace Capa_Presentacion.Modulos.Trafico.CierreJornadas
 			// If any first-shift field is empty or CodConductor is -1, nothing is written and text
 			// stays "OK", so the empty transaction is committed and the form closes without a
 			// message.
+			try
+			{
 			if (TxtTurno1Ini.Text.Length > 0 && TxtTurno1Fin.Text.Length > 0 && TxtTurno1HoraIni.Text.Length > 0 && TxtTurno1HoraFin.Text.Length > 0 && CodConductor != -1)
 			{
 				ConductorJornada conductorJornada = new ConductorJornada
@@ -177,9 +179,9 @@ namespace Capa_Presentacion.Modulos.Trafico.CierreJornadas
 					TURNO_1_INI = new DateTime(TxtTurno1Ini.DateTime.Year, TxtTurno1Ini.DateTime.Month, TxtTurno1Ini.DateTime.Day, TxtTurno1HoraIni.Time.Hour, TxtTurno1HoraIni.Time.Minute, 0),
 					TURNO_1_FIN = new DateTime(TxtTurno1Fin.DateTime.Year, TxtTurno1Fin.DateTime.Month, TxtTurno1Fin.DateTime.Day, TxtTurno1HoraFin.Time.Hour, TxtTurno1HoraFin.Time.Minute, 0)
 				};
-				// The second shift is stored whenever its four fields have text, but TIPO_JORNADA
-				// is set to "P" only if the split-day box is also checked.
-				if (TxtTurno2FechaIni.Text != string.Empty && TxtTurno2FechaFin.Text != string.Empty && TxtTurno2HoraIni.Text != string.Empty && TxtTurno2HoraFin.Text != string.Empty)
+				// The second shift is stored, and TIPO_JORNADA set to "P", only for a checked
+				// split-day box whose four second-shift fields have text.
+				if (ChkJornadaPartida.Checked && TxtTurno2FechaIni.Text != string.Empty && TxtTurno2FechaFin.Text != string.Empty && TxtTurno2HoraIni.Text != string.Empty && TxtTurno2HoraFin.Text != string.Empty)
 				{
 					conductorJornada.TURNO_2_INI = new DateTime(TxtTurno2FechaIni.DateTime.Year, TxtTurno2FechaIni.DateTime.Month, TxtTurno2FechaIni.DateTime.Day, TxtTurno2HoraIni.Time.Hour, TxtTurno2HoraIni.Time.Minute, 0);
 					conductorJornada.TURNO_2_FIN = new DateTime(TxtTurno2FechaFin.DateTime.Year, TxtTurno2FechaFin.DateTime.Month, TxtTurno2FechaFin.DateTime.Day, TxtTurno2HoraFin.Time.Hour, TxtTurno2HoraFin.Time.Minute, 0);
@@ -209,6 +211,11 @@ namespace Capa_Presentacion.Modulos.Trafico.CierreJornadas
 				{
 					text = "ERROR_CONDUCTOR_JORNADA";
 				}
+			}
+			}
+			catch (Exception)
+			{
+				text = "ERROR_CONDUCTOR_JORNADA";
 			}
 			Utilidades.CerrarWaitingForm();
 			if (text == "OK")
