@@ -173,7 +173,7 @@ namespace Capa_Presentacion.Comunes
                     cliente.Credentials = new NetworkCredential(cuenta.USUARIO, contrasena);
                     cliente.EnableSsl = cuenta.ENABLE_SSL;
                     mail.From = new MailAddress(cuenta.CORREO, cuenta.NOMBRE);
-                    foreach (string para in TxtPara.Text.Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)) mail.To.Add(para.Trim());
+                    foreach (string para in TxtPara.Text.Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)) if (para.Trim().Length > 0) mail.To.Add(para.Trim());
                     if (cuenta.DIRECCION_ENVIO_COPIA.Length > 0) mail.Bcc.Add(cuenta.DIRECCION_ENVIO_COPIA);
                     mail.Subject = TxtAsunto.Text;
                     mail.IsBodyHtml = true;
