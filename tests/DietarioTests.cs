@@ -293,6 +293,20 @@ namespace Tests
         }
 
         [Fact]
+        public void TouchMarcajeHorario_JornadaContinuaSinSegundoTurno()
+        {
+            // a whole day saved on the touch screen (Frm_Touch_MarcajeHorario) and, for a day with no record, by the office (Frm_CierreJornada_Conductor): no second shift, though its hidden editors hold the day
+            int conductor = Conductor("CONDUCTOR CONTINUA");
+            DateTime hoy = DateTime.Today;
+            using (var f = Pantallas.Abrir(new Frm_Touch_MarcajeHorario(conductor)))
+                Pulsar(f, "BtAceptar");
+            using (var f = Pantallas.Abrir(new Frm_CierreJornada_Conductor(hoy.AddDays(-1), conductor)))
+                Pulsar(f, "BtAceptar");
+            foreach (ConductorJornada jornada in new[] { hoy, hoy.AddDays(-1) }.Select(d => new ConsultaConductorJornada().CargarFicha(conductor, d)))
+                Assert.Equal(new object[] { true, DateTime.MinValue }, new object[] { jornada.ID_JORNADA > 0, jornada.TURNO_2_INI });
+        }
+
+        [Fact]
         public void TouchCierreDiscos_KilometrosDelVehiculoQueUsoElDia()
         {
             // Frm_Touch_CierreDiscos: the vehicles the driver used today; Frm_Touch_CierreDiscos_Kms totals and saves their kilometres (ConductorDisco), shown when reopened and in the day's closing (Frm_CierreJornada_Grid)
