@@ -348,6 +348,26 @@ namespace Tests
         }
 
         [Fact]
+        public void TouchLavados_NadaSinFilaPulsadaNiVehiculo()
+        {
+            // Frm_Touch_Lavados: a tap on the grid off its rows leaves the focused washing as it is; once the vehicle's dialog is left without one, a tap records nothing
+            int conductor = Conductor("CONDUCTOR LAVADOS SIN FILA"), vehiculo = Vehiculo("7701LV3");
+            var lavado = new VehiculoLavadoMaestro { COD_LAVADO = new ConsultaVehiculoLavadoMaestro().RecuperaId() + 1, DESCRIPCION = "MOTOR" };
+            Assert.Equal(1, lavado.Insert());
+            using (var f = Pantallas.Abrir(new Frm_Touch_Lavados(conductor)))
+            {
+                ElegirVehiculo(f, "BtTipoJornadaPartida", vehiculo);
+                var grid = Control<DevExpress.XtraGrid.GridControl>(f, "GridLavados");
+                var vista = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(i => Convert.ToInt32(vista.GetRowCellValue(i, "COD_LAVADO")) == lavado.COD_LAVADO);
+                Pantallas.Pulsar(grid.Controls.OfType<DataGridView>().Single());
+                Pantallas.Dialogo<Frm_Touch_SeleccionVehiculo>(() => Pulsar(f, "BtTipoJornadaPartida"));
+                typeof(Frm_Touch_Lavados).GetMethod("gvLavados_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { vista, EventArgs.Empty });
+            }
+            Assert.All(new[] { vehiculo, -1 }, v => Assert.False(new ConsultaVehiculoLavado().Existe(v, lavado.COD_LAVADO, DateTime.Today, conductor)));
+        }
+
+        [Fact]
         public void TouchRevisionVehiculo_ElConductorAnotaUnaRevisionPendiente()
         {
             // Frm_Touch_RevisionVehiculo: the driver's notes on the chosen vehicle, saved as a pending visual check (VehiculoRevisionVisual)
