@@ -461,6 +461,19 @@ namespace Tests
         }
 
         [Fact]
+        public void TouchDietas_EliminarConLaFilaDelFiltro()
+        {
+            // Frm_Touch_CierreServiciosDetalle_Dietas: its Eliminar with the auto-filter row selected, no allowance's row, does nothing
+            int conductor = Conductor("CONDUCTOR DIETAS FILTRO");
+            var servicio = Servicio(new DateTime(2027, 2, 16, 8, 0, 0), new DateTime(2027, 2, 16, 16, 0, 0), "DIETAS FILTRO", 0, conductor);
+            using (var f = Pantallas.Abrir(new Frm_Touch_CierreServiciosDetalle_Dietas(conductor, "DISCRE", servicio.COD_SERV_DISCRE, servicio.SERIE_FACT)))
+            {
+                ((DevExpress.XtraGrid.Views.Grid.GridView)Control<DevExpress.XtraGrid.GridControl>(f, "GridDietas").MainView).FocusedRowHandle = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
+                Pulsar(f, "BtEliminar");
+            }
+        }
+
+        [Fact]
         public void TouchIncidencias_ElConductorAnotaUnaIncidenciaPendienteDelServicio()
         {
             // Frm_Touch_CierreServiciosDetalle_Incidencias: an incident of the service on its day, of the chosen type, pending (ServicioDiscrecionalIncidencia)
