@@ -402,7 +402,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                 if (!usarOutlook)
                 {
                     CboCuentaCorreo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(
-                                      dt_CuentasEmail.Rows[i]["DESCRIPCION"].ToString(), (int)0));
+                                      dt_CuentasEmail.Rows[i]["DESCRIPCION"].ToString(), 0));
                     string VALOR = dt_CuentasEmail.Rows[i]["COD_EMPRESA"].ToString() + "-" + dt_CuentasEmail.Rows[i]["ID_REGISTRO"].ToString();
                     CboCuentaCorreo.Properties.Items[CboCuentaCorreo.Properties.Items.Count - 1].Value = VALOR;
                     if (selecCuentaEmail != "")

@@ -160,7 +160,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             // ascending.
             DataTable dt = Capa_Presentacion.Utiles.Utilidades.RowsVisiblesToDataTable(this.gvConsulta);
 
-            string nombrereport = Clase.ImpresionDataTable(dt, this.Text, this.camposExportacion, (string)"COD_BASE" + " ASC", string.Empty, string.Empty, text);
+            string nombrereport = Clase.ImpresionDataTable(dt, this.Text, this.camposExportacion, "COD_BASE" + " ASC", string.Empty, string.Empty, text);
 
             Capa_Presentacion.Utiles.Utilidades.CerrarWaitingForm();
 

@@ -40,12 +40,12 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             Utiles.Utilidades.AplicarMascaraNumerico(TxtCodProveedor, 20);
             Utiles.Utilidades.AplicarMascaraFecha(TxtFechaPrimeraMatriculaIni);
             Utiles.Utilidades.AplicarMascaraFecha(TxtFechaPrimeraMatriculaFin);
-            Utiles.Utilidades.CargarComboValoresFijos(CboSituacion, ImgListTotal, (int)0, "A", "ESTADO");
-            Utiles.Utilidades.CargarComboVehiculoTipo(CboTipoVehiculo, ImgListTotal, (int)0, -1);
-            Utiles.Utilidades.CargarComboValoresFijos(CboTipo, ImgListTotal, (int)0, "P", "TIPOVEHI");
-            Utiles.Utilidades.CargarComboEmpresas(CboEmpresa, ImgListTotal, (int)0, 0);
-            Utiles.Utilidades.CargarComboBase(CboBase, ImgListTotal, (int)0, -1);
-            Utiles.Utilidades.CargarComboBooleano(CboInhabilitadoParaTrafico, ImgListTotal, (int)0, -1);
+            Utiles.Utilidades.CargarComboValoresFijos(CboSituacion, ImgListTotal, 0, "A", "ESTADO");
+            Utiles.Utilidades.CargarComboVehiculoTipo(CboTipoVehiculo, ImgListTotal, 0, -1);
+            Utiles.Utilidades.CargarComboValoresFijos(CboTipo, ImgListTotal, 0, "P", "TIPOVEHI");
+            Utiles.Utilidades.CargarComboEmpresas(CboEmpresa, ImgListTotal, 0, 0);
+            Utiles.Utilidades.CargarComboBase(CboBase, ImgListTotal, 0, -1);
+            Utiles.Utilidades.CargarComboBooleano(CboInhabilitadoParaTrafico, ImgListTotal, 0, -1);
             InicializarFiltros();
             ContarRegistros();
         }
