@@ -122,7 +122,7 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.Size = new Size(68, 13);
             this.labelControl2.TabIndex = 12;
-            this.labelControl2.Tag = (object)"tNuevoCodigo";
+            this.labelControl2.Tag = "tNuevoCodigo";
             this.labelControl2.Text = "tNuevoCodigo";
             this.TxtNuevoCodigo.Activar = true;
             this.TxtNuevoCodigo.EnterMoveNextControl = true;
@@ -139,7 +139,7 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.Size = new Size(41, 13);
             this.labelControl4.TabIndex = 17;
-            this.labelControl4.Tag = (object)"tNombre";
+            this.labelControl4.Tag = "tNombre";
             this.labelControl4.Text = "tNombre";
             this.TxtNombre.Activar = true;
             this.TxtNombre.EnterMoveNextControl = true;
@@ -156,7 +156,7 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
             this.labelControl1.Name = "labelControl1";
             this.labelControl1.Size = new Size(37, 13);
             this.labelControl1.TabIndex = 16;
-            this.labelControl1.Tag = (object)"tCodigo";
+            this.labelControl1.Tag = "tCodigo";
             this.labelControl1.Text = "tCodigo";
             this.TxtCodigo.Activar = true;
             this.TxtCodigo.EnterMoveNextControl = true;
@@ -185,7 +185,7 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
             this.BtAceptar.Name = "BtAceptar";
             this.BtAceptar.Size = new Size(100, 24);
             this.BtAceptar.TabIndex = 10;
-            this.BtAceptar.Tag = (object)"tAceptar";
+            this.BtAceptar.Tag = "tAceptar";
             this.BtAceptar.Text = "tAceptar";
             this.BtAceptar.Click += new EventHandler(this.BtAceptar_Click);
             this.BtCancelar.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
@@ -201,7 +201,7 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
             this.BtCancelar.Name = "BtCancelar";
             this.BtCancelar.Size = new Size(100, 24);
             this.BtCancelar.TabIndex = 11;
-            this.BtCancelar.Tag = (object)"tCancelar";
+            this.BtCancelar.Tag = "tCancelar";
             this.BtCancelar.Text = "tCancelar";
             this.BtCancelar.Click += new EventHandler(this.BtCancelar_Click);
             this.AutoScaleDimensions = new SizeF(6f, 13f);
