@@ -131,7 +131,7 @@ namespace Capa_Negocio
             if (dr.Table.Columns.IndexOf("COD_ARTICULO") != -1) if (dr["COD_ARTICULO"].ToString().Length > 0) COD_ARTICULO = Convert.ToInt32(dr["COD_ARTICULO"]);
             if (dr.Table.Columns.IndexOf("UNIDADES") != -1) if (dr["UNIDADES"].ToString().Length > 0) UNIDADES = Convert.ToInt32(dr["UNIDADES"]);
             if (dr.Table.Columns.IndexOf("IMPORTE") != -1) if (dr["IMPORTE"].ToString().Length > 0) IMPORTE = Convert.ToDecimal(dr["IMPORTE"]);
-            // Also fills the properties of TallerPedidoArticulo.2.cs.
+            // Also fills the properties of TallerPedidoArticulo.PropiedadesYBorrado.cs.
             CodTallerPedido = COD_TALLER_PEDIDO; CodArticulo = COD_ARTICULO; Unidades = UNIDADES; Importe = IMPORTE;
         }
 
