@@ -203,7 +203,7 @@ namespace Capa_Negocio
             if (dr.Table.Columns.IndexOf("NOTAS") != -1) if (dr["NOTAS"].ToString().Length > 0) NOTAS = Convert.ToString(dr["NOTAS"]);
 			if (dr.Table.Columns.IndexOf("CLAVES") != -1) if (dr["CLAVES"].ToString().Length > 0) CLAVES = Convert.ToString(dr["CLAVES"]);
 			if (dr.Table.Columns.IndexOf("ID_GUID") != -1) if (dr["ID_GUID"].ToString().Length > 0) ID_GUID = Convert.ToString(dr["ID_GUID"]);
-            // Also fills the properties of TallerPedidoDocumento.2.cs.
+            // Also fills the properties of TallerPedidoDocumento.PropiedadesYBorrado.cs.
             CodTallerPedido = COD_TALLER_PEDIDO; CodDocumento = COD_DOCUMENTO; Nombre = NOMBRE; Autor = AUTOR; Notas = NOTAS; Claves = CLAVES;
             if (FECHA != DateTime.MinValue) Fecha = FECHA;
         }
