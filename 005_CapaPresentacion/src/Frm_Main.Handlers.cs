@@ -9,7 +9,7 @@ namespace Capa_Presentacion
 {
     /// <summary>
     /// Click handlers of the ribbon items and gallery drop-downs that the designer wires. Each opens its
-    /// screen as the handlers in Frm_Main.2/.3 do: an open one is brought forward, a new one is an MDI child.
+    /// screen as the handlers in Frm_Main.InicioYPermisos/.BotonesYDispose do: an open one is brought forward, a new one is an MDI child.
     /// </summary>
     public partial class Frm_Main : DevExpress.XtraBars.Ribbon.RibbonForm
     {
