@@ -172,7 +172,7 @@ namespace Capa_Presentacion.Modulos.Comercial
                 GridImportes_CargarDatos();
 
                 // Actualizar datos presupuesto con la seleccion
-                TarifaServicio ts_issue746 = new ConsultaTarifaServicio().CargarFicha(codTarifaTipoServicio, codTarifaServicio);
+                TarifaServicio tarifaServicio = new ConsultaTarifaServicio().CargarFicha(codTarifaTipoServicio, codTarifaServicio);
 
                 // Mostrar avisos si se van a perder datos
                 List<string> camposQueSeBorranPorTarifa = new List<string>();
@@ -209,28 +209,28 @@ namespace Capa_Presentacion.Modulos.Comercial
 
                 // Aplicar cambios sobre el presupuesto/servicio de la selección de la tarifa
 
-                if (ts_issue746.COD_SERVICIO_TIPO != string.Empty)
+                if (tarifaServicio.COD_SERVICIO_TIPO != string.Empty)
                 {
                     TxtCodServicioTipo.Text = ts.COD_SERVICIO_TIPO;
                     TxtDescServicioTipo.Text = new ConsultaServicioTipo().CargarFicha(ts.COD_SERVICIO_TIPO).DESCRIPCION;
                 }                        
-                TxtDescripcionItinerario.Text = ts_issue746.ITINERARIO;
-                TxtDescripcion.Text = ts_issue746.DESCRIPCION;
-                TxtKms.Text = ts_issue746.KMS.ToString();
+                TxtDescripcionItinerario.Text = tarifaServicio.ITINERARIO;
+                TxtDescripcion.Text = tarifaServicio.DESCRIPCION;
+                TxtKms.Text = tarifaServicio.KMS.ToString();
 
                 // Lugar de salida
-                TxtLugarSalida.Text = ts_issue746.LUGAR_SALIDA;
-                TxtCoordXSalida.Text = ts_issue746.COOR_X_LUGAR_SALIDA;
-                TxtCoordYSalida.Text = ts_issue746.COOR_Y_LUGAR_SALIDA;
-                TxtCodMunicipioOrigen.Text = ts_issue746.COD_MUNICIPIO_ORIGEN.ToString();
-                TxtPoblacionSalida.Text = ts_issue746.POBLACION_SALIDA;
+                TxtLugarSalida.Text = tarifaServicio.LUGAR_SALIDA;
+                TxtCoordXSalida.Text = tarifaServicio.COOR_X_LUGAR_SALIDA;
+                TxtCoordYSalida.Text = tarifaServicio.COOR_Y_LUGAR_SALIDA;
+                TxtCodMunicipioOrigen.Text = tarifaServicio.COD_MUNICIPIO_ORIGEN.ToString();
+                TxtPoblacionSalida.Text = tarifaServicio.POBLACION_SALIDA;
 
                 // Lugar de llegada
-                TxtLugarLlegada.Text = ts_issue746.LUGAR_LLEGADA;
-                TxtCoordXLlegada.Text = ts_issue746.COOR_X_LUGAR_LLEGADA;
-                TxtCoordYLlegada.Text = ts_issue746.COOR_Y_LUGAR_LLEGADA;
-                TxtCodMunicipioDestino.Text = ts_issue746.COD_MUNICIPIO_DESTINO.ToString();
-                TxtPoblacionLlegada.Text = ts_issue746.POBLACION_LLEGADA;
+                TxtLugarLlegada.Text = tarifaServicio.LUGAR_LLEGADA;
+                TxtCoordXLlegada.Text = tarifaServicio.COOR_X_LUGAR_LLEGADA;
+                TxtCoordYLlegada.Text = tarifaServicio.COOR_Y_LUGAR_LLEGADA;
+                TxtCodMunicipioDestino.Text = tarifaServicio.COD_MUNICIPIO_DESTINO.ToString();
+                TxtPoblacionLlegada.Text = tarifaServicio.POBLACION_LLEGADA;
 
                 Utilidades.CerrarWaitingForm();
             }
@@ -243,7 +243,7 @@ namespace Capa_Presentacion.Modulos.Comercial
                 tarifaSeleccionada_CodVehiculoTipo = codVehiculoTipo;
 
                 // Informacion de la tarifa de servicio
-                TarifaServicio ts_issue746 = new ConsultaTarifaServicio().CargarFicha(codTarifaTipoServicio, codTarifaServicio);
+                TarifaServicio tarifaServicio = new ConsultaTarifaServicio().CargarFicha(codTarifaTipoServicio, codTarifaServicio);
 
                 // Mostrar avisos si se van a perder datos
                 List<string> camposQueSeBorranPorTarifa = new List<string>();
@@ -276,28 +276,28 @@ namespace Capa_Presentacion.Modulos.Comercial
 
                 // Cargar resto de datos
                 
-                if (ts_issue746.COD_SERVICIO_TIPO != string.Empty)
+                if (tarifaServicio.COD_SERVICIO_TIPO != string.Empty)
                 {
                     TxtCodServicioTipo.Text = ts.COD_SERVICIO_TIPO;
                     TxtDescServicioTipo.Text = new ConsultaServicioTipo().CargarFicha(ts.COD_SERVICIO_TIPO).DESCRIPCION;
                 }                                        
-                TxtDescripcion.Text = ts_issue746.DESCRIPCION;
-                TxtKms.Text = ts_issue746.KMS.ToString();
-                TxtDescripcionItinerario.Text = ts_issue746.ITINERARIO;
+                TxtDescripcion.Text = tarifaServicio.DESCRIPCION;
+                TxtKms.Text = tarifaServicio.KMS.ToString();
+                TxtDescripcionItinerario.Text = tarifaServicio.ITINERARIO;
 
                 // Lugar de salida
-                TxtLugarSalida.Text = ts_issue746.LUGAR_SALIDA;
-                TxtCoordXSalida.Text = ts_issue746.COOR_X_LUGAR_SALIDA;
-                TxtCoordYSalida.Text = ts_issue746.COOR_Y_LUGAR_SALIDA;
-                TxtCodMunicipioOrigen.Text = ts_issue746.COD_MUNICIPIO_ORIGEN.ToString();
-                TxtPoblacionSalida.Text = ts_issue746.POBLACION_SALIDA;
+                TxtLugarSalida.Text = tarifaServicio.LUGAR_SALIDA;
+                TxtCoordXSalida.Text = tarifaServicio.COOR_X_LUGAR_SALIDA;
+                TxtCoordYSalida.Text = tarifaServicio.COOR_Y_LUGAR_SALIDA;
+                TxtCodMunicipioOrigen.Text = tarifaServicio.COD_MUNICIPIO_ORIGEN.ToString();
+                TxtPoblacionSalida.Text = tarifaServicio.POBLACION_SALIDA;
 
                 // Lugar de llegada
-                TxtLugarLlegada.Text = ts_issue746.LUGAR_LLEGADA;
-                TxtCoordXLlegada.Text = ts_issue746.COOR_X_LUGAR_LLEGADA;
-                TxtCoordYLlegada.Text = ts_issue746.COOR_Y_LUGAR_LLEGADA;
-                TxtCodMunicipioDestino.Text = ts_issue746.COD_MUNICIPIO_DESTINO.ToString();
-                TxtPoblacionLlegada.Text = ts_issue746.POBLACION_LLEGADA;
+                TxtLugarLlegada.Text = tarifaServicio.LUGAR_LLEGADA;
+                TxtCoordXLlegada.Text = tarifaServicio.COOR_X_LUGAR_LLEGADA;
+                TxtCoordYLlegada.Text = tarifaServicio.COOR_Y_LUGAR_LLEGADA;
+                TxtCodMunicipioDestino.Text = tarifaServicio.COD_MUNICIPIO_DESTINO.ToString();
+                TxtPoblacionLlegada.Text = tarifaServicio.POBLACION_LLEGADA;
             }
 
             MostrarIconosLugaresGeolocalizados();
