@@ -611,7 +611,7 @@ namespace Capa_Presentacion
         /// </summary>
         private void BtVehiculo_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (!Utiles.Utilidades.FormAbierto("Frm_Vehiculo_Grid", (Form)this))
+            if (!Utiles.Utilidades.FormAbierto("Frm_Vehiculo_Grid", this))
             {
                 Modulos.MantPrincipales.Vehiculo.Frm_Vehiculo_Grid frm = new Modulos.MantPrincipales.Vehiculo.Frm_Vehiculo_Grid();
                 frm.MdiParent = this;
@@ -619,7 +619,7 @@ namespace Capa_Presentacion
             }
             else
             {
-                Utiles.Utilidades.ActivaFormularioAbierto("Frm_Vehiculo_Grid", (Form)this);
+                Utiles.Utilidades.ActivaFormularioAbierto("Frm_Vehiculo_Grid", this);
             }
         }
 
@@ -627,7 +627,7 @@ namespace Capa_Presentacion
         {
             // The waiting form is shown only when the grid has to be created. An open grid is just
             // activated.
-            if (!Utiles.Utilidades.FormAbierto("Frm_Empresa_Grid", (Form)this))
+            if (!Utiles.Utilidades.FormAbierto("Frm_Empresa_Grid", this))
             {
                 Utilidades.MostrarWaitingForm("tCargandoEmpresas");
                 Modulos.MantPrincipales.Empresa.Frm_Empresa_Grid frm = new Modulos.MantPrincipales.Empresa.Frm_Empresa_Grid();
@@ -636,7 +636,7 @@ namespace Capa_Presentacion
             }
             else
             {
-                Utiles.Utilidades.ActivaFormularioAbierto("Frm_Empresa_Grid", (Form)this);
+                Utiles.Utilidades.ActivaFormularioAbierto("Frm_Empresa_Grid", this);
             }
         }
     }
