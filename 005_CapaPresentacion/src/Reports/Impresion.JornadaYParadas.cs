@@ -455,10 +455,10 @@ namespace Capa_Presentacion.Reports
 
                     if (horaPaso.Length > 0)
                     {
-                        d["@TIENE_CONTENIDO"] = (object)true;
+                        d["@TIENE_CONTENIDO"] = true;
                         d["HORA_PASADA"] = horaPaso.Split(new char[] { '|' })[0];
                         d["DIFERENCIA"] = horaPaso.Split(new char[] { '|' })[1];
-                        d["@RETRASO"] = (object)false;
+                        d["@RETRASO"] = false;
 
                         if (Convert.ToString(d["DIFERENCIA"]).Length > 0)
                         {
@@ -467,12 +467,12 @@ namespace Capa_Presentacion.Reports
                             // Delay is flagged only when the difference is strictly below the
                             // tolerance. A difference equal to the tolerance is not flagged, and
                             // an empty difference leaves the flag false.
-                            if (TotalMinutos < MinutosToleranciaPasoPorParada)  d["@RETRASO"] = (object)true;
+                            if (TotalMinutos < MinutosToleranciaPasoPorParada)  d["@RETRASO"] = true;
                         }
                     }
                     else
                     {
-                        d["@TIENE_CONTENIDO"] = (object)false;
+                        d["@TIENE_CONTENIDO"] = false;
                         d["HORA_PASADA"] = string.Empty;
                         d["DIFERENCIA"] = string.Empty;
                     }
@@ -481,7 +481,7 @@ namespace Capa_Presentacion.Reports
                 }
                 dc["_PARADAS_DIA"] = l;
             }
-            dicc["_DIA"] = (object)lc;
+            dicc["_DIA"] = lc;
 
             string plantilla = CargarFicheroPlantilla("paso-por-parada.html");
             string css = CargarFicheroPlantilla("estilos-comunes-reports.css");
