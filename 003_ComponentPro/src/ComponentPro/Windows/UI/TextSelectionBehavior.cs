@@ -53,7 +53,7 @@ namespace ComponentPro.Windows.UI
         private bool isMouseDown;
 
         /// <summary>
-        /// Set while the current press came in as a double or triple click, so c_Z leaves the caret
+        /// Set while the current press came in as a double or triple click, so HandlePointerDown leaves the caret
         /// where the word or line selection placed it.
         /// </summary>
         private bool isMultiClick;
@@ -518,7 +518,7 @@ namespace ComponentPro.Windows.UI
             AttachCaretEvents(document);
         }
 
-        public override Cursor c_PA(Point location)
+        public override Cursor GetCursorAt(Point location)
         {
             // The I-beam shows only over text and only in selection mode.
             if (IsSelectionModeActive && IsOverText(c_K(location)))
@@ -526,16 +526,16 @@ namespace ComponentPro.Windows.UI
                 return Cursors.IBeam;
             }
 
-            return base.c_PA(location);
+            return base.GetCursorAt(location);
         }
 
-        public override bool c_QA(Point location)
+        public override bool CanHandleAt(Point location)
         {
             // Claims mouse input whenever selection mode is active.
             return IsSelectionModeActive;
         }
 
-        public override void c_Z(c_H args)
+        public override void HandlePointerDown(c_H args)
         {
             // Outside selection mode a press only clears any selection.
             if (!IsSelectionModeActive)
@@ -572,7 +572,7 @@ namespace ComponentPro.Windows.UI
             args.c_TA = true;
         }
 
-        public override void c_OB(c_BB args)
+        public override void HandlePointerClick(c_BB args)
         {
             if (!IsSelectionModeActive)
             {
@@ -591,7 +591,7 @@ namespace ComponentPro.Windows.UI
             args.c_TA = true;
         }
 
-        public override void c_UA(c_T args)
+        public override void HandlePointerUp(c_T args)
         {
             if (!IsSelectionModeActive)
             {
@@ -603,7 +603,7 @@ namespace ComponentPro.Windows.UI
             args.c_TA = true;
         }
 
-        public override void c_WA(c_Y args)
+        public override void HandlePointerMove(c_Y args)
         {
             if (!IsSelectionModeActive)
             {

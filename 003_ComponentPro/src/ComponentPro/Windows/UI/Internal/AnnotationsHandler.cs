@@ -90,14 +90,14 @@ namespace ComponentPro.Windows.UI.Internal
 
 		#region Events
 
-		public override Cursor c_PA(Point point) { return Cursors.Hand; }
-		public override bool c_QA(Point point) { return HasAnnotationAt(point); }
+		public override Cursor GetCursorAt(Point point) { return Cursors.Hand; }
+		public override bool CanHandleAt(Point point) { return HasAnnotationAt(point); }
 
 		/// <summary>
 		/// Keeps the page, annotation and down event, because the up or move that follows carries
 		/// no location of its own.
 		/// </summary>
-		public override void c_Z(PointerDownEventArgs e)
+		public override void HandlePointerDown(PointerDownEventArgs e)
 		{
 			if (!TryGetAnnotation(e.Location, out page, out annotation)) return;
 
@@ -114,7 +114,7 @@ namespace ComponentPro.Windows.UI.Internal
 		/// Clicked is raised before Released; state is cleared afterwards so an event handler still
 		/// sees the press.
 		/// </summary>
-		public override void c_UA(InteractionEventArgs e)
+		public override void HandlePointerUp(InteractionEventArgs e)
 		{
 			if (!IsCaptured) return;
 
@@ -132,7 +132,7 @@ namespace ComponentPro.Windows.UI.Internal
 		/// raised, and the saved down event goes to the annotation service so it can handle the
 		/// press as its own.
 		/// </summary>
-		public override void c_WA(PointerMoveEventArgs e)
+		public override void HandlePointerMove(PointerMoveEventArgs e)
 		{
 			if (!IsCaptured) return;
 
@@ -142,7 +142,7 @@ namespace ComponentPro.Windows.UI.Internal
 
 			if (annotationsInteractionService != null)
 			{
-				annotationsInteractionService.c_Z(eventSource);
+				annotationsInteractionService.HandlePointerDown(eventSource);
 			}
 
 			ResetState();

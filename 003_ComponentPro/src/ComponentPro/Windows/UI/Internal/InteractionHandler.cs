@@ -21,10 +21,10 @@ namespace ComponentPro.Windows.UI.Internal
 			this.router = router;
 		}
 
-		public abstract bool c_QA(Point point);
-		public abstract void c_Z(PointerDownEventArgs e);
-		public abstract void c_UA(InteractionEventArgs e);
-		public abstract void c_WA(PointerMoveEventArgs e);
+		public abstract bool CanHandleAt(Point point);
+		public abstract void HandlePointerDown(PointerDownEventArgs e);
+		public abstract void HandlePointerUp(InteractionEventArgs e);
+		public abstract void HandlePointerMove(PointerMoveEventArgs e);
 
 		public abstract string c_YA { get; }
 		protected bool IsCaptured { get; set; }
@@ -86,14 +86,14 @@ namespace ComponentPro.Windows.UI.Internal
 
 		#endregion Events
 
-		public virtual Cursor c_PA(Point point) { return Cursors.Arrow; }
-		public virtual void c_OB(PointerClickEventArgs e) {}
+		public virtual Cursor GetCursorAt(Point point) { return Cursors.Arrow; }
+		public virtual void HandlePointerClick(PointerClickEventArgs e) {}
 
 		/// <summary>
 		/// On capture loss, only a capturing handler releases and marks the event handled, so the
 		/// router stops at it.
 		/// </summary>
-		public virtual void c_PB(InteractionEventArgs e)
+		public virtual void HandleCaptureLost(InteractionEventArgs e)
 		{
 			if (!IsCaptured) return;
 			EndCapture();

@@ -41,7 +41,7 @@ namespace ComponentPro.Windows.UI.Internal
 		{
 			foreach (c_NB item in handlers)
 			{
-				if (item.c_QA(location))
+				if (item.CanHandleAt(location))
 				{
 					return item;
 				}
@@ -49,7 +49,7 @@ namespace ComponentPro.Windows.UI.Internal
 			return null;
 		}
 
-		private void HandleButton(c_ZA button)
+		private void HandleButton(PointerButton button)
 		{
 		}
 
@@ -82,71 +82,71 @@ namespace ComponentPro.Windows.UI.Internal
 		internal Cursor GetCursor(Point location)
 		{
 			// While a handler holds capture it sets the cursor whatever lies under the pointer.
-			if (capturedHandler != null) return capturedHandler.c_PA(location);
+			if (capturedHandler != null) return capturedHandler.GetCursorAt(location);
 
 			c_NB item = FindHandler(location);
 			if (item != null)
-				return item.c_PA(location);
+				return item.GetCursorAt(location);
 
 			return Cursors.Arrow;
 		}
 
-		internal void OnMouseDown(bool isShiftDown, bool isControlDown, Point location, c_ZA button)
+		internal void OnMouseDown(bool isShiftDown, bool isControlDown, Point location, PointerButton button)
 		{
 			var e = new PointerDownEventArgs { IsShiftDown = isShiftDown, IsControlDown = isControlDown, Location = location, Handled = false, Button = button };
-			if (button == c_ZA.c_FB)
+			if (button == PointerButton.c_FB)
 			{
 				HandleButton(button);
 			}
 
 			if (capturedHandler != null)
 			{
-				capturedHandler.c_Z(e);
+				capturedHandler.HandlePointerDown(e);
 				return;
 			}
 
 			foreach (c_NB item in handlers)
 			{
-				item.c_Z(e);
+				item.HandlePointerDown(e);
 				if (e.Handled) return;
 			}
 		}
 
-		internal void OnMouseClick(bool isShiftDown, bool isControlDown, Point location, int clickCount, c_ZA button)
+		internal void OnMouseClick(bool isShiftDown, bool isControlDown, Point location, int clickCount, PointerButton button)
 		{
 			var e = new PointerClickEventArgs { IsShiftDown = isShiftDown, IsControlDown = isControlDown, Location = location, ClickCount = clickCount, Button = button, Handled = false };
 
 			if (capturedHandler != null)
 			{
-				capturedHandler.c_OB(e);
+				capturedHandler.HandlePointerClick(e);
 				return;
 			}
 
 			foreach (c_NB item in handlers)
 			{
-				item.c_OB(e);
+				item.HandlePointerClick(e);
 				if (e.Handled) return;
 			}
 		}
 
-		internal void OnMouseUp(c_ZA button)
+		internal void OnMouseUp(PointerButton button)
 		{
 			var e = new InteractionEventArgs { Handled = false, Button = button };
 
-			if (button == c_ZA.c_GB)
+			if (button == PointerButton.c_GB)
 			{
 				HandleButton(button);
 			}
 
 			if (capturedHandler != null)
 			{
-				capturedHandler.c_UA(e);
+				capturedHandler.HandlePointerUp(e);
 				return;
 			}
 
 			foreach (c_NB item in handlers)
 			{
-				item.c_UA(e);
+				item.HandlePointerUp(e);
 				if (e.Handled) return;
 			}
 		}
@@ -158,12 +158,12 @@ namespace ComponentPro.Windows.UI.Internal
 			// The captured handler gets the move, and then the stack gets it too.
 			if (capturedHandler != null)
 			{
-				capturedHandler.c_WA(e);
+				capturedHandler.HandlePointerMove(e);
 			}
 
 			foreach (c_NB item in handlers)
 			{
-				item.c_WA(e);
+				item.HandlePointerMove(e);
 				if (e.Handled) return;
 			}
 		}
@@ -173,13 +173,13 @@ namespace ComponentPro.Windows.UI.Internal
 			var e = new InteractionEventArgs { Handled = false };
 			if (capturedHandler != null)
 			{
-				capturedHandler.c_PB(e);
+				capturedHandler.HandleCaptureLost(e);
 				return;
 			}
 
 			foreach (c_NB item in handlers)
 			{
-				item.c_PB(e);
+				item.HandleCaptureLost(e);
 				if (e.Handled) return;
 			}
 		}

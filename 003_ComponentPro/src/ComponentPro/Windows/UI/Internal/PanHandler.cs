@@ -78,19 +78,19 @@ namespace ComponentPro.Windows.UI.Internal
 			}
 		}
 
-		public override Cursor c_PA(Point point)
+		public override Cursor GetCursorAt(Point point)
 		{
 			if (isDragging) return dragCursor;
 			return handCursor;
 		}
 
-		public override bool c_QA(Point point)
+		public override bool CanHandleAt(Point point)
 		{
 			// Claims every point while the viewer is in pan mode, whatever lies under it.
 			return IsPanMode;
 		}
 
-		public override void c_Z(PointerDownEventArgs e)
+		public override void HandlePointerDown(PointerDownEventArgs e)
 		{
 			if (!IsPanMode) return;
 			// Does not mark the event handled, so handlers beneath still get the press.
@@ -99,13 +99,13 @@ namespace ComponentPro.Windows.UI.Internal
 			lastLocation = e.Location;
 		}
 
-		public override void c_UA(InteractionEventArgs e)
+		public override void HandlePointerUp(InteractionEventArgs e)
 		{
 			if (!IsPanMode) return;
 			EndPan();
 		}
 
-		public override void c_WA(PointerMoveEventArgs e)
+		public override void HandlePointerMove(PointerMoveEventArgs e)
 		{
 			if (!IsPanMode || !isDragging) return;
 			currentLocation = e.Location;
@@ -113,7 +113,7 @@ namespace ComponentPro.Windows.UI.Internal
 			ScrollBy(currentLocation);
 		}
 
-		public override void c_PB(InteractionEventArgs e)
+		public override void HandleCaptureLost(InteractionEventArgs e)
 		{
 			if (!IsCaptured) return;
 			EndPan();

@@ -8,7 +8,7 @@ namespace ComponentPro.Windows.UI.Internal
 	class InteractionEventArgs
 	{
 		public bool Handled { get; set; }
-		public c_ZA Button { get; set; }
+		public PointerButton Button { get; set; }
 	}
 
 	class PointerDownEventArgs : InteractionEventArgs

@@ -5,7 +5,7 @@ namespace ComponentPro.Windows.UI.Internal
 	/// button of an event. The router handles c_FB on press and c_GB on release; the values only
 	/// need to differ.
 	/// </summary>
-	enum c_ZA
+	enum PointerButton
 	{
 		c_FB,
 		c_GB
