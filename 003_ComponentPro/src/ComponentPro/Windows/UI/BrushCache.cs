@@ -32,7 +32,7 @@ namespace ComponentPro.Windows.UI
             return new SolidBrush(Color.FromArgb((int)color.c_OG, (int)color.c_PG, (int)color.c_QG, (int)color.c_RG));
         }
 
-        public Brush GetBrush(c_VF brush, c_YF context)
+        public Brush GetBrush(c_VF brush, BrushCreationContext context)
         {
             Brush result;
             // A brush is built once per key; later calls return the cached one whatever context is
@@ -52,7 +52,7 @@ namespace ComponentPro.Windows.UI
             brushes.Clear();
         }
 
-        private static Brush CreateBrush(c_VF brush, c_YF context)
+        private static Brush CreateBrush(c_VF brush, BrushCreationContext context)
         {
             var solidBrush = brush as c_XF;
             if (solidBrush != null)
@@ -76,7 +76,7 @@ namespace ComponentPro.Windows.UI
             return TransparentBrush;
         }
 
-        private static Brush CreateGradientBrush(c_DG gradientBrush, c_YF context)
+        private static Brush CreateGradientBrush(c_DG gradientBrush, BrushCreationContext context)
         {
             var linearGradient = gradientBrush as c_FG;
             if (linearGradient != null)
@@ -93,12 +93,12 @@ namespace ComponentPro.Windows.UI
             return TransparentBrush;
         }
 
-        private static Brush CreateTileBrush(c_BG tileBrush, c_YF context)
+        private static Brush CreateTileBrush(c_BG tileBrush, BrushCreationContext context)
         {
             return Brushes.Transparent;
         }
 
-        private static Brush CreateRadialGradientBrush(c_HG radialGradient, c_YF context)
+        private static Brush CreateRadialGradientBrush(c_HG radialGradient, BrushCreationContext context)
         {
             return Brushes.Transparent;
         }

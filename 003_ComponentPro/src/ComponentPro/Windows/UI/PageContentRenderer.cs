@@ -112,7 +112,7 @@ namespace ComponentPro.Windows.UI
             GraphicsPath path = GeometryHelper.c_OK(span);
             var oldSmoothingMode = graphics.SmoothingMode;
             graphics.SmoothingMode = SmoothingMode.AntiAlias;
-            var context = new c_YF();
+            var context = new BrushCreationContext();
 
             // The stroke is drawn before the fill, so the fill covers the inner half of the
             // centred stroke.
@@ -166,7 +166,7 @@ namespace ComponentPro.Windows.UI
             Matrix newTransform = oldTransform.Clone();
             newTransform.Multiply(c_LK.c_NK(transformState.c_NM));
             graphics.Transform = newTransform;
-            var context = new c_YF();
+            var context = new BrushCreationContext();
             GraphicsPath path = GeometryHelper.c_SK(shape);
 
             // Stroke and fill are drawn only when the matching brush is set; the fill goes over

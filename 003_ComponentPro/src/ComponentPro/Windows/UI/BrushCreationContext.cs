@@ -5,7 +5,7 @@ namespace ComponentPro.Windows.UI
     /// <summary>
     /// Context passed when brushes are created; it holds only bounds.
     /// </summary>
-    internal class c_YF
+    internal class BrushCreationContext
     {
         /// <summary>
         /// Bounds of the resource.
@@ -16,7 +16,7 @@ namespace ComponentPro.Windows.UI
             set;
         }
 
-        public c_YF()
+        public BrushCreationContext()
         {
         }
     }
