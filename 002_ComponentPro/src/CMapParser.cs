@@ -8,7 +8,7 @@ internal class CMapParser
     private readonly c_G0B reader;
     private readonly c_HHE tokenizer;
 
-    private c_W9B cmap;
+    private CharacterCodeMap cmap;
 
     public CMapParser(c_G0B reader, c_B8B cmapObject)
     {
@@ -33,9 +33,9 @@ internal class CMapParser
         }
     }
 
-    public c_W9B Parse()
+    public CharacterCodeMap Parse()
     {
-        cmap = new c_W9B();
+        cmap = new CharacterCodeMap();
         while (true)
         {
             var operands = ReadOperands(c_WOB.c_BRB);
@@ -46,10 +46,10 @@ internal class CMapParser
             ExecuteOperator(Tokenizer.c_JSB, operands);
         }
 
-        if (cmapObject.c_WSD != null)
+        if (cmapObject.UsedCMap != null)
         {
-            var usedCMapParser = new CMapParser(Reader, cmapObject.c_WSD);
-            cmap.c_WSD = usedCMapParser.Parse();
+            var usedCMapParser = new CMapParser(Reader, cmapObject.UsedCMap);
+            cmap.UsedCMap = usedCMapParser.Parse();
         }
 
         return cmap;
@@ -115,7 +115,7 @@ internal class CMapParser
         {
             c_AJD low = ReadCharCode();
             c_AJD high = ReadCharCode();
-            cmap.c_THE(low, high);
+            cmap.AddCodespaceRange(low, high);
         }
     }
 
@@ -128,11 +128,11 @@ internal class CMapParser
             if (tokenType == c_WOB.c_ERB)
             {
                 c_L2B destination = ReadHexString();
-                cmap.c_UHE(code, destination.c_V8D());
+                cmap.AddUnicodeMapping(code, destination.c_V8D());
             }
             else if (tokenType == c_WOB.c_CRB)
             {
-                cmap.c_UHE(code, c_TJD.c_COD(ReadInteger()) + "");
+                cmap.AddUnicodeMapping(code, c_TJD.c_COD(ReadInteger()) + "");
             }
         }
         Tokenizer.c_ESB();
@@ -171,7 +171,7 @@ internal class CMapParser
             c_WOB tokenType = Tokenizer.c_ESB();
             if (tokenType == c_WOB.c_CRB)
             {
-                cmap.c_WHE(code, ReadInteger());
+                cmap.AddCidMapping(code, ReadInteger());
             }
         }
         Tokenizer.c_ESB();
@@ -200,7 +200,7 @@ internal class CMapParser
             c_WOB tokenType = Tokenizer.c_ESB();
             if (tokenType == c_WOB.c_CRB)
             {
-                cmap.c_YHE(code, code, ReadInteger());
+                cmap.AddCidRangeMapping(code, code, ReadInteger());
             }
         }
         Tokenizer.c_ESB();
@@ -215,7 +215,7 @@ internal class CMapParser
             c_WOB tokenType = Tokenizer.c_ESB();
             if (tokenType == c_WOB.c_CRB)
             {
-                cmap.c_YHE(low, high, ReadInteger());
+                cmap.AddCidRangeMapping(low, high, ReadInteger());
             }
         }
         Tokenizer.c_ESB();
@@ -226,12 +226,12 @@ internal class CMapParser
         var c = low;
         while (c < high)
         {
-            cmap.c_WHE(c, cid);
+            cmap.AddCidMapping(c, cid);
             c++;
             cid++;
         }
 
-        cmap.c_WHE(high, cid++);
+        cmap.AddCidMapping(high, cid++);
     }
 
     private void AddBfRange(c_AJD low, c_AJD high, int destination)
@@ -239,23 +239,23 @@ internal class CMapParser
         var c = low;
         while (c < high)
         {
-            cmap.c_UHE(c, c_TJD.c_COD(destination) + "");
+            cmap.AddUnicodeMapping(c, c_TJD.c_COD(destination) + "");
             c++;
             destination++;
         }
 
-        cmap.c_UHE(high, c_TJD.c_COD(destination++) + "");
+        cmap.AddUnicodeMapping(high, c_TJD.c_COD(destination++) + "");
     }
 
     private void AddBfRange(c_AJD low, c_AJD high, c_L2B destination)
     {
         for (var c = low; c < high; c++)
         {
-            cmap.c_UHE(c, destination.c_V8D());
+            cmap.AddUnicodeMapping(c, destination.c_V8D());
             destination.c_W8D();
         }
 
-        cmap.c_UHE(high, destination.c_V8D());
+        cmap.AddUnicodeMapping(high, destination.c_V8D());
     }
 
     private void AddBfRange(c_AJD low, c_AJD high, c_R1B destinations)
@@ -264,11 +264,11 @@ internal class CMapParser
         for (var d = low; d < high; d++)
         {
             var item = destinations.c_U3B<c_L2B>(c++);
-            cmap.c_UHE(d, item.c_V8D());
+            cmap.AddUnicodeMapping(d, item.c_V8D());
         }
 
         var lastItem = destinations.c_U3B<c_L2B>(c++);
-        cmap.c_UHE(high, lastItem.c_V8D());
+        cmap.AddUnicodeMapping(high, lastItem.c_V8D());
     }
 
     private void ExecuteOperator(string operatorName, object[] operands)

@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// Written from its callers (ICharacterDecoder, c_W9B, which calls it c_AJD): a character code of
+/// Written from its callers (ICharacterDecoder, CharacterCodeMap, which calls it c_AJD): a character code of
 /// one to four bytes. Codes compare by their big-endian value; equal codes also have the same
 /// length. The parameterless value is the empty code.
 /// </summary>
@@ -21,20 +21,20 @@ internal struct CharacterCode : IEquatable<CharacterCode>
 	}
 
 	/// <summary>The number of bytes.</summary>
-	public int c_NNE { get { return bytes == null ? 0 : bytes.Length; } }
+	public int ByteCount { get { return bytes == null ? 0 : bytes.Length; } }
 
 	/// <summary>The bytes.</summary>
-	public byte[] c_N3D { get { return bytes ?? new byte[0]; } }
+	public byte[] CodeBytes { get { return bytes ?? new byte[0]; } }
 
 	/// <summary>True for the empty code.</summary>
-	public bool c_O0 { get { return c_NNE == 0; } }
+	public bool c_O0 { get { return ByteCount == 0; } }
 
 	private long Value
 	{
 		get
 		{
 			long value = 0;
-			foreach (byte b in c_N3D)
+			foreach (byte b in CodeBytes)
 				value = (value << 8) | b;
 			return value;
 		}
@@ -42,7 +42,7 @@ internal struct CharacterCode : IEquatable<CharacterCode>
 
 	public bool Equals(CharacterCode other)
 	{
-		return c_NNE == other.c_NNE && Value == other.Value;
+		return ByteCount == other.ByteCount && Value == other.Value;
 	}
 
 	public override bool Equals(object obj)
@@ -52,7 +52,7 @@ internal struct CharacterCode : IEquatable<CharacterCode>
 
 	public override int GetHashCode()
 	{
-		return (int)Value ^ (c_NNE << 28);
+		return (int)Value ^ (ByteCount << 28);
 	}
 
 	public static bool operator <=(CharacterCode left, CharacterCode right)

@@ -26,7 +26,7 @@ namespace ComponentPro.PdfInspector
     private readonly c_X1B<c_B8B> toUnicode;
     private readonly Dictionary<c_AJD, c_G4> glyphCache;
 
-    private c_W9B toUnicodeMap;
+    private CharacterCodeMap toUnicodeMap;
 
     protected abstract c_R2 c_K7 { get; }
 
@@ -49,7 +49,7 @@ namespace ComponentPro.PdfInspector
       get { return c_D2B.c_SJD; }
     }
 
-    protected c_W9B c_Z1D
+    protected CharacterCodeMap c_Z1D
     {
       get
       {

@@ -5,7 +5,7 @@ using System.Text;
 
 namespace ComponentPro.PdfInspector
 {
-	internal class c_W9B
+	internal class CharacterCodeMap
 	{
 		/// <summary>
 		/// Codes are tried from one to four bytes long.
@@ -18,20 +18,20 @@ namespace ComponentPro.PdfInspector
 		private List<c_K0<c_AJD, c_AJD>> codespaceRanges;
 		private bool isIdentity;
 
-		public static c_W9B c_JM
+		public static CharacterCodeMap c_JM
 		{
 			get;
 			private set;
 		}
 
-		static c_W9B()
+		static CharacterCodeMap()
 		{
 			// The shared identity map has no tables; every path checks isIdentity before touching
 			// them.
-			c_JM = new c_W9B(true);
+			c_JM = new CharacterCodeMap(true);
 		}
 
-		public c_W9B()
+		public CharacterCodeMap()
 		{
 			this.codespaceRanges = new List<c_K0<c_AJD, c_AJD>>();
 			this.unicodeMap = new Dictionary<c_AJD, string>();
@@ -39,13 +39,13 @@ namespace ComponentPro.PdfInspector
 			this.cidRanges = new List<c_K0<c_AJD, c_K0<c_AJD, c_AJD>>>();
 		}
 
-		private c_W9B(bool identity)
+		private CharacterCodeMap(bool identity)
 		{
 			this.isIdentity = identity;
 		}
 
 		// Fallback map used for codes that lie in its codespace
-		public c_W9B c_WSD
+		public CharacterCodeMap UsedCMap
 		{
 			get;
 			set;
@@ -68,7 +68,7 @@ namespace ComponentPro.PdfInspector
 
 				// A code matches a range only if it has the same byte length as the range start,
 				// so 0x41 and 0x0041 are different codes.
-				if (code.c_NNE == range.c_P0.c_NNE && range.c_P0 <= code && code <= range.c_Q0)
+				if (code.ByteCount == range.c_P0.ByteCount && range.c_P0 <= code && code <= range.c_Q0)
 					return true;
 			}
 			return false;
@@ -90,7 +90,7 @@ namespace ComponentPro.PdfInspector
 		private static int ToInt(c_AJD value)
 		{
 			var n = 0;
-			foreach (var b in value.c_N3D)
+			foreach (var b in value.CodeBytes)
 				n = (n << 8) | b;
 			return n;
 		}
@@ -111,8 +111,8 @@ namespace ComponentPro.PdfInspector
 			}
 
 			// The fallback map is used only when the code lies in its own codespace.
-			if (this.c_WSD != null && this.c_WSD.IsInCodespace(code))
-				return this.c_WSD.DecodeAt(bytes, offset, length, checkCodespace);
+			if (this.UsedCMap != null && this.UsedCMap.IsInCodespace(code))
+				return this.UsedCMap.DecodeAt(bytes, offset, length, checkCodespace);
 
 			return new c_K0<String, c_AJD>();
 		}
@@ -131,8 +131,8 @@ namespace ComponentPro.PdfInspector
 				return cid;
 			}
 
-			if (this.c_WSD != null && this.c_WSD.IsInCodespace(code))
-				return this.c_WSD.MapAt(bytes, offset, length, checkCodespace);
+			if (this.UsedCMap != null && this.UsedCMap.IsInCodespace(code))
+				return this.UsedCMap.MapAt(bytes, offset, length, checkCodespace);
 
 			return LookupCidRange(code);
 		}
@@ -172,22 +172,22 @@ namespace ComponentPro.PdfInspector
 			}
 		}
 
-		internal void c_UHE(c_AJD code, String text)
+		internal void AddUnicodeMapping(c_AJD code, String text)
 		{
 			this.unicodeMap[code] = text;
 		}
 
-		internal void c_WHE(c_AJD code, int cid)
+		internal void AddCidMapping(c_AJD code, int cid)
 		{
 			this.cidMap[code] = new c_AJD(cid);
 		}
 
-		internal void c_YHE(c_AJD start, c_AJD end, int cid)
+		internal void AddCidRangeMapping(c_AJD start, c_AJD end, int cid)
 		{
 			this.cidRanges.Add(new c_K0<c_AJD, c_K0<c_AJD, c_AJD>>(start, new c_K0<c_AJD, c_AJD>(end, new c_AJD(cid))));
 		}
 
-		internal void c_THE(c_AJD start, c_AJD end)
+		internal void AddCodespaceRange(c_AJD start, c_AJD end)
 		{
 			this.codespaceRanges.Add(new c_K0<c_AJD, c_AJD>(start, end));
 		}
@@ -219,7 +219,7 @@ namespace ComponentPro.PdfInspector
 			}
 		}
 
-		public IList<c_AJD> c_S3D(byte[] bytes)
+		public IList<c_AJD> DecodeCids(byte[] bytes)
 		{
 			if (this.isIdentity)
 				return EncodeIdentity(bytes);
@@ -264,7 +264,7 @@ namespace ComponentPro.PdfInspector
 		{
 			if (isIdentity)
 			{
-				var s = DecodeUnicode(code.c_N3D).FirstOrDefault();
+				var s = DecodeUnicode(code.CodeBytes).FirstOrDefault();
 				// An empty code gives no characters, and the default result then means null.
 				if (s.c_O0())
 					return null;
