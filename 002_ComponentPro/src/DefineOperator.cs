@@ -1,11 +1,11 @@
 internal class DefineOperator : c_CSB {
 
     public static bool Matches(string token){
-        return token == c_YPB || token == c_GUB;
+        return token == DefineKeyword || token == c_GUB;
     }
 
     public override void c_SXA (c_QAB interpreter) {
         // Delegates to the same handler used for the matching token.
-        interpreter.c_NSB(interpreter.c_YPB);
+        interpreter.c_NSB(interpreter.DefineKeyword);
     }
 }

@@ -1,6 +1,6 @@
 internal class ReadDataOperator : c_CSB {
     public static bool Matches(string token){
-        return token == c_XPB || token == c_FVB;
+        return token == ReadDataKeyword || token == c_FVB;
     }
 
     public override void c_SXA(c_QAB interpreter) {
@@ -17,7 +17,7 @@ internal class ReadDataOperator : c_CSB {
         // Pushes the saved depth minus the parser's count, so with 5 saved and 2 reported the
         // value 3 goes on the stack.
         interpreter.c_J5A.c_RYA((object)(previousPos - inlineImageParser.c_HRB));
-        interpreter.c_NSB(interpreter.c_XPB);
+        interpreter.c_NSB(interpreter.ReadDataKeyword);
 
         // Restores the reader that was swapped in before the parse, so later tokens come from the
         // same source as before.

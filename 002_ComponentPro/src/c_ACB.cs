@@ -11,40 +11,40 @@ internal class c_ACB
     /// Picks a form from the neighbouring characters. Any char.IsLetter character counts as a
     /// neighbour, Latin letters included. A preceding non-joining letter never connects forward.
     /// </summary>
-    internal static c_KEA c_YBB(string text, int index)
+    internal static GlyphForm GetFormAt(string text, int index)
     {
         if (!char.IsLetter(text[index]))
         {
-            return c_KEA.c_UBB;
+            return GlyphForm.Undetermined;
         }
 
         if (nonJoiningLetters.Contains(text[index]))
         {
             if (index - 1 >= 0 && char.IsLetter(text[index - 1]) && !nonJoiningLetters.Contains(text[index - 1]))
             {
-                return c_KEA.c_MEA;
+                return GlyphForm.FinalForm;
             }
 
-            return c_KEA.c_PEA;
+            return GlyphForm.IsolatedForm;
         }
 
-        // Connected on both sides gives c_QEA, only to the previous letter c_MEA, only to the next
-        // c_OEA, and to neither c_PEA.
+        // Connected on both sides gives MedialForm, only to the previous letter FinalForm, only to the next
+        // InitialForm, and to neither IsolatedForm.
         if (index - 1 >= 0 && char.IsLetter(text[index - 1]) && !nonJoiningLetters.Contains(text[index - 1]))
         {
             if (index + 1 < text.Length && char.IsLetter(text[index + 1]))
             {
-                return c_KEA.c_QEA;
+                return GlyphForm.MedialForm;
             }
 
-            return c_KEA.c_MEA;
+            return GlyphForm.FinalForm;
         }
 
         if (index + 1 < text.Length && char.IsLetter(text[index + 1]))
         {
-            return c_KEA.c_OEA;
+            return GlyphForm.InitialForm;
         }
 
-        return c_KEA.c_PEA;
+        return GlyphForm.IsolatedForm;
     }
 }

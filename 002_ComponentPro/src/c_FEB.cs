@@ -32,7 +32,7 @@ internal class c_FEB
 
             this.quantizationTables = new c_WEB[4];
             this.huffmanTables = new c_AEB[2,4];
-            this.c_LGB = c_ADB.c_UBB;
+            this.c_LGB = c_ADB.Undetermined;
         }
 
         public c_YDB c_XGB { get; set; }

@@ -5,8 +5,8 @@ class c_K1D : c_Y2D {
     c_X5 embeddedFont;
     c_PAB fontProgram;
     public c_K1D(c_G0B c_W0B) : base(c_W0B) {
-        // c_UBB marks the kind as not yet decided; FontKind replaces it on first read.
-        fontKind = c_VJD.c_UBB;
+        // Undetermined marks the kind as not yet decided; FontKind replaces it on first read.
+        fontKind = c_VJD.Undetermined;
     }
     /// <summary>
     /// Reads the cached field without deciding it, so this returns null until FontKind has been
@@ -29,7 +29,7 @@ class c_K1D : c_Y2D {
         get {
             // Order of checks: c_P2D in the descriptor, then c_X2D, then whether c_Q9B recognises
             // the BaseFont name, else c_XJD.
-            if (fontKind == c_VJD.c_UBB) {
+            if (fontKind == c_VJD.Undetermined) {
                 if (c_Z0 != null) {
                     if (c_Z0.c_P2D != null) {
                         fontKind = c_VJD.c_G8;
@@ -119,7 +119,7 @@ class c_K1D : c_Y2D {
             }
             var glyph = new c_GK() {
                 c_YA = name,
-                c_WS = EmbeddedFont.c_U8(name),
+                GlyphIdentifier = EmbeddedFont.c_U8(name),
                 c_KJD = new c_AJD(code),
             };
             yield return glyph;
@@ -134,7 +134,7 @@ class c_K1D : c_Y2D {
             var glyph = new c_GK() {
                 c_YA = name,
                 c_KJD = new c_AJD(code),
-                c_WS = code,
+                GlyphIdentifier = code,
             };
             yield return glyph;
         }

@@ -12,7 +12,7 @@ internal class c_KAB : c_MAB
     {
         if (c_LAB.c_NAB(data[0]))
         {
-            return new c_V9A().c_HAB(data);
+            return new PfbSegmentStripper().c_HAB(data);
         }
 
         return data;

@@ -755,7 +755,7 @@ internal class c_N0D {
 	public c_DK c_Y9D(c_L2B text) {
 		c_LJ font = c_A2D.c_RAB;
 		var obj = new c_DK();
-		obj.c_DCE.c_WDA(font.c_Y1D(this, text));
+		obj.c_DCE.AddElements(font.c_Y1D(this, text));
 		return obj;
 	}
 
@@ -794,10 +794,10 @@ internal class c_N0D {
 		var obj = new c_DK();
 		// String items go to the font, and every other item is read as a number that shifts the
 		// text position.
-		for (int i = 0; i < array.c_CB; i++) {
+		for (int i = 0; i < array.ItemCount; i++) {
 			var text = array[i] as c_L2B;
 			if (text != null) {
-				obj.c_DCE.c_WDA(font.c_Y1D(this, text));
+				obj.c_DCE.AddElements(font.c_Y1D(this, text));
 			} else {
 				double adjustment;
 				array.c_H0B(i, out adjustment);

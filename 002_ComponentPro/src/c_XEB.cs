@@ -60,7 +60,7 @@ internal class c_XEB
                 return this.ToCmykBytes();
             case c_ADB.c_BZ:
                 return this.ToRawBytes();
-            case c_ADB.c_UBB:
+            case c_ADB.Undetermined:
                 switch (this.planes.Length)
                 {
                     case 1:

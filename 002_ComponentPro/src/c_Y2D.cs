@@ -83,7 +83,7 @@ abstract class c_Y2D : c_LJ {
     public override double c_S1D(c_GK c_GM) {
         if (c_U0D != null) {
             int index = c_GM.c_KJD.c_JJD - c_B3D.c_YQB;
-            if (0 <= index && index < c_U0D.c_CB) {
+            if (0 <= index && index < c_U0D.ItemCount) {
                 double width;
                 c_U0D.c_H0B(index, out width);
                 width /= 1000;

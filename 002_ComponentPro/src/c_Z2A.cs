@@ -48,7 +48,7 @@ internal abstract class Type2Operator {
             return;
         }
 
-        if (interpreter.Stack.c_CB == argumentCount + 1) {
+        if (interpreter.Stack.ItemCount == argumentCount + 1) {
             interpreter.Width = interpreter.Stack.c_Q5A();
         }
         else {
@@ -111,7 +111,7 @@ internal class DivideOperator : Type2Operator {
 
 internal class EndCharOperator : Type2Operator {
     public override void Execute(Type2CharStringInterpreter interpreter) {
-        if (interpreter.Stack.c_CB >= 4) {
+        if (interpreter.Stack.ItemCount >= 4) {
             int accentCode, baseCode, dy, dx;
             accentCode = interpreter.Stack.c_HYA();
             baseCode = interpreter.Stack.c_HYA();

@@ -14,7 +14,7 @@ namespace ComponentPro.PdfInspector
 
     public abstract FontFeature.FeatureScope Scope { get; }
 
-    public abstract bool AppliesTo(c_RDA glyph);
+    public abstract bool AppliesTo(ShapedGlyph glyph);
 
     internal static FontFeature Create(uint tag)
     {
@@ -33,12 +33,12 @@ namespace ComponentPro.PdfInspector
       return null;
     }
 
-    private static c_PDA ApplyToAll(c_S8 substitution, c_PDA glyphs)
+    private static ShapedGlyphList ApplyToAll(c_S8 substitution, ShapedGlyphList glyphs)
     {
       return substitution.c_QDA(glyphs);
     }
 
-    public c_PDA Apply(c_S8 substitution, c_PDA glyphs)
+    public ShapedGlyphList Apply(c_S8 substitution, ShapedGlyphList glyphs)
     {
       if (substitution == null)
         return glyphs;
@@ -53,19 +53,19 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    private c_PDA ApplyPerGlyph(c_S8 substitution, c_PDA glyphs)
+    private ShapedGlyphList ApplyPerGlyph(c_S8 substitution, ShapedGlyphList glyphs)
     {
-      c_PDA result = new c_PDA();
-      foreach (c_RDA glyph in glyphs)
+      ShapedGlyphList result = new ShapedGlyphList();
+      foreach (ShapedGlyph glyph in glyphs)
       {
         if (this.AppliesTo(glyph))
         {
-          c_PDA single = new c_PDA(1);
-          single.c_VDA(glyph);
-          result.c_WDA((IEnumerable<c_RDA>) substitution.c_QDA(single));
+          ShapedGlyphList single = new ShapedGlyphList(1);
+          single.AddElement(glyph);
+          result.AddElements((IEnumerable<ShapedGlyph>) substitution.c_QDA(single));
         }
         else
-          result.c_VDA(glyph);
+          result.AddElement(glyph);
       }
       return result;
     }

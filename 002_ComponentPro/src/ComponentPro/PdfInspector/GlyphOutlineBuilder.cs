@@ -20,7 +20,7 @@ namespace ComponentPro.PdfInspector
 
     public void SetAdvanceWidth(c_A3 glyph, double fontSize)
     {
-      glyph.c_H4 = this.ToPoints((int) this.font.c_U7.c_F3(glyph.c_WS), fontSize);
+      glyph.c_H4 = this.ToPoints((int) this.font.c_U7.c_F3(glyph.GlyphIdentifier), fontSize);
     }
 
     public double ToPoints(int units, double fontSize)
@@ -75,15 +75,15 @@ namespace ComponentPro.PdfInspector
       return new c_UR() { c_OS = control, c_PS = end };
     }
 
-    private c_QR BuildFigure(c_S9[] points, double fontSize)
+    private c_QR BuildFigure(GlyphOutlinePoint[] points, double fontSize)
     {
       c_QR figure = new c_QR();
       figure.c_GH = this.ToOutlinePoint(points[0].c_SS, fontSize);
       for (int index = 1; index < points.Length; ++index)
       {
-        if (points[index].c_FAA)
+        if (points[index].IsOnCurve)
           figure.c_MS.Add(GlyphOutlineBuilder.CreateLineSegment(this.ToOutlinePoint(points[index].c_SS, fontSize)));
-        else if (points[(index + 1) % points.Length].c_FAA)
+        else if (points[(index + 1) % points.Length].IsOnCurve)
         {
           figure.c_MS.Add(GlyphOutlineBuilder.CreateCurveSegment(this.ToOutlinePoint(points[index].c_SS, fontSize), this.ToOutlinePoint(points[(index + 1) % points.Length].c_SS, fontSize)));
           ++index;
@@ -104,8 +104,8 @@ namespace ComponentPro.PdfInspector
     private void BuildGlyphOutline(c_A3 glyph, double fontSize)
     {
       glyph.c_YS = new c_G4();
-      c_M5 glyphData = this.font.c_N7(glyph.c_WS);
-      foreach (c_S9[] contour in glyphData.c_JAA)
+      c_M5 glyphData = this.font.c_N7(glyph.GlyphIdentifier);
+      foreach (GlyphOutlinePoint[] contour in glyphData.c_JAA)
         glyph.c_YS.Add(this.BuildFigure(contour, fontSize));
     }
   }

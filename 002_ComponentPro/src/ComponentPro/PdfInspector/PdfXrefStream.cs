@@ -129,7 +129,7 @@ namespace ComponentPro.PdfInspector
                     // Index holds (first, count) pairs read from one continuous stream. For
                     // example, [0 3 10 2] fills objects 0-2 and then 10-11. A short read ends the
                     // run, and later runs get nothing because the stream is exhausted.
-                    for (var i = 0; i < source.Index.c_CB; i += 2)
+                    for (var i = 0; i < source.Index.ItemCount; i += 2)
                     {
                         source.Index.c_V2B(i, out firstNumber);
                         source.Index.c_V2B(i + 1, out count);

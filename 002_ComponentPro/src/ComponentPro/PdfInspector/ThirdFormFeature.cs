@@ -25,9 +25,9 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    public override bool AppliesTo(c_RDA glyph)
+    public override bool AppliesTo(ShapedGlyph glyph)
     {
-      return glyph.c_NEA == c_KEA.c_PEA;
+      return glyph.ContextualForm == GlyphForm.IsolatedForm;
     }
   }
 }

@@ -161,7 +161,7 @@ namespace ComponentPro.PdfInspector
 		private void WriteArrayItems(c_R1B array, bool inline = false)
 		{
 			object value;
-			for (int i = 0; i < array.c_CB; i++)
+			for (int i = 0; i < array.ItemCount; i++)
 			{
 				value = array[i];
 				if (value is c_K8B)
@@ -350,7 +350,7 @@ namespace ComponentPro.PdfInspector
 		{
 			WriteLine("trailer");
 			WriteLine("<<");
-			WriteLine("{0}{1} {2}", '/', "Size", this.xrefTable.c_CB);
+			WriteLine("{0}{1} {2}", '/', "Size", this.xrefTable.ItemCount);
 			// c_O3 must run before c_DDD, or catalog is still null here.
 			WriteLine("{0}{1} {2}", '/', "Root", this.catalog.c_F5B.ToString());
 			WriteLine(">>");

@@ -82,7 +82,7 @@ namespace ComponentPro.PdfInspector
       if (c_G1D == null) { return; }
 
       int cc = 0;
-      for (int i = 0; i < c_G1D.c_CB; i++)
+      for (int i = 0; i < c_G1D.ItemCount; i++)
       {
         c_N2B n = c_G1D[i];
         // A number sets the code for the names that follow. The cast to byte wraps it, so 257

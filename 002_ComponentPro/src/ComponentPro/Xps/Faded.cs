@@ -18,11 +18,11 @@ namespace ComponentPro.Xps
             
         }
 
-        public bool Matches(c_PDA glyphs, int index)
+        public bool Matches(ShapedGlyphList glyphs, int index)
         {
             for (int iIndex = 0; iIndex < inputGlyphs.Length; iIndex++)
             {
-                if (glyphs[index + iIndex + 1].c_WS != inputGlyphs[iIndex])
+                if (glyphs[index + iIndex + 1].GlyphIdentifier != inputGlyphs[iIndex])
                     return false;
             }
             return true;
@@ -191,9 +191,9 @@ namespace ComponentPro.Xps
             this.glyphIndex = glyphIndex;
             this.Bounds = Rect.Empty;
         }
-        internal virtual IEnumerable<c_S9[]> Contours
+        internal virtual IEnumerable<GlyphOutlinePoint[]> Contours
         {
-            get { return Enumerable.Empty<c_S9[]>(); }
+            get { return Enumerable.Empty<GlyphOutlinePoint[]>(); }
         }
 
         internal override uint c_D7
@@ -220,11 +220,11 @@ namespace ComponentPro.Xps
 
     internal class CompositeGlyph : Glyph
     {
-        private List<c_S9[]> contours;
+        private List<GlyphOutlinePoint[]> contours;
 
-        private static c_S9 TransformPoint(c_PJ transform, c_S9 point)
+        private static GlyphOutlinePoint TransformPoint(c_PJ transform, GlyphOutlinePoint point)
         {
-            return new c_S9(point.c_KFA) { c_SS = transform.c_FZ(point.c_SS) };
+            return new GlyphOutlinePoint(point.c_KFA) { c_SS = transform.c_FZ(point.c_SS) };
         }
 
         public CompositeGlyph(c_W1 font, ushort glyphIndex)
@@ -233,7 +233,7 @@ namespace ComponentPro.Xps
 
         }
 
-        internal override IEnumerable<c_S9[]> Contours
+        internal override IEnumerable<GlyphOutlinePoint[]> Contours
         {
             get { return contours; }
         }
@@ -245,9 +245,9 @@ namespace ComponentPro.Xps
             if (parser == null)
                 return;
 
-            foreach (c_S9[] contour in parser.Contours)
+            foreach (GlyphOutlinePoint[] contour in parser.Contours)
             {
-                var result = new c_S9[contour.Length];
+                var result = new GlyphOutlinePoint[contour.Length];
                 for (int iPoint = 0; iPoint < contour.Length; iPoint++)
                 {
                     result[iPoint] = TransformPoint(component.c_FZ, contour[iPoint]);
@@ -258,7 +258,7 @@ namespace ComponentPro.Xps
 
         public override void c_Z4(c_A2 reader)
         {
-            contours = new List<c_S9[]>();
+            contours = new List<GlyphOutlinePoint[]>();
 
             c_MLA component = null;
             do
@@ -313,7 +313,7 @@ namespace ComponentPro.Xps
 
     internal class SimpleGlyph : Glyph
     {
-        private List<c_S9[]> contours;
+        private List<GlyphOutlinePoint[]> contours;
 
         private static bool IsXShort(byte[] flags, int index)
         {
@@ -346,7 +346,7 @@ namespace ComponentPro.Xps
 
         }
 
-        internal override IEnumerable<c_S9[]> Contours
+        internal override IEnumerable<GlyphOutlinePoint[]> Contours
         {
             get
             {
@@ -449,14 +449,14 @@ namespace ComponentPro.Xps
             }
 
             // Organize into contours
-            contours = new List<c_S9[]>();
+            contours = new List<GlyphOutlinePoint[]>();
             int contourIndex = 0;
             int contourPointIndex = 0;
-            c_S9[] currentContour = new c_S9[contourEnds[0] + 1];
+            GlyphOutlinePoint[] currentContour = new GlyphOutlinePoint[contourEnds[0] + 1];
             contours.Add(currentContour);
             for (int iIndex1 = 0; iIndex1 < numCoordinates; iIndex1++)
             {
-                currentContour[contourPointIndex++] = new c_S9(xCoordinates[iIndex1], yCoordinates[iIndex1], flag[iIndex1]);
+                currentContour[contourPointIndex++] = new GlyphOutlinePoint(xCoordinates[iIndex1], yCoordinates[iIndex1], flag[iIndex1]);
 
                 if (iIndex1 == contourEnds[contourIndex])
                 {
@@ -464,7 +464,7 @@ namespace ComponentPro.Xps
                         break;
 
                     contourIndex++;
-                    currentContour = new c_S9[contourEnds[contourIndex] - contourEnds[contourIndex - 1]];
+                    currentContour = new GlyphOutlinePoint[contourEnds[contourIndex] - contourEnds[contourIndex - 1]];
                     contours.Add(currentContour);
                     contourPointIndex = 0;
                 }

@@ -106,7 +106,7 @@ namespace ComponentPro.Documents.FormatProviders
 
             if (pdfPage.c_W6D != null)
             {
-                for (int i = 0; i < pdfPage.c_W6D.c_CB; i++)
+                for (int i = 0; i < pdfPage.c_W6D.ItemCount; i++)
                 {
                     var annotation = pdfPage.c_W6D.c_U3B<c_SPD>(i, (c_Q7B)c_V1B.c_VQD);
                     if (annotation != null)

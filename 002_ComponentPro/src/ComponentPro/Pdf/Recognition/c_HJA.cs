@@ -54,21 +54,21 @@ namespace ComponentPro.Pdf.Recognition
         /// Each covered glyph becomes its whole replacement sequence, so the output can be longer
         /// than the input; others are copied.
         /// </summary>
-        public override c_PDA c_QDA(c_PDA glyphs)
+        public override ShapedGlyphList c_QDA(ShapedGlyphList glyphs)
         {
-            c_PDA result = new c_PDA(glyphs.c_CB);
-            for (int i = 0; i < glyphs.c_CB; i++)
+            ShapedGlyphList result = new ShapedGlyphList(glyphs.ItemCount);
+            for (int i = 0; i < glyphs.ItemCount; i++)
             {
-                int coverageIndex = c_GHA.c_ECA(glyphs[i].c_WS);
+                int coverageIndex = c_GHA.c_ECA(glyphs[i].GlyphIdentifier);
                 if (coverageIndex >= 0)
                 {
                     // The capacity hint is only the input length; the list grows as replacements
                     // are added.
-                    result.c_WDA(c_OJA[coverageIndex].c_NJA);
+                    result.AddElements(c_OJA[coverageIndex].c_NJA);
                 }
                 else
                 {
-                    result.c_VDA(glyphs[i]);
+                    result.AddElement(glyphs[i]);
                 }
             }
             return result;

@@ -10,12 +10,12 @@ namespace ComponentPro.Pdf.Recognition
         /// Checks the stored components against glyphs from start on; running past the end is a
         /// mismatch, and zero components always match.
         /// </summary>
-        public bool c_NGA(c_PDA glyphs, int start)
+        public bool c_NGA(ShapedGlyphList glyphs, int start)
         {
             for (int i = 0; i < components.Length; i++)
             {
-                if ((i + start >= glyphs.c_CB)
-                    || (components[i] != glyphs[i + start].c_WS))
+                if ((i + start >= glyphs.ItemCount)
+                    || (components[i] != glyphs[i + start].GlyphIdentifier))
                 {
                     return false;
                 }

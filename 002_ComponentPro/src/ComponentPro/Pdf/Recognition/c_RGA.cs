@@ -36,7 +36,7 @@ namespace ComponentPro.Pdf.Recognition
         /// Component matching starts after the first glyph, which the coverage lookup already
         /// matched; the first match in table order wins.
         /// </summary>
-        public c_MGA c_VGA(c_PDA glyphs, int start)
+        public c_MGA c_VGA(ShapedGlyphList glyphs, int start)
         {
             foreach (c_MGA ligature in c_WGA)
             {

@@ -55,9 +55,9 @@ namespace ComponentPro.Pdf.Recognition
         /// <summary>
         /// Subtables run in order, each taking the previous output.
         /// </summary>
-        public c_PDA c_QDA(c_PDA glyphs)
+        public ShapedGlyphList c_QDA(ShapedGlyphList glyphs)
         {
-            c_PDA result = glyphs;
+            ShapedGlyphList result = glyphs;
             foreach (c_ZGA subtable in c_ZHA)
             {
                 result = subtable.c_QDA(result);

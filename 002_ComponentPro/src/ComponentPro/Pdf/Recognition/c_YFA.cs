@@ -77,9 +77,9 @@ namespace ComponentPro.Pdf.Recognition
         /// Each lookup gets the previous lookup's output, so the order set by the sort changes the
         /// final glyphs.
         /// </summary>
-        public c_PDA c_QDA(c_PDA glyphs)
+        public ShapedGlyphList c_QDA(ShapedGlyphList glyphs)
         {
-            c_PDA result = glyphs;
+            ShapedGlyphList result = glyphs;
             foreach (c_K0<c_LCA, c_S8> pair in Lookups)
             {
                 result = pair.c_P0.c_GEA(pair.c_Q0, result);

@@ -52,25 +52,25 @@ namespace ComponentPro.Pdf.Recognition
         /// Builds a new sequence; a glyph with no coverage or no matching ligature is copied
         /// unchanged.
         /// </summary>
-        public override c_PDA c_QDA(c_PDA glyphs)
+        public override ShapedGlyphList c_QDA(ShapedGlyphList glyphs)
         {
-            c_PDA result = new c_PDA(glyphs.c_CB);
-            for (int i = 0; i < glyphs.c_CB; i++)
+            ShapedGlyphList result = new ShapedGlyphList(glyphs.ItemCount);
+            for (int i = 0; i < glyphs.ItemCount; i++)
             {
-                int coverageIndex = c_GHA.c_ECA(glyphs[i].c_WS);
+                int coverageIndex = c_GHA.c_ECA(glyphs[i].GlyphIdentifier);
                 if (coverageIndex < 0)
                 {
-                    result.c_VDA(glyphs[i]);
+                    result.AddElement(glyphs[i]);
                     continue;
                 }
                 c_MGA ligature = c_MHA[coverageIndex].c_VGA(glyphs, i);
                 if (ligature != null)
                 {
-                    result.c_VDA(ligature.c_PGA);
+                    result.AddElement(ligature.c_PGA);
                     i += ligature.c_G7;
                     continue;
                 }
-                result.c_VDA(glyphs[i]);
+                result.AddElement(glyphs[i]);
             }
             return result;
         }

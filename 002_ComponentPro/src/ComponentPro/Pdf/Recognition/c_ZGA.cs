@@ -4,7 +4,7 @@ namespace ComponentPro.Pdf.Recognition
 {
     abstract class c_ZGA : c_YBA
     {
-        public abstract c_PDA c_QDA(c_PDA glyphs);
+        public abstract ShapedGlyphList c_QDA(ShapedGlyphList glyphs);
         /// <summary>
         /// The reader position is saved before any format field is read, so offsets resolve against
         /// the subtable start.

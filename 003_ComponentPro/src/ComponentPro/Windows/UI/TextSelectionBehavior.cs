@@ -584,7 +584,7 @@ namespace ComponentPro.Windows.UI
             }
 
             // Uses the click count carried by the event instead of the local timing.
-            clickCount = args.c_CB;
+            clickCount = args.ItemCount;
             Point location = c_K(args.c_SA);
             HandleMultiClick(args.c_DB, args.c_EB, location);
 

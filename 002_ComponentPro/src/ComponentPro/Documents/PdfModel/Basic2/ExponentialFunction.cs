@@ -57,7 +57,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return C0.c_CB;
+                return C0.ItemCount;
             }
         }
 

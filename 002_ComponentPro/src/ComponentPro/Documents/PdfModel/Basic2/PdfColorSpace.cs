@@ -159,7 +159,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
 
             var pattern = colorSpace as PatternColorSpace;
-            if (pattern != null && definition.c_CB > 1)
+            if (pattern != null && definition.ItemCount > 1)
             {
                 pattern.UnderlyingSpace = definition.c_U3B<PdfColorSpace>(1, c_V1B.c_Z3B);
 

@@ -52,12 +52,12 @@ namespace ComponentPro.Documents.PdfModel.Basic2
                 if (this.encode.c_SNA() == null)
                 {
                     var defaultEncode = new c_R1B(this.c_D2B);
-                    for (var index = 0; index < this.Size.c_CB; index++)
+                    for (var index = 0; index < this.Size.ItemCount; index++)
                     {
                         int dimension;
                         this.Size.c_V2B(index, out dimension);
-                        defaultEncode.c_VDA(0);
-                        defaultEncode.c_VDA(dimension - 1);
+                        defaultEncode.AddElement(0);
+                        defaultEncode.AddElement(dimension - 1);
                     }
 
                     this.Encode = defaultEncode;
@@ -94,7 +94,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             var reader = new c_K6B(data, BitsPerSample.c_YQB);
 
             long sampleCount = 1;
-            for (var index = 0; index < Size.c_CB; index++)
+            for (var index = 0; index < Size.ItemCount; index++)
             {
                 int dimension;
                 Size.c_V2B(index, out dimension);
@@ -105,7 +105,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
                     throw new FormatException("Sample size is invalid.");
             }
 
-            outputCount = Range.c_CB / 2;
+            outputCount = Range.ItemCount / 2;
 
             long bitsPerEntry = (long)outputCount * BitsPerSample.c_YQB;
             if (bitsPerEntry > 0)

@@ -130,7 +130,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
 
             var page = new c_UJ();
-            page.c_QU.c_WDA(renderer.c_U4B());
+            page.c_QU.AddElements(renderer.c_U4B());
             c_V4B.c_W4B(page);
             return new c_BG(page, BBox.c_K0B(), context);
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-internal class c_V9A
+internal class PfbSegmentStripper
 {
     private const int SegmentCount = 4;
 
@@ -9,7 +9,7 @@ internal class c_V9A
 
     private byte[] data;
 
-    private c_W9A[] segments;
+    private PfbSegmentHeader[] segments;
 
     private long position;
 
@@ -17,27 +17,27 @@ internal class c_V9A
     /// Locates three headers back to back, each followed by the data length it declares; the last 2
     /// bytes of the input are counted as a fourth header.
     /// </summary>
-    public void c_Y9A()
+    public void LocateSegmentHeaders()
     {
         long offset = 0L;
-        segments = new c_W9A[4];
+        segments = new PfbSegmentHeader[4];
         for (int i = 0; i < 3; i++)
         {
             // c_Z4 on the segment reads from this position, so it must be set before each header
             // is parsed.
             position = offset;
-            var segment = new c_W9A(offset);
+            var segment = new PfbSegmentHeader(offset);
             segment.c_Z4(this);
             segments[i] = segment;
             // The next header starts after this header and its data, e.g. a 6-byte header with
             // length 100 at offset 0 puts the next one at 106.
-            offset += segment.c_EAB + segment.c_FAB;
+            offset += segment.HeaderLength + segment.DataLength;
         }
 
-        segments[3] = new c_W9A(data.Length - 2, 2);
+        segments[3] = new PfbSegmentHeader(data.Length - 2, 2);
     }
 
-    public uint c_GAB()
+    public uint ReadLengthField()
     {
         byte[] array = new byte[4];
         ReadBytes(array, array.Length);
@@ -60,7 +60,7 @@ internal class c_V9A
     public byte[] c_HAB(byte[] data)
     {
         this.data = data;
-        c_Y9A();
+        LocateSegmentHeaders();
         var list = new List<byte>(this.data.Length);
         for (int i = 0; i < this.data.Length; i++)
         {
@@ -93,9 +93,9 @@ internal class c_V9A
     private bool IsInSegmentHeader(long index)
     {
         var array = segments;
-        foreach (c_W9A segment in array)
+        foreach (PfbSegmentHeader segment in array)
         {
-            if (segment.c_AAB(index))
+            if (segment.CoversPosition(index))
             {
                 return true;
             }

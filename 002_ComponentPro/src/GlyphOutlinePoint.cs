@@ -1,13 +1,13 @@
 using ComponentPro.Drawing;
 
-internal class c_S9
+internal class GlyphOutlinePoint
 {
-    public c_S9(byte flags)
+    public GlyphOutlinePoint(byte flags)
     {
         c_KFA = flags;
     }
 
-    public c_S9(double x, double y, byte flags) : this(flags)
+    public GlyphOutlinePoint(double x, double y, byte flags) : this(flags)
     {
         c_SS = new Point(x, y);
     }
@@ -30,7 +30,7 @@ internal class c_S9
     /// <summary>
     /// True when bit 0 of c_KFA is set; other bits are ignored.
     /// </summary>
-    public bool c_FAA
+    public bool IsOnCurve
     {
         get
         {

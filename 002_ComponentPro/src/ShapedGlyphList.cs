@@ -2,11 +2,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 
-internal class c_PDA : IEnumerable<c_RDA>, IEnumerable
+internal class ShapedGlyphList : IEnumerable<ShapedGlyph>, IEnumerable
 {
-    private readonly List<c_RDA> items;
+    private readonly List<ShapedGlyph> items;
 
-    public c_RDA this[int index]
+    public ShapedGlyph this[int index]
     {
         get
         {
@@ -14,7 +14,7 @@ internal class c_PDA : IEnumerable<c_RDA>, IEnumerable
         }
     }
 
-    public int c_CB
+    public int ItemCount
     {
         get
         {
@@ -22,53 +22,53 @@ internal class c_PDA : IEnumerable<c_RDA>, IEnumerable
         }
     }
 
-    public c_PDA()
+    public ShapedGlyphList()
     {
-        items = new List<c_RDA>();
+        items = new List<ShapedGlyph>();
     }
 
-    public c_PDA(int capacity)
+    public ShapedGlyphList(int capacity)
     {
-        items = new List<c_RDA>(capacity);
+        items = new List<ShapedGlyph>(capacity);
     }
 
-    public void c_VDA(c_RDA item)
+    public void AddElement(ShapedGlyph item)
     {
         items.Add(item);
     }
 
-    public void c_VDA(ushort code, c_KEA form)
+    public void AddElement(ushort code, GlyphForm form)
     {
-        items.Add(new c_RDA(code, form));
+        items.Add(new ShapedGlyph(code, form));
     }
 
-    public void c_VDA(ushort code)
+    public void AddElement(ushort code)
     {
-        items.Add(new c_RDA(code));
+        items.Add(new ShapedGlyph(code));
     }
 
     /// <summary>
-    /// Each code is added with the default form c_UBB.
+    /// Each code is added with the default form Undetermined.
     /// </summary>
-    public void c_WDA(IEnumerable<ushort> codes)
+    public void AddElements(IEnumerable<ushort> codes)
     {
         foreach (ushort item in codes)
         {
-            c_VDA(item);
+            AddElement(item);
         }
     }
 
-    public void c_WDA(IEnumerable<c_RDA> codes)
+    public void AddElements(IEnumerable<ShapedGlyph> codes)
     {
         items.AddRange(codes);
     }
 
-    public c_KEA c_YBB(int index)
+    public GlyphForm GetFormAt(int index)
     {
-        return items[index].c_NEA;
+        return items[index].ContextualForm;
     }
 
-    public IEnumerator<c_RDA> GetEnumerator()
+    public IEnumerator<ShapedGlyph> GetEnumerator()
     {
         return items.GetEnumerator();
     }

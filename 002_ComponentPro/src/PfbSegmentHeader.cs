@@ -1,4 +1,4 @@
-internal class c_W9A
+internal class PfbSegmentHeader
 {
     private readonly long headerOffset;
 
@@ -12,7 +12,7 @@ internal class c_W9A
         }
     }
 
-    public int c_EAB
+    public int HeaderLength
     {
         get
         {
@@ -20,7 +20,7 @@ internal class c_W9A
         }
     }
 
-    public uint c_FAB
+    public uint DataLength
     {
         get; private set;
     }
@@ -28,24 +28,24 @@ internal class c_W9A
     /// <summary>
     /// The default length of 6 covers the two bytes c_Z4 skips plus the 4-byte data length.
     /// </summary>
-    public c_W9A(long headerOffset, int headerLength = 6)
+    public PfbSegmentHeader(long headerOffset, int headerLength = 6)
     {
         this.headerOffset = headerOffset;
         this.headerLength = headerLength;
     }
 
-    public void c_Z4(c_V9A map)
+    public void c_Z4(PfbSegmentStripper map)
     {
         map.c_Z4();
         map.c_Z4();
-        c_FAB = map.c_GAB();
+        DataLength = map.ReadLengthField();
     }
 
     /// <summary>
-    /// The range is half-open, so the byte at c_L6 + c_EAB is already data.
+    /// The range is half-open, so the byte at c_L6 + HeaderLength is already data.
     /// </summary>
-    public bool c_AAB(long position)
+    public bool CoversPosition(long position)
     {
-        return c_L6 <= position && position < c_L6 + c_EAB;
+        return c_L6 <= position && position < c_L6 + HeaderLength;
     }
 }
