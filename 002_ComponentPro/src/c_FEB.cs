@@ -162,7 +162,7 @@ internal class c_FEB
                 Action action = new Action(delegate
                 {
                     c_GEB component = frame.c_AHB.c_EHB[index];
-                    c_WEB table = this.quantizationTables[component.c_JHB];
+                    c_WEB table = this.quantizationTables[component.QuantizationTableId];
                     component.c_XFB(table);
                     component.c_YFB();
                     planes[index] = component.c_HFB(frame.c_AHB, frame.c_AT, frame.c_DJ);
@@ -176,12 +176,12 @@ internal class c_FEB
         }
      
         // B.2.5
-        private c_GEB CreateComponent(c_BGB scanComponent)
+        private c_GEB CreateComponent(JpegScanComponent scanComponent)
         {
-            c_DGB frameComponent = this.c_ZGB.c_CGB(scanComponent.c_LHB);
-            c_GEB component = new c_GEB(scanComponent.c_LHB, frameComponent.c_NHB, frameComponent.c_OHB,
-                                                this.c_FGB(c_JFB.c_EGB, scanComponent.c_PHB),
-                                                this.c_FGB(c_JFB.c_GGB, scanComponent.c_QHB), frameComponent.c_JHB);
+            JpegFrameComponent frameComponent = this.c_ZGB.c_CGB(scanComponent.ComponentIdentifier);
+            c_GEB component = new c_GEB(scanComponent.ComponentIdentifier, frameComponent.HorizontalSamplingFactor, frameComponent.VerticalSamplingFactor,
+                                                this.c_FGB(c_JFB.c_EGB, scanComponent.AcTableId),
+                                                this.c_FGB(c_JFB.c_GGB, scanComponent.DcTableId), frameComponent.QuantizationTableId);
             return component;
         }
     }

@@ -1,23 +1,23 @@
 internal class c_JGB : c_VHB
 {
-	private c_BGB[] _components;
+	private JpegScanComponent[] _components;
 
 	public int c_MNB => _components.Length;
 
-	public c_BGB[] c_EHB => _components;
+	public JpegScanComponent[] c_EHB => _components;
 
 	public override void c_Z4(c_ZDB reader)
 	{
 		reader.c_WHB();
 		// A count of zero gives an empty component array.
 		byte count = reader.c_CJB();
-		_components = new c_BGB[count];
+		_components = new JpegScanComponent[count];
 		for (int i = 0; i < _components.Length; i++)
 		{
 			byte componentId = reader.c_CJB();
 			byte dcTableId = reader.c_BJB();
 			byte acTableId = reader.c_BJB();
-			_components[i] = new c_BGB(componentId, dcTableId, acTableId);
+			_components[i] = new JpegScanComponent(componentId, dcTableId, acTableId);
 		}
 		// These trailing values are read only to move the reader past them.
 		reader.c_CJB();

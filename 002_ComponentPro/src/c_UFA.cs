@@ -87,9 +87,9 @@ using System.Text;
             get { return width; }
         }
 
-        private Dictionary<Int32, c_DGB> components;
+        private Dictionary<Int32, JpegFrameComponent> components;
 
-        public c_DGB c_CGB(Int32 id)
+        public JpegFrameComponent c_CGB(Int32 id)
         {
             return components[id];
         }
@@ -103,7 +103,7 @@ using System.Text;
             height = reader.c_WHB();
             width = reader.c_WHB();
             componentCount = reader.c_CJB();
-            components = new Dictionary<Int32, c_DGB>(componentCount);
+            components = new Dictionary<Int32, JpegFrameComponent>(componentCount);
 
             for (Int32 index = 0; index < componentCount; index++)
             {
@@ -111,7 +111,7 @@ using System.Text;
                 var horizontalSampling = reader.c_BJB();
                 var verticalSampling = reader.c_BJB();
                 var quantizationTableId = reader.c_CJB();
-                components[id] = new c_DGB(id, horizontalSampling, verticalSampling, quantizationTableId);
+                components[id] = new JpegFrameComponent(id, horizontalSampling, verticalSampling, quantizationTableId);
             }
         }
     }
@@ -304,7 +304,7 @@ using System.Text;
             get { return previousDc; }
         }
 
-        public Int32 c_JHB
+        public Int32 QuantizationTableId
         {
             get { return quantizationTableId; }
         }

@@ -107,9 +107,9 @@ internal class c_XEB
                 byte channel2 = (byte)this.planes[2][y, x];
                 byte channel3 = (byte)this.planes[3][y, x];
 
-                c_PDB.c_QDB(ref channel0, ref channel1, ref channel2, ref channel3);
+                YcckConverter.ConvertToCmyk(ref channel0, ref channel1, ref channel2, ref channel3);
 
-                result[index++] = c_WF.c_GCB(channel0, channel1, channel2, channel3).c_WCB();
+                result[index++] = c_WF.ConvertFromCmyk(channel0, channel1, channel2, channel3).c_WCB();
             }
 
         return result;
@@ -127,7 +127,7 @@ internal class c_XEB
                 byte channel1 = (byte)this.planes[1][y, x];
                 byte channel2 = (byte)this.planes[2][y, x];
 
-                c_GDB.c_HDB(ref channel0, ref channel1, ref channel2);
+                YCbCrConverter.YCbCrToRgb(ref channel0, ref channel1, ref channel2);
                 result[index++] = c_WF.c_DCB((byte)0xFF, channel0, channel1, channel2).c_WCB();
             }
         return result;
@@ -165,7 +165,7 @@ internal class c_XEB
                 byte channel2 = (byte)this.planes[2][y, x];
                 byte channel3 = (byte)this.planes[3][y, x];
 
-                c_PDB.c_QDB(ref channel0, ref channel1, ref channel2, ref channel3);
+                YcckConverter.ConvertToCmyk(ref channel0, ref channel1, ref channel2, ref channel3);
 
                 result[index++] = channel0;
                 result[index++] = channel1;
@@ -190,7 +190,7 @@ internal class c_XEB
                 byte channel1 = (byte)this.planes[1][y, x];
                 byte channel2 = (byte)this.planes[2][y, x];
 
-                c_GDB.c_HDB(ref channel0, ref channel1, ref channel2);
+                YCbCrConverter.YCbCrToRgb(ref channel0, ref channel1, ref channel2);
 
                 result[index++] = channel0;
                 result[index++] = channel1;

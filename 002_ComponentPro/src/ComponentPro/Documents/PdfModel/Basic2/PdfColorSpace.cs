@@ -279,7 +279,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             {
                 for (int column = 0; column < image.c_AT.c_YQB; column++)
                 {
-                    colors.Add(c_WF.c_GCB(
+                    colors.Add(c_WF.ConvertFromCmyk(
                         PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, cyanMin, cyanMax),
                         PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, magentaMin, magentaMax),
                         PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, yellowMin, yellowMax),
@@ -354,7 +354,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             double black;
             c_N0B.c_V3B(components[length - 1], out black);
 
-            return c_WF.c_GCB(cyan, magenta, yellow, black);
+            return c_WF.ConvertFromCmyk(cyan, magenta, yellow, black);
         }
 
         protected static c_WF GrayFromComponents(byte[] data, int offset)
@@ -369,7 +369,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
 
         protected static c_WF CmykFromComponents(byte[] data, int offset)
         {
-            return c_WF.c_GCB(data[offset], data[offset + 1], data[offset + 2], data[offset + 3]);
+            return c_WF.ConvertFromCmyk(data[offset], data[offset + 1], data[offset + 2], data[offset + 3]);
         }
 
         private static string NormalizeName(string name)

@@ -2,7 +2,7 @@
 /// One frame component: its id, horizontal and vertical sampling factors, and the quantization
 /// table id it uses.
 /// </summary>
-internal class c_DGB
+internal class JpegFrameComponent
 {
 	private readonly byte _componentId;
 
@@ -12,15 +12,15 @@ internal class c_DGB
 
 	private readonly byte _quantTableId;
 
-	public byte c_JHB => _quantTableId;
+	public byte QuantizationTableId => _quantTableId;
 
-	public byte c_OHB => _verticalFactor;
+	public byte VerticalSamplingFactor => _verticalFactor;
 
-	public byte c_NHB => _horizontalFactor;
+	public byte HorizontalSamplingFactor => _horizontalFactor;
 
-	public byte c_LHB => _componentId;
+	public byte ComponentIdentifier => _componentId;
 
-	public c_DGB(byte componentId, byte horizontalFactor, byte verticalFactor, byte quantTableId)
+	public JpegFrameComponent(byte componentId, byte horizontalFactor, byte verticalFactor, byte quantTableId)
 	{
 		this._componentId = componentId;
 		this._horizontalFactor = horizontalFactor;

@@ -1,10 +1,10 @@
-internal class c_GDB
+internal class YCbCrConverter
 {
     /// <summary>
     /// Converts YCbCr to RGB in place, with Cb and Cr centred on 128. Each channel is clamped to
     /// 0..255 and then truncated.
     /// </summary>
-    public static void c_HDB(ref byte channel1, ref byte channel2, ref byte channel3)
+    public static void YCbCrToRgb(ref byte channel1, ref byte channel2, ref byte channel3)
     {
         byte y = channel1;
         byte cb = channel2;
@@ -22,7 +22,7 @@ internal class c_GDB
     /// <summary>
     /// RGB to YCbCr, truncated with no clamping. Black 0,0,0 gives 0,128,128.
     /// </summary>
-    public static void c_ODB(ref byte channel1, ref byte channel2, ref byte channel3)
+    public static void RgbToYCbCr(ref byte channel1, ref byte channel2, ref byte channel3)
     {
         byte red = channel1;
         byte green = channel2;

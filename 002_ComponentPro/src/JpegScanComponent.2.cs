@@ -1,7 +1,7 @@
 /// <summary>
 /// One scan component: its id plus the DC and AC table ids it uses.
 /// </summary>
-internal class c_BGB
+internal class JpegScanComponent
 {
 	private readonly byte _componentId;
 
@@ -9,13 +9,13 @@ internal class c_BGB
 
 	private readonly byte _acTableId;
 
-	public byte c_PHB => _acTableId;
+	public byte AcTableId => _acTableId;
 
-	public byte c_QHB => _dcTableId;
+	public byte DcTableId => _dcTableId;
 
-	public byte c_LHB => _componentId;
+	public byte ComponentIdentifier => _componentId;
 
-	public c_BGB(byte componentId, byte dcTableId, byte acTableId)
+	public JpegScanComponent(byte componentId, byte dcTableId, byte acTableId)
 	{
 		this._componentId = componentId;
 		this._dcTableId = dcTableId;

@@ -1,16 +1,16 @@
-internal class c_PDB
+internal class YcckConverter
 {
     /// <summary>
     /// Converts YCbCr to RGB, then inverts each channel to get CMY. K passes through untouched. For
     /// example, 255,128,128 gives 0,0,0.
     /// </summary>
-    public static void c_QDB(ref byte channel1, ref byte channel2, ref byte channel3, ref byte channel4)
+    public static void ConvertToCmyk(ref byte channel1, ref byte channel2, ref byte channel3, ref byte channel4)
     {
         byte first = channel1;
         byte second = channel2;
         byte third = channel3;
         byte black = channel4;
-        c_GDB.c_HDB(ref first, ref second, ref third);
+        YCbCrConverter.YCbCrToRgb(ref first, ref second, ref third);
         channel1 = (byte)(255 - first);
         channel2 = (byte)(255 - second);
         channel3 = (byte)(255 - third);
@@ -20,13 +20,13 @@ internal class c_PDB
     /// <summary>
     /// The inverse: inverts CMY to RGB, then converts to YCbCr. K is kept as it is.
     /// </summary>
-    public static void c_GCB(ref byte channel1, ref byte channel2, ref byte channel3, ref byte channel4)
+    public static void ConvertFromCmyk(ref byte channel1, ref byte channel2, ref byte channel3, ref byte channel4)
     {
         byte first = (byte)(255 - channel1);
         byte second = (byte)(255 - channel2);
         byte third = (byte)(255 - channel3);
         byte black = channel4;
-        c_GDB.c_ODB(ref first, ref second, ref third);
+        YCbCrConverter.RgbToYCbCr(ref first, ref second, ref third);
         channel1 = first;
         channel2 = second;
         channel3 = third;
