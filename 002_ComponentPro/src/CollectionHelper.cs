@@ -12,7 +12,7 @@ internal static class CollectionHelper {
     /// Returns null only for an empty sequence; Count and ElementAt may enumerate repeatedly, so an
     /// indexed list keeps this cheap.
     /// </summary>
-    public static T1 BinarySearch<T1, T2>(IEnumerable<T1> items, T2 value, c_NXB<T1, T2> comparer)
+    public static T1 BinarySearch<T1, T2>(IEnumerable<T1> items, T2 value, SearchComparison<T1, T2> comparer)
         where T1 : class {
         if (items.Count() == 0)
             return null;
@@ -41,7 +41,7 @@ internal static class CollectionHelper {
         return bytes.ToArray();
     }
 
-    private static T1 BinarySearch<T1, T2>(IEnumerable<T1> items, int low, int high, T2 value, c_NXB<T1, T2> comparer)
+    private static T1 BinarySearch<T1, T2>(IEnumerable<T1> items, int low, int high, T2 value, SearchComparison<T1, T2> comparer)
         where T1 : class {
         // When no exact match exists, returns a neighbouring element clamped to index 0 instead of
         // null.

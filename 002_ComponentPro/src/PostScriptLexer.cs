@@ -16,12 +16,12 @@ internal static class PostScriptLexer {
         }
     }
 
-    public static void SkipLine(c_NNB reader){
+    public static void SkipLine(IByteSource reader){
         // Consumes up to and including the next newline, or to end of input.
         do {
         } while (!reader.c_GZA && reader.c_Z4() != '\n');
     }
-    public static void SkipWhitespaceAndComments(c_NNB reader){
+    public static void SkipWhitespaceAndComments(IByteSource reader){
         SkipWhitespace(reader);
         // A percent sign starts a comment that runs to the end of the line; whitespace may come
         // after it, so skipping repeats.
@@ -32,8 +32,8 @@ internal static class PostScriptLexer {
         }
     }
 
-    public static void SkipWhitespace(c_NNB reader){
-        while (!reader.c_GZA && c_LAB.c_OOB(reader.c_OYA(0)))
+    public static void SkipWhitespace(IByteSource reader){
+        while (!reader.c_GZA && PdfLexerChars.IsWhiteSpaceChar(reader.c_OYA(0)))
 			reader.c_Z4();
     }
 
@@ -41,17 +41,17 @@ internal static class PostScriptLexer {
         return Encoding.UTF8.GetString(bytes, 0, bytes.Length);
     }
 
-    public static string ReadNumber(c_NNB reader){
+    public static string ReadNumber(IByteSource reader){
         StringBuilder buffer = new StringBuilder();
-        while (!reader.c_GZA && c_LAB.c_TOB(reader))
+        while (!reader.c_GZA && PdfLexerChars.IsAtNumberStart(reader))
             buffer.Append((char) reader.c_Z4());
         return buffer.ToString();
     }
-    public static string ReadName(c_NNB reader){
+    public static string ReadName(IByteSource reader){
         StringBuilder buffer = new StringBuilder();
         // Drops the leading character, taken to be the name's slash.
         reader.c_Z4();
-        while (!reader.c_GZA && !c_LAB.c_ROB(reader.c_OYA(0))){
+        while (!reader.c_GZA && !PdfLexerChars.IsWhiteSpaceOrDelimiter(reader.c_OYA(0))){
             char ch = (char) reader.c_Z4();
             // A '#' followed by two hex digits stands for one character; if the escape is
             // malformed, the '#' and any digits already read are kept as they are.
@@ -70,21 +70,21 @@ internal static class PostScriptLexer {
         }
         return buffer.ToString();
     }
-    public static string ReadKeyword(c_NNB reader){
+    public static string ReadKeyword(IByteSource reader){
         StringBuilder buffer = new StringBuilder();
         // Stops at a delimiter or a digit, so a keyword glued to a number ends where the number
         // begins.
-        while (!reader.c_GZA && !c_LAB.c_ROB(reader.c_OYA(0)) && !Char.IsNumber((char)reader.c_OYA(0)))
+        while (!reader.c_GZA && !PdfLexerChars.IsWhiteSpaceOrDelimiter(reader.c_OYA(0)) && !Char.IsNumber((char)reader.c_OYA(0)))
             buffer.Append((char) reader.c_Z4());
         return buffer.ToString();
     }
 
-    public static byte[] ReadHexString(c_NNB reader){
+    public static byte[] ReadHexString(IByteSource reader){
         StringBuilder buf = new StringBuilder();
         reader.c_Z4();
         while (!reader.c_GZA && reader.c_OYA(0) != '>') {
             // Characters that are not hex digits, such as whitespace, are skipped.
-            if (c_LAB.c_QOB(reader.c_OYA(0)))
+            if (PdfLexerChars.IsHexDigit(reader.c_OYA(0)))
                 buf.Append((char)reader.c_Z4());
             else
                 reader.c_Z4();
@@ -96,7 +96,7 @@ internal static class PostScriptLexer {
             buf.Append("0");
         return HexToBytes(buf.ToString());
     }
-    public static byte[] ReadLiteralString(c_NNB reader){
+    public static byte[] ReadLiteralString(IByteSource reader){
         System.Collections.Generic.List<byte> c = new System.Collections.Generic.List<byte>();
         reader.c_Z4();
         // Counts nesting depth: balanced inner parentheses stay in the text, and only the ')' that
@@ -114,13 +114,13 @@ internal static class PostScriptLexer {
                     else
                         SkipWhitespace(reader);
                 }
-                else if (c_LAB.c_POB(reader.c_OYA(1))) {
+                else if (PdfLexerChars.IsOctalDigit(reader.c_OYA(1))) {
                     int digit = 3;
                     reader.c_Z4();
                     System.Collections.Generic.List<byte> l = new System.Collections.Generic.List<byte>();
                     // Takes at most three octal digits; fewer are left padded, so \7 gives 7 and
                     // \101 gives 65.
-                    while (c_LAB.c_POB(reader.c_OYA(0)) && digit-- > 0)
+                    while (PdfLexerChars.IsOctalDigit(reader.c_OYA(0)) && digit-- > 0)
                         l.Add((byte)(reader.c_Z4()-'0'));
                     while (l.Count < 3)
                         l.Insert(0, (byte)0);
@@ -211,13 +211,13 @@ internal static class PostScriptLexer {
 		return '\0';
 	}
 
-    private static bool TryReadHexEscape(c_NNB reader, out string value) {
+    private static bool TryReadHexEscape(IByteSource reader, out string value) {
         StringBuilder buf = new StringBuilder();
         for (int c = 0; c < 2; ++c) {
             char ch = (char)reader.c_Z4();
             // Reading stops at end of input, at a delimiter, or at a non-hex character; the value
             // then holds only the digits read so far.
-            if (reader.c_GZA || c_LAB.c_ROB(ch) || !c_LAB.c_QOB(ch)) {
+            if (reader.c_GZA || PdfLexerChars.IsWhiteSpaceOrDelimiter(ch) || !PdfLexerChars.IsHexDigit(ch)) {
                 value = buf.ToString();
                 return false;
             }

@@ -100,10 +100,10 @@ static class PredictorDecoder
 		byte[] previousRow = null;
 		byte[] row = null;
 
-		var reader = new c_EFE(data);
-		while (reader.c_SFE >= pointsPerRow + 1) // read row
+		var reader = new ByteArrayReader(data);
+		while (reader.BytesRemaining >= pointsPerRow + 1) // read row
 		{
-			int filter = reader.c_FFE() & 0xff;
+			int filter = reader.ReadNextByte() & 0xff;
 			row = new byte[pointsPerRow];
 			reader.c_Z4(row);
 

@@ -13,7 +13,7 @@ internal class PutOperator : c_CSB {
         if (obj is c_KYA) {
             c_KYA array = (c_KYA)obj;
             int index;
-            c_TYA.c_SAB(key, out index);
+            ConversionHelper.TryConvertToInt32(key, out index);
             array[index] = value;
         }
         else if (obj is c_P8A) {
@@ -23,9 +23,9 @@ internal class PutOperator : c_CSB {
         else if (obj is c_J9A) {
             c_J9A string_Renamed = (c_J9A)obj;
             int id;
-            c_TYA.c_SAB(key, out id);
+            ConversionHelper.TryConvertToInt32(key, out id);
             int v;
-            c_TYA.c_SAB(value, out v);
+            ConversionHelper.TryConvertToInt32(value, out v);
             // The integer value is narrowed to a char, so only its low 16 bits are kept.
             string_Renamed[id] = (char) v;
         }

@@ -47,16 +47,16 @@ internal class Type2CharStringInterpreter {
         operators[new c_FYA((byte)13)] = new c_V3A();
         operators[new c_FYA((byte)29)] = new CallGlobalSubroutineOperator();
 
-        operators[new c_FYA(c_TYA.c_UYA(new byte[] { 12, 12 }))] = new DivideOperator();
-        operators[new c_FYA(c_TYA.c_UYA(new byte[] { 12, 35 }))] = new FlexOperator();
-        operators[new c_FYA(c_TYA.c_UYA(new byte[] { 12, 37 }))] = new c_Z3A();
-        operators[new c_FYA(c_TYA.c_UYA(new byte[] { 12, 34 }))] = new c_A4A();
-        operators[new c_FYA(c_TYA.c_UYA(new byte[] { 12, 36 }))] = new c_B4A();
-        operators[new c_FYA(c_TYA.c_UYA(new byte[] { 12, 16 }))] = new CallOtherSubroutineOperator();
-        operators[new c_FYA(c_TYA.c_UYA(new byte[] { 12, 17 }))] = new c_D4A();
-        operators[new c_FYA(c_TYA.c_UYA(new byte[] { 12, 6 }))] = new c_E4A();
-        operators[new c_FYA(c_TYA.c_UYA(new byte[] { 12, 7 }))] = new c_F4A();
-        operators[new c_FYA(c_TYA.c_UYA(new byte[] { 12, 33 }))] = new c_G4A();
+        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 12 }))] = new DivideOperator();
+        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 35 }))] = new FlexOperator();
+        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 37 }))] = new c_Z3A();
+        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 34 }))] = new c_A4A();
+        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 36 }))] = new c_B4A();
+        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 16 }))] = new CallOtherSubroutineOperator();
+        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 17 }))] = new c_D4A();
+        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 6 }))] = new c_E4A();
+        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 7 }))] = new c_F4A();
+        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 33 }))] = new c_G4A();
     }
 
     private static bool IsOperator(byte b0) {
@@ -184,7 +184,7 @@ internal class Type2CharStringInterpreter {
             if (IsOperator(b0)) {
                 c_FYA op;
                 if (IsEscape(b0)) {
-                    op = new c_FYA(c_TYA.c_UYA(new byte[] { reader.c_Z4(), reader.c_Z4() }));
+                    op = new c_FYA(ConversionHelper.MakeByteArray(new byte[] { reader.c_Z4(), reader.c_Z4() }));
                 }
                 else {
                     op = new c_FYA(reader.c_Z4());

@@ -5,12 +5,12 @@ internal class c_KAB : c_MAB
     }
 
     /// <summary>
-    /// Strips segment headers only when c_LAB.c_NAB accepts the first byte; otherwise the same
+    /// Strips segment headers only when PdfLexerChars.IsPfbSegmentMarker accepts the first byte; otherwise the same
     /// array is returned. Empty input throws.
     /// </summary>
     public static byte[] c_OAB(byte[] data)
     {
-        if (c_LAB.c_NAB(data[0]))
+        if (PdfLexerChars.IsPfbSegmentMarker(data[0]))
         {
             return new PfbSegmentStripper().c_HAB(data);
         }

@@ -7,7 +7,7 @@ using System.Linq;
 /// Token stream over a byte array. While the decryptor is active, every byte is decrypted as it is
 /// read or peeked.
 /// </summary>
-internal class c_MAB : c_Y4, c_NNB
+internal class c_MAB : c_Y4, IByteSource
 {
     private readonly c_QRB decryptor;
 
@@ -67,12 +67,12 @@ internal class c_MAB : c_Y4, c_NNB
                 return ReadBracketedString();
         }
 
-        if (c_LAB.c_TOB(this))
+        if (PdfLexerChars.IsAtNumberStart(this))
         {
             return ReadNumber();
         }
 
-        if (c_LAB.c_SOB(c_OYA()) || c_OYA() == 45 || c_OYA() == 124)
+        if (PdfLexerChars.IsLetterChar(c_OYA()) || c_OYA() == 45 || c_OYA() == 124)
         {
             return ReadWord();
         }

@@ -147,14 +147,14 @@ using System.Text;
             Int32 length = 0;
             value = 0;
             Int32 bit;
-            if (reader.c_CEB(1, out bit))
+            if (reader.ReadBits(1, out bit))
             {
                 Int16 code = (Int16) bit;
                 while (code > maxCodes[length])
                 {
                     length++;
                     code <<= 1;
-                    if (!reader.c_CEB(1, out bit))
+                    if (!reader.ReadBits(1, out bit))
                         return false;
                     code |= (Int16) bit;
                 }

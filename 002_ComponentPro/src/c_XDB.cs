@@ -25,7 +25,7 @@ internal class c_XDB : c_YDB
     {
         difference = 0;
         int size;
-        if (table.c_BEB(reader, out size) && reader.c_CEB(size, out difference))
+        if (table.c_BEB(reader, out size) && reader.ReadBits(size, out difference))
         {
             difference = Extend(difference, size);
             return true;
@@ -51,7 +51,7 @@ internal class c_XDB : c_YDB
             if (value != 0)
             {
                 i += run;
-                if (!reader.c_CEB(value, out run))
+                if (!reader.ReadBits(value, out run))
                 {
                     return false;
                 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
     internal class c_ZDB : c_Y4
     {
-        private readonly c_THB nibbleReader;
+        private readonly ByteBitReader nibbleReader;
         private byte bitBuffer;
         private int bitCount;
 
@@ -12,7 +12,7 @@ using System.Collections.Generic;
         {
             this.bitCount = 0;
 
-            this.nibbleReader = new c_THB();
+            this.nibbleReader = new ByteBitReader();
         }
 
         // B.2.1
@@ -22,7 +22,7 @@ using System.Collections.Generic;
             if (this.nibbleReader.c_O0)
                 this.nibbleReader.c_FS = c_Z4();
 
-            return (byte)this.nibbleReader.c_CEB(4);
+            return (byte)this.nibbleReader.ReadBits(4);
         }
 
         // Table B.1
@@ -55,7 +55,7 @@ using System.Collections.Generic;
         }
 
         // E.2.5
-        public bool c_CEB(int count, out int value)
+        public bool ReadBits(int count, out int value)
         {
             value = 0;
 

@@ -121,9 +121,9 @@ namespace ComponentPro.PdfInspector
 					break;
 			}
 
-			if (c_LAB.c_TOB(this))
+			if (PdfLexerChars.IsAtNumberStart(this))
 				return c_UVB();
-			if (c_LAB.c_SOB(c_OYA(0)))
+			if (PdfLexerChars.IsLetterChar(c_OYA(0)))
 				return DataObject();
 			// An unrecognised byte is consumed so the tokenizer always moves forward.
 			this.c_Z4();

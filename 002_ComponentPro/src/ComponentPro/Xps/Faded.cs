@@ -1191,10 +1191,10 @@ namespace ComponentPro.Xps
             mappings = new List<FontFallback>();
             mappings.Add(
                 new FontFallback(
-                    new c_JPA[]
+                    new Int32Range[]
                     {
-                        new c_JPA(0x0000, 0x024F),
-                        new c_JPA(0x0400, 0x052F),
+                        new Int32Range(0x0000, 0x024F),
+                        new Int32Range(0x0400, 0x052F),
                     },
                     new string[]
                     {
@@ -1215,20 +1215,20 @@ namespace ComponentPro.Xps
         {
             Initialize();
         }
-        public FontFallback(c_JPA[] ranges, string[] fontNames)
+        public FontFallback(Int32Range[] ranges, string[] fontNames)
         {
             this.Ranges = ranges;
             this.FontNames = fontNames;
         }
 
-        public c_JPA[] Ranges { get; private set; }
+        public Int32Range[] Ranges { get; private set; }
         public string[] FontNames { get; private set; }
 
         public bool Contains(char character)
         {
-            foreach (c_JPA range in Ranges)
+            foreach (Int32Range range in Ranges)
             {
-                if (range.c_MPA(character))
+                if (range.ContainsValue(character))
                     return true;
             }
             return false;

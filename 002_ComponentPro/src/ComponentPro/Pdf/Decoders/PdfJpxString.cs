@@ -4,14 +4,14 @@ namespace ComponentPro.Pdf.Decoders
     /// <summary>
     /// Reads samples of a fixed bit width from an array of bytes.
     /// </summary>
-    class c_K6B
+    class SampleReader
     {
         readonly byte[] data;
 		readonly int bitsPerSample, mask;
 		int bytePosition = 0;
 		int bitPosition = 0;
 
-		public c_K6B(byte[] data, int bitsPerSample)
+		public SampleReader(byte[] data, int bitsPerSample)
 		{
 			this.data = data;
 			this.bitsPerSample = bitsPerSample;
@@ -49,7 +49,7 @@ namespace ComponentPro.Pdf.Decoders
 			return sample;
 		}
 
-		public bool c_OTD()
+		public bool AlignToByte()
 		{
 			if (bytePosition >= data.Length)
 				return false;
@@ -63,18 +63,18 @@ namespace ComponentPro.Pdf.Decoders
 		}
 	}
 
-	class c_EFE
+	class ByteArrayReader
 	{
 		byte[] buffer;
 		int position;
 
-		public c_EFE(byte[] buffer)
+		public ByteArrayReader(byte[] buffer)
 		{
 			this.buffer = buffer;
 			position = 0;
 		}
 
-		public int c_SFE
+		public int BytesRemaining
 		{
 			get
 			{
@@ -82,7 +82,7 @@ namespace ComponentPro.Pdf.Decoders
 			}
 		}
 
-		public byte c_FFE()
+		public byte ReadNextByte()
 		{
 			byte result = this.buffer[this.position];
 			this.position++;
@@ -93,7 +93,7 @@ namespace ComponentPro.Pdf.Decoders
 		{
 			for (int i = 0; i < destination.Length; i++)
 			{
-				destination[i] = this.c_FFE();
+				destination[i] = this.ReadNextByte();
 			}
 		}
 	}

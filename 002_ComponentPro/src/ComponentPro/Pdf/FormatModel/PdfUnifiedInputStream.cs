@@ -11,7 +11,7 @@ namespace ComponentPro.Pdf.FormatModel
     /// Represents an unified <c>Stream</c> that the underlying stream could be a standard <c>FileStream</c>
     /// or a <c>MemoryStream</c>.
     /// </summary>
-    abstract class c_LME : c_NNB
+    abstract class c_LME : IByteSource
     {
         #region Fields
 
@@ -332,11 +332,11 @@ namespace ComponentPro.Pdf.FormatModel
                     }
                     break;
             }
-            if (c_LAB.c_TOB(this))
+            if (PdfLexerChars.IsAtNumberStart(this))
             {
                 return c_UVB();
             }
-            if (c_LAB.c_SOB(c_OYA(0)))
+            if (PdfLexerChars.IsLetterChar(c_OYA(0)))
             {
                 return c_NME();
             }
@@ -448,11 +448,11 @@ namespace ComponentPro.Pdf.FormatModel
                     }
                     break;
             }
-            if (c_LAB.c_TOB(this))
+            if (PdfLexerChars.IsAtNumberStart(this))
             {
                 return c_UVB();
             }
-            if (c_LAB.c_SOB(c_OYA(0)) || c_OYA(0) == 39 || c_OYA(0) == 34)
+            if (PdfLexerChars.IsLetterChar(c_OYA(0)) || c_OYA(0) == 39 || c_OYA(0) == 34)
             {
                 return c_NME();
             }

@@ -182,7 +182,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         protected static c_WF[] DecodeRgbImage(c_ATD image, byte[] data)
         {
             var bitsPerComponent = image.c_BMD.c_YQB;
-            var reader = new c_K6B(data, bitsPerComponent);
+            var reader = new SampleReader(data, bitsPerComponent);
             var colors = new c_WF[image.c_DJ.c_YQB * image.c_AT.c_YQB];
             var decode = GetDecode(image);
 
@@ -214,7 +214,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
                         PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, blueMin, blueMax)
                     );
                 }
-                reader.c_OTD();
+                reader.AlignToByte();
             }
 
             return colors;
@@ -223,7 +223,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         protected static c_WF[] DecodeGrayImage(c_ATD image, byte[] data)
         {
             var bitsPerComponent = image.c_BMD.c_YQB;
-            var reader = new c_K6B(data, bitsPerComponent);
+            var reader = new SampleReader(data, bitsPerComponent);
             var colors = new c_WF[image.c_DJ.c_YQB * image.c_AT.c_YQB];
             var decode = GetDecode(image);
 
@@ -242,7 +242,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
                 {
                     colors[index++] = c_WF.c_FCB(PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, grayMin, grayMax));
                 }
-                reader.c_OTD();
+                reader.AlignToByte();
             }
 
             return colors;
@@ -251,7 +251,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         protected static c_WF[] DecodeCmykImage(c_ATD image, byte[] data)
         {
             var bitsPerComponent = image.c_BMD.c_YQB;
-            var reader = new c_K6B(data, bitsPerComponent);
+            var reader = new SampleReader(data, bitsPerComponent);
             var colors = new System.Collections.Generic.List<c_WF>(image.c_DJ.c_YQB * image.c_AT.c_YQB);
             var decode = GetDecode(image);
 
@@ -286,7 +286,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
                         PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, blackMin, blackMax)
                     ));
                 }
-                reader.c_OTD();
+                reader.AlignToByte();
             }
 
             return colors.ToArray();
@@ -295,7 +295,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         protected static c_WF[] DecodeIndexedImage(c_ATD image, c_MTD colorSpace, byte[] data)
         {
             var bitsPerComponent = image.c_BMD.c_YQB;
-            var reader = new c_K6B(data, bitsPerComponent);
+            var reader = new SampleReader(data, bitsPerComponent);
             var colors = new System.Collections.Generic.List<c_WF>(image.c_DJ.c_YQB * image.c_AT.c_YQB);
             var decode = GetDecode(image);
 
@@ -315,7 +315,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
                         (int)PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, indexMin, indexMax)
                     ));
                 }
-                reader.c_OTD();
+                reader.AlignToByte();
             }
 
             return colors.ToArray();

@@ -91,7 +91,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             base.Load(stream);
 
             var data = stream.c_FS;
-            var reader = new c_K6B(data, BitsPerSample.c_YQB);
+            var reader = new SampleReader(data, BitsPerSample.c_YQB);
 
             long sampleCount = 1;
             for (var index = 0; index < Size.ItemCount; index++)

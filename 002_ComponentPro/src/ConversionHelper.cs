@@ -1,10 +1,10 @@
-internal static class c_TYA
+internal static class ConversionHelper
 {
     /// <summary>
     /// Only sbyte, short, int and double are accepted. Any other type, including byte, long and
     /// float, gives false with a result of 0.
     /// </summary>
-    public static bool c_SAB(object value, out int result)
+    public static bool TryConvertToInt32(object value, out int result)
     {
         if (value is sbyte)
         {
@@ -32,7 +32,7 @@ internal static class c_TYA
         return true;
     }
 
-    public static bool c_UAB(object value, out double result)
+    public static bool TryConvertToDouble(object value, out double result)
     {
         if (value is sbyte)
         {
@@ -62,7 +62,7 @@ internal static class c_TYA
     /// <summary>
     /// Returns the very array it receives, which lets byte lists be written inline as params.
     /// </summary>
-    public static byte[] c_UYA(params byte[] bytes)
+    public static byte[] MakeByteArray(params byte[] bytes)
     {
         return bytes;
     }

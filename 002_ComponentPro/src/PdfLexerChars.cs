@@ -4,39 +4,39 @@ using System;
 /// Each test casts its int argument to char first, so a negative value wraps to a high char that
 /// none of the range tests accept.
 /// </summary>
-internal static class c_LAB
+internal static class PdfLexerChars
 {
 	public const char c_QZA = '\0';
 
 	public const char c_PNB = '\0';
 
-	public const byte c_QNB = 32;
+	public const byte SpaceByte = 32;
 
-	public const char c_RNB = '\'';
+	public const char SingleQuoteChar = '\'';
 
-	public const char c_SNB = '"';
+	public const char DoubleQuoteChar = '"';
 
-	public const char c_TNB = ' ';
+	public const char SpaceChar = ' ';
 
-	public const char c_UNB = '\t';
+	public const char TabChar = '\t';
 
-	public const char c_VNB = '\n';
+	public const char LineFeedChar = '\n';
 
-	public const char c_WNB = '\f';
+	public const char FormFeedChar = '\f';
 
-	public const char c_XNB = '\r';
+	public const char CarriageReturnChar = '\r';
 
-	public const char c_YNB = '.';
+	public const char PeriodChar = '.';
 
-	public const char c_ZNB = '(';
+	public const char OpenParenChar = '(';
 
-	public const char c_AOB = ')';
+	public const char CloseParenChar = ')';
 
-	public const char c_BOB = '<';
+	public const char LessThanChar = '<';
 
-	public const char c_COB = '>';
+	public const char GreaterThanChar = '>';
 
-	public const char c_DOB = '%';
+	public const char PercentChar = '%';
 
 	public const char c_YA = '/';
 
@@ -44,21 +44,21 @@ internal static class c_LAB
 
 	public const char c_FOB = ']';
 
-	public const char c_GOB = '{';
+	public const char OpenBraceChar = '{';
 
-	public const char c_HOB = '}';
+	public const char CloseBraceChar = '}';
 
-	public const char c_JOB = '\\';
+	public const char BackslashChar = '\\';
 
-	public const char c_KOB = '-';
+	public const char MinusChar = '-';
 
-	public const char c_MOB = '+';
+	public const char PlusChar = '+';
 
-	public const char c_LOB = '|';
+	public const char VerticalBarChar = '|';
 
 	public static readonly char[] c_NOB = new char[2] { ',', '-' };
 
-	public static bool c_OOB(int value)
+	public static bool IsWhiteSpaceChar(int value)
 	{
 		char c = (char)value;
 		return char.IsWhiteSpace(c);
@@ -67,7 +67,7 @@ internal static class c_LAB
 	/// <summary>
 	/// True only for '0' through '7', the octal digits.
 	/// </summary>
-	public static bool c_POB(int value)
+	public static bool IsOctalDigit(int value)
 	{
 		char c = (char)value;
 		if (48 <= c)
@@ -80,7 +80,7 @@ internal static class c_LAB
 	/// <summary>
 	/// True for '0' to '9', 'A' to 'F' and 'a' to 'f'.
 	/// </summary>
-	public static bool c_QOB(int value)
+	public static bool IsHexDigit(int value)
 	{
 		char c = (char)value;
 		if ((48 <= c && c <= 57) || (65 <= c && c <= 70))
@@ -93,7 +93,7 @@ internal static class c_LAB
 	/// <summary>
 	/// Whitespace, NUL and the PDF delimiters; '\\', '-' and '+' are not included.
 	/// </summary>
-	public static bool c_ROB(int value)
+	public static bool IsWhiteSpaceOrDelimiter(int value)
 	{
 		char c = (char)value;
 		if (char.IsWhiteSpace(c))
@@ -119,7 +119,7 @@ internal static class c_LAB
 		}
 	}
 
-	public static bool c_SOB(int value)
+	public static bool IsLetterChar(int value)
 	{
 		char c = (char)value;
 		return char.IsLetter(c);
@@ -129,7 +129,7 @@ internal static class c_LAB
 	/// Looks at offsets 0 and 1: a sign counts only when followed by a digit or '.', so "-.5" and
 	/// "+3" match but "-x" does not.
 	/// </summary>
-	public static bool c_TOB(c_NNB reader)
+	public static bool IsAtNumberStart(IByteSource reader)
 	{
 		char c = (char)reader.c_OYA(0);
 		if (c == '+' || c == '-')
@@ -140,7 +140,7 @@ internal static class c_LAB
 		return IsDigitOrPoint(c);
 	}
 
-	public static bool c_NAB(int value)
+	public static bool IsPfbSegmentMarker(int value)
 	{
 		if (80 <= value)
 		{

@@ -1,8 +1,8 @@
 /// <summary>
-/// Written from its callers (PostScriptLexer, c_LAB) and implementers (c_LME, c_MAB): a byte
+/// Written from its callers (PostScriptLexer, PdfLexerChars) and implementers (c_LME, c_MAB): a byte
 /// source that can be read one byte at a time and looked ahead into.
 /// </summary>
-internal interface c_NNB
+internal interface IByteSource
 {
 	/// <summary>True at the end of the data.</summary>
 	bool c_GZA { get; }

@@ -1,6 +1,6 @@
 using System;
 
-internal class c_THB
+internal class ByteBitReader
 {
 	private byte _currentByte;
 
@@ -26,11 +26,11 @@ internal class c_THB
 		}
 	}
 
-	public c_THB()
+	public ByteBitReader()
 	{
 	}
 
-	public int c_CEB(int count)
+	public int ReadBits(int count)
 	{
 		if (count == 0)
 		{
