@@ -18,20 +18,20 @@ namespace ComponentPro.PdfInspector
 
         public c_R2B Dests
         {
-            get { return dests.c_SNA(); }
-            set { dests.c_WAB(value); }
+            get { return dests.GetEntryValue(); }
+            set { dests.TrySetEntryValue(value); }
         }
 
         public c_ZJD Names
         {
-            get { return names.c_SNA(); }
-            set { names.c_WAB(value); }
+            get { return names.GetEntryValue(); }
+            set { names.TrySetEntryValue(value); }
         }
 
         public c_MKD Pages
         {
-            get { return pages.c_SNA(); }
-            set { pages.c_WAB(value); }
+            get { return pages.GetEntryValue(); }
+            set { pages.TrySetEntryValue(value); }
         }
 
         /// <summary>

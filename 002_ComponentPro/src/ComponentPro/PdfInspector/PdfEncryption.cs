@@ -47,44 +47,44 @@ namespace ComponentPro.PdfInspector
 
         public c_K3B Filter
         {
-            get { return filter.c_SNA(); }
-            set { filter.c_WAB(value); }
+            get { return filter.GetEntryValue(); }
+            set { filter.TrySetEntryValue(value); }
         }
 
         public c_K3B SubFilter
         {
-            get { return subFilter.c_SNA(); }
-            set { subFilter.c_WAB(value); }
+            get { return subFilter.GetEntryValue(); }
+            set { subFilter.TrySetEntryValue(value); }
         }
 
         public c_S4B Version
         {
-            get { return version.c_SNA(); }
-            set { version.c_WAB(value); }
+            get { return version.GetEntryValue(); }
+            set { version.TrySetEntryValue(value); }
         }
 
         public c_R4B Length
         {
-            get { return length.c_SNA(); }
-            set { length.c_WAB(value); }
+            get { return length.GetEntryValue(); }
+            set { length.TrySetEntryValue(value); }
         }
 
         public c_R2B CryptFilters
         {
-            get { return cryptFilters.c_SNA(); }
-            set { cryptFilters.c_WAB(value); }
+            get { return cryptFilters.GetEntryValue(); }
+            set { cryptFilters.TrySetEntryValue(value); }
         }
 
         public c_K3B StreamFilter
         {
-            get { return streamFilter.c_SNA(); }
-            set { streamFilter.c_WAB(value); }
+            get { return streamFilter.GetEntryValue(); }
+            set { streamFilter.TrySetEntryValue(value); }
         }
 
         public c_K3B StringFilter
         {
-            get { return stringFilter.c_SNA(); }
-            set { stringFilter.c_WAB(value); }
+            get { return stringFilter.GetEntryValue(); }
+            set { stringFilter.TrySetEntryValue(value); }
         }
 
         /// <summary>

@@ -32,44 +32,44 @@ namespace ComponentPro.PdfInspector
 
         public c_R1B Index
         {
-            get { return index.c_SNA(); }
-            set { index.c_WAB(value); }
+            get { return index.GetEntryValue(); }
+            set { index.TrySetEntryValue(value); }
         }
 
         public c_R1B Widths
         {
-            get { return widths.c_SNA(); }
-            set { widths.c_WAB(value); }
+            get { return widths.GetEntryValue(); }
+            set { widths.TrySetEntryValue(value); }
         }
 
         public c_R4B Size
         {
-            get { return size.c_SNA(); }
-            set { size.c_WAB(value); }
+            get { return size.GetEntryValue(); }
+            set { size.TrySetEntryValue(value); }
         }
 
         public c_R4B Prev
         {
-            get { return prev.c_SNA(); }
-            set { prev.c_WAB(value); }
+            get { return prev.GetEntryValue(); }
+            set { prev.TrySetEntryValue(value); }
         }
 
         public PdfCatalog Root
         {
-            get { return root.c_SNA(); }
-            set { root.c_WAB(value); }
+            get { return root.GetEntryValue(); }
+            set { root.TrySetEntryValue(value); }
         }
 
         public c_R1B Id
         {
-            get { return id.c_SNA(); }
-            set { id.c_WAB(value); }
+            get { return id.GetEntryValue(); }
+            set { id.TrySetEntryValue(value); }
         }
 
         public PdfEncryption Encrypt
         {
-            get { return encrypt.c_SNA(); }
-            set { encrypt.c_WAB(value); }
+            get { return encrypt.GetEntryValue(); }
+            set { encrypt.TrySetEntryValue(value); }
         }
 
         /// <summary>

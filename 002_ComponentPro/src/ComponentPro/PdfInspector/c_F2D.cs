@@ -13,8 +13,8 @@ namespace ComponentPro.PdfInspector
 
     public c_K3B c_RMD
     {
-      get { return subtype.c_SNA(); }
-      set { subtype.c_WAB(value); }
+      get { return subtype.GetEntryValue(); }
+      set { subtype.TrySetEntryValue(value); }
     }
   }
 }

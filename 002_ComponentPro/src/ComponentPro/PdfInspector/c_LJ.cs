@@ -40,8 +40,8 @@ namespace ComponentPro.PdfInspector
 
     public c_B8B c_GBC
     {
-      get { return toUnicode.c_SNA(); }
-      set { toUnicode.c_WAB(value); }
+      get { return toUnicode.GetEntryValue(); }
+      set { toUnicode.TrySetEntryValue(value); }
     }
 
     protected c_Q9B c_SJD
@@ -69,9 +69,9 @@ namespace ComponentPro.PdfInspector
       switch (st.c_YQB)
       {
         case Type0Subtype: f = new c_V9B(document); break;
-        case Type1Subtype: f = new c_K1D(document); break;
+        case Type1Subtype: f = new Type1FontDictionary(document); break;
         case Type3Subtype: f = new c_M1D(document); break;
-        case MMType1Subtype: f = new c_L1D(document); break;
+        case MMType1Subtype: f = new MMType1FontDictionary(document); break;
         case TrueTypeSubtype: f = new c_N1D(document); break;
         // An unknown Subtype gives null, not an exception.
         default: return null;
@@ -83,7 +83,7 @@ namespace ComponentPro.PdfInspector
       return f;
     }
 
-    public virtual double c_S1D(c_GK character)
+    public virtual double GetCharacterWidth(c_GK character)
     {
       if (c_K7 != null)
       {
@@ -98,10 +98,10 @@ namespace ComponentPro.PdfInspector
       return character.c_H4;
     }
 
-    public virtual IList<c_GK> c_Y1D(c_N0D state, c_L2B text)
+    public virtual IList<c_GK> c_Y1D(ContentStreamProcessor state, c_L2B text)
     {
       List<c_GK> dd = new List<c_GK>();
-      foreach (c_GK d in c_GJD(text))
+      foreach (c_GK d in DecodeCharacterCodes(text))
       {
         c_OK(state, d);
         dd.Add(d);
@@ -110,7 +110,7 @@ namespace ComponentPro.PdfInspector
       return dd;
     }
 
-    protected virtual IEnumerable<c_GK> c_GJD(c_L2B text)
+    protected virtual IEnumerable<c_GK> DecodeCharacterCodes(c_L2B text)
     {
       if (text != null && text.c_YQB != null)
       {
@@ -154,34 +154,34 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    protected virtual void c_OK(c_N0D state, c_GK character)
+    protected virtual void c_OK(ContentStreamProcessor state, c_GK character)
     {
       character.c_VS = c_F5B.c_XVD;
-      character.c_XK = state.c_A2D.c_XK;
-      character.c_QOD = state.c_A2D.c_QOD;
+      character.c_XK = state.CurrentTextState.c_XK;
+      character.c_QOD = state.CurrentTextState.c_QOD;
       // Word spacing applies only when c_B2D is set on the character; otherwise it is 0.
-      character.c_ROD = (character.c_B2D ? state.c_A2D.c_ROD : 0);
-      character.c_C2D = state.c_A2D.c_C2D;
-      character.c_VM = state.c_D2D.c_O1D();
-      character.c_SM = state.c_D2D.c_P1D();
-      character.c_SOD = state.c_A2D.c_SOD;
-      c_GZD m = state.c_A2D.c_E2D;
+      character.c_ROD = (character.c_B2D ? state.CurrentTextState.c_ROD : 0);
+      character.c_C2D = state.CurrentTextState.c_C2D;
+      character.c_VM = state.CurrentGraphicsState.c_O1D();
+      character.c_SM = state.CurrentGraphicsState.c_P1D();
+      character.c_SOD = state.CurrentTextState.c_SOD;
+      c_GZD m = state.CurrentTextState.c_E2D;
       // Two flags are derived from the render mode, and the two sets of modes overlap.
       character.c_UM = (m == c_GZD.c_VM || m == c_GZD.c_JZD ||
         m == c_GZD.c_HZD || m == c_GZD.c_MZD);
       character.c_RM = (m == c_GZD.c_HZD || m == c_GZD.c_MZD ||
         m == c_GZD.c_SM || m == c_GZD.c_KZD);
-      character.c_TM = state.c_D2D.c_A0D;
-      character.c_KM = state.c_Q1D(this is c_M1D);
+      character.c_TM = state.CurrentGraphicsState.c_A0D;
+      character.c_KM = state.GetGlyphMatrix(this is c_M1D);
 
       // Glyph lookup runs before the width calculation, and the state is advanced last, after the
       // width is known.
       c_G3(character);
       SetUnicode(character);
 
-      character.c_AT = c_S1D(character);
+      character.c_AT = GetCharacterWidth(character);
 
-      state.c_T1D(character);
+      state.AdvanceTextMatrixBy(character);
     }
 
     private void SetUnicode(c_GK character)

@@ -47,80 +47,80 @@ namespace ComponentPro.PdfInspector
 
     public c_S4B c_A0D
     {
-      get { return lineWidth.c_SNA(); }
-      set { lineWidth.c_WAB(value); }
+      get { return lineWidth.GetEntryValue(); }
+      set { lineWidth.TrySetEntryValue(value); }
     }
 
     public c_R4B c_B0D
     {
-      get { return lineCap.c_SNA(); }
-      set { lineCap.c_WAB(value); }
+      get { return lineCap.GetEntryValue(); }
+      set { lineCap.TrySetEntryValue(value); }
     }
 
     public c_R4B c_C0D
     {
-      get { return lineJoin.c_SNA(); }
-      set { lineJoin.c_WAB(value); }
+      get { return lineJoin.GetEntryValue(); }
+      set { lineJoin.TrySetEntryValue(value); }
     }
 
     public c_S4B c_D0D
     {
-      get { return miterLimit.c_SNA(); }
-      set { miterLimit.c_WAB(value); }
+      get { return miterLimit.GetEntryValue(); }
+      set { miterLimit.TrySetEntryValue(value); }
     }
 
     public c_R1B c_E0D
     {
-      get { return dashPattern.c_SNA(); }
-      set { dashPattern.c_WAB(value); }
+      get { return dashPattern.GetEntryValue(); }
+      set { dashPattern.TrySetEntryValue(value); }
     }
 
     public c_K3B c_F0D
     {
-      get { return renderingIntent.c_SNA(); }
-      set { renderingIntent.c_WAB(value); }
+      get { return renderingIntent.GetEntryValue(); }
+      set { renderingIntent.TrySetEntryValue(value); }
     }
 
     public c_T7B c_G0D
     {
-      get { return strokeOverprint.c_SNA(); }
-      set { strokeOverprint.c_WAB(value); }
+      get { return strokeOverprint.GetEntryValue(); }
+      set { strokeOverprint.TrySetEntryValue(value); }
     }
 
     public c_T7B c_H0D
     {
-      get { return fillOverprint.c_SNA(); }
-      set { fillOverprint.c_WAB(value); }
+      get { return fillOverprint.GetEntryValue(); }
+      set { fillOverprint.TrySetEntryValue(value); }
     }
 
     public c_R4B c_J0D
     {
-      get { return overprintMode.c_SNA(); }
-      set { overprintMode.c_WAB(value); }
+      get { return overprintMode.GetEntryValue(); }
+      set { overprintMode.TrySetEntryValue(value); }
     }
 
-    public c_R1B c_RAB
+    public c_R1B ParsedFont
     {
-      get { return font.c_SNA(); }
-      set { font.c_WAB(value); }
+      get { return font.GetEntryValue(); }
+      set { font.TrySetEntryValue(value); }
     }
 
     public c_S4B c_K0D
     {
-      get { return strokeAlpha.c_SNA(); }
-      set { strokeAlpha.c_WAB(value); }
+      get { return strokeAlpha.GetEntryValue(); }
+      set { strokeAlpha.TrySetEntryValue(value); }
     }
 
     public c_S4B c_GCC
     {
-      get { return fillAlpha.c_SNA(); }
-      set { fillAlpha.c_WAB(value); }
+      get { return fillAlpha.GetEntryValue(); }
+      set { fillAlpha.TrySetEntryValue(value); }
     }
 
     public c_T7B c_M0D
     {
-      get { return alphaIsShape.c_SNA(); }
-      set { alphaIsShape.c_WAB(value); }
+      get { return alphaIsShape.GetEntryValue(); }
+      set { alphaIsShape.TrySetEntryValue(value); }
     }
   }
 }

@@ -25,14 +25,14 @@ namespace ComponentPro.PdfInspector
 
     public c_K3B c_H1D
     {
-      get { return baseEncoding.c_SNA(); }
-      set { baseEncoding.c_WAB(value); }
+      get { return baseEncoding.GetEntryValue(); }
+      set { baseEncoding.TrySetEntryValue(value); }
     }
 
     public c_R1B c_G1D
     {
-      get { return differences.c_SNA(); }
-      set { differences.c_WAB(value); }
+      get { return differences.GetEntryValue(); }
+      set { differences.TrySetEntryValue(value); }
     }
 
     /// <summary>

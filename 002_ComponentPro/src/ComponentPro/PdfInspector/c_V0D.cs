@@ -54,74 +54,74 @@ namespace ComponentPro.PdfInspector
 
     public c_K3B c_S2D
     {
-      get { return fontName.c_SNA(); }
-      set { fontName.c_WAB(value); }
+      get { return fontName.GetEntryValue(); }
+      set { fontName.TrySetEntryValue(value); }
     }
 
     public c_S4B c_OBC
     {
-      get { return ascent.c_SNA(); }
-      set { ascent.c_WAB(value); }
+      get { return ascent.GetEntryValue(); }
+      set { ascent.TrySetEntryValue(value); }
     }
 
     public c_S4B c_PBC
     {
-      get { return descent.c_SNA(); }
-      set { descent.c_WAB(value); }
+      get { return descent.GetEntryValue(); }
+      set { descent.TrySetEntryValue(value); }
     }
 
     public c_L2B c_K1
     {
-      get { return fontFamily.c_SNA(); }
-      set { fontFamily.c_WAB(value); }
+      get { return fontFamily.GetEntryValue(); }
+      set { fontFamily.TrySetEntryValue(value); }
     }
 
     public c_S4B c_O2D
     {
-      get { return fontWeight.c_SNA(); }
-      set { fontWeight.c_WAB(value); }
+      get { return fontWeight.GetEntryValue(); }
+      set { fontWeight.TrySetEntryValue(value); }
     }
 
     public c_R4B c_KFA
     {
-      get { return flags.c_SNA(); }
-      set { flags.c_WAB(value); }
+      get { return flags.GetEntryValue(); }
+      set { flags.TrySetEntryValue(value); }
     }
 
     public c_R1B c_V2D
     {
-      get { return fontBBox.c_SNA(); }
-      set { fontBBox.c_WAB(value); }
+      get { return fontBBox.GetEntryValue(); }
+      set { fontBBox.TrySetEntryValue(value); }
     }
 
     public c_S4B c_G9A
     {
-      get { return italicAngle.c_SNA(); }
-      set { italicAngle.c_WAB(value); }
+      get { return italicAngle.GetEntryValue(); }
+      set { italicAngle.TrySetEntryValue(value); }
     }
 
     public c_R4B c_W2D
     {
-      get { return missingWidth.c_SNA(); }
-      set { missingWidth.c_WAB(value); }
+      get { return missingWidth.GetEntryValue(); }
+      set { missingWidth.TrySetEntryValue(value); }
     }
 
     public c_F2D c_X2D
     {
-      get { return fontFile.c_SNA(); }
-      set { fontFile.c_WAB(value); }
+      get { return fontFile.GetEntryValue(); }
+      set { fontFile.TrySetEntryValue(value); }
     }
 
     public c_F2D c_R2D
     {
-      get { return fontFile2.c_SNA(); }
-      set { fontFile2.c_WAB(value); }
+      get { return fontFile2.GetEntryValue(); }
+      set { fontFile2.TrySetEntryValue(value); }
     }
 
     public c_F2D c_P2D
     {
-      get { return fontFile3.c_SNA(); }
-      set { fontFile3.c_WAB(value); }
+      get { return fontFile3.GetEntryValue(); }
+      set { fontFile3.TrySetEntryValue(value); }
     }
 
     /// <summary>

@@ -239,9 +239,9 @@ namespace ComponentPro.Xps
         }
 
 
-        private void AddComponent(c_MLA component)
+        private void AddComponent(CompositeGlyphComponent component)
         {
-            Glyph parser = c_K7.c_N7(component.c_QLA);
+            Glyph parser = c_K7.c_N7(component.ComponentGlyphIndex);
             if (parser == null)
                 return;
 
@@ -260,15 +260,15 @@ namespace ComponentPro.Xps
         {
             contours = new List<GlyphOutlinePoint[]>();
 
-            c_MLA component = null;
+            CompositeGlyphComponent component = null;
             do
             {
-                component = new c_MLA();
+                component = new CompositeGlyphComponent();
                 component.c_Z4(reader);
 
                 AddComponent(component);
             }
-            while (component.c_NLA(5));
+            while (component.HasFlagBit(5));
         }
     }
 

@@ -28,26 +28,26 @@ namespace ComponentPro.PdfInspector.Encryption
 
     public c_S4B c_SYD
     {
-      get { return revision.c_SNA(); }
-      set { revision.c_WAB(value); }
+      get { return revision.GetEntryValue(); }
+      set { revision.TrySetEntryValue(value); }
     }
 
     public c_L2B c_TYD
     {
-      get { return ownerKey.c_SNA(); }
-      set { ownerKey.c_WAB(value); }
+      get { return ownerKey.GetEntryValue(); }
+      set { ownerKey.TrySetEntryValue(value); }
     }
 
     public c_L2B c_FZD
     {
-      get { return userKey.c_SNA(); }
-      set { userKey.c_WAB(value); }
+      get { return userKey.GetEntryValue(); }
+      set { userKey.TrySetEntryValue(value); }
     }
 
     public c_R4B c_UYD
     {
-      get { return permissions.c_SNA(); }
-      set { permissions.c_WAB(value); }
+      get { return permissions.GetEntryValue(); }
+      set { permissions.TrySetEntryValue(value); }
     }
 
     /// <summary>

@@ -21,11 +21,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return c0.c_SNA();
+                return c0.GetEntryValue();
             }
             set
             {
-                c0.c_WAB(value);
+                c0.TrySetEntryValue(value);
             }
         }
 
@@ -33,11 +33,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return c1.c_SNA();
+                return c1.GetEntryValue();
             }
             set
             {
-                c1.c_WAB(value);
+                c1.TrySetEntryValue(value);
             }
         }
 
@@ -45,11 +45,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return exponent.c_SNA();
+                return exponent.GetEntryValue();
             }
             set
             {
-                exponent.c_WAB(value);
+                exponent.TrySetEntryValue(value);
             }
         }
 

@@ -15,11 +15,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return this.domain.c_SNA();
+                return this.domain.GetEntryValue();
             }
             set
             {
-                this.domain.c_WAB(value);
+                this.domain.TrySetEntryValue(value);
             }
         }
 
@@ -27,11 +27,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return this.range.c_SNA();
+                return this.range.GetEntryValue();
             }
             set
             {
-                this.range.c_WAB(value);
+                this.range.TrySetEntryValue(value);
             }
         }
 

@@ -25,11 +25,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return this.size.c_SNA();
+                return this.size.GetEntryValue();
             }
             set
             {
-                this.size.c_WAB(value);
+                this.size.TrySetEntryValue(value);
             }
         }
 
@@ -37,11 +37,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return this.bitsPerSample.c_SNA();
+                return this.bitsPerSample.GetEntryValue();
             }
             set
             {
-                this.bitsPerSample.c_WAB(value);
+                this.bitsPerSample.TrySetEntryValue(value);
             }
         }
 
@@ -49,7 +49,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                if (this.encode.c_SNA() == null)
+                if (this.encode.GetEntryValue() == null)
                 {
                     var defaultEncode = new c_R1B(this.c_D2B);
                     for (var index = 0; index < this.Size.ItemCount; index++)
@@ -63,11 +63,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
                     this.Encode = defaultEncode;
                 }
 
-                return this.encode.c_SNA();
+                return this.encode.GetEntryValue();
             }
             set
             {
-                this.encode.c_WAB(value);
+                this.encode.TrySetEntryValue(value);
             }
         }
 
@@ -75,14 +75,14 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                if (this.decode.c_SNA() == null)
+                if (this.decode.GetEntryValue() == null)
                     return this.Range;
 
-                return this.decode.c_SNA();
+                return this.decode.GetEntryValue();
             }
             set
             {
-                this.decode.c_WAB(value);
+                this.decode.TrySetEntryValue(value);
             }
         }
 

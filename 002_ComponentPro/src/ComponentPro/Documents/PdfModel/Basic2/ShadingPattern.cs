@@ -16,11 +16,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return this.shading.c_SNA();
+                return this.shading.GetEntryValue();
             }
             set
             {
-                this.shading.c_WAB(value);
+                this.shading.TrySetEntryValue(value);
             }
         }
 
@@ -28,11 +28,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return this.extGState.c_SNA();
+                return this.extGState.GetEntryValue();
             }
             set
             {
-                this.extGState.c_WAB(value);
+                this.extGState.TrySetEntryValue(value);
             }
         }
 

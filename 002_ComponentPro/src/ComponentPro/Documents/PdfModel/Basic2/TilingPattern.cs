@@ -26,11 +26,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return this.paintType.c_SNA();
+                return this.paintType.GetEntryValue();
             }
             set
             {
-                this.paintType.c_WAB(value);
+                this.paintType.TrySetEntryValue(value);
             }
         }
 
@@ -38,11 +38,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return this.tilingType.c_SNA();
+                return this.tilingType.GetEntryValue();
             }
             set
             {
-                this.tilingType.c_WAB(value);
+                this.tilingType.TrySetEntryValue(value);
             }
         }
 
@@ -50,11 +50,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return this.bbox.c_SNA();
+                return this.bbox.GetEntryValue();
             }
             set
             {
-                this.bbox.c_WAB(value);
+                this.bbox.TrySetEntryValue(value);
             }
         }
 
@@ -62,11 +62,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return this.xStep.c_SNA();
+                return this.xStep.GetEntryValue();
             }
             set
             {
-                this.xStep.c_WAB(value);
+                this.xStep.TrySetEntryValue(value);
             }
         }
 
@@ -74,11 +74,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return this.yStep.c_SNA();
+                return this.yStep.GetEntryValue();
             }
             set
             {
-                this.yStep.c_WAB(value);
+                this.yStep.TrySetEntryValue(value);
             }
         }
 
@@ -86,11 +86,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return this.resources.c_SNA();
+                return this.resources.GetEntryValue();
             }
             set
             {
-                this.resources.c_WAB(value);
+                this.resources.TrySetEntryValue(value);
             }
         }
 

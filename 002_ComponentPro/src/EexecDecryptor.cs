@@ -1,6 +1,6 @@
-internal class c_JRB : c_GRB
+internal class EexecDecryptor : c_GRB
 {
-    public c_JRB(c_MAB reader) : base(reader, 55665, 4)
+    public EexecDecryptor(c_MAB reader) : base(reader, 55665, 4)
     {
     }
 

@@ -3,45 +3,45 @@ using System.Drawing;
 /// Shared base for Type 1 style font dictionaries; each property reads or writes its dictionary
 /// entry through the matching c_X1B field.
 /// </summary>
-abstract class c_Y2D : c_LJ {
-    public c_K3B c_RJD {
+abstract class SimpleFontDictionary : c_LJ {
+    public c_K3B BaseFontName {
         get {
-            return baseFontEntry.c_SNA();
+            return baseFontEntry.GetEntryValue();
         }
         set {
-            baseFontEntry.c_WAB(value);
+            baseFontEntry.TrySetEntryValue(value);
         }
     }
-    public c_R4B c_B3D {
+    public c_R4B FirstCharCode {
         get {
-            return firstCharEntry.c_SNA();
+            return firstCharEntry.GetEntryValue();
         }
         set {
-            firstCharEntry.c_WAB(value);
+            firstCharEntry.TrySetEntryValue(value);
         }
     }
-    public c_R1B c_U0D {
+    public c_R1B GlyphWidths {
         get {
-            return widthsEntry.c_SNA();
+            return widthsEntry.GetEntryValue();
         }
         set {
-            widthsEntry.c_WAB(value);
+            widthsEntry.TrySetEntryValue(value);
         }
     }
-    public c_V0D c_Z0 {
+    public c_V0D FontDescriptorObject {
         get {
-            return fontDescriptorEntry.c_SNA();
+            return fontDescriptorEntry.GetEntryValue();
         }
         set {
-            fontDescriptorEntry.c_WAB(value);
+            fontDescriptorEntry.TrySetEntryValue(value);
         }
     }
-    public c_U9B c_X1A {
+    public c_U9B FontEncodingObject {
         get {
-            return encodingEntry.c_SNA();
+            return encodingEntry.GetEntryValue();
         }
         set {
-            encodingEntry.c_WAB(value);
+            encodingEntry.TrySetEntryValue(value);
         }
     }
     readonly c_X1B<c_K3B> baseFontEntry;
@@ -56,7 +56,7 @@ abstract class c_Y2D : c_LJ {
     /// FirstChar, Widths and BaseFont are registered with c_WHD set, FontDescriptor and Encoding
     /// without it.
     /// </summary>
-    public c_Y2D(c_G0B c_W0B) : base(c_W0B) {
+    public SimpleFontDictionary(c_G0B ownerDocument) : base(ownerDocument) {
         firstCharEntry = this.c_T1B<c_R4B>(new c_S1B() {
             c_YA = "FirstChar",
             c_WHD = true
@@ -80,22 +80,22 @@ abstract class c_Y2D : c_LJ {
     /// Widths are stored in thousandths of a unit, so 500 for code 65 with FirstChar 32 sits at
     /// index 33 and yields 0.5.
     /// </summary>
-    public override double c_S1D(c_GK c_GM) {
-        if (c_U0D != null) {
-            int index = c_GM.c_KJD.c_JJD - c_B3D.c_YQB;
-            if (0 <= index && index < c_U0D.ItemCount) {
+    public override double GetCharacterWidth(c_GK glyphInfo) {
+        if (GlyphWidths != null) {
+            int index = glyphInfo.c_KJD.c_JJD - FirstCharCode.c_YQB;
+            if (0 <= index && index < GlyphWidths.ItemCount) {
                 double width;
-                c_U0D.c_H0B(index, out width);
+                GlyphWidths.c_H0B(index, out width);
                 width /= 1000;
                 return width;
             }
             // A code outside the Widths range falls back to the descriptor value scaled the same
             // way; only when Widths is absent or no descriptor exists does the base width apply.
-            if (c_Z0 != null) {
-                return c_Z0.c_W2D.c_YQB / 1000;
+            if (FontDescriptorObject != null) {
+                return FontDescriptorObject.c_W2D.c_YQB / 1000;
             }
         }
-        return base.c_S1D(c_GM);
+        return base.GetCharacterWidth(glyphInfo);
     }
     /// <summary>
     /// Runs once; the descriptor is tried first and the BaseFont name only when there is no
@@ -103,8 +103,8 @@ abstract class c_Y2D : c_LJ {
     /// </summary>
     void ResolveFont() {
         if (!fontResolved) {
-            if (c_Z0 == null || !c_Z0.c_YBC(out fontFamilyName, out fontStyle) && c_RJD.c_YQB != null) {
-                c_Q9B.c_YBC(c_RJD.c_YQB, out fontFamilyName, out fontStyle);
+            if (FontDescriptorObject == null || !FontDescriptorObject.c_YBC(out fontFamilyName, out fontStyle) && BaseFontName.c_YQB != null) {
+                c_Q9B.c_YBC(BaseFontName.c_YQB, out fontFamilyName, out fontStyle);
             }
             fontResolved = true;
         }
@@ -112,14 +112,14 @@ abstract class c_Y2D : c_LJ {
     /// <summary>
     /// Descriptor metrics are copied before the base call so it sees them on the glyph.
     /// </summary>
-    protected override void c_OK(c_N0D c_WG, c_GK c_GM) {
-        if (c_Z0 != null) {
-            c_GM.c_OBC = c_Z0.c_OBC.c_YQB;
-            c_GM.c_PBC = c_Z0.c_PBC.c_YQB;
+    protected override void c_OK(ContentStreamProcessor contentProcessor, c_GK glyphInfo) {
+        if (FontDescriptorObject != null) {
+            glyphInfo.c_OBC = FontDescriptorObject.c_OBC.c_YQB;
+            glyphInfo.c_PBC = FontDescriptorObject.c_PBC.c_YQB;
         }
         ResolveFont();
-        c_GM.c_K1 = fontFamilyName;
-        c_GM.c_M1 = fontStyle;
-        base.c_OK(c_WG, c_GM);
+        glyphInfo.c_K1 = fontFamilyName;
+        glyphInfo.c_M1 = fontStyle;
+        base.c_OK(contentProcessor, glyphInfo);
     }
 }

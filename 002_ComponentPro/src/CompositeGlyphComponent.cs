@@ -1,31 +1,31 @@
-internal class c_MLA
+internal class CompositeGlyphComponent
 {
-    internal const int c_JBB = 0;
+    internal const int ArgumentsAreWordsBit = 0;
 
-    internal const int c_KBB = 1;
+    internal const int ArgumentsAreXyValuesBit = 1;
 
-    internal const int c_MBB = 2;
+    internal const int RoundXyToGridBit = 2;
 
-    internal const int c_LBB = 3;
+    internal const int HasScaleBit = 3;
 
-    internal const int c_SLA = 5;
+    internal const int MoreComponentsBit = 5;
 
-    internal const int c_NBB = 6;
+    internal const int HasXyScaleBit = 6;
 
-    internal const int c_OBB = 7;
+    internal const int HasTwoByTwoBit = 7;
 
-    internal const int c_PBB = 8;
+    internal const int HasInstructionsBit = 8;
 
-    internal const int c_QBB = 9;
+    internal const int UseMyMetricsBit = 9;
 
-    internal const int c_RBB = 10;
+    internal const int OverlapCompoundBit = 10;
 
     public ushort c_KFA
     {
         get; private set;
     }
 
-    public ushort c_QLA
+    public ushort ComponentGlyphIndex
     {
         get; private set;
     }
@@ -35,24 +35,24 @@ internal class c_MLA
         get; private set;
     }
 
-    internal bool c_NLA(byte bit)
+    internal bool HasFlagBit(byte bit)
     {
         return c_K9.c_M9(c_KFA, bit);
     }
 
     /// <summary>
-    /// c_NLA(0) picks c_B5/c_C5 over c_D5 for the two arguments. Only when c_NLA(1) is set are they
+    /// HasFlagBit(0) picks c_B5/c_C5 over c_D5 for the two arguments. Only when HasFlagBit(1) is set are they
     /// kept as offsets; otherwise they are read and discarded and the offsets stay 0.
     /// </summary>
     public void c_Z4(c_A2 reader)
     {
         c_KFA = reader.c_C5();
-        c_QLA = reader.c_C5();
+        ComponentGlyphIndex = reader.c_C5();
         int offsetX = 0;
         int offsetY = 0;
-        if (c_NLA(0))
+        if (HasFlagBit(0))
         {
-            if (c_NLA(1))
+            if (HasFlagBit(1))
             {
                 offsetX = reader.c_B5();
                 offsetY = reader.c_B5();
@@ -63,7 +63,7 @@ internal class c_MLA
                 reader.c_C5();
             }
         }
-        else if (c_NLA(1))
+        else if (HasFlagBit(1))
         {
             offsetX = reader.c_D5();
             offsetY = reader.c_D5();
@@ -80,16 +80,16 @@ internal class c_MLA
         float scaleY = 1f;
         // Scale flags are checked in the order 3, 6, 7 and the first match wins. With none set,
         // the matrix keeps unit scale and no skew.
-        if (c_NLA(3))
+        if (HasFlagBit(3))
         {
             scaleX = scaleY = reader.c_H5();
         }
-        else if (c_NLA(6))
+        else if (HasFlagBit(6))
         {
             scaleX = reader.c_H5();
             scaleY = reader.c_H5();
         }
-        else if (c_NLA(7))
+        else if (HasFlagBit(7))
         {
             scaleX = reader.c_H5();
             scale01 = reader.c_H5();

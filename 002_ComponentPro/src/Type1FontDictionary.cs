@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 [c_D0B(c_R0B = "Font", c_T0B = "Subtype", c_V0B = "Type1")]
-class c_K1D : c_Y2D {
+class Type1FontDictionary : SimpleFontDictionary {
     c_VJD fontKind;
     c_X5 embeddedFont;
-    c_PAB fontProgram;
-    public c_K1D(c_G0B c_W0B) : base(c_W0B) {
+    Type1FontProgram fontProgram;
+    public Type1FontDictionary(c_G0B ownerDocument) : base(ownerDocument) {
         // Undetermined marks the kind as not yet decided; FontKind replaces it on first read.
         fontKind = c_VJD.Undetermined;
     }
@@ -30,14 +30,14 @@ class c_K1D : c_Y2D {
             // Order of checks: c_P2D in the descriptor, then c_X2D, then whether c_Q9B recognises
             // the BaseFont name, else c_XJD.
             if (fontKind == c_VJD.Undetermined) {
-                if (c_Z0 != null) {
-                    if (c_Z0.c_P2D != null) {
+                if (FontDescriptorObject != null) {
+                    if (FontDescriptorObject.c_P2D != null) {
                         fontKind = c_VJD.c_G8;
                     } else {
-                        if (c_Z0.c_X2D != null) {
+                        if (FontDescriptorObject.c_X2D != null) {
                             fontKind = c_VJD.c_WJD;
                         } else {
-                            if (c_RJD != null && c_Q9B.c_ZAC(c_RJD.c_YQB)) {
+                            if (BaseFontName != null && c_Q9B.c_ZAC(BaseFontName.c_YQB)) {
                                 fontKind = c_VJD.c_YJD;
                             } else {
                                 fontKind = c_VJD.c_XJD;
@@ -45,7 +45,7 @@ class c_K1D : c_Y2D {
                         }
                     }
                 } else {
-                    if (c_RJD != null && c_Q9B.c_ZAC(c_RJD.c_YQB)) {
+                    if (BaseFontName != null && c_Q9B.c_ZAC(BaseFontName.c_YQB)) {
                         fontKind = c_VJD.c_YJD;
                     } else {
                         fontKind = c_VJD.c_XJD;
@@ -58,24 +58,24 @@ class c_K1D : c_Y2D {
     c_X5 EmbeddedFont {
         get {
             if (embeddedFont == null && FontKind == c_VJD.c_G8) {
-                embeddedFont = c_Z0.c_DJD();
+                embeddedFont = FontDescriptorObject.c_DJD();
             }
             return embeddedFont;
         }
     }
-    c_PAB FontProgram {
+    Type1FontProgram FontProgram {
         get {
             // A null result is not cached, so kinds with no program are re-checked on every read.
             if (fontProgram == null) {
                 if (FontKind == c_VJD.c_WJD) {
-                    var data = c_D2B.c_HAB(c_Z0.c_X2D.c_F5B);
-                    fontProgram = new c_PAB(data);
+                    var data = c_D2B.c_HAB(FontDescriptorObject.c_X2D.c_F5B);
+                    fontProgram = new Type1FontProgram(data);
                 } else {
                     if (FontKind == c_VJD.c_YJD) {
-                        fontProgram = c_SJD.c_BAC(c_RJD.c_YQB);
+                        fontProgram = c_SJD.c_BAC(BaseFontName.c_YQB);
                     } else {
                         if (FontKind == c_VJD.c_XJD) {
-                            fontProgram = c_SJD.c_KBC(c_RJD.c_YQB);
+                            fontProgram = c_SJD.c_KBC(BaseFontName.c_YQB);
                         }
                     }
                 }
@@ -83,39 +83,39 @@ class c_K1D : c_Y2D {
             return fontProgram;
         }
     }
-    protected override void c_OK(c_N0D c_WG, c_GK c_GM) {
+    protected override void c_OK(ContentStreamProcessor contentProcessor, c_GK glyphInfo) {
         // Without a descriptor, metrics come from c_Q9B for a recognised BaseFont name.
-        if (c_Z0 == null && c_RJD != null && c_Q9B.c_ZAC(c_RJD.c_YQB)) {
-            var metrics = c_Q9B.c_ABC(c_RJD.c_YQB);
+        if (FontDescriptorObject == null && BaseFontName != null && c_Q9B.c_ZAC(BaseFontName.c_YQB)) {
+            var metrics = c_Q9B.c_ABC(BaseFontName.c_YQB);
             if (metrics != null) {
-                c_GM.c_OBC = metrics.c_OBC;
-                c_GM.c_PBC = metrics.c_PBC;
+                glyphInfo.c_OBC = metrics.c_OBC;
+                glyphInfo.c_PBC = metrics.c_PBC;
             }
         }
-        base.c_OK(c_WG, c_GM);
+        base.c_OK(contentProcessor, glyphInfo);
     }
-    protected override IEnumerable<c_GK> c_GJD(c_L2B c_E4) {
+    protected override IEnumerable<c_GK> DecodeCharacterCodes(c_L2B encodedText) {
         switch (FontKind) {
             case c_VJD.c_WJD:
             case c_VJD.c_XJD:
             case c_VJD.c_YJD:
-                return GetProgramGlyphs(c_E4);
+                return GetProgramGlyphs(encodedText);
             case c_VJD.c_G8:
-                return GetEmbeddedGlyphs(c_E4);
+                return GetEmbeddedGlyphs(encodedText);
             default:
-                return base.c_GJD(c_E4);
+                return base.DecodeCharacterCodes(encodedText);
         }
     }
     /// <summary>
     /// Encoding, when present, names the glyph; otherwise the embedded font maps the code itself.
     /// </summary>
-    IEnumerable<c_GK> GetEmbeddedGlyphs(c_L2B c_E4) {
-        foreach (var code in c_E4.c_YQB) {
+    IEnumerable<c_GK> GetEmbeddedGlyphs(c_L2B encodedText) {
+        foreach (var code in encodedText.c_YQB) {
             string name;
-            if (c_X1A != null) {
-                name = c_X1A.c_F1D(code);
+            if (FontEncodingObject != null) {
+                name = FontEncodingObject.c_F1D(code);
             } else {
-                name = EmbeddedFont.c_AXA(code);
+                name = EmbeddedFont.GetGlyphNameForCode(code);
             }
             var glyph = new c_GK() {
                 c_YA = name,
@@ -128,9 +128,9 @@ class c_K1D : c_Y2D {
     /// <summary>
     /// The code itself is kept as the glyph index for program-based fonts.
     /// </summary>
-    IEnumerable<c_GK> GetProgramGlyphs(c_L2B c_E4) {
-        foreach (var code in c_E4.c_YQB) {
-            var name = c_X1A != null ? c_X1A.c_F1D(code) : FontProgram.c_AXA(code);
+    IEnumerable<c_GK> GetProgramGlyphs(c_L2B encodedText) {
+        foreach (var code in encodedText.c_YQB) {
+            var name = FontEncodingObject != null ? FontEncodingObject.c_F1D(code) : FontProgram.GetGlyphNameForCode(code);
             var glyph = new c_GK() {
                 c_YA = name,
                 c_KJD = new c_AJD(code),

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-internal class c_ACB
+internal class ArabicJoiningAnalyzer
 {
     /// <summary>
     /// These letters join only to the letter before them, never to the one after.

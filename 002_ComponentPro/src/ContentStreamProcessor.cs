@@ -6,7 +6,7 @@ using ComponentPro.Drawing;
 /// <summary>
 /// Contains methods for making operations with the content stream.
 /// </summary>
-internal class c_N0D {
+internal class ContentStreamProcessor {
 	// Epsilon.
 	private const double Epsilon = 1e-05;
 	/// <summary>
@@ -20,21 +20,21 @@ internal class c_N0D {
 	/// </summary>
 	private readonly c_G0B owner;
 	/// <summary>
-	/// Initializes a new instance of the <see cref="c_N0D"/> class.
+	/// Initializes a new instance of the <see cref="ContentStreamProcessor"/> class.
 	/// </summary>
 	/// <param name="owner">A reference to the instance of the parent object.</param>
 	/// <param name="targetRect">The target rectangle.</param>
-	public c_N0D(c_G0B owner, Rect targetRect) {
+	public ContentStreamProcessor(c_G0B owner, Rect targetRect) {
 		this.owner = owner;
-		// Both colour spaces start as c_GTD, the same type that c_CBE and c_DBE install for
+		// Both colour spaces start as c_GTD, the same type that ApplyFillGray and ApplyStrokeGray install for
 		// DeviceGray.
-		c_D2D = new c_M4D(targetRect);
-		c_D2D.c_LGB = new c_GTD(owner);
-		c_D2D.c_X4D = new c_GTD(owner);
-		c_A2D = new c_J7D();
-		// The path starts empty and c_L5A stays null until the first c_U6A. Line, curve and
+		CurrentGraphicsState = new c_M4D(targetRect);
+		CurrentGraphicsState.c_LGB = new c_GTD(owner);
+		CurrentGraphicsState.c_X4D = new c_GTD(owner);
+		CurrentTextState = new c_J7D();
+		// The path starts empty and ActiveSubpath stays null until the first BeginSubpath. Line, curve and
 		// rectangle calls depend on that move having happened.
-		c_EAE = new c_PR();
+		ActivePath = new c_PR();
 		objectStates = new Stack<c_M4D>();
 		textStates = new Stack<c_J7D>();
 	}
@@ -43,7 +43,7 @@ internal class c_N0D {
 	/// Gets or sets the current text state.
 	/// </summary>
 	/// <value>The current text state.</value>
-	public c_J7D c_A2D {
+	public c_J7D CurrentTextState {
 		get; set;
 	}
 
@@ -51,7 +51,7 @@ internal class c_N0D {
 	/// Gets or sets the current graphic object state.
 	/// </summary>
 	/// <value>The current graphic object state.</value>
-	public c_M4D c_D2D {
+	public c_M4D CurrentGraphicsState {
 		get; set;
 	}
 
@@ -59,7 +59,7 @@ internal class c_N0D {
 	/// Gets or sets the current path.
 	/// </summary>
 	/// <value>The current path.</value>
-	public c_PR c_EAE {
+	public c_PR ActivePath {
 		get; set;
 	}
 
@@ -67,7 +67,7 @@ internal class c_N0D {
 	/// Gets the current subpath.
 	/// </summary>
 	/// <value>The current subpath.</value>
-	public c_QR c_L5A {
+	public c_QR ActiveSubpath {
 		get; set;
 	}
 
@@ -75,7 +75,7 @@ internal class c_N0D {
 	/// Gets the current point.
 	/// </summary>
 	/// <value>The current point.</value>
-	public Point c_V4A {
+	public Point ActivePoint {
 		get; set;
 	}
 
@@ -83,30 +83,30 @@ internal class c_N0D {
 	/// Gets the content processor of the owning object.
 	/// </summary>
 	/// <value>The content processor.</value>
-	public c_CAE c_NBE {
+	public c_CAE OwnerResourceCache {
 		get { return owner.c_LF; }
 	}
 
 	/// <summary>
 	/// Saves the current graphic object state.
 	/// </summary>
-	public void c_Q9D() {
+	public void SaveGraphicsState() {
 		// Pushes new instances built from the current states rather than the current objects
 		// themselves.
-		objectStates.Push(new c_M4D(c_D2D));
-		textStates.Push(new c_J7D(c_A2D));
+		objectStates.Push(new c_M4D(CurrentGraphicsState));
+		textStates.Push(new c_J7D(CurrentTextState));
 	}
 
 	/// <summary>
 	/// Restores the previous graphic object state.
 	/// </summary>
-	public void c_S9D() {
+	public void RestoreGraphicsState() {
 		// A restore with nothing saved leaves the current state unchanged instead of throwing.
 		if (objectStates.Count > 0) {
-			c_D2D = objectStates.Pop();
+			CurrentGraphicsState = objectStates.Pop();
 		}
 		if (textStates.Count > 0) {
-			c_A2D = textStates.Pop();
+			CurrentTextState = textStates.Pop();
 		}
 	}
 
@@ -119,26 +119,26 @@ internal class c_N0D {
 	/// <param name="m22">Specifies the vertical scaling.</param>
 	/// <param name="offsetX">Specifies the horizontal move.</param>
 	/// <param name="offsetY">Specifies the vertical move.</param>
-	public void c_EZ(
+	public void ConcatenateMatrix(
 		double m11, double m12, double m21,
 		double m22, double offsetX, double offsetY) {
 		// The new matrix is multiplied on the left of the current one, so it acts in the current
 		// user space before the existing transform.
-		c_D2D.c_S4D = new c_PJ(
-			m11, m12, m21, m22, offsetX, offsetY) * c_D2D.c_S4D;
+		CurrentGraphicsState.c_S4D = new c_PJ(
+			m11, m12, m21, m22, offsetX, offsetY) * CurrentGraphicsState.c_S4D;
 	}
 
 	/// <summary>
 	/// Sets the line width in horizontal coordinates.
 	/// </summary>
 	/// <param name="width">Specifies the line width.</param>
-	public void c_HAE(double width) {
+	public void ApplyLineWidth(double width) {
 		// Widths at or below 1e-05, including zero and negative values, become 0.5. This also
 		// keeps ApplyStroke from dividing dash lengths by zero.
 		if (width <= Epsilon) {
-			c_D2D.c_A0D = 0.5;
+			CurrentGraphicsState.c_A0D = 0.5;
 		} else {
-			c_D2D.c_A0D = width;
+			CurrentGraphicsState.c_A0D = width;
 		}
 	}
 
@@ -146,24 +146,24 @@ internal class c_N0D {
 	/// Sets the line cap style.
 	/// </summary>
 	/// <param name="capStyle">Specifies the line cap style.</param>
-	public void c_JAE(int capStyle) {
-		c_D2D.c_B0D = capStyle;
+	public void ApplyLineCap(int capStyle) {
+		CurrentGraphicsState.c_B0D = capStyle;
 	}
 
 	/// <summary>
 	/// Sets the line join style.
 	/// </summary>
 	/// <param name="joinStyle">Specifies the line join style.</param>
-	public void c_KAE(int joinStyle) {
-		c_D2D.c_C0D = joinStyle;
+	public void ApplyLineJoin(int joinStyle) {
+		CurrentGraphicsState.c_C0D = joinStyle;
 	}
 
 	/// <summary>
 	/// Sets the miter limit.
 	/// </summary>
 	/// <param name="miterLimit">Specifies the miter limit.</param>
-	public void c_MAE(double miterLimit) {
-		c_D2D.c_T4D = miterLimit;
+	public void ApplyMiterLimit(double miterLimit) {
+		CurrentGraphicsState.c_T4D = miterLimit;
 	}
 
 	/// <summary>
@@ -171,9 +171,9 @@ internal class c_N0D {
 	/// </summary>
 	/// <param name="dashPattern">Specifies the line dash pattern.</param>
 	/// <param name="dashPhase">Specifies the line dash phase.</param>
-	public void c_NAE(c_R1B dashPattern, double dashPhase) {
-		c_D2D.c_E0D = dashPattern.c_N4D();
-		c_D2D.c_U4D = dashPhase;
+	public void ApplyDashPattern(c_R1B dashPattern, double dashPhase) {
+		CurrentGraphicsState.c_E0D = dashPattern.c_N4D();
+		CurrentGraphicsState.c_U4D = dashPhase;
 	}
 
 	/// <summary>
@@ -181,23 +181,23 @@ internal class c_N0D {
 	/// </summary>
 	/// <param name="name">Specifies the name.</param>
 	public void c_PAE(string name) {
-		c_D2D.c_A5D = name;
+		CurrentGraphicsState.c_A5D = name;
 	}
 
 	/// <summary>
 	/// Sets the flatness tolerance.
 	/// </summary>
 	/// <param name="flatness">Specifies the flatness tolerance.</param>
-	public void c_RAE(double flatness) {
-		c_D2D.c_Y4D = flatness;
+	public void ApplyFlatness(double flatness) {
+		CurrentGraphicsState.c_Y4D = flatness;
 	}
 
 	/// <summary>
 	/// Sets the color rendering intent.
 	/// </summary>
 	/// <param name="intent">Specifies the color rendering intent.</param>
-	public void c_SAE(c_NZD intent) {
-		c_D2D.c_M5D(intent);
+	public void ApplyRenderingIntent(c_NZD intent) {
+		CurrentGraphicsState.c_M5D(intent);
 	}
 
 	/// <summary>
@@ -206,16 +206,16 @@ internal class c_N0D {
 	/// </summary>
 	/// <param name="x">The x-coordinate.</param>
 	/// <param name="y">The y-coordinate.</param>
-	public void c_U6A(double x, double y) {
+	public void BeginSubpath(double x, double y) {
 		// A subpath left empty by an earlier move is dropped, so "move, move, line" yields one
 		// subpath starting at the second point.
-		if (c_L5A != null && c_L5A.c_MS.Count == 0) {
-			c_EAE.c_JS.Remove(c_L5A);
+		if (ActiveSubpath != null && ActiveSubpath.c_MS.Count == 0) {
+			ActivePath.c_JS.Remove(ActiveSubpath);
 		}
-		c_L5A = new c_QR();
-		c_V4A = new Point(x, y);
-		c_L5A.c_GH = c_V4A;
-		c_EAE.c_JS.Add(c_L5A);
+		ActiveSubpath = new c_QR();
+		ActivePoint = new Point(x, y);
+		ActiveSubpath.c_GH = ActivePoint;
+		ActivePath.c_JS.Add(ActiveSubpath);
 	}
 
 	/// <summary>
@@ -224,10 +224,10 @@ internal class c_N0D {
 	/// </summary>
 	/// <param name="x">The x-coordinate.</param>
 	/// <param name="y">The y-coordinate.</param>
-	public void c_E7A(double x, double y) {
-		c_V4A = new Point(x, y);
+	public void AppendLineSegment(double x, double y) {
+		ActivePoint = new Point(x, y);
 		// Needs a current subpath, so a move must come first.
-		c_L5A.c_MS.Add(new c_SR { c_SS = c_V4A });
+		ActiveSubpath.c_MS.Add(new c_SR { c_SS = ActivePoint });
 	}
 
 	/// <summary>
@@ -240,18 +240,18 @@ internal class c_N0D {
 	/// <param name="y2">The second y-coordinate.</param>
 	/// <param name="x3">The third x-coordinate.</param>
 	/// <param name="y3">The third y-coordinate.</param>
-	public void c_X5A(double x1, double y1,
+	public void AppendCurve(double x1, double y1,
 		double x2, double y2, double x3, double y3) {
 		var bez = new c_TR();
 		bez.c_OS = new Point(x1, y1);
 		bez.c_PS = new Point(x2, y2);
 		bez.c_QS = new Point(x3, y3);
-		c_L5A.c_MS.Add(bez);
-		c_V4A = bez.c_QS;
+		ActiveSubpath.c_MS.Add(bez);
+		ActivePoint = bez.c_QS;
 	}
 
 	/// <summary>
-	/// Appends a cubic Bezier curve to the current path to the specified point. The curve extends from <see cref="c_V4A"/>
+	/// Appends a cubic Bezier curve to the current path to the specified point. The curve extends from <see cref="ActivePoint"/>
 	/// (the current point) to the point (x3, y3), using the current point and (x2, y2) as the
 	/// Bezier curve control points. The new current point is (x3, y3).
 	/// </summary>
@@ -259,14 +259,14 @@ internal class c_N0D {
 	/// <param name="y2">The y-coordinate of the second control point.</param>
 	/// <param name="x3">The x-coordinate of the final point.</param>
 	/// <param name="y3">The y-coordinate of the final point.</param>
-	public void c_VAE(double x2, double y2, double x3, double y3) {
+	public void AppendCurveFromCurrentPoint(double x2, double y2, double x3, double y3) {
 		var segment = new c_TR();
 		// The first control point is the current point.
-		segment.c_OS = c_V4A;
+		segment.c_OS = ActivePoint;
 		segment.c_PS = new Point(x2, y2);
 		segment.c_QS = new Point(x3, y3);
-		c_L5A.c_MS.Add(segment);
-		c_V4A = segment.c_QS;
+		ActiveSubpath.c_MS.Add(segment);
+		ActivePoint = segment.c_QS;
 	}
 
 	/// <summary>
@@ -277,15 +277,15 @@ internal class c_N0D {
 	/// <param name="y1">The y-coordinate of the first control point.</param>
 	/// <param name="x3">The x-coordinate of the second control/final point.</param>
 	/// <param name="y3">The y-coordinate of the second control/final point.</param>
-	public void c_WAE(double x1, double y1,
+	public void AppendCurveToEndPoint(double x1, double y1,
 		double x3, double y3) {
 		var segment = new c_TR();
 		segment.c_OS = new Point(x1, y1);
 		// The second control point coincides with the end point.
 		segment.c_PS = new Point(x3, y3);
 		segment.c_QS = new Point(x3, y3);
-		c_L5A.c_MS.Add(segment);
-		c_V4A = segment.c_QS;
+		ActiveSubpath.c_MS.Add(segment);
+		ActivePoint = segment.c_QS;
 	}
 
 	/// <summary>
@@ -293,8 +293,8 @@ internal class c_N0D {
 	/// </summary>
 	public void c_DDD() {
 		// Closing with no current subpath does nothing.
-		if (c_L5A == null) return;
-		c_L5A.c_TS = true;
+		if (ActiveSubpath == null) return;
+		ActiveSubpath.c_TS = true;
 	}
 
 	/// <summary>
@@ -305,15 +305,15 @@ internal class c_N0D {
 	/// <param name="y">The y-coordinate of the lower-left corner of the rectangle.</param>
 	/// <param name="width">The width of the rectangle.</param>
 	/// <param name="height">The height of the rectangle.</param>
-	public void c_XAE(
+	public void AppendRectanglePath(
 		double x, double y,
 		double width, double height) {
 		// Example: x=10, y=20, width=30, height=40 gives corners (10,20), (40,20), (40,60) and
 		// (10,60), and the subpath is closed.
-		c_U6A(x, y);
-		c_E7A(x + width, y);
-		c_E7A(x + width, y + height);
-		c_E7A(x, y + height);
+		BeginSubpath(x, y);
+		AppendLineSegment(x + width, y);
+		AppendLineSegment(x + width, y + height);
+		AppendLineSegment(x, y + height);
 		c_DDD();
 	}
 
@@ -326,8 +326,8 @@ internal class c_N0D {
 		// right after so later operators cannot change the stored path.
 		c_XJ obj = CreatePathObject();
 		ApplyStroke(obj);
-		c_EAE = new c_PR();
-		c_L5A = null;
+		ActivePath = new c_PR();
+		ActiveSubpath = null;
 		return obj;
 	}
 
@@ -335,7 +335,7 @@ internal class c_N0D {
 	/// Closes the current subpath, then creates the object which holds the stroked path object's information and resets the current path.
 	/// </summary>
 	/// <returns>The newly created object.</returns>
-	public c_XJ c_YAE() {
+	public c_XJ CloseAndStrokeActivePath() {
 		c_DDD();
 		return c_SM();
 	}
@@ -357,8 +357,8 @@ internal class c_N0D {
 	public c_XJ c_VM(c_RWB fillRule) {
 		c_XJ obj = CreatePathObject();
 		ApplyFill(obj, fillRule);
-		c_EAE = new c_PR();
-		c_L5A = null;
+		ActivePath = new c_PR();
+		ActiveSubpath = null;
 		return obj;
 	}
 
@@ -366,8 +366,8 @@ internal class c_N0D {
 	/// Creates the object which holds the filled and stroked path object's information and resets the current path.
 	/// </summary>
 	/// <returns>The newly created object.</returns>
-	public c_XJ c_F9D() {
-		return c_F9D(c_RWB.c_TWB);
+	public c_XJ FillAndStrokePath() {
+		return FillAndStrokePath(c_RWB.c_TWB);
 	}
 
 	/// <summary>
@@ -375,12 +375,12 @@ internal class c_N0D {
 	/// </summary>
 	/// <param name="fillRule">The fill rule.</param>
 	/// <returns>The newly created object.</returns>
-	public c_XJ c_F9D(c_RWB fillRule) {
+	public c_XJ FillAndStrokePath(c_RWB fillRule) {
 		c_XJ obj = CreatePathObject();
 		ApplyFill(obj, fillRule);
 		ApplyStroke(obj);
-		c_EAE = new c_PR();
-		c_L5A = null;
+		ActivePath = new c_PR();
+		ActiveSubpath = null;
 		return obj;
 	}
 
@@ -388,8 +388,8 @@ internal class c_N0D {
 	/// Closes the current subpath, then creates the object which holds the filled and stroked path object's information and resets the current path.
 	/// </summary>
 	/// <returns>The newly created object.</returns>
-	public c_XJ c_G9D() {
-		return c_G9D(c_RWB.c_TWB);
+	public c_XJ CloseFillAndStrokePath() {
+		return CloseFillAndStrokePath(c_RWB.c_TWB);
 	}
 
 	/// <summary>
@@ -397,141 +397,141 @@ internal class c_N0D {
 	/// </summary>
 	/// <param name="fillRule">The fill rule.</param>
 	/// <returns>The newly created object.</returns>
-	public c_XJ c_G9D(c_RWB fillRule) {
+	public c_XJ CloseFillAndStrokePath(c_RWB fillRule) {
 		c_DDD();
-		c_XJ obj = c_F9D(fillRule);
-		c_EAE = new c_PR();
-		c_L5A = null;
+		c_XJ obj = FillAndStrokePath(fillRule);
+		ActivePath = new c_PR();
+		ActiveSubpath = null;
 		return obj;
 	}
 
 	/// <summary>
 	/// Resets the current path.
 	/// </summary>
-	public void c_ABE() {
-		c_EAE = new c_PR();
-		c_L5A = null;
+	public void EndPathWithoutPainting() {
+		ActivePath = new c_PR();
+		ActiveSubpath = null;
 	}
 
 	/// <summary>
 	/// Stores the current path as the clipping object of the current graphic object state.
 	/// </summary>
-	public void c_H9D() {
-		c_H9D(c_RWB.c_TWB);
+	public void ClipToActivePath() {
+		ClipToActivePath(c_RWB.c_TWB);
 	}
 
 	/// <summary>
 	/// Stores the current path as the clipping object of the current graphic object state.
 	/// </summary>
 	/// <param name="fillRule">The fill rule.</param>
-	public void c_H9D(c_RWB fillRule) {
-		// When c_EAE.c_O0 is set, the clipping object is left as it was.
-		if (c_EAE.c_O0) {
+	public void ClipToActivePath(c_RWB fillRule) {
+		// When ActivePath.c_O0 is set, the clipping object is left as it was.
+		if (ActivePath.c_O0) {
 			return;
 		}
 		// The current path is not reset here, so a following paint or reset operator still sees
 		// it.
 		var clippingPath = new c_UJ();
-		clippingPath.c_YM = c_EAE.c_M4();
+		clippingPath.c_YM = ActivePath.c_M4();
 		ApplyFill(clippingPath.c_YM, fillRule);
 		// The clip keeps the transformation in force when it was set, not the one in force when it
 		// is later used.
-		clippingPath.c_YM.c_KM = c_D2D.c_S4D;
+		clippingPath.c_YM.c_KM = CurrentGraphicsState.c_S4D;
 		// The new clip is added under the current clipping object and then becomes current, so
 		// each clip nests inside the previous one until a restore.
-		c_D2D.c_R4D.c_QU.c_J9D(clippingPath);
-		c_D2D.c_R4D = clippingPath;
+		CurrentGraphicsState.c_R4D.c_QU.c_J9D(clippingPath);
+		CurrentGraphicsState.c_R4D = clippingPath;
 	}
 
 	/// <summary>
 	/// Sets the specified colorspace object for non-outline painting operations.
 	/// </summary>
 	/// <param name="colorSpace">The new value.</param>
-	public void c_K9D(c_Y2B colorSpace) {
-		c_D2D.c_X4D = colorSpace;
+	public void ApplyFillColorSpace(c_Y2B colorSpace) {
+		CurrentGraphicsState.c_X4D = colorSpace;
 		// Setting a colour space also resets the colour to that space's c_C4B value.
-		c_D2D.c_Q4D = colorSpace.c_C4B;
+		CurrentGraphicsState.c_Q4D = colorSpace.c_C4B;
 	}
 
 	/// <summary>
 	/// Sets the specified colorspace object for outline painting operations.
 	/// </summary>
 	/// <param name="colorSpace">The new value.</param>
-	public void c_L9D(c_Y2B colorSpace) {
-		c_D2D.c_LGB = colorSpace;
-		c_D2D.c_P4D = colorSpace.c_C4B;
+	public void ApplyStrokeColorSpace(c_Y2B colorSpace) {
+		CurrentGraphicsState.c_LGB = colorSpace;
+		CurrentGraphicsState.c_P4D = colorSpace.c_C4B;
 	}
 
 	/// <summary>
 	/// Sets the specified color for non-outline painting operations.
 	/// </summary>
 	/// <param name="color">The new value.</param>
-	public void c_M9D(c_VF color) {
-		c_D2D.c_Q4D = color;
+	public void ApplyFillColor(c_VF color) {
+		CurrentGraphicsState.c_Q4D = color;
 	}
 
 	/// <summary>
 	/// Sets the specified color for outline painting operations.
 	/// </summary>
 	/// <param name="color">The new value.</param>
-	public void c_N9D(c_VF color) {
-		c_D2D.c_P4D = color;
+	public void ApplyStrokeColor(c_VF color) {
+		CurrentGraphicsState.c_P4D = color;
 	}
 
 	/// <summary>
 	/// Sets the non-outline color to the specified value in the DeviceGray color space.
 	/// </summary>
 	/// <param name="gray">The new value.</param>
-	public void c_CBE(double gray) {
-		// The colour space must be set before the colour, because c_K9D overwrites the colour with
+	public void ApplyFillGray(double gray) {
+		// The colour space must be set before the colour, because ApplyFillColorSpace overwrites the colour with
 		// the space's c_C4B value.
-		c_K9D(new c_GTD(owner));
-		c_M9D(new c_XF(c_WF.c_FCB(gray)));
+		ApplyFillColorSpace(new c_GTD(owner));
+		ApplyFillColor(new c_XF(c_WF.c_FCB(gray)));
 	}
 
 	/// <summary>
 	/// Sets the outline color to the specified value in the DeviceGray color space.
 	/// </summary>
 	/// <param name="gray">The new value.</param>
-	public void c_DBE(double gray) {
-		c_L9D(new c_GTD(owner));
-		c_N9D(new c_XF(c_WF.c_FCB(gray)));
+	public void ApplyStrokeGray(double gray) {
+		ApplyStrokeColorSpace(new c_GTD(owner));
+		ApplyStrokeColor(new c_XF(c_WF.c_FCB(gray)));
 	}
 
 	/// <summary>
 	/// Sets the non-outline color to the specified value in the DeviceRGB color space.
 	/// </summary>
 	/// <param name="color">The new value.</param>
-	public void c_EBE(c_WF color) {
-		c_K9D(new c_HTD(owner));
-		c_M9D(new c_XF(color));
+	public void ApplyFillRgb(c_WF color) {
+		ApplyFillColorSpace(new c_HTD(owner));
+		ApplyFillColor(new c_XF(color));
 	}
 
 	/// <summary>
 	/// Sets the outline color to the specified value in the DeviceRGB color space.
 	/// </summary>
 	/// <param name="color">The new value.</param>
-	public void c_FBE(c_WF color) {
-		c_L9D(new c_HTD(owner));
-		c_N9D(new c_XF(color));
+	public void ApplyStrokeRgb(c_WF color) {
+		ApplyStrokeColorSpace(new c_HTD(owner));
+		ApplyStrokeColor(new c_XF(color));
 	}
 
 	/// <summary>
 	/// Sets the non-outline color to the specified value in the DeviceCMYK color space.
 	/// </summary>
 	/// <param name="color">The new value.</param>
-	public void c_GBE(c_WF color) {
-		c_K9D(new c_JTD(owner));
-		c_M9D(new c_XF(color));
+	public void ApplyFillCmyk(c_WF color) {
+		ApplyFillColorSpace(new c_JTD(owner));
+		ApplyFillColor(new c_XF(color));
 	}
 
 	/// <summary>
 	/// Sets the outline color to the specified value in the DeviceCMYK color space.
 	/// </summary>
 	/// <param name="color">The new value.</param>
-	public void c_HBE(c_WF color) {
-		c_L9D(new c_JTD(owner));
-		c_N9D(new c_XF(color));
+	public void ApplyStrokeCmyk(c_WF color) {
+		ApplyStrokeColorSpace(new c_JTD(owner));
+		ApplyStrokeColor(new c_XF(color));
 	}
 
 	/// <summary>
@@ -539,14 +539,14 @@ internal class c_N0D {
 	/// </summary>
 	/// <param name="image">The image XObject being processed.</param>
 	/// <returns>The newly created object.</returns>
-	public c_AK c_T9D(c_ATD image) {
+	public c_AK CreateImageObject(c_ATD image) {
 		var obj = new c_AK();
 		obj.c_JBE = owner.c_LF.c_O9D(image);
-		obj.c_KM = c_D2D.c_S4D;
+		obj.c_KM = CurrentGraphicsState.c_S4D;
 		// Only when image.c_B8D.c_YQB is set does the image take the value of c_O1D, the same
 		// value ApplyFill stores for filled paths.
 		if (image.c_B8D.c_YQB) {
-			obj.c_KBE = ((c_D2D.c_O1D() as c_XF).c_NG);
+			obj.c_KBE = ((CurrentGraphicsState.c_O1D() as c_XF).c_NG);
 		}
 		return obj;
 	}
@@ -556,10 +556,10 @@ internal class c_N0D {
 	/// </summary>
 	/// <param name="mask">The mask image being processed.</param>
 	/// <returns>The requested image.</returns>
-	public c_AK c_MBE(c_UK mask) {
+	public c_AK GetMaskImage(c_UK mask) {
 		return new c_AK {
 			c_JBE = owner.c_LF.c_P9D(mask),
-			c_KM = c_D2D.c_S4D
+			c_KM = CurrentGraphicsState.c_S4D
 		};
 	}
 
@@ -569,17 +569,17 @@ internal class c_N0D {
 	/// <param name="resources">The resources being processed.</param>
 	/// <param name="form">The form XObject.</param>
 	/// <returns>The resulting object.</returns>
-	public c_UJ c_U9D(c_J3B resources, c_S7D form) {
+	public c_UJ ProcessForm(c_J3B resources, c_S7D form) {
 		// The save and restore around the form discard any state changes made by its content. The
 		// form matrix is applied on the left of the current transform.
-		c_Q9D();
+		SaveGraphicsState();
 		c_PJ patternMatrix = form.c_D3B.c_V0A();
 		var obj = new c_UJ();
-		obj.c_KM = patternMatrix * c_D2D.c_S4D;
-		foreach (c_F4D item in c_NBE.c_R9D(resources, form)) {
+		obj.c_KM = patternMatrix * CurrentGraphicsState.c_S4D;
+		foreach (c_F4D item in OwnerResourceCache.c_R9D(resources, form)) {
 			obj.c_QU.c_J9D(item.c_M4());
 		}
-		c_S9D();
+		RestoreGraphicsState();
 		return obj;
 	}
 
@@ -589,15 +589,15 @@ internal class c_N0D {
 	/// <param name="resources">The resources being processed.</param>
 	/// <param name="xObject">The XObject to be processed.</param>
 	/// <returns>The resulting object.</returns>
-	public c_F4D c_P9B(c_J3B resources, c_O9B xObject) {
+	public c_F4D ProcessXObject(c_J3B resources, c_O9B xObject) {
 		// Images and forms are handled. Any other XObject type throws NotSupportedException.
 		var xobj = xObject as c_ATD;
 		if (xobj != null) {
-			return c_T9D(xobj);
+			return CreateImageObject(xobj);
 		}
 		var pobj = xObject as c_S7D;
 		if (pobj != null) {
-			return c_U9D(resources, pobj);
+			return ProcessForm(resources, pobj);
 		}
 		throw new NotSupportedException("XObject is not supported.");
 	}
@@ -606,24 +606,24 @@ internal class c_N0D {
 	/// Sets the character spacing to the given value.
 	/// </summary>
 	/// <param name="characterSpacing">The new value.</param>
-	public void c_AAE(double characterSpacing) {
-		c_A2D.c_QOD = characterSpacing;
+	public void ApplyCharacterSpacing(double characterSpacing) {
+		CurrentTextState.c_QOD = characterSpacing;
 	}
 
 	/// <summary>
 	/// Sets the word spacing to the given value.
 	/// </summary>
 	/// <param name="wordSpacing">The new value.</param>
-	public void c_Z9D(double wordSpacing) {
-		c_A2D.c_ROD = wordSpacing;
+	public void ApplyWordSpacing(double wordSpacing) {
+		CurrentTextState.c_ROD = wordSpacing;
 	}
 
 	/// <summary>
 	/// Sets the horizontal scaling to the given value in percent.
 	/// </summary>
 	/// <param name="horizontalScaling">The new value.</param>
-	public void c_QBE(double horizontalScaling) {
-		c_A2D.c_SOD = horizontalScaling;
+	public void ApplyHorizontalScaling(double horizontalScaling) {
+		CurrentTextState.c_SOD = horizontalScaling;
 	}
 
 	/// <summary>
@@ -631,10 +631,10 @@ internal class c_N0D {
 	/// start of the current line.
 	/// </summary>
 	/// <param name="leading">The vertical distance.</param>
-	public void c_V9D(double leading) {
-		// Leading is stored negated so c_X9D can pass it directly as a y offset. Example: leading
+	public void ApplyLeading(double leading) {
+		// Leading is stored negated so MoveToNextTextLine can pass it directly as a y offset. Example: leading
 		// 12 stores -12, so the next line is 12 units lower.
-		c_A2D.c_K7D = -leading;
+		CurrentTextState.c_K7D = -leading;
 	}
 
 	/// <summary>
@@ -642,25 +642,25 @@ internal class c_N0D {
 	/// </summary>
 	/// <param name="font">The new font.</param>
 	/// <param name="fontSize">The new font size.</param>
-	public void c_SBE(c_LJ font, double fontSize) {
-		c_A2D.c_RAB = font;
-		c_A2D.c_XK = fontSize;
+	public void ApplyFont(c_LJ font, double fontSize) {
+		CurrentTextState.ParsedFont = font;
+		CurrentTextState.c_XK = fontSize;
 	}
 
 	/// <summary>
 	/// Sets the rendering mode for glyph filling.
 	/// </summary>
 	/// <param name="renderingMode">The new value.</param>
-	public void c_TBE(c_GZD renderingMode) {
-		c_A2D.c_E2D = renderingMode;
+	public void ApplyTextRenderingMode(c_GZD renderingMode) {
+		CurrentTextState.c_E2D = renderingMode;
 	}
 
 	/// <summary>
 	/// Sets the text rise.
 	/// </summary>
 	/// <param name="rise">The new value.</param>
-	public void c_UBE(double rise) {
-		c_A2D.c_C2D = rise;
+	public void ApplyTextRise(double rise) {
+		CurrentTextState.c_C2D = rise;
 	}
 
 	/// <summary>
@@ -670,7 +670,7 @@ internal class c_N0D {
 	/// </summary>
 	/// <param name="offsetX">The horizontal translation.</param>
 	/// <param name="offsetY">The vertical translation.</param>
-	public void c_W9D(double offsetX, double offsetY) {
+	public void MoveTextLine(double offsetX, double offsetY) {
 		var Tdm = new c_PJ {
 			c_ZR = 1.0,
 			c_AS = 0.0,
@@ -681,22 +681,22 @@ internal class c_N0D {
 		};
 		// The translation is applied on the left of the line matrix, and both the text matrix and
 		// the line matrix take the result.
-		c_A2D.c_O7D = c_A2D.c_N7D = Tdm * c_A2D.c_N7D;
+		CurrentTextState.c_O7D = CurrentTextState.c_N7D = Tdm * CurrentTextState.c_N7D;
 	}
 
 	/// <summary>
 	/// Both moves the start of the next glyph to the point, computed as the
 	/// translation at the specified values from the start of the current
-	/// line in horizontal coordinates, and also sets the leading (see <see cref="c_V9D"/>) to the negative
+	/// line in horizontal coordinates, and also sets the leading (see <see cref="ApplyLeading"/>) to the negative
 	/// of the specified vertical translation.
 	/// </summary>
 	/// <param name="offsetX">The horizontal translation.</param>
 	/// <param name="offsetY">The vertical translation.</param>
-	public void c_YBE(double offsetX, double offsetY) {
-		// c_V9D negates its argument, so the stored value equals offsetY. Example: offsets (0,
+	public void MoveTextLineAndSetLeading(double offsetX, double offsetY) {
+		// ApplyLeading negates its argument, so the stored value equals offsetY. Example: offsets (0,
 		// -14) give a leading of 14 and a stored value of -14.
-		c_V9D(-offsetY);
-		c_W9D(offsetX, offsetY);
+		ApplyLeading(-offsetY);
+		MoveTextLine(offsetX, offsetY);
 	}
 
 	/// <summary>
@@ -708,9 +708,9 @@ internal class c_N0D {
 	/// <param name="m22">Specifies the vertical scaling in text matrix.</param>
 	/// <param name="offsetX">Specifies the horizontal move in text matrix.</param>
 	/// <param name="offsetY">Specifies the vertical move in text matrix.</param>
-	public void c_ZBE(double m11, double m12,
+	public void ApplyTextMatrix(double m11, double m12,
 		double m21, double m22, double offsetX, double offsetY) {
-		c_A2D.c_O7D = c_A2D.c_N7D = new c_PJ {
+		CurrentTextState.c_O7D = CurrentTextState.c_N7D = new c_PJ {
 			c_ZR = m11,
 			c_AS = m12,
 			c_BS = m21,
@@ -721,30 +721,30 @@ internal class c_N0D {
 	}
 
 	/// <summary>
-	/// Translates the text at the leading distance (see <see cref="c_V9D"/>) below the start of the current line in horizontal coordinates.
+	/// Translates the text at the leading distance (see <see cref="ApplyLeading"/>) below the start of the current line in horizontal coordinates.
 	/// </summary>
-	public void c_X9D() {
-		c_W9D(0.0, c_A2D.c_K7D);
+	public void MoveToNextTextLine() {
+		MoveTextLine(0.0, CurrentTextState.c_K7D);
 	}
 
 	/// <summary>
 	/// Begins a text object.
 	/// </summary>
-	public void c_ACE() {
+	public void BeginTextObject() {
 		// Nested text objects are rejected. Ending a text object performs no matching check.
-		if (c_A2D.c_M7D) {
+		if (CurrentTextState.c_M7D) {
 			throw new InvalidOperationException("Already in text mode.");
 		}
-		c_A2D.c_M7D = true;
+		CurrentTextState.c_M7D = true;
 		// Both text matrices restart from c_PJ.c_JM for every text object.
-		c_A2D.c_O7D = c_A2D.c_N7D = c_PJ.c_JM;
+		CurrentTextState.c_O7D = CurrentTextState.c_N7D = c_PJ.c_JM;
 	}
 
 	/// <summary>
 	/// Ends a text object.
 	/// </summary>
-	public void c_BCE() {
-		c_A2D.c_M7D = false;
+	public void EndTextObject() {
+		CurrentTextState.c_M7D = false;
 	}
 
 	/// <summary>
@@ -752,8 +752,8 @@ internal class c_N0D {
 	/// </summary>
 	/// <param name="text">The encoded string.</param>
 	/// <returns>The newly created object.</returns>
-	public c_DK c_Y9D(c_L2B text) {
-		c_LJ font = c_A2D.c_RAB;
+	public c_DK ShowTextString(c_L2B text) {
+		c_LJ font = CurrentTextState.ParsedFont;
 		var obj = new c_DK();
 		obj.c_DCE.AddElements(font.c_Y1D(this, text));
 		return obj;
@@ -765,9 +765,9 @@ internal class c_N0D {
 	/// </summary>
 	/// <param name="text">The encoded string.</param>
 	/// <returns>The newly created object.</returns>
-	public c_DK c_BAE(c_L2B text) {
-		c_X9D();
-		return c_Y9D(text);
+	public c_DK MoveToNextLineAndShowText(c_L2B text) {
+		MoveToNextTextLine();
+		return ShowTextString(text);
 	}
 
 	/// <summary>
@@ -775,13 +775,13 @@ internal class c_N0D {
 	/// in horizontal coordinates and processes the specified string.
 	/// </summary>
 	/// <param name="text">The encoded string.</param>
-	/// <param name="wordSpacing">The new value for <see cref="c_Z9D"/> .</param>
-	/// <param name="characterSpacing">The new value for <see cref="c_AAE"/> .</param>
+	/// <param name="wordSpacing">The new value for <see cref="ApplyWordSpacing"/> .</param>
+	/// <param name="characterSpacing">The new value for <see cref="ApplyCharacterSpacing"/> .</param>
 	/// <returns>The newly created object.</returns>
-	public c_DK c_BAE(c_L2B text, double wordSpacing, double characterSpacing) {
-		c_Z9D(wordSpacing);
-		c_AAE(characterSpacing);
-		return c_BAE(text);
+	public c_DK MoveToNextLineAndShowText(c_L2B text, double wordSpacing, double characterSpacing) {
+		ApplyWordSpacing(wordSpacing);
+		ApplyCharacterSpacing(characterSpacing);
+		return MoveToNextLineAndShowText(text);
 	}
 
 	/// <summary>
@@ -789,8 +789,8 @@ internal class c_N0D {
 	/// </summary>
 	/// <param name="array">The array value being processed.</param>
 	/// <returns>The newly created object.</returns>
-	public c_DK c_Y9D(c_R1B array) {
-		c_LJ font = c_A2D.c_RAB;
+	public c_DK ShowTextString(c_R1B array) {
+		c_LJ font = CurrentTextState.ParsedFont;
 		var obj = new c_DK();
 		// String items go to the font, and every other item is read as a number that shifts the
 		// text position.
@@ -812,24 +812,24 @@ internal class c_N0D {
 	/// </summary>
 	/// <param name="upright">Specifies whether the vertical axis is kept as is or flipped.</param>
 	/// <returns>The calculated glyph transformation matrix.</returns>
-	public c_PJ c_Q1D(bool upright) {
+	public c_PJ GetGlyphMatrix(bool upright) {
 		// Example: size 12, scaling 50, rise 2. Upright gives c_ZR 6, c_CS 12, c_ES 2; otherwise
 		// c_CS -12 and c_ES 14. The result is then multiplied by the text matrix and the
 		// transform.
 		return new c_PJ {
-			c_ZR = c_A2D.c_XK * (c_A2D.c_SOD / 100.0),
-			c_CS = upright ? c_A2D.c_XK : -c_A2D.c_XK,
-			c_ES = upright ? c_A2D.c_C2D : c_A2D.c_XK + c_A2D.c_C2D
-		} * c_A2D.c_O7D * c_D2D.c_S4D;
+			c_ZR = CurrentTextState.c_XK * (CurrentTextState.c_SOD / 100.0),
+			c_CS = upright ? CurrentTextState.c_XK : -CurrentTextState.c_XK,
+			c_ES = upright ? CurrentTextState.c_C2D : CurrentTextState.c_XK + CurrentTextState.c_C2D
+		} * CurrentTextState.c_O7D * CurrentGraphicsState.c_S4D;
 	}
 
 	/// <summary>
 	/// Updates the text matrix by the specified displacement.
 	/// </summary>
 	/// <param name="displacement">Specifies the displacement.</param>
-	public void c_T1D(c_GK displacement) {
+	public void AdvanceTextMatrixBy(c_GK displacement) {
 		// Only the text matrix moves. The line matrix keeps the start of the current line.
-		c_A2D.c_O7D = c_N0B.c_OOD(c_A2D.c_O7D, displacement);
+		CurrentTextState.c_O7D = c_N0B.c_OOD(CurrentTextState.c_O7D, displacement);
 	}
 
 	/// <summary>
@@ -854,13 +854,13 @@ internal class c_N0D {
 	private void MoveTextPosition(double adjustment) {
 		// The adjustment is in thousandths of text space. Example: 500 at size 10 and scaling 100
 		// gives 5.
-		double distance = adjustment * 0.001 * c_A2D.c_XK * c_A2D.c_SOD / 100.0;
+		double distance = adjustment * 0.001 * CurrentTextState.c_XK * CurrentTextState.c_SOD / 100.0;
 		// Both points are mapped through the text matrix, so the shift follows its rotation and
 		// scaling. The difference is then negated, so positive adjustments move the position
 		// backwards.
-		Point origin = c_A2D.c_O7D.c_FZ(new Point(0.0, 0.0));
-		Point shifted = c_A2D.c_O7D.c_FZ(new Point(distance, 0.0));
-		c_A2D.c_O7D = c_A2D.c_O7D.c_KK(-(shifted.X - origin.X), -(shifted.Y - origin.Y));
+		Point origin = CurrentTextState.c_O7D.c_FZ(new Point(0.0, 0.0));
+		Point shifted = CurrentTextState.c_O7D.c_FZ(new Point(distance, 0.0));
+		CurrentTextState.c_O7D = CurrentTextState.c_O7D.c_KK(-(shifted.X - origin.X), -(shifted.Y - origin.Y));
 	}
 
 	/// <summary>
@@ -869,8 +869,8 @@ internal class c_N0D {
 	/// <returns>The newly created object.</returns>
 	private c_XJ CreatePathObject() {
 		return new c_XJ {
-			c_FS = c_EAE,
-			c_KM = c_D2D.c_S4D
+			c_FS = ActivePath,
+			c_KM = CurrentGraphicsState.c_S4D
 		};
 	}
 
@@ -883,7 +883,7 @@ internal class c_N0D {
 		ApplyFill(pathObject.c_FS, fillRule);
 		// The fill colour is captured at paint time, so later colour changes do not affect this
 		// object.
-		pathObject.c_VM = c_D2D.c_O1D();
+		pathObject.c_VM = CurrentGraphicsState.c_O1D();
 	}
 
 	/// <summary>
@@ -891,16 +891,16 @@ internal class c_N0D {
 	/// </summary>
 	/// <param name="pathObject">The path object being processed.</param>
 	private void ApplyStroke(c_XJ pathObject) {
-		pathObject.c_TM = c_D2D.c_A0D;
-		pathObject.c_GCE = c_D2D.c_J5D();
-		pathObject.c_HCE = c_D2D.c_J5D();
-		pathObject.c_JCE = c_D2D.c_K5D();
-		pathObject.c_KCE = c_D2D.c_T4D;
-		pathObject.c_MCE = c_D2D.c_U4D;
+		pathObject.c_TM = CurrentGraphicsState.c_A0D;
+		pathObject.c_GCE = CurrentGraphicsState.c_J5D();
+		pathObject.c_HCE = CurrentGraphicsState.c_J5D();
+		pathObject.c_JCE = CurrentGraphicsState.c_K5D();
+		pathObject.c_KCE = CurrentGraphicsState.c_T4D;
+		pathObject.c_MCE = CurrentGraphicsState.c_U4D;
 		// Dash lengths are expressed in multiples of the line width; for example, a dash of 6 at
 		// width 2 gives 3. Select is deferred, so the division uses pathObject.c_TM as it stands
 		// when the sequence is enumerated.
-		pathObject.c_LCE = c_D2D.c_E0D.Select(pat => pat / pathObject.c_TM);
-		pathObject.c_SM = c_D2D.c_P1D();
+		pathObject.c_LCE = CurrentGraphicsState.c_E0D.Select(pat => pat / pathObject.c_TM);
+		pathObject.c_SM = CurrentGraphicsState.c_P1D();
 	}
 }

@@ -1,36 +1,36 @@
-internal class c_C9A<T> : c_VAB
+internal class PdfEntryValue<T> : c_VAB
 {
     private readonly c_K8A converter;
 
     private T value;
 
-    public c_A9A c_XAB
+    public c_A9A EntryDefinition
     {
         get; set;
     }
 
-    public c_C9A(c_A9A definition)
+    public PdfEntryValue(c_A9A definition)
     {
-        c_XAB = definition;
+        EntryDefinition = definition;
     }
 
-    public c_C9A(c_A9A definition, c_K8A converter) : this(definition)
+    public PdfEntryValue(c_A9A definition, c_K8A converter) : this(definition)
     {
         this.converter = converter;
     }
 
-    public c_C9A(c_A9A definition, T defaultValue) : this(definition)
+    public PdfEntryValue(c_A9A definition, T defaultValue) : this(definition)
     {
         value = defaultValue;
     }
 
-    public c_C9A(c_A9A definition, c_K8A converter, T defaultValue) : this(definition)
+    public PdfEntryValue(c_A9A definition, c_K8A converter, T defaultValue) : this(definition)
     {
         value = defaultValue;
         this.converter = converter;
     }
 
-    public T c_SNA()
+    public T GetEntryValue()
     {
         return value;
     }
@@ -39,7 +39,7 @@ internal class c_C9A<T> : c_VAB
     /// An exact T is stored directly; otherwise the converter is tried. With no converter the
     /// method returns false and the previous value stays.
     /// </summary>
-    public bool c_WAB(object input)
+    public bool TrySetEntryValue(object input)
     {
         if (input is T)
         {
