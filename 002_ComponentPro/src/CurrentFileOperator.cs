@@ -1,5 +1,5 @@
 internal class CurrentFileOperator : c_CSB {
-	public override void c_SXA(c_QAB interpreter){
+	public override void ExecuteWith(c_QAB interpreter){
 			// Pushes the interpreter's current file object.
 			interpreter.c_J5A.c_RYA(interpreter.c_RSB);
 	}

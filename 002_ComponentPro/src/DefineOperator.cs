@@ -4,7 +4,7 @@ internal class DefineOperator : c_CSB {
         return token == DefineKeyword || token == c_GUB;
     }
 
-    public override void c_SXA (c_QAB interpreter) {
+    public override void ExecuteWith (c_QAB interpreter) {
         // Delegates to the same handler used for the matching token.
         interpreter.c_NSB(interpreter.DefineKeyword);
     }

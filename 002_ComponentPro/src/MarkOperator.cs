@@ -1,6 +1,6 @@
 internal class MarkOperator : c_CSB {
 
-    public override void c_SXA( c_QAB interpreter ) {
+    public override void ExecuteWith( c_QAB interpreter ) {
         // Pushes the operator itself as a mark on the stack.
         interpreter.c_J5A.c_RYA(this);
     }

@@ -4,7 +4,7 @@ internal class NoAccessPutOperator : c_CSB {
         return token == NoAccessPutKeyword || token == "|";
     }
 
-    public override void c_SXA (c_QAB interpreter) {
+    public override void ExecuteWith (c_QAB interpreter) {
 		// Both accepted tokens run the same action.
 		interpreter.c_NSB(interpreter.NoAccessPutKeyword);
     }

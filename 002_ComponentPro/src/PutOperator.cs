@@ -2,7 +2,7 @@ using System;
 
 internal class PutOperator : c_CSB {
 
-    public override void c_SXA (c_QAB interpreter) {
+    public override void ExecuteWith (c_QAB interpreter) {
         // Operands come off in reverse: the value was pushed last, so it pops first, then the key,
         // then the target.
         object value = interpreter.c_J5A.c_O5A();

@@ -3,7 +3,7 @@ internal class ReadDataOperator : c_CSB {
         return token == ReadDataKeyword || token == c_FVB;
     }
 
-    public override void c_SXA(c_QAB interpreter) {
+    public override void ExecuteWith(c_QAB interpreter) {
         interpreter.c_E7.c_Z4();
 
         // The stack depth is saved here so the number of items the inline parse consumed can be

@@ -1,6 +1,6 @@
 internal class ReadStringOperator : c_CSB {
 
-    public override void c_SXA (c_QAB interpreter) {
+    public override void ExecuteWith (c_QAB interpreter) {
         c_J9A string_Renamed = interpreter.c_J5A.c_CQB<c_J9A>();
         interpreter.c_J5A.c_O5A();
 

@@ -217,15 +217,15 @@ internal class Type2CharStringInterpreter {
         if (operators.TryGetValue(op, out handler)) {
             if (handler is c_J3A) {
                 int stemCount;
-                stemHintOperator.c_SXA(this, out stemCount);
+                stemHintOperator.ExecuteWith(this, out stemCount);
                 StemCount += stemCount;
                 byte[] mask = new byte[GetHintMaskLength()];
                 reader.c_Z4(mask, mask.Length);
-                ((c_J3A)handler).c_SXA(this, mask);
+                ((c_J3A)handler).ExecuteWith(this, mask);
             }
             else if (handler is c_B3A) {
                 int stemCount;
-                ((c_B3A)handler).c_SXA(this, out stemCount);
+                ((c_B3A)handler).ExecuteWith(this, out stemCount);
                 StemCount += stemCount;
             }
             else {

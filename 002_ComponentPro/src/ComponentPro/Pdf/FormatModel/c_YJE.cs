@@ -288,8 +288,8 @@ namespace ComponentPro.Pdf.FormatModel
 			}
 			else
 			{
-				c_K3B[] filterNames = ComponentPro.Documents.Filters.FiltersManager.c_GEE(c_D2B, result.c_C3B);
-				ComponentPro.Documents.Filters.DecodeParameters[] decodeParameters = ComponentPro.Documents.Filters.FiltersManager.c_HEE(c_D2B, result.c_C3B);
+				c_K3B[] filterNames = ComponentPro.Documents.Filters.FiltersManager.ReadFilterNames(c_D2B, result.c_C3B);
+				ComponentPro.Documents.Filters.DecodeParameters[] decodeParameters = ComponentPro.Documents.Filters.FiltersManager.ReadDecodeParameters(c_D2B, result.c_C3B);
 				byte[] buffer = c_D2B.c_DXD(referenceObject, bytes);
 				result.c_FS = ComponentPro.Documents.Filters.FiltersManager.c_BEB(result.c_C3B, filterNames, buffer, decodeParameters);
 			}
@@ -320,8 +320,8 @@ namespace ComponentPro.Pdf.FormatModel
 			}
 			else
 			{
-				c_K3B[] filterNames = ComponentPro.Documents.Filters.FiltersManager.c_GEE(c_D2B, result.c_C3B);
-				ComponentPro.Documents.Filters.DecodeParameters[] decodeParameters = ComponentPro.Documents.Filters.FiltersManager.c_HEE(c_D2B, result.c_C3B);
+				c_K3B[] filterNames = ComponentPro.Documents.Filters.FiltersManager.ReadFilterNames(c_D2B, result.c_C3B);
+				ComponentPro.Documents.Filters.DecodeParameters[] decodeParameters = ComponentPro.Documents.Filters.FiltersManager.ReadDecodeParameters(c_D2B, result.c_C3B);
 				byte[] buffer = bytes;
 				result.c_FS = ComponentPro.Documents.Filters.FiltersManager.c_BEB(result.c_C3B, filterNames, buffer, decodeParameters);
 			}

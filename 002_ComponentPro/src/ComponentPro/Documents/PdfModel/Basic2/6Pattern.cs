@@ -45,7 +45,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
                 patternComponents[index] = components[index];
             }
 
-            return pattern.c_X0B(patternComponents);
+            return pattern.BuildPaint(patternComponents);
         }
     }
 
@@ -54,7 +54,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
     {
         public RadialShading(c_G0B document) : base(document) { }
 
-        public override c_DG c_X0B(c_PJ context, object[] components)
+        public override c_DG BuildPaint(c_PJ context, object[] components)
         {
             double startX;
             c_A1B.c_H0B(0, out startX);

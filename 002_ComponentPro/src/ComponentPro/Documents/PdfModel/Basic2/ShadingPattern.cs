@@ -36,9 +36,9 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        protected override c_U2B c_T2B(c_PJ context, object[] components)
+        protected override c_U2B CreatePatternPaint(c_PJ context, object[] components)
         {
-            return Shading.c_X0B(context, components);
+            return Shading.BuildPaint(context, components);
         }
     }
 }
