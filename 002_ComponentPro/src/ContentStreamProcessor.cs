@@ -29,7 +29,7 @@ internal class ContentStreamProcessor {
 		// Both colour spaces start as c_GTD, the same type that ApplyFillGray and ApplyStrokeGray install for
 		// DeviceGray.
 		CurrentGraphicsState = new c_M4D(targetRect);
-		CurrentGraphicsState.c_LGB = new c_GTD(owner);
+		CurrentGraphicsState.ImageColorSpace = new c_GTD(owner);
 		CurrentGraphicsState.c_X4D = new c_GTD(owner);
 		CurrentTextState = new c_J7D();
 		// The path starts empty and ActiveSubpath stays null until the first BeginSubpath. Line, curve and
@@ -432,7 +432,7 @@ internal class ContentStreamProcessor {
 		// The current path is not reset here, so a following paint or reset operator still sees
 		// it.
 		var clippingPath = new c_UJ();
-		clippingPath.c_YM = ActivePath.c_M4();
+		clippingPath.c_YM = ActivePath.MakeCopy();
 		ApplyFill(clippingPath.c_YM, fillRule);
 		// The clip keeps the transformation in force when it was set, not the one in force when it
 		// is later used.
@@ -458,7 +458,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="colorSpace">The new value.</param>
 	public void ApplyStrokeColorSpace(c_Y2B colorSpace) {
-		CurrentGraphicsState.c_LGB = colorSpace;
+		CurrentGraphicsState.ImageColorSpace = colorSpace;
 		CurrentGraphicsState.c_P4D = colorSpace.c_C4B;
 	}
 
@@ -577,7 +577,7 @@ internal class ContentStreamProcessor {
 		var obj = new c_UJ();
 		obj.c_KM = patternMatrix * CurrentGraphicsState.c_S4D;
 		foreach (c_F4D item in OwnerResourceCache.c_R9D(resources, form)) {
-			obj.c_QU.c_J9D(item.c_M4());
+			obj.c_QU.c_J9D(item.MakeCopy());
 		}
 		RestoreGraphicsState();
 		return obj;

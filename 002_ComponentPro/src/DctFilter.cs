@@ -23,10 +23,10 @@ internal class DctFilter : IPdfFilter {
 		decodedObject.c_C3B["BitsPerComponent"] = new c_R4B(
 			decodedObject.c_C3B.c_D2B, 8);
 		// Decode the JPEG data.
-		c_FEB decoder = new c_FEB(inputData);
-		c_XEB image = decoder.c_BEB();
+		JpegDecoder decoder = new JpegDecoder(inputData);
+		JpegImage image = decoder.c_BEB();
 		// Return the uncompressed data.
-		return image.c_AKB();
+		return image.ToBytes();
 	}
 
 	// Gets the Name.

@@ -1,233 +1,233 @@
 using System.Collections.Generic;
 
-    internal abstract class c_YEB
+    internal abstract class JpegMarker
     {
-        public const int c_EJB = 0xFF;
+        public const int MarkerPrefix = 0xFF;
 
         // B.1.1.2
-        public const int c_FJB = 0x00;
+        public const int StuffedByte = 0x00;
 
-        protected c_YEB()
+        protected JpegMarker()
         {
         }
 
-        public static bool c_RFB(byte c_X7A, byte c_Y7A)
+        public static bool IsMarker(byte firstByte, byte secondByte)
         {
-            return c_RFB(c_X7A) && c_Y7A != c_FJB;
+            return IsMarker(firstByte) && secondByte != StuffedByte;
         }
 
-        public static bool c_RFB(byte c_H0)
+        public static bool IsMarker(byte candidateByte)
         {
-            return c_H0 == c_EJB;
+            return candidateByte == MarkerPrefix;
         }
 
         // Table B.1
-        private static readonly c_QKB unknownMarker;
-        private static readonly Dictionary<byte, c_YEB> markers;
+        private static readonly UnknownMarker unknownMarker;
+        private static readonly Dictionary<byte, JpegMarker> markers;
 
-        static c_YEB()
+        static JpegMarker()
         {
-            markers = new Dictionary<byte, c_YEB>();
+            markers = new Dictionary<byte, JpegMarker>();
 
-            Register(238, (c_YEB)new c_CKB());
-            Register(216, (c_YEB)new c_OKB());
-            Register(192, (c_YEB)new c_EFB(new c_XDB()));
-            Register(196, new c_FKB());
-            Register(219, new c_HKB());
-            Register(221, new c_KKB());
-            Register(218, new c_LFB());
-            Register(208, 215, (c_YEB)new c_PKB());
-            Register(217, (c_YEB)new c_LKB());
-            unknownMarker = new c_QKB();
+            Register(238, (JpegMarker)new AdobeMarker());
+            Register(216, (JpegMarker)new StartOfImageMarker());
+            Register(192, (JpegMarker)new StartOfFrameMarker(new BaselineScanDecoder()));
+            Register(196, new DefineHuffmanTableMarker());
+            Register(219, new DefineQuantizationTableMarker());
+            Register(221, new DefineRestartIntervalMarker());
+            Register(218, new StartOfScanMarker());
+            Register(208, 215, (JpegMarker)new RestartMarker());
+            Register(217, (JpegMarker)new EndOfImageMarker());
+            unknownMarker = new UnknownMarker();
         }
 
-        public abstract c_AFB c_OGB { get; }
+        public abstract c_AFB MarkerKind { get; }
 
-        public static c_YEB c_UFB(byte c_TKB)
+        public static JpegMarker FromCode(byte markerCode)
         {
-            c_YEB marker;
-            if (markers.TryGetValue(c_TKB, out marker))
+            JpegMarker marker;
+            if (markers.TryGetValue(markerCode, out marker))
                 return marker;
 
             // error
             return unknownMarker;
         }
 
-        public abstract void c_DFB(c_FEB decoder);
+        public abstract void ReadSegment(JpegDecoder decoder);
 
-        private static void Register(byte first, byte last, c_YEB marker)
+        private static void Register(byte first, byte last, JpegMarker marker)
         {
             for (byte code = first; code <= last; code++)
                 Register(code, marker);
         }
 
-        private static void Register(byte code, c_YEB marker)
+        private static void Register(byte code, JpegMarker marker)
         {
             markers[(byte)code] = marker;
         }
     }
 
-internal class c_CKB : c_YEB
+internal class AdobeMarker : JpegMarker
 {
     // B.2.2
-    public override c_AFB c_OGB
+    public override c_AFB MarkerKind
     {
         get { return c_AFB.c_DKB; }
     }
 
-    public override void c_DFB(c_FEB decoder)
+    public override void ReadSegment(JpegDecoder decoder)
     {
-        decoder.c_E7.c_WHB();//length
+        decoder.c_E7.ReadUInt16Value();//length
         byte[] identifier = new byte[5];
         decoder.c_E7.c_Z4(identifier, 5);
-        decoder.c_E7.c_WHB();
-        decoder.c_E7.c_WHB();
-        decoder.c_E7.c_WHB();
-        decoder.c_LGB = ((c_ADB)decoder.c_E7.c_CJB());
+        decoder.c_E7.ReadUInt16Value();
+        decoder.c_E7.ReadUInt16Value();
+        decoder.c_E7.ReadUInt16Value();
+        decoder.ImageColorSpace = ((c_ADB)decoder.c_E7.ReadUInt8());
 
     }
 }
 
-internal class c_FKB : c_YEB
+internal class DefineHuffmanTableMarker : JpegMarker
 {
     // B.2.4.2
-    public override c_AFB c_OGB
+    public override c_AFB MarkerKind
     {
         get { return c_AFB.c_GKB; }
     }
 
-    public override void c_DFB(c_FEB decoder)
+    public override void ReadSegment(JpegDecoder decoder)
     {
-        foreach (c_AEB table in decoder.c_E7.c_UHB<c_AEB>())
-            decoder.c_SGB(table);
+        foreach (HuffmanTable table in decoder.c_E7.ReadSegments<HuffmanTable>())
+            decoder.SetHuffmanTable(table);
     }
 }
 
-internal class c_HKB : c_YEB
+internal class DefineQuantizationTableMarker : JpegMarker
 {
     // B.2.4.1
-    public override c_AFB c_OGB
+    public override c_AFB MarkerKind
     {
         get { return c_AFB.c_JKB; }
     }
 
-    public override void c_DFB(c_FEB decoder)
+    public override void ReadSegment(JpegDecoder decoder)
     {
-        foreach (c_WEB table in decoder.c_E7.c_UHB<c_WEB>())
-            decoder.c_QGB(table);
+        foreach (QuantizationTable table in decoder.c_E7.ReadSegments<QuantizationTable>())
+            decoder.SetQuantizationTable(table);
     }
 }
 
-internal class c_KKB : c_YEB
+internal class DefineRestartIntervalMarker : JpegMarker
 {
     // B.2.4.4
-    public override c_AFB c_OGB
+    public override c_AFB MarkerKind
     {
         get { return c_AFB.c_MKB; }
     }
 
-    public override void c_DFB(c_FEB decoder)
+    public override void ReadSegment(JpegDecoder decoder)
     {
-        decoder.c_E7.c_WHB();//length
-        decoder.c_RHB = decoder.c_E7.c_WHB();//restart interval
+        decoder.c_E7.ReadUInt16Value();//length
+        decoder.RestartInterval = decoder.c_E7.ReadUInt16Value();//restart interval
     }
 }
 
-internal class c_LKB : c_YEB
+internal class EndOfImageMarker : JpegMarker
 {
     // B.2.1 
-    public override c_AFB c_OGB
+    public override c_AFB MarkerKind
     {
         get { return c_AFB.c_KFB; }
     }
 
-    public override void c_DFB(c_FEB decoder)
+    public override void ReadSegment(JpegDecoder decoder)
     {
     }
 }
 
-internal class c_QKB : c_YEB
+internal class UnknownMarker : JpegMarker
 {
-    public override c_AFB c_OGB
+    public override c_AFB MarkerKind
     {
         get { return c_AFB.c_WKB; }
     }
 
-    public override void c_DFB(c_FEB decoder)
+    public override void ReadSegment(JpegDecoder decoder)
     {
         //B.2.4.6
-        ushort length = decoder.c_E7.c_WHB();
+        ushort length = decoder.c_E7.ReadUInt16Value();
         decoder.c_E7.c_A6(length - 2, System.IO.SeekOrigin.Current);
     }
 }
 
-internal class c_PKB : c_YEB
+internal class RestartMarker : JpegMarker
 {
-    public override c_AFB c_OGB
+    public override c_AFB MarkerKind
     {
         get { return c_AFB.c_QFB; }
     }
 
-    public override void c_DFB(c_FEB decoder)
+    public override void ReadSegment(JpegDecoder decoder)
     {
-        decoder.c_E7.c_VFB();
+        decoder.c_E7.ResetAtRestart();
     }
 }
 
-internal class c_EFB : c_YEB
+internal class StartOfFrameMarker : JpegMarker
 {
-    private readonly c_YDB scanDecoder;
-    public c_YDB c_YGB
+    private readonly ScanDecoder scanDecoder;
+    public ScanDecoder FrameScanDecoder
     {
         get
         {
             return scanDecoder;
         }
     }
-    public override c_AFB c_OGB
+    public override c_AFB MarkerKind
     {
         get { return c_AFB.c_CFB; }
     }
 
-    public c_EFB(c_YDB scanDecoder)
+    public StartOfFrameMarker(ScanDecoder scanDecoder)
     {
         this.scanDecoder = scanDecoder;
     }
 
-    public override void c_DFB(c_FEB decoder)
+    public override void ReadSegment(JpegDecoder decoder)
     {
         //B.2.2
-        var frameHeader = new c_HGB();
+        var frameHeader = new JpegFrameHeader();
         frameHeader.c_Z4(decoder.c_E7);
-        decoder.c_ZGB = frameHeader;
+        decoder.FrameHeader = frameHeader;
     }
 }
 
-internal class c_OKB : c_YEB
+internal class StartOfImageMarker : JpegMarker
 {
     // B.2.1
-    public override c_AFB c_OGB
+    public override c_AFB MarkerKind
     {
         get { return c_AFB.c_BFB; }
     }
 
-    public override void c_DFB(c_FEB decoder)
+    public override void ReadSegment(JpegDecoder decoder)
     {
     }
 }
 
-internal class c_LFB : c_YEB
+internal class StartOfScanMarker : JpegMarker
 {
     // B.2.3
-    public override c_AFB c_OGB
+    public override c_AFB MarkerKind
     {
         get { return c_AFB.c_MFB; }
     }
 
-    public override void c_DFB(c_FEB decoder)
+    public override void ReadSegment(JpegDecoder decoder)
     {
-        var scanHeader = new c_JGB();
+        var scanHeader = new JpegScanHeader();
         scanHeader.c_Z4(decoder.c_E7);
-        decoder.c_DHB = scanHeader;
+        decoder.ScanHeader = scanHeader;
     }
 }

@@ -48,7 +48,7 @@ internal class GeometryPath
         path.FillRule = this.FillRule;
         path.Transform = this.Transform;
         foreach (c_QR figure in Figures)
-            path.Figures.Add(figure.c_M4());
+            path.Figures.Add(figure.MakeCopy());
         return path;
     }
 
@@ -102,7 +102,7 @@ internal class QuadraticBezierSegment : c_RR
     /// <summary>
     /// Returns an independent segment with the same two points.
     /// </summary>
-    public override c_RR c_M4() {
+    public override c_RR MakeCopy() {
         return new QuadraticBezierSegment() { ControlPoint = this.ControlPoint, EndPoint = this.EndPoint };
     }
 

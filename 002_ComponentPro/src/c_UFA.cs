@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-    internal class c_EEB
+    internal class JpegBlock
     {
         private readonly Int32[] values;
 
@@ -19,12 +19,12 @@ using System.Text;
             set { values[IndexOf(row, column)] = value; }
         }
 
-        public c_EEB()
+        public JpegBlock()
         {
             values = new Int32[64];
         }
 
-        public c_EEB(Byte[,] block)
+        public JpegBlock(Byte[,] block)
         {
             this.values = new Int32[64];
             var rows = block.GetLength(0);
@@ -44,7 +44,7 @@ using System.Text;
             return (row * 8) + column;
         }
 
-        public Single[] c_X2A()
+        public Single[] ToFloatArray()
         {
             return values.Select(value => (Single) value).ToArray();
         }
@@ -61,18 +61,18 @@ using System.Text;
         }
     }
 
-    internal abstract class c_VHB
+    internal abstract class JpegSegment
     {
-        public abstract void c_Z4(c_ZDB reader);
+        public abstract void c_Z4(JpegReader reader);
     }
 
     // B.2.2
-    internal class c_HGB : c_VHB
+    internal class JpegFrameHeader : JpegSegment
     {
         private UInt16 height;
         private UInt16 width;
 
-        public Int32 c_CHB
+        public Int32 FrameComponentCount
         {
             get { return componentCount; }
         }
@@ -89,28 +89,28 @@ using System.Text;
 
         private Dictionary<Int32, JpegFrameComponent> components;
 
-        public JpegFrameComponent c_CGB(Int32 id)
+        public JpegFrameComponent GetFrameComponent(Int32 id)
         {
             return components[id];
         }
 
         private Byte componentCount;
 
-        public override void c_Z4(c_ZDB reader)
+        public override void c_Z4(JpegReader reader)
         {
-            reader.c_WHB();
-            reader.c_CJB();
-            height = reader.c_WHB();
-            width = reader.c_WHB();
-            componentCount = reader.c_CJB();
+            reader.ReadUInt16Value();
+            reader.ReadUInt8();
+            height = reader.ReadUInt16Value();
+            width = reader.ReadUInt16Value();
+            componentCount = reader.ReadUInt8();
             components = new Dictionary<Int32, JpegFrameComponent>(componentCount);
 
             for (Int32 index = 0; index < componentCount; index++)
             {
-                var id = reader.c_CJB();
-                var horizontalSampling = reader.c_BJB();
-                var verticalSampling = reader.c_BJB();
-                var quantizationTableId = reader.c_CJB();
+                var id = reader.ReadUInt8();
+                var horizontalSampling = reader.ReadNibble();
+                var verticalSampling = reader.ReadNibble();
+                var quantizationTableId = reader.ReadUInt8();
                 components[id] = new JpegFrameComponent(id, horizontalSampling, verticalSampling, quantizationTableId);
             }
         }
@@ -118,7 +118,7 @@ using System.Text;
 
     // B.2.4.1
     // B.2.4.2
-    internal class c_AEB : c_VHB
+    internal class HuffmanTable : JpegSegment
     {
         public const Int32 c_UMB = 2;
 
@@ -133,16 +133,16 @@ using System.Text;
         private Int16[] maxCodes;
         private Int16[] symbolOffsets;
 
-        public Byte c_RGB { get; private set; }
+        public Byte TableId { get; private set; }
 
-        public c_JFB c_TGB { get; private set; }
+        public c_JFB TableClass { get; private set; }
 
-        public c_AEB()
+        public HuffmanTable()
         {
         }
 
         // B.3
-        public Boolean c_BEB(c_ZDB reader, out Int32 value)
+        public Boolean c_BEB(JpegReader reader, out Int32 value)
         {
             Int32 length = 0;
             value = 0;
@@ -169,9 +169,9 @@ using System.Text;
             return false;
         }
 
-        public c_AEB c_M4()
+        public HuffmanTable MakeCopy()
         {
-            return new c_AEB
+            return new HuffmanTable
                        {
                            codeSizes = (Byte[]) this.codeSizes.Clone(),
                            codes = (Int16[]) this.codes.Clone(),
@@ -266,24 +266,24 @@ using System.Text;
             BuildLookupTables();
         }
 
-        public override void c_Z4(c_ZDB reader)
+        public override void c_Z4(JpegReader reader)
         {
             //DHT
-            c_TGB = (c_JFB)reader.c_BJB();//Tc
-            c_RGB = reader.c_BJB();//Th
+            TableClass = (c_JFB)reader.ReadNibble();//Tc
+            TableId = reader.ReadNibble();//Th
 
             counts = new Byte[MaxCodeLength];
             Int32 total = 0;
             for (Int32 length = 0; length < counts.Length; length++)
             {
-                counts[length] = reader.c_CJB();
+                counts[length] = reader.ReadUInt8();
                 total += counts[length];
             }
 
             symbols = new Int16[total];
 
             for (Int32 index = 0; index < symbols.Length; index++)
-                symbols[index] = reader.c_CJB();
+                symbols[index] = reader.ReadUInt8();
 
             BuildTables();
         }
@@ -291,15 +291,15 @@ using System.Text;
 
     // B.2.6
     // B.2.4.1
-    internal class c_GEB
+    internal class JpegComponent
     {
         private readonly Byte id;
         private readonly Byte quantizationTableId;
-        private readonly c_AEB dcTable;
-        private readonly c_AEB acTable;
-        private readonly List<c_EEB> blocks;
+        private readonly HuffmanTable dcTable;
+        private readonly HuffmanTable acTable;
+        private readonly List<JpegBlock> blocks;
 
-        public Int32 c_VEB
+        public Int32 PreviousDc
         {
             get { return previousDc; }
         }
@@ -321,14 +321,14 @@ using System.Text;
             get { return horizontalSampling; }
         }
 
-        public Byte c_CNB
+        public Byte ComponentId
         {
             get { return id; }
         }
 
         private Int32 previousDc;
 
-        public c_AEB c_TEB
+        public HuffmanTable c_TEB
         {
             get
             {
@@ -336,7 +336,7 @@ using System.Text;
             }
         }
 
-        public c_AEB c_UEB
+        public HuffmanTable c_UEB
         {
             get
             {
@@ -344,7 +344,7 @@ using System.Text;
             }
         }
 
-        public c_GEB(Byte id, Byte horizontalSampling, Byte verticalSampling, c_AEB dcTable, c_AEB acTable, Byte quantizationTableId)
+        public JpegComponent(Byte id, Byte horizontalSampling, Byte verticalSampling, HuffmanTable dcTable, HuffmanTable acTable, Byte quantizationTableId)
         {
             this.id = id;
             this.horizontalSampling = horizontalSampling;
@@ -353,11 +353,11 @@ using System.Text;
             this.acTable = acTable;
             this.quantizationTableId = quantizationTableId;
             previousDc = 0;
-            blocks = new List<c_EEB>();
+            blocks = new List<JpegBlock>();
         }
 
         // copy block to img 
-        private static void CopyBlock(Int32[,] image, c_EEB block,
+        private static void CopyBlock(Int32[,] image, JpegBlock block,
                                          Int32 width, Int32 height,
                                          Int32 left, Int32 top,
                                          Int32 blockWidth, Int32 blockHeight,
@@ -415,7 +415,7 @@ using System.Text;
             }
         }
 
-        public void c_XFB(c_WEB table)
+        public void Dequantize(QuantizationTable table)
         {
             foreach (var block in blocks)
             {
@@ -424,16 +424,16 @@ using System.Text;
             }
         }
 
-        public void c_YFB()
+        public void InverseTransformBlocks()
         {
             for (Int32 index = 0; index < blocks.Count; index++)
             {
-                var block = c_ELB.c_FLB(blocks[index]);
-                blocks[index] = c_GJB.c_NJB(block);
+                var block = ZigZagReorder.ToNaturalOrder(blocks[index]);
+                blocks[index] = InverseDct.InverseTransform(block);
             }
         }
 
-        public Int32[,] c_HFB(c_OFB scan, Int32 width, Int32 height)
+        public Int32[,] BuildPlane(JpegScan scan, Int32 width, Int32 height)
         {
             var image = new Int32[height, width];
             Int32 blockIndex = 0;
@@ -441,8 +441,8 @@ using System.Text;
             var left = 0;
             Int32 top = 0;
             Int32 unitHeight = 0;
-            var scaleX = scan.c_YLB / HSampleFactor;
-            var scaleY = scan.c_ZLB / VSampleFactor;
+            var scaleX = scan.MaxHorizontalSampling / HSampleFactor;
+            var scaleY = scan.MaxVerticalSampling / VSampleFactor;
 
             var blockWidth = 8 * scaleX;
             var blockHeight = 8 * scaleY;
@@ -478,13 +478,13 @@ using System.Text;
             return image;
         }
 
-        public void c_WFB(c_EEB block)
+        public void AddBlock(JpegBlock block)
         {
             blocks.Add(block);
             previousDc = block[0];
         }
 
-        public void c_VFB()
+        public void ResetAtRestart()
         {
             previousDc = 0;
         }

@@ -589,7 +589,7 @@ namespace ComponentPro.PdfInspector {
             return c_ZSD(data, offset);
         }
 
-        public override c_WF[] c_ZJB(c_ATD info, byte[] buffer) {
+        public override c_WF[] ConvertToColors(c_ATD info, byte[] buffer) {
             return c_BTD(info, buffer);
         }
 
@@ -617,7 +617,7 @@ namespace ComponentPro.PdfInspector {
             return c_DTD(data, offset);
         }
 
-        public override c_WF[] c_ZJB(c_ATD info, byte[] buffer) {
+        public override c_WF[] ConvertToColors(c_ATD info, byte[] buffer) {
             return c_TJB(info, buffer);
         }
 
@@ -649,7 +649,7 @@ namespace ComponentPro.PdfInspector {
             return c_XUD(data, offset);
         }
 
-        public override c_WF[] c_ZJB(c_ATD info, byte[] buffer) {
+        public override c_WF[] ConvertToColors(c_ATD info, byte[] buffer) {
             return c_UJB(info, buffer);
         }
 
@@ -677,7 +677,7 @@ namespace ComponentPro.PdfInspector {
             return c_ZSD(data, offset);
         }
 
-        public override c_WF[] c_ZJB(c_ATD info, byte[] buffer) {
+        public override c_WF[] ConvertToColors(c_ATD info, byte[] buffer) {
             return c_BTD(info, buffer);
         }
 
@@ -705,7 +705,7 @@ namespace ComponentPro.PdfInspector {
             return c_DTD(data, offset);
         }
 
-        public override c_WF[] c_ZJB(c_ATD info, byte[] buffer) {
+        public override c_WF[] ConvertToColors(c_ATD info, byte[] buffer) {
             return c_TJB(info, buffer);
         }
 
@@ -744,8 +744,8 @@ namespace ComponentPro.PdfInspector {
             return Profile.Alternate.c_M0B(data, offset);
         }
 
-        public override c_WF[] c_ZJB(c_ATD info, byte[] buffer) {
-            return Profile.Alternate.c_ZJB(info, buffer);
+        public override c_WF[] ConvertToColors(c_ATD info, byte[] buffer) {
+            return Profile.Alternate.ConvertToColors(info, buffer);
         }
 
         public override c_VF c_L3B(c_J3B resources, object[] components) {

@@ -76,7 +76,7 @@ namespace ComponentPro.PdfInspector
             throw new NotSupportedException("This method is not supported.");
         }
 
-        public override c_WF[] c_ZJB(c_ATD source, byte[] bytes)
+        public override c_WF[] ConvertToColors(c_ATD source, byte[] bytes)
         {
             return c_Y2B.c_WUD(source, this, bytes);
         }

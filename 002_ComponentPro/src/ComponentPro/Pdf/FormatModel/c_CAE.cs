@@ -67,7 +67,7 @@ namespace ComponentPro.Pdf.FormatModel
 		public c_ZND c_P9D(c_UK resource)
 		{
 			c_ZND key = new c_ZND();
-			key.c_CNB = resources.Count;
+			key.ComponentId = resources.Count;
 			key.c_FM = c_AOD.c_BME;
 			resources[key] = resource;
 			return key;
@@ -81,7 +81,7 @@ namespace ComponentPro.Pdf.FormatModel
 			if (!keysByReference.TryGetValue(objectReference, out key))
 			{
 				key = new c_ZND();
-				key.c_CNB = objectReference.c_XVD;
+				key.ComponentId = objectReference.c_XVD;
 				key.c_FM = c_AOD.c_ZKE;
 				resourceDictionaries[key] = dictionary;
 				keysByReference[objectReference] = key;

@@ -422,7 +422,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
 
         private static c_R1B CreateDefaultDecode(c_ATD image)
         {
-            return CreateDefaultDecode(image.c_D2B, image.c_LGB, image.c_BMD == null ? 0 : image.c_BMD.c_YQB);
+            return CreateDefaultDecode(image.c_D2B, image.ImageColorSpace, image.c_BMD == null ? 0 : image.c_BMD.c_YQB);
         }
     }
 }

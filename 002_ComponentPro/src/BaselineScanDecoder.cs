@@ -1,6 +1,6 @@
-internal class c_XDB : c_YDB
+internal class BaselineScanDecoder : ScanDecoder
 {
-    public override void c_QEB(c_FEB scan)
+    public override void c_QEB(JpegDecoder scan)
     {
     }
 
@@ -21,7 +21,7 @@ internal class c_XDB : c_YDB
         return value;
     }
 
-    private static bool DecodeDifference(c_ZDB reader, c_AEB table, out int difference)
+    private static bool DecodeDifference(JpegReader reader, HuffmanTable table, out int difference)
     {
         difference = 0;
         int size;
@@ -34,7 +34,7 @@ internal class c_XDB : c_YDB
         return false;
     }
 
-    private static bool DecodeCoefficients(c_ZDB reader, c_AEB table, c_EEB block)
+    private static bool DecodeCoefficients(JpegReader reader, HuffmanTable table, JpegBlock block)
     {
         for (int i = 1; i < 64; i++)
         {
@@ -75,15 +75,15 @@ internal class c_XDB : c_YDB
         return true;
     }
 
-    public override bool c_SEB(c_FEB scan, c_GEB component, out c_EEB block)
+    public override bool TryDecodeBlock(JpegDecoder scan, JpegComponent component, out JpegBlock block)
     {
-        block = new c_EEB();
+        block = new JpegBlock();
         int difference;
         if (DecodeDifference(scan.c_E7, component.c_TEB, out difference) && DecodeCoefficients(scan.c_E7, component.c_UEB, block))
         {
-            // The decoded difference is added to component.c_VEB, and the sum is stored as
+            // The decoded difference is added to component.PreviousDc, and the sum is stored as
             // coefficient 0.
-            difference = component.c_VEB + difference;
+            difference = component.PreviousDc + difference;
             block[0] = difference;
             return true;
         }

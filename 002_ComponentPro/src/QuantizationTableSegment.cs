@@ -1,13 +1,13 @@
-internal class c_JNB : c_VHB
+internal class QuantizationTableSegment : JpegSegment
 {
 	private ushort[] _values;
 
-	public byte c_RGB { get; private set; }
+	public byte TableId { get; private set; }
 
-	public override void c_Z4(c_ZDB reader)
+	public override void c_Z4(JpegReader reader)
 	{
-		byte precision = reader.c_BJB();
-		c_RGB = reader.c_BJB();
+		byte precision = reader.ReadNibble();
+		TableId = reader.ReadNibble();
 		_values = new ushort[64];
 		for (int i = 0; i < _values.Length; i++)
 		{
@@ -20,11 +20,11 @@ internal class c_JNB : c_VHB
 					// is consumed.
 					continue;
 				}
-				_values[i] = reader.c_WHB();
+				_values[i] = reader.ReadUInt16Value();
 			}
 			else
 			{
-				_values[i] = reader.c_CJB();
+				_values[i] = reader.ReadUInt8();
 			}
 		}
 	}

@@ -1,20 +1,20 @@
 using System.Text;
 
-internal class c_WEB : c_VHB
+internal class QuantizationTable : JpegSegment
 {
 	private ushort[] _values;
 
-	public byte c_RGB { get; private set; }
+	public byte TableId { get; private set; }
 
 	/// <summary>
 	/// Index must be 0 to 63, and c_Z4 must run first or _values is null.
 	/// </summary>
 	public ushort this[int index] => _values[index];
 
-	public override void c_Z4(c_ZDB reader)
+	public override void c_Z4(JpegReader reader)
 	{
-		byte precision = reader.c_BJB();
-		c_RGB = reader.c_BJB();
+		byte precision = reader.ReadNibble();
+		TableId = reader.ReadNibble();
 		_values = new ushort[64];
 		for (int i = 0; i < _values.Length; i++)
 		{
@@ -26,11 +26,11 @@ internal class c_WEB : c_VHB
 					// Any other precision skips the read, leaving every entry zero.
 					continue;
 				}
-				_values[i] = reader.c_WHB();
+				_values[i] = reader.ReadUInt16Value();
 			}
 			else
 			{
-				_values[i] = reader.c_CJB();
+				_values[i] = reader.ReadUInt8();
 			}
 		}
 	}

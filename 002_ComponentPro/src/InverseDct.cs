@@ -1,11 +1,11 @@
 using System;
 
- static class c_GJB
+ static class InverseDct
     {
         private static readonly float[,] cosineTable;
         private static readonly float[,] transposedTable;
 
-        static c_GJB()
+        static InverseDct()
         {
             // prepare 8-point IDCT coefficients
             cosineTable = BuildCosineTable();
@@ -14,11 +14,11 @@ using System;
 
         // 2D Inverse DCT
         // A.3.5
-        public static c_EEB c_NJB(c_EEB coefficients) 
+        public static JpegBlock InverseTransform(JpegBlock coefficients) 
         {
 	        // 2D InverseDCT
             // Dequantized data size are 8x8
-            c_EEB result = new c_EEB();
+            JpegBlock result = new JpegBlock();
 
             float sum;
             float[] temp = new float[64];

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 
-    internal class c_ZDB : c_Y4
+    internal class JpegReader : c_Y4
     {
         private readonly ByteBitReader nibbleReader;
         private byte bitBuffer;
         private int bitCount;
 
-        public c_ZDB(byte[] data)
+        public JpegReader(byte[] data)
             : base(data)
         {
             this.bitCount = 0;
@@ -17,7 +17,7 @@ using System.Collections.Generic;
 
         // B.2.1
         // Table B.1
-        public byte c_BJB()
+        public byte ReadNibble()
         {
             if (this.nibbleReader.c_O0)
                 this.nibbleReader.c_FS = c_Z4();
@@ -26,13 +26,13 @@ using System.Collections.Generic;
         }
 
         // Table B.1
-        public byte c_CJB()
+        public byte ReadUInt8()
         {
             return c_Z4();
         }
 
         // B.2.3
-        public ushort c_WHB()
+        public ushort ReadUInt16Value()
         {
             byte[] buffer = new byte[2];
             c_A5(buffer, 2);
@@ -41,10 +41,10 @@ using System.Collections.Generic;
         }
 
         // B.2.2
-        public IEnumerable<T> c_UHB<T>() where T : c_VHB, new()
+        public IEnumerable<T> ReadSegments<T>() where T : JpegSegment, new()
         {
             long start = c_SA;
-            ushort length = this.c_WHB();
+            ushort length = this.ReadUInt16Value();
 
             while (start + length > c_SA)
             {
@@ -85,7 +85,7 @@ using System.Collections.Generic;
 
         // E.2.4
         // E.2.5
-        public c_YEB c_ZEB()
+        public JpegMarker ReadMarker()
         {
             this.bitCount = 0;
 
@@ -94,11 +94,11 @@ using System.Collections.Generic;
             c_Z4();
             byte code = c_Z4();
 
-            return c_YEB.c_UFB(code);
+            return JpegMarker.FromCode(code);
         }
 
         // E.2.5
-        public void c_VFB()
+        public void ResetAtRestart()
         {
             this.bitCount = 0;
         }

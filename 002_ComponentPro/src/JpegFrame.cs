@@ -1,7 +1,7 @@
 /// <summary>
 /// Width and height are fixed at construction; c_DJ returns the height, c_AT the width.
 /// </summary>
-internal class c_GFB
+internal class JpegFrame
 {
 	private readonly int _width;
 
@@ -11,9 +11,9 @@ internal class c_GFB
 
 	public int c_AT => _width;
 
-	public c_OFB c_AHB { get; set; }
+	public JpegScan Scan { get; set; }
 
-	public c_GFB(int width, int height)
+	public JpegFrame(int width, int height)
 	{
 		this._width = width;
 		this._height = height;

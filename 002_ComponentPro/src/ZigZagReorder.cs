@@ -1,4 +1,4 @@
-internal class c_ELB
+internal class ZigZagReorder
 {
     private static readonly int[] ZigZagOrder = new int[64]
     {
@@ -12,9 +12,9 @@ internal class c_ELB
         53, 60, 61, 54, 47, 55, 62, 63
     };
 
-    public static c_EEB c_FLB(c_EEB source)
+    public static JpegBlock ToNaturalOrder(JpegBlock source)
     {
-        c_EEB result = new c_EEB();
+        JpegBlock result = new JpegBlock();
         for (int i = 0; i < ZigZagOrder.Length; i++)
         {
             // Entry i of the source is the i-th coefficient in zigzag order and goes to its
@@ -24,7 +24,7 @@ internal class c_ELB
         return result;
     }
 
-    public c_ELB()
+    public ZigZagReorder()
     {
     }
 }

@@ -1,6 +1,6 @@
 using System;
 
-internal class c_XEB
+internal class JpegImage
 {
     public int c_AT
     {
@@ -16,7 +16,7 @@ internal class c_XEB
 
     private readonly int height;
 
-    public c_ADB c_LGB
+    public c_ADB ImageColorSpace
     {
         get { return this.colorSpace; }
     }
@@ -24,7 +24,7 @@ internal class c_XEB
     private readonly c_ADB colorSpace;
     private readonly int[][,] planes;
 
-    public c_XEB(int width, int height, c_ADB colorSpace, int[][,] planes)
+    public JpegImage(int width, int height, c_ADB colorSpace, int[][,] planes)
     {
         this.width = width;
         this.height = height;
@@ -32,7 +32,7 @@ internal class c_XEB
         this.planes = planes;
     }
 
-    public int[] c_ZJB(c_ADB colorSpace)
+    public int[] ConvertToColors(c_ADB colorSpace)
     {
         c_ADB space = colorSpace;
         switch (space)
@@ -48,9 +48,9 @@ internal class c_XEB
         }
     }
 
-    public byte[] c_AKB()
+    public byte[] ToBytes()
     {
-        c_ADB space = this.c_LGB;
+        c_ADB space = this.ImageColorSpace;
 
         switch (space)
         {

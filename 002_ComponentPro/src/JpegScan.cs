@@ -1,20 +1,20 @@
 using System.Linq;
 
-internal class c_OFB
+internal class JpegScan
 {
-	private readonly c_GEB[] _components;
+	private readonly JpegComponent[] _components;
 
 	private readonly byte _maxHorizontalFactor;
 
 	private readonly byte _maxVerticalFactor;
 
-	public byte c_ZLB => _maxVerticalFactor;
+	public byte MaxVerticalSampling => _maxVerticalFactor;
 
-	public byte c_YLB => _maxHorizontalFactor;
+	public byte MaxHorizontalSampling => _maxHorizontalFactor;
 
-	public c_GEB[] c_EHB => _components;
+	public JpegComponent[] c_EHB => _components;
 
-	public c_OFB(c_GEB[] components)
+	public JpegScan(JpegComponent[] components)
 	{
 		this._components = components;
 		// Max throws on an empty array, so components must hold at least one entry.

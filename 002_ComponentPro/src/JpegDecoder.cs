@@ -1,0 +1,187 @@
+using System;
+using System.Linq;
+
+internal class JpegDecoder
+    {
+        private readonly QuantizationTable[] quantizationTables;
+
+        public JpegReader c_E7
+        { 
+            get
+            {
+                return reader;
+            }
+        }
+
+        private readonly JpegReader reader;
+
+        public ushort RestartInterval 
+        { get; set; }
+
+        public JpegFrameHeader FrameHeader { get; set; }
+
+        public JpegScanHeader ScanHeader { get; set; }
+
+        public c_ADB ImageColorSpace { get; set; }
+
+        public JpegFrame DecodedFrame { get; set; }
+
+        public JpegDecoder(byte[] data)
+        {
+            this.reader = new JpegReader(data);
+
+            this.quantizationTables = new QuantizationTable[4];
+            this.huffmanTables = new HuffmanTable[2,4];
+            this.ImageColorSpace = c_ADB.Undetermined;
+        }
+
+        public ScanDecoder CurrentScanDecoder { get; set; }
+
+        // B.2.2
+        public JpegImage c_BEB()
+        {
+            var marker = reader.ReadMarker();
+
+            if (marker.MarkerKind != c_AFB.c_BFB)
+                throw new InvalidOperationException("JPEG is not valid.");
+
+            while ((marker = reader.ReadMarker()).MarkerKind != c_AFB.c_CFB)
+                marker.ReadSegment(this);
+
+            JpegFrame frame = this.ReadFrame((StartOfFrameMarker)marker);
+
+            // build image
+            return BuildImage(frame);
+        }
+
+        // B.2.4.1
+        // B.2.4.2
+        public void SetQuantizationTable(QuantizationTable table)
+        {
+            this.quantizationTables[table.TableId] = table;
+        }
+
+        private readonly HuffmanTable[,] huffmanTables;
+        // B.2.4.2
+        public void SetHuffmanTable(HuffmanTable table)
+        {
+            this.huffmanTables[(int)table.TableClass, table.TableId] = table;
+        }
+
+        public HuffmanTable GetHuffmanTable(c_JFB tableClass, int tableId) 
+        {
+            return this.huffmanTables[(int)tableClass, tableId];
+        }
+
+        private JpegFrame ReadFrame(StartOfFrameMarker frameMarker)
+        {
+            frameMarker.ReadSegment(this);
+            this.CurrentScanDecoder = frameMarker.FrameScanDecoder;
+            JpegFrame frame = new JpegFrame(this.FrameHeader.c_AT, this.FrameHeader.c_DJ);
+            JpegMarker marker;
+
+            while ((marker=reader.ReadMarker()).MarkerKind != c_AFB.c_KFB)
+            {
+                if (marker.MarkerKind == c_AFB.c_MFB)
+                {
+                    var codes = this.ReadScan((StartOfScanMarker)marker);
+                    frame.Scan = codes;
+                }
+                else
+                {
+                    marker.ReadSegment(this);
+                }
+            }
+            return frame;
+        }
+        
+        // B.2.3
+        private JpegScan ReadScan(StartOfScanMarker scanMarker)
+        {
+            scanMarker.ReadSegment(this);
+            int scanComponentCount = this.ScanHeader.c_EHB.Count();
+            JpegComponent[] components = new JpegComponent[scanComponentCount];
+            
+            for (int i = 0; i < scanComponentCount; i++)
+                components[i] = this.CreateComponent(this.ScanHeader.c_EHB[i]);
+
+            JpegScan scan = new JpegScan(components);
+            JpegMarker marker;
+            do
+            {
+                while (!JpegMarker.IsMarker(reader.c_OYA(0), reader.c_OYA(1)))
+                {
+                    if (scan.c_EHB.Length == 1)
+                        this.DecodeNonInterleaved(scan);
+                    else
+                        this.DecodeInterleaved(scan);
+                }
+
+                marker = JpegMarker.FromCode(this.reader.c_OYA(1));
+                if (marker.MarkerKind == c_AFB.c_QFB)//restart
+                {
+                    this.reader.c_Z4();
+                    this.reader.c_Z4();
+                    marker.ReadSegment(this);
+                    foreach (JpegComponent component in scan.c_EHB)
+                        component.ResetAtRestart();
+                }
+            }
+            while (marker.MarkerKind == c_AFB.c_QFB);
+            return scan;
+        }
+        
+        // B.2.4.1
+        private void DecodeNonInterleaved(JpegScan scan)
+        {
+            this.DecodeInterleaved(scan);
+        }
+        
+        // B.2.4.1
+        private void DecodeInterleaved(JpegScan scan)
+        {
+            foreach (JpegComponent component in scan.c_EHB)
+                for (int v = 0; v < component.VSampleFactor; v++) 
+                    for (int h = 0; h < component.HSampleFactor; h++)
+                    {
+                        JpegBlock block;
+                        if (this.CurrentScanDecoder.TryDecodeBlock(this, component, out block))
+                            component.AddBlock(block);
+                    }
+        }
+
+        // B.2.5
+        private JpegImage BuildImage(JpegFrame frame) 
+        {
+            int[][,] planes = new int[frame.Scan.c_EHB.Length][,];
+
+            Action[] actions = new Action[frame.Scan.c_EHB.Length];
+            for (int i = 0; i < frame.Scan.c_EHB.Length; i++)
+            {
+                int index = i;
+                Action action = new Action(delegate
+                {
+                    JpegComponent component = frame.Scan.c_EHB[index];
+                    QuantizationTable table = this.quantizationTables[component.QuantizationTableId];
+                    component.Dequantize(table);
+                    component.InverseTransformBlocks();
+                    planes[index] = component.BuildPlane(frame.Scan, frame.c_AT, frame.c_DJ);
+                });
+                actions[i] = action;
+            }
+
+            c_ZFB.c_AGB(actions);
+            
+            return new JpegImage(frame.c_AT, frame.c_DJ, this.ImageColorSpace, planes);
+        }
+     
+        // B.2.5
+        private JpegComponent CreateComponent(JpegScanComponent scanComponent)
+        {
+            JpegFrameComponent frameComponent = this.FrameHeader.GetFrameComponent(scanComponent.ComponentIdentifier);
+            JpegComponent component = new JpegComponent(scanComponent.ComponentIdentifier, frameComponent.HorizontalSamplingFactor, frameComponent.VerticalSamplingFactor,
+                                                this.GetHuffmanTable(c_JFB.c_EGB, scanComponent.AcTableId),
+                                                this.GetHuffmanTable(c_JFB.c_GGB, scanComponent.DcTableId), frameComponent.QuantizationTableId);
+            return component;
+        }
+    }

@@ -1,0 +1,9 @@
+internal abstract class ScanDecoder
+{
+    public abstract void c_QEB(JpegDecoder scan);
+
+    /// <summary>
+    /// Decodes one block of the component and returns false as soon as the input runs short.
+    /// </summary>
+    public abstract bool TryDecodeBlock(JpegDecoder scan, JpegComponent component, out JpegBlock block);
+}
