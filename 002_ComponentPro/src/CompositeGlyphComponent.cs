@@ -20,7 +20,7 @@ internal class CompositeGlyphComponent
 
     internal const int OverlapCompoundBit = 10;
 
-    public ushort c_KFA
+    public ushort FlagBits
     {
         get; private set;
     }
@@ -37,7 +37,7 @@ internal class CompositeGlyphComponent
 
     internal bool HasFlagBit(byte bit)
     {
-        return c_K9.c_M9(c_KFA, bit);
+        return c_K9.c_M9(FlagBits, bit);
     }
 
     /// <summary>
@@ -46,7 +46,7 @@ internal class CompositeGlyphComponent
     /// </summary>
     public void c_Z4(c_A2 reader)
     {
-        c_KFA = reader.c_C5();
+        FlagBits = reader.c_C5();
         ComponentGlyphIndex = reader.c_C5();
         int offsetX = 0;
         int offsetY = 0;

@@ -4,7 +4,7 @@ internal class GlyphOutlinePoint
 {
     public GlyphOutlinePoint(byte flags)
     {
-        c_KFA = flags;
+        FlagBits = flags;
     }
 
     public GlyphOutlinePoint(double x, double y, byte flags) : this(flags)
@@ -17,7 +17,7 @@ internal class GlyphOutlinePoint
         get; set;
     }
 
-    public byte c_KFA
+    public byte FlagBits
     {
         get; set;
     }
@@ -28,13 +28,13 @@ internal class GlyphOutlinePoint
     }
 
     /// <summary>
-    /// True when bit 0 of c_KFA is set; other bits are ignored.
+    /// True when bit 0 of FlagBits is set; other bits are ignored.
     /// </summary>
     public bool IsOnCurve
     {
         get
         {
-            return (c_KFA & 1) != 0;
+            return (FlagBits & 1) != 0;
         }
     }
 }

@@ -118,7 +118,7 @@ abstract class SimpleFontDictionary : c_LJ {
             glyphInfo.c_PBC = FontDescriptorObject.c_PBC.c_YQB;
         }
         ResolveFont();
-        glyphInfo.c_K1 = fontFamilyName;
+        glyphInfo.FamilyNameText = fontFamilyName;
         glyphInfo.c_M1 = fontStyle;
         base.c_OK(contentProcessor, glyphInfo);
     }

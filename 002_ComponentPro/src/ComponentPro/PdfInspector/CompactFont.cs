@@ -13,11 +13,11 @@ namespace ComponentPro.PdfInspector
     private bool isBold;
     private bool isItalic;
     private CharacterMapTable characterMap;
-    private c_T5 header;
-    private c_U5 horizontalHeader;
-    private c_N5 horizontalMetrics;
+    private FontHeaderTable header;
+    private HorizontalHeaderTable horizontalHeader;
+    private GlyphMetricsTable horizontalMetrics;
     private c_O5 verticalHeader;
-    private c_P5 verticalMetrics;
+    private GsubTable verticalMetrics;
 
     public CompactFont(c_A2 reader)
       : base(reader)
@@ -49,7 +49,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override c_T5 c_W6
+    internal override FontHeaderTable c_W6
     {
       get
       {
@@ -57,7 +57,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override c_U5 c_X7
+    internal override HorizontalHeaderTable c_X7
     {
       get
       {
@@ -65,7 +65,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override c_N5 c_U7
+    internal override GlyphMetricsTable c_U7
     {
       get
       {
@@ -81,7 +81,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override c_P5 c_W7
+    internal override GsubTable c_W7
     {
       get
       {
@@ -97,7 +97,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    public override string c_K1
+    public override string FamilyNameText
     {
       get
       {
@@ -105,7 +105,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    public override bool c_J3
+    public override bool IsBoldStyle
     {
       get
       {
@@ -113,7 +113,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    public override bool c_K3
+    public override bool IsItalicStyle
     {
       get
       {
@@ -128,17 +128,17 @@ namespace ComponentPro.PdfInspector
       this.isBold = c_K9.c_M9(style, 0);
       this.isItalic = c_K9.c_M9(style, 1);
       this.glyphCount = this.c_E7.c_C5();
-      this.header = new c_T5(this);
+      this.header = new FontHeaderTable(this);
       this.header.ReadCompact(this.c_E7);
       this.characterMap = new CharacterMapTable(this);
       this.characterMap.ReadCompact(this.c_E7);
-      this.horizontalHeader = new c_U5(this);
+      this.horizontalHeader = new HorizontalHeaderTable(this);
       this.horizontalHeader.ReadCompact(this.c_E7);
-      this.horizontalMetrics = new c_N5(this);
+      this.horizontalMetrics = new GlyphMetricsTable(this);
       this.horizontalMetrics.ReadCompact(this.c_E7);
       this.verticalHeader = new c_O5(this);
       this.verticalHeader.ReadCompact(this.c_E7);
-      this.verticalMetrics = new c_P5(this);
+      this.verticalMetrics = new GsubTable(this);
       this.verticalMetrics.ReadCompact(this.c_E7);
     }
   }

@@ -25,20 +25,20 @@ namespace ComponentPro.PdfInspector
       if (tag == c_X2.c_AEA)
         return new ThirdFormFeature();
       if (tag == c_X2.c_BEA)
-        return new c_LDA();
+        return new MedialFormFeature();
       if (tag == c_X2.c_CEA)
-        return new c_NDA();
+        return new FirstAllGlyphsFeature();
       if (tag == c_X2.c_DEA)
-        return new c_ODA();
+        return new SecondAllGlyphsFeature();
       return null;
     }
 
-    private static ShapedGlyphList ApplyToAll(c_S8 substitution, ShapedGlyphList glyphs)
+    private static ShapedGlyphList ApplyToAll(SubstitutionLookup substitution, ShapedGlyphList glyphs)
     {
-      return substitution.c_QDA(glyphs);
+      return substitution.ApplySubstitution(glyphs);
     }
 
-    public ShapedGlyphList Apply(c_S8 substitution, ShapedGlyphList glyphs)
+    public ShapedGlyphList Apply(SubstitutionLookup substitution, ShapedGlyphList glyphs)
     {
       if (substitution == null)
         return glyphs;
@@ -53,7 +53,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    private ShapedGlyphList ApplyPerGlyph(c_S8 substitution, ShapedGlyphList glyphs)
+    private ShapedGlyphList ApplyPerGlyph(SubstitutionLookup substitution, ShapedGlyphList glyphs)
     {
       ShapedGlyphList result = new ShapedGlyphList();
       foreach (ShapedGlyph glyph in glyphs)
@@ -62,7 +62,7 @@ namespace ComponentPro.PdfInspector
         {
           ShapedGlyphList single = new ShapedGlyphList(1);
           single.AddElement(glyph);
-          result.AddElements((IEnumerable<ShapedGlyph>) substitution.c_QDA(single));
+          result.AddElements((IEnumerable<ShapedGlyph>) substitution.ApplySubstitution(single));
         }
         else
           result.AddElement(glyph);

@@ -30,7 +30,7 @@ namespace ComponentPro.PdfInspector
 
     public double ToPoints(double units, double fontSize)
     {
-      return units * 72.0 * fontSize / (72.0 * this.font.c_W6.c_CAA);
+      return units * 72.0 * fontSize / (72.0 * this.font.c_W6.EmUnits);
     }
 
     public ComponentPro.Drawing.Point ToOutlinePoint(ComponentPro.Drawing.Point point, double fontSize)

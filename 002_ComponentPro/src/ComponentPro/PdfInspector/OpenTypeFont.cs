@@ -12,15 +12,15 @@ namespace ComponentPro.PdfInspector
   {
     private Dictionary<ushort, c_M5> glyphCache;
     private CharacterMapTable characterMap;
-    private c_N5 horizontalMetrics;
+    private GlyphMetricsTable horizontalMetrics;
     private c_O5 verticalHeader;
-    private c_P5 verticalMetrics;
+    private GsubTable verticalMetrics;
     private Dictionary<uint, c_Q5> tableRecords;
     private c_R5 locationTable;
-    private c_S5 maximumProfile;
-    private c_T5 header;
-    private c_U5 horizontalHeader;
-    private c_V5 nameTable;
+    private MaxpTable maximumProfile;
+    private FontHeaderTable header;
+    private HorizontalHeaderTable horizontalHeader;
+    private OpenTypeNameTable nameTable;
     private c_W5 extraTable;
     private c_X5 compactFont;
 
@@ -35,7 +35,7 @@ namespace ComponentPro.PdfInspector
     {
       get
       {
-        if (!this.OffsetTable.c_S7)
+        if (!this.OffsetTable.HasCffOutlines)
           return c_J6.c_Y2;
         return c_J6.c_K6;
       }
@@ -54,14 +54,14 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override c_N5 c_U7
+    internal override GlyphMetricsTable c_U7
     {
       get
       {
         if (this.horizontalMetrics == null)
         {
-          this.horizontalMetrics = new c_N5(this);
-          this.LoadTable<c_N5>(this.horizontalMetrics);
+          this.horizontalMetrics = new GlyphMetricsTable(this);
+          this.LoadTable<GlyphMetricsTable>(this.horizontalMetrics);
         }
         return this.horizontalMetrics;
       }
@@ -80,40 +80,40 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override c_P5 c_W7
+    internal override GsubTable c_W7
     {
       get
       {
         if (this.verticalMetrics == null)
         {
-          this.verticalMetrics = new c_P5(this);
-          this.LoadTable<c_P5>(this.verticalMetrics);
+          this.verticalMetrics = new GsubTable(this);
+          this.LoadTable<GsubTable>(this.verticalMetrics);
         }
         return this.verticalMetrics;
       }
     }
 
-    internal override c_T5 c_W6
+    internal override FontHeaderTable c_W6
     {
       get
       {
         if (this.header == null)
         {
-          this.header = new c_T5(this);
-          this.LoadTable<c_T5>(this.header);
+          this.header = new FontHeaderTable(this);
+          this.LoadTable<FontHeaderTable>(this.header);
         }
         return this.header;
       }
     }
 
-    internal override c_U5 c_X7
+    internal override HorizontalHeaderTable c_X7
     {
       get
       {
         if (this.horizontalHeader == null)
         {
-          this.horizontalHeader = new c_U5(this);
-          this.LoadTable<c_U5>(this.horizontalHeader);
+          this.horizontalHeader = new HorizontalHeaderTable(this);
+          this.LoadTable<HorizontalHeaderTable>(this.horizontalHeader);
         }
         return this.horizontalHeader;
       }
@@ -129,12 +129,12 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal c_V5 NameTable
+    internal OpenTypeNameTable NameTable
     {
       get
       {
         if (this.nameTable == null)
-          this.nameTable = this.LoadTable<c_V5>(c_X2.c_A8, new c_B6<c_V5>(c_V5.c_B8));
+          this.nameTable = this.LoadTable<OpenTypeNameTable>(c_X2.c_A8, new c_B6<OpenTypeNameTable>(OpenTypeNameTable.CreateFromReader));
         return this.nameTable;
       }
     }
@@ -152,14 +152,14 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal c_S5 MaximumProfile
+    internal MaxpTable MaximumProfile
     {
       get
       {
         if (this.maximumProfile == null)
         {
-          this.maximumProfile = new c_S5(this);
-          this.LoadTable<c_S5>(this.maximumProfile);
+          this.maximumProfile = new MaxpTable(this);
+          this.LoadTable<MaxpTable>(this.maximumProfile);
         }
         return this.maximumProfile;
       }
@@ -173,39 +173,39 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal c_E6 OffsetTable { get; private set; }
+    internal SfntOffsetTable OffsetTable { get; private set; }
 
     internal override ushort c_E8
     {
       get
       {
-        return this.MaximumProfile.c_F8;
+        return this.MaximumProfile.NumberOfGlyphs;
       }
     }
 
     internal long FontOffset { get; set; }
 
-    public override string c_K1
+    public override string FamilyNameText
     {
       get
       {
-        return this.NameTable.c_K1;
+        return this.NameTable.FamilyNameText;
       }
     }
 
-    public override bool c_J3
+    public override bool IsBoldStyle
     {
       get
       {
-        return this.c_W6.c_J3;
+        return this.c_W6.IsBoldStyle;
       }
     }
 
-    public override bool c_K3
+    public override bool IsItalicStyle
     {
       get
       {
-        return this.c_W6.c_K3;
+        return this.c_W6.IsItalicStyle;
       }
     }
 
@@ -213,7 +213,7 @@ namespace ComponentPro.PdfInspector
     {
       get
       {
-        if (!this.OffsetTable.c_S7)
+        if (!this.OffsetTable.HasCffOutlines)
           return null;
         if (this.compactFont == null)
           this.compactFont = this.ReadCompactFont();
@@ -278,17 +278,17 @@ namespace ComponentPro.PdfInspector
     private void ReadTableRecords()
     {
       this.tableRecords = new Dictionary<uint, c_Q5>();
-      for (int index = 0; index < (int) this.OffsetTable.c_L7; ++index)
+      for (int index = 0; index < (int) this.OffsetTable.TableCount; ++index)
       {
         c_Q5 record = new c_Q5();
         record.c_Z4(this.c_E7);
-        this.tableRecords[record.c_D7] = record;
+        this.tableRecords[record.TagCode] = record;
       }
     }
 
     private void Initialize()
     {
-      this.OffsetTable = new c_E6();
+      this.OffsetTable = new SfntOffsetTable();
       this.OffsetTable.c_Z4(this.c_E7);
       this.ReadTableRecords();
       this.glyphCache = new Dictionary<ushort, c_M5>();

@@ -98,7 +98,7 @@ namespace ComponentPro.PdfInspector
       for (int index = 0; index < (int) count; ++index)
       {
         c_HBA segment = new c_HBA();
-        segment.c_L9(reader);
+        segment.ReadCompactForm(reader);
         this.segments[index] = segment;
       }
     }

@@ -70,7 +70,7 @@ namespace ComponentPro.PdfInspector
       set { descent.TrySetEntryValue(value); }
     }
 
-    public c_L2B c_K1
+    public c_L2B FamilyNameText
     {
       get { return fontFamily.GetEntryValue(); }
       set { fontFamily.TrySetEntryValue(value); }
@@ -82,7 +82,7 @@ namespace ComponentPro.PdfInspector
       set { fontWeight.TrySetEntryValue(value); }
     }
 
-    public c_R4B c_KFA
+    public c_R4B FlagBits
     {
       get { return flags.GetEntryValue(); }
       set { flags.TrySetEntryValue(value); }
@@ -130,7 +130,7 @@ namespace ComponentPro.PdfInspector
     private bool IsFlagSet(byte bit)
     {
       bit--;
-      return c_N0B.c_M9(c_KFA.c_YQB, bit);
+      return c_N0B.c_M9(FlagBits.c_YQB, bit);
     }
 
     /// <summary>
@@ -143,9 +143,9 @@ namespace ComponentPro.PdfInspector
       family = string.Empty;
       style = FontStyle.Regular;
 
-      if (c_K1 == null) { return false; }
+      if (FamilyNameText == null) { return false; }
 
-      c_Q9B.c_YBC(c_K1.ToString(), out family, out style);
+      c_Q9B.c_YBC(FamilyNameText.ToString(), out family, out style);
 
       if (c_O2D != null)
       {

@@ -196,7 +196,7 @@ namespace ComponentPro.Xps
             get { return Enumerable.Empty<GlyphOutlinePoint[]>(); }
         }
 
-        internal override uint c_D7
+        internal override uint TagCode
         {
             get { return c_X2.c_R7; }
         }
@@ -224,7 +224,7 @@ namespace ComponentPro.Xps
 
         private static GlyphOutlinePoint TransformPoint(c_PJ transform, GlyphOutlinePoint point)
         {
-            return new GlyphOutlinePoint(point.c_KFA) { c_SS = transform.c_FZ(point.c_SS) };
+            return new GlyphOutlinePoint(point.FlagBits) { c_SS = transform.c_FZ(point.c_SS) };
         }
 
         public CompositeGlyph(c_W1 font, ushort glyphIndex)
@@ -282,7 +282,7 @@ namespace ComponentPro.Xps
 
         }
 
-        internal override uint c_D7
+        internal override uint TagCode
         {
             get { return c_X2.c_XLA; }
         }
@@ -300,7 +300,7 @@ namespace ComponentPro.Xps
             offsets = new uint[c_K7.c_E8 + 1];
             for (int iIndex = 0; iIndex < offsets.Length; iIndex++)
             {
-                if (c_K7.c_W6.c_LFA == 0)
+                if (c_K7.c_W6.IndexToLocFormat == 0)
                 {
                     // Short format. Offsets are divided by 2
                     offsets[iIndex] = (uint)(reader.c_C5() * 2);  
@@ -514,7 +514,7 @@ namespace ComponentPro.Xps
                     return null;
             }
             parser.Coverage = tableFormat;
-            parser.c_L9(reader);
+            parser.ReadCompactForm(reader);
             return parser;
         }
 
@@ -628,7 +628,7 @@ namespace ComponentPro.Xps
             }
         }
 
-        internal override void c_L9(c_A2 reader)
+        internal override void ReadCompactForm(c_A2 reader)
         {
             ushort pairCount = reader.c_C5();
             kerningPairs = new Dictionary<ushort, Dictionary<ushort, short>>();
@@ -659,7 +659,7 @@ namespace ComponentPro.Xps
 
         }
 
-        internal override uint c_D7
+        internal override uint TagCode
         {
             get { return c_X2.c_NOA; }
         }
@@ -808,7 +808,7 @@ namespace ComponentPro.Xps
                 subtables[iIndex].c_O3(writer);
         }
 
-        internal override void c_L9(c_A2 reader)
+        internal override void ReadCompactForm(c_A2 reader)
         {
             ushort numTable = reader.c_C5();
             subtables = new List<KerningSubtable>(numTable);
@@ -1100,7 +1100,7 @@ namespace ComponentPro.Xps
     internal class SubstitutionLookupRecord : c_YBA
     {
         private ushort lookupIndex;
-        private c_S8 lookup;
+        private SubstitutionLookup lookup;
         public SubstitutionLookupRecord(c_W1 font)
             : base(font)
         {
@@ -1108,12 +1108,12 @@ namespace ComponentPro.Xps
 
         public ushort SequenceIndex { get; private set; }
 
-        public c_S8 Lookup
+        public SubstitutionLookup Lookup
         {
             get
             {
                 if (lookup == null)
-                    lookup = c_K7.c_T8(lookupIndex);
+                    lookup = c_K7.FindLookup(lookupIndex);
 
                 return lookup;
             }

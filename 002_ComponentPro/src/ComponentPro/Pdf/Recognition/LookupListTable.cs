@@ -1,25 +1,25 @@
 namespace ComponentPro.Pdf.Recognition
 {
-    class c_SEA : c_YBA
+    class LookupListTable : c_YBA
     {
         ushort[] lookupOffsets;
-        c_S8[] lookups;
-        public c_SEA(c_W1 font) : base(font) { }
+        SubstitutionLookup[] lookups;
+        public LookupListTable(c_W1 font) : base(font) { }
         /// <summary>
         /// An unsupported lookup returns null before the saved position is restored with c_V2,
         /// leaving the reader moved.
         /// </summary>
-        c_S8 ReadLookup(c_A2 reader, ushort offset)
+        SubstitutionLookup ReadLookup(c_A2 reader, ushort offset)
         {
             reader.c_T2();
             long position = c_L6 + offset;
             reader.c_A6(position, System.IO.SeekOrigin.Begin);
             ushort lookupType = reader.c_C5();
-            if (!c_S8.c_WHA(lookupType))
+            if (!SubstitutionLookup.IsSupportedLookupType(lookupType))
             {
                 return null;
             }
-            c_S8 lookup = new c_S8(c_K7, lookupType);
+            SubstitutionLookup lookup = new SubstitutionLookup(c_K7, lookupType);
             lookup.c_L6 = position;
             lookup.c_Z4(reader);
             reader.c_V2();
@@ -29,7 +29,7 @@ namespace ComponentPro.Pdf.Recognition
         /// Lookups are parsed lazily and kept, so an index reads at most once unless the result was
         /// null.
         /// </summary>
-        public c_S8 c_T8(ushort index)
+        public SubstitutionLookup FindLookup(ushort index)
         {
             if (lookups[index] == null && lookupOffsets != null)
             {
@@ -38,13 +38,13 @@ namespace ComponentPro.Pdf.Recognition
             return lookups[index];
         }
         /// <summary>
-        /// The offsets and an equal-sized slot array are made together so c_T8 can index both.
+        /// The offsets and an equal-sized slot array are made together so FindLookup can index both.
         /// </summary>
         public override void c_Z4(c_A2 reader)
         {
             ushort count = reader.c_C5();
             lookupOffsets = new ushort[count];
-            lookups = new c_S8[count];
+            lookups = new SubstitutionLookup[count];
             for (int i = 0; i < count; i++)
             {
                 lookupOffsets[i] = reader.c_C5();
@@ -55,7 +55,7 @@ namespace ComponentPro.Pdf.Recognition
             writer.c_V3((ushort)lookups.Length);
             for (ushort i = 0; i < lookups.Length; i++)
             {
-                c_S8 lookup = c_T8(i);
+                SubstitutionLookup lookup = FindLookup(i);
                 if (lookup == null)
                 {
                     // A marker type is written instead of a lookup so the index stays aligned on
@@ -68,10 +68,10 @@ namespace ComponentPro.Pdf.Recognition
                 }
             }
         }
-        override internal void c_L9(c_A2 reader)
+        override internal void ReadCompactForm(c_A2 reader)
         {
             ushort count = reader.c_C5();
-            lookups = new c_S8[count];
+            lookups = new SubstitutionLookup[count];
             for (int i = 0; i < count; i++)
             {
                 ushort lookupType = reader.c_C5();
@@ -80,8 +80,8 @@ namespace ComponentPro.Pdf.Recognition
                 {
                     continue;
                 }
-                c_S8 lookup = new c_S8(c_K7, lookupType);
-                lookup.c_L9(reader);
+                SubstitutionLookup lookup = new SubstitutionLookup(c_K7, lookupType);
+                lookup.ReadCompactForm(reader);
                 lookups[i] = lookup;
             }
         }

@@ -6,14 +6,14 @@ using System.IO;
 using ComponentPro.Text;
 namespace ComponentPro.Pdf.Recognition
 {
-    class c_PJA : c_V5
+    class NameRecordTable : OpenTypeNameTable
     {
         ushort storageOffset;
         c_UJA[] records;
         Dictionary<c_UJA, string> nameCache;
         string familyName;
-        public c_PJA(c_W1 font) : base(font) { }
-        public override string c_K1
+        public NameRecordTable(c_W1 font) : base(font) { }
+        public override string FamilyNameText
         {
             get
             {

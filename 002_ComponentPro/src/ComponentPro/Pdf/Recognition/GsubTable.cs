@@ -2,20 +2,20 @@ using ComponentPro.Drawing;
 using ComponentPro.IO;
 namespace ComponentPro.Pdf.Recognition
 {
-    class c_P5 : c_Z5
+    class GsubTable : c_Z5
     {
         ushort scriptListOffset;
         ushort featureListOffset;
         ushort lookupListOffset;
         c_REA scriptList;
-        c_SEA lookupList;
+        LookupListTable lookupList;
         c_TCA featureList;
         /// <summary>
         /// Script, feature and lookup lists are read lazily from the stored offsets; only the
         /// header is parsed up front.
         /// </summary>
-        public c_P5(c_W1 font) : base(font) { }
-        internal override uint c_D7 { get { return c_X2.c_FFA; } }
+        public GsubTable(c_W1 font) : base(font) { }
+        internal override uint TagCode { get { return c_X2.c_FFA; } }
         void LoadTable<T>(T table, ushort offset) where T : c_YBA
         {
             // A zero offset means the list is absent, so the table keeps its defaults and is never
@@ -47,32 +47,32 @@ namespace ComponentPro.Pdf.Recognition
         }
         void LoadLookupList()
         {
-            lookupList = new c_SEA(c_K7);
+            lookupList = new LookupListTable(c_K7);
             LoadTable(lookupList, this.lookupListOffset);
         }
-        public c_O8 c_P8(uint tag)
+        public c_O8 FindScript(uint tag)
         {
             if (scriptList == null)
             {
                 LoadScriptList();
             }
-            return scriptList.c_P8(tag);
+            return scriptList.FindScript(tag);
         }
-        public c_Q8 c_R8(ushort index)
+        public c_Q8 FindFeature(ushort index)
         {
             if (featureList == null)
             {
                 LoadFeatureList();
             }
-            return featureList.c_R8(index);
+            return featureList.FindFeature(index);
         }
-        public c_S8 c_T8(ushort index)
+        public SubstitutionLookup FindLookup(ushort index)
         {
             if (lookupList == null)
             {
                 LoadLookupList();
             }
-            return lookupList.c_T8(index);
+            return lookupList.FindLookup(index);
         }
         public override void c_Z4(c_A2 reader)
         {
@@ -91,12 +91,12 @@ namespace ComponentPro.Pdf.Recognition
             if (lookupList == null && lookupListOffset != 0) LoadLookupList();
             if ((scriptList == null) || (featureList == null) || (lookupList == null))
             {
-                // A zero flag byte tells c_L9 that no list data follows.
+                // A zero flag byte tells ReadCompactForm that no list data follows.
                 writer.c_O3(0);
                 return;
             }
             {
-                // The lists follow the flag byte in script, feature, lookup order, which c_L9
+                // The lists follow the flag byte in script, feature, lookup order, which ReadCompactForm
                 // reads back in the same order.
                 writer.c_O3(1);
                 scriptList.c_O3(writer);
@@ -104,7 +104,7 @@ namespace ComponentPro.Pdf.Recognition
                 lookupList.c_O3(writer);
             }
         }
-        internal override void c_L9(c_A2 reader)
+        internal override void ReadCompactForm(c_A2 reader)
         {
             // Any nonzero flag means all three lists follow.
             byte hasTables = reader.c_Z4();
@@ -112,10 +112,10 @@ namespace ComponentPro.Pdf.Recognition
             {
                 scriptList = new c_REA(c_K7);
                 featureList = new c_TCA(c_K7);
-                lookupList = new c_SEA(c_K7);
-                scriptList.c_L9(reader);
-                featureList.c_L9(reader);
-                lookupList.c_L9(reader);
+                lookupList = new LookupListTable(c_K7);
+                scriptList.ReadCompactForm(reader);
+                featureList.ReadCompactForm(reader);
+                lookupList.ReadCompactForm(reader);
             }
         }
     }

@@ -3,12 +3,12 @@ using ComponentPro.IO;
 using ComponentPro.Text;
 namespace ComponentPro.Pdf.Recognition
 {
-    class c_N5 : c_Z5
+    class GlyphMetricsTable : c_Z5
     {
         c_QFA[] longMetrics;
         short[] leftSideBearings;
-        public c_N5(c_W1 font) : base(font) { }
-        internal override uint c_D7 { get { return c_X2.c_XFA; } }
+        public GlyphMetricsTable(c_W1 font) : base(font) { }
+        internal override uint TagCode { get { return c_X2.c_XFA; } }
         /// <summary>
         /// Glyphs past the long metric array reuse the last entry's value, e.g. with 3 entries
         /// glyph 7 gets entry 2's value; an empty array throws.
@@ -51,7 +51,7 @@ namespace ComponentPro.Pdf.Recognition
             }
         }
         /// <summary>
-        /// Only the long metrics are written, so after c_L9 the trailing short array stays null and
+        /// Only the long metrics are written, so after ReadCompactForm the trailing short array stays null and
         /// c_UFA fails for glyphs past it.
         /// </summary>
         override internal void c_O3(c_N3 writer)
@@ -61,7 +61,7 @@ namespace ComponentPro.Pdf.Recognition
                 longMetrics[i].c_O3(writer);
             }
         }
-        override internal void c_L9(c_A2 reader)
+        override internal void ReadCompactForm(c_A2 reader)
         {
             longMetrics = new c_QFA[c_K7.c_G9];
             for (int i = 0; i < c_K7.c_G9; i++)

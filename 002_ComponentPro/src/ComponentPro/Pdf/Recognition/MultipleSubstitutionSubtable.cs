@@ -1,19 +1,19 @@
 namespace ComponentPro.Pdf.Recognition
 {
-    class c_HJA : c_ZGA
+    class MultipleSubstitutionSubtable : SubstitutionSubtable
     {
         ushort coverageOffset;
         ushort[] sequenceOffsets;
         c_XBA coverage;
         c_JJA[] sequences;
-        public c_HJA(c_W1 font) : base(font) { }
-        protected c_XBA c_GHA
+        public MultipleSubstitutionSubtable(c_W1 font) : base(font) { }
+        protected c_XBA SubtableCoverage
         {
             get
             {
                 if (coverage == null)
                 {
-                    coverage = c_AHA(c_E7, coverageOffset);
+                    coverage = ReadCoverage(c_E7, coverageOffset);
                 }
                 return coverage;
             }
@@ -22,7 +22,7 @@ namespace ComponentPro.Pdf.Recognition
         /// Sequences load lazily from offsets relative to this subtable's start; the coverage index
         /// selects the sequence.
         /// </summary>
-        protected c_JJA[] c_OJA
+        protected c_JJA[] ReplacementSequences
         {
             get
             {
@@ -54,17 +54,17 @@ namespace ComponentPro.Pdf.Recognition
         /// Each covered glyph becomes its whole replacement sequence, so the output can be longer
         /// than the input; others are copied.
         /// </summary>
-        public override ShapedGlyphList c_QDA(ShapedGlyphList glyphs)
+        public override ShapedGlyphList ApplySubstitution(ShapedGlyphList glyphs)
         {
             ShapedGlyphList result = new ShapedGlyphList(glyphs.ItemCount);
             for (int i = 0; i < glyphs.ItemCount; i++)
             {
-                int coverageIndex = c_GHA.c_ECA(glyphs[i].GlyphIdentifier);
+                int coverageIndex = SubtableCoverage.c_ECA(glyphs[i].GlyphIdentifier);
                 if (coverageIndex >= 0)
                 {
                     // The capacity hint is only the input length; the list grows as replacements
                     // are added.
-                    result.AddElements(c_OJA[coverageIndex].c_NJA);
+                    result.AddElements(ReplacementSequences[coverageIndex].c_NJA);
                 }
                 else
                 {
@@ -87,16 +87,16 @@ namespace ComponentPro.Pdf.Recognition
         }
         override internal void c_O3(c_N3 writer)
         {
-            c_GHA.c_O3(writer);
-            // Coverage comes first, then a count and inline sequences, which c_L9 reads in the
+            SubtableCoverage.c_O3(writer);
+            // Coverage comes first, then a count and inline sequences, which ReadCompactForm reads in the
             // same order.
-            writer.c_V3((ushort)c_OJA.Length);
-            for (int i = 0; i < c_OJA.Length; i++)
+            writer.c_V3((ushort)ReplacementSequences.Length);
+            for (int i = 0; i < ReplacementSequences.Length; i++)
             {
-                c_OJA[i].c_O3(writer);
+                ReplacementSequences[i].c_O3(writer);
             }
         }
-        override internal void c_L9(c_A2 reader)
+        override internal void ReadCompactForm(c_A2 reader)
         {
             coverage = c_XBA.c_DCA(c_K7, reader);
             ushort count = reader.c_C5();
@@ -104,7 +104,7 @@ namespace ComponentPro.Pdf.Recognition
             for (int i = 0; i < count; i++)
             {
                 c_JJA sequence = new c_JJA();
-                sequence.c_L9(reader);
+                sequence.ReadCompactForm(reader);
                 sequences[i] = sequence;
             }
         }

@@ -1,12 +1,12 @@
 namespace ComponentPro.Pdf.Recognition
 {
-    class c_QJA : c_V5
+    class EmptyNameTable : OpenTypeNameTable
     {
-        public c_QJA(c_W1 font) : base(font) { }
+        public EmptyNameTable(c_W1 font) : base(font) { }
         /// <summary>
         /// This format has no name data, so every name is empty.
         /// </summary>
-        public override string c_K1 { get { return ""; } }
+        public override string FamilyNameText { get { return ""; } }
         internal override string c_RJA(ushort languageId, ushort nameId)
         {
             return "";

@@ -1,16 +1,16 @@
 namespace ComponentPro.Pdf.Recognition
 {
-    class c_MGA : c_YBA
+    class Ligature : c_YBA
     {
         ushort[] components;
-        public c_MGA(c_W1 font) : base(font) { }
-        public ushort c_PGA { get; private set; }
+        public Ligature(c_W1 font) : base(font) { }
+        public ushort LigatureGlyph { get; private set; }
         public int c_G7 { get { return components.Length; } }
         /// <summary>
         /// Checks the stored components against glyphs from start on; running past the end is a
         /// mismatch, and zero components always match.
         /// </summary>
-        public bool c_NGA(ShapedGlyphList glyphs, int start)
+        public bool MatchesComponents(ShapedGlyphList glyphs, int start)
         {
             for (int i = 0; i < components.Length; i++)
             {
@@ -24,7 +24,7 @@ namespace ComponentPro.Pdf.Recognition
         }
         public override void c_Z4(c_A2 reader)
         {
-            c_PGA = reader.c_C5();
+            LigatureGlyph = reader.c_C5();
             // The stored count includes the first glyph, which is matched elsewhere, so 3 means
             // two components; a stored 0 wraps to 65535.
             ushort count = (ushort)(reader.c_C5() - 1);
@@ -36,7 +36,7 @@ namespace ComponentPro.Pdf.Recognition
         }
         override internal void c_O3(c_N3 writer)
         {
-            writer.c_V3(c_PGA);
+            writer.c_V3(LigatureGlyph);
             // Adds back the first glyph so the written count keeps the same meaning as the table.
             writer.c_V3((ushort)(components.Length + 1));
             for (int i = 0; i < components.Length; i++)
@@ -44,7 +44,7 @@ namespace ComponentPro.Pdf.Recognition
                 writer.c_V3(components[i]);
             }
         }
-        override internal void c_L9(c_A2 reader)
+        override internal void ReadCompactForm(c_A2 reader)
         {
             // The compact form has the same layout as the table, so the table reader is reused.
             c_Z4(reader);

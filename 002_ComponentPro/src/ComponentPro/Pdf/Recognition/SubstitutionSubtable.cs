@@ -2,16 +2,16 @@ using System.IO;
 using ComponentPro.Compression;
 namespace ComponentPro.Pdf.Recognition
 {
-    abstract class c_ZGA : c_YBA
+    abstract class SubstitutionSubtable : c_YBA
     {
-        public abstract ShapedGlyphList c_QDA(ShapedGlyphList glyphs);
+        public abstract ShapedGlyphList ApplySubstitution(ShapedGlyphList glyphs);
         /// <summary>
         /// The reader position is saved before any format field is read, so offsets resolve against
         /// the subtable start.
         /// </summary>
-        static c_ZGA Create(c_W1 font, ushort lookupType, c_A2 reader)
+        static SubstitutionSubtable Create(c_W1 font, ushort lookupType, c_A2 reader)
         {
-            c_ZGA subtable;
+            SubstitutionSubtable subtable;
             long position = reader.c_SA;
             switch ((c_NHA)lookupType)
             {
@@ -21,8 +21,8 @@ namespace ComponentPro.Pdf.Recognition
                         subtable = c_GMA.c_KMA(font, format);
                         break;
                     }
-                case c_NHA.c_PHA: subtable = new c_HJA(font); break;
-                case c_NHA.c_QHA: subtable = new c_YGA(font); break;
+                case c_NHA.c_PHA: subtable = new MultipleSubstitutionSubtable(font); break;
+                case c_NHA.c_QHA: subtable = new LigatureSubstitutionSubtable(font); break;
                 // Unsupported lookup types return null rather than throwing, so callers must
                 // check.
                 default: return null;
@@ -30,30 +30,30 @@ namespace ComponentPro.Pdf.Recognition
             subtable.c_L6 = position;
             return subtable;
         }
-        internal static c_ZGA c_RHA(c_W1 font, c_A2 reader, ushort lookupType)
+        internal static SubstitutionSubtable ReadFromTable(c_W1 font, c_A2 reader, ushort lookupType)
         {
-            c_ZGA subtable = Create(font, lookupType, reader);
+            SubstitutionSubtable subtable = Create(font, lookupType, reader);
             if (subtable != null)
             {
                 subtable.c_Z4(reader);
             }
             return subtable;
         }
-        internal static c_ZGA c_SHA(c_W1 font, c_A2 reader, ushort lookupType)
+        internal static SubstitutionSubtable ReadCompactSubtable(c_W1 font, c_A2 reader, ushort lookupType)
         {
-            c_ZGA subtable = Create(font, lookupType, reader);
+            SubstitutionSubtable subtable = Create(font, lookupType, reader);
             if (subtable != null)
             {
-                subtable.c_L9(reader);
+                subtable.ReadCompactForm(reader);
             }
             return subtable;
         }
-        public c_ZGA(c_W1 font) : base(font) { }
+        public SubstitutionSubtable(c_W1 font) : base(font) { }
         /// <summary>
         /// Coverage offsets are relative to this subtable's start; the reader position is restored
         /// afterwards.
         /// </summary>
-        protected c_XBA c_AHA(c_A2 reader, ushort offset)
+        protected c_XBA ReadCoverage(c_A2 reader, ushort offset)
         {
             reader.c_T2();
             reader.c_A6(c_L6 + offset, System.IO.SeekOrigin.Begin);

@@ -1,20 +1,20 @@
 namespace ComponentPro.Pdf.Recognition
 {
-    class c_RGA : c_YBA
+    class LigatureSet : c_YBA
     {
         ushort[] ligatureOffsets;
-        c_MGA[] ligatures;
-        public c_RGA(c_W1 font) : base(font) { }
+        Ligature[] ligatures;
+        public LigatureSet(c_W1 font) : base(font) { }
         /// <summary>
         /// Ligatures are read on first access from offsets relative to this set's start.
         /// </summary>
-        public c_MGA[] c_WGA
+        public Ligature[] LigatureEntries
         {
             get
             {
                 if (ligatures == null)
                 {
-                    ligatures = new c_MGA[ligatureOffsets.Length];
+                    ligatures = new Ligature[ligatureOffsets.Length];
                     for (int i = 0; i < ligatures.Length; i++)
                     {
                         ligatures[i] = ReadLigature(c_E7, ligatureOffsets[i]);
@@ -23,11 +23,11 @@ namespace ComponentPro.Pdf.Recognition
                 return ligatures;
             }
         }
-        c_MGA ReadLigature(c_A2 reader, ushort offset)
+        Ligature ReadLigature(c_A2 reader, ushort offset)
         {
             reader.c_T2();
             reader.c_A6(c_L6 + offset, System.IO.SeekOrigin.Begin);
-            c_MGA ligature = new c_MGA(c_K7);
+            Ligature ligature = new Ligature(c_K7);
             ligature.c_Z4(reader);
             reader.c_V2();
             return ligature;
@@ -36,11 +36,11 @@ namespace ComponentPro.Pdf.Recognition
         /// Component matching starts after the first glyph, which the coverage lookup already
         /// matched; the first match in table order wins.
         /// </summary>
-        public c_MGA c_VGA(ShapedGlyphList glyphs, int start)
+        public Ligature FindLigature(ShapedGlyphList glyphs, int start)
         {
-            foreach (c_MGA ligature in c_WGA)
+            foreach (Ligature ligature in LigatureEntries)
             {
-                if (ligature.c_NGA(glyphs, start + 1))
+                if (ligature.MatchesComponents(glyphs, start + 1))
                 {
                     return ligature;
                 }
@@ -59,23 +59,23 @@ namespace ComponentPro.Pdf.Recognition
         override internal void c_O3(c_N3 writer)
         {
             // Writing forces every ligature to load so the copy does not need the source stream.
-            writer.c_V3((ushort)c_WGA.Length);
-            for (int i = 0; i < c_WGA.Length; i++)
+            writer.c_V3((ushort)LigatureEntries.Length);
+            for (int i = 0; i < LigatureEntries.Length; i++)
             {
-                c_WGA[i].c_O3(writer);
+                LigatureEntries[i].c_O3(writer);
             }
         }
         /// <summary>
         /// Records are read in sequence with no offsets, matching c_O3's output.
         /// </summary>
-        override internal void c_L9(c_A2 reader)
+        override internal void ReadCompactForm(c_A2 reader)
         {
             ushort count = reader.c_C5();
-            ligatures = new c_MGA[count];
+            ligatures = new Ligature[count];
             for (int i = 0; i < count; i++)
             {
-                c_MGA ligature = new c_MGA(c_K7);
-                ligature.c_L9(reader);
+                Ligature ligature = new Ligature(c_K7);
+                ligature.ReadCompactForm(reader);
                 ligatures[i] = ligature;
             }
         }

@@ -3,28 +3,28 @@ using System.Collections.Generic;
 using System;
 namespace ComponentPro.Pdf.Recognition
 {
-    class c_YFA : c_YBA
+    class LanguageSystemTable : c_YBA
     {
         ushort requiredFeatureIndex;
         ushort[] featureIndices;
-        List<c_K0<c_LCA, c_S8>> lookups;
-        public c_YFA(c_W1 font) : base(font) { }
+        List<c_K0<c_LCA, SubstitutionLookup>> lookups;
+        public LanguageSystemTable(c_W1 font) : base(font) { }
         /// <summary>
         /// Built once on first use; later changes to feature indices are not reflected.
         /// </summary>
-        IList<c_K0<c_LCA, c_S8>> Lookups
+        IList<c_K0<c_LCA, SubstitutionLookup>> Lookups
         {
             get
             {
                 if (lookups == null)
                 {
                     IList<c_K0<c_LCA, ushort>> lookupIndices = GetLookupIndices();
-                    lookups = new List<c_K0<c_LCA, c_S8>>(lookupIndices.Count);
+                    lookups = new List<c_K0<c_LCA, SubstitutionLookup>>(lookupIndices.Count);
                     foreach (c_K0<c_LCA, ushort> pair in lookupIndices)
                     {
                         // A lookup whose type is unsupported comes back null here and is kept as a
                         // null entry.
-                        lookups.Add(new c_K0<c_LCA, c_S8>(pair.c_P0, c_K7.c_T8(pair.c_Q0)));
+                        lookups.Add(new c_K0<c_LCA, SubstitutionLookup>(pair.c_P0, c_K7.FindLookup(pair.c_Q0)));
                     }
                 }
                 return lookups;
@@ -42,7 +42,7 @@ namespace ComponentPro.Pdf.Recognition
             List<c_Q8> features = new List<c_Q8>(featureIndices.Length);
             for (int index = 0; index < featureIndices.Length; index++)
             {
-                c_Q8 feature = c_K7.c_R8(featureIndices[index]);
+                c_Q8 feature = c_K7.FindFeature(featureIndices[index]);
                 if (feature != null)
                 {
                     features.Add(feature);
@@ -52,7 +52,7 @@ namespace ComponentPro.Pdf.Recognition
             if (requiredFeatureIndex != 0xFFFF)
             {
                 // As in the loop above, a null result here is skipped.
-                c_Q8 requiredFeature = c_K7.c_R8(requiredFeatureIndex);
+                c_Q8 requiredFeature = c_K7.FindFeature(requiredFeatureIndex);
                 if (requiredFeature != null)
                 {
                     features.Add(requiredFeature);
@@ -77,10 +77,10 @@ namespace ComponentPro.Pdf.Recognition
         /// Each lookup gets the previous lookup's output, so the order set by the sort changes the
         /// final glyphs.
         /// </summary>
-        public ShapedGlyphList c_QDA(ShapedGlyphList glyphs)
+        public ShapedGlyphList ApplySubstitution(ShapedGlyphList glyphs)
         {
             ShapedGlyphList result = glyphs;
-            foreach (c_K0<c_LCA, c_S8> pair in Lookups)
+            foreach (c_K0<c_LCA, SubstitutionLookup> pair in Lookups)
             {
                 result = pair.c_P0.c_GEA(pair.c_Q0, result);
             }
@@ -88,7 +88,7 @@ namespace ComponentPro.Pdf.Recognition
         }
         public override void c_Z4(c_A2 reader)
         {
-            // The leading field is skipped here and not written by c_O3, so c_L9 must not read it.
+            // The leading field is skipped here and not written by c_O3, so ReadCompactForm must not read it.
             reader.c_C5();
             requiredFeatureIndex = reader.c_C5();
             ushort count = reader.c_C5();
@@ -107,7 +107,7 @@ namespace ComponentPro.Pdf.Recognition
                 writer.c_V3(featureIndices[i]);
             }
         }
-        override internal void c_L9(c_A2 reader)
+        override internal void ReadCompactForm(c_A2 reader)
         {
             requiredFeatureIndex = reader.c_C5();
             ushort count = reader.c_C5();

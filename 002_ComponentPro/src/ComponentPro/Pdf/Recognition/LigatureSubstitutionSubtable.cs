@@ -1,13 +1,13 @@
 namespace ComponentPro.Pdf.Recognition
 {
-    class c_YGA : c_ZGA
+    class LigatureSubstitutionSubtable : SubstitutionSubtable
     {
         ushort coverageOffset;
         ushort[] ligatureSetOffsets;
-        c_RGA[] ligatureSets;
+        LigatureSet[] ligatureSets;
         c_XBA coverage;
-        public c_YGA(c_W1 font) : base(font) { }
-        public c_XBA c_GHA
+        public LigatureSubstitutionSubtable(c_W1 font) : base(font) { }
+        public c_XBA SubtableCoverage
         {
             get
             {
@@ -15,18 +15,18 @@ namespace ComponentPro.Pdf.Recognition
                 {
                     // Depends on c_L6 already being set, which happens after parsing, so access
                     // must wait until then.
-                    coverage = c_AHA(c_E7, coverageOffset);
+                    coverage = ReadCoverage(c_E7, coverageOffset);
                 }
                 return coverage;
             }
         }
-        public c_RGA[] c_MHA
+        public LigatureSet[] LigatureSets
         {
             get
             {
                 if (ligatureSets == null)
                 {
-                    ligatureSets = new c_RGA[ligatureSetOffsets.Length];
+                    ligatureSets = new LigatureSet[ligatureSetOffsets.Length];
                     for (int i = 0; i < ligatureSets.Length; i++)
                     {
                         ligatureSets[i] = ReadLigatureSet(c_E7, ligatureSetOffsets[i]);
@@ -35,12 +35,12 @@ namespace ComponentPro.Pdf.Recognition
                 return ligatureSets;
             }
         }
-        c_RGA ReadLigatureSet(c_A2 reader, ushort offset)
+        LigatureSet ReadLigatureSet(c_A2 reader, ushort offset)
         {
             reader.c_T2();
             long position = c_L6 + offset;
             reader.c_A6(position, System.IO.SeekOrigin.Begin);
-            c_RGA ligatureSet = new c_RGA(c_K7);
+            LigatureSet ligatureSet = new LigatureSet(c_K7);
             ligatureSet.c_Z4(reader);
             // The set's start is set after parsing and before its ligatures are loaded lazily from
             // it.
@@ -52,21 +52,21 @@ namespace ComponentPro.Pdf.Recognition
         /// Builds a new sequence; a glyph with no coverage or no matching ligature is copied
         /// unchanged.
         /// </summary>
-        public override ShapedGlyphList c_QDA(ShapedGlyphList glyphs)
+        public override ShapedGlyphList ApplySubstitution(ShapedGlyphList glyphs)
         {
             ShapedGlyphList result = new ShapedGlyphList(glyphs.ItemCount);
             for (int i = 0; i < glyphs.ItemCount; i++)
             {
-                int coverageIndex = c_GHA.c_ECA(glyphs[i].GlyphIdentifier);
+                int coverageIndex = SubtableCoverage.c_ECA(glyphs[i].GlyphIdentifier);
                 if (coverageIndex < 0)
                 {
                     result.AddElement(glyphs[i]);
                     continue;
                 }
-                c_MGA ligature = c_MHA[coverageIndex].c_VGA(glyphs, i);
+                Ligature ligature = LigatureSets[coverageIndex].FindLigature(glyphs, i);
                 if (ligature != null)
                 {
-                    result.AddElement(ligature.c_PGA);
+                    result.AddElement(ligature.LigatureGlyph);
                     i += ligature.c_G7;
                     continue;
                 }
@@ -89,10 +89,10 @@ namespace ComponentPro.Pdf.Recognition
         }
         override internal void c_O3(c_N3 writer)
         {
-            c_GHA.c_O3(writer);
+            SubtableCoverage.c_O3(writer);
             // Writes the set count, taken from the same array whose sets are written below.
-            writer.c_V3((ushort)c_MHA.Length);
-            foreach (c_RGA ligatureSet in c_MHA)
+            writer.c_V3((ushort)LigatureSets.Length);
+            foreach (LigatureSet ligatureSet in LigatureSets)
             {
                 ligatureSet.c_O3(writer);
             }
@@ -100,15 +100,15 @@ namespace ComponentPro.Pdf.Recognition
         /// <summary>
         /// The coverage is read inline and followed by its sets, matching c_O3.
         /// </summary>
-        override internal void c_L9(c_A2 reader)
+        override internal void ReadCompactForm(c_A2 reader)
         {
             coverage = c_XBA.c_DCA(c_K7, reader);
             ushort count = reader.c_C5();
-            ligatureSets = new c_RGA[count];
+            ligatureSets = new LigatureSet[count];
             for (int i = 0; i < count; i++)
             {
-                c_RGA ligatureSet = new c_RGA(c_K7);
-                ligatureSet.c_L9(reader);
+                LigatureSet ligatureSet = new LigatureSet(c_K7);
+                ligatureSet.ReadCompactForm(reader);
                 ligatureSets[i] = ligatureSet;
             }
         }
