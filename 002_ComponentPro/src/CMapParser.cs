@@ -5,12 +5,12 @@ using ComponentPro.Drawing;
 internal class CMapParser
 {
     private readonly c_B8B cmapObject;
-    private readonly c_G0B reader;
+    private readonly PdfDocumentFile reader;
     private readonly c_HHE tokenizer;
 
     private CharacterCodeMap cmap;
 
-    public CMapParser(c_G0B reader, c_B8B cmapObject)
+    public CMapParser(PdfDocumentFile reader, c_B8B cmapObject)
     {
         this.reader = reader;
         this.cmapObject = cmapObject;
@@ -25,7 +25,7 @@ internal class CMapParser
         }
     }
 
-    public c_G0B Reader
+    public PdfDocumentFile Reader
     {
         get
         {

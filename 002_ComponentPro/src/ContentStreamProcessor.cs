@@ -18,13 +18,13 @@ internal class ContentStreamProcessor {
 	/// <summary>
 	/// A reference to the owning object.
 	/// </summary>
-	private readonly c_G0B owner;
+	private readonly PdfDocumentFile owner;
 	/// <summary>
 	/// Initializes a new instance of the <see cref="ContentStreamProcessor"/> class.
 	/// </summary>
 	/// <param name="owner">A reference to the instance of the parent object.</param>
 	/// <param name="targetRect">The target rectangle.</param>
-	public ContentStreamProcessor(c_G0B owner, Rect targetRect) {
+	public ContentStreamProcessor(PdfDocumentFile owner, Rect targetRect) {
 		this.owner = owner;
 		// Both colour spaces start as c_GTD, the same type that ApplyFillGray and ApplyStrokeGray install for
 		// DeviceGray.
@@ -83,8 +83,8 @@ internal class ContentStreamProcessor {
 	/// Gets the content processor of the owning object.
 	/// </summary>
 	/// <value>The content processor.</value>
-	public c_CAE OwnerResourceCache {
-		get { return owner.c_LF; }
+	public PdfResourceCache OwnerResourceCache {
+		get { return owner.ResourceCache; }
 	}
 
 	/// <summary>
@@ -541,7 +541,7 @@ internal class ContentStreamProcessor {
 	/// <returns>The newly created object.</returns>
 	public c_AK CreateImageObject(c_ATD image) {
 		var obj = new c_AK();
-		obj.c_JBE = owner.c_LF.c_O9D(image);
+		obj.c_JBE = owner.ResourceCache.RegisterResourceDictionary(image);
 		obj.c_KM = CurrentGraphicsState.c_S4D;
 		// Only when image.c_B8D.c_YQB is set does the image take the value of c_O1D, the same
 		// value ApplyFill stores for filled paths.
@@ -558,7 +558,7 @@ internal class ContentStreamProcessor {
 	/// <returns>The requested image.</returns>
 	public c_AK GetMaskImage(c_UK mask) {
 		return new c_AK {
-			c_JBE = owner.c_LF.c_P9D(mask),
+			c_JBE = owner.ResourceCache.RegisterResource(mask),
 			c_KM = CurrentGraphicsState.c_S4D
 		};
 	}
@@ -576,7 +576,7 @@ internal class ContentStreamProcessor {
 		c_PJ patternMatrix = form.c_D3B.c_V0A();
 		var obj = new c_UJ();
 		obj.c_KM = patternMatrix * CurrentGraphicsState.c_S4D;
-		foreach (c_F4D item in OwnerResourceCache.c_R9D(resources, form)) {
+		foreach (c_F4D item in OwnerResourceCache.GetContentOperations(resources, form)) {
 			obj.c_QU.c_J9D(item.MakeCopy());
 		}
 		RestoreGraphicsState();

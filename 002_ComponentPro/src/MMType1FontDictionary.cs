@@ -3,6 +3,6 @@
 /// </summary>
 [c_D0B(c_R0B = "Font", c_T0B = "Subtype", c_V0B = "MMType1")]
 class MMType1FontDictionary : Type1FontDictionary {
-    public MMType1FontDictionary(c_G0B ownerDocument) : base(ownerDocument) {
+    public MMType1FontDictionary(PdfDocumentFile ownerDocument) : base(ownerDocument) {
     }
 }

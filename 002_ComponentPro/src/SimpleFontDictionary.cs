@@ -56,7 +56,7 @@ abstract class SimpleFontDictionary : c_LJ {
     /// FirstChar, Widths and BaseFont are registered with c_WHD set, FontDescriptor and Encoding
     /// without it.
     /// </summary>
-    public SimpleFontDictionary(c_G0B ownerDocument) : base(ownerDocument) {
+    public SimpleFontDictionary(PdfDocumentFile ownerDocument) : base(ownerDocument) {
         firstCharEntry = this.c_T1B<c_R4B>(new c_S1B() {
             c_YA = "FirstChar",
             c_WHD = true

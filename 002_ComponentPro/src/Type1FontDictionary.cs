@@ -4,7 +4,7 @@ class Type1FontDictionary : SimpleFontDictionary {
     c_VJD fontKind;
     c_X5 embeddedFont;
     Type1FontProgram fontProgram;
-    public Type1FontDictionary(c_G0B ownerDocument) : base(ownerDocument) {
+    public Type1FontDictionary(PdfDocumentFile ownerDocument) : base(ownerDocument) {
         // Undetermined marks the kind as not yet decided; FontKind replaces it on first read.
         fontKind = c_VJD.Undetermined;
     }
@@ -72,10 +72,10 @@ class Type1FontDictionary : SimpleFontDictionary {
                     fontProgram = new Type1FontProgram(data);
                 } else {
                     if (FontKind == c_VJD.c_YJD) {
-                        fontProgram = c_SJD.c_BAC(BaseFontName.c_YQB);
+                        fontProgram = DocumentCatalog.c_BAC(BaseFontName.c_YQB);
                     } else {
                         if (FontKind == c_VJD.c_XJD) {
-                            fontProgram = c_SJD.c_KBC(BaseFontName.c_YQB);
+                            fontProgram = DocumentCatalog.c_KBC(BaseFontName.c_YQB);
                         }
                     }
                 }

@@ -16,23 +16,23 @@ namespace ComponentPro.PdfInspector {
     /// turns raw values into T.
     /// </summary>
     abstract class PropertyBase<T> : c_BPD where T : c_K2B {
-        readonly c_G0B document;
+        readonly PdfDocumentFile document;
         readonly c_Q7B converter;
         readonly PdfPropertyInfo descriptor;
 
         public abstract T GetValue();
         public abstract bool SetValue(object value);
 
-        public PropertyBase(c_G0B document, PdfPropertyInfo descriptor) {
+        public PropertyBase(PdfDocumentFile document, PdfPropertyInfo descriptor) {
             this.document = document;
             this.descriptor = descriptor;
         }
 
-        public PropertyBase(c_G0B document, PdfPropertyInfo descriptor, c_Q7B converter) : this(document, descriptor) {
+        public PropertyBase(PdfDocumentFile document, PdfPropertyInfo descriptor, c_Q7B converter) : this(document, descriptor) {
             this.converter = converter;
         }
 
-        protected c_G0B Document {
+        protected PdfDocumentFile Document {
             get { return document; }
         }
 
@@ -65,17 +65,17 @@ namespace ComponentPro.PdfInspector {
     class EagerProperty<T> : PropertyBase<T> where T : c_K2B {
         T value;
 
-        public EagerProperty(c_G0B document, PdfPropertyInfo descriptor) : base(document, descriptor) { }
+        public EagerProperty(PdfDocumentFile document, PdfPropertyInfo descriptor) : base(document, descriptor) { }
 
-        public EagerProperty(c_G0B document, PdfPropertyInfo descriptor, c_Q7B converter)
+        public EagerProperty(PdfDocumentFile document, PdfPropertyInfo descriptor, c_Q7B converter)
             : base(document, descriptor, converter) {
         }
 
-        public EagerProperty(c_G0B document, PdfPropertyInfo descriptor, T initialValue) : base(document, descriptor) {
+        public EagerProperty(PdfDocumentFile document, PdfPropertyInfo descriptor, T initialValue) : base(document, descriptor) {
             value = initialValue;
         }
 
-        public EagerProperty(c_G0B document, PdfPropertyInfo descriptor, T initialValue, c_Q7B converter)
+        public EagerProperty(PdfDocumentFile document, PdfPropertyInfo descriptor, T initialValue, c_Q7B converter)
             : base(document, descriptor, converter) {
             value = initialValue;
         }
@@ -90,7 +90,7 @@ namespace ComponentPro.PdfInspector {
             if (!object.ReferenceEquals(value, source)) {
                 value = ConvertValue(source);
                 // Each newly converted value is passed to the document.
-                Document.c_APD<T>(value);
+                Document.LoadObjectData<T>(value);
             }
             return true;
         }
@@ -104,21 +104,21 @@ namespace ComponentPro.PdfInspector {
         T value;
         bool isDirty;
 
-        public LazyProperty(c_G0B document, PdfPropertyInfo descriptor) : base(document, descriptor) { }
+        public LazyProperty(PdfDocumentFile document, PdfPropertyInfo descriptor) : base(document, descriptor) { }
 
         /// <summary>
         /// The initial value is stored as the source, not the value, so it still passes through
         /// conversion on first read.
         /// </summary>
-        public LazyProperty(c_G0B document, PdfPropertyInfo descriptor, T initialValue) : this(document, descriptor) {
+        public LazyProperty(PdfDocumentFile document, PdfPropertyInfo descriptor, T initialValue) : this(document, descriptor) {
             source = initialValue;
         }
 
-        public LazyProperty(c_G0B document, PdfPropertyInfo descriptor, c_Q7B converter)
+        public LazyProperty(PdfDocumentFile document, PdfPropertyInfo descriptor, c_Q7B converter)
             : base(document, descriptor, converter) {
         }
 
-        public LazyProperty(c_G0B document, PdfPropertyInfo descriptor, T initialValue, c_Q7B converter)
+        public LazyProperty(PdfDocumentFile document, PdfPropertyInfo descriptor, T initialValue, c_Q7B converter)
             : base(document, descriptor, converter) {
             source = initialValue;
         }
@@ -131,7 +131,7 @@ namespace ComponentPro.PdfInspector {
             // reconverted every time.
             if (isDirty || Object.Equals(value, null)) {
                 value = ConvertValue(source);
-                Document.c_APD<T>(value);
+                Document.LoadObjectData<T>(value);
                 isDirty = false;
             }
         }
@@ -201,35 +201,35 @@ namespace ComponentPro.PdfInspector {
     }
 
     class ActionConverter : c_N8B {
-        protected override object c_E8B(Type type, c_G0B document, c_R2B dictionary) {
+        protected override object c_E8B(Type type, PdfDocumentFile document, c_R2B dictionary) {
             return c_SHD.c_QPD(document, dictionary);
         }
     }
 
     class AnnotationConverter : c_N8B {
-        protected override object c_E8B(Type type, c_G0B document, c_R2B dictionary) {
+        protected override object c_E8B(Type type, PdfDocumentFile document, c_R2B dictionary) {
             return Annotation.Create(document, dictionary);
         }
     }
 
     class ColorSpaceConverter : c_N8B {
-        protected override object c_D8B(Type type, c_G0B document, c_K3B name) {
+        protected override object c_D8B(Type type, PdfDocumentFile document, c_K3B name) {
             return c_Y2B.c_VPD(document, name.c_YQB);
         }
 
-        protected override object c_G8B(Type type, c_G0B document, c_R1B array) {
+        protected override object c_G8B(Type type, PdfDocumentFile document, c_R1B array) {
             return c_Y2B.c_VPD(document, array);
         }
     }
 
     class ContentsConverter : c_A8B {
-        protected override object c_F8B(Type type, c_G0B document, c_M2B stream) {
+        protected override object c_F8B(Type type, PdfDocumentFile document, c_M2B stream) {
             c_XPD contents = new c_XPD(document);
             contents.c_YPD(stream);
             return contents;
         }
 
-        protected override object c_G8B(Type type, c_G0B document, c_R1B array) {
+        protected override object c_G8B(Type type, PdfDocumentFile document, c_R1B array) {
             c_XPD contents = new c_XPD(document);
             contents.c_T8A(array);
             return contents;
@@ -324,27 +324,27 @@ namespace ComponentPro.PdfInspector {
     }
 
     class DestinationConverter : c_N8B {
-        protected override object c_E8B(Type type, c_G0B document, c_R2B dictionary) {
+        protected override object c_E8B(Type type, PdfDocumentFile document, c_R2B dictionary) {
             return dictionary.c_U3B<c_THD>("D", Converters.Destination);
         }
 
-        protected override object c_G8B(Type type, c_G0B document, c_R1B array) {
+        protected override object c_G8B(Type type, PdfDocumentFile document, c_R1B array) {
             c_THD destination = new c_THD(document);
             destination.c_T8A(array);
             return destination;
         }
 
-        protected override object c_D8B(Type type, c_G0B document, c_K3B name) {
-            return document.c_WRD.c_VRD(name);
+        protected override object c_D8B(Type type, PdfDocumentFile document, c_K3B name) {
+            return document.TrailerDictionary.c_VRD(name);
         }
 
-        protected override object c_H8B(Type type, c_G0B document, c_L2B text) {
-            return document.c_WRD.c_VRD(text);
+        protected override object c_H8B(Type type, PdfDocumentFile document, c_L2B text) {
+            return document.TrailerDictionary.c_VRD(text);
         }
     }
 
     class NameConverter : c_A8B {
-        protected override object c_D8B(Type type, c_G0B document, c_K3B name) {
+        protected override object c_D8B(Type type, PdfDocumentFile document, c_K3B name) {
             c_U9B result = new c_U9B(document);
             result.c_T8A(name);
             return result;
@@ -356,21 +356,21 @@ namespace ComponentPro.PdfInspector {
         /// References are cached per document, so each indirect object is converted only once and
         /// later lookups return the same instance.
         /// </summary>
-        protected override object c_B9B(Type type, c_G0B document, c_S7B reference) {
+        protected override object c_B9B(Type type, PdfDocumentFile document, c_S7B reference) {
             c_K2B obj;
-            if (!document.c_C9B(reference, out obj)) {
+            if (!document.TryGetObject(reference, out obj)) {
                 // The target is loaded and converted through the full conversion path, so nested
                 // references are resolved too.
-                obj = c_L8A(type, document, document.c_D9B(reference, false).c_YQB) as c_K2B;
+                obj = c_L8A(type, document, document.GetReferencedObject(reference, false).c_YQB) as c_K2B;
                 if (obj != null)
                     obj.c_F5B = reference;
                 // A failed conversion is also stored, so a null result is cached and not retried.
-                document.c_E9B(reference, obj);
+                document.AddObject(reference, obj);
             }
             return obj;
         }
 
-        protected override object c_E8B(System.Type type, c_G0B document, c_R2B dictionary) {
+        protected override object c_E8B(System.Type type, PdfDocumentFile document, c_R2B dictionary) {
             return c_XRD.c_YRD(document, dictionary);
         }
     }
@@ -380,14 +380,14 @@ namespace ComponentPro.PdfInspector {
         /// Gives back the cached object when its type fits T; otherwise a new T bound to the
         /// reference is created.
         /// </summary>
-        public T Resolve<T>(c_G0B document, c_S7B reference) where T : c_K2B {
+        public T Resolve<T>(PdfDocumentFile document, c_S7B reference) where T : c_K2B {
             c_K2B existing;
-            if (!document.c_C9B(reference, out existing)) {
+            if (!document.TryGetObject(reference, out existing)) {
                 T created = c_J8B.c_S8A<T>(document);
                 created.c_F5B = reference;
                 // A newly created object is registered at once, so later lookups and cycles reach
                 // the same instance.
-                document.c_E9B(reference, created);
+                document.AddObject(reference, created);
                 return created;
             }
             if (!typeof(T).IsAssignableFrom(existing.GetType())) {
@@ -401,7 +401,7 @@ namespace ComponentPro.PdfInspector {
     }
 
     class BooleanConverter : c_A8B {
-        public override object c_L8A(Type type, c_G0B document, object value) {
+        public override object c_L8A(Type type, PdfDocumentFile document, object value) {
             c_T7B result = value as c_T7B;
             if (result != null) return result;
             bool boolVal;
@@ -414,7 +414,7 @@ namespace ComponentPro.PdfInspector {
     class DefaultConverter : c_A8B { }
 
     class IntegerConverter : c_A8B {
-        public override object c_L8A(Type type, c_G0B document, object value) {
+        public override object c_L8A(Type type, PdfDocumentFile document, object value) {
             c_R4B result = value as c_R4B;
             if (result != null) return result;
             int intVal;
@@ -425,7 +425,7 @@ namespace ComponentPro.PdfInspector {
     }
 
     class RealConverter : c_A8B {
-        public override object c_L8A(Type type, c_G0B document, object value) {
+        public override object c_L8A(Type type, PdfDocumentFile document, object value) {
             c_S4B result = value as c_S4B;
             if (result != null) return result;
             double doubleVal;
@@ -438,7 +438,7 @@ namespace ComponentPro.PdfInspector {
     class UriAction : c_SHD {
         readonly EagerProperty<c_L2B> uri;
 
-        public UriAction(c_G0B document) : base(document) {
+        public UriAction(PdfDocumentFile document) : base(document) {
             // URI is a required entry and is converted as soon as it is set.
             uri = this.c_T1B<c_L2B>(new PdfPropertyInfo() { Key = "URI", IsRequired = true });
         }
@@ -456,7 +456,7 @@ namespace ComponentPro.PdfInspector {
 
         readonly LazyProperty<c_R1B> rect;
 
-        public Annotation(c_G0B document)
+        public Annotation(PdfDocumentFile document)
             : base(document) {
             rect = this.c_W1B<c_R1B>(new PdfPropertyInfo() { Key = "Rect", IsRequired = true });
         }
@@ -469,7 +469,7 @@ namespace ComponentPro.PdfInspector {
         /// <summary>
         /// Only the Link subtype is built; a missing or other subtype returns null.
         /// </summary>
-        internal static Annotation Create(c_G0B document, c_R2B dictionary) {
+        internal static Annotation Create(PdfDocumentFile document, c_R2B dictionary) {
             c_K3B subtype = dictionary.c_U3B<c_K3B>("Subtype");
             if (subtype != null) {
                 switch (subtype.ToString()) {
@@ -492,7 +492,7 @@ namespace ComponentPro.PdfInspector {
         readonly LazyProperty<c_SHD> action;
         readonly LazyProperty<c_THD> destination;
 
-        public LinkAnnotation(c_G0B document)
+        public LinkAnnotation(PdfDocumentFile document)
             : base(document) {
             // The action entry and the destination entry are each converted lazily through their
             // own converter.
@@ -524,12 +524,12 @@ namespace ComponentPro.PdfInspector {
         readonly bool identityH;
         readonly bool identityV;
 
-        public CMap(c_G0B document) : this(document, false, false) { }
+        public CMap(PdfDocumentFile document) : this(document, false, false) { }
 
         /// <summary>
         /// At most one identity flag is meant to be set, and FromName sets them that way.
         /// </summary>
-        public CMap(c_G0B document, bool identityH = false, bool identityV = false)
+        public CMap(PdfDocumentFile document, bool identityH = false, bool identityV = false)
             : base(document) {
             useCMap = this.c_T1B<CMap>(new PdfPropertyInfo() { Key = "UseCMap" }, Converters.CMap);
             this.identityH = identityH;
@@ -552,7 +552,7 @@ namespace ComponentPro.PdfInspector {
         /// <summary>
         /// Returns a non-embeddable Cmap, or null if the name is not a predefined Identity Cmap.
         /// </summary>
-        public static CMap FromName(c_G0B document, c_K3B name) {
+        public static CMap FromName(PdfDocumentFile document, c_K3B name) {
             // The match is exact and case-sensitive; any other name returns null, so callers must
             // handle the null result.
             switch (name.c_YQB) {
@@ -567,11 +567,11 @@ namespace ComponentPro.PdfInspector {
     }
 
     abstract class CieBasedColorSpace : c_Y2B {
-        public CieBasedColorSpace(c_G0B document) : base(document) { }
+        public CieBasedColorSpace(PdfDocumentFile document) : base(document) { }
     }
 
     class CalGray : CieBasedColorSpace {
-        public CalGray(c_G0B document) : base(document) { }
+        public CalGray(PdfDocumentFile document) : base(document) { }
 
         public override ColorSpace c_FM {
             get { return ColorSpace.Gray; }
@@ -599,7 +599,7 @@ namespace ComponentPro.PdfInspector {
     }
 
     class CalRgb : CieBasedColorSpace {
-        public CalRgb(c_G0B document) : base(document) { }
+        public CalRgb(PdfDocumentFile document) : base(document) { }
 
         public override int c_EHB {
             get { return 3; }
@@ -627,7 +627,7 @@ namespace ComponentPro.PdfInspector {
     }
 
     class DeviceCmyk : c_Y2B {
-        public DeviceCmyk(c_G0B document) : base(document) { }
+        public DeviceCmyk(PdfDocumentFile document) : base(document) { }
 
         public override c_VF c_C4B {
             get { return new c_XF(c_WF.c_YCB); }
@@ -659,7 +659,7 @@ namespace ComponentPro.PdfInspector {
     }
 
     class DeviceGray : c_Y2B {
-        public DeviceGray(c_G0B document) : base(document) { }
+        public DeviceGray(PdfDocumentFile document) : base(document) { }
 
         public override int c_EHB {
             get { return 1; }
@@ -687,7 +687,7 @@ namespace ComponentPro.PdfInspector {
     }
 
     class DeviceRgb : c_Y2B {
-        public DeviceRgb(c_G0B document) : base(document) { }
+        public DeviceRgb(PdfDocumentFile document) : base(document) { }
 
         public override int c_EHB {
             get { return 3; }
@@ -717,7 +717,7 @@ namespace ComponentPro.PdfInspector {
     class IccBased : c_Y2B {
         readonly LazyProperty<IccProfile> profile;
 
-        public IccBased(c_G0B document) : base(document) {
+        public IccBased(PdfDocumentFile document) : base(document) {
             profile = this.c_W1B<IccProfile>(new PdfPropertyInfo() { Key = "Profile" });
         }
 
@@ -757,7 +757,7 @@ namespace ComponentPro.PdfInspector {
         readonly EagerProperty<c_R4B> componentCount;
         c_Y2B alternate;
 
-        public IccProfile(c_G0B document) : base(document) {
+        public IccProfile(PdfDocumentFile document) : base(document) {
             componentCount = this.c_T1B<c_R4B>(new PdfPropertyInfo() { Key = "N", IsRequired = true });
         }
 

@@ -10,7 +10,7 @@ namespace ComponentPro.PdfInspector
     {
         private readonly List<byte> buffer;
 
-        public ContentStreamBuffer(c_G0B document)
+        public ContentStreamBuffer(PdfDocumentFile document)
             : base(document)
         {
             buffer = new List<byte>();
@@ -41,7 +41,7 @@ namespace ComponentPro.PdfInspector
             {
                 if (item is c_S7B)
                 {
-                    var resolved = c_D2B.c_D9B((c_S7B) item);
+                    var resolved = c_D2B.GetReferencedObject((c_S7B) item);
                     c_T8A(resolved);
                 }
             }

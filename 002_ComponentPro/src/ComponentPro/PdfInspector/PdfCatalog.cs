@@ -7,7 +7,7 @@ namespace ComponentPro.PdfInspector
         private readonly c_Y1B<c_R2B> dests;
         private readonly c_Y1B<c_ZJD> names;
 
-        public PdfCatalog(c_G0B document)
+        public PdfCatalog(PdfDocumentFile document)
             : base(document)
         {
             pages = this.c_W1B<c_MKD>(new c_S1B()

@@ -29,7 +29,7 @@ namespace ComponentPro.PdfInspector
         public abstract byte[] Decrypt(int objectNumber, int generation, byte[] data);
         public abstract byte[] Encrypt(int objectNumber, int generation, byte[] data);
 
-        public PdfEncryption(c_G0B document)
+        public PdfEncryption(PdfDocumentFile document)
             : base(document)
         {
             filter = this.c_T1B<c_K3B>(new c_S1B() {c_YA = "Filter", c_WHD = true});
@@ -108,7 +108,7 @@ namespace ComponentPro.PdfInspector
         /// Only a Filter named Standard produces an instance (a c_RWD loaded from the dictionary).
         /// Any other or missing name gives null.
         /// </summary>
-        public static PdfEncryption Create(c_G0B document, c_R2B dictionary)
+        public static PdfEncryption Create(PdfDocumentFile document, c_R2B dictionary)
         {
             var filterName = dictionary.c_U3B<c_K3B>("Filter").c_YQB;
             if (filterName != null)

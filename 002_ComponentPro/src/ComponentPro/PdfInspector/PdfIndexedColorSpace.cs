@@ -6,7 +6,7 @@ namespace ComponentPro.PdfInspector
 {
     internal class PdfIndexedColorSpace : c_Y2B
     {
-        public PdfIndexedColorSpace(c_G0B document)
+        public PdfIndexedColorSpace(PdfDocumentFile document)
             : base(document)
         {
         }

@@ -16,7 +16,7 @@ namespace ComponentPro.PdfInspector
         private readonly c_Y1B<c_R1B> id;
         private readonly c_Y1B<PdfEncryption> encrypt;
 
-        public PdfXrefStream(c_G0B document)
+        public PdfXrefStream(PdfDocumentFile document)
             : base(document)
         {
             entries = new Dictionary<int, c_GVD>();

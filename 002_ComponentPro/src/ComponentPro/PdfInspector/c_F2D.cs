@@ -4,7 +4,7 @@ namespace ComponentPro.PdfInspector
   {
     private readonly c_X1B<c_K3B> subtype;
 
-    public c_F2D(c_G0B document)
+    public c_F2D(PdfDocumentFile document)
       : base(document)
     {
       // Subtype decides which parser c_V0D uses for a FontFile3 stream.

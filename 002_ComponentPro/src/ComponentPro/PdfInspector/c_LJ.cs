@@ -30,7 +30,7 @@ namespace ComponentPro.PdfInspector
 
     protected abstract c_R2 c_K7 { get; }
 
-    public c_LJ(c_G0B document)
+    public c_LJ(PdfDocumentFile document)
       : base(document)
     {
       toUnicode = c_T1B<c_B8B>(new c_S1B { c_YA = "ToUnicode" },
@@ -44,9 +44,9 @@ namespace ComponentPro.PdfInspector
       set { toUnicode.TrySetEntryValue(value); }
     }
 
-    protected c_Q9B c_SJD
+    protected c_Q9B DocumentCatalog
     {
-      get { return c_D2B.c_SJD; }
+      get { return c_D2B.DocumentCatalog; }
     }
 
     protected CharacterCodeMap c_Z1D
@@ -55,14 +55,14 @@ namespace ComponentPro.PdfInspector
       {
         if (toUnicodeMap == null)
         {
-          toUnicodeMap = c_SJD.c_FBC(this);
+          toUnicodeMap = DocumentCatalog.c_FBC(this);
         }
 
         return toUnicodeMap;
       }
     }
 
-    public static c_LJ c_Z8B(c_G0B document, c_R2B dictionary)
+    public static c_LJ c_Z8B(PdfDocumentFile document, c_R2B dictionary)
     {
       c_LJ f;
       c_K3B st = dictionary.c_U3B<c_K3B>("Subtype");

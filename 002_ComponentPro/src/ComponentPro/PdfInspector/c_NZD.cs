@@ -22,7 +22,7 @@ namespace ComponentPro.PdfInspector
     private readonly c_X1B<c_S4B> fillAlpha;
     private readonly c_X1B<c_T7B> alphaIsShape;
 
-    public c_NZD(c_G0B document)
+    public c_NZD(PdfDocumentFile document)
       : base(document)
     {
       // LW, ML, CA and ca take the c_V1B.c_B5B argument; the other entries are read without it.

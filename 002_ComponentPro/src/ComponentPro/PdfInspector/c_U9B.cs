@@ -10,7 +10,7 @@ namespace ComponentPro.PdfInspector
     private string[] names;
     private bool namesResolved;
 
-    public c_U9B(c_G0B document)
+    public c_U9B(PdfDocumentFile document)
       : base(document)
     {
       namesResolved = false;

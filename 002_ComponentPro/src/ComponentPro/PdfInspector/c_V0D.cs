@@ -18,7 +18,7 @@ namespace ComponentPro.PdfInspector
     private readonly c_X1B<c_S4B> ascent;
     private readonly c_X1B<c_S4B> descent;
 
-    public c_V0D(c_G0B document)
+    public c_V0D(PdfDocumentFile document)
       : base(document)
     {
       fontName = c_T1B<c_K3B>(new c_S1B { c_YA = "FontName" });
@@ -223,11 +223,11 @@ namespace ComponentPro.PdfInspector
           // c_YBC also rewrites the style from FontWeight and ItalicAngle before the lookup.
           if (c_YBC(out familyName, out fontStyle))
           {
-            return c_D2B.c_SJD.c_ZBC(familyName, fontStyle);
+            return c_D2B.DocumentCatalog.c_ZBC(familyName, fontStyle);
           }
           else if (c_S2D != null)
           {
-            return c_D2B.c_SJD.c_ZBC(c_S2D.c_YQB);
+            return c_D2B.DocumentCatalog.c_ZBC(c_S2D.c_YQB);
           }
         }
       }
@@ -240,7 +240,7 @@ namespace ComponentPro.PdfInspector
   [c_D0B(c_R0B = "FontDescriptor")]
   class c_L0D : c_V0D
   {
-    public c_L0D(c_G0B document)
+    public c_L0D(PdfDocumentFile document)
       : base(document)
     {
     }

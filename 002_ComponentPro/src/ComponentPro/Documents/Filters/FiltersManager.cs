@@ -52,7 +52,7 @@ namespace ComponentPro.Documents.Filters {
 		}
 
 		// Reads the filter names of the stream dictionary.
-		internal static c_K3B[] ReadFilterNames(c_G0B owner, c_R2B dictionary) {
+		internal static c_K3B[] ReadFilterNames(PdfDocumentFile owner, c_R2B dictionary) {
 			object value;
 			if (!dictionary.c_R8D("Filter", out value)) {
 				// A missing Filter entry gives an empty array, while a missing DecodeParms entry
@@ -63,7 +63,7 @@ namespace ComponentPro.Documents.Filters {
 		}
 
 		// Reads the decode parameters of the stream dictionary.
-		internal static DecodeParameters[] ReadDecodeParameters(c_G0B owner, c_R2B dictionary) {
+		internal static DecodeParameters[] ReadDecodeParameters(PdfDocumentFile owner, c_R2B dictionary) {
 			object value;
 			if (!dictionary.c_R8D("DecodeParms", out value)) {
 				return null;

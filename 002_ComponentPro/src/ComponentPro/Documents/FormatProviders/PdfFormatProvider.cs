@@ -16,7 +16,7 @@ namespace ComponentPro.Documents.FormatProviders
 
         private readonly FormatProviderSettings providerSettings;
 
-        private c_G0B reader;
+        private PdfDocumentFile reader;
         private c_P5D[] pdfPages;
         private PdfViewPage[] viewPages;
         private PdfViewDocument document;
@@ -38,7 +38,7 @@ namespace ComponentPro.Documents.FormatProviders
             }
             try
             {
-                reader = new c_G0B(this, sourceStream);
+                reader = new PdfDocumentFile(this, sourceStream);
                 document = new PdfViewDocument(this);
                 document.Pages = new ComponentPro.Documents.Collections.PagesCollection(GetPages(document));
                 return document;
@@ -143,7 +143,7 @@ namespace ComponentPro.Documents.FormatProviders
             if (viewPages == null)
             {
                 int pageNo = 0;
-                var pages = reader.c_RGE();
+                var pages = reader.GetAllPages();
                 if (pages == null)
                 {
                     return new List<PdfViewPage>();
@@ -178,12 +178,12 @@ namespace ComponentPro.Documents.FormatProviders
 
         private c_UK GetResource(c_ZND name)
         {
-            return reader.c_LF.c_TK(name);
+            return reader.ResourceCache.GetResourceByKey(name);
         }
 
         private c_UK GetResource(c_ZND name, c_WF style)
         {
-            return reader.c_LF.c_SGE(name, style);
+            return reader.ResourceCache.LoadResourceWithInfo(name, style);
         }
     }
 }

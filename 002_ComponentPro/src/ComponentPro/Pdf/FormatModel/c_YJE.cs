@@ -29,9 +29,9 @@ namespace ComponentPro.Pdf.FormatModel
 		/// Initializes a new instance of the <c>c_YJE</c> class
 		/// with the specified document and stream.
 		/// </summary>
-		/// <param name="document">A <see cref="c_G0B" />.</param>
+		/// <param name="document">A <see cref="PdfDocumentFile" />.</param>
 		/// <param name="stream">The stream to parse.</param>
-		public c_YJE(c_G0B document, Stream stream)
+		public c_YJE(PdfDocumentFile document, Stream stream)
 			: base(document, stream)
 		{ }
 

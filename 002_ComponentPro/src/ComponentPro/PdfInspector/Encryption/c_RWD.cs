@@ -17,7 +17,7 @@ namespace ComponentPro.PdfInspector.Encryption
     private readonly c_X1B<c_R4B> permissions;
     private byte[] encryptionKey;
 
-    public c_RWD(c_G0B document)
+    public c_RWD(PdfDocumentFile document)
       : base(document)
     {
       revision = c_T1B<c_S4B>(new c_S1B { c_YA = "R", c_WHD = true }, c_V1B.c_B5B);

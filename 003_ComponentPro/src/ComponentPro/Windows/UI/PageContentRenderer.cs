@@ -196,7 +196,7 @@ namespace ComponentPro.Windows.UI
 
         private void RenderImage(c_AK image, Graphics graphics)
         {
-            var imageData = viewer.Document.c_EL.c_TK(image);
+            var imageData = viewer.Document.c_EL.GetResourceByKey(image);
 
             // Images without decoded data are skipped.
             if (imageData == null || imageData.c_FL == null)

@@ -2,7 +2,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
 {
     internal class PatternColorSpace : PdfColorSpace
     {
-        public PatternColorSpace(c_G0B document) : base(document) { }
+        public PatternColorSpace(PdfDocumentFile document) : base(document) { }
 
         public override int ComponentCount
         {
@@ -52,7 +52,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
     [c_D0B(c_R0B = "Shading", c_T0B = "ShadingType", c_V0B = "3")]
     internal class RadialShading : c_F0B
     {
-        public RadialShading(c_G0B document) : base(document) { }
+        public RadialShading(PdfDocumentFile document) : base(document) { }
 
         public override c_DG BuildPaint(c_PJ context, object[] components)
         {

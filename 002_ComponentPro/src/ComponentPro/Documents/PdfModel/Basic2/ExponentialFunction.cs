@@ -10,7 +10,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         private readonly c_X1B<c_R1B> c1;
         private readonly c_X1B<c_S4B> exponent;
 
-        public ExponentialFunction(c_G0B document) : base(document)
+        public ExponentialFunction(PdfDocumentFile document) : base(document)
         {
             c0 = this.c_T1B<c_R1B>(new c_S1B("C0"), new c_R1B(c_D2B, (System.Collections.Generic.IEnumerable<object>)new object[] { 0d }));
             c1 = this.c_T1B<c_R1B>(new c_S1B("C1"), new c_R1B(c_D2B, (System.Collections.Generic.IEnumerable<object>)new object[] { 1d }));

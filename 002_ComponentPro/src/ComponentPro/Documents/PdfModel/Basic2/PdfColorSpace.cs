@@ -29,7 +29,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
 
         public abstract c_WF GetColor(byte[] data, int offset);
 
-        public PdfColorSpace(c_G0B document) : base(document) { }
+        public PdfColorSpace(PdfDocumentFile document) : base(document) { }
 
         public virtual c_VF DefaultPaint
         {
@@ -81,7 +81,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        public static PdfColorSpace Create(c_G0B document, string name)
+        public static PdfColorSpace Create(PdfDocumentFile document, string name)
         {
             name = NormalizeName(name);
 
@@ -129,7 +129,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             throw new NotSupportedException("Color space is not supported.");
         }
 
-        public static PdfColorSpace Create(c_G0B document, c_R1B definition)
+        public static PdfColorSpace Create(PdfDocumentFile document, c_R1B definition)
         {
             var familyName = definition.c_U3B<c_K3B>(0);
             var colorSpace = Create(document, familyName.c_YQB);
@@ -385,7 +385,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return name;
         }
 
-        private static c_R1B CreateDefaultDecode(c_G0B document, PdfColorSpace colorSpace, int bitsPerComponent)
+        private static c_R1B CreateDefaultDecode(PdfDocumentFile document, PdfColorSpace colorSpace, int bitsPerComponent)
         {
             switch (colorSpace.Kind)
             {

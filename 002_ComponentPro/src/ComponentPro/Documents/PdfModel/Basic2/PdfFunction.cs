@@ -5,7 +5,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         private readonly c_X1B<c_R1B> domain;
         private readonly c_X1B<c_R1B> range;
 
-        public PdfFunction(c_G0B document) : base(document)
+        public PdfFunction(PdfDocumentFile document) : base(document)
         {
             this.domain = this.c_T1B<c_R1B>(new c_S1B("Domain", true));
             this.range = this.c_T1B<c_R1B>(new c_S1B("Range"));
@@ -42,7 +42,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return targetMin + (value - sourceMin) * ((targetMax - targetMin) / (sourceMax - sourceMin));
         }
 
-        public static PdfFunction Create(c_G0B document, c_M2B stream)
+        public static PdfFunction Create(PdfDocumentFile document, c_M2B stream)
         {
             var function = CreateByType(document, stream.c_C3B);
             function.Load(stream);
@@ -50,7 +50,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return function;
         }
 
-        public static PdfFunction Create(c_G0B document, c_R2B dictionary)
+        public static PdfFunction Create(PdfDocumentFile document, c_R2B dictionary)
         {
             var function = CreateByType(document, dictionary);
             function.c_T8A(dictionary);
@@ -79,7 +79,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             this.c_T8A(stream.c_C3B);
         }
 
-        private static PdfFunction CreateByType(c_G0B document, c_R2B dictionary)
+        private static PdfFunction CreateByType(PdfDocumentFile document, c_R2B dictionary)
         {
             int functionType;
             dictionary.c_V2B("FunctionType", out functionType);

@@ -13,7 +13,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         private int outputCount;
         private int[][] samples;
 
-        public SampledFunction(c_G0B document) : base(document)
+        public SampledFunction(PdfDocumentFile document) : base(document)
         {
             this.size = this.c_T1B<c_R1B>(new c_S1B("Size", true));
             this.bitsPerSample = this.c_T1B<c_R4B>(new c_S1B("BitsPerSample", true), c_V1B.c_Y4B);

@@ -3,7 +3,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
     [c_D0B(c_R0B = "Separation")]
     internal class SeparationColorSpace : PdfColorSpace
     {
-        public SeparationColorSpace(c_G0B document) : base(document) { }
+        public SeparationColorSpace(PdfDocumentFile document) : base(document) { }
 
         public PdfColorSpace AlternateSpace { get; private set; }
 

@@ -6,7 +6,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         private readonly c_Y1B<c_Q1B> shading;
         private readonly c_X1B<c_R2B> extGState;
 
-        public ShadingPattern(c_G0B document) : base(document)
+        public ShadingPattern(PdfDocumentFile document) : base(document)
         {
             this.shading = this.c_W1B<c_Q1B>(new c_S1B("Shading", true), c_V1B.c_O4B);
             this.extGState = this.c_T1B<c_R2B>(new c_S1B("ExtGState"));

@@ -12,7 +12,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         private readonly c_X1B<c_S4B> yStep;
         private readonly c_X1B<c_J3B> resources;
 
-        public TilingPattern(c_G0B document) : base(document)
+        public TilingPattern(PdfDocumentFile document) : base(document)
         {
             this.paintType = this.c_T1B<c_R4B>(new c_S1B("PaintType", true), c_V1B.c_Y4B);
             this.tilingType = this.c_T1B<c_R4B>(new c_S1B("TilingType", true), c_V1B.c_Y4B);

@@ -7,7 +7,7 @@ using ComponentPro.Pdf.Content;
 
 namespace ComponentPro.Pdf.FormatModel
 {
-    class c_G0B
+    class PdfDocumentFile
     {
 		#region Fields
 
@@ -43,12 +43,12 @@ namespace ComponentPro.Pdf.FormatModel
         #region Constructors
 
 		/// <summary>
-		/// Initializes a new instance of the <c>c_G0B</c> class
+		/// Initializes a new instance of the <c>PdfDocumentFile</c> class
 		/// with the specified <c>Stream</c>.
 		/// </summary>
 		/// <param name="formatProvider">The format provider that owns the document.</param>
 		/// <param name="stream">The stream that contains the PDF document data.</param>
-		public c_G0B(ComponentPro.Documents.FormatProviders.PdfFormatProvider formatProvider, Stream stream)
+		public PdfDocumentFile(ComponentPro.Documents.FormatProviders.PdfFormatProvider formatProvider, Stream stream)
 		{
 			this.formatProvider = formatProvider;
 
@@ -56,7 +56,7 @@ namespace ComponentPro.Pdf.FormatModel
 			objects = new Dictionary<c_S7B, c_K2B>();
 			allPages = new List<c_P5D>();
 
-			c_LF = new c_CAE(this);
+			ResourceCache = new PdfResourceCache(this);
 
 			parser = new c_YJE(this, stream);
 
@@ -88,7 +88,7 @@ namespace ComponentPro.Pdf.FormatModel
 			}
 		}
 
-		internal c_G0B() { }
+		internal PdfDocumentFile() { }
 
 		#endregion
 
@@ -97,7 +97,7 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <summary>
 		/// Gets the trailer dictionary.
 		/// </summary>
-		public c_MVD c_WRD
+		public c_MVD TrailerDictionary
 		{
 			get
 			{
@@ -113,12 +113,12 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <summary>
 		/// Gets the resource facebook.
 		/// </summary>
-		public c_CAE c_LF { get; private set; }
+		public PdfResourceCache ResourceCache { get; private set; }
 
 		/// <summary>
 		/// Gets the document catalog.
 		/// </summary>
-		public c_Q9B c_SJD
+		public c_Q9B DocumentCatalog
 		{
 			get
 			{
@@ -143,7 +143,7 @@ namespace ComponentPro.Pdf.FormatModel
 		/// </summary>
 		/// <param name="objectReference">The object reference of the object.</param>
 		/// <param name="value">The PDF object.</param>
-		public void c_E9B(c_S7B objectReference, c_K2B value)
+		public void AddObject(c_S7B objectReference, c_K2B value)
 		{
 			this.objects[objectReference] = value;
 		}
@@ -156,7 +156,7 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <param name="value">When the method returns contains the PDF object, if found.</param>
 		/// <returns><b>true</b> if the document contains the specified
 		/// PDF object; otherwise <b>false</b>.</returns>
-		public bool c_C9B(c_S7B objectReference, out c_K2B value)
+		public bool TryGetObject(c_S7B objectReference, out c_K2B value)
 		{
 			return this.objects.TryGetValue(objectReference, out value);
 		}
@@ -203,7 +203,7 @@ namespace ComponentPro.Pdf.FormatModel
 			return stream.c_FS;
 		}
 
-		public byte[] c_X7D(c_S7B objectReference)
+		public byte[] ReadStreamBytesLocked(c_S7B objectReference)
 		{
 			lock (formatProvider)
 				return c_HAB(objectReference);
@@ -214,9 +214,9 @@ namespace ComponentPro.Pdf.FormatModel
 		/// </summary>
 		/// <param name="objectReference">The object reference of the object.</param>
 		/// <returns>A <see cref="c_N2B" /> containing the object found.</returns>
-		public c_N2B c_D9B(c_S7B objectReference)
+		public c_N2B GetReferencedObject(c_S7B objectReference)
 		{
-			return c_D9B(objectReference, true);
+			return GetReferencedObject(objectReference, true);
 		}
 
 		/// <summary>
@@ -225,7 +225,7 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <param name="objectReference">The object reference of the object.</param>
 		///  <param name="increaseGenerationNumber">If true, increase the generation number by one.</param>
 		/// <returns>A <see cref="c_N2B" /> containing the object found.</returns>
-		public c_N2B c_D9B(c_S7B objectReference, bool increaseGenerationNumber)
+		public c_N2B GetReferencedObject(c_S7B objectReference, bool increaseGenerationNumber)
 		{
 			c_N2B referenceObject;
 
@@ -246,13 +246,13 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <summary>
 		/// Loads the data of the specified object from its object reference.
 		/// </summary>
-		public void c_APD<T>(T value)
+		public void LoadObjectData<T>(T value)
 			where T : c_K2B
 		{
 			if (value.c_B4B || value.c_F5B == null)
 				return;
 
-			c_N2B referenceObject = this.c_D9B(value.c_F5B);
+			c_N2B referenceObject = this.GetReferencedObject(value.c_F5B);
 			value.c_T8A(referenceObject);
 		}
 
@@ -262,19 +262,19 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <typeparam name="T">The type of the object.</typeparam>
 		/// <param name="objectReference">An object reference.</param>
 		/// <returns>An instance of object.</returns>
-		public T c_SKE<T>(c_S7B objectReference) where T : class
+		public T GetObjectAs<T>(c_S7B objectReference) where T : class
 		{
-			c_N2B referenceObject = c_D9B(objectReference);
+			c_N2B referenceObject = GetReferencedObject(objectReference);
 			return referenceObject.c_YQB as T;
 		}
 
 		/// <summary>
 		/// Gets the pages of the PDF document.
 		/// </summary>
-		public IList<c_P5D> c_RGE()
+		public IList<c_P5D> GetAllPages()
 		{
 			if (allPages.Count == 0)
-				ReadPageTree(c_WRD.c_QWD.c_F5B);
+				ReadPageTree(TrailerDictionary.c_QWD.c_F5B);
 			return allPages;
 		}
 
@@ -290,7 +290,7 @@ namespace ComponentPro.Pdf.FormatModel
 
 		void ReadPageTree(c_S7B objectReference, c_MKD parent)
 		{
-			c_N2B referenceObject = this.c_D9B(objectReference);
+			c_N2B referenceObject = this.GetReferencedObject(objectReference);
 			if ((c_S7B)referenceObject == null)
 				return;
 

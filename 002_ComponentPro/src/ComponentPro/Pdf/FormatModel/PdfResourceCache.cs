@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace ComponentPro.Pdf.FormatModel
 {
-	class c_CAE
+	class PdfResourceCache
     {
 		#region Fields
 
@@ -10,13 +10,13 @@ namespace ComponentPro.Pdf.FormatModel
 		readonly Dictionary<c_ZND, c_ATD> resourceDictionaries;
 		readonly Dictionary<c_S7B, c_ZND> keysByReference;
 		readonly Dictionary<c_S7D, IEnumerable<c_F4D>> contentCache;
-		readonly c_G0B document;
+		readonly PdfDocumentFile document;
 
 		#endregion
 
 		#region Constructors
 
-		public c_CAE(c_G0B document)
+		public PdfResourceCache(PdfDocumentFile document)
 		{
 			resources = new Dictionary<c_ZND, c_UK>();
 			resourceDictionaries = new Dictionary<c_ZND, c_ATD>();
@@ -35,7 +35,7 @@ namespace ComponentPro.Pdf.FormatModel
 		/// </summary>
 		/// <param name="key">The key whose resource to get.</param>
 		/// <returns>A resource.</returns>
-		public c_UK c_TK(c_ZND key)
+		public c_UK GetResourceByKey(c_ZND key)
 		{
 			switch (key.c_FM)
 			{
@@ -56,7 +56,7 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <param name="key">The key whose resource to get.</param>
 		/// <param name="resourceInfo">A resource information describes the resource.</param>
 		/// <returns>A resource.</returns>
-		public c_UK c_SGE(c_ZND key, c_WF resourceInfo)
+		public c_UK LoadResourceWithInfo(c_ZND key, c_WF resourceInfo)
 		{
 			if (key.c_FM == c_AOD.c_BME)
 				throw new System.ArgumentException("key");
@@ -64,7 +64,7 @@ namespace ComponentPro.Pdf.FormatModel
 			return LoadResource(key, resourceInfo);
 		}
 
-		public c_ZND c_P9D(c_UK resource)
+		public c_ZND RegisterResource(c_UK resource)
 		{
 			c_ZND key = new c_ZND();
 			key.ComponentId = resources.Count;
@@ -73,7 +73,7 @@ namespace ComponentPro.Pdf.FormatModel
 			return key;
 		}
 
-		public c_ZND c_O9D(c_ATD dictionary)
+		public c_ZND RegisterResourceDictionary(c_ATD dictionary)
 		{
 			c_S7B objectReference = dictionary.c_F5B;
 
@@ -90,7 +90,7 @@ namespace ComponentPro.Pdf.FormatModel
 			return key;
 		}
 
-		public IEnumerable<c_F4D> c_R9D(c_J3B defaultEncoding, c_S7D content)
+		public IEnumerable<c_F4D> GetContentOperations(c_J3B defaultEncoding, c_S7D content)
 		{
 			content.c_T8A();
 
@@ -120,7 +120,7 @@ namespace ComponentPro.Pdf.FormatModel
 			if (!resourceDictionaries.TryGetValue(key, out dictionary))
 				throw new System.NotSupportedException();
 
-			byte[] bytes = document.c_X7D(dictionary.c_F5B);
+			byte[] bytes = document.ReadStreamBytesLocked(dictionary.c_F5B);
 			if (bytes != null)
 				return dictionary.c_V7D(bytes);
 			else
@@ -133,7 +133,7 @@ namespace ComponentPro.Pdf.FormatModel
 			if (!resourceDictionaries.TryGetValue(key, out dictionary))
 				throw new System.NotSupportedException();
 
-			byte[] bytes = document.c_X7D(dictionary.c_F5B);
+			byte[] bytes = document.ReadStreamBytesLocked(dictionary.c_F5B);
 			if (bytes != null)
 				return dictionary.c_D8D(bytes, resourceInfo);
 			else
