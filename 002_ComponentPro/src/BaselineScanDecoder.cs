@@ -79,7 +79,7 @@ internal class BaselineScanDecoder : ScanDecoder
     {
         block = new JpegBlock();
         int difference;
-        if (DecodeDifference(scan.c_E7, component.c_TEB, out difference) && DecodeCoefficients(scan.c_E7, component.c_UEB, block))
+        if (DecodeDifference(scan.InputReader, component.c_TEB, out difference) && DecodeCoefficients(scan.InputReader, component.c_UEB, block))
         {
             // The decoded difference is added to component.PreviousDc, and the sum is stored as
             // coefficient 0.

@@ -6,7 +6,7 @@ internal class CMapParser
 {
     private readonly c_B8B cmapObject;
     private readonly PdfDocumentFile reader;
-    private readonly c_HHE tokenizer;
+    private readonly CMapTokenizer tokenizer;
 
     private CharacterCodeMap cmap;
 
@@ -14,10 +14,10 @@ internal class CMapParser
     {
         this.reader = reader;
         this.cmapObject = cmapObject;
-        tokenizer = new c_HHE(Reader.c_HAB(this.cmapObject.c_F5B));
+        tokenizer = new CMapTokenizer(Reader.c_HAB(this.cmapObject.c_F5B));
     }
 
-    public c_HHE Tokenizer
+    public CMapTokenizer Tokenizer
     {
         get
         {
@@ -39,11 +39,11 @@ internal class CMapParser
         while (true)
         {
             var operands = ReadOperands(c_WOB.c_BRB);
-            if (Tokenizer.c_HJE == c_WOB.c_GZA)
+            if (Tokenizer.CurrentTokenType == c_WOB.IsAtEnd)
             {
                 break;
             }
-            ExecuteOperator(Tokenizer.c_JSB, operands);
+            ExecuteOperator(Tokenizer.TokenText, operands);
         }
 
         if (cmapObject.UsedCMap != null)
@@ -59,7 +59,7 @@ internal class CMapParser
     {
         var stack = new Stack<object>();
         c_WOB token;
-        while ((token = Tokenizer.c_ESB()) != terminator)
+        while ((token = Tokenizer.ReadToken()) != terminator)
         {
             switch (token)
             {
@@ -87,7 +87,7 @@ internal class CMapParser
                 case c_WOB.c_PNB:
                     stack.Push(null);
                     continue;
-                case c_WOB.c_GZA:
+                case c_WOB.IsAtEnd:
                     return new object[0];
             }
         }
@@ -124,7 +124,7 @@ internal class CMapParser
         while (count-- > 0)
         {
             c_AJD code = ReadCharCode();
-            c_WOB tokenType = Tokenizer.c_ESB();
+            c_WOB tokenType = Tokenizer.ReadToken();
             if (tokenType == c_WOB.c_ERB)
             {
                 c_L2B destination = ReadHexString();
@@ -135,7 +135,7 @@ internal class CMapParser
                 cmap.AddUnicodeMapping(code, c_TJD.c_COD(ReadInteger()) + "");
             }
         }
-        Tokenizer.c_ESB();
+        Tokenizer.ReadToken();
     }
 
     private void ParseBfRanges(int count)
@@ -144,7 +144,7 @@ internal class CMapParser
         {
             c_AJD low = ReadCharCode();
             c_AJD high = ReadCharCode();
-            c_WOB tokenType = Tokenizer.c_ESB();
+            c_WOB tokenType = Tokenizer.ReadToken();
             if (tokenType == c_WOB.c_ERB)
             {
                 c_L2B destination = ReadHexString();
@@ -160,7 +160,7 @@ internal class CMapParser
                 AddBfRange(low, high, destinations);
             }
         }
-        Tokenizer.c_ESB();
+        Tokenizer.ReadToken();
     }
 
     private void ParseCidChars(int count)
@@ -168,13 +168,13 @@ internal class CMapParser
         while (count-- > 0)
         {
             c_AJD code = ReadCharCode();
-            c_WOB tokenType = Tokenizer.c_ESB();
+            c_WOB tokenType = Tokenizer.ReadToken();
             if (tokenType == c_WOB.c_CRB)
             {
                 cmap.AddCidMapping(code, ReadInteger());
             }
         }
-        Tokenizer.c_ESB();
+        Tokenizer.ReadToken();
     }
 
     private void ParseCidRanges(int count)
@@ -183,13 +183,13 @@ internal class CMapParser
         {
             c_AJD low = ReadCharCode();
             c_AJD high = ReadCharCode();
-            c_WOB tokenType = Tokenizer.c_ESB();
+            c_WOB tokenType = Tokenizer.ReadToken();
             if (tokenType == c_WOB.c_CRB)
             {
                 AddCidRange(low, high, ReadInteger());
             }
         }
-        Tokenizer.c_ESB();
+        Tokenizer.ReadToken();
     }
 
     private void ParseNotDefChars(int count)
@@ -197,13 +197,13 @@ internal class CMapParser
         while (count-- > 0)
         {
             c_AJD code = ReadCharCode();
-            c_WOB tokenType = Tokenizer.c_ESB();
+            c_WOB tokenType = Tokenizer.ReadToken();
             if (tokenType == c_WOB.c_CRB)
             {
                 cmap.AddCidRangeMapping(code, code, ReadInteger());
             }
         }
-        Tokenizer.c_ESB();
+        Tokenizer.ReadToken();
     }
 
     private void ParseNotDefRanges(int count)
@@ -212,13 +212,13 @@ internal class CMapParser
         {
             c_AJD low = ReadCharCode();
             c_AJD high = ReadCharCode();
-            c_WOB tokenType = Tokenizer.c_ESB();
+            c_WOB tokenType = Tokenizer.ReadToken();
             if (tokenType == c_WOB.c_CRB)
             {
                 cmap.AddCidRangeMapping(low, high, ReadInteger());
             }
         }
-        Tokenizer.c_ESB();
+        Tokenizer.ReadToken();
     }
 
     private void AddCidRange(c_AJD low, c_AJD high, int cid)
@@ -303,44 +303,44 @@ internal class CMapParser
 
     private bool ReadBoolean()
     {
-        return Tokenizer.c_JSB == "true";
+        return Tokenizer.TokenText == "true";
     }
 
     private int ReadInteger()
     {
         int value;
-        Int32.TryParse(Tokenizer.c_JSB, out value);
+        Int32.TryParse(Tokenizer.TokenText, out value);
         return value;
     }
 
     private double ReadReal()
     {
         double value;
-        Double.TryParse(Tokenizer.c_JSB, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture.NumberFormat, out value);
+        Double.TryParse(Tokenizer.TokenText, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture.NumberFormat, out value);
         return value;
     }
 
     private c_L2B ReadHexString()
     {
-        if (Tokenizer.c_HJE == c_WOB.c_ERB)
+        if (Tokenizer.CurrentTokenType == c_WOB.c_ERB)
         {
-            return new c_L2B(Reader, Tokenizer.c_KJE);
+            return new c_L2B(Reader, Tokenizer.TokenBytes);
         }
         return null;
     }
 
     private c_K3B ReadName()
     {
-        if (Tokenizer.c_HJE == c_WOB.c_YA)
+        if (Tokenizer.CurrentTokenType == c_WOB.c_YA)
         {
-            return new c_K3B(Reader, Tokenizer.c_JSB);
+            return new c_K3B(Reader, Tokenizer.TokenText);
         }
         return null;
     }
 
     private c_R1B ReadArray()
     {
-        if (Tokenizer.c_HJE == c_WOB.c_EOB)
+        if (Tokenizer.CurrentTokenType == c_WOB.c_EOB)
         {
             var array = new c_R1B(Reader);
             var items = ReadOperands(c_WOB.c_FOB);
@@ -352,7 +352,7 @@ internal class CMapParser
 
     private c_R2B ReadDictionary()
     {
-        if (Tokenizer.c_HJE == c_WOB.c_XOB)
+        if (Tokenizer.CurrentTokenType == c_WOB.c_XOB)
         {
             var dictionary = new c_R2B(Reader);
 
@@ -365,7 +365,7 @@ internal class CMapParser
 
     private c_AJD ReadCharCode()
     {
-        Tokenizer.c_ESB();
-        return new c_AJD(Tokenizer.c_KJE);
+        Tokenizer.ReadToken();
+        return new c_AJD(Tokenizer.TokenBytes);
     }
 }

@@ -1,15 +1,15 @@
 /// <summary>
-/// Written from its callers (PostScriptLexer, PdfLexerChars) and implementers (c_LME, c_MAB): a byte
+/// Written from its callers (PostScriptLexer, PdfLexerChars) and implementers (PdfUnifiedInputStream, PostScriptTokenizer): a byte
 /// source that can be read one byte at a time and looked ahead into.
 /// </summary>
 internal interface IByteSource
 {
 	/// <summary>True at the end of the data.</summary>
-	bool c_GZA { get; }
+	bool IsAtEnd { get; }
 
 	/// <summary>Returns the current byte and moves past it.</summary>
 	byte c_Z4();
 
 	/// <summary>Returns the byte at the given distance ahead without moving.</summary>
-	byte c_OYA(int offset = 0);
+	byte PeekAhead(int offset = 0);
 }

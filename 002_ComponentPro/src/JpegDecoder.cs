@@ -5,7 +5,7 @@ internal class JpegDecoder
     {
         private readonly QuantizationTable[] quantizationTables;
 
-        public JpegReader c_E7
+        public JpegReader InputReader
         { 
             get
             {
@@ -109,7 +109,7 @@ internal class JpegDecoder
             JpegMarker marker;
             do
             {
-                while (!JpegMarker.IsMarker(reader.c_OYA(0), reader.c_OYA(1)))
+                while (!JpegMarker.IsMarker(reader.PeekAhead(0), reader.PeekAhead(1)))
                 {
                     if (scan.c_EHB.Length == 1)
                         this.DecodeNonInterleaved(scan);
@@ -117,7 +117,7 @@ internal class JpegDecoder
                         this.DecodeInterleaved(scan);
                 }
 
-                marker = JpegMarker.FromCode(this.reader.c_OYA(1));
+                marker = JpegMarker.FromCode(this.reader.PeekAhead(1));
                 if (marker.MarkerKind == c_AFB.c_QFB)//restart
                 {
                     this.reader.c_Z4();

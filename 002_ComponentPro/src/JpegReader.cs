@@ -43,10 +43,10 @@ using System.Collections.Generic;
         // B.2.2
         public IEnumerable<T> ReadSegments<T>() where T : JpegSegment, new()
         {
-            long start = c_SA;
+            long start = CurrentPosition;
             ushort length = this.ReadUInt16Value();
 
-            while (start + length > c_SA)
+            while (start + length > CurrentPosition)
             {
                 T item = new T();
                 item.c_Z4(this);
@@ -108,9 +108,9 @@ using System.Collections.Generic;
         {
             value = 0;
 
-            if (c_OYA(0) == 0xFF)
+            if (PeekAhead(0) == 0xFF)
             {
-                if (c_OYA(1) == 0x00)
+                if (PeekAhead(1) == 0x00)
                 {
                     value = c_Z4();
                     c_Z4();

@@ -77,13 +77,13 @@ internal class AdobeMarker : JpegMarker
 
     public override void ReadSegment(JpegDecoder decoder)
     {
-        decoder.c_E7.ReadUInt16Value();//length
+        decoder.InputReader.ReadUInt16Value();//length
         byte[] identifier = new byte[5];
-        decoder.c_E7.c_Z4(identifier, 5);
-        decoder.c_E7.ReadUInt16Value();
-        decoder.c_E7.ReadUInt16Value();
-        decoder.c_E7.ReadUInt16Value();
-        decoder.ImageColorSpace = ((c_ADB)decoder.c_E7.ReadUInt8());
+        decoder.InputReader.c_Z4(identifier, 5);
+        decoder.InputReader.ReadUInt16Value();
+        decoder.InputReader.ReadUInt16Value();
+        decoder.InputReader.ReadUInt16Value();
+        decoder.ImageColorSpace = ((c_ADB)decoder.InputReader.ReadUInt8());
 
     }
 }
@@ -98,7 +98,7 @@ internal class DefineHuffmanTableMarker : JpegMarker
 
     public override void ReadSegment(JpegDecoder decoder)
     {
-        foreach (HuffmanTable table in decoder.c_E7.ReadSegments<HuffmanTable>())
+        foreach (HuffmanTable table in decoder.InputReader.ReadSegments<HuffmanTable>())
             decoder.SetHuffmanTable(table);
     }
 }
@@ -113,7 +113,7 @@ internal class DefineQuantizationTableMarker : JpegMarker
 
     public override void ReadSegment(JpegDecoder decoder)
     {
-        foreach (QuantizationTable table in decoder.c_E7.ReadSegments<QuantizationTable>())
+        foreach (QuantizationTable table in decoder.InputReader.ReadSegments<QuantizationTable>())
             decoder.SetQuantizationTable(table);
     }
 }
@@ -128,8 +128,8 @@ internal class DefineRestartIntervalMarker : JpegMarker
 
     public override void ReadSegment(JpegDecoder decoder)
     {
-        decoder.c_E7.ReadUInt16Value();//length
-        decoder.RestartInterval = decoder.c_E7.ReadUInt16Value();//restart interval
+        decoder.InputReader.ReadUInt16Value();//length
+        decoder.RestartInterval = decoder.InputReader.ReadUInt16Value();//restart interval
     }
 }
 
@@ -156,8 +156,8 @@ internal class UnknownMarker : JpegMarker
     public override void ReadSegment(JpegDecoder decoder)
     {
         //B.2.4.6
-        ushort length = decoder.c_E7.ReadUInt16Value();
-        decoder.c_E7.c_A6(length - 2, System.IO.SeekOrigin.Current);
+        ushort length = decoder.InputReader.ReadUInt16Value();
+        decoder.InputReader.SeekTo(length - 2, System.IO.SeekOrigin.Current);
     }
 }
 
@@ -170,7 +170,7 @@ internal class RestartMarker : JpegMarker
 
     public override void ReadSegment(JpegDecoder decoder)
     {
-        decoder.c_E7.ResetAtRestart();
+        decoder.InputReader.ResetAtRestart();
     }
 }
 
@@ -198,7 +198,7 @@ internal class StartOfFrameMarker : JpegMarker
     {
         //B.2.2
         var frameHeader = new JpegFrameHeader();
-        frameHeader.c_Z4(decoder.c_E7);
+        frameHeader.c_Z4(decoder.InputReader);
         decoder.FrameHeader = frameHeader;
     }
 }
@@ -227,7 +227,7 @@ internal class StartOfScanMarker : JpegMarker
     public override void ReadSegment(JpegDecoder decoder)
     {
         var scanHeader = new JpegScanHeader();
-        scanHeader.c_Z4(decoder.c_E7);
+        scanHeader.c_Z4(decoder.InputReader);
         decoder.ScanHeader = scanHeader;
     }
 }

@@ -131,10 +131,10 @@ internal static class PdfLexerChars
 	/// </summary>
 	public static bool IsAtNumberStart(IByteSource reader)
 	{
-		char c = (char)reader.c_OYA(0);
+		char c = (char)reader.PeekAhead(0);
 		if (c == '+' || c == '-')
 		{
-			char next = (char)reader.c_OYA(1);
+			char next = (char)reader.PeekAhead(1);
 			return IsDigitOrPoint(next);
 		}
 		return IsDigitOrPoint(c);

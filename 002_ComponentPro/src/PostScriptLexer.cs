@@ -19,13 +19,13 @@ internal static class PostScriptLexer {
     public static void SkipLine(IByteSource reader){
         // Consumes up to and including the next newline, or to end of input.
         do {
-        } while (!reader.c_GZA && reader.c_Z4() != '\n');
+        } while (!reader.IsAtEnd && reader.c_Z4() != '\n');
     }
     public static void SkipWhitespaceAndComments(IByteSource reader){
         SkipWhitespace(reader);
         // A percent sign starts a comment that runs to the end of the line; whitespace may come
         // after it, so skipping repeats.
-        while (!reader.c_GZA && reader.c_OYA(0) == '%')
+        while (!reader.IsAtEnd && reader.PeekAhead(0) == '%')
         {
             SkipLine(reader);
             SkipWhitespace(reader);
@@ -33,7 +33,7 @@ internal static class PostScriptLexer {
     }
 
     public static void SkipWhitespace(IByteSource reader){
-        while (!reader.c_GZA && PdfLexerChars.IsWhiteSpaceChar(reader.c_OYA(0)))
+        while (!reader.IsAtEnd && PdfLexerChars.IsWhiteSpaceChar(reader.PeekAhead(0)))
 			reader.c_Z4();
     }
 
@@ -43,7 +43,7 @@ internal static class PostScriptLexer {
 
     public static string ReadNumber(IByteSource reader){
         StringBuilder buffer = new StringBuilder();
-        while (!reader.c_GZA && PdfLexerChars.IsAtNumberStart(reader))
+        while (!reader.IsAtEnd && PdfLexerChars.IsAtNumberStart(reader))
             buffer.Append((char) reader.c_Z4());
         return buffer.ToString();
     }
@@ -51,7 +51,7 @@ internal static class PostScriptLexer {
         StringBuilder buffer = new StringBuilder();
         // Drops the leading character, taken to be the name's slash.
         reader.c_Z4();
-        while (!reader.c_GZA && !PdfLexerChars.IsWhiteSpaceOrDelimiter(reader.c_OYA(0))){
+        while (!reader.IsAtEnd && !PdfLexerChars.IsWhiteSpaceOrDelimiter(reader.PeekAhead(0))){
             char ch = (char) reader.c_Z4();
             // A '#' followed by two hex digits stands for one character; if the escape is
             // malformed, the '#' and any digits already read are kept as they are.
@@ -74,7 +74,7 @@ internal static class PostScriptLexer {
         StringBuilder buffer = new StringBuilder();
         // Stops at a delimiter or a digit, so a keyword glued to a number ends where the number
         // begins.
-        while (!reader.c_GZA && !PdfLexerChars.IsWhiteSpaceOrDelimiter(reader.c_OYA(0)) && !Char.IsNumber((char)reader.c_OYA(0)))
+        while (!reader.IsAtEnd && !PdfLexerChars.IsWhiteSpaceOrDelimiter(reader.PeekAhead(0)) && !Char.IsNumber((char)reader.PeekAhead(0)))
             buffer.Append((char) reader.c_Z4());
         return buffer.ToString();
     }
@@ -82,14 +82,14 @@ internal static class PostScriptLexer {
     public static byte[] ReadHexString(IByteSource reader){
         StringBuilder buf = new StringBuilder();
         reader.c_Z4();
-        while (!reader.c_GZA && reader.c_OYA(0) != '>') {
+        while (!reader.IsAtEnd && reader.PeekAhead(0) != '>') {
             // Characters that are not hex digits, such as whitespace, are skipped.
-            if (PdfLexerChars.IsHexDigit(reader.c_OYA(0)))
+            if (PdfLexerChars.IsHexDigit(reader.PeekAhead(0)))
                 buf.Append((char)reader.c_Z4());
             else
                 reader.c_Z4();
         }
-        if (!reader.c_GZA)
+        if (!reader.IsAtEnd)
             reader.c_Z4();
         // An odd digit count is padded with a trailing zero, so "ABC" reads as AB C0.
         if (((buf.Length % 2) == 1))
@@ -103,24 +103,24 @@ internal static class PostScriptLexer {
         // matches the opening one ends it.
         int k = 1;
         while (k > 0) {
-            bool flag = reader.c_GZA;
-            if (reader.c_OYA(0) == '\\') {
-                if (IsEscapeChar(reader.c_OYA(1))) {
+            bool flag = reader.IsAtEnd;
+            if (reader.PeekAhead(0) == '\\') {
+                if (IsEscapeChar(reader.PeekAhead(1))) {
                     reader.c_Z4();
                     // A backslash before a line break is a continuation, so the break is skipped
                     // and nothing is added.
-                    if (reader.c_OYA(0) != '\r' && reader.c_OYA(0) != '\n')
+                    if (reader.PeekAhead(0) != '\r' && reader.PeekAhead(0) != '\n')
                         c.Add((byte)GetEscapedChar(reader.c_Z4()));
                     else
                         SkipWhitespace(reader);
                 }
-                else if (PdfLexerChars.IsOctalDigit(reader.c_OYA(1))) {
+                else if (PdfLexerChars.IsOctalDigit(reader.PeekAhead(1))) {
                     int digit = 3;
                     reader.c_Z4();
                     System.Collections.Generic.List<byte> l = new System.Collections.Generic.List<byte>();
                     // Takes at most three octal digits; fewer are left padded, so \7 gives 7 and
                     // \101 gives 65.
-                    while (PdfLexerChars.IsOctalDigit(reader.c_OYA(0)) && digit-- > 0)
+                    while (PdfLexerChars.IsOctalDigit(reader.PeekAhead(0)) && digit-- > 0)
                         l.Add((byte)(reader.c_Z4()-'0'));
                     while (l.Count < 3)
                         l.Insert(0, (byte)0);
@@ -139,16 +139,16 @@ internal static class PostScriptLexer {
                 }
             }
             else {
-                if (reader.c_OYA(0) == '(')
+                if (reader.PeekAhead(0) == '(')
                     k++;
-                else if (reader.c_OYA(0) == ')') {
+                else if (reader.PeekAhead(0) == ')') {
                     k--;
                     if (k == 0)
                         break;
                 }
                 c.Add((byte) reader.c_Z4());
                 // Calls the failure handler when input ends inside the string.
-                if (flag && reader.c_GZA)
+                if (flag && reader.IsAtEnd)
                     c_EWB.c_FWB();
             }
         }
@@ -217,7 +217,7 @@ internal static class PostScriptLexer {
             char ch = (char)reader.c_Z4();
             // Reading stops at end of input, at a delimiter, or at a non-hex character; the value
             // then holds only the digits read so far.
-            if (reader.c_GZA || PdfLexerChars.IsWhiteSpaceOrDelimiter(ch) || !PdfLexerChars.IsHexDigit(ch)) {
+            if (reader.IsAtEnd || PdfLexerChars.IsWhiteSpaceOrDelimiter(ch) || !PdfLexerChars.IsHexDigit(ch)) {
                 value = buf.ToString();
                 return false;
             }

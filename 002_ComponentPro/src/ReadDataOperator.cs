@@ -4,14 +4,14 @@ internal class ReadDataOperator : c_CSB {
     }
 
     public override void ExecuteWith(c_QAB interpreter) {
-        interpreter.c_E7.c_Z4();
+        interpreter.InputReader.c_Z4();
 
         // The stack depth is saved here so the number of items the inline parse consumed can be
         // worked out afterwards.
         int previousPos = interpreter.c_J5A.c_HYA();
 
-        c_FRB inlineImageParser = new c_FRB(interpreter.c_E7);
-        interpreter.c_E7.c_RRB(inlineImageParser);
+        c_FRB inlineImageParser = new c_FRB(interpreter.InputReader);
+        interpreter.InputReader.StartDecryption(inlineImageParser);
         inlineImageParser.c_UB();
 
         // Pushes the saved depth minus the parser's count, so with 5 saved and 2 reported the
@@ -21,6 +21,6 @@ internal class ReadDataOperator : c_CSB {
 
         // Restores the reader that was swapped in before the parse, so later tokens come from the
         // same source as before.
-        interpreter.c_E7.c_TRB();
+        interpreter.InputReader.StopDecryption();
     }
 }

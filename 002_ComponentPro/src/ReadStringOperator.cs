@@ -6,8 +6,8 @@ internal class ReadStringOperator : c_CSB {
 
         int index = 0;
         // Filling stops at end of input or at the string's capacity, whichever comes first.
-        while (!interpreter.c_E7.c_GZA && index < string_Renamed.c_ZQB) {
-            string_Renamed[index++] = (char) interpreter.c_E7.c_Z4();
+        while (!interpreter.InputReader.IsAtEnd && index < string_Renamed.c_ZQB) {
+            string_Renamed[index++] = (char) interpreter.InputReader.c_Z4();
         }
 
         interpreter.c_J5A.c_RYA(string_Renamed);

@@ -20,7 +20,7 @@ internal class Type1FontProgram : c_R2
     private void LoadFont(byte[] data)
     {
         var parser = new c_QAB();
-        parser.ExecuteWith(c_KAB.c_OAB(data));
+        parser.ExecuteWith(Type1FontTokenizer.StripSegmentHeaders(data));
         // Keeps only the first font the parser produced, or null when there is none.
         ParsedFont = parser.c_JLA.Values.FirstOrDefault();
     }

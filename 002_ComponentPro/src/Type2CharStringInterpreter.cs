@@ -178,8 +178,8 @@ internal class Type2CharStringInterpreter {
 
     private void Interpret(byte[] charString) {
         c_LYA reader = new c_LYA(charString, c_NYA.c_H5A);
-        while (!reader.c_GZA) {
-            byte b0 = reader.c_OYA(0);
+        while (!reader.IsAtEnd) {
+            byte b0 = reader.PeekAhead(0);
 
             if (IsOperator(b0)) {
                 c_FYA op;

@@ -55,10 +55,10 @@ namespace ComponentPro.PdfInspector
       CharacterMapSubtable subtable;
       if (!this.subtables.TryGetValue(record, out subtable))
       {
-        reader.c_T2();
-        reader.c_A6(this.Offset + (long) record.c_L6, SeekOrigin.Begin);
+        reader.SaveReadPosition();
+        reader.SeekTo(this.Offset + (long) record.c_L6, SeekOrigin.Begin);
         subtable = CharacterMapSubtable.Create(reader);
-        reader.c_V2();
+        reader.RestoreReadPosition();
         this.subtables[record] = subtable;
       }
       return subtable;

@@ -123,23 +123,23 @@ namespace ComponentPro.PdfInspector
 
     private void Initialize()
     {
-      this.fontName = this.c_E7.c_J5();
-      ushort style = this.c_E7.c_C5();
+      this.fontName = this.InputReader.c_J5();
+      ushort style = this.InputReader.c_C5();
       this.isBold = c_K9.c_M9(style, 0);
       this.isItalic = c_K9.c_M9(style, 1);
-      this.glyphCount = this.c_E7.c_C5();
+      this.glyphCount = this.InputReader.c_C5();
       this.header = new FontHeaderTable(this);
-      this.header.ReadCompact(this.c_E7);
+      this.header.ReadCompact(this.InputReader);
       this.characterMap = new CharacterMapTable(this);
-      this.characterMap.ReadCompact(this.c_E7);
+      this.characterMap.ReadCompact(this.InputReader);
       this.horizontalHeader = new HorizontalHeaderTable(this);
-      this.horizontalHeader.ReadCompact(this.c_E7);
+      this.horizontalHeader.ReadCompact(this.InputReader);
       this.horizontalMetrics = new GlyphMetricsTable(this);
-      this.horizontalMetrics.ReadCompact(this.c_E7);
+      this.horizontalMetrics.ReadCompact(this.InputReader);
       this.verticalHeader = new c_O5(this);
-      this.verticalHeader.ReadCompact(this.c_E7);
+      this.verticalHeader.ReadCompact(this.InputReader);
       this.verticalMetrics = new GsubTable(this);
-      this.verticalMetrics.ReadCompact(this.c_E7);
+      this.verticalMetrics.ReadCompact(this.InputReader);
     }
   }
 }

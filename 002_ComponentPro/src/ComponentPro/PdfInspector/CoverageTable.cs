@@ -19,7 +19,7 @@ namespace ComponentPro.PdfInspector
     private static CoverageTable CreateForFormat(c_W1 font, c_A2 reader)
     {
       CoverageTable table;
-      long offset = reader.c_SA;
+      long offset = reader.CurrentPosition;
       switch (reader.c_C5())
       {
         case 1:

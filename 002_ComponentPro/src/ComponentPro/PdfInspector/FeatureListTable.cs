@@ -23,11 +23,11 @@ namespace ComponentPro.PdfInspector
       FontFeature feature = FontFeature.Create(record.c_ADA);
       if (feature == null)
         return null;
-      reader.c_T2();
-      reader.c_A6(this.Offset + (long) record.c_BDA, SeekOrigin.Begin);
+      reader.SaveReadPosition();
+      reader.SeekTo(this.Offset + (long) record.c_BDA, SeekOrigin.Begin);
       FeatureTable table = new FeatureTable(this.Font, feature);
       table.Read(reader);
-      reader.c_V2();
+      reader.RestoreReadPosition();
       return table;
     }
 

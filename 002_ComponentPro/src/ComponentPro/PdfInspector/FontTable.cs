@@ -22,7 +22,7 @@ namespace ComponentPro.PdfInspector
     {
       get
       {
-        return this.font.c_E7;
+        return this.font.InputReader;
       }
     }
 

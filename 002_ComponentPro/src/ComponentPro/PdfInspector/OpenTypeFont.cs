@@ -227,11 +227,11 @@ namespace ComponentPro.PdfInspector
       if (!this.tableRecords.TryGetValue(table.Tag, out record))
         return;
       long offset = this.FontOffset + (long) record.c_L6;
-      this.c_E7.c_T2();
-      this.c_E7.c_A6(offset, SeekOrigin.Begin);
-      table.Read(this.c_E7);
+      this.InputReader.SaveReadPosition();
+      this.InputReader.SeekTo(offset, SeekOrigin.Begin);
+      table.Read(this.InputReader);
       table.Offset = offset;
-      this.c_E7.c_V2();
+      this.InputReader.RestoreReadPosition();
     }
 
     private T LoadTable<T>(uint tag, c_B6<T> factory) where T : TaggedFontTable
@@ -239,19 +239,19 @@ namespace ComponentPro.PdfInspector
       c_Q5 record;
       if (!this.tableRecords.TryGetValue(tag, out record))
         return default(T);
-      this.c_E7.c_T2();
+      this.InputReader.SaveReadPosition();
       long offset = this.FontOffset + (long) record.c_L6;
-      this.c_E7.c_A6(offset, SeekOrigin.Begin);
-      T table = factory(this, this.c_E7);
+      this.InputReader.SeekTo(offset, SeekOrigin.Begin);
+      T table = factory(this, this.InputReader);
       table.Offset = offset;
-      this.c_E7.c_V2();
+      this.InputReader.RestoreReadPosition();
       return table;
     }
 
     private int GetTableLength(uint tag)
     {
       c_Q5 record = this.tableRecords[tag];
-      int length = (int) (this.c_E7.c_G7 - (long) record.c_L6);
+      int length = (int) (this.InputReader.c_G7 - (long) record.c_L6);
       foreach (c_Q5 other in this.tableRecords.Values)
       {
         int distance = (int) ((long) other.c_L6 - (long) record.c_L6);
@@ -267,11 +267,11 @@ namespace ComponentPro.PdfInspector
     {
       int count = this.GetTableLength(c_X2.c_H7);
       byte[] buffer = new byte[count];
-      this.c_E7.c_T2();
+      this.InputReader.SaveReadPosition();
       long position = this.FontOffset + (long) this.tableRecords[c_X2.c_H7].c_L6;
-      this.c_E7.c_A6(position, SeekOrigin.Begin);
-      this.c_E7.c_Z4(buffer, count);
-      this.c_E7.c_V2();
+      this.InputReader.SeekTo(position, SeekOrigin.Begin);
+      this.InputReader.c_Z4(buffer, count);
+      this.InputReader.RestoreReadPosition();
       return new c_D6(buffer).c_K7;
     }
 
@@ -281,7 +281,7 @@ namespace ComponentPro.PdfInspector
       for (int index = 0; index < (int) this.OffsetTable.TableCount; ++index)
       {
         c_Q5 record = new c_Q5();
-        record.c_Z4(this.c_E7);
+        record.c_Z4(this.InputReader);
         this.tableRecords[record.TagCode] = record;
       }
     }
@@ -289,7 +289,7 @@ namespace ComponentPro.PdfInspector
     private void Initialize()
     {
       this.OffsetTable = new SfntOffsetTable();
-      this.OffsetTable.c_Z4(this.c_E7);
+      this.OffsetTable.c_Z4(this.InputReader);
       this.ReadTableRecords();
       this.glyphCache = new Dictionary<ushort, c_M5>();
     }
@@ -305,10 +305,10 @@ namespace ComponentPro.PdfInspector
         if (offset == -1L || glyphRecord == null || offset >= (long) ((ulong) glyphRecord.c_L6 + (ulong) glyphRecord.c_G7))
           return new c_M5(this, glyphId);
         long position = offset + (long) glyphRecord.c_L6;
-        this.c_E7.c_T2();
-        this.c_E7.c_A6(position, SeekOrigin.Begin);
+        this.InputReader.SaveReadPosition();
+        this.InputReader.SeekTo(position, SeekOrigin.Begin);
         glyph = c_M5.c_H6(this, glyphId);
-        this.c_E7.c_V2();
+        this.InputReader.RestoreReadPosition();
         this.glyphCache[glyphId] = glyph;
       }
       return glyph;

@@ -162,19 +162,19 @@ namespace ComponentPro.PdfInspector
         }
 
         /// <summary>
-        /// For c_N7B, c_FWD goes straight to c_D2B.c_LVD. For c_O7B, c_FWD names the containing
-        /// object stream and c_GWD is passed to that stream's c_LVD. Other types give null.
+        /// For c_N7B, c_FWD goes straight to c_D2B.ReadObjectAt. For c_O7B, c_FWD names the containing
+        /// object stream and c_GWD is passed to that stream's ReadObjectAt. Other types give null.
         /// </summary>
         private c_N2B GetObject(c_GVD entry, bool readContent)
         {
             switch (entry.c_FM)
             {
                 case c_M7B.c_N7B:
-                    return c_D2B.c_LVD(entry.c_FWD, readContent);
+                    return c_D2B.ReadObjectAt(entry.c_FWD, readContent);
                 case c_M7B.c_O7B:
                     {
                         var objectStream = GetObjectStream((int) entry.c_FWD, readContent);
-                        return objectStream.c_LVD(entry.c_GWD);
+                        return objectStream.ReadObjectAt(entry.c_GWD);
                     }
                 default:
                     return null;

@@ -58,7 +58,7 @@ namespace ComponentPro.PdfInspector
         idDeltas[index] = reader.c_B5();
       for (int index = 0; index < (int) segmentCount; ++index)
       {
-        long rangeOffsetPosition = reader.c_SA;
+        long rangeOffsetPosition = reader.CurrentPosition;
         idRangeOffsets[index] = reader.c_C5();
         if ((int) idRangeOffsets[index] <= 0)
         {
@@ -71,12 +71,12 @@ namespace ComponentPro.PdfInspector
           if (glyphCount < 0)
             glyphCount = 0;
           ushort[] glyphIds = new ushort[glyphCount];
-          reader.c_T2();
-          reader.c_A6(position, SeekOrigin.Begin);
+          reader.SaveReadPosition();
+          reader.SeekTo(position, SeekOrigin.Begin);
           for (int glyphIndex = 0; glyphIndex < glyphCount; ++glyphIndex)
             glyphIds[glyphIndex] = reader.c_C5();
           this.segments[index] = new c_HBA(startCodes[index], endCodes[index], idDeltas[index], glyphIds);
-          reader.c_V2();
+          reader.RestoreReadPosition();
         }
       }
     }

@@ -38,7 +38,7 @@ namespace ComponentPro.PdfInspector
 			private set;
 		}
 
-		public long c_SA 
+		public long CurrentPosition 
 		{
 			get 
 			{
@@ -237,7 +237,7 @@ namespace ComponentPro.PdfInspector
 		{
 			return new c_GVD()
 			{
-				c_FWD = this.c_SA,
+				c_FWD = this.CurrentPosition,
 				c_GWD = reference.c_YVD,
 				c_FM = c_M7B.c_N7B
 			};
@@ -340,7 +340,7 @@ namespace ComponentPro.PdfInspector
 		{
 			// The offset is saved before "xref" is written so the trailer's startxref value points
 			// at that keyword.
-			this.xrefOffset = c_SA;
+			this.xrefOffset = CurrentPosition;
 			WriteLine("xref");
 			foreach(c_FVD section in this.xrefTable.c_LWD())
 				WriteXrefSection(section);

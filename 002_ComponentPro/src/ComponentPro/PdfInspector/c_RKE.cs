@@ -5,7 +5,7 @@ using System.Text;
 
 namespace ComponentPro.PdfInspector
 {
-	class c_RKE : c_LME
+	class c_RKE : PdfUnifiedInputStream
 	{
 		public static readonly int c_MPD = 1024;
 
@@ -18,8 +18,8 @@ namespace ComponentPro.PdfInspector
 		private c_WOB DataObject()
 		{
 			string keyword = c_WVB.c_YVB(this);
-			c_OME(keyword);
-			return c_HJE = c_VOB.c_TPB(keyword);
+			SetTokenText(keyword);
+			return CurrentTokenType = c_VOB.c_TPB(keyword);
 		}
 
 		// SearchStartXref
@@ -29,20 +29,20 @@ namespace ComponentPro.PdfInspector
 			StringBuilder marker = new StringBuilder("startxref");
 
 			// The min of 1024 and our stream length
-			long readLength = Math.Min((long)c_MPD, c_SME);
+			long readLength = Math.Min((long)c_MPD, streamLength);
 
 			// Only the last 1024 bytes, or the whole stream if shorter, are scanned, so a
 			// startxref keyword further back is never found.
-			this.c_EAD.Seek(-readLength, System.IO.SeekOrigin.End);
-			// c_H8C tracks the absolute offset in step with the stream, so it is set to the start
+			this.UnderlyingStream.Seek(-readLength, System.IO.SeekOrigin.End);
+			// streamPosition tracks the absolute offset in step with the stream, so it is set to the start
 			// of the window before reading.
-			this.c_H8C = this.c_SME - readLength;
+			this.streamPosition = this.streamLength - readLength;
 
 			long position = -1;
 			byte[] buffer = new byte[c_MPD];
 
-			int bytesRead = this.c_EAD.Read(buffer, 0, c_MPD);
-			this.c_H8C += bytesRead;
+			int bytesRead = this.UnderlyingStream.Read(buffer, 0, c_MPD);
+			this.streamPosition += bytesRead;
 
 			for (int i = 0; i < bytesRead; i++)
 			{
@@ -55,14 +55,14 @@ namespace ComponentPro.PdfInspector
 				// Every match overwrites position, so the last "startxref" in the window wins,
 				// which suits files with incremental updates.
 				if (window.Equals(marker))
-					position = this.c_H8C - (bytesRead - i - 1) - window.Length;
+					position = this.streamPosition - (bytesRead - i - 1) - window.Length;
 			}
 
 			if (position == -1)
 				return false;
 
-			c_A6(position, System.IO.SeekOrigin.Begin);
-			c_H8C = position;
+			SeekTo(position, System.IO.SeekOrigin.Begin);
+			streamPosition = position;
 			return true;
 		}
 
@@ -72,49 +72,49 @@ namespace ComponentPro.PdfInspector
 			byte[] buffer = new byte[count];
 
 			// The reader is taken to sit two bytes past where the block should start, so the
-			// position and c_H8C both move back two before reading.
-			this.c_EAD.Seek(-2, System.IO.SeekOrigin.Current);
-			this.c_H8C -= 2;
+			// position and streamPosition both move back two before reading.
+			this.UnderlyingStream.Seek(-2, System.IO.SeekOrigin.Current);
+			this.streamPosition -= 2;
 
-			this.c_EAD.Read(buffer, 0, count);
-			this.c_H8C += count;
+			this.UnderlyingStream.Read(buffer, 0, count);
+			this.streamPosition += count;
 
-			c_QME();
+			FillLookAhead();
 
 			return buffer;
 		}
 
-		public override c_WOB c_ESB()
+		public override c_WOB ReadToken()
 		{
-			c_RVB();
-			switch ((char)c_OYA(0))
+			SkipSpaceAndComments();
+			switch ((char)PeekAhead(0))
 			{
 				case '[':
 					this.c_Z4();
-					return c_HJE = c_WOB.c_ZOB;
+					return CurrentTokenType = c_WOB.c_ZOB;
 				case ']':
 					this.c_Z4();
-					return c_HJE = c_WOB.c__OB;
+					return CurrentTokenType = c_WOB.c__OB;
 				case '(':
-					return c_SVB();
+					return ReadLiteralStringToken();
 				case '/':
-					return c_HJE = c_RJA();
+					return CurrentTokenType = ReadNameValue();
 				case '<':
 					// 0x3c is '<', so "<<" opens a dictionary while a single '<' starts a hex
 					// string.
-					if (c_OYA(1) == 0x3c)
+					if (PeekAhead(1) == 0x3c)
 					{
 						this.c_Z4();
 						this.c_Z4();
-						return c_HJE = c_WOB.c_AAC;
+						return CurrentTokenType = c_WOB.c_AAC;
 					}
-					return c_TVB();
+					return ReadHexStringToken();
 				case '>':
-					if (c_OYA(1) == '>')
+					if (PeekAhead(1) == '>')
 					{
 						this.c_Z4();
 						this.c_Z4();
-						return c_HJE = c_WOB.c_DAC;
+						return CurrentTokenType = c_WOB.c_DAC;
 					}
 					// A lone '>' falls through and, unless it begins a number or keyword, is
 					// consumed as a single unknown token.
@@ -122,12 +122,12 @@ namespace ComponentPro.PdfInspector
 			}
 
 			if (PdfLexerChars.IsAtNumberStart(this))
-				return c_UVB();
-			if (PdfLexerChars.IsLetterChar(c_OYA(0)))
+				return ReadNumberToken();
+			if (PdfLexerChars.IsLetterChar(PeekAhead(0)))
 				return DataObject();
 			// An unrecognised byte is consumed so the tokenizer always moves forward.
 			this.c_Z4();
-			return c_HJE = c_WOB.c_CAC;
+			return CurrentTokenType = c_WOB.c_CAC;
 		}
 	}
 }

@@ -67,7 +67,7 @@ namespace ComponentPro.Xps
                     rules = new SubstitutionRule[ruleOffsets.Length];
                     for (int iIndex = 0; iIndex < rules.Length; iIndex++)
                     {
-                        rules[iIndex] = ReadRule(c_E7, ruleOffsets[iIndex]);
+                        rules[iIndex] = ReadRule(InputReader, ruleOffsets[iIndex]);
 
                     }
                 }
@@ -77,15 +77,15 @@ namespace ComponentPro.Xps
 
         private SubstitutionRule ReadRule(c_A2 reader, ushort offset)
         {
-            reader.c_T2();
+            reader.SaveReadPosition();
 
             long lOffset = c_L6 + offset;
-            reader.c_A6(lOffset, System.IO.SeekOrigin.Begin);
+            reader.SeekTo(lOffset, System.IO.SeekOrigin.Begin);
             SubstitutionRule parser = new SubstitutionRule(c_K7);
             parser.c_Z4(reader);
             parser.c_L6 = lOffset;
 
-            reader.c_V2();
+            reader.RestoreReadPosition();
             return parser;
         }
 
@@ -110,13 +110,13 @@ namespace ComponentPro.Xps
         private static c_Y1 ReadFont(c_A2 reader, uint offset)
         {
             
-            reader.c_T2();
+            reader.SaveReadPosition();
 
-            reader.c_A6(offset, System.IO.SeekOrigin.Begin);
+            reader.SeekTo(offset, System.IO.SeekOrigin.Begin);
 
             c_Y1 parser = new c_Y1(reader);
 
-            reader.c_V2();
+            reader.RestoreReadPosition();
             return parser;
         }
 
@@ -125,7 +125,7 @@ namespace ComponentPro.Xps
             this.collection = collection;
         }
 
-        protected c_A2 c_E7
+        protected c_A2 InputReader
         {
             get
             {
@@ -141,7 +141,7 @@ namespace ComponentPro.Xps
                 {
                     fonts = new c_W1[fontOffsets.Length];
                     for (int iIndex = 0; iIndex < fontOffsets.Length; iIndex++)
-                        fonts[iIndex] = ReadFont(c_E7, fontOffsets[iIndex]);
+                        fonts[iIndex] = ReadFont(InputReader, fontOffsets[iIndex]);
                 }
                 return fonts;
             }
@@ -165,7 +165,7 @@ namespace ComponentPro.Xps
 
         public static Glyph Create(c_W1 font, ushort glyphIndex)
         {
-            short numberOfContours = font.c_E7.c_B5();
+            short numberOfContours = font.InputReader.c_B5();
             Glyph parser;
             if (numberOfContours == 0)
             {
@@ -180,8 +180,8 @@ namespace ComponentPro.Xps
                 parser = new CompositeGlyph(font, glyphIndex);
             }
             parser.ContourCount = numberOfContours;
-            parser.Bounds = new Rect(new Point(font.c_E7.c_B5(), font.c_E7.c_B5()), new Point(font.c_E7.c_B5(), font.c_E7.c_B5()));
-            parser.c_Z4(font.c_E7);
+            parser.Bounds = new Rect(new Point(font.InputReader.c_B5(), font.InputReader.c_B5()), new Point(font.InputReader.c_B5(), font.InputReader.c_B5()));
+            parser.c_Z4(font.InputReader);
             return parser;
         }
 
@@ -478,7 +478,7 @@ namespace ComponentPro.Xps
         
         internal static KerningSubtable ReadSubtable(c_W1 font, c_A2 reader)
         {
-            long lCurrent = reader.c_SA;
+            long lCurrent = reader.CurrentPosition;
             reader.c_C5(); // subtableSize
             ushort offset = reader.c_C5();
             ushort tableFormat = reader.c_C5();
@@ -491,7 +491,7 @@ namespace ComponentPro.Xps
                     parser = new KerningPairSubtable(font);
                     break;
                 default:
-                    reader.c_A6(lCurrent + offset, System.IO.SeekOrigin.Begin);
+                    reader.SeekTo(lCurrent + offset, System.IO.SeekOrigin.Begin);
                     return null;
             }
             parser.Coverage = tableFormat;

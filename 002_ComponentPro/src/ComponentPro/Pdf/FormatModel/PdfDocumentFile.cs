@@ -28,7 +28,7 @@ namespace ComponentPro.Pdf.FormatModel
 		/// </summary>
 		readonly List<c_P5D> allPages;
 
-		readonly c_YJE parser;
+		readonly PdfDocumentParser parser;
 		readonly c_MWD xrefTable;
 		readonly c_JVD trailer;
 		readonly c_P7D xrefStream;
@@ -58,10 +58,10 @@ namespace ComponentPro.Pdf.FormatModel
 
 			ResourceCache = new PdfResourceCache(this);
 
-			parser = new c_YJE(this, stream);
+			parser = new PdfDocumentParser(this, stream);
 
 			// parse cross-reference
-			parser.c_NKE(out xrefTable, out xrefStream, out trailer);
+			parser.ReadDocumentStructure(out xrefTable, out xrefStream, out trailer);
 
 			encryption = null;
 			fileId = null;
@@ -278,9 +278,9 @@ namespace ComponentPro.Pdf.FormatModel
 			return allPages;
 		}
 
-		public c_N2B c_LVD(long position, bool increaseGenerationNumber)
+		public c_N2B ReadObjectAt(long position, bool increaseGenerationNumber)
 		{
-			return parser.c_LVD(position, increaseGenerationNumber);
+			return parser.ReadObjectAt(position, increaseGenerationNumber);
 		}
 
 		void ReadPageTree(c_S7B objectReference)
@@ -328,12 +328,12 @@ namespace ComponentPro.Pdf.FormatModel
 			c_N2B reference = null;
 
 			if (trailer != null)
-				reference = trailer.c_LVD(objectReference, increaseGenerationNumber);
+				reference = trailer.ReadObjectAt(objectReference, increaseGenerationNumber);
 
 			if ((c_S7B)reference == null && xrefTable != null)
 			{
 				long filePosition = xrefTable.c_G6(objectReference);
-				reference = this.c_LVD(filePosition, increaseGenerationNumber);
+				reference = this.ReadObjectAt(filePosition, increaseGenerationNumber);
             }
 
 			return reference;

@@ -11,7 +11,7 @@ namespace ComponentPro.Pdf.FormatModel
     /// Represents an unified <c>Stream</c> that the underlying stream could be a standard <c>FileStream</c>
     /// or a <c>MemoryStream</c>.
     /// </summary>
-    abstract class c_LME : IByteSource
+    abstract class PdfUnifiedInputStream : IByteSource
     {
         #region Fields
 
@@ -28,16 +28,16 @@ namespace ComponentPro.Pdf.FormatModel
         #region Constructors
 
         /// <summary>
-        /// Initializes a new instance of the <c>c_LME</c> class
+        /// Initializes a new instance of the <c>PdfUnifiedInputStream</c> class
         /// with the specified stream.
         /// </summary>
         /// <param name="stream">The underlying stream to read.</param>
-        public c_LME(Stream stream)
+        public PdfUnifiedInputStream(Stream stream)
         {
-            c_EAD = stream;
-            c_SME = stream.Length;
+            UnderlyingStream = stream;
+            streamLength = stream.Length;
 
-			c_QME();
+			FillLookAhead();
         }
 
         #endregion
@@ -47,18 +47,18 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <summary>
 		/// Gets the underlying stream.
 		/// </summary>
-		public Stream c_EAD { get; private set; }
+		public Stream UnderlyingStream { get; private set; }
 
-		protected long c_H8C;
-		protected long c_SME;
+		protected long streamPosition;
+		protected long streamLength;
 
-		protected bool c_XME;
+		protected bool endOfStreamReached;
 
 		/// <summary>
 		/// Reads the next token.
 		/// </summary>
 		/// <returns>The type of the token read.</returns>
-		public abstract c_WOB c_ESB();
+		public abstract c_WOB ReadToken();
 
 		#endregion
 
@@ -67,20 +67,20 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <summary>
 		/// Returns the type of object represented by token.
 		/// </summary>
-		public c_WOB c_HJE { get; protected set; }
+		public c_WOB CurrentTokenType { get; protected set; }
 
 		/// <summary>
 		/// Gets the stream position.
 		/// </summary>
-		public long c_SA
+		public long CurrentPosition
 		{
-			get { return this.c_H8C - lookAheadCount; }
+			get { return this.streamPosition - lookAheadCount; }
 		}
 
 		/// <summary>
 		/// Gets the current token.
 		/// </summary>
-		public string c_JSB
+		public string TokenText
 		{
 			get { return currentToken; }
 		}
@@ -88,7 +88,7 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <summary>
 		/// Gets the bytes of the current token.
 		/// </summary>
-		public byte[] c_KJE
+		public byte[] TokenBytes
 		{
 			get { return currentTokenBytes; }
 		}
@@ -96,9 +96,9 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <summary>
 		/// Gets a value indicating if the underlying stream reaches its end.
 		/// </summary>
-		public bool c_GZA
+		public bool IsAtEnd
 		{
-			get { return c_H8C >= c_SME; }
+			get { return streamPosition >= streamLength; }
 		}
 
         #endregion
@@ -108,11 +108,11 @@ namespace ComponentPro.Pdf.FormatModel
 		public byte c_Z4()
 		{
 			byte result = currentByte;
-			c_WBD();
+			AdvanceByte();
 			return result;
 		}
 
-		public byte c_OYA(int offset = 0)
+		public byte PeekAhead(int offset = 0)
 		{
 			switch (offset)
 			{
@@ -125,11 +125,11 @@ namespace ComponentPro.Pdf.FormatModel
 			}
 		}
 
-		public string c_EKE()
+		public string ReadTextLine()
 		{
 			var line = new StringBuilder();
 
-			while (c_OYA() != 10 && c_SA < c_SME)
+			while (PeekAhead() != 10 && CurrentPosition < streamLength)
 			{
 				line.Append((char)c_Z4());
 			}
@@ -139,80 +139,80 @@ namespace ComponentPro.Pdf.FormatModel
 			return line.ToString();
 		}
 
-		public c_WOB c_RJA()
+		public c_WOB ReadNameValue()
 		{
-			c_OME(c_WVB.c_RJA(this));
+			SetTokenText(c_WVB.ReadNameValue(this));
 			c_WOB result = c_WOB.c_YA;
 			return result;
 		}
 
-		public c_WOB c_UVB()
+		public c_WOB ReadNumberToken()
 		{
-			string number = c_WVB.c_UVB(this);
+			string number = c_WVB.ReadNumberToken(this);
 			bool isReal = !(number.IndexOf('.') == -1);
 
-			c_OME(number);
-			c_HJE = isReal ? c_WOB.c_DRB : c_WOB.c_CRB;
+			SetTokenText(number);
+			CurrentTokenType = isReal ? c_WOB.c_DRB : c_WOB.c_CRB;
 
-			return c_HJE;
+			return CurrentTokenType;
 		}
 
-		public c_WOB c_TVB()
+		public c_WOB ReadHexStringToken()
 		{
-			currentTokenBytes = c_WVB.c_TVB(this);
+			currentTokenBytes = c_WVB.ReadHexStringToken(this);
 
-			c_HJE = c_WOB.c_ERB;
-			return c_HJE;
+			CurrentTokenType = c_WOB.c_ERB;
+			return CurrentTokenType;
 		}
 
-		public c_WOB c_SVB()
+		public c_WOB ReadLiteralStringToken()
 		{
-			currentTokenBytes = c_WVB.c_SVB(this);
+			currentTokenBytes = c_WVB.ReadLiteralStringToken(this);
 
-			c_HJE = c_WOB.c_ERB;
-			return c_HJE;
+			CurrentTokenType = c_WOB.c_ERB;
+			return CurrentTokenType;
 		}
 
-		public long c_A6(long offset, SeekOrigin origin)
+		public long SeekTo(long offset, SeekOrigin origin)
 		{
 			if (origin == SeekOrigin.Current)
 			{
-				if (offset < 0 && Math.Abs(offset) > c_EAD.Position)
+				if (offset < 0 && Math.Abs(offset) > UnderlyingStream.Position)
 				{
 					offset = 0;
 					origin = SeekOrigin.Begin;
 				}
-				else if (offset > 0 && c_H8C + offset > c_SME)
+				else if (offset > 0 && streamPosition + offset > streamLength)
 				{
 					offset = 0;
 					origin = SeekOrigin.End;
 				}
 			}
 
-			long result = c_EAD.Seek(offset, origin);
-			c_H8C = c_EAD.Position;
+			long result = UnderlyingStream.Seek(offset, origin);
+			streamPosition = UnderlyingStream.Position;
 
-			c_QME();
+			FillLookAhead();
 
 			return result;
 		}
 
-		public int c_WBD()
+		public int AdvanceByte()
 		{
 			currentByte = nextByte;
-			if (c_H8C == c_SME)
+			if (streamPosition == streamLength)
 			{
 				lookAheadCount--;
 			}
 
-			int value = c_EAD.ReadByte();
+			int value = UnderlyingStream.ReadByte();
 			if (value != -1)
 			{
-				c_H8C++;
+				streamPosition++;
 			}
 			else
 			{
-				c_XME = true;
+				endOfStreamReached = true;
 			}
 
 			nextByte = (byte)value;
@@ -220,7 +220,7 @@ namespace ComponentPro.Pdf.FormatModel
 			{
 				if (nextByte == 10)
 				{
-					c_WBD();
+					AdvanceByte();
 				}
 				else
 				{
@@ -231,32 +231,32 @@ namespace ComponentPro.Pdf.FormatModel
 			return currentByte;
 		}
 
-		public void c_OME(string token)
+		public void SetTokenText(string token)
 		{
 			currentToken = token;
 		}
 
-		public void c_RVB()
+		public void SkipSpaceAndComments()
 		{
-			c_WVB.c_RVB(this);
+			c_WVB.SkipSpaceAndComments(this);
 		}
 
-		public void c_XVB()
+		public void SkipRestOfLine()
 		{
-			c_WVB.c_XVB(this);
+			c_WVB.SkipRestOfLine(this);
 		}
 
-		public void c_OTB()
+		public void SkipSpaces()
 		{
-			c_WVB.c_OTB(this);
+			c_WVB.SkipSpaces(this);
 		}
 
-		public byte[] c_LJE(long position, c_Y8D view)
+		public byte[] ReadStreamData(long position, c_Y8D view)
 		{
 			view.Seek(0L, SeekOrigin.Begin);
 			var bytes = c_Q3.c_R3(view);
 
-			c_A6(position + view.Length, SeekOrigin.Begin);
+			SeekTo(position + view.Length, SeekOrigin.Begin);
 
 			return bytes;
 		}
@@ -265,12 +265,12 @@ namespace ComponentPro.Pdf.FormatModel
 
 		#region Methods
 
-		protected void c_QME()
+		protected void FillLookAhead()
 		{
-			if (!c_GZA)
+			if (!IsAtEnd)
 			{
-				c_WBD();
-				c_WBD();
+				AdvanceByte();
+				AdvanceByte();
 				lookAheadCount = 2;
 			}
 		}
@@ -278,187 +278,187 @@ namespace ComponentPro.Pdf.FormatModel
 		#endregion
 	}
 
-    class c_HHE : c_LME
+    class CMapTokenizer : PdfUnifiedInputStream
     {
-        public c_HHE(byte[] buffer) : base(new MemoryStream(buffer))
+        public CMapTokenizer(byte[] buffer) : base(new MemoryStream(buffer))
         { }
 
-        public override c_WOB c_ESB()
+        public override c_WOB ReadToken()
         {
-            c_WVB.c_RVB(this);
-            if (c_GZA)
+            c_WVB.SkipSpaceAndComments(this);
+            if (IsAtEnd)
             {
-                c_HJE = c_WOB.EndOfStream;
-                return c_HJE;
+                CurrentTokenType = c_WOB.EndOfStream;
+                return CurrentTokenType;
             }
-            switch ((char)c_OYA(0))
+            switch ((char)PeekAhead(0))
             {
                 case '/':
                     {
-                        c_WOB nameToken = c_RJA();
-                        c_HJE = nameToken;
+                        c_WOB nameToken = ReadNameValue();
+                        CurrentTokenType = nameToken;
                         return nameToken;
                     }
                 case '(':
-                    return c_SVB();
+                    return ReadLiteralStringToken();
                 case '[':
                     {
                         c_Z4();
-                        c_HJE = c_WOB.c_EOB;
-                        return c_HJE;
+                        CurrentTokenType = c_WOB.c_EOB;
+                        return CurrentTokenType;
                     }
                 case ']':
                     {
                         c_Z4();
-                        c_HJE = c_WOB.c_FOB;
-                        return c_HJE;
+                        CurrentTokenType = c_WOB.c_FOB;
+                        return CurrentTokenType;
                     }
                 case '<':
-                    if (c_OYA(1) == 60)
+                    if (PeekAhead(1) == 60)
                     {
                         c_Z4();
                         c_Z4();
-                        c_HJE = c_WOB.c_XOB;
-                        return c_HJE;
+                        CurrentTokenType = c_WOB.c_XOB;
+                        return CurrentTokenType;
                     }
-                    return c_TVB();
+                    return ReadHexStringToken();
                 case '>':
-                    if (c_OYA(1) == 62)
+                    if (PeekAhead(1) == 62)
                     {
                         c_Z4();
                         c_Z4();
-                        c_HJE = c_WOB.c_YOB;
-                        return c_HJE;
+                        CurrentTokenType = c_WOB.c_YOB;
+                        return CurrentTokenType;
                     }
                     break;
             }
             if (PdfLexerChars.IsAtNumberStart(this))
             {
-                return c_UVB();
+                return ReadNumberToken();
             }
-            if (PdfLexerChars.IsLetterChar(c_OYA(0)))
+            if (PdfLexerChars.IsLetterChar(PeekAhead(0)))
             {
-                return c_NME();
+                return ReadKeywordToken();
             }
             c_Z4();
-            c_HJE = c_WOB.Unknown;
-            return c_HJE;
+            CurrentTokenType = c_WOB.Unknown;
+            return CurrentTokenType;
 
         }
 
-        c_WOB c_NME()
+        c_WOB ReadKeywordToken()
         {
             string keyword = c_WVB.c_YVB(this);
-            c_OME(keyword);
+            SetTokenText(keyword);
             if (keyword == "true" || keyword == "false")
             {
-                c_HJE = c_WOB.c_BPB;
-                return c_HJE;
+                CurrentTokenType = c_WOB.c_BPB;
+                return CurrentTokenType;
             }
             if (keyword == "null")
             {
-                c_HJE = c_WOB.c_PNB;
-                return c_HJE;
+                CurrentTokenType = c_WOB.c_PNB;
+                return CurrentTokenType;
             }
             if (c_CMD.c_PYA(keyword))
             {
-                c_HJE = c_WOB.Operator;
-                return c_HJE;
+                CurrentTokenType = c_WOB.Operator;
+                return CurrentTokenType;
             }
-            c_HJE = c_WOB.Unknown;
-            return c_HJE;
+            CurrentTokenType = c_WOB.Unknown;
+            return CurrentTokenType;
         }
     }
 
-    class c_MJE : c_LME
+    class ContentStreamTokenizer : PdfUnifiedInputStream
     {
-        public c_MJE(byte[] buffer) : base(new MemoryStream(buffer))
+        public ContentStreamTokenizer(byte[] buffer) : base(new MemoryStream(buffer))
         { }
 
-        c_WOB c_NME()
+        c_WOB ReadKeywordToken()
         {
             string keyword = c_WVB.c_YVB(this);
-            c_OME(keyword);
+            SetTokenText(keyword);
             if (c_ZMD.c_UND(keyword) != c_ALD.c_EBB)
             {
-                c_HJE = c_WOB.Operator;
-                return c_HJE;
+                CurrentTokenType = c_WOB.Operator;
+                return CurrentTokenType;
             }
             if (keyword == "true" || keyword == "false")
             {
-                c_HJE = c_WOB.c_BPB;
-                return c_HJE;
+                CurrentTokenType = c_WOB.c_BPB;
+                return CurrentTokenType;
             }
             if (keyword == "null")
             {
-                c_HJE = c_WOB.c_PNB;
-                return c_HJE;
+                CurrentTokenType = c_WOB.c_PNB;
+                return CurrentTokenType;
             }
-            c_HJE = c_WOB.Unknown;
-            return c_HJE;
+            CurrentTokenType = c_WOB.Unknown;
+            return CurrentTokenType;
         }
 
-        public override c_WOB c_ESB()
+        public override c_WOB ReadToken()
         {
-            c_RVB();
+            SkipSpaceAndComments();
 
-            if (c_GZA)
+            if (IsAtEnd)
             {
-                c_HJE = c_WOB.EndOfStream;
-                return c_HJE;
+                CurrentTokenType = c_WOB.EndOfStream;
+                return CurrentTokenType;
             }
-            switch ((char)c_OYA(0))
+            switch ((char)PeekAhead(0))
             {
                 case '/':
                     {
-                        c_WOB nameToken = c_RJA();
-                        c_HJE = nameToken;
+                        c_WOB nameToken = ReadNameValue();
+                        CurrentTokenType = nameToken;
                         return nameToken;
                     }
                 case '(':
-                    return c_SVB();
+                    return ReadLiteralStringToken();
                 case '[':
                     {
                         c_Z4();
-                        c_HJE = c_WOB.c_EOB;
-                        return c_HJE;
+                        CurrentTokenType = c_WOB.c_EOB;
+                        return CurrentTokenType;
                     }
                 case ']':
                     {
                         c_Z4();
-                        c_HJE = c_WOB.c_FOB;
-                        return c_HJE;
+                        CurrentTokenType = c_WOB.c_FOB;
+                        return CurrentTokenType;
                     }
                 case '<':
-                    if (c_OYA(1) == 60)
+                    if (PeekAhead(1) == 60)
                     {
                         c_Z4();
                         c_Z4();
-                        c_HJE = c_WOB.c_XOB;
-                        return c_HJE;
+                        CurrentTokenType = c_WOB.c_XOB;
+                        return CurrentTokenType;
                     }
-                    return c_TVB();
+                    return ReadHexStringToken();
                 case '>':
-                    if (c_OYA(1) == 62)
+                    if (PeekAhead(1) == 62)
                     {
                         c_Z4();
                         c_Z4();
-                        c_HJE = c_WOB.c_YOB;
-                        return c_HJE;
+                        CurrentTokenType = c_WOB.c_YOB;
+                        return CurrentTokenType;
                     }
                     break;
             }
             if (PdfLexerChars.IsAtNumberStart(this))
             {
-                return c_UVB();
+                return ReadNumberToken();
             }
-            if (PdfLexerChars.IsLetterChar(c_OYA(0)) || c_OYA(0) == 39 || c_OYA(0) == 34)
+            if (PdfLexerChars.IsLetterChar(PeekAhead(0)) || PeekAhead(0) == 39 || PeekAhead(0) == 34)
             {
-                return c_NME();
+                return ReadKeywordToken();
             }
             c_Z4();
-            c_HJE = c_WOB.Unknown;
-            return c_HJE;
+            CurrentTokenType = c_WOB.Unknown;
+            return CurrentTokenType;
         }
     }
 }

@@ -7,7 +7,7 @@ namespace ComponentPro.Pdf.Recognition
         /// This format has no name data, so every name is empty.
         /// </summary>
         public override string FamilyNameText { get { return ""; } }
-        internal override string c_RJA(ushort languageId, ushort nameId)
+        internal override string ReadNameValue(ushort languageId, ushort nameId)
         {
             return "";
         }

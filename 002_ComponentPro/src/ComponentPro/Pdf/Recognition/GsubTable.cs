@@ -30,10 +30,10 @@ namespace ComponentPro.Pdf.Recognition
             table.c_L6 = position;
             // The reader position is saved and restored around the seek so the caller's read
             // position is unchanged.
-            c_E7.c_T2();
-            c_E7.c_A6(position, System.IO.SeekOrigin.Begin);
-            table.c_Z4(c_E7);
-            c_E7.c_V2();
+            InputReader.SaveReadPosition();
+            InputReader.SeekTo(position, System.IO.SeekOrigin.Begin);
+            table.c_Z4(InputReader);
+            InputReader.RestoreReadPosition();
         }
         void LoadScriptList()
         {

@@ -17,7 +17,7 @@ namespace ComponentPro.Pdf.Recognition
                     ligatures = new Ligature[ligatureOffsets.Length];
                     for (int i = 0; i < ligatures.Length; i++)
                     {
-                        ligatures[i] = ReadLigature(c_E7, ligatureOffsets[i]);
+                        ligatures[i] = ReadLigature(InputReader, ligatureOffsets[i]);
                     }
                 }
                 return ligatures;
@@ -25,11 +25,11 @@ namespace ComponentPro.Pdf.Recognition
         }
         Ligature ReadLigature(c_A2 reader, ushort offset)
         {
-            reader.c_T2();
-            reader.c_A6(c_L6 + offset, System.IO.SeekOrigin.Begin);
+            reader.SaveReadPosition();
+            reader.SeekTo(c_L6 + offset, System.IO.SeekOrigin.Begin);
             Ligature ligature = new Ligature(c_K7);
             ligature.c_Z4(reader);
-            reader.c_V2();
+            reader.RestoreReadPosition();
             return ligature;
         }
         /// <summary>

@@ -15,7 +15,7 @@ namespace ComponentPro.Pdf.Recognition
                 {
                     // Depends on c_L6 already being set, which happens after parsing, so access
                     // must wait until then.
-                    coverage = ReadCoverage(c_E7, coverageOffset);
+                    coverage = ReadCoverage(InputReader, coverageOffset);
                 }
                 return coverage;
             }
@@ -29,7 +29,7 @@ namespace ComponentPro.Pdf.Recognition
                     ligatureSets = new LigatureSet[ligatureSetOffsets.Length];
                     for (int i = 0; i < ligatureSets.Length; i++)
                     {
-                        ligatureSets[i] = ReadLigatureSet(c_E7, ligatureSetOffsets[i]);
+                        ligatureSets[i] = ReadLigatureSet(InputReader, ligatureSetOffsets[i]);
                     }
                 }
                 return ligatureSets;
@@ -37,15 +37,15 @@ namespace ComponentPro.Pdf.Recognition
         }
         LigatureSet ReadLigatureSet(c_A2 reader, ushort offset)
         {
-            reader.c_T2();
+            reader.SaveReadPosition();
             long position = c_L6 + offset;
-            reader.c_A6(position, System.IO.SeekOrigin.Begin);
+            reader.SeekTo(position, System.IO.SeekOrigin.Begin);
             LigatureSet ligatureSet = new LigatureSet(c_K7);
             ligatureSet.c_Z4(reader);
             // The set's start is set after parsing and before its ligatures are loaded lazily from
             // it.
             ligatureSet.c_L6 = position;
-            reader.c_V2();
+            reader.RestoreReadPosition();
             return ligatureSet;
         }
         /// <summary>

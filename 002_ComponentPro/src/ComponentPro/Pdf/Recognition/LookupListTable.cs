@@ -6,14 +6,14 @@ namespace ComponentPro.Pdf.Recognition
         SubstitutionLookup[] lookups;
         public LookupListTable(c_W1 font) : base(font) { }
         /// <summary>
-        /// An unsupported lookup returns null before the saved position is restored with c_V2,
+        /// An unsupported lookup returns null before the saved position is restored with RestoreReadPosition,
         /// leaving the reader moved.
         /// </summary>
         SubstitutionLookup ReadLookup(c_A2 reader, ushort offset)
         {
-            reader.c_T2();
+            reader.SaveReadPosition();
             long position = c_L6 + offset;
-            reader.c_A6(position, System.IO.SeekOrigin.Begin);
+            reader.SeekTo(position, System.IO.SeekOrigin.Begin);
             ushort lookupType = reader.c_C5();
             if (!SubstitutionLookup.IsSupportedLookupType(lookupType))
             {
@@ -22,7 +22,7 @@ namespace ComponentPro.Pdf.Recognition
             SubstitutionLookup lookup = new SubstitutionLookup(c_K7, lookupType);
             lookup.c_L6 = position;
             lookup.c_Z4(reader);
-            reader.c_V2();
+            reader.RestoreReadPosition();
             return lookup;
         }
         /// <summary>
@@ -33,7 +33,7 @@ namespace ComponentPro.Pdf.Recognition
         {
             if (lookups[index] == null && lookupOffsets != null)
             {
-                lookups[index] = ReadLookup(c_E7, lookupOffsets[index]);
+                lookups[index] = ReadLookup(InputReader, lookupOffsets[index]);
             }
             return lookups[index];
         }

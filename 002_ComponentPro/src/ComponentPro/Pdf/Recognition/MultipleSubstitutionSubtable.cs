@@ -13,7 +13,7 @@ namespace ComponentPro.Pdf.Recognition
             {
                 if (coverage == null)
                 {
-                    coverage = ReadCoverage(c_E7, coverageOffset);
+                    coverage = ReadCoverage(InputReader, coverageOffset);
                 }
                 return coverage;
             }
@@ -31,7 +31,7 @@ namespace ComponentPro.Pdf.Recognition
                     sequences = new c_JJA[sequenceOffsets.Length];
                     for (int i = 0; i < sequences.Length; i++)
                     {
-                        sequences[i] = ReadSequence(c_E7, sequenceOffsets[i]);
+                        sequences[i] = ReadSequence(InputReader, sequenceOffsets[i]);
                     }
                 }
                 return sequences;
@@ -43,11 +43,11 @@ namespace ComponentPro.Pdf.Recognition
         /// </summary>
         c_JJA ReadSequence(c_A2 reader, ushort offset)
         {
-            reader.c_T2();
-            reader.c_A6(c_L6 + offset, System.IO.SeekOrigin.Begin);
+            reader.SaveReadPosition();
+            reader.SeekTo(c_L6 + offset, System.IO.SeekOrigin.Begin);
             c_JJA sequence = new c_JJA();
             sequence.c_Z4(reader);
-            reader.c_V2();
+            reader.RestoreReadPosition();
             return sequence;
         }
         /// <summary>

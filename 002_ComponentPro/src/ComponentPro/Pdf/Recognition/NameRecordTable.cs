@@ -21,7 +21,7 @@ namespace ComponentPro.Pdf.Recognition
                 {
                     // Reads name id 1 in language 1033 on the first access; if none decodes, it
                     // stays null and is searched again next time.
-                    familyName = ReadName(c_E7, 1033, 1);
+                    familyName = ReadName(InputReader, 1033, 1);
                 }
                 return familyName;
             }
@@ -47,13 +47,13 @@ namespace ComponentPro.Pdf.Recognition
             // once.
             if (!nameCache.TryGetValue(record, out name))
             {
-                reader.c_T2();
+                reader.SaveReadPosition();
                 // String data lies at table start plus storage offset plus the record's offset.
                 long position = c_L6 + storageOffset + record.c_L6;
-                reader.c_A6(position, System.IO.SeekOrigin.Begin);
+                reader.SeekTo(position, System.IO.SeekOrigin.Begin);
                 byte[] bytes = new byte[record.c_G7];
                 reader.c_Z4(bytes, (int)record.c_G7);
-                reader.c_V2();
+                reader.RestoreReadPosition();
                 name = encoding.GetString(bytes, 0, bytes.Length);
                 nameCache[record] = name;
             }
@@ -67,9 +67,9 @@ namespace ComponentPro.Pdf.Recognition
                        && r.NameID == nameId
                    select r;
         }
-        internal override string c_RJA(ushort languageId, ushort nameId)
+        internal override string ReadNameValue(ushort languageId, ushort nameId)
         {
-            return ReadName(c_E7, languageId, nameId);
+            return ReadName(InputReader, languageId, nameId);
         }
         /// <summary>
         /// The string storage is not read here; strings are read on demand by offset.

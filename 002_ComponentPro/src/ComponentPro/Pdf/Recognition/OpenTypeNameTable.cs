@@ -4,7 +4,7 @@ namespace ComponentPro.Pdf.Recognition
     abstract class OpenTypeNameTable : c_Z5
     {
         internal override uint TagCode { get { return c_X2.c_A8; } }
-        internal abstract string c_RJA(ushort languageId, ushort nameId);
+        internal abstract string ReadNameValue(ushort languageId, ushort nameId);
         abstract public string FamilyNameText { get; }
         /// <summary>
         /// Format 1 is read as empty; unknown formats return null without reading further.

@@ -32,7 +32,7 @@ namespace ComponentPro.Pdf.Recognition
                     subtables = new SubstitutionSubtable[subtableOffsets.Length];
                     for (int i = 0; i < subtableOffsets.Length; i++)
                     {
-                        subtables[i] = ReadSubtable(c_E7, subtableOffsets[i]);
+                        subtables[i] = ReadSubtable(InputReader, subtableOffsets[i]);
                     }
                 }
                 return subtables;
@@ -44,12 +44,12 @@ namespace ComponentPro.Pdf.Recognition
         /// </summary>
         SubstitutionSubtable ReadSubtable(c_A2 reader, ushort offset)
         {
-            reader.c_T2();
+            reader.SaveReadPosition();
             long position = c_L6 + offset;
-            reader.c_A6(position, System.IO.SeekOrigin.Begin);
+            reader.SeekTo(position, System.IO.SeekOrigin.Begin);
             SubstitutionSubtable subtable = SubstitutionSubtable.ReadFromTable(c_K7, reader, c_FM);
             subtable.c_L6 = position;
-            reader.c_V2();
+            reader.RestoreReadPosition();
             return subtable;
         }
         /// <summary>

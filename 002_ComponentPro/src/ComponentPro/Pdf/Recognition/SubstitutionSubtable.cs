@@ -12,7 +12,7 @@ namespace ComponentPro.Pdf.Recognition
         static SubstitutionSubtable Create(c_W1 font, ushort lookupType, c_A2 reader)
         {
             SubstitutionSubtable subtable;
-            long position = reader.c_SA;
+            long position = reader.CurrentPosition;
             switch ((c_NHA)lookupType)
             {
                 case c_NHA.c_OHA:
@@ -55,10 +55,10 @@ namespace ComponentPro.Pdf.Recognition
         /// </summary>
         protected c_XBA ReadCoverage(c_A2 reader, ushort offset)
         {
-            reader.c_T2();
-            reader.c_A6(c_L6 + offset, System.IO.SeekOrigin.Begin);
+            reader.SaveReadPosition();
+            reader.SeekTo(c_L6 + offset, System.IO.SeekOrigin.Begin);
             c_XBA coverage = c_XBA.c_CCA(c_K7, reader);
-            reader.c_V2();
+            reader.RestoreReadPosition();
             return coverage;
         }
     }

@@ -549,7 +549,7 @@ namespace ComponentPro.Windows.UI
 
             c_R();
 
-            Point location = c_K(args.c_SA);
+            Point location = c_K(args.CurrentPosition);
             lastMouseLocation = location;
             // Multi-click detection must run before either handler, since it sets the clickCount
             // that HandleMultiClick uses to choose word or line.
@@ -585,7 +585,7 @@ namespace ComponentPro.Windows.UI
 
             // Uses the click count carried by the event instead of the local timing.
             clickCount = args.ItemCount;
-            Point location = c_K(args.c_SA);
+            Point location = c_K(args.CurrentPosition);
             HandleMultiClick(args.c_DB, args.c_EB, location);
 
             args.c_TA = true;
@@ -610,9 +610,9 @@ namespace ComponentPro.Windows.UI
                 return;
             }
 
-            Point location = c_K(args.c_SA);
+            Point location = c_K(args.CurrentPosition);
             // Auto-scroll is updated on every move, even when the mapped location is unchanged.
-            UpdateAutoScroll(args.c_SA);
+            UpdateAutoScroll(args.CurrentPosition);
 
             if (lastMouseLocation == location)
             {

@@ -11,7 +11,7 @@ namespace ComponentPro.Pdf.FormatModel
 	/// Represents a PDF document parser.
 	/// </summary>
 	/// <seealso cref="c_VJE" />
-	class c_YJE : c_VJE
+	class PdfDocumentParser : c_VJE
 	{
 		#region Fields
 
@@ -26,12 +26,12 @@ namespace ComponentPro.Pdf.FormatModel
 		#region Constructors
 
 		/// <summary>
-		/// Initializes a new instance of the <c>c_YJE</c> class
+		/// Initializes a new instance of the <c>PdfDocumentParser</c> class
 		/// with the specified document and stream.
 		/// </summary>
 		/// <param name="document">A <see cref="PdfDocumentFile" />.</param>
 		/// <param name="stream">The stream to parse.</param>
-		public c_YJE(PdfDocumentFile document, Stream stream)
+		public PdfDocumentParser(PdfDocumentFile document, Stream stream)
 			: base(document, stream)
 		{ }
 
@@ -45,28 +45,28 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <param name="position">The file position of the object to read.</param>
 		/// <param name="increaseGenerationNumber">If true, gets a value indicating whether to increase the generation number of the object.</param>
 		/// <returns>A <see cref="c_N2B" /> that represents the object read at the specified file position.</returns>
-		public c_N2B c_LVD(long position, bool increaseGenerationNumber)
+		public c_N2B ReadObjectAt(long position, bool increaseGenerationNumber)
 		{
 			if (position == -1)
 				return null;
 
 			c_N2B result = new c_N2B();
-			long initialPosition = c_E7.c_SA;
+			long initialPosition = InputReader.CurrentPosition;
 
-			c_E7.c_A6(position, SeekOrigin.Begin);
+			InputReader.SeekTo(position, SeekOrigin.Begin);
 
 			result.c_XVD = c_WJE(); // object number
 			result.c_YVD = c_WJE(); // generation number
 
-			c_E7.c_ESB();
+			InputReader.ReadToken();
 
 			object[] para = increaseGenerationNumber
-				? c_JHE(result, c_WOB.c_ZOB)
-				: c_JHE(c_WOB.c_ZOB);
+				? ReadObjectsUntil(result, c_WOB.c_ZOB)
+				: ReadObjectsUntil(c_WOB.c_ZOB);
 
 			result.c_YQB = para[0];
 
-			c_E7.c_A6(initialPosition, SeekOrigin.Begin);
+			InputReader.SeekTo(initialPosition, SeekOrigin.Begin);
 
 			return result;
 		}
@@ -77,7 +77,7 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <param name="xrefTable">When the method returns contains the cross-reference table.</param>
 		/// <param name="xrefStream">When the method returns contains the cross-reference stream.</param>
 		/// <param name="trailer">When the method returns contains the trailer dictionary.</param>
-		public void c_NKE(out c_MWD xrefTable, out c_P7D xrefStream, out c_JVD trailer)
+		public void ReadDocumentStructure(out c_MWD xrefTable, out c_P7D xrefStream, out c_JVD trailer)
 		{
 			trailer = null;
 			xrefTable = null;
@@ -85,30 +85,30 @@ namespace ComponentPro.Pdf.FormatModel
 
 			xrefPositions.Clear();
 
-			c_E7.c_ZJE();
+			InputReader.c_ZJE();
 
-			c_E7.c_XVB();
+			InputReader.SkipRestOfLine();
 
-			long position = c_E5();
+			long position = ReadLongNumber();
 			if (position == -1)
 				return;
 
-			c_E7.c_A6(position, SeekOrigin.Begin);
+			InputReader.SeekTo(position, SeekOrigin.Begin);
 
-			if (c_E7.c_ESB() == c_WOB.c_JPB) // "xref"
+			if (InputReader.ReadToken() == c_WOB.c_JPB) // "xref"
 			{
 				this.xrefTable = new c_MWD();
 
-				this.xrefStream = c_BKE(position);
+				this.xrefStream = ReadXrefSection(position);
 
 				if (this.xrefStream.c_R7D != null)
 				{
-					c_AKE(this.xrefStream.c_R7D.c_YQB);
+					ReadXrefStreamChain(this.xrefStream.c_R7D.c_YQB);
 				}
 			}
 			else
 			{
-				c_AKE(position);
+				ReadXrefStreamChain(position);
 			}
 
 			trailer = this.trailer;
@@ -121,13 +121,13 @@ namespace ComponentPro.Pdf.FormatModel
 		/// </summary>
 		/// <param name="referenceObject">The object holding the dictionary.</param>
 		/// <returns>The dictionary read, or <b>null</b> if the current token does not start a dictionary.</returns>
-		public c_R2B c_OHE(c_N2B referenceObject)
+		public c_R2B ReadDictionaryObject(c_N2B referenceObject)
 		{
-			if (c_E7.c_HJE == c_WOB.c_XOB) // <<
+			if (InputReader.CurrentTokenType == c_WOB.c_XOB) // <<
 			{
 				c_R2B dictionary = new c_R2B(c_D2B);
 
-				object[] para = c_JHE(referenceObject, c_WOB.c_YOB);
+				object[] para = ReadObjectsUntil(referenceObject, c_WOB.c_YOB);
 				dictionary.c_T8A(para);
 
 				return dictionary;
@@ -141,12 +141,12 @@ namespace ComponentPro.Pdf.FormatModel
 		#region Protected methods
 
 		/// <inheritdoc />
-		protected override void c_PKE(c_WOB token, Stack<object> stack)
+		protected override void HandleToken(c_WOB token, Stack<object> stack)
 		{
 			switch (token)
 			{
 				case c_WOB.c_GPB: // stream
-					stack.Push(c_CKE(stack.Pop() as c_R2B));
+					stack.Push(ReadStreamObject(stack.Pop() as c_R2B));
 					break;
 			}
 		}
@@ -155,15 +155,15 @@ namespace ComponentPro.Pdf.FormatModel
 
 		#region Private methods
 
-		protected object[] c_JHE(c_N2B referenceObject, c_WOB stopToken)
+		protected object[] ReadObjectsUntil(c_N2B referenceObject, c_WOB stopToken)
 		{
 			Stack<object> stack = new Stack<object>();
 
 			c_WOB token;
 
-			while (!c_E7.c_GZA)
+			while (!InputReader.IsAtEnd)
 			{
-				token = c_E7.c_ESB();
+				token = InputReader.ReadToken();
 
 				if (token == stopToken)
 					break;
@@ -171,7 +171,7 @@ namespace ComponentPro.Pdf.FormatModel
 				switch (token)
 				{
 					case c_WOB.c_EOB: // [
-						stack.Push(c_MHE(referenceObject));
+						stack.Push(ReadArrayObject(referenceObject));
 						break;
 					case c_WOB.c_BPB:
 						stack.Push(c_LHE());
@@ -180,10 +180,10 @@ namespace ComponentPro.Pdf.FormatModel
 						stack.Push(c_NHE());
 						break;
 					case c_WOB.c_XOB: // <<
-						stack.Push(c_OHE(referenceObject));
+						stack.Push(ReadDictionaryObject(referenceObject));
 						break;
 					case c_WOB.c_ERB: // string
-						stack.Push(c_PHE(referenceObject));
+						stack.Push(ReadStringObject(referenceObject));
 						break;
 					case c_WOB.c_CRB: // number
 						stack.Push(c_QHE());
@@ -202,7 +202,7 @@ namespace ComponentPro.Pdf.FormatModel
 							break;
 						}
 					case c_WOB.c_GPB: // stream
-						stack.Push(c_CKE(referenceObject, stack.Pop() as c_R2B));
+						stack.Push(ReadStreamObject(referenceObject, stack.Pop() as c_R2B));
 						break;
 					default:
 						// Unexpected token
@@ -220,12 +220,12 @@ namespace ComponentPro.Pdf.FormatModel
 			return result;
 		}
 
-		long c_E5()
+		long ReadLongNumber()
 		{
-			if (c_E7.c_ESB() == c_WOB.c_CRB)
+			if (InputReader.ReadToken() == c_WOB.c_CRB)
 			{
 				long result;
-				long.TryParse(c_E7.c_JSB, out result);
+				long.TryParse(InputReader.TokenText, out result);
 
 				return result;
 			}
@@ -235,10 +235,10 @@ namespace ComponentPro.Pdf.FormatModel
 
 		#region Tokens
 
-		c_R2B c_GKE()
+		c_R2B ReadNextDictionary()
 		{
-			c_E7.c_ESB();
-			return c_OHE();
+			InputReader.ReadToken();
+			return ReadDictionaryObject();
 		}
 
 		/// <summary>
@@ -247,18 +247,18 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <param name="objectOffset">The offset of the object.</param>
 		/// <param name="length">The length of the object.</param>
 		/// <returns>The object bytes.</returns>
-		byte[] c_LJE(long objectOffset, int length)
+		byte[] ReadStreamData(long objectOffset, int length)
 		{
 			c_Y8D view = null;
 			try
 			{
-				c_E7.c_A6(objectOffset + length, SeekOrigin.Begin);
-				if (c_E7.c_ESB() == c_WOB.c_APB) // "endstream"
-					view = new c_Y8D(c_E7.c_EAD, objectOffset, length);
+				InputReader.SeekTo(objectOffset + length, SeekOrigin.Begin);
+				if (InputReader.ReadToken() == c_WOB.c_APB) // "endstream"
+					view = new c_Y8D(InputReader.UnderlyingStream, objectOffset, length);
 				else
-					view = new c_Y8D(c_E7.c_EAD, objectOffset, "endstream");
+					view = new c_Y8D(InputReader.UnderlyingStream, objectOffset, "endstream");
 
-				return c_E7.c_LJE(objectOffset, view);
+				return InputReader.ReadStreamData(objectOffset, view);
 			}
 			finally
 			{
@@ -267,7 +267,7 @@ namespace ComponentPro.Pdf.FormatModel
 			}
 		}
 
-		c_M2B c_CKE(c_N2B referenceObject, c_R2B dictionary)
+		c_M2B ReadStreamObject(c_N2B referenceObject, c_R2B dictionary)
 		{
 			int length;
 			c_M2B result = new c_M2B
@@ -277,10 +277,10 @@ namespace ComponentPro.Pdf.FormatModel
 
 			result.c_C3B.c_V2B("Length", out length);
 
-			c_E7.c_XVB();
+			InputReader.SkipRestOfLine();
 
-			long fileOffset = c_E7.c_SA;
-			byte[] bytes = c_LJE(fileOffset, length);
+			long fileOffset = InputReader.CurrentPosition;
+			byte[] bytes = ReadStreamData(fileOffset, length);
 
 			if (!result.c_P8D)
 			{
@@ -294,12 +294,12 @@ namespace ComponentPro.Pdf.FormatModel
 				result.c_FS = ComponentPro.Documents.Filters.FiltersManager.c_BEB(result.c_C3B, filterNames, buffer, decodeParameters);
 			}
 
-			c_E7.c_ESB();
+			InputReader.ReadToken();
 
 			return result;
 		}
 
-		c_M2B c_CKE(c_R2B dictionary)
+		c_M2B ReadStreamObject(c_R2B dictionary)
 		{
 			int length;
 			c_M2B result = new c_M2B
@@ -309,10 +309,10 @@ namespace ComponentPro.Pdf.FormatModel
 
 			result.c_C3B.c_V2B("Length", out length);
 
-			c_E7.c_XVB();
+			InputReader.SkipRestOfLine();
 
-			long fileOffset = c_E7.c_SA;
-			byte[] bytes = c_LJE(fileOffset, length);
+			long fileOffset = InputReader.CurrentPosition;
+			byte[] bytes = ReadStreamData(fileOffset, length);
 
 			if (!result.c_P8D)
 			{
@@ -326,28 +326,28 @@ namespace ComponentPro.Pdf.FormatModel
 				result.c_FS = ComponentPro.Documents.Filters.FiltersManager.c_BEB(result.c_C3B, filterNames, buffer, decodeParameters);
 			}
 
-			c_E7.c_ESB();
+			InputReader.ReadToken();
 
 			return result;
 		}
 
-		c_L2B c_PHE(c_N2B referenceObject)
+		c_L2B ReadStringObject(c_N2B referenceObject)
 		{
-			if (c_E7.c_HJE == c_WOB.c_ERB) // string
+			if (InputReader.CurrentTokenType == c_WOB.c_ERB) // string
 			{
-				return new c_L2B(c_D2B, c_D2B.c_GXD(referenceObject, c_E7.c_KJE));
+				return new c_L2B(c_D2B, c_D2B.c_GXD(referenceObject, InputReader.TokenBytes));
 			}
 
 			return null;
 		}
 
-		c_R1B c_MHE(c_N2B referenceObject)
+		c_R1B ReadArrayObject(c_N2B referenceObject)
 		{
-			if (c_E7.c_HJE == c_WOB.c_EOB) // [
+			if (InputReader.CurrentTokenType == c_WOB.c_EOB) // [
 			{
 				c_R1B array = new c_R1B(c_D2B);
 
-				object[] para = c_JHE(referenceObject, c_WOB.c_FOB);
+				object[] para = ReadObjectsUntil(referenceObject, c_WOB.c_FOB);
 				array.c_T8A((IEnumerable<object>)para);
 
 				return array;
@@ -360,9 +360,9 @@ namespace ComponentPro.Pdf.FormatModel
 
 		#region Cross-reference sections
 
-		c_GVD c_FKE()
+		c_GVD ReadXrefEntry()
 		{
-			string[] tokens = c_E7.c_EKE().Split(' ');
+			string[] tokens = InputReader.ReadTextLine().Split(' ');
 
 			int offset;
 			int.TryParse(tokens[0], out offset);
@@ -380,37 +380,37 @@ namespace ComponentPro.Pdf.FormatModel
 			return result;
 		}
 
-		c_P7D c_BKE(long position)
+		c_P7D ReadXrefSection(long position)
 		{
-			c_E7.c_A6(position, SeekOrigin.Begin);
+			InputReader.SeekTo(position, SeekOrigin.Begin);
 			xrefPositions.Add(position);
 
 			c_WOB token;
 
-			if ((token = c_E7.c_ESB()) == c_WOB.c_JPB) // "xref"
+			if ((token = InputReader.ReadToken()) == c_WOB.c_JPB) // "xref"
 			{
-				while ((token = c_E7.c_ESB()) == c_WOB.c_CRB)
+				while ((token = InputReader.ReadToken()) == c_WOB.c_CRB)
 				{
 					int offset = (int)c_QHE().c_YQB;
 					int length = c_WJE();
-					c_E7.c_XVB();
-					for (int i = 0; i < length && !c_E7.c_GZA; i++)
+					InputReader.SkipRestOfLine();
+					for (int i = 0; i < length && !InputReader.IsAtEnd; i++)
 					{
-						xrefTable.c_OVD(offset + i, c_FKE());
+						xrefTable.c_OVD(offset + i, ReadXrefEntry());
 					}
 				}
 			}
 
 			if (token == c_WOB.c_HPB) // "trailer"
 			{
-				c_R2B dictionaryObject = c_GKE();
+				c_R2B dictionaryObject = ReadNextDictionary();
 
 				c_P7D trailer = new c_P7D(c_D2B);
 				trailer.c_T8A(dictionaryObject);
 
 				if (trailer.c_JWD != null && !xrefPositions.Contains(trailer.c_JWD.c_YQB))
 				{
-					c_BKE(trailer.c_JWD.c_YQB);
+					ReadXrefSection(trailer.c_JWD.c_YQB);
 				}
 
 				return trailer;
@@ -419,11 +419,11 @@ namespace ComponentPro.Pdf.FormatModel
 			return null;
 		}
 
-		void c_AKE(long position)
+		void ReadXrefStreamChain(long position)
 		{
 			byte[] data;
 
-			c_HKE(position, out trailer, out data);
+			ReadXrefStreamAt(position, out trailer, out data);
 
 			c_JVD tmp = trailer;
 
@@ -433,16 +433,16 @@ namespace ComponentPro.Pdf.FormatModel
 
 			while (tmp.c_JWD != null && positions.Add(tmp.c_JWD.c_YQB))
 			{
-				c_HKE(tmp.c_JWD.c_YQB, out tmp, out data);
+				ReadXrefStreamAt(tmp.c_JWD.c_YQB, out tmp, out data);
 				trailer.c_ZVD(tmp, data);
 			}
 		}
 
-		void c_HKE(long position, out c_JVD trailer, out byte[] data)
+		void ReadXrefStreamAt(long position, out c_JVD trailer, out byte[] data)
 		{
 			trailer = new c_JVD(c_D2B);
 
-			c_N2B referenceObject = c_LVD(position, false);
+			c_N2B referenceObject = ReadObjectAt(position, false);
 			c_M2B stream = (c_M2B)referenceObject.c_YQB;
 
 			trailer.c_T8A(referenceObject);

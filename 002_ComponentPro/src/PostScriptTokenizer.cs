@@ -7,13 +7,13 @@ using System.Linq;
 /// Token stream over a byte array. While the decryptor is active, every byte is decrypted as it is
 /// read or peeked.
 /// </summary>
-internal class c_MAB : c_Y4, IByteSource
+internal class PostScriptTokenizer : c_Y4, IByteSource
 {
     private readonly c_QRB decryptor;
 
     private readonly Queue<byte> peekBuffer;
 
-    public string c_JSB
+    public string TokenText
     {
         get; set;
     }
@@ -22,15 +22,15 @@ internal class c_MAB : c_Y4, IByteSource
     /// Bytes already decrypted into the peek buffer have been pulled from the base stream but not
     /// consumed, so they are subtracted from the position.
     /// </summary>
-    public override long c_SA
+    public override long CurrentPosition
     {
         get
         {
-            return base.c_SA - peekBuffer.Count;
+            return base.CurrentPosition - peekBuffer.Count;
         }
     }
 
-    public c_MAB(byte[] data) : base(data)
+    public PostScriptTokenizer(byte[] data) : base(data)
     {
         decryptor = new c_QRB();
         peekBuffer = new Queue<byte>();
@@ -41,15 +41,15 @@ internal class c_MAB : c_Y4, IByteSource
     /// tokens. Numbers are tested before words, and any other byte is consumed and returned as
     /// c_BZ.
     /// </summary>
-    public c_WOB c_ESB()
+    public c_WOB ReadToken()
     {
-        c_RVB();
-        if (c_GZA)
+        SkipSpaceAndComments();
+        if (IsAtEnd)
         {
             return c_WOB.c_BZ;
         }
 
-        switch ((char)c_OYA())
+        switch ((char)PeekAhead())
         {
             case '(':
                 return ReadLiteralString();
@@ -72,7 +72,7 @@ internal class c_MAB : c_Y4, IByteSource
             return ReadNumber();
         }
 
-        if (PdfLexerChars.IsLetterChar(c_OYA()) || c_OYA() == 45 || c_OYA() == 124)
+        if (PdfLexerChars.IsLetterChar(PeekAhead()) || PeekAhead() == 45 || PeekAhead() == 124)
         {
             return ReadWord();
         }
@@ -81,36 +81,36 @@ internal class c_MAB : c_Y4, IByteSource
         return c_WOB.c_BZ;
     }
 
-    internal void c_RVB()
+    internal void SkipSpaceAndComments()
     {
-        c_WVB.c_RVB(this);
+        c_WVB.SkipSpaceAndComments(this);
     }
 
-    internal void c_XVB()
+    internal void SkipRestOfLine()
     {
-        c_WVB.c_XVB(this);
+        c_WVB.SkipRestOfLine(this);
     }
 
-    internal void c_OTB()
+    internal void SkipSpaces()
     {
-        c_WVB.c_OTB(this);
+        c_WVB.SkipSpaces(this);
     }
 
     private c_WOB ReadWord()
     {
-        c_JSB = c_WVB.c_YVB(this);
+        TokenText = c_WVB.c_YVB(this);
         // "true" and "false" are matched before the c_VOB and c_CSB lookups.
-        if (c_JSB != null && c_JSB == "true" || c_JSB == "false")
+        if (TokenText != null && TokenText == "true" || TokenText == "false")
         {
             return c_WOB.c_BPB;
         }
 
-        if (c_VOB.c_SPB(c_JSB))
+        if (c_VOB.c_SPB(TokenText))
         {
             return c_WOB.c_CPB;
         }
 
-        if (c_CSB.c_PYA(c_JSB))
+        if (c_CSB.c_PYA(TokenText))
         {
             return c_WOB.c_BRB;
         }
@@ -120,7 +120,7 @@ internal class c_MAB : c_Y4, IByteSource
 
     private c_WOB ReadName()
     {
-        c_JSB = c_WVB.c_RJA(this);
+        TokenText = c_WVB.ReadNameValue(this);
         return c_WOB.c_YA;
     }
 
@@ -129,8 +129,8 @@ internal class c_MAB : c_Y4, IByteSource
     /// </summary>
     private c_WOB ReadNumber()
     {
-        c_JSB = c_WVB.c_UVB(this);
-        if (c_JSB.IndexOf('.') == -1)
+        TokenText = c_WVB.ReadNumberToken(this);
+        if (TokenText.IndexOf('.') == -1)
         {
             return c_WOB.c_CRB;
         }
@@ -140,13 +140,13 @@ internal class c_MAB : c_Y4, IByteSource
 
     private c_WOB ReadBracketedString()
     {
-        c_JSB = c_WVB.c_TZA(c_WVB.c_TVB(this));
+        TokenText = c_WVB.c_TZA(c_WVB.ReadHexStringToken(this));
         return c_WOB.c_ERB;
     }
 
     private c_WOB ReadLiteralString()
     {
-        c_JSB = c_WVB.c_TZA(c_WVB.c_SVB(this));
+        TokenText = c_WVB.c_TZA(c_WVB.ReadLiteralStringToken(this));
         return c_WOB.c_ERB;
     }
 
@@ -154,34 +154,34 @@ internal class c_MAB : c_Y4, IByteSource
     /// Repositioning is refused while decrypting, because the peek buffer holds bytes decrypted
     /// from the current position.
     /// </summary>
-    public override void c_T2()
+    public override void SaveReadPosition()
     {
         if (decryptor.c_VRB)
         {
             throw new NotSupportedException();
         }
 
-        base.c_T2();
+        base.SaveReadPosition();
     }
 
-    public override void c_V2()
+    public override void RestoreReadPosition()
     {
         if (decryptor.c_VRB)
         {
             throw new NotSupportedException();
         }
 
-        base.c_V2();
+        base.RestoreReadPosition();
     }
 
-    public override void c_A6(long offset, SeekOrigin origin)
+    public override void SeekTo(long offset, SeekOrigin origin)
     {
         if (decryptor.c_VRB)
         {
             throw new NotSupportedException();
         }
 
-        base.c_A6(offset, origin);
+        base.SeekTo(offset, origin);
     }
 
     public override byte c_Z4()
@@ -202,7 +202,7 @@ internal class c_MAB : c_Y4, IByteSource
         // Without decryption, a lone CR and a CRLF pair are both read as a single LF.
         if (b == 13)
         {
-            if (c_OYA() == 10)
+            if (PeekAhead() == 10)
             {
                 c_Z4();
             }
@@ -213,7 +213,7 @@ internal class c_MAB : c_Y4, IByteSource
         return b;
     }
 
-    public override byte c_OYA(int offset = 0)
+    public override byte PeekAhead(int offset = 0)
     {
         byte b = 0;
         if (decryptor.c_VRB)
@@ -236,7 +236,7 @@ internal class c_MAB : c_Y4, IByteSource
         }
 
         // A CR peeks as LF, but the LF after it is not skipped, so offsets count raw bytes.
-        b = base.c_OYA(offset);
+        b = base.PeekAhead(offset);
         if (b == 13)
         {
             b = 10;
@@ -245,14 +245,14 @@ internal class c_MAB : c_Y4, IByteSource
         return b;
     }
 
-    public void c_RRB(c_GRB state)
+    public void StartDecryption(c_GRB state)
     {
-        decryptor.c_RRB(state);
+        decryptor.StartDecryption(state);
     }
 
-    public void c_TRB()
+    public void StopDecryption()
     {
-        decryptor.c_TRB();
+        decryptor.StopDecryption();
         // Once decryption is off, bytes decrypted ahead are dropped.
         if (!decryptor.c_VRB)
         {

@@ -1,6 +1,6 @@
-internal class c_KAB : c_MAB
+internal class Type1FontTokenizer : PostScriptTokenizer
 {
-    public c_KAB(byte[] data) : base(data)
+    public Type1FontTokenizer(byte[] data) : base(data)
     {
     }
 
@@ -8,7 +8,7 @@ internal class c_KAB : c_MAB
     /// Strips segment headers only when PdfLexerChars.IsPfbSegmentMarker accepts the first byte; otherwise the same
     /// array is returned. Empty input throws.
     /// </summary>
-    public static byte[] c_OAB(byte[] data)
+    public static byte[] StripSegmentHeaders(byte[] data)
     {
         if (PdfLexerChars.IsPfbSegmentMarker(data[0]))
         {
