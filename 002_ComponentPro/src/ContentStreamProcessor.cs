@@ -642,7 +642,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="font">The new font.</param>
 	/// <param name="fontSize">The new font size.</param>
-	public void ApplyFont(c_LJ font, double fontSize) {
+	public void ApplyFont(PdfFontBase font, double fontSize) {
 		CurrentTextState.ParsedFont = font;
 		CurrentTextState.c_XK = fontSize;
 	}
@@ -753,9 +753,9 @@ internal class ContentStreamProcessor {
 	/// <param name="text">The encoded string.</param>
 	/// <returns>The newly created object.</returns>
 	public c_DK ShowTextString(c_L2B text) {
-		c_LJ font = CurrentTextState.ParsedFont;
+		PdfFontBase font = CurrentTextState.ParsedFont;
 		var obj = new c_DK();
-		obj.c_DCE.AddElements(font.c_Y1D(this, text));
+		obj.c_DCE.AddElements(font.PlaceCharacters(this, text));
 		return obj;
 	}
 
@@ -790,14 +790,14 @@ internal class ContentStreamProcessor {
 	/// <param name="array">The array value being processed.</param>
 	/// <returns>The newly created object.</returns>
 	public c_DK ShowTextString(c_R1B array) {
-		c_LJ font = CurrentTextState.ParsedFont;
+		PdfFontBase font = CurrentTextState.ParsedFont;
 		var obj = new c_DK();
 		// String items go to the font, and every other item is read as a number that shifts the
 		// text position.
 		for (int i = 0; i < array.ItemCount; i++) {
 			var text = array[i] as c_L2B;
 			if (text != null) {
-				obj.c_DCE.AddElements(font.c_Y1D(this, text));
+				obj.c_DCE.AddElements(font.PlaceCharacters(this, text));
 			} else {
 				double adjustment;
 				array.c_H0B(i, out adjustment);

@@ -75,7 +75,7 @@ static class InterpreterUtil
     private static void FixDrawStringLine(c_GK line)
     {
         c_PJ matrix = line.c_KM;
-        matrix.c_KK(0, -line.c_OBC / 1000d);
+        matrix.c_KK(0, -line.FontAscent / 1000d);
         line.c_KM = matrix;
     }
 

@@ -4,7 +4,7 @@ global using c_AJD = CharacterCode;
 global using OutlineSegment = PathSegment;
 
 /// <summary>
-/// The name CharacterCodeMap and c_U9B use for Pair, with the member names they call.
+/// The name CharacterCodeMap and FontEncodingDictionary use for Pair, with the member names they call.
 /// </summary>
 internal class c_K0<T1, T2> : Pair<T1, T2>
 {

@@ -3,7 +3,7 @@ using System.Drawing;
 /// Shared base for Type 1 style font dictionaries; each property reads or writes its dictionary
 /// entry through the matching c_X1B field.
 /// </summary>
-abstract class SimpleFontDictionary : c_LJ {
+abstract class SimpleFontDictionary : PdfFontBase {
     public c_K3B BaseFontName {
         get {
             return baseFontEntry.GetEntryValue();
@@ -28,7 +28,7 @@ abstract class SimpleFontDictionary : c_LJ {
             widthsEntry.TrySetEntryValue(value);
         }
     }
-    public c_V0D FontDescriptorObject {
+    public FontDescriptorBase FontDescriptorObject {
         get {
             return fontDescriptorEntry.GetEntryValue();
         }
@@ -36,7 +36,7 @@ abstract class SimpleFontDictionary : c_LJ {
             fontDescriptorEntry.TrySetEntryValue(value);
         }
     }
-    public c_U9B FontEncodingObject {
+    public FontEncodingDictionary FontEncodingObject {
         get {
             return encodingEntry.GetEntryValue();
         }
@@ -47,8 +47,8 @@ abstract class SimpleFontDictionary : c_LJ {
     readonly c_X1B<c_K3B> baseFontEntry;
     readonly c_X1B<c_R4B> firstCharEntry;
     readonly c_X1B<c_R1B> widthsEntry;
-    readonly c_X1B<c_V0D> fontDescriptorEntry;
-    readonly c_X1B<c_U9B> encodingEntry;
+    readonly c_X1B<FontDescriptorBase> fontDescriptorEntry;
+    readonly c_X1B<FontEncodingDictionary> encodingEntry;
     bool fontResolved;
     string fontFamilyName;
     FontStyle fontStyle;
@@ -65,10 +65,10 @@ abstract class SimpleFontDictionary : c_LJ {
             c_YA = "Widths",
             c_WHD = true
         });
-        fontDescriptorEntry = this.c_T1B<c_V0D>(new c_S1B() {
+        fontDescriptorEntry = this.c_T1B<FontDescriptorBase>(new c_S1B() {
             c_YA = "FontDescriptor"
         });
-        encodingEntry = this.c_T1B<c_U9B>(new c_S1B() {
+        encodingEntry = this.c_T1B<FontEncodingDictionary>(new c_S1B() {
             c_YA = "Encoding"
         }, c_V1B.c_X8A);
         baseFontEntry = this.c_T1B<c_K3B>(new c_S1B() {
@@ -92,7 +92,7 @@ abstract class SimpleFontDictionary : c_LJ {
             // A code outside the Widths range falls back to the descriptor value scaled the same
             // way; only when Widths is absent or no descriptor exists does the base width apply.
             if (FontDescriptorObject != null) {
-                return FontDescriptorObject.c_W2D.c_YQB / 1000;
+                return FontDescriptorObject.MissingGlyphWidth.c_YQB / 1000;
             }
         }
         return base.GetCharacterWidth(glyphInfo);
@@ -103,8 +103,8 @@ abstract class SimpleFontDictionary : c_LJ {
     /// </summary>
     void ResolveFont() {
         if (!fontResolved) {
-            if (FontDescriptorObject == null || !FontDescriptorObject.c_YBC(out fontFamilyName, out fontStyle) && BaseFontName.c_YQB != null) {
-                c_Q9B.c_YBC(BaseFontName.c_YQB, out fontFamilyName, out fontStyle);
+            if (FontDescriptorObject == null || !FontDescriptorObject.TryGetFamilyAndStyle(out fontFamilyName, out fontStyle) && BaseFontName.c_YQB != null) {
+                c_Q9B.TryGetFamilyAndStyle(BaseFontName.c_YQB, out fontFamilyName, out fontStyle);
             }
             fontResolved = true;
         }
@@ -114,8 +114,8 @@ abstract class SimpleFontDictionary : c_LJ {
     /// </summary>
     protected override void c_OK(ContentStreamProcessor contentProcessor, c_GK glyphInfo) {
         if (FontDescriptorObject != null) {
-            glyphInfo.c_OBC = FontDescriptorObject.c_OBC.c_YQB;
-            glyphInfo.c_PBC = FontDescriptorObject.c_PBC.c_YQB;
+            glyphInfo.FontAscent = FontDescriptorObject.FontAscent.c_YQB;
+            glyphInfo.FontDescent = FontDescriptorObject.FontDescent.c_YQB;
         }
         ResolveFont();
         glyphInfo.FamilyNameText = fontFamilyName;

@@ -27,14 +27,14 @@ class Type1FontDictionary : SimpleFontDictionary {
     }
     c_VJD FontKind {
         get {
-            // Order of checks: c_P2D in the descriptor, then c_X2D, then whether c_Q9B recognises
+            // Order of checks: FontFile3Stream in the descriptor, then Type1FontStream, then whether c_Q9B recognises
             // the BaseFont name, else c_XJD.
             if (fontKind == c_VJD.Undetermined) {
                 if (FontDescriptorObject != null) {
-                    if (FontDescriptorObject.c_P2D != null) {
+                    if (FontDescriptorObject.FontFile3Stream != null) {
                         fontKind = c_VJD.c_G8;
                     } else {
-                        if (FontDescriptorObject.c_X2D != null) {
+                        if (FontDescriptorObject.Type1FontStream != null) {
                             fontKind = c_VJD.c_WJD;
                         } else {
                             if (BaseFontName != null && c_Q9B.c_ZAC(BaseFontName.c_YQB)) {
@@ -58,7 +58,7 @@ class Type1FontDictionary : SimpleFontDictionary {
     c_X5 EmbeddedFont {
         get {
             if (embeddedFont == null && FontKind == c_VJD.c_G8) {
-                embeddedFont = FontDescriptorObject.c_DJD();
+                embeddedFont = FontDescriptorObject.GetFontProgram();
             }
             return embeddedFont;
         }
@@ -68,7 +68,7 @@ class Type1FontDictionary : SimpleFontDictionary {
             // A null result is not cached, so kinds with no program are re-checked on every read.
             if (fontProgram == null) {
                 if (FontKind == c_VJD.c_WJD) {
-                    var data = c_D2B.c_HAB(FontDescriptorObject.c_X2D.c_F5B);
+                    var data = c_D2B.c_HAB(FontDescriptorObject.Type1FontStream.c_F5B);
                     fontProgram = new Type1FontProgram(data);
                 } else {
                     if (FontKind == c_VJD.c_YJD) {
@@ -88,8 +88,8 @@ class Type1FontDictionary : SimpleFontDictionary {
         if (FontDescriptorObject == null && BaseFontName != null && c_Q9B.c_ZAC(BaseFontName.c_YQB)) {
             var metrics = c_Q9B.c_ABC(BaseFontName.c_YQB);
             if (metrics != null) {
-                glyphInfo.c_OBC = metrics.c_OBC;
-                glyphInfo.c_PBC = metrics.c_PBC;
+                glyphInfo.FontAscent = metrics.FontAscent;
+                glyphInfo.FontDescent = metrics.FontDescent;
             }
         }
         base.c_OK(contentProcessor, glyphInfo);
@@ -113,7 +113,7 @@ class Type1FontDictionary : SimpleFontDictionary {
         foreach (var code in encodedText.c_YQB) {
             string name;
             if (FontEncodingObject != null) {
-                name = FontEncodingObject.c_F1D(code);
+                name = FontEncodingObject.GlyphNameForCode(code);
             } else {
                 name = EmbeddedFont.GetGlyphNameForCode(code);
             }
@@ -130,7 +130,7 @@ class Type1FontDictionary : SimpleFontDictionary {
     /// </summary>
     IEnumerable<c_GK> GetProgramGlyphs(c_L2B encodedText) {
         foreach (var code in encodedText.c_YQB) {
-            var name = FontEncodingObject != null ? FontEncodingObject.c_F1D(code) : FontProgram.GetGlyphNameForCode(code);
+            var name = FontEncodingObject != null ? FontEncodingObject.GlyphNameForCode(code) : FontProgram.GetGlyphNameForCode(code);
             var glyph = new c_GK() {
                 c_YA = name,
                 c_KJD = new c_AJD(code),

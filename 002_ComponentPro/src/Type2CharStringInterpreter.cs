@@ -152,9 +152,9 @@ internal class Type2CharStringInterpreter {
     }
 
     public void ComposeAccentedGlyph(string accentName, string baseName, int dx, int dy) {
-        c_OXA accentGlyph = font.c_N7(accentName);
+        c_OXA accentGlyph = font.LookupGlyph(accentName);
         c_G4 accentPaths = accentGlyph.c_ZXA.MakeCopy();
-        c_OXA baseGlyph = font.c_N7(baseName);
+        c_OXA baseGlyph = font.LookupGlyph(baseName);
         c_G4 basePaths = baseGlyph.c_ZXA.MakeCopy();
 
         Paths.AddRange(basePaths);

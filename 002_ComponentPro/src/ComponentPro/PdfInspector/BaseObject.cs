@@ -345,7 +345,7 @@ namespace ComponentPro.PdfInspector {
 
     class NameConverter : c_A8B {
         protected override object c_D8B(Type type, PdfDocumentFile document, c_K3B name) {
-            c_U9B result = new c_U9B(document);
+            FontEncodingDictionary result = new FontEncodingDictionary(document);
             result.c_T8A(name);
             return result;
         }

@@ -41,7 +41,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override CharacterMapTable c_T7
+    internal override CharacterMapTable CmapTable
     {
       get
       {
@@ -49,7 +49,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override FontHeaderTable c_W6
+    internal override FontHeaderTable HeadTable
     {
       get
       {
@@ -57,7 +57,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override HorizontalHeaderTable c_X7
+    internal override HorizontalHeaderTable HheaTable
     {
       get
       {
@@ -65,7 +65,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override GlyphMetricsTable c_U7
+    internal override GlyphMetricsTable HmtxTable
     {
       get
       {
@@ -73,7 +73,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override c_O5 c_V7
+    internal override c_O5 VheaTable
     {
       get
       {
@@ -81,7 +81,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override GsubTable c_W7
+    internal override GsubTable GlyphSubstitutionTable
     {
       get
       {
@@ -89,7 +89,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override ushort c_E8
+    internal override ushort NumGlyphs
     {
       get
       {

@@ -20,7 +20,7 @@ namespace ComponentPro.PdfInspector
 
     public void SetAdvanceWidth(c_A3 glyph, double fontSize)
     {
-      glyph.c_H4 = this.ToPoints((int) this.font.c_U7.c_F3(glyph.GlyphIdentifier), fontSize);
+      glyph.c_H4 = this.ToPoints((int) this.font.HmtxTable.c_F3(glyph.GlyphIdentifier), fontSize);
     }
 
     public double ToPoints(int units, double fontSize)
@@ -30,7 +30,7 @@ namespace ComponentPro.PdfInspector
 
     public double ToPoints(double units, double fontSize)
     {
-      return units * 72.0 * fontSize / (72.0 * this.font.c_W6.EmUnits);
+      return units * 72.0 * fontSize / (72.0 * this.font.HeadTable.EmUnits);
     }
 
     public ComponentPro.Drawing.Point ToOutlinePoint(ComponentPro.Drawing.Point point, double fontSize)
@@ -104,7 +104,7 @@ namespace ComponentPro.PdfInspector
     private void BuildGlyphOutline(c_A3 glyph, double fontSize)
     {
       glyph.c_YS = new c_G4();
-      c_M5 glyphData = this.font.c_N7(glyph.GlyphIdentifier);
+      c_M5 glyphData = this.font.LookupGlyph(glyph.GlyphIdentifier);
       foreach (GlyphOutlinePoint[] contour in glyphData.c_JAA)
         glyph.c_YS.Add(this.BuildFigure(contour, fontSize));
     }

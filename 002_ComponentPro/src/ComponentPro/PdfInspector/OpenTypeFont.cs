@@ -41,7 +41,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override CharacterMapTable c_T7
+    internal override CharacterMapTable CmapTable
     {
       get
       {
@@ -54,7 +54,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override GlyphMetricsTable c_U7
+    internal override GlyphMetricsTable HmtxTable
     {
       get
       {
@@ -67,7 +67,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override c_O5 c_V7
+    internal override c_O5 VheaTable
     {
       get
       {
@@ -80,7 +80,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override GsubTable c_W7
+    internal override GsubTable GlyphSubstitutionTable
     {
       get
       {
@@ -93,7 +93,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override FontHeaderTable c_W6
+    internal override FontHeaderTable HeadTable
     {
       get
       {
@@ -106,7 +106,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override HorizontalHeaderTable c_X7
+    internal override HorizontalHeaderTable HheaTable
     {
       get
       {
@@ -175,7 +175,7 @@ namespace ComponentPro.PdfInspector
 
     internal SfntOffsetTable OffsetTable { get; private set; }
 
-    internal override ushort c_E8
+    internal override ushort NumGlyphs
     {
       get
       {
@@ -197,7 +197,7 @@ namespace ComponentPro.PdfInspector
     {
       get
       {
-        return this.c_W6.IsBoldStyle;
+        return this.HeadTable.IsBoldStyle;
       }
     }
 
@@ -205,7 +205,7 @@ namespace ComponentPro.PdfInspector
     {
       get
       {
-        return this.c_W6.IsItalicStyle;
+        return this.HeadTable.IsItalicStyle;
       }
     }
 
@@ -294,7 +294,7 @@ namespace ComponentPro.PdfInspector
       this.glyphCache = new Dictionary<ushort, c_M5>();
     }
 
-    internal override c_M5 c_N7(ushort glyphId)
+    internal override c_M5 LookupGlyph(ushort glyphId)
     {
       c_M5 glyph;
       if (!this.glyphCache.TryGetValue(glyphId, out glyph))

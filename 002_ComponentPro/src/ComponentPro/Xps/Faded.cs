@@ -241,7 +241,7 @@ namespace ComponentPro.Xps
 
         private void AddComponent(CompositeGlyphComponent component)
         {
-            Glyph parser = c_K7.c_N7(component.ComponentGlyphIndex);
+            Glyph parser = c_K7.LookupGlyph(component.ComponentGlyphIndex);
             if (parser == null)
                 return;
 
@@ -297,10 +297,10 @@ namespace ComponentPro.Xps
 
         public override void c_Z4(c_A2 reader)
         {
-            offsets = new uint[c_K7.c_E8 + 1];
+            offsets = new uint[c_K7.NumGlyphs + 1];
             for (int iIndex = 0; iIndex < offsets.Length; iIndex++)
             {
-                if (c_K7.c_W6.IndexToLocFormat == 0)
+                if (c_K7.HeadTable.IndexToLocFormat == 0)
                 {
                     // Short format. Offsets are divided by 2
                     offsets[iIndex] = (uint)(reader.c_C5() * 2);  

@@ -35,7 +35,7 @@ namespace ComponentPro.Pdf.Recognition
         }
         public override void c_Z4(c_A2 reader)
         {
-            // Depends on c_K7.c_G9 and c_K7.c_E8 already being known; c_E8 below c_G9 makes a
+            // Depends on c_K7.c_G9 and c_K7.NumGlyphs already being known; NumGlyphs below c_G9 makes a
             // negative array size and throws.
             longMetrics = new c_QFA[c_K7.c_G9];
             for (int i = 0; i < longMetrics.Length; i++)
@@ -44,7 +44,7 @@ namespace ComponentPro.Pdf.Recognition
                 metric.c_Z4(reader);
                 longMetrics[i] = metric;
             }
-            leftSideBearings = new short[c_K7.c_E8 - c_K7.c_G9];
+            leftSideBearings = new short[c_K7.NumGlyphs - c_K7.c_G9];
             for (int i = 0; i < leftSideBearings.Length; i++)
             {
                 leftSideBearings[i] = reader.c_B5();

@@ -3,12 +3,12 @@ using System.Drawing;
 
 namespace ComponentPro.PdfInspector
 {
-  class c_V0D : c_K2B
+  class FontDescriptorBase : c_K2B
   {
     private readonly c_X1B<c_K3B> fontName;
-    private readonly c_Y1B<c_F2D> fontFile;
-    private readonly c_Y1B<c_F2D> fontFile2;
-    private readonly c_Y1B<c_F2D> fontFile3;
+    private readonly c_Y1B<EmbeddedFontStream> fontFile;
+    private readonly c_Y1B<EmbeddedFontStream> fontFile2;
+    private readonly c_Y1B<EmbeddedFontStream> fontFile3;
     private readonly c_X1B<c_L2B> fontFamily;
     private readonly c_X1B<c_S4B> fontWeight;
     private readonly c_X1B<c_R4B> flags;
@@ -18,7 +18,7 @@ namespace ComponentPro.PdfInspector
     private readonly c_X1B<c_S4B> ascent;
     private readonly c_X1B<c_S4B> descent;
 
-    public c_V0D(PdfDocumentFile document)
+    public FontDescriptorBase(PdfDocumentFile document)
       : base(document)
     {
       fontName = c_T1B<c_K3B>(new c_S1B { c_YA = "FontName" });
@@ -30,9 +30,9 @@ namespace ComponentPro.PdfInspector
       italicAngle = c_T1B<c_S4B>(new c_S1B { c_YA = "ItalicAngle" }, c_V1B.c_B5B);
       // A missing MissingWidth reads as 0 instead of null.
       missingWidth = c_T1B<c_R4B>(new c_S1B { c_YA = "MissingWidth" }, new c_R4B(document, 0));
-      fontFile = c_W1B<c_F2D>(new c_S1B { c_YA = "FontFile" });
-      fontFile2 = c_W1B<c_F2D>(new c_S1B { c_YA = "FontFile2" });
-      fontFile3 = c_W1B<c_F2D>(new c_S1B { c_YA = "FontFile3" });
+      fontFile = c_W1B<EmbeddedFontStream>(new c_S1B { c_YA = "FontFile" });
+      fontFile2 = c_W1B<EmbeddedFontStream>(new c_S1B { c_YA = "FontFile2" });
+      fontFile3 = c_W1B<EmbeddedFontStream>(new c_S1B { c_YA = "FontFile3" });
       ascent = c_T1B<c_S4B>(new c_S1B { c_YA = "Ascent", c_WHD = true }, c_V1B.c_B5B);
       descent = c_T1B<c_S4B>(new c_S1B { c_YA = "Descent", c_WHD = true }, c_V1B.c_B5B);
     }
@@ -41,30 +41,30 @@ namespace ComponentPro.PdfInspector
     /// Gets a flag specifying whether the font contains a symbolic character
     /// set.
     /// </summary>
-    public bool c_T2D
+    public bool IsSymbolic
     {
       // Flag positions are 1-based; IsFlagSet subtracts one, so 3 tests the third bit.
       get { return IsFlagSet(3); }
     }
 
-    public bool c_U2D
+    public bool IsNonsymbolic
     {
       get { return IsFlagSet(6); }
     }
 
-    public c_K3B c_S2D
+    public c_K3B PostScriptFontName
     {
       get { return fontName.GetEntryValue(); }
       set { fontName.TrySetEntryValue(value); }
     }
 
-    public c_S4B c_OBC
+    public c_S4B FontAscent
     {
       get { return ascent.GetEntryValue(); }
       set { ascent.TrySetEntryValue(value); }
     }
 
-    public c_S4B c_PBC
+    public c_S4B FontDescent
     {
       get { return descent.GetEntryValue(); }
       set { descent.TrySetEntryValue(value); }
@@ -76,7 +76,7 @@ namespace ComponentPro.PdfInspector
       set { fontFamily.TrySetEntryValue(value); }
     }
 
-    public c_S4B c_O2D
+    public c_S4B FontWeightValue
     {
       get { return fontWeight.GetEntryValue(); }
       set { fontWeight.TrySetEntryValue(value); }
@@ -88,37 +88,37 @@ namespace ComponentPro.PdfInspector
       set { flags.TrySetEntryValue(value); }
     }
 
-    public c_R1B c_V2D
+    public c_R1B FontBoundingBox
     {
       get { return fontBBox.GetEntryValue(); }
       set { fontBBox.TrySetEntryValue(value); }
     }
 
-    public c_S4B c_G9A
+    public c_S4B ItalicAngleValue
     {
       get { return italicAngle.GetEntryValue(); }
       set { italicAngle.TrySetEntryValue(value); }
     }
 
-    public c_R4B c_W2D
+    public c_R4B MissingGlyphWidth
     {
       get { return missingWidth.GetEntryValue(); }
       set { missingWidth.TrySetEntryValue(value); }
     }
 
-    public c_F2D c_X2D
+    public EmbeddedFontStream Type1FontStream
     {
       get { return fontFile.GetEntryValue(); }
       set { fontFile.TrySetEntryValue(value); }
     }
 
-    public c_F2D c_R2D
+    public EmbeddedFontStream TrueTypeFontStream
     {
       get { return fontFile2.GetEntryValue(); }
       set { fontFile2.TrySetEntryValue(value); }
     }
 
-    public c_F2D c_P2D
+    public EmbeddedFontStream FontFile3Stream
     {
       get { return fontFile3.GetEntryValue(); }
       set { fontFile3.TrySetEntryValue(value); }
@@ -138,28 +138,28 @@ namespace ComponentPro.PdfInspector
     /// resets the style parsed from the name: 700 or more gives Bold. A non-zero ItalicAngle sets
     /// Italic, and zero clears it.
     /// </summary>
-    public bool c_YBC(out string family, out FontStyle style)
+    public bool TryGetFamilyAndStyle(out string family, out FontStyle style)
     {
       family = string.Empty;
       style = FontStyle.Regular;
 
       if (FamilyNameText == null) { return false; }
 
-      c_Q9B.c_YBC(FamilyNameText.ToString(), out family, out style);
+      c_Q9B.TryGetFamilyAndStyle(FamilyNameText.ToString(), out family, out style);
 
-      if (c_O2D != null)
+      if (FontWeightValue != null)
       {
         style = FontStyle.Regular;
 
         int w;
-        c_N0B.c_UOD(c_O2D, out w);
+        c_N0B.c_UOD(FontWeightValue, out w);
         if (w >= 700) { style |= FontStyle.Bold; }
       }
 
-      if (c_G9A != null)
+      if (ItalicAngleValue != null)
       {
         style &= ~FontStyle.Italic;
-        if (c_G9A.c_YQB != 0) { style |= FontStyle.Italic; }
+        if (ItalicAngleValue.c_YQB != 0) { style |= FontStyle.Italic; }
       }
 
       return true;
@@ -168,24 +168,24 @@ namespace ComponentPro.PdfInspector
     /// <summary>
     /// Gets this instance's font program.
     /// </summary>
-    public c_X5 c_DJD()
+    public c_X5 GetFontProgram()
     {
       // Any parse failure is swallowed, and the method returns null.
       try
       {
-        if (c_P2D != null)
+        if (FontFile3Stream != null)
         {
-          byte[] hk = c_D2B.c_HAB(c_P2D.c_F5B);
+          byte[] hk = c_D2B.c_HAB(FontFile3Stream.c_F5B);
 
           // Only CFF subtypes, and OpenType whose c_YS equals c_J6.c_K6, yield a program; every
           // other subtype yields null.
-          if (c_P2D.c_RMD.c_YQB == "CIDFontType0C" ||
-            c_P2D.c_RMD.c_YQB == "Type1C")
+          if (FontFile3Stream.FontFileSubtype.c_YQB == "CIDFontType0C" ||
+            FontFile3Stream.FontFileSubtype.c_YQB == "Type1C")
           {
             c_D6 f = new c_D6(hk);
             return f.c_K7;
           }
-          else if (c_P2D.c_RMD.c_YQB == "OpenType")
+          else if (FontFile3Stream.FontFileSubtype.c_YQB == "OpenType")
           {
             c_Y1 t = new c_Y1(new c_A2(hk));
             if (t.c_YS == c_J6.c_K6) { return t.c_G8; }
@@ -200,34 +200,34 @@ namespace ComponentPro.PdfInspector
     /// <summary>
     /// Gets this instance's sfnt program.
     /// </summary>
-    public c_Y1 c_X1()
+    public c_Y1 LoadOpenTypeFont()
     {
       // Order of preference: FontFile2, then an OpenType FontFile3, then an installed font by
       // family and style, then by FontName.
       try
       {
-        if (c_R2D != null)
+        if (TrueTypeFontStream != null)
         {
-          byte[] hk = c_D2B.c_HAB(c_R2D.c_F5B);
+          byte[] hk = c_D2B.c_HAB(TrueTypeFontStream.c_F5B);
           return new c_Y1(new c_A2(hk));
         }
-        else if (c_P2D != null && c_P2D.c_RMD.c_YQB == "OpenType")
+        else if (FontFile3Stream != null && FontFile3Stream.FontFileSubtype.c_YQB == "OpenType")
         {
-          byte[] hk = c_D2B.c_HAB(c_P2D.c_F5B);
+          byte[] hk = c_D2B.c_HAB(FontFile3Stream.c_F5B);
           return new c_Y1(new c_A2(hk));
         }
         else
         {
           string familyName;
           FontStyle fontStyle;
-          // c_YBC also rewrites the style from FontWeight and ItalicAngle before the lookup.
-          if (c_YBC(out familyName, out fontStyle))
+          // TryGetFamilyAndStyle also rewrites the style from FontWeight and ItalicAngle before the lookup.
+          if (TryGetFamilyAndStyle(out familyName, out fontStyle))
           {
             return c_D2B.DocumentCatalog.c_ZBC(familyName, fontStyle);
           }
-          else if (c_S2D != null)
+          else if (PostScriptFontName != null)
           {
-            return c_D2B.DocumentCatalog.c_ZBC(c_S2D.c_YQB);
+            return c_D2B.DocumentCatalog.c_ZBC(PostScriptFontName.c_YQB);
           }
         }
       }
@@ -238,9 +238,9 @@ namespace ComponentPro.PdfInspector
   }
 
   [c_D0B(c_R0B = "FontDescriptor")]
-  class c_L0D : c_V0D
+  class PdfFontDescriptor : FontDescriptorBase
   {
-    public c_L0D(PdfDocumentFile document)
+    public PdfFontDescriptor(PdfDocumentFile document)
       : base(document)
     {
     }

@@ -6,7 +6,7 @@ namespace ComponentPro.PdfInspector
   /// <summary>
   /// Base class for PDF font types.
   /// </summary>
-  abstract class c_LJ : c_K2B
+  abstract class PdfFontBase : c_K2B
   {
     /// <summary>
     /// This value is passed to every glyph lookup made through c_K7.
@@ -30,7 +30,7 @@ namespace ComponentPro.PdfInspector
 
     protected abstract c_R2 c_K7 { get; }
 
-    public c_LJ(PdfDocumentFile document)
+    public PdfFontBase(PdfDocumentFile document)
       : base(document)
     {
       toUnicode = c_T1B<c_B8B>(new c_S1B { c_YA = "ToUnicode" },
@@ -49,7 +49,7 @@ namespace ComponentPro.PdfInspector
       get { return c_D2B.DocumentCatalog; }
     }
 
-    protected CharacterCodeMap c_Z1D
+    protected CharacterCodeMap ToUnicodeCMap
     {
       get
       {
@@ -62,9 +62,9 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    public static c_LJ c_Z8B(PdfDocumentFile document, c_R2B dictionary)
+    public static PdfFontBase FromFontDictionary(PdfDocumentFile document, c_R2B dictionary)
     {
-      c_LJ f;
+      PdfFontBase f;
       c_K3B st = dictionary.c_U3B<c_K3B>("Subtype");
       switch (st.c_YQB)
       {
@@ -98,7 +98,7 @@ namespace ComponentPro.PdfInspector
       return character.c_H4;
     }
 
-    public virtual IList<c_GK> c_Y1D(ContentStreamProcessor state, c_L2B text)
+    public virtual IList<c_GK> PlaceCharacters(ContentStreamProcessor state, c_L2B text)
     {
       List<c_GK> dd = new List<c_GK>();
       foreach (c_GK d in DecodeCharacterCodes(text))
@@ -114,10 +114,10 @@ namespace ComponentPro.PdfInspector
     {
       if (text != null && text.c_YQB != null)
       {
-        if (c_Z1D != null)
+        if (ToUnicodeCMap != null)
         {
           // use ToUnicode cmap
-          foreach (c_K0<string, c_AJD> x in c_Z1D.c_GBC(text.c_YQB))
+          foreach (c_K0<string, c_AJD> x in ToUnicodeCMap.c_GBC(text.c_YQB))
           {
             // One cmap entry may map a multi-byte code to a string of several characters.
             yield return new c_GK { c_KJD = x.c_Q0, ToUnicode = x.c_P0 };
@@ -186,13 +186,13 @@ namespace ComponentPro.PdfInspector
 
     private void SetUnicode(c_GK character)
     {
-      if (c_Z1D == null)
+      if (ToUnicodeCMap == null)
       {
         character.ToUnicode = ((char)character.c_KJD.c_JJD).ToString();
       }
       else
       {
-        character.ToUnicode = c_Z1D.c_GBC(character.c_KJD);
+        character.ToUnicode = ToUnicodeCMap.c_GBC(character.c_KJD);
       }
     }
   }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace ComponentPro.PdfInspector
 {
-  class c_U9B : c_K2B, c_W0D
+  class FontEncodingDictionary : c_K2B, c_W0D
   {
     private readonly c_X1B<c_K3B> baseEncoding;
     private readonly c_Y1B<c_R1B> differences;
@@ -10,7 +10,7 @@ namespace ComponentPro.PdfInspector
     private string[] names;
     private bool namesResolved;
 
-    public c_U9B(PdfDocumentFile document)
+    public FontEncodingDictionary(PdfDocumentFile document)
       : base(document)
     {
       namesResolved = false;
@@ -18,18 +18,18 @@ namespace ComponentPro.PdfInspector
       differences = c_W1B<c_R1B>(new c_S1B { c_YA = "Differences" });
     }
 
-    public c_X0D c_J1D
+    public c_X0D NamedEncoding
     {
       get { return encoding; }
     }
 
-    public c_K3B c_H1D
+    public c_K3B BaseEncodingName
     {
       get { return baseEncoding.GetEntryValue(); }
       set { baseEncoding.TrySetEntryValue(value); }
     }
 
-    public c_R1B c_G1D
+    public c_R1B DifferencesArray
     {
       get { return differences.GetEntryValue(); }
       set { differences.TrySetEntryValue(value); }
@@ -38,13 +38,13 @@ namespace ComponentPro.PdfInspector
     /// <summary>
     /// Any byte value 0-255 indexes names; names are resolved lazily on the first use.
     /// </summary>
-    public string c_F1D(byte code)
+    public string GlyphNameForCode(byte code)
     {
       ResolveNames();
       return names[code];
     }
 
-    public IEnumerable<c_K0<char, c_AJD>> c_Z6B(byte[] data)
+    public IEnumerable<c_K0<char, c_AJD>> MapBytesToChars(byte[] data)
     {
       if (data != null)
       {
@@ -53,7 +53,7 @@ namespace ComponentPro.PdfInspector
         foreach (byte b in data)
         {
           yield return new c_K0<char, c_AJD>(
-            c_Y0D.c_Z0D(names[b]), new c_AJD(b));
+            GlyphNameMap.GlyphNameToChar(names[b]), new c_AJD(b));
         }
       }
     }
@@ -79,12 +79,12 @@ namespace ComponentPro.PdfInspector
 
     private void ApplyDifferences()
     {
-      if (c_G1D == null) { return; }
+      if (DifferencesArray == null) { return; }
 
       int cc = 0;
-      for (int i = 0; i < c_G1D.ItemCount; i++)
+      for (int i = 0; i < DifferencesArray.ItemCount; i++)
       {
-        c_N2B n = c_G1D[i];
+        c_N2B n = DifferencesArray[i];
         // A number sets the code for the names that follow. The cast to byte wraps it, so 257
         // becomes 1.
         if (n is c_R4B) { cc = (byte)((c_R4B)n).c_YQB; }
@@ -108,9 +108,9 @@ namespace ComponentPro.PdfInspector
     {
       if (namesResolved) { return; }
 
-      if (c_H1D != null)
+      if (BaseEncodingName != null)
       {
-        c_X0D e = c_X0D.c_O0A(c_H1D.c_YQB);
+        c_X0D e = c_X0D.c_O0A(BaseEncodingName.c_YQB);
         names = e.c_A1D();
       }
 

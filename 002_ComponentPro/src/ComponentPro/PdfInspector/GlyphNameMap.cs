@@ -1,11 +1,11 @@
 namespace ComponentPro.PdfInspector {
-    internal static partial class c_Y0D
+    internal static partial class GlyphNameMap
     {
-        private static System.Collections.Generic.Dictionary<string, char> c_SBA;
+        private static System.Collections.Generic.Dictionary<string, char> charsByGlyphName;
         /// <summary>
         /// The runtime runs this once, before any member is first used.
         /// </summary>
-        static c_Y0D()
+        static GlyphNameMap()
         {
             c_UB();
         }
