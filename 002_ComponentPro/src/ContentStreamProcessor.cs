@@ -136,9 +136,9 @@ internal class ContentStreamProcessor {
 		// Widths at or below 1e-05, including zero and negative values, become 0.5. This also
 		// keeps ApplyStroke from dividing dash lengths by zero.
 		if (width <= Epsilon) {
-			CurrentGraphicsState.c_A0D = 0.5;
+			CurrentGraphicsState.LineWidth = 0.5;
 		} else {
-			CurrentGraphicsState.c_A0D = width;
+			CurrentGraphicsState.LineWidth = width;
 		}
 	}
 
@@ -147,7 +147,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="capStyle">Specifies the line cap style.</param>
 	public void ApplyLineCap(int capStyle) {
-		CurrentGraphicsState.c_B0D = capStyle;
+		CurrentGraphicsState.LineCapStyle = capStyle;
 	}
 
 	/// <summary>
@@ -155,7 +155,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="joinStyle">Specifies the line join style.</param>
 	public void ApplyLineJoin(int joinStyle) {
-		CurrentGraphicsState.c_C0D = joinStyle;
+		CurrentGraphicsState.LineJoinStyle = joinStyle;
 	}
 
 	/// <summary>
@@ -172,7 +172,7 @@ internal class ContentStreamProcessor {
 	/// <param name="dashPattern">Specifies the line dash pattern.</param>
 	/// <param name="dashPhase">Specifies the line dash phase.</param>
 	public void ApplyDashPattern(c_R1B dashPattern, double dashPhase) {
-		CurrentGraphicsState.c_E0D = dashPattern.c_N4D();
+		CurrentGraphicsState.DashPattern = dashPattern.c_N4D();
 		CurrentGraphicsState.c_U4D = dashPhase;
 	}
 
@@ -196,7 +196,7 @@ internal class ContentStreamProcessor {
 	/// Sets the color rendering intent.
 	/// </summary>
 	/// <param name="intent">Specifies the color rendering intent.</param>
-	public void ApplyRenderingIntent(c_NZD intent) {
+	public void ApplyRenderingIntent(ExtGStateDictionary intent) {
 		CurrentGraphicsState.c_M5D(intent);
 	}
 
@@ -449,8 +449,8 @@ internal class ContentStreamProcessor {
 	/// <param name="colorSpace">The new value.</param>
 	public void ApplyFillColorSpace(c_Y2B colorSpace) {
 		CurrentGraphicsState.c_X4D = colorSpace;
-		// Setting a colour space also resets the colour to that space's c_C4B value.
-		CurrentGraphicsState.c_Q4D = colorSpace.c_C4B;
+		// Setting a colour space also resets the colour to that space's InitialPaint value.
+		CurrentGraphicsState.c_Q4D = colorSpace.InitialPaint;
 	}
 
 	/// <summary>
@@ -459,7 +459,7 @@ internal class ContentStreamProcessor {
 	/// <param name="colorSpace">The new value.</param>
 	public void ApplyStrokeColorSpace(c_Y2B colorSpace) {
 		CurrentGraphicsState.ImageColorSpace = colorSpace;
-		CurrentGraphicsState.c_P4D = colorSpace.c_C4B;
+		CurrentGraphicsState.c_P4D = colorSpace.InitialPaint;
 	}
 
 	/// <summary>
@@ -484,7 +484,7 @@ internal class ContentStreamProcessor {
 	/// <param name="gray">The new value.</param>
 	public void ApplyFillGray(double gray) {
 		// The colour space must be set before the colour, because ApplyFillColorSpace overwrites the colour with
-		// the space's c_C4B value.
+		// the space's InitialPaint value.
 		ApplyFillColorSpace(new c_GTD(owner));
 		ApplyFillColor(new c_XF(c_WF.c_FCB(gray)));
 	}
@@ -891,7 +891,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="pathObject">The path object being processed.</param>
 	private void ApplyStroke(c_XJ pathObject) {
-		pathObject.c_TM = CurrentGraphicsState.c_A0D;
+		pathObject.c_TM = CurrentGraphicsState.LineWidth;
 		pathObject.c_GCE = CurrentGraphicsState.c_J5D();
 		pathObject.c_HCE = CurrentGraphicsState.c_J5D();
 		pathObject.c_JCE = CurrentGraphicsState.c_K5D();
@@ -900,7 +900,7 @@ internal class ContentStreamProcessor {
 		// Dash lengths are expressed in multiples of the line width; for example, a dash of 6 at
 		// width 2 gives 3. Select is deferred, so the division uses pathObject.c_TM as it stands
 		// when the sequence is enumerated.
-		pathObject.c_LCE = CurrentGraphicsState.c_E0D.Select(pat => pat / pathObject.c_TM);
+		pathObject.c_LCE = CurrentGraphicsState.DashPattern.Select(pat => pat / pathObject.c_TM);
 		pathObject.c_SM = CurrentGraphicsState.c_P1D();
 	}
 }

@@ -50,7 +50,7 @@ internal class PdfEntryValue<T> : c_VAB
         if (converter != null)
         {
             // The cast throws if the converter returns something other than T.
-            value = (T)converter.c_L8A(typeof(T), input);
+            value = (T)converter.ConvertObject(typeof(T), input);
             return true;
         }
 

@@ -52,7 +52,7 @@ namespace ComponentPro.PdfInspector {
                     return Converters.ReferenceResolver.Resolve<T>(document, reference);
             }
             if (converter != null)
-                return (T)converter.c_L8A(typeof(T), document, source);
+                return (T)converter.ConvertObject(typeof(T), document, source);
             T value = (source as T);
             if (value != null) return value;
             return default(T);
@@ -201,35 +201,35 @@ namespace ComponentPro.PdfInspector {
     }
 
     class ActionConverter : c_N8B {
-        protected override object c_E8B(Type type, PdfDocumentFile document, c_R2B dictionary) {
+        protected override object ConvertFromDictionary(Type type, PdfDocumentFile document, c_R2B dictionary) {
             return c_SHD.c_QPD(document, dictionary);
         }
     }
 
     class AnnotationConverter : c_N8B {
-        protected override object c_E8B(Type type, PdfDocumentFile document, c_R2B dictionary) {
+        protected override object ConvertFromDictionary(Type type, PdfDocumentFile document, c_R2B dictionary) {
             return Annotation.Create(document, dictionary);
         }
     }
 
     class ColorSpaceConverter : c_N8B {
-        protected override object c_D8B(Type type, PdfDocumentFile document, c_K3B name) {
+        protected override object ConvertFromName(Type type, PdfDocumentFile document, c_K3B name) {
             return c_Y2B.c_VPD(document, name.c_YQB);
         }
 
-        protected override object c_G8B(Type type, PdfDocumentFile document, c_R1B array) {
+        protected override object ConvertFromArray(Type type, PdfDocumentFile document, c_R1B array) {
             return c_Y2B.c_VPD(document, array);
         }
     }
 
     class ContentsConverter : c_A8B {
-        protected override object c_F8B(Type type, PdfDocumentFile document, c_M2B stream) {
+        protected override object ConvertFromStream(Type type, PdfDocumentFile document, c_M2B stream) {
             c_XPD contents = new c_XPD(document);
             contents.c_YPD(stream);
             return contents;
         }
 
-        protected override object c_G8B(Type type, PdfDocumentFile document, c_R1B array) {
+        protected override object ConvertFromArray(Type type, PdfDocumentFile document, c_R1B array) {
             c_XPD contents = new c_XPD(document);
             contents.c_T8A(array);
             return contents;
@@ -324,27 +324,27 @@ namespace ComponentPro.PdfInspector {
     }
 
     class DestinationConverter : c_N8B {
-        protected override object c_E8B(Type type, PdfDocumentFile document, c_R2B dictionary) {
+        protected override object ConvertFromDictionary(Type type, PdfDocumentFile document, c_R2B dictionary) {
             return dictionary.c_U3B<c_THD>("D", Converters.Destination);
         }
 
-        protected override object c_G8B(Type type, PdfDocumentFile document, c_R1B array) {
+        protected override object ConvertFromArray(Type type, PdfDocumentFile document, c_R1B array) {
             c_THD destination = new c_THD(document);
             destination.c_T8A(array);
             return destination;
         }
 
-        protected override object c_D8B(Type type, PdfDocumentFile document, c_K3B name) {
+        protected override object ConvertFromName(Type type, PdfDocumentFile document, c_K3B name) {
             return document.TrailerDictionary.c_VRD(name);
         }
 
-        protected override object c_H8B(Type type, PdfDocumentFile document, c_L2B text) {
+        protected override object ConvertFromString(Type type, PdfDocumentFile document, c_L2B text) {
             return document.TrailerDictionary.c_VRD(text);
         }
     }
 
     class NameConverter : c_A8B {
-        protected override object c_D8B(Type type, PdfDocumentFile document, c_K3B name) {
+        protected override object ConvertFromName(Type type, PdfDocumentFile document, c_K3B name) {
             FontEncodingDictionary result = new FontEncodingDictionary(document);
             result.c_T8A(name);
             return result;
@@ -356,12 +356,12 @@ namespace ComponentPro.PdfInspector {
         /// References are cached per document, so each indirect object is converted only once and
         /// later lookups return the same instance.
         /// </summary>
-        protected override object c_B9B(Type type, PdfDocumentFile document, c_S7B reference) {
+        protected override object ConvertFromReference(Type type, PdfDocumentFile document, c_S7B reference) {
             c_K2B obj;
             if (!document.TryGetObject(reference, out obj)) {
                 // The target is loaded and converted through the full conversion path, so nested
                 // references are resolved too.
-                obj = c_L8A(type, document, document.GetReferencedObject(reference, false).c_YQB) as c_K2B;
+                obj = ConvertObject(type, document, document.GetReferencedObject(reference, false).c_YQB) as c_K2B;
                 if (obj != null)
                     obj.c_F5B = reference;
                 // A failed conversion is also stored, so a null result is cached and not retried.
@@ -370,7 +370,7 @@ namespace ComponentPro.PdfInspector {
             return obj;
         }
 
-        protected override object c_E8B(System.Type type, PdfDocumentFile document, c_R2B dictionary) {
+        protected override object ConvertFromDictionary(System.Type type, PdfDocumentFile document, c_R2B dictionary) {
             return c_XRD.c_YRD(document, dictionary);
         }
     }
@@ -401,7 +401,7 @@ namespace ComponentPro.PdfInspector {
     }
 
     class BooleanConverter : c_A8B {
-        public override object c_L8A(Type type, PdfDocumentFile document, object value) {
+        public override object ConvertObject(Type type, PdfDocumentFile document, object value) {
             c_T7B result = value as c_T7B;
             if (result != null) return result;
             bool boolVal;
@@ -414,7 +414,7 @@ namespace ComponentPro.PdfInspector {
     class DefaultConverter : c_A8B { }
 
     class IntegerConverter : c_A8B {
-        public override object c_L8A(Type type, PdfDocumentFile document, object value) {
+        public override object ConvertObject(Type type, PdfDocumentFile document, object value) {
             c_R4B result = value as c_R4B;
             if (result != null) return result;
             int intVal;
@@ -425,7 +425,7 @@ namespace ComponentPro.PdfInspector {
     }
 
     class RealConverter : c_A8B {
-        public override object c_L8A(Type type, PdfDocumentFile document, object value) {
+        public override object ConvertObject(Type type, PdfDocumentFile document, object value) {
             c_S4B result = value as c_S4B;
             if (result != null) return result;
             double doubleVal;
@@ -581,11 +581,11 @@ namespace ComponentPro.PdfInspector {
             get { return 1; }
         }
 
-        public override c_WF c_M0B(object[] components) {
+        public override c_WF ComputeColor(object[] components) {
             return c_ZSD(components);
         }
 
-        public override c_WF c_M0B(byte[] data, int offset) {
+        public override c_WF ComputeColor(byte[] data, int offset) {
             return c_ZSD(data, offset);
         }
 
@@ -593,8 +593,8 @@ namespace ComponentPro.PdfInspector {
             return c_BTD(info, buffer);
         }
 
-        public override c_VF c_L3B(c_J3B resources, object[] components) {
-            return new c_XF(c_M0B(components));
+        public override c_VF CreatePaint(c_J3B resources, object[] components) {
+            return new c_XF(ComputeColor(components));
         }
     }
 
@@ -609,11 +609,11 @@ namespace ComponentPro.PdfInspector {
             get { return ColorSpace.RGB; }
         }
 
-        public override c_WF c_M0B(object[] components) {
+        public override c_WF ComputeColor(object[] components) {
             return c_DTD(components);
         }
 
-        public override c_WF c_M0B(byte[] data, int offset) {
+        public override c_WF ComputeColor(byte[] data, int offset) {
             return c_DTD(data, offset);
         }
 
@@ -621,15 +621,15 @@ namespace ComponentPro.PdfInspector {
             return c_TJB(info, buffer);
         }
 
-        public override c_VF c_L3B(c_J3B resources, object[] components) {
-            return new c_XF(c_M0B(components));
+        public override c_VF CreatePaint(c_J3B resources, object[] components) {
+            return new c_XF(ComputeColor(components));
         }
     }
 
     class DeviceCmyk : c_Y2B {
         public DeviceCmyk(PdfDocumentFile document) : base(document) { }
 
-        public override c_VF c_C4B {
+        public override c_VF InitialPaint {
             get { return new c_XF(c_WF.c_YCB); }
         }
 
@@ -641,11 +641,11 @@ namespace ComponentPro.PdfInspector {
             get { return ColorSpace.CMYK; }
         }
 
-        public override c_WF c_M0B(object[] components) {
+        public override c_WF ComputeColor(object[] components) {
             return c_XUD(components);
         }
 
-        public override c_WF c_M0B(byte[] data, int offset) {
+        public override c_WF ComputeColor(byte[] data, int offset) {
             return c_XUD(data, offset);
         }
 
@@ -653,8 +653,8 @@ namespace ComponentPro.PdfInspector {
             return c_UJB(info, buffer);
         }
 
-        public override c_VF c_L3B(c_J3B resources, object[] components) {
-            return new c_XF(c_M0B(components));
+        public override c_VF CreatePaint(c_J3B resources, object[] components) {
+            return new c_XF(ComputeColor(components));
         }
     }
 
@@ -669,11 +669,11 @@ namespace ComponentPro.PdfInspector {
             get { return ColorSpace.Gray; }
         }
 
-        public override c_WF c_M0B(object[] components) {
+        public override c_WF ComputeColor(object[] components) {
             return c_ZSD(components);
         }
 
-        public override c_WF c_M0B(byte[] data, int offset) {
+        public override c_WF ComputeColor(byte[] data, int offset) {
             return c_ZSD(data, offset);
         }
 
@@ -681,8 +681,8 @@ namespace ComponentPro.PdfInspector {
             return c_BTD(info, buffer);
         }
 
-        public override c_VF c_L3B(c_J3B resources, object[] components) {
-            return new c_XF(c_M0B(components));
+        public override c_VF CreatePaint(c_J3B resources, object[] components) {
+            return new c_XF(ComputeColor(components));
         }
     }
 
@@ -697,11 +697,11 @@ namespace ComponentPro.PdfInspector {
             get { return ColorSpace.RGB; }
         }
 
-        public override c_WF c_M0B(object[] components) {
+        public override c_WF ComputeColor(object[] components) {
             return c_DTD(components);
         }
 
-        public override c_WF c_M0B(byte[] data, int offset) {
+        public override c_WF ComputeColor(byte[] data, int offset) {
             return c_DTD(data, offset);
         }
 
@@ -709,8 +709,8 @@ namespace ComponentPro.PdfInspector {
             return c_TJB(info, buffer);
         }
 
-        public override c_VF c_L3B(c_J3B resources, object[] components) {
-            return new c_XF(c_M0B(components));
+        public override c_VF CreatePaint(c_J3B resources, object[] components) {
+            return new c_XF(ComputeColor(components));
         }
     }
 
@@ -736,20 +736,20 @@ namespace ComponentPro.PdfInspector {
             get { return Profile.Alternate.c_FM; }
         }
 
-        public override c_WF c_M0B(object[] components) {
-            return Profile.Alternate.c_M0B(components);
+        public override c_WF ComputeColor(object[] components) {
+            return Profile.Alternate.ComputeColor(components);
         }
 
-        public override c_WF c_M0B(byte[] data, int offset) {
-            return Profile.Alternate.c_M0B(data, offset);
+        public override c_WF ComputeColor(byte[] data, int offset) {
+            return Profile.Alternate.ComputeColor(data, offset);
         }
 
         public override c_WF[] ConvertToColors(c_ATD info, byte[] buffer) {
             return Profile.Alternate.ConvertToColors(info, buffer);
         }
 
-        public override c_VF c_L3B(c_J3B resources, object[] components) {
-            return Profile.Alternate.c_L3B(resources, components);
+        public override c_VF CreatePaint(c_J3B resources, object[] components) {
+            return Profile.Alternate.CreatePaint(resources, components);
         }
     }
 

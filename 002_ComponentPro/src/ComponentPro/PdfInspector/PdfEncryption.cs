@@ -105,7 +105,7 @@ namespace ComponentPro.PdfInspector
         }
 
         /// <summary>
-        /// Only a Filter named Standard produces an instance (a c_RWD loaded from the dictionary).
+        /// Only a Filter named Standard produces an instance (a StandardSecurityHandler loaded from the dictionary).
         /// Any other or missing name gives null.
         /// </summary>
         public static PdfEncryption Create(PdfDocumentFile document, c_R2B dictionary)
@@ -115,7 +115,7 @@ namespace ComponentPro.PdfInspector
             {
                 if (filterName == StandardFilter)
                 {
-                    var encryption = new c_RWD(document);
+                    var encryption = new StandardSecurityHandler(document);
                     encryption.c_T8A(dictionary);
                     return encryption;
                 }

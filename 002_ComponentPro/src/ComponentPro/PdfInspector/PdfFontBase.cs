@@ -171,7 +171,7 @@ namespace ComponentPro.PdfInspector
         m == c_GZD.c_HZD || m == c_GZD.c_MZD);
       character.c_RM = (m == c_GZD.c_HZD || m == c_GZD.c_MZD ||
         m == c_GZD.c_SM || m == c_GZD.c_KZD);
-      character.c_TM = state.CurrentGraphicsState.c_A0D;
+      character.c_TM = state.CurrentGraphicsState.LineWidth;
       character.c_KM = state.GetGlyphMatrix(this is c_M1D);
 
       // Glyph lookup runs before the width calculation, and the state is advanced last, after the

@@ -15,9 +15,9 @@ namespace ComponentPro.PdfInspector
         public int HighValue { get; set; }
         public c_J2B Lookup { get; set; }
 
-        public override c_VF c_C4B
+        public override c_VF InitialPaint
         {
-            get { return BaseColorSpace.c_C4B; }
+            get { return BaseColorSpace.InitialPaint; }
         }
 
         public override ComponentPro.Documents.Filters.ColorSpace c_FM
@@ -44,7 +44,7 @@ namespace ComponentPro.PdfInspector
             if (index > HighValue)
                 index = HighValue;
             var colorSpace = ResolveBaseColorSpace();
-            return colorSpace.c_M0B(Lookup.c_FS, index * colorSpace.c_EHB);
+            return colorSpace.ComputeColor(Lookup.c_FS, index * colorSpace.c_EHB);
         }
 
         /// <summary>
@@ -64,14 +64,14 @@ namespace ComponentPro.PdfInspector
         /// <summary>
         /// Only the last component is used, as the palette index.
         /// </summary>
-        public override c_WF c_M0B(object[] components)
+        public override c_WF ComputeColor(object[] components)
         {
             int index;
             c_N0B.c_UOD(components[components.Length - 1], out index);
             return GetColor(index);
         }
 
-        public override c_WF c_M0B(byte[] data, int offset)
+        public override c_WF ComputeColor(byte[] data, int offset)
         {
             throw new NotSupportedException("This method is not supported.");
         }
@@ -81,9 +81,9 @@ namespace ComponentPro.PdfInspector
             return c_Y2B.c_WUD(source, this, bytes);
         }
 
-        public override c_VF c_L3B(c_J3B context, object[] components)
+        public override c_VF CreatePaint(c_J3B context, object[] components)
         {
-            return new c_XF(c_M0B(components));
+            return new c_XF(ComputeColor(components));
         }
 
         /// <summary>

@@ -59,7 +59,7 @@ namespace ComponentPro.Documents.Filters {
 				// gives null, which c_BEB treats as no parameters.
 				return new c_K3B[0];
 			}
-			return (c_K3B[])c_V1B.c_QRD.c_L8A(typeof(c_K3B[]), owner, value);
+			return (c_K3B[])c_V1B.c_QRD.ConvertObject(typeof(c_K3B[]), owner, value);
 		}
 
 		// Reads the decode parameters of the stream dictionary.
@@ -68,7 +68,7 @@ namespace ComponentPro.Documents.Filters {
 			if (!dictionary.c_R8D("DecodeParms", out value)) {
 				return null;
 			}
-			return (DecodeParameters[])c_V1B.c_SRD.c_L8A(typeof(DecodeParameters[]), owner, value);
+			return (DecodeParameters[])c_V1B.c_SRD.ConvertObject(typeof(DecodeParameters[]), owner, value);
 		}
 
 		private static void RegisterDefaultFilters() {

@@ -85,7 +85,7 @@ namespace ComponentPro.Pdf.FormatModel
 
 			xrefPositions.Clear();
 
-			InputReader.c_ZJE();
+			InputReader.FindStartXref();
 
 			InputReader.SkipRestOfLine();
 

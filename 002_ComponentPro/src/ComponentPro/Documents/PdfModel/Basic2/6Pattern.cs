@@ -92,8 +92,8 @@ namespace ComponentPro.Documents.PdfModel.Basic2
                 bounds = c_MH.c_K0B();
 
             return new c_HG(
-                c_M0B(domainStart),
-                c_M0B(domainEnd),
+                ComputeColor(domainStart),
+                ComputeColor(domainEnd),
                 new ComponentPro.Drawing.Point(startX, startY),
                 new ComponentPro.Drawing.Point(endX, endY),
                 startRadius,
@@ -120,7 +120,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             for (var position = start + step; position < end; position += step)
             {
                 stops.Add(new c_Q0B(
-                    c_M0B(position),
+                    ComputeColor(position),
                     position
                 ));
             }

@@ -311,7 +311,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             {
                 for (int column = 0; column < image.c_AT.c_YQB; column++)
                 {
-                    colors.Add(colorSpace.c_M0B(
+                    colors.Add(colorSpace.ComputeColor(
                         (int)PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, indexMin, indexMax)
                     ));
                 }

@@ -5,11 +5,11 @@ using System.Text;
 
 namespace ComponentPro.PdfInspector
 {
-	class c_RKE : PdfUnifiedInputStream
+	class PdfFileTokenizer : PdfUnifiedInputStream
 	{
-		public static readonly int c_MPD = 1024;
+		public static readonly int StartXrefSearchLength = 1024;
 
-		public c_RKE(System.IO.Stream stream) : 
+		public PdfFileTokenizer(System.IO.Stream stream) : 
 				base(stream)
 		{
 		}
@@ -23,13 +23,13 @@ namespace ComponentPro.PdfInspector
 		}
 
 		// SearchStartXref
-		public bool c_ZJE()
+		public bool FindStartXref()
 		{
 			StringBuilder window = new StringBuilder();
 			StringBuilder marker = new StringBuilder("startxref");
 
 			// The min of 1024 and our stream length
-			long readLength = Math.Min((long)c_MPD, streamLength);
+			long readLength = Math.Min((long)StartXrefSearchLength, streamLength);
 
 			// Only the last 1024 bytes, or the whole stream if shorter, are scanned, so a
 			// startxref keyword further back is never found.
@@ -39,9 +39,9 @@ namespace ComponentPro.PdfInspector
 			this.streamPosition = this.streamLength - readLength;
 
 			long position = -1;
-			byte[] buffer = new byte[c_MPD];
+			byte[] buffer = new byte[StartXrefSearchLength];
 
-			int bytesRead = this.UnderlyingStream.Read(buffer, 0, c_MPD);
+			int bytesRead = this.UnderlyingStream.Read(buffer, 0, StartXrefSearchLength);
 			this.streamPosition += bytesRead;
 
 			for (int i = 0; i < bytesRead; i++)
@@ -67,7 +67,7 @@ namespace ComponentPro.PdfInspector
 		}
 
 		// Steps back two bytes and reads the given number of bytes
-		public byte[] c_TME(int count)
+		public byte[] StepBackAndReadBytes(int count)
 		{
 			byte[] buffer = new byte[count];
 

@@ -6,7 +6,7 @@ namespace ComponentPro.PdfInspector
   /// Graphics-state parameter dictionary; each field maps one key of that dictionary.
   /// </summary>
   [c_D0B]
-  class c_NZD : c_K2B
+  class ExtGStateDictionary : c_K2B
   {
     private readonly c_X1B<c_S4B> lineWidth;
     private readonly c_X1B<c_R4B> lineCap;
@@ -22,7 +22,7 @@ namespace ComponentPro.PdfInspector
     private readonly c_X1B<c_S4B> fillAlpha;
     private readonly c_X1B<c_T7B> alphaIsShape;
 
-    public c_NZD(PdfDocumentFile document)
+    public ExtGStateDictionary(PdfDocumentFile document)
       : base(document)
     {
       // LW, ML, CA and ca take the c_V1B.c_B5B argument; the other entries are read without it.
@@ -45,55 +45,55 @@ namespace ComponentPro.PdfInspector
       alphaIsShape = c_T1B<c_T7B>(new c_S1B { c_YA = "AIS" });
     }
 
-    public c_S4B c_A0D
+    public c_S4B LineWidth
     {
       get { return lineWidth.GetEntryValue(); }
       set { lineWidth.TrySetEntryValue(value); }
     }
 
-    public c_R4B c_B0D
+    public c_R4B LineCapStyle
     {
       get { return lineCap.GetEntryValue(); }
       set { lineCap.TrySetEntryValue(value); }
     }
 
-    public c_R4B c_C0D
+    public c_R4B LineJoinStyle
     {
       get { return lineJoin.GetEntryValue(); }
       set { lineJoin.TrySetEntryValue(value); }
     }
 
-    public c_S4B c_D0D
+    public c_S4B MiterLimit
     {
       get { return miterLimit.GetEntryValue(); }
       set { miterLimit.TrySetEntryValue(value); }
     }
 
-    public c_R1B c_E0D
+    public c_R1B DashPattern
     {
       get { return dashPattern.GetEntryValue(); }
       set { dashPattern.TrySetEntryValue(value); }
     }
 
-    public c_K3B c_F0D
+    public c_K3B RenderingIntent
     {
       get { return renderingIntent.GetEntryValue(); }
       set { renderingIntent.TrySetEntryValue(value); }
     }
 
-    public c_T7B c_G0D
+    public c_T7B StrokeOverprint
     {
       get { return strokeOverprint.GetEntryValue(); }
       set { strokeOverprint.TrySetEntryValue(value); }
     }
 
-    public c_T7B c_H0D
+    public c_T7B FillOverprint
     {
       get { return fillOverprint.GetEntryValue(); }
       set { fillOverprint.TrySetEntryValue(value); }
     }
 
-    public c_R4B c_J0D
+    public c_R4B OverprintMode
     {
       get { return overprintMode.GetEntryValue(); }
       set { overprintMode.TrySetEntryValue(value); }
@@ -105,19 +105,19 @@ namespace ComponentPro.PdfInspector
       set { font.TrySetEntryValue(value); }
     }
 
-    public c_S4B c_K0D
+    public c_S4B StrokeAlpha
     {
       get { return strokeAlpha.GetEntryValue(); }
       set { strokeAlpha.TrySetEntryValue(value); }
     }
 
-    public c_S4B c_GCC
+    public c_S4B FillAlpha
     {
       get { return fillAlpha.GetEntryValue(); }
       set { fillAlpha.TrySetEntryValue(value); }
     }
 
-    public c_T7B c_M0D
+    public c_T7B AlphaIsShape
     {
       get { return alphaIsShape.GetEntryValue(); }
       set { alphaIsShape.TrySetEntryValue(value); }

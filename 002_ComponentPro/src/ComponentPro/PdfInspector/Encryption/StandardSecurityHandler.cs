@@ -5,7 +5,7 @@ using System.Linq;
 namespace ComponentPro.PdfInspector.Encryption
 {
   // part of algorithm 3.2 (step 3.1)
-  class c_RWD : c_XRD
+  class StandardSecurityHandler : c_XRD
   {
     /// <summary>
     /// Each field binds one entry of the encryption dictionary; c_WHD marks R, O, U and P as
@@ -17,7 +17,7 @@ namespace ComponentPro.PdfInspector.Encryption
     private readonly c_X1B<c_R4B> permissions;
     private byte[] encryptionKey;
 
-    public c_RWD(PdfDocumentFile document)
+    public StandardSecurityHandler(PdfDocumentFile document)
       : base(document)
     {
       revision = c_T1B<c_S4B>(new c_S1B { c_YA = "R", c_WHD = true }, c_V1B.c_B5B);
@@ -26,25 +26,25 @@ namespace ComponentPro.PdfInspector.Encryption
       permissions = c_T1B<c_R4B>(new c_S1B { c_YA = "P", c_WHD = true });
     }
 
-    public c_S4B c_SYD
+    public c_S4B SecurityRevision
     {
       get { return revision.GetEntryValue(); }
       set { revision.TrySetEntryValue(value); }
     }
 
-    public c_L2B c_TYD
+    public c_L2B OwnerKey
     {
       get { return ownerKey.GetEntryValue(); }
       set { ownerKey.TrySetEntryValue(value); }
     }
 
-    public c_L2B c_FZD
+    public c_L2B UserKey
     {
       get { return userKey.GetEntryValue(); }
       set { userKey.TrySetEntryValue(value); }
     }
 
-    public c_R4B c_UYD
+    public c_R4B PermissionFlags
     {
       get { return permissions.GetEntryValue(); }
       set { permissions.TrySetEntryValue(value); }
@@ -63,7 +63,7 @@ namespace ComponentPro.PdfInspector.Encryption
         byte[] ID = (ids == null ? null : ids.c_U3B<c_L2B>(0).c_YQB);
         byte[] pw = (password == null ? null : password.Select(ch => (byte)ch).ToArray());
         encryptionKey = ComputeKey(pw, ID, c_G7.c_YQB,
-          (int)c_SYD.c_YQB, c_TYD.c_YQB, c_UYD.c_YQB, false);
+          (int)SecurityRevision.c_YQB, OwnerKey.c_YQB, PermissionFlags.c_YQB, false);
       }
     }
 

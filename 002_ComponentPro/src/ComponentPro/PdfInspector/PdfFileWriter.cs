@@ -5,7 +5,7 @@ using System.IO;
 namespace ComponentPro.PdfInspector
 {
 	// We use it for writing/creating the PDF.
-	internal class c_ALE
+	internal class PdfFileWriter
 	{
 		private int nextObjectNumber = 0;
 
@@ -15,15 +15,15 @@ namespace ComponentPro.PdfInspector
 		private long xrefOffset;
 
 		// Writes the PDF file version
-		public c_ALE(System.IO.Stream stream)
+		public PdfFileWriter(System.IO.Stream stream)
 			: this(stream, new c_JPD(1.7))
 		{
 		}
 
 		// Writes the PDF file version
-		public c_ALE(System.IO.Stream stream, c_JPD version)
+		public PdfFileWriter(System.IO.Stream stream, c_JPD version)
 		{
-			this.c_GCD = stream;
+			this.TargetStream = stream;
 			this.version = version;
 
 			this.xrefTable = new c_MWD();
@@ -32,7 +32,7 @@ namespace ComponentPro.PdfInspector
 			WriteHeader();
 		}
 
-		public Stream c_GCD 
+		public Stream TargetStream 
 		{
 			get;
 			private set;
@@ -42,7 +42,7 @@ namespace ComponentPro.PdfInspector
 		{
 			get 
 			{
-				return c_GCD.Position;
+				return TargetStream.Position;
 			}
 		}
 
@@ -70,7 +70,7 @@ namespace ComponentPro.PdfInspector
 
 		private void WriteBytes(byte[] bytes)
 		{
-			this.c_GCD.Write(bytes, 0, bytes.Length);
+			this.TargetStream.Write(bytes, 0, bytes.Length);
 		}
 
 		private c_S7B NextReference()
@@ -139,7 +139,7 @@ namespace ComponentPro.PdfInspector
 					{
 						var obj = (c_K2B)value;
 						if (obj.c_F5B == null)
-							c_CLE(obj, inline);
+							WriteIndirectObject(obj, inline);
 
 						dictionary[key] = obj.c_F5B;
 					}
@@ -208,18 +208,18 @@ namespace ComponentPro.PdfInspector
 					{
 						var obj = (c_K2B)value;
 						if (obj.c_F5B == null)
-							c_CLE(obj, inline);
+							WriteIndirectObject(obj, inline);
 
 						array[i] = obj.c_F5B;
 					}
 
 					// Unlike the dictionary case, this test also matches c_Q8B values, so numbers
-					// in a non-inline array are written through c_CLE.
+					// in a non-inline array are written through WriteIndirectObject.
 					if (!inline && value is c_K2B)
 					{
 						var obj = (c_K2B)value;
 						if (obj.c_F5B == null)
-							c_CLE(obj, inline);
+							WriteIndirectObject(obj, inline);
 
 						array[i] = obj.c_F5B;
 					}
@@ -362,7 +362,7 @@ namespace ComponentPro.PdfInspector
 		}
 
 		// WriteObject
-		public void c_CLE(c_K2B obj, bool inline = true)
+		public void WriteIndirectObject(c_K2B obj, bool inline = true)
 		{
 			if (obj is c_Q8B)
 				WriteNumber((c_Q8B)obj);
@@ -393,7 +393,7 @@ namespace ComponentPro.PdfInspector
 		public void c_O3(c_MVD catalog)
 		{
 			this.catalog = catalog;
-			c_CLE(this.catalog, true);
+			WriteIndirectObject(this.catalog, true);
 		}
 
 		/// <summary>
