@@ -17,7 +17,7 @@ internal  class BezierSegment : PathSegment {
 	/// <summary>
 	/// All three points must be transformed together, or the curve's shape would be distorted.
 	/// </summary>
-	public override void Transform(c_PJ matrix) {
+	public override void Transform(TransformMatrix matrix) {
 		EndPoint = matrix.c_FZ(EndPoint);
 		ControlPoint1 = matrix.c_FZ(ControlPoint1);
 		ControlPoint2 = matrix.c_FZ(ControlPoint2);

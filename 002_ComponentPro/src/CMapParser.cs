@@ -113,8 +113,8 @@ internal class CMapParser
     {
         while (count-- > 0)
         {
-            c_AJD low = ReadCharCode();
-            c_AJD high = ReadCharCode();
+            CharacterCode low = ReadCharCode();
+            CharacterCode high = ReadCharCode();
             cmap.AddCodespaceRange(low, high);
         }
     }
@@ -123,7 +123,7 @@ internal class CMapParser
     {
         while (count-- > 0)
         {
-            c_AJD code = ReadCharCode();
+            CharacterCode code = ReadCharCode();
             c_WOB tokenType = Tokenizer.ReadToken();
             if (tokenType == c_WOB.c_ERB)
             {
@@ -142,8 +142,8 @@ internal class CMapParser
     {
         while (count-- > 0)
         {
-            c_AJD low = ReadCharCode();
-            c_AJD high = ReadCharCode();
+            CharacterCode low = ReadCharCode();
+            CharacterCode high = ReadCharCode();
             c_WOB tokenType = Tokenizer.ReadToken();
             if (tokenType == c_WOB.c_ERB)
             {
@@ -167,7 +167,7 @@ internal class CMapParser
     {
         while (count-- > 0)
         {
-            c_AJD code = ReadCharCode();
+            CharacterCode code = ReadCharCode();
             c_WOB tokenType = Tokenizer.ReadToken();
             if (tokenType == c_WOB.c_CRB)
             {
@@ -181,8 +181,8 @@ internal class CMapParser
     {
         while (count-- > 0)
         {
-            c_AJD low = ReadCharCode();
-            c_AJD high = ReadCharCode();
+            CharacterCode low = ReadCharCode();
+            CharacterCode high = ReadCharCode();
             c_WOB tokenType = Tokenizer.ReadToken();
             if (tokenType == c_WOB.c_CRB)
             {
@@ -196,7 +196,7 @@ internal class CMapParser
     {
         while (count-- > 0)
         {
-            c_AJD code = ReadCharCode();
+            CharacterCode code = ReadCharCode();
             c_WOB tokenType = Tokenizer.ReadToken();
             if (tokenType == c_WOB.c_CRB)
             {
@@ -210,8 +210,8 @@ internal class CMapParser
     {
         while (count-- > 0)
         {
-            c_AJD low = ReadCharCode();
-            c_AJD high = ReadCharCode();
+            CharacterCode low = ReadCharCode();
+            CharacterCode high = ReadCharCode();
             c_WOB tokenType = Tokenizer.ReadToken();
             if (tokenType == c_WOB.c_CRB)
             {
@@ -221,7 +221,7 @@ internal class CMapParser
         Tokenizer.ReadToken();
     }
 
-    private void AddCidRange(c_AJD low, c_AJD high, int cid)
+    private void AddCidRange(CharacterCode low, CharacterCode high, int cid)
     {
         var c = low;
         while (c < high)
@@ -234,7 +234,7 @@ internal class CMapParser
         cmap.AddCidMapping(high, cid++);
     }
 
-    private void AddBfRange(c_AJD low, c_AJD high, int destination)
+    private void AddBfRange(CharacterCode low, CharacterCode high, int destination)
     {
         var c = low;
         while (c < high)
@@ -247,7 +247,7 @@ internal class CMapParser
         cmap.AddUnicodeMapping(high, c_TJD.c_COD(destination++) + "");
     }
 
-    private void AddBfRange(c_AJD low, c_AJD high, c_L2B destination)
+    private void AddBfRange(CharacterCode low, CharacterCode high, c_L2B destination)
     {
         for (var c = low; c < high; c++)
         {
@@ -258,7 +258,7 @@ internal class CMapParser
         cmap.AddUnicodeMapping(high, destination.c_V8D());
     }
 
-    private void AddBfRange(c_AJD low, c_AJD high, c_R1B destinations)
+    private void AddBfRange(CharacterCode low, CharacterCode high, c_R1B destinations)
     {
         var c = 0;
         for (var d = low; d < high; d++)
@@ -363,9 +363,9 @@ internal class CMapParser
         return null;
     }
 
-    private c_AJD ReadCharCode()
+    private CharacterCode ReadCharCode()
     {
         Tokenizer.ReadToken();
-        return new c_AJD(Tokenizer.TokenBytes);
+        return new CharacterCode(Tokenizer.TokenBytes);
     }
 }

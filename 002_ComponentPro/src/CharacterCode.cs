@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// Written from its callers (ICharacterDecoder, CharacterCodeMap, which calls it c_AJD): a character code of
+/// Written from its callers (ICharacterDecoder, CharacterCodeMap, which calls it CharacterCode): a character code of
 /// one to four bytes. Codes compare by their big-endian value; equal codes also have the same
 /// length. The parameterless value is the empty code.
 /// </summary>

@@ -30,7 +30,7 @@ internal class CompositeGlyphComponent
         get; private set;
     }
 
-    public c_PJ c_FZ
+    public TransformMatrix c_FZ
     {
         get; private set;
     }
@@ -97,6 +97,6 @@ internal class CompositeGlyphComponent
             scaleY = reader.c_H5();
         }
 
-        c_FZ = new c_PJ(scaleX, scale01, scale10, scaleY, offsetX, offsetY);
+        c_FZ = new TransformMatrix(scaleX, scale01, scale10, scaleY, offsetX, offsetY);
     }
 }

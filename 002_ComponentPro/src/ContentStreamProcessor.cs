@@ -124,7 +124,7 @@ internal class ContentStreamProcessor {
 		double m22, double offsetX, double offsetY) {
 		// The new matrix is multiplied on the left of the current one, so it acts in the current
 		// user space before the existing transform.
-		CurrentGraphicsState.c_S4D = new c_PJ(
+		CurrentGraphicsState.c_S4D = new TransformMatrix(
 			m11, m12, m21, m22, offsetX, offsetY) * CurrentGraphicsState.c_S4D;
 	}
 
@@ -573,7 +573,7 @@ internal class ContentStreamProcessor {
 		// The save and restore around the form discard any state changes made by its content. The
 		// form matrix is applied on the left of the current transform.
 		SaveGraphicsState();
-		c_PJ patternMatrix = form.c_D3B.c_V0A();
+		TransformMatrix patternMatrix = form.c_D3B.c_V0A();
 		var obj = new c_UJ();
 		obj.c_KM = patternMatrix * CurrentGraphicsState.c_S4D;
 		foreach (c_F4D item in OwnerResourceCache.GetContentOperations(resources, form)) {
@@ -671,7 +671,7 @@ internal class ContentStreamProcessor {
 	/// <param name="offsetX">The horizontal translation.</param>
 	/// <param name="offsetY">The vertical translation.</param>
 	public void MoveTextLine(double offsetX, double offsetY) {
-		var Tdm = new c_PJ {
+		var Tdm = new TransformMatrix {
 			c_ZR = 1.0,
 			c_AS = 0.0,
 			c_DS = offsetX,
@@ -710,7 +710,7 @@ internal class ContentStreamProcessor {
 	/// <param name="offsetY">Specifies the vertical move in text matrix.</param>
 	public void ApplyTextMatrix(double m11, double m12,
 		double m21, double m22, double offsetX, double offsetY) {
-		CurrentTextState.c_O7D = CurrentTextState.c_N7D = new c_PJ {
+		CurrentTextState.c_O7D = CurrentTextState.c_N7D = new TransformMatrix {
 			c_ZR = m11,
 			c_AS = m12,
 			c_BS = m21,
@@ -736,8 +736,8 @@ internal class ContentStreamProcessor {
 			throw new InvalidOperationException("Already in text mode.");
 		}
 		CurrentTextState.c_M7D = true;
-		// Both text matrices restart from c_PJ.c_JM for every text object.
-		CurrentTextState.c_O7D = CurrentTextState.c_N7D = c_PJ.c_JM;
+		// Both text matrices restart from TransformMatrix.c_JM for every text object.
+		CurrentTextState.c_O7D = CurrentTextState.c_N7D = TransformMatrix.c_JM;
 	}
 
 	/// <summary>
@@ -812,11 +812,11 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="upright">Specifies whether the vertical axis is kept as is or flipped.</param>
 	/// <returns>The calculated glyph transformation matrix.</returns>
-	public c_PJ GetGlyphMatrix(bool upright) {
+	public TransformMatrix GetGlyphMatrix(bool upright) {
 		// Example: size 12, scaling 50, rise 2. Upright gives c_ZR 6, c_CS 12, c_ES 2; otherwise
 		// c_CS -12 and c_ES 14. The result is then multiplied by the text matrix and the
 		// transform.
-		return new c_PJ {
+		return new TransformMatrix {
 			c_ZR = CurrentTextState.c_XK * (CurrentTextState.c_SOD / 100.0),
 			c_CS = upright ? CurrentTextState.c_XK : -CurrentTextState.c_XK,
 			c_ES = upright ? CurrentTextState.c_C2D : CurrentTextState.c_XK + CurrentTextState.c_C2D

@@ -37,7 +37,7 @@ internal class GeometryPath
 
     public GeometryPath() {
         Figures = new List<c_QR>();
-        Transform = c_PJ.c_JM;
+        Transform = TransformMatrix.c_JM;
     }
 
     public List<c_QR> Figures { get; set; }
@@ -52,7 +52,7 @@ internal class GeometryPath
         return path;
     }
 
-    public c_PJ Transform { get; set; }
+    public TransformMatrix Transform { get; set; }
 
     public bool IsEmpty {
         get {
@@ -107,7 +107,7 @@ internal class QuadraticBezierSegment : c_RR
     }
 
 
-    public override void c_FZ(c_PJ transform) {
+    public override void c_FZ(TransformMatrix transform) {
         ControlPoint = transform.c_FZ(ControlPoint);
         EndPoint = transform.c_FZ(EndPoint);
     }

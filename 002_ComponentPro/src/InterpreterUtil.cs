@@ -59,7 +59,7 @@ static class InterpreterUtil
 
     private static void FixBeginText(c_AK command)
     {
-        c_PJ matrix = command.c_KM;
+        TransformMatrix matrix = command.c_KM;
         matrix.c_JK(1, -1, 0, 1);
         command.c_KM = matrix;
     }
@@ -74,7 +74,7 @@ static class InterpreterUtil
 
     private static void FixDrawStringLine(c_GK line)
     {
-        c_PJ matrix = line.c_KM;
+        TransformMatrix matrix = line.c_KM;
         matrix.c_KK(0, -line.FontAscent / 1000d);
         line.c_KM = matrix;
     }
@@ -95,7 +95,7 @@ static class InterpreterUtil
         double width = 0;
         double height = 0;
 
-        var m = c_PJ.c_JM;
+        var m = TransformMatrix.c_JM;
 
         switch (rotation)
         {

@@ -1,6 +1,4 @@
 // Names some callers use for classes that other files of this part hold under another name.
-global using c_PJ = TransformMatrix;
-global using c_AJD = CharacterCode;
 global using OutlineSegment = PathSegment;
 
 /// <summary>

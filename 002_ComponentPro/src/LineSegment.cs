@@ -9,7 +9,7 @@ internal class LineSegment : PathSegment {
 		 return new LineSegment() { EndPoint=EndPoint };
 	}
 	
-    public override void Transform(c_PJ matrix){
+    public override void Transform(TransformMatrix matrix){
         EndPoint = matrix.c_FZ(EndPoint);
     }
 }

@@ -5,5 +5,5 @@ using ComponentPro.Drawing;
 /// </summary>
 internal abstract class PathSegment {
     public abstract PathSegment Clone();
-    public abstract void Transform(c_PJ matrix);
+    public abstract void Transform(TransformMatrix matrix);
 }

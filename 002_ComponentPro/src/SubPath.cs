@@ -33,7 +33,7 @@ internal class SubPath {
 		return c;
 	}
 	
-	internal void Transform(c_PJ matrix) {
+	internal void Transform(TransformMatrix matrix) {
 		// The start point is transformed along with the segments, since the first segment begins
 		// there.
 		StartPoint = matrix.c_FZ(StartPoint);

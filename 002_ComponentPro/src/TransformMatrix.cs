@@ -252,7 +252,7 @@ internal struct TransformMatrix
 
 	private MatrixTypes type;
 
-	// The names the c_PJ callers use (see Joins.cs).
+	// The names the TransformMatrix callers use (see Joins.cs).
 	public static TransformMatrix c_JM { get { return Identity; } }
 
 	public Point c_FZ(Point point) { return this.Transform(point); }

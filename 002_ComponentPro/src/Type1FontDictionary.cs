@@ -120,7 +120,7 @@ class Type1FontDictionary : SimpleFontDictionary {
             var glyph = new c_GK() {
                 c_YA = name,
                 GlyphIdentifier = EmbeddedFont.c_U8(name),
-                c_KJD = new c_AJD(code),
+                c_KJD = new CharacterCode(code),
             };
             yield return glyph;
         }
@@ -133,7 +133,7 @@ class Type1FontDictionary : SimpleFontDictionary {
             var name = FontEncodingObject != null ? FontEncodingObject.GlyphNameForCode(code) : FontProgram.GetGlyphNameForCode(code);
             var glyph = new c_GK() {
                 c_YA = name,
-                c_KJD = new c_AJD(code),
+                c_KJD = new CharacterCode(code),
                 GlyphIdentifier = code,
             };
             yield return glyph;

@@ -159,7 +159,7 @@ internal class Type2CharStringInterpreter {
 
         Paths.AddRange(basePaths);
 
-        accentPaths.c_FZ(new c_PJ(1, 0, 0, 1, dx, dy));
+        accentPaths.c_FZ(new TransformMatrix(1, 0, 0, 1, dx, dy));
 
         Paths.AddRange(accentPaths);
     }

@@ -2,23 +2,23 @@ using System.Collections.Generic;
 
 class TransformStack
 {
-  private c_PJ pushedTransform = c_PJ.c_JM;
+  private TransformMatrix pushedTransform = TransformMatrix.c_JM;
 
-  private c_PJ baseTransform = c_PJ.c_JM;
+  private TransformMatrix baseTransform = TransformMatrix.c_JM;
 
-  private Stack<c_PJ> transforms = new Stack<c_PJ>();
+  private Stack<TransformMatrix> transforms = new Stack<TransformMatrix>();
 
   public TransformStack()
   {
-    baseTransform = c_PJ.c_JM;
+    baseTransform = TransformMatrix.c_JM;
   }
 
-  public TransformStack(c_PJ baseTransform)
+  public TransformStack(TransformMatrix baseTransform)
   {
     this.baseTransform = baseTransform;
   }
 
-  public c_PJ CurrentTransform
+  public TransformMatrix CurrentTransform
   {
     get
     {
@@ -31,12 +31,12 @@ class TransformStack
     }
   }
 
-  public void Push(c_PJ transform)
+  public void Push(TransformMatrix transform)
   {
     transforms.Push(transform);
-    c_PJ combined = c_PJ.c_JM;
+    TransformMatrix combined = TransformMatrix.c_JM;
     // Stack enumerates newest first, so the product is newest × … × oldest.
-    foreach (c_PJ item in transforms)
+    foreach (TransformMatrix item in transforms)
     {
       combined *= item;
     }
@@ -47,8 +47,8 @@ class TransformStack
   {
     // Throws InvalidOperationException when nothing has been pushed.
     transforms.Pop();
-    c_PJ combined = c_PJ.c_JM;
-    foreach (c_PJ item in transforms)
+    TransformMatrix combined = TransformMatrix.c_JM;
+    foreach (TransformMatrix item in transforms)
     {
       combined *= item;
     }

@@ -12,10 +12,10 @@ namespace ComponentPro.PdfInspector
 		/// </summary>
 		private const int MaxCodeLength = 4;
 
-		private Dictionary<c_AJD, c_AJD> cidMap;
-		private Dictionary<c_AJD, string> unicodeMap;
-		private List<c_K0<c_AJD, c_K0<c_AJD, c_AJD>>> cidRanges;
-		private List<c_K0<c_AJD, c_AJD>> codespaceRanges;
+		private Dictionary<CharacterCode, CharacterCode> cidMap;
+		private Dictionary<CharacterCode, string> unicodeMap;
+		private List<c_K0<CharacterCode, c_K0<CharacterCode, CharacterCode>>> cidRanges;
+		private List<c_K0<CharacterCode, CharacterCode>> codespaceRanges;
 		private bool isIdentity;
 
 		public static CharacterCodeMap c_JM
@@ -33,10 +33,10 @@ namespace ComponentPro.PdfInspector
 
 		public CharacterCodeMap()
 		{
-			this.codespaceRanges = new List<c_K0<c_AJD, c_AJD>>();
-			this.unicodeMap = new Dictionary<c_AJD, string>();
-			this.cidMap = new Dictionary<c_AJD, c_AJD>();
-			this.cidRanges = new List<c_K0<c_AJD, c_K0<c_AJD, c_AJD>>>();
+			this.codespaceRanges = new List<c_K0<CharacterCode, CharacterCode>>();
+			this.unicodeMap = new Dictionary<CharacterCode, string>();
+			this.cidMap = new Dictionary<CharacterCode, CharacterCode>();
+			this.cidRanges = new List<c_K0<CharacterCode, c_K0<CharacterCode, CharacterCode>>>();
 		}
 
 		private CharacterCodeMap(bool identity)
@@ -51,17 +51,17 @@ namespace ComponentPro.PdfInspector
 			set;
 		}
 
-		private c_AJD ReadCode(byte[] bytes, int offset, int length)
+		private CharacterCode ReadCode(byte[] bytes, int offset, int length)
 		{
 			var code = new byte[length];
 			for (var i = 0; i < length; i++)
 			{
 				code[i] = bytes[offset + i];
 			}
-			return new c_AJD(code);
+			return new CharacterCode(code);
 		}
 
-		private bool IsInCodespace(c_AJD code)
+		private bool IsInCodespace(CharacterCode code)
 		{
 			foreach (var range in this.codespaceRanges)
 			{
@@ -74,20 +74,20 @@ namespace ComponentPro.PdfInspector
 			return false;
 		}
 
-		private c_AJD LookupCidRange(c_AJD code)
+		private CharacterCode LookupCidRange(CharacterCode code)
 		{
 			foreach (var range in this.cidRanges)
 			{
 				// Ranges are checked in the order they were added and the first hit wins. The CID
 				// of the range start is offset by the code's place in the range.
 				if (range.c_P0 <= code && code <= range.c_Q0.c_P0)
-					return new c_AJD(ToInt(range.c_Q0.c_Q0) + ToInt(code) - ToInt(range.c_P0));
+					return new CharacterCode(ToInt(range.c_Q0.c_Q0) + ToInt(code) - ToInt(range.c_P0));
 			}
 
-			return new c_AJD();
+			return new CharacterCode();
 		}
 
-		private static int ToInt(c_AJD value)
+		private static int ToInt(CharacterCode value)
 		{
 			var n = 0;
 			foreach (var b in value.CodeBytes)
@@ -95,10 +95,10 @@ namespace ComponentPro.PdfInspector
 			return n;
 		}
 
-		private c_K0<String, c_AJD> DecodeAt(byte[] bytes, int offset, int length, bool checkCodespace = true)
+		private c_K0<String, CharacterCode> DecodeAt(byte[] bytes, int offset, int length, bool checkCodespace = true)
 		{
 			if (offset + length > bytes.Length)
-				return new c_K0<String, c_AJD>();
+				return new c_K0<String, CharacterCode>();
 
 			var code = ReadCode(bytes, offset, length);
 			// Callers in this class pass false, so the codespace is not checked at this level.
@@ -107,25 +107,25 @@ namespace ComponentPro.PdfInspector
 			string text;
 			if (inCodespace && this.unicodeMap.TryGetValue(code, out text))
 			{
-				return new c_K0<String, c_AJD>(text, code);
+				return new c_K0<String, CharacterCode>(text, code);
 			}
 
 			// The fallback map is used only when the code lies in its own codespace.
 			if (this.UsedCMap != null && this.UsedCMap.IsInCodespace(code))
 				return this.UsedCMap.DecodeAt(bytes, offset, length, checkCodespace);
 
-			return new c_K0<String, c_AJD>();
+			return new c_K0<String, CharacterCode>();
 		}
 
-		private c_AJD MapAt(byte[] bytes, int offset, int length, bool checkCodespace = true)
+		private CharacterCode MapAt(byte[] bytes, int offset, int length, bool checkCodespace = true)
 		{
 			if (offset + length > bytes.Length)
-				return new c_AJD();
+				return new CharacterCode();
 
 			var code = ReadCode(bytes, offset, length);
 			var inCodespace = (checkCodespace) ? IsInCodespace(code) : true;
 
-			c_AJD cid;
+			CharacterCode cid;
 			if (inCodespace && this.cidMap.TryGetValue(code, out cid))
 			{
 				return cid;
@@ -137,9 +137,9 @@ namespace ComponentPro.PdfInspector
 			return LookupCidRange(code);
 		}
 
-		private IList<c_AJD> EncodeIdentity(byte[] bytes)
+		private IList<CharacterCode> EncodeIdentity(byte[] bytes)
 		{
-			var codes = new List<c_AJD>();
+			var codes = new List<CharacterCode>();
 			for (int i = 0; i < bytes.Length; i += 2)
 			{
 				var pair = new byte[2];
@@ -156,43 +156,43 @@ namespace ComponentPro.PdfInspector
 					pair[1] = bytes[i + 1];
 				}
 
-				var bytePair = new c_AJD(pair);
+				var bytePair = new CharacterCode(pair);
 				codes.Add(bytePair);
 			}
 
 			return codes;
 		}
 
-		private IEnumerable<c_K0<String, c_AJD>> DecodeUnicode(byte[] bytes)
+		private IEnumerable<c_K0<String, CharacterCode>> DecodeUnicode(byte[] bytes)
 		{
 			var text = Encoding.BigEndianUnicode.GetString(bytes, 0, bytes.Length);
 			for (var i = 0; i < text.Length; i++)
 			{
-				yield return new c_K0<String, c_AJD>(text[i].ToString(), new c_AJD((UInt16)text[i]));
+				yield return new c_K0<String, CharacterCode>(text[i].ToString(), new CharacterCode((UInt16)text[i]));
 			}
 		}
 
-		internal void AddUnicodeMapping(c_AJD code, String text)
+		internal void AddUnicodeMapping(CharacterCode code, String text)
 		{
 			this.unicodeMap[code] = text;
 		}
 
-		internal void AddCidMapping(c_AJD code, int cid)
+		internal void AddCidMapping(CharacterCode code, int cid)
 		{
-			this.cidMap[code] = new c_AJD(cid);
+			this.cidMap[code] = new CharacterCode(cid);
 		}
 
-		internal void AddCidRangeMapping(c_AJD start, c_AJD end, int cid)
+		internal void AddCidRangeMapping(CharacterCode start, CharacterCode end, int cid)
 		{
-			this.cidRanges.Add(new c_K0<c_AJD, c_K0<c_AJD, c_AJD>>(start, new c_K0<c_AJD, c_AJD>(end, new c_AJD(cid))));
+			this.cidRanges.Add(new c_K0<CharacterCode, c_K0<CharacterCode, CharacterCode>>(start, new c_K0<CharacterCode, CharacterCode>(end, new CharacterCode(cid))));
 		}
 
-		internal void AddCodespaceRange(c_AJD start, c_AJD end)
+		internal void AddCodespaceRange(CharacterCode start, CharacterCode end)
 		{
-			this.codespaceRanges.Add(new c_K0<c_AJD, c_AJD>(start, end));
+			this.codespaceRanges.Add(new c_K0<CharacterCode, CharacterCode>(start, end));
 		}
 
-		private IEnumerable<c_K0<String, c_AJD>> DecodeMapped(byte[] bytes)
+		private IEnumerable<c_K0<String, CharacterCode>> DecodeMapped(byte[] bytes)
 		{
 			var offset = 0;
 			while (offset < bytes.Length)
@@ -219,20 +219,20 @@ namespace ComponentPro.PdfInspector
 			}
 		}
 
-		public IList<c_AJD> DecodeCids(byte[] bytes)
+		public IList<CharacterCode> DecodeCids(byte[] bytes)
 		{
 			if (this.isIdentity)
 				return EncodeIdentity(bytes);
 
 			var offset = 0;
-			var codes = new List<c_AJD>();
+			var codes = new List<CharacterCode>();
 			while (offset < bytes.Length)
 			{
 				var found = false;
 				for (int i = 1; i <= MaxCodeLength; i++)
 				{
 					var result = MapAt(bytes, offset, i, false);
-					// An empty c_AJD means no mapping; the shortest code length that maps is
+					// An empty CharacterCode means no mapping; the shortest code length that maps is
 					// taken.
 					if (!result.c_O0)
 					{
@@ -252,7 +252,7 @@ namespace ComponentPro.PdfInspector
 			return codes;
 		}
 
-		public IEnumerable<c_K0<String, c_AJD>> c_GBC(byte[] bytes)
+		public IEnumerable<c_K0<String, CharacterCode>> c_GBC(byte[] bytes)
 		{
 			if (this.isIdentity)
 				return DecodeUnicode(bytes);
@@ -260,7 +260,7 @@ namespace ComponentPro.PdfInspector
 			return DecodeMapped(bytes);
 		}
 
-		public String c_GBC(c_AJD code)
+		public String c_GBC(CharacterCode code)
 		{
 			if (isIdentity)
 			{

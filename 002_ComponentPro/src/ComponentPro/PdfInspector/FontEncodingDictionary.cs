@@ -44,7 +44,7 @@ namespace ComponentPro.PdfInspector
       return names[code];
     }
 
-    public IEnumerable<c_K0<char, c_AJD>> MapBytesToChars(byte[] data)
+    public IEnumerable<c_K0<char, CharacterCode>> MapBytesToChars(byte[] data)
     {
       if (data != null)
       {
@@ -52,8 +52,8 @@ namespace ComponentPro.PdfInspector
 
         foreach (byte b in data)
         {
-          yield return new c_K0<char, c_AJD>(
-            GlyphNameMap.GlyphNameToChar(names[b]), new c_AJD(b));
+          yield return new c_K0<char, CharacterCode>(
+            GlyphNameMap.GlyphNameToChar(names[b]), new CharacterCode(b));
         }
       }
     }

@@ -6,7 +6,7 @@ namespace ComponentPro.PdfInspector
 {
     static class GeoHelper
     {
-        public static c_PJ AdvanceTextMatrix(c_PJ matrix, c_GK graphicsState)
+        public static TransformMatrix AdvanceTextMatrix(TransformMatrix matrix, c_GK graphicsState)
         {
             // The horizontal advance is the font size times the width term plus the two spacing
             // terms, scaled by a percentage; with a size of 10, a width of 0.5, spacings summing
@@ -14,7 +14,7 @@ namespace ComponentPro.PdfInspector
             double size = graphicsState.c_AT, matrixTz = (size * graphicsState.c_XK + graphicsState.c_QOD + graphicsState.c_ROD) * (graphicsState.c_SOD / 100.0);
             // The translation is premultiplied, so the offset is applied in text space before the
             // existing matrix.
-            return new c_PJ(1, 0, 0, 1, matrixTz, 0)*matrix;
+            return new TransformMatrix(1, 0, 0, 1, matrixTz, 0)*matrix;
         }
         /// <summary>
         /// Returns false and leaves zero in the result for null or unrecognised values; a boxed
@@ -134,7 +134,7 @@ namespace ComponentPro.PdfInspector
             }
         }
 
-        public static Rect TransformRect(Rect rect, c_PJ matrix)
+        public static Rect TransformRect(Rect rect, TransformMatrix matrix)
         {
             // When this check holds, the rectangle is returned unchanged and no corners are
             // computed.
@@ -161,7 +161,7 @@ namespace ComponentPro.PdfInspector
             return new Rect(new Point(minX, minY), new Point(maxX, maxY));
         }
 
-        static void TransformPoints(c_PJ matrix, Point[] points)
+        static void TransformPoints(TransformMatrix matrix, Point[] points)
         {
             for (int i = 0; i < points.Length; i++)
             {

@@ -9,7 +9,7 @@ namespace ComponentPro.PdfInspector
         private readonly c_UJ image;
         private readonly Rect bounds;
 
-        public ImageInspectItem(c_UJ imageData, Rect bounds, c_PJ source)
+        public ImageInspectItem(c_UJ imageData, Rect bounds, TransformMatrix source)
             : base(source)
         {
             image = imageData;

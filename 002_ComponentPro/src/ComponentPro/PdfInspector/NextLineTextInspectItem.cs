@@ -17,7 +17,7 @@ namespace ComponentPro.PdfInspector
         /// leading comes last. Keep CreateCopy in step.
         /// </summary>
         public NextLineTextInspectItem(c_WF textMatrix, c_WF transformMatrix, Point startPoint, Point endPoint, double wordSpacing, double characterSpacing, bool hasFill, bool hasStroke, c_WF? lineMatrix,
-                          c_PJ source, Rect? bounds, double leading)
+                          TransformMatrix source, Rect? bounds, double leading)
             : base(textMatrix, transformMatrix, startPoint, endPoint, hasFill, hasStroke, lineMatrix, source, bounds)
         {
             this.leading = leading;

@@ -24,7 +24,7 @@ namespace ComponentPro.PdfInspector
     #endregion
 
     private readonly c_X1B<c_B8B> toUnicode;
-    private readonly Dictionary<c_AJD, c_G4> glyphCache;
+    private readonly Dictionary<CharacterCode, c_G4> glyphCache;
 
     private CharacterCodeMap toUnicodeMap;
 
@@ -35,7 +35,7 @@ namespace ComponentPro.PdfInspector
     {
       toUnicode = c_T1B<c_B8B>(new c_S1B { c_YA = "ToUnicode" },
         c_V1B.c_PQD);
-      glyphCache = new Dictionary<c_AJD, c_G4>();
+      glyphCache = new Dictionary<CharacterCode, c_G4>();
     }
 
     public c_B8B c_GBC
@@ -117,7 +117,7 @@ namespace ComponentPro.PdfInspector
         if (ToUnicodeCMap != null)
         {
           // use ToUnicode cmap
-          foreach (c_K0<string, c_AJD> x in ToUnicodeCMap.c_GBC(text.c_YQB))
+          foreach (c_K0<string, CharacterCode> x in ToUnicodeCMap.c_GBC(text.c_YQB))
           {
             // One cmap entry may map a multi-byte code to a string of several characters.
             yield return new c_GK { c_KJD = x.c_Q0, ToUnicode = x.c_P0 };
@@ -129,7 +129,7 @@ namespace ComponentPro.PdfInspector
           foreach (byte c in text.c_YQB)
           {
             // Each byte maps to the char of the same value: 0x41 becomes "A".
-            yield return new c_GK { c_KJD = new c_AJD(c), ToUnicode = ((char)c).ToString() };
+            yield return new c_GK { c_KJD = new CharacterCode(c), ToUnicode = ((char)c).ToString() };
           }
         }
       }

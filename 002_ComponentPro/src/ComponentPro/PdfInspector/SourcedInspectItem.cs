@@ -5,14 +5,14 @@ namespace ComponentPro.PdfInspector
         /// <summary>
         /// Fixed at construction; clones pass this same source on.
         /// </summary>
-        private readonly c_PJ source;
+        private readonly TransformMatrix source;
 
-        public SourcedInspectItem(c_PJ source)
+        public SourcedInspectItem(TransformMatrix source)
         {
             this.source = source;
         }
 
-        public c_PJ Source
+        public TransformMatrix Source
         {
             get { return source; }
         }

@@ -23,7 +23,7 @@ namespace ComponentPro.PdfInspector
         protected abstract TextInspectItem CreateCopy();
 
         public TextInspectItem(c_WF textMatrix, c_WF transformMatrix, Point startPoint, Point endPoint, bool hasFill, bool hasStroke, c_WF? lineMatrix,
-            c_PJ source, Rect? bounds)
+            TransformMatrix source, Rect? bounds)
             : base(source)
         {
             this.textMatrix = textMatrix;

@@ -222,7 +222,7 @@ namespace ComponentPro.Xps
     {
         private List<GlyphOutlinePoint[]> contours;
 
-        private static GlyphOutlinePoint TransformPoint(c_PJ transform, GlyphOutlinePoint point)
+        private static GlyphOutlinePoint TransformPoint(TransformMatrix transform, GlyphOutlinePoint point)
         {
             return new GlyphOutlinePoint(point.FlagBits) { c_SS = transform.c_FZ(point.c_SS) };
         }

@@ -53,7 +53,7 @@ namespace ComponentPro.Windows.UI
             }
         }
 
-        public void Render(c_OJ elements, Graphics graphics, c_PJ transform)
+        public void Render(c_OJ elements, Graphics graphics, TransformMatrix transform)
         {
             if (transformState != null)
             {
@@ -97,7 +97,7 @@ namespace ComponentPro.Windows.UI
 
         private void RenderRichSpan(c_GK span, Graphics graphics)
         {
-            c_PJ spanTransform = c_PJ.c_JM;
+            TransformMatrix spanTransform = TransformMatrix.c_JM;
             spanTransform.c_JK(SpanScale, SpanScale, 0, 0);
             spanTransform.c_KK(0, 1);
             // Matched by c_RK at the end of the method, and the graphics transform is restored, so

@@ -54,7 +54,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
     {
         public RadialShading(PdfDocumentFile document) : base(document) { }
 
-        public override c_DG BuildPaint(c_PJ context, object[] components)
+        public override c_DG BuildPaint(TransformMatrix context, object[] components)
         {
             double startX;
             c_A1B.c_H0B(0, out startX);

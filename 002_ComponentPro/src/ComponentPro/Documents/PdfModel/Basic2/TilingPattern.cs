@@ -109,7 +109,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             this.c_T8A(stream.c_C3B);
         }
 
-        protected override c_U2B CreatePatternPaint(c_PJ context, object[] components)
+        protected override c_U2B CreatePatternPaint(TransformMatrix context, object[] components)
         {
             c_T4B renderer;
             var data = this.c_D2B.c_HAB(this.c_F5B);
