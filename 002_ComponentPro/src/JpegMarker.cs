@@ -29,15 +29,15 @@ using System.Collections.Generic;
         {
             markers = new Dictionary<byte, JpegMarker>();
 
-            Register(238, (JpegMarker)new AdobeMarker());
-            Register(216, (JpegMarker)new StartOfImageMarker());
-            Register(192, (JpegMarker)new StartOfFrameMarker(new BaselineScanDecoder()));
+            Register(238, new AdobeMarker());
+            Register(216, new StartOfImageMarker());
+            Register(192, new StartOfFrameMarker(new BaselineScanDecoder()));
             Register(196, new DefineHuffmanTableMarker());
             Register(219, new DefineQuantizationTableMarker());
             Register(221, new DefineRestartIntervalMarker());
             Register(218, new StartOfScanMarker());
-            Register(208, 215, (JpegMarker)new RestartMarker());
-            Register(217, (JpegMarker)new EndOfImageMarker());
+            Register(208, 215, new RestartMarker());
+            Register(217, new EndOfImageMarker());
             unknownMarker = new UnknownMarker();
         }
 
