@@ -375,7 +375,7 @@ namespace Capa_Presentacion.Agenda
             this.LblTituloCreado.Tag = "tCreadoPor";
             this.LblTituloCreado.Text = "tCreadoPor";
             this.LblTituloCreado.VisibleChanged += new System.EventHandler(this.LblTituloCreado_VisibleChanged);
-            this.LblTituloCreado.Click += new System.EventHandler(this.labelControl8_Click);
+            this.LblTituloCreado.Click += new System.EventHandler(this.LblTituloCreado_Click);
             // 
             // LblTituloModificado
             // 

@@ -678,7 +678,7 @@ namespace Capa_Presentacion.Agenda
             }
         }
 
-        private void labelControl8_Click(object sender, EventArgs e)
+        private void LblTituloCreado_Click(object sender, EventArgs e)
         {
 
         }
