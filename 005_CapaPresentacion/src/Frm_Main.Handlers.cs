@@ -770,7 +770,7 @@ namespace Capa_Presentacion
             AbrirFormulario("Frm_Traducciones", () => new Administracion.Frm_Traducciones());
         }
 
-        private void barButtonItem12_ItemClick(object sender, ItemClickEventArgs e)
+        private void BtTiposRevisionesVisuales_ItemClick(object sender, ItemClickEventArgs e)
         {
             AbrirFormulario("Frm_TallerRevisionVisualTipo_Grid", () => new Modulos.MantGenerales.Frm_TallerRevisionVisualTipo_Grid());
         }
@@ -958,7 +958,7 @@ namespace Capa_Presentacion
         }
 
         // BtTextosEmails ("tTextosDeEmails") is wired by the designer to this handler.
-        private void barButtonItem8_ItemClick(object sender, ItemClickEventArgs e)
+        private void BtTextosEmails_ItemClick(object sender, ItemClickEventArgs e)
         {
             AbrirFormulario("Frm_TextoEmail_Grid", () => new Modulos.MantGenerales.Frm_TextoEmail_Grid());
         }

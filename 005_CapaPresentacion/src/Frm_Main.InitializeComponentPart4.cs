@@ -100,7 +100,7 @@ namespace Capa_Presentacion
             this.BtTextosEmails.Name = "BtTextosEmails";
             this.BtTextosEmails.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
             this.BtTextosEmails.Tag = "tTextosDeEmails";
-            this.BtTextosEmails.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem8_ItemClick);
+            this.BtTextosEmails.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BtTextosEmails_ItemClick);
             // 
             // BtTiposRevisionesVisuales
             // 
@@ -108,7 +108,7 @@ namespace Capa_Presentacion
             this.BtTiposRevisionesVisuales.Id = 22;
             this.BtTiposRevisionesVisuales.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("BtTiposRevisionesVisuales.ImageOptions.Image")));
             this.BtTiposRevisionesVisuales.Name = "BtTiposRevisionesVisuales";
-            this.BtTiposRevisionesVisuales.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem12_ItemClick);
+            this.BtTiposRevisionesVisuales.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BtTiposRevisionesVisuales_ItemClick);
             // 
             // BtPresupuestosTextos
             // 
