@@ -505,7 +505,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
             this.TxtEmail.Properties.MaxLength = 255;
             this.TxtEmail.Size = new System.Drawing.Size(243, 20);
             this.TxtEmail.TabIndex = 3;
-            this.TxtEmail.Leave += new System.EventHandler(this.uc_TextBox1_Leave);
+            this.TxtEmail.Leave += new System.EventHandler(this.TxtEmail_Leave);
             // 
             // labelControl12
             // 

@@ -355,7 +355,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
         /// <summary>
         /// Wired to TxtEmail.Leave in the designer.
         /// </summary>
-        private void uc_TextBox1_Leave(object sender, EventArgs e)
+        private void TxtEmail_Leave(object sender, EventArgs e)
         {
             ContarRegistros();
         }
