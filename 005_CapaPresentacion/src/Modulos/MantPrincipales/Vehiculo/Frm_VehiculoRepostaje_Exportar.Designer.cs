@@ -210,7 +210,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             this.BtCerrar.TabIndex = 582;
             this.BtCerrar.Tag = "tCerrar";
             this.BtCerrar.Text = "tCerrar";
-            this.BtCerrar.Click += new System.EventHandler(this.BtAceptar_Click);
+            this.BtCerrar.Click += new System.EventHandler(this.BtCerrar_Click);
             // 
             // ImgColumnas
             // 
@@ -262,7 +262,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             this.BtExportar.TabIndex = 584;
             this.BtExportar.Tag = "tExportar";
             this.BtExportar.Text = "tExportar";
-            this.BtExportar.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.BtExportar.Click += new System.EventHandler(this.BtExportar_Click);
             // 
             // pictureEdit1
             // 

@@ -167,7 +167,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
             }
         }
 
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void BtExportar_Click(object sender, EventArgs e)
         {
             // AVISO_MEDIA is hidden in the grid. It is shown only while the export dialog is open,
             // so the exported file carries it, and hidden again once the dialog closes.
@@ -277,7 +277,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
         {
         }
 
-        private void BtAceptar_Click(object sender, EventArgs e)
+        private void BtCerrar_Click(object sender, EventArgs e)
         {
             this.Close();
         }
