@@ -404,7 +404,7 @@ namespace Capa_Presentacion.Modulos.Sistema
 
         
 
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void BtImportarCliente_Click(object sender, EventArgs e)
         {
             // An empty path stops the import with a message before ImportarExcelCliente is called.
             if (TxtRutaCliente.Text.Length == 0)

@@ -139,7 +139,7 @@ namespace Capa_Presentacion.Modulos.Sistema
             this.BtImportarCliente.Size = new System.Drawing.Size(73, 23);
             this.BtImportarCliente.TabIndex = 5;
             this.BtImportarCliente.Text = "Importar";
-            this.BtImportarCliente.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.BtImportarCliente.Click += new System.EventHandler(this.BtImportarCliente_Click);
             this.LblProgresoCliente.Location = new System.Drawing.Point(525, 50);
             this.LblProgresoCliente.Name = "LblProgresoCliente";
             this.LblProgresoCliente.Size = new System.Drawing.Size(20, 13);
