@@ -213,7 +213,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             this.BtConsultar.TabIndex = 130;
             this.BtConsultar.Tag = "tConsultar";
             this.BtConsultar.Text = "tConsultar";
-            this.BtConsultar.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.BtConsultar.Click += new System.EventHandler(this.BtConsultar_Click);
             // 
             // ChkPendienteLiquidar
             // 

@@ -115,7 +115,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             }
         }
 
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void BtConsultar_Click(object sender, EventArgs e)
         {
             // Only the agent code is required here. The two dates are passed as they stand.
             if (TxtCodComisionista.Text.Length > 0)
