@@ -126,7 +126,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             CargarDatosAsistente(CodServRuta);
         }
 
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void BtModificarAsistente_Click(object sender, EventArgs e)
         {
             ModificarAsistente();
         }

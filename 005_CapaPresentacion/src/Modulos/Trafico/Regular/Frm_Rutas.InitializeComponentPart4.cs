@@ -233,7 +233,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             this.BtModificarAsistente.TabIndex = 2;
             this.BtModificarAsistente.Tag = "tModificar";
             this.BtModificarAsistente.Text = "tModificar";
-            this.BtModificarAsistente.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.BtModificarAsistente.Click += new System.EventHandler(this.BtModificarAsistente_Click);
             // BtAnadirAsistente
             this.BtAnadirAsistente.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.BtAnadirAsistente.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("BtAnadirAsistente.ImageOptions.Image")));
