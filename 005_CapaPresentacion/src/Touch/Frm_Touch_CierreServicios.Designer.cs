@@ -125,7 +125,7 @@ namespace Capa_Presentacion.Touch
             this.BtDiaMenos.Name = "BtDiaMenos";
             this.BtDiaMenos.Size = new System.Drawing.Size(82, 66);
             this.BtDiaMenos.TabIndex = 681;
-            this.BtDiaMenos.Click += new System.EventHandler(this.BtHora1_Click);
+            this.BtDiaMenos.Click += new System.EventHandler(this.BtDiaMenos_Click);
             // 
             // BtDiaMas
             // 
@@ -143,7 +143,7 @@ namespace Capa_Presentacion.Touch
             this.BtDiaMas.Name = "BtDiaMas";
             this.BtDiaMas.Size = new System.Drawing.Size(82, 66);
             this.BtDiaMas.TabIndex = 682;
-            this.BtDiaMas.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.BtDiaMas.Click += new System.EventHandler(this.BtDiaMas_Click);
             // 
             // labelControl2
             // 

@@ -106,22 +106,22 @@ namespace Capa_Presentacion.Touch
         }
         #endregion /* BtAceptar_Click */
 
-        #region BtHora1_Click
-        private void BtHora1_Click(object sender, EventArgs e)
+        #region BtDiaMenos_Click
+        private void BtDiaMenos_Click(object sender, EventArgs e)
         {
             // With an empty date there is nothing to step from.
             if (TxtFechaJornada.Text.Length == 0) return;
             TxtFechaJornada.DateTime = TxtFechaJornada.DateTime.AddDays(-1);
         }
-        #endregion /* BtHora1_Click */
+        #endregion /* BtDiaMenos_Click */
 
-        #region simpleButton1_Click
-        private void simpleButton1_Click(object sender, EventArgs e)
+        #region BtDiaMas_Click
+        private void BtDiaMas_Click(object sender, EventArgs e)
         {
             if (TxtFechaJornada.Text.Length == 0) return;
             TxtFechaJornada.DateTime = TxtFechaJornada.DateTime.AddDays(1);
         }
-        #endregion /* simpleButton1_Click */
+        #endregion /* BtDiaMas_Click */
 
         #region TxtHora1_EditValueChanged
         private void TxtFechaJornada_EditValueChanged(object sender, EventArgs e)
