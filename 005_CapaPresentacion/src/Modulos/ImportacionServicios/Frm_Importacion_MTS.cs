@@ -88,7 +88,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
         /// This is the handler for BtLeerXML, not for BtImportar. The fields are validated before
         /// the file is chosen, because LeerXML copies their values into every service it builds.
         /// </summary>
-        private void BtImportar_Click(object sender, EventArgs e)
+        private void BtLeerXML_Click(object sender, EventArgs e)
         {
             List<string> controles = new List<string>();
             controles.Add(TxtCodCliente.Name);
@@ -875,7 +875,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
         }
 
         /// <summary>
-        /// BtLeerXML.Click is wired to BtImportar_Click, and BtImportar.Click to
+        /// BtLeerXML.Click is wired to BtLeerXML_Click, and BtImportar.Click to
         /// BtImportar_Click_1.
         /// </summary>
         private void InitializeComponent()
@@ -984,7 +984,7 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
             this.BtLeerXML.TabIndex = 692;
             this.BtLeerXML.Tag = "";
             this.BtLeerXML.Text = "Leer fichero XML";
-            this.BtLeerXML.Click += new System.EventHandler(this.BtImportar_Click);
+            this.BtLeerXML.Click += new System.EventHandler(this.BtLeerXML_Click);
             // 
             // TxtRutaArchivoXML
             // 
