@@ -1904,7 +1904,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             this.GridFaltas.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gvFaltas,
             this.gridView5});
-            this.GridFaltas.DoubleClick += new System.EventHandler(this.gvFaltas_DoubleClick);
+            this.GridFaltas.DoubleClick += new System.EventHandler(this.GridFaltas_DoubleClick);
             // 
             // gvFaltas
             // 

@@ -483,7 +483,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             ModificarFaltas();
         }
 
-        private void gvFaltas_DoubleClick(object sender, EventArgs e)
+        private void GridFaltas_DoubleClick(object sender, EventArgs e)
         {
             ModificarFaltas();
         }
