@@ -230,7 +230,7 @@ namespace Capa_Presentacion.Modulos.Taller
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.CmbEstado.Size = new System.Drawing.Size(206, 20);
             this.CmbEstado.TabIndex = 9;
-            this.CmbEstado.SelectedIndexChanged += new System.EventHandler(this.CmbTipoTaller_SelectedIndexChanged);
+            this.CmbEstado.SelectedIndexChanged += new System.EventHandler(this.CmbEstado_SelectedIndexChanged);
             this.CmbEstado.Leave += new System.EventHandler(this.CmbEstado_Leave);
             // 
             // labelControl21

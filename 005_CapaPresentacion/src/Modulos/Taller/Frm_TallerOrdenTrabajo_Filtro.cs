@@ -156,7 +156,7 @@ namespace Capa_Presentacion.Modulos.Taller
         /// The designer also wires CmbEstado.SelectedIndexChanged to this handler. CmbTipoTaller
         /// uses the _1 handler below.
         /// </summary>
-        private void CmbTipoTaller_SelectedIndexChanged( object sender, EventArgs e )
+        private void CmbEstado_SelectedIndexChanged( object sender, EventArgs e )
         {
             ContarRegistros();
         }
