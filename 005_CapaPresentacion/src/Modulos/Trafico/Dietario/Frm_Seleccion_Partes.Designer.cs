@@ -391,7 +391,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             this.BtServiciosPorConductorResumido.Tag = "tServiciosPorConductorResumido";
             this.BtServiciosPorConductorResumido.Text = "tServiciosPorConductorResumido";
             this.BtServiciosPorConductorResumido.Visible = false;
-            this.BtServiciosPorConductorResumido.Click += new System.EventHandler(this.BtServiciosPorConductor2_Click);
+            this.BtServiciosPorConductorResumido.Click += new System.EventHandler(this.BtServiciosPorConductorResumido_Click);
             // 
             // BtNotificarServiciosAsistentes
             // 

@@ -570,11 +570,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
         }
         
         /// <summary>
-        /// Evento BtServiciosPorConductor2_Click
+        /// Evento BtServiciosPorConductorResumido_Click
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void BtServiciosPorConductor2_Click(object sender, EventArgs e)
+        private void BtServiciosPorConductorResumido_Click(object sender, EventArgs e)
         {
             Utilidades.MostrarWaitingForm();
             string CamposPartes = string.Empty;
