@@ -880,7 +880,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             this.CmbBAvisoServicio.Size = new System.Drawing.Size(96, 20);
             this.CmbBAvisoServicio.TabIndex = 63;
             this.CmbBAvisoServicio.SelectedIndexChanged += new System.EventHandler(this.CmbBAvisoServicio_SelectedIndexChanged);
-            this.CmbBAvisoServicio.EditValueChanged += new System.EventHandler(this.CmbBConfirmado_EditValueChanged);
+            this.CmbBAvisoServicio.EditValueChanged += new System.EventHandler(this.CmbBAvisoServicio_EditValueChanged);
             // 
             // CmbBIncidencias
             // 

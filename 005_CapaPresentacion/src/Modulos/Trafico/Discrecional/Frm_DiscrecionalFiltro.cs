@@ -595,7 +595,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             ContarRegistros();
         }
 
-        private void CmbBConfirmado_EditValueChanged(object sender, EventArgs e)
+        private void CmbBAvisoServicio_EditValueChanged(object sender, EventArgs e)
         {
             ContarRegistros();
         }
