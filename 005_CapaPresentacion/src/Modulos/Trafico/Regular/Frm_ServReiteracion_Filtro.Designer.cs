@@ -584,7 +584,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.CmbVisibleVolcanoAsistencia.Size = new System.Drawing.Size(100, 20);
             this.CmbVisibleVolcanoAsistencia.TabIndex = 703;
-            this.CmbVisibleVolcanoAsistencia.SelectedIndexChanged += new System.EventHandler(this.CmbVisibleAppSchools_SelectedIndexChanged);
+            this.CmbVisibleVolcanoAsistencia.SelectedIndexChanged += new System.EventHandler(this.CmbVisibleVolcanoAsistencia_SelectedIndexChanged);
             // 
             // LblAppSchools
             // 

@@ -490,7 +490,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         /// Wired to CmbVisibleVolcanoAsistencia. It recounts even while the combo is hidden,
         /// although a hidden combo gets no user changes.
         /// </summary>
-        private void CmbVisibleAppSchools_SelectedIndexChanged(object sender, EventArgs e)
+        private void CmbVisibleVolcanoAsistencia_SelectedIndexChanged(object sender, EventArgs e)
         {
             ContarRegistros();
         }
