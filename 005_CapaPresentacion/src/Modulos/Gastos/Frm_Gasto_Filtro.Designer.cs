@@ -335,7 +335,7 @@ namespace Capa_Presentacion.Modulos.Gastos
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.CmbGastoVinculadoA.Size = new System.Drawing.Size(206, 20);
             this.CmbGastoVinculadoA.TabIndex = 35;
-            this.CmbGastoVinculadoA.EditValueChanged += new System.EventHandler(this.CmbVinculadoVehiculo_EditValueChanged);
+            this.CmbGastoVinculadoA.EditValueChanged += new System.EventHandler(this.CmbGastoVinculadoA_EditValueChanged);
             // 
             // labelControl5
             // 

@@ -408,7 +408,7 @@ namespace Capa_Presentacion.Modulos.Gastos
         /// <summary>
         /// The designer wires this to CmbGastoVinculadoA's EditValueChanged.
         /// </summary>
-        private void CmbVinculadoVehiculo_EditValueChanged(object sender, EventArgs e)
+        private void CmbGastoVinculadoA_EditValueChanged(object sender, EventArgs e)
         {
             ContarRegistros();
         }
