@@ -140,7 +140,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Compass
             this.DropDownButtonIntegraciones.TabIndex = 701;
             this.DropDownButtonIntegraciones.Tag = "Asignación de código";
             this.DropDownButtonIntegraciones.Text = "Asignación de código";
-            this.DropDownButtonIntegraciones.Click += new System.EventHandler(this.BtAsignacionCodigo_Click);
+            this.DropDownButtonIntegraciones.Click += new System.EventHandler(this.DropDownButtonIntegraciones_Click);
             // 
             // ProgressBar
             // 

@@ -337,7 +337,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Compass
         #endregion Compass: posicionar vehiculo en mapa y cerrar la ventana del mapa        
 
         #region Integraciones con la boton desplegable
-        private void BtAsignacionCodigo_Click(object sender, EventArgs e)
+        private void DropDownButtonIntegraciones_Click(object sender, EventArgs e)
         {
             // The menu is rebuilt on every click, so changes to module access are picked up
             // without reopening the form.
