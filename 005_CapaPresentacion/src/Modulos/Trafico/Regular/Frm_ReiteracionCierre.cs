@@ -407,8 +407,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
       }
       #endregion
 
-      #region gvServicioFinalizado_DoubleClick()
-      private void gvServicioFinalizado_DoubleClick(object sender, EventArgs e)
+      #region gvIncidencias_DoubleClick()
+      private void gvIncidencias_DoubleClick(object sender, EventArgs e)
       {
          // Double-clicking an incident row opens it for editing, just like the modify button.
          ModificarIncidencia();
