@@ -609,7 +609,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             this.gvIncidencias.OptionsSelection.EnableAppearanceFocusedCell = false;
             this.gvIncidencias.OptionsView.ShowAutoFilterRow = true;
             this.gvIncidencias.OptionsView.ShowGroupPanel = false;
-            this.gvIncidencias.DoubleClick += new System.EventHandler(this.gvServicioFinalizado_DoubleClick);
+            this.gvIncidencias.DoubleClick += new System.EventHandler(this.gvIncidencias_DoubleClick);
             // 
             // tabDietas
             // 

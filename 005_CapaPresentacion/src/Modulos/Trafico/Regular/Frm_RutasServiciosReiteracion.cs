@@ -851,7 +851,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             }
         }
 
-        private void gvServicioFinalizado_DoubleClick(object sender, EventArgs e)
+        private void gvIncidencias_DoubleClick(object sender, EventArgs e)
         {
             ModificarIncidencia();
         }
