@@ -1,6 +1,6 @@
 internal class BaselineScanDecoder : ScanDecoder
 {
-    public override void c_QEB(JpegDecoder scan)
+    public override void DecodeScan(JpegDecoder scan)
     {
     }
 
@@ -79,7 +79,7 @@ internal class BaselineScanDecoder : ScanDecoder
     {
         block = new JpegBlock();
         int difference;
-        if (DecodeDifference(scan.InputReader, component.c_TEB, out difference) && DecodeCoefficients(scan.InputReader, component.c_UEB, block))
+        if (DecodeDifference(scan.InputReader, component.DcHuffmanTable, out difference) && DecodeCoefficients(scan.InputReader, component.AcHuffmanTable, block))
         {
             // The decoded difference is added to component.PreviousDc, and the sum is stored as
             // coefficient 0.

@@ -14,7 +14,7 @@ internal class CMapParser
     {
         this.reader = reader;
         this.cmapObject = cmapObject;
-        tokenizer = new CMapTokenizer(Reader.c_HAB(this.cmapObject.c_F5B));
+        tokenizer = new CMapTokenizer(Reader.ExtractStreamBytes(this.cmapObject.c_F5B));
     }
 
     public CMapTokenizer Tokenizer
@@ -63,7 +63,7 @@ internal class CMapParser
         {
             switch (token)
             {
-                case c_WOB.c_EOB:
+                case c_WOB.OpenBracket:
                     stack.Push(ReadArray());
                     continue;
                 case c_WOB.c_BPB:
@@ -154,7 +154,7 @@ internal class CMapParser
             {
                 AddBfRange(low, high, ReadInteger());
             }
-            else if (tokenType == c_WOB.c_EOB)
+            else if (tokenType == c_WOB.OpenBracket)
             {
                 c_R1B destinations = ReadArray();
                 AddBfRange(low, high, destinations);
@@ -340,11 +340,11 @@ internal class CMapParser
 
     private c_R1B ReadArray()
     {
-        if (Tokenizer.CurrentTokenType == c_WOB.c_EOB)
+        if (Tokenizer.CurrentTokenType == c_WOB.OpenBracket)
         {
             var array = new c_R1B(Reader);
-            var items = ReadOperands(c_WOB.c_FOB);
-            array.c_T8A((IEnumerable<object>)items);
+            var items = ReadOperands(c_WOB.CloseBracket);
+            array.Populate((IEnumerable<object>)items);
             return array;
         }
         return null;
@@ -357,7 +357,7 @@ internal class CMapParser
             var dictionary = new c_R2B(Reader);
 
             var items = ReadOperands(c_WOB.c_YOB);
-            dictionary.c_T8A(items);
+            dictionary.Populate(items);
             return dictionary;
         }
         return null;

@@ -44,7 +44,7 @@ internal class CompositeGlyphComponent
     /// HasFlagBit(0) picks c_B5/c_C5 over c_D5 for the two arguments. Only when HasFlagBit(1) is set are they
     /// kept as offsets; otherwise they are read and discarded and the offsets stay 0.
     /// </summary>
-    public void c_Z4(c_A2 reader)
+    public void ReadData(c_A2 reader)
     {
         FlagBits = reader.c_C5();
         ComponentGlyphIndex = reader.c_C5();

@@ -644,7 +644,7 @@ internal class ContentStreamProcessor {
 	/// <param name="fontSize">The new font size.</param>
 	public void ApplyFont(PdfFontBase font, double fontSize) {
 		CurrentTextState.ParsedFont = font;
-		CurrentTextState.c_XK = fontSize;
+		CurrentTextState.EmSize = fontSize;
 	}
 
 	/// <summary>
@@ -736,8 +736,8 @@ internal class ContentStreamProcessor {
 			throw new InvalidOperationException("Already in text mode.");
 		}
 		CurrentTextState.c_M7D = true;
-		// Both text matrices restart from TransformMatrix.c_JM for every text object.
-		CurrentTextState.c_O7D = CurrentTextState.c_N7D = TransformMatrix.c_JM;
+		// Both text matrices restart from TransformMatrix.SharedIdentity for every text object.
+		CurrentTextState.c_O7D = CurrentTextState.c_N7D = TransformMatrix.SharedIdentity;
 	}
 
 	/// <summary>
@@ -817,9 +817,9 @@ internal class ContentStreamProcessor {
 		// c_CS -12 and c_ES 14. The result is then multiplied by the text matrix and the
 		// transform.
 		return new TransformMatrix {
-			c_ZR = CurrentTextState.c_XK * (CurrentTextState.c_SOD / 100.0),
-			c_CS = upright ? CurrentTextState.c_XK : -CurrentTextState.c_XK,
-			c_ES = upright ? CurrentTextState.c_C2D : CurrentTextState.c_XK + CurrentTextState.c_C2D
+			c_ZR = CurrentTextState.EmSize * (CurrentTextState.c_SOD / 100.0),
+			c_CS = upright ? CurrentTextState.EmSize : -CurrentTextState.EmSize,
+			c_ES = upright ? CurrentTextState.c_C2D : CurrentTextState.EmSize + CurrentTextState.c_C2D
 		} * CurrentTextState.c_O7D * CurrentGraphicsState.c_S4D;
 	}
 
@@ -854,7 +854,7 @@ internal class ContentStreamProcessor {
 	private void MoveTextPosition(double adjustment) {
 		// The adjustment is in thousandths of text space. Example: 500 at size 10 and scaling 100
 		// gives 5.
-		double distance = adjustment * 0.001 * CurrentTextState.c_XK * CurrentTextState.c_SOD / 100.0;
+		double distance = adjustment * 0.001 * CurrentTextState.EmSize * CurrentTextState.c_SOD / 100.0;
 		// Both points are mapped through the text matrix, so the shift follows its rotation and
 		// scaling. The difference is then negated, so positive adjustments move the position
 		// backwards.

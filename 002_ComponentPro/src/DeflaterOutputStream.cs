@@ -421,11 +421,11 @@ internal class DeflaterOutputStream : System.IO.Stream {
 			// write to the end of the zipfile
 			//Position the output stream at the end.
 			archive.c_CED.Add(record);
-			record.c_L6 = archive.c_DED + archive.c_L6;
+			record.StartOffset = archive.c_DED + archive.StartOffset;
 			// SetLength cuts the output at the entry's start offset, so whatever followed that
 			// point is overwritten by this entry.
-			output.SetLength(record.c_L6);
-			output.Position = record.c_L6;
+			output.SetLength(record.StartOffset);
+			output.Position = record.StartOffset;
 			record.c_ADD(output);
 			System.IO.Stream source = BaseStream;
 			source.Position = 0;
@@ -436,14 +436,14 @@ internal class DeflaterOutputStream : System.IO.Stream {
 			record.c_EED = CompressedSize;
 			record.c_FED = UncompressedSize;
 			record.c_GED = Crc32;
-			output.Position = record.c_L6;
+			output.Position = record.StartOffset;
 			// go back to the start of the file record,
 			// and write out the file record again
 			// this time with all the data filled
 			// in (it will be exactly the same size)
 			record.c_ADD(output);
 			output.Position = output.Length;
-			archive.c_L6 = (uint)output.Position;
+			archive.StartOffset = (uint)output.Position;
 			archive.c_CDD(output);
 		} finally {
 			// Runs even when opening or writing the output throws, in which case output is still

@@ -5,13 +5,13 @@ internal class EexecDecryptor : c_GRB
     }
 
     /// <summary>
-    /// Calls InputReader.c_Z4 c_HRB times; nothing runs when c_HRB is zero or negative.
+    /// Calls InputReader.ReadData c_HRB times; nothing runs when c_HRB is zero or negative.
     /// </summary>
-    public override void c_UB()
+    public override void Prepare()
     {
         for (int i = 0; i < c_HRB; i++)
         {
-            InputReader.c_Z4();
+            InputReader.ReadData();
         }
     }
 }

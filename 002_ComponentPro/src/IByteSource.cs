@@ -8,7 +8,7 @@ internal interface IByteSource
 	bool IsAtEnd { get; }
 
 	/// <summary>Returns the current byte and moves past it.</summary>
-	byte c_Z4();
+	byte ReadData();
 
 	/// <summary>Returns the byte at the given distance ahead without moving.</summary>
 	byte PeekAhead(int offset = 0);

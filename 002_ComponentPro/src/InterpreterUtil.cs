@@ -95,7 +95,7 @@ static class InterpreterUtil
         double width = 0;
         double height = 0;
 
-        var m = TransformMatrix.c_JM;
+        var m = TransformMatrix.SharedIdentity;
 
         switch (rotation)
         {

@@ -63,7 +63,7 @@ using System.Text;
 
     internal abstract class JpegSegment
     {
-        public abstract void c_Z4(JpegReader reader);
+        public abstract void ReadData(JpegReader reader);
     }
 
     // B.2.2
@@ -77,12 +77,12 @@ using System.Text;
             get { return componentCount; }
         }
 
-        public Int32 c_DJ
+        public Int32 VerticalExtent
         {
             get { return height; }
         }
 
-        public Int32 c_AT
+        public Int32 HorizontalExtent
         {
             get { return width; }
         }
@@ -96,7 +96,7 @@ using System.Text;
 
         private Byte componentCount;
 
-        public override void c_Z4(JpegReader reader)
+        public override void ReadData(JpegReader reader)
         {
             reader.ReadUInt16Value();
             reader.ReadUInt8();
@@ -266,7 +266,7 @@ using System.Text;
             BuildLookupTables();
         }
 
-        public override void c_Z4(JpegReader reader)
+        public override void ReadData(JpegReader reader)
         {
             //DHT
             TableClass = (c_JFB)reader.ReadNibble();//Tc
@@ -328,7 +328,7 @@ using System.Text;
 
         private Int32 previousDc;
 
-        public HuffmanTable c_TEB
+        public HuffmanTable DcHuffmanTable
         {
             get
             {
@@ -336,7 +336,7 @@ using System.Text;
             }
         }
 
-        public HuffmanTable c_UEB
+        public HuffmanTable AcHuffmanTable
         {
             get
             {

@@ -77,7 +77,7 @@ internal class JpegDecoder
         {
             frameMarker.ReadSegment(this);
             this.CurrentScanDecoder = frameMarker.FrameScanDecoder;
-            JpegFrame frame = new JpegFrame(this.FrameHeader.c_AT, this.FrameHeader.c_DJ);
+            JpegFrame frame = new JpegFrame(this.FrameHeader.HorizontalExtent, this.FrameHeader.VerticalExtent);
             JpegMarker marker;
 
             while ((marker=reader.ReadMarker()).MarkerKind != c_AFB.c_KFB)
@@ -120,8 +120,8 @@ internal class JpegDecoder
                 marker = JpegMarker.FromCode(this.reader.PeekAhead(1));
                 if (marker.MarkerKind == c_AFB.c_QFB)//restart
                 {
-                    this.reader.c_Z4();
-                    this.reader.c_Z4();
+                    this.reader.ReadData();
+                    this.reader.ReadData();
                     marker.ReadSegment(this);
                     foreach (JpegComponent component in scan.c_EHB)
                         component.ResetAtRestart();
@@ -165,14 +165,14 @@ internal class JpegDecoder
                     QuantizationTable table = this.quantizationTables[component.QuantizationTableId];
                     component.Dequantize(table);
                     component.InverseTransformBlocks();
-                    planes[index] = component.BuildPlane(frame.Scan, frame.c_AT, frame.c_DJ);
+                    planes[index] = component.BuildPlane(frame.Scan, frame.HorizontalExtent, frame.VerticalExtent);
                 });
                 actions[i] = action;
             }
 
             c_ZFB.c_AGB(actions);
             
-            return new JpegImage(frame.c_AT, frame.c_DJ, this.ImageColorSpace, planes);
+            return new JpegImage(frame.HorizontalExtent, frame.VerticalExtent, this.ImageColorSpace, planes);
         }
      
         // B.2.5

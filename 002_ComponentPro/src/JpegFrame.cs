@@ -1,5 +1,5 @@
 /// <summary>
-/// Width and height are fixed at construction; c_DJ returns the height, c_AT the width.
+/// Width and height are fixed at construction; VerticalExtent returns the height, HorizontalExtent the width.
 /// </summary>
 internal class JpegFrame
 {
@@ -7,9 +7,9 @@ internal class JpegFrame
 
 	private readonly int _height;
 
-	public int c_DJ => _height;
+	public int VerticalExtent => _height;
 
-	public int c_AT => _width;
+	public int HorizontalExtent => _width;
 
 	public JpegScan Scan { get; set; }
 

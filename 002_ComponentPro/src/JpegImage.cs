@@ -2,14 +2,14 @@ using System;
 
 internal class JpegImage
 {
-    public int c_AT
+    public int HorizontalExtent
     {
         get { return width; }
     }
 
     private readonly int width;
 
-    public int c_DJ
+    public int VerticalExtent
     {
         get { return this.height; }
     }

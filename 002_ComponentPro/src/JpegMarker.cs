@@ -79,7 +79,7 @@ internal class AdobeMarker : JpegMarker
     {
         decoder.InputReader.ReadUInt16Value();//length
         byte[] identifier = new byte[5];
-        decoder.InputReader.c_Z4(identifier, 5);
+        decoder.InputReader.ReadData(identifier, 5);
         decoder.InputReader.ReadUInt16Value();
         decoder.InputReader.ReadUInt16Value();
         decoder.InputReader.ReadUInt16Value();
@@ -198,7 +198,7 @@ internal class StartOfFrameMarker : JpegMarker
     {
         //B.2.2
         var frameHeader = new JpegFrameHeader();
-        frameHeader.c_Z4(decoder.InputReader);
+        frameHeader.ReadData(decoder.InputReader);
         decoder.FrameHeader = frameHeader;
     }
 }
@@ -227,7 +227,7 @@ internal class StartOfScanMarker : JpegMarker
     public override void ReadSegment(JpegDecoder decoder)
     {
         var scanHeader = new JpegScanHeader();
-        scanHeader.c_Z4(decoder.InputReader);
+        scanHeader.ReadData(decoder.InputReader);
         decoder.ScanHeader = scanHeader;
     }
 }

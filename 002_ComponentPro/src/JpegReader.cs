@@ -20,7 +20,7 @@ using System.Collections.Generic;
         public byte ReadNibble()
         {
             if (this.nibbleReader.c_O0)
-                this.nibbleReader.c_FS = c_Z4();
+                this.nibbleReader.c_FS = ReadData();
 
             return (byte)this.nibbleReader.ReadBits(4);
         }
@@ -28,7 +28,7 @@ using System.Collections.Generic;
         // Table B.1
         public byte ReadUInt8()
         {
-            return c_Z4();
+            return ReadData();
         }
 
         // B.2.3
@@ -49,7 +49,7 @@ using System.Collections.Generic;
             while (start + length > CurrentPosition)
             {
                 T item = new T();
-                item.c_Z4(this);
+                item.ReadData(this);
                 yield return item;
             }
         }
@@ -91,8 +91,8 @@ using System.Collections.Generic;
 
             byte skipped;
             while (TryReadDataByte(out skipped)) { }
-            c_Z4();
-            byte code = c_Z4();
+            ReadData();
+            byte code = ReadData();
 
             return JpegMarker.FromCode(code);
         }
@@ -112,14 +112,14 @@ using System.Collections.Generic;
             {
                 if (PeekAhead(1) == 0x00)
                 {
-                    value = c_Z4();
-                    c_Z4();
+                    value = ReadData();
+                    ReadData();
                 }
                 else
                     return false;
             }
             else
-                value = c_Z4();
+                value = ReadData();
 
             return true;
         }

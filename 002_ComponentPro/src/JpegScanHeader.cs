@@ -6,7 +6,7 @@ internal class JpegScanHeader : JpegSegment
 
 	public JpegScanComponent[] c_EHB => _components;
 
-	public override void c_Z4(JpegReader reader)
+	public override void ReadData(JpegReader reader)
 	{
 		reader.ReadUInt16Value();
 		// A count of zero gives an empty component array.

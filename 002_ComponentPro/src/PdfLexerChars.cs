@@ -6,7 +6,7 @@ using System;
 /// </summary>
 internal static class PdfLexerChars
 {
-	public const char c_QZA = '\0';
+	public const char NulChar = '\0';
 
 	public const char c_PNB = '\0';
 
@@ -40,9 +40,9 @@ internal static class PdfLexerChars
 
 	public const char c_YA = '/';
 
-	public const char c_EOB = '[';
+	public const char OpenBracket = '[';
 
-	public const char c_FOB = ']';
+	public const char CloseBracket = ']';
 
 	public const char OpenBraceChar = '{';
 

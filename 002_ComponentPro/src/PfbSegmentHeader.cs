@@ -4,7 +4,7 @@ internal class PfbSegmentHeader
 
     private readonly int headerLength;
 
-    public long c_L6
+    public long StartOffset
     {
         get
         {
@@ -26,7 +26,7 @@ internal class PfbSegmentHeader
     }
 
     /// <summary>
-    /// The default length of 6 covers the two bytes c_Z4 skips plus the 4-byte data length.
+    /// The default length of 6 covers the two bytes ReadData skips plus the 4-byte data length.
     /// </summary>
     public PfbSegmentHeader(long headerOffset, int headerLength = 6)
     {
@@ -34,18 +34,18 @@ internal class PfbSegmentHeader
         this.headerLength = headerLength;
     }
 
-    public void c_Z4(PfbSegmentStripper map)
+    public void ReadData(PfbSegmentStripper map)
     {
-        map.c_Z4();
-        map.c_Z4();
+        map.ReadData();
+        map.ReadData();
         DataLength = map.ReadLengthField();
     }
 
     /// <summary>
-    /// The range is half-open, so the byte at c_L6 + HeaderLength is already data.
+    /// The range is half-open, so the byte at StartOffset + HeaderLength is already data.
     /// </summary>
     public bool CoversPosition(long position)
     {
-        return c_L6 <= position && position < c_L6 + HeaderLength;
+        return StartOffset <= position && position < StartOffset + HeaderLength;
     }
 }

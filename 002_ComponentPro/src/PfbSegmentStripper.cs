@@ -23,11 +23,11 @@ internal class PfbSegmentStripper
         segments = new PfbSegmentHeader[4];
         for (int i = 0; i < 3; i++)
         {
-            // c_Z4 on the segment reads from this position, so it must be set before each header
+            // ReadData on the segment reads from this position, so it must be set before each header
             // is parsed.
             position = offset;
             var segment = new PfbSegmentHeader(offset);
-            segment.c_Z4(this);
+            segment.ReadData(this);
             segments[i] = segment;
             // The next header starts after this header and its data, e.g. a 6-byte header with
             // length 100 at offset 0 puts the next one at 106.
@@ -45,7 +45,7 @@ internal class PfbSegmentStripper
         return BitConverter.ToUInt32(array, 0);
     }
 
-    public byte c_Z4()
+    public byte ReadData()
     {
         byte[] buffer = data;
         long current;
@@ -57,7 +57,7 @@ internal class PfbSegmentStripper
     /// Returns a new array holding every byte outside the four header ranges, in their original
     /// order.
     /// </summary>
-    public byte[] c_HAB(byte[] data)
+    public byte[] ExtractStreamBytes(byte[] data)
     {
         this.data = data;
         LocateSegmentHeaders();
@@ -79,7 +79,7 @@ internal class PfbSegmentStripper
         {
             try
             {
-                buffer[i] = c_Z4();
+                buffer[i] = ReadData();
             }
             catch (ArgumentOutOfRangeException)
             {

@@ -19,7 +19,7 @@ internal static class PostScriptLexer {
     public static void SkipLine(IByteSource reader){
         // Consumes up to and including the next newline, or to end of input.
         do {
-        } while (!reader.IsAtEnd && reader.c_Z4() != '\n');
+        } while (!reader.IsAtEnd && reader.ReadData() != '\n');
     }
     public static void SkipWhitespaceAndComments(IByteSource reader){
         SkipWhitespace(reader);
@@ -34,7 +34,7 @@ internal static class PostScriptLexer {
 
     public static void SkipWhitespace(IByteSource reader){
         while (!reader.IsAtEnd && PdfLexerChars.IsWhiteSpaceChar(reader.PeekAhead(0)))
-			reader.c_Z4();
+			reader.ReadData();
     }
 
     public static string DecodeUtf8(byte[] bytes){
@@ -44,15 +44,15 @@ internal static class PostScriptLexer {
     public static string ReadNumber(IByteSource reader){
         StringBuilder buffer = new StringBuilder();
         while (!reader.IsAtEnd && PdfLexerChars.IsAtNumberStart(reader))
-            buffer.Append((char) reader.c_Z4());
+            buffer.Append((char) reader.ReadData());
         return buffer.ToString();
     }
     public static string ReadName(IByteSource reader){
         StringBuilder buffer = new StringBuilder();
         // Drops the leading character, taken to be the name's slash.
-        reader.c_Z4();
+        reader.ReadData();
         while (!reader.IsAtEnd && !PdfLexerChars.IsWhiteSpaceOrDelimiter(reader.PeekAhead(0))){
-            char ch = (char) reader.c_Z4();
+            char ch = (char) reader.ReadData();
             // A '#' followed by two hex digits stands for one character; if the escape is
             // malformed, the '#' and any digits already read are kept as they are.
             if (ch == '#') {
@@ -75,22 +75,22 @@ internal static class PostScriptLexer {
         // Stops at a delimiter or a digit, so a keyword glued to a number ends where the number
         // begins.
         while (!reader.IsAtEnd && !PdfLexerChars.IsWhiteSpaceOrDelimiter(reader.PeekAhead(0)) && !Char.IsNumber((char)reader.PeekAhead(0)))
-            buffer.Append((char) reader.c_Z4());
+            buffer.Append((char) reader.ReadData());
         return buffer.ToString();
     }
 
     public static byte[] ReadHexString(IByteSource reader){
         StringBuilder buf = new StringBuilder();
-        reader.c_Z4();
+        reader.ReadData();
         while (!reader.IsAtEnd && reader.PeekAhead(0) != '>') {
             // Characters that are not hex digits, such as whitespace, are skipped.
             if (PdfLexerChars.IsHexDigit(reader.PeekAhead(0)))
-                buf.Append((char)reader.c_Z4());
+                buf.Append((char)reader.ReadData());
             else
-                reader.c_Z4();
+                reader.ReadData();
         }
         if (!reader.IsAtEnd)
-            reader.c_Z4();
+            reader.ReadData();
         // An odd digit count is padded with a trailing zero, so "ABC" reads as AB C0.
         if (((buf.Length % 2) == 1))
             buf.Append("0");
@@ -98,7 +98,7 @@ internal static class PostScriptLexer {
     }
     public static byte[] ReadLiteralString(IByteSource reader){
         System.Collections.Generic.List<byte> c = new System.Collections.Generic.List<byte>();
-        reader.c_Z4();
+        reader.ReadData();
         // Counts nesting depth: balanced inner parentheses stay in the text, and only the ')' that
         // matches the opening one ends it.
         int k = 1;
@@ -106,22 +106,22 @@ internal static class PostScriptLexer {
             bool flag = reader.IsAtEnd;
             if (reader.PeekAhead(0) == '\\') {
                 if (IsEscapeChar(reader.PeekAhead(1))) {
-                    reader.c_Z4();
+                    reader.ReadData();
                     // A backslash before a line break is a continuation, so the break is skipped
                     // and nothing is added.
                     if (reader.PeekAhead(0) != '\r' && reader.PeekAhead(0) != '\n')
-                        c.Add((byte)GetEscapedChar(reader.c_Z4()));
+                        c.Add((byte)GetEscapedChar(reader.ReadData()));
                     else
                         SkipWhitespace(reader);
                 }
                 else if (PdfLexerChars.IsOctalDigit(reader.PeekAhead(1))) {
                     int digit = 3;
-                    reader.c_Z4();
+                    reader.ReadData();
                     System.Collections.Generic.List<byte> l = new System.Collections.Generic.List<byte>();
                     // Takes at most three octal digits; fewer are left padded, so \7 gives 7 and
                     // \101 gives 65.
                     while (PdfLexerChars.IsOctalDigit(reader.PeekAhead(0)) && digit-- > 0)
-                        l.Add((byte)(reader.c_Z4()-'0'));
+                        l.Add((byte)(reader.ReadData()-'0'));
                     while (l.Count < 3)
                         l.Insert(0, (byte)0);
                     int r = 0;
@@ -135,7 +135,7 @@ internal static class PostScriptLexer {
                 }
                 else {
                     // A backslash before any other character is dropped.
-                    reader.c_Z4();
+                    reader.ReadData();
                 }
             }
             else {
@@ -146,13 +146,13 @@ internal static class PostScriptLexer {
                     if (k == 0)
                         break;
                 }
-                c.Add((byte) reader.c_Z4());
+                c.Add((byte) reader.ReadData());
                 // Calls the failure handler when input ends inside the string.
                 if (flag && reader.IsAtEnd)
                     c_EWB.c_FWB();
             }
         }
-        reader.c_Z4();
+        reader.ReadData();
         return c.ToArray();
     }
 
@@ -214,7 +214,7 @@ internal static class PostScriptLexer {
     private static bool TryReadHexEscape(IByteSource reader, out string value) {
         StringBuilder buf = new StringBuilder();
         for (int c = 0; c < 2; ++c) {
-            char ch = (char)reader.c_Z4();
+            char ch = (char)reader.ReadData();
             // Reading stops at end of input, at a delimiter, or at a non-hex character; the value
             // then holds only the digits read so far.
             if (reader.IsAtEnd || PdfLexerChars.IsWhiteSpaceOrDelimiter(ch) || !PdfLexerChars.IsHexDigit(ch)) {

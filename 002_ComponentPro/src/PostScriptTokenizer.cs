@@ -57,12 +57,12 @@ internal class PostScriptTokenizer : c_Y4, IByteSource
                 return ReadName();
             case '[':
             case '{':
-                c_Z4();
-                return c_WOB.c_EOB;
+                ReadData();
+                return c_WOB.OpenBracket;
             case ']':
             case '}':
-                c_Z4();
-                return c_WOB.c_FOB;
+                ReadData();
+                return c_WOB.CloseBracket;
             case '<':
                 return ReadBracketedString();
         }
@@ -77,7 +77,7 @@ internal class PostScriptTokenizer : c_Y4, IByteSource
             return ReadWord();
         }
 
-        c_Z4();
+        ReadData();
         return c_WOB.c_BZ;
     }
 
@@ -184,7 +184,7 @@ internal class PostScriptTokenizer : c_Y4, IByteSource
         base.SeekTo(offset, origin);
     }
 
-    public override byte c_Z4()
+    public override byte ReadData()
     {
         if (decryptor.c_VRB)
         {
@@ -195,16 +195,16 @@ internal class PostScriptTokenizer : c_Y4, IByteSource
                 return peekBuffer.Dequeue();
             }
 
-            return decryptor.c_NRB(base.c_Z4());
+            return decryptor.c_NRB(base.ReadData());
         }
 
-        byte b = base.c_Z4();
+        byte b = base.ReadData();
         // Without decryption, a lone CR and a CRLF pair are both read as a single LF.
         if (b == 13)
         {
             if (PeekAhead() == 10)
             {
-                c_Z4();
+                ReadData();
             }
 
             b = 10;
@@ -228,7 +228,7 @@ internal class PostScriptTokenizer : c_Y4, IByteSource
             offset -= peekBuffer.Count;
             for (int i = 0; i <= offset; i++)
             {
-                b = decryptor.c_NRB(base.c_Z4());
+                b = decryptor.c_NRB(base.ReadData());
                 peekBuffer.Enqueue(b);
             }
 

@@ -105,7 +105,7 @@ static class PredictorDecoder
 		{
 			int filter = reader.ReadNextByte() & 0xff;
 			row = new byte[pointsPerRow];
-			reader.c_Z4(row);
+			reader.ReadData(row);
 
 			switch (filter)
 			{

@@ -7,11 +7,11 @@ internal class QuantizationTable : JpegSegment
 	public byte TableId { get; private set; }
 
 	/// <summary>
-	/// Index must be 0 to 63, and c_Z4 must run first or _values is null.
+	/// Index must be 0 to 63, and ReadData must run first or _values is null.
 	/// </summary>
 	public ushort this[int index] => _values[index];
 
-	public override void c_Z4(JpegReader reader)
+	public override void ReadData(JpegReader reader)
 	{
 		byte precision = reader.ReadNibble();
 		TableId = reader.ReadNibble();

@@ -4,7 +4,7 @@ internal class QuantizationTableSegment : JpegSegment
 
 	public byte TableId { get; private set; }
 
-	public override void c_Z4(JpegReader reader)
+	public override void ReadData(JpegReader reader)
 	{
 		byte precision = reader.ReadNibble();
 		TableId = reader.ReadNibble();

@@ -4,7 +4,7 @@ internal class ReadDataOperator : c_CSB {
     }
 
     public override void ExecuteWith(c_QAB interpreter) {
-        interpreter.InputReader.c_Z4();
+        interpreter.InputReader.ReadData();
 
         // The stack depth is saved here so the number of items the inline parse consumed can be
         // worked out afterwards.
@@ -12,7 +12,7 @@ internal class ReadDataOperator : c_CSB {
 
         c_FRB inlineImageParser = new c_FRB(interpreter.InputReader);
         interpreter.InputReader.StartDecryption(inlineImageParser);
-        inlineImageParser.c_UB();
+        inlineImageParser.Prepare();
 
         // Pushes the saved depth minus the parser's count, so with 5 saved and 2 reported the
         // value 3 goes on the stack.

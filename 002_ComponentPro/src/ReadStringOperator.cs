@@ -7,7 +7,7 @@ internal class ReadStringOperator : c_CSB {
         int index = 0;
         // Filling stops at end of input or at the string's capacity, whichever comes first.
         while (!interpreter.InputReader.IsAtEnd && index < string_Renamed.c_ZQB) {
-            string_Renamed[index++] = (char) interpreter.InputReader.c_Z4();
+            string_Renamed[index++] = (char) interpreter.InputReader.ReadData();
         }
 
         interpreter.c_J5A.c_RYA(string_Renamed);

@@ -1,6 +1,6 @@
 internal abstract class ScanDecoder
 {
-    public abstract void c_QEB(JpegDecoder scan);
+    public abstract void DecodeScan(JpegDecoder scan);
 
     /// <summary>
     /// Decodes one block of the component and returns false as soon as the input runs short.

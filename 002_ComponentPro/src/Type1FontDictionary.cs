@@ -12,10 +12,10 @@ class Type1FontDictionary : SimpleFontDictionary {
     /// Reads the cached field without deciding it, so this returns null until FontKind has been
     /// read.
     /// </summary>
-    protected override c_R2 c_K7 {
+    protected override c_R2 SourceFont {
         get {
             switch (fontKind) {
-                case c_VJD.c_G8:
+                case c_VJD.EmbeddedCffFont:
                     return EmbeddedFont;
                 case c_VJD.c_WJD:
                 case c_VJD.c_XJD:
@@ -32,7 +32,7 @@ class Type1FontDictionary : SimpleFontDictionary {
             if (fontKind == c_VJD.Undetermined) {
                 if (FontDescriptorObject != null) {
                     if (FontDescriptorObject.FontFile3Stream != null) {
-                        fontKind = c_VJD.c_G8;
+                        fontKind = c_VJD.EmbeddedCffFont;
                     } else {
                         if (FontDescriptorObject.Type1FontStream != null) {
                             fontKind = c_VJD.c_WJD;
@@ -57,7 +57,7 @@ class Type1FontDictionary : SimpleFontDictionary {
     }
     c_X5 EmbeddedFont {
         get {
-            if (embeddedFont == null && FontKind == c_VJD.c_G8) {
+            if (embeddedFont == null && FontKind == c_VJD.EmbeddedCffFont) {
                 embeddedFont = FontDescriptorObject.GetFontProgram();
             }
             return embeddedFont;
@@ -68,7 +68,7 @@ class Type1FontDictionary : SimpleFontDictionary {
             // A null result is not cached, so kinds with no program are re-checked on every read.
             if (fontProgram == null) {
                 if (FontKind == c_VJD.c_WJD) {
-                    var data = c_D2B.c_HAB(FontDescriptorObject.Type1FontStream.c_F5B);
+                    var data = c_D2B.ExtractStreamBytes(FontDescriptorObject.Type1FontStream.c_F5B);
                     fontProgram = new Type1FontProgram(data);
                 } else {
                     if (FontKind == c_VJD.c_YJD) {
@@ -100,7 +100,7 @@ class Type1FontDictionary : SimpleFontDictionary {
             case c_VJD.c_XJD:
             case c_VJD.c_YJD:
                 return GetProgramGlyphs(encodedText);
-            case c_VJD.c_G8:
+            case c_VJD.EmbeddedCffFont:
                 return GetEmbeddedGlyphs(encodedText);
             default:
                 return base.DecodeCharacterCodes(encodedText);

@@ -25,14 +25,14 @@ internal class Type1FontProgram : c_R2
         ParsedFont = parser.c_JLA.Values.FirstOrDefault();
     }
 
-    public override void c_F3(c_A3 glyph)
+    public override void ComputeAdvanceWidth(c_A3 glyph)
     {
         // Divides by 1000, so for example 500 becomes 0.5.
-        glyph.c_H4 = ParsedFont.c_F3(glyph) / 1000.0;
+        glyph.c_H4 = ParsedFont.ComputeAdvanceWidth(glyph) / 1000.0;
     }
 
-    public override void c_G3(c_A3 glyph, double scale)
+    public override void LoadGlyphOutline(c_A3 glyph, double scale)
     {
-        ParsedFont.c_G3(glyph, scale);
+        ParsedFont.LoadGlyphOutline(glyph, scale);
     }
 }

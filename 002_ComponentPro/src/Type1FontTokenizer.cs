@@ -12,7 +12,7 @@ internal class Type1FontTokenizer : PostScriptTokenizer
     {
         if (PdfLexerChars.IsPfbSegmentMarker(data[0]))
         {
-            return new PfbSegmentStripper().c_HAB(data);
+            return new PfbSegmentStripper().ExtractStreamBytes(data);
         }
 
         return data;

@@ -184,10 +184,10 @@ internal class Type2CharStringInterpreter {
             if (IsOperator(b0)) {
                 c_FYA op;
                 if (IsEscape(b0)) {
-                    op = new c_FYA(ConversionHelper.MakeByteArray(new byte[] { reader.c_Z4(), reader.c_Z4() }));
+                    op = new c_FYA(ConversionHelper.MakeByteArray(new byte[] { reader.ReadData(), reader.ReadData() }));
                 }
                 else {
-                    op = new c_FYA(reader.c_Z4());
+                    op = new c_FYA(reader.ReadData());
                 }
 
 
@@ -220,7 +220,7 @@ internal class Type2CharStringInterpreter {
                 stemHintOperator.ExecuteWith(this, out stemCount);
                 StemCount += stemCount;
                 byte[] mask = new byte[GetHintMaskLength()];
-                reader.c_Z4(mask, mask.Length);
+                reader.ReadData(mask, mask.Length);
                 ((c_J3A)handler).ExecuteWith(this, mask);
             }
             else if (handler is c_B3A) {

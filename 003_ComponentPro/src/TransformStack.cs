@@ -2,15 +2,15 @@ using System.Collections.Generic;
 
 class TransformStack
 {
-  private TransformMatrix pushedTransform = TransformMatrix.c_JM;
+  private TransformMatrix pushedTransform = TransformMatrix.SharedIdentity;
 
-  private TransformMatrix baseTransform = TransformMatrix.c_JM;
+  private TransformMatrix baseTransform = TransformMatrix.SharedIdentity;
 
   private Stack<TransformMatrix> transforms = new Stack<TransformMatrix>();
 
   public TransformStack()
   {
-    baseTransform = TransformMatrix.c_JM;
+    baseTransform = TransformMatrix.SharedIdentity;
   }
 
   public TransformStack(TransformMatrix baseTransform)
@@ -34,7 +34,7 @@ class TransformStack
   public void Push(TransformMatrix transform)
   {
     transforms.Push(transform);
-    TransformMatrix combined = TransformMatrix.c_JM;
+    TransformMatrix combined = TransformMatrix.SharedIdentity;
     // Stack enumerates newest first, so the product is newest × … × oldest.
     foreach (TransformMatrix item in transforms)
     {
@@ -47,7 +47,7 @@ class TransformStack
   {
     // Throws InvalidOperationException when nothing has been pushed.
     transforms.Pop();
-    TransformMatrix combined = TransformMatrix.c_JM;
+    TransformMatrix combined = TransformMatrix.SharedIdentity;
     foreach (TransformMatrix item in transforms)
     {
       combined *= item;

@@ -231,7 +231,7 @@ namespace ComponentPro.PdfInspector {
 
         protected override object ConvertFromArray(Type type, PdfDocumentFile document, c_R1B array) {
             c_XPD contents = new c_XPD(document);
-            contents.c_T8A(array);
+            contents.Populate(array);
             return contents;
         }
     }
@@ -330,7 +330,7 @@ namespace ComponentPro.PdfInspector {
 
         protected override object ConvertFromArray(Type type, PdfDocumentFile document, c_R1B array) {
             c_THD destination = new c_THD(document);
-            destination.c_T8A(array);
+            destination.Populate(array);
             return destination;
         }
 
@@ -346,7 +346,7 @@ namespace ComponentPro.PdfInspector {
     class NameConverter : c_A8B {
         protected override object ConvertFromName(Type type, PdfDocumentFile document, c_K3B name) {
             FontEncodingDictionary result = new FontEncodingDictionary(document);
-            result.c_T8A(name);
+            result.Populate(name);
             return result;
         }
     }
@@ -475,7 +475,7 @@ namespace ComponentPro.PdfInspector {
                 switch (subtype.ToString()) {
                 case LinkSubtype: {
                         LinkAnnotation link = new LinkAnnotation(document);
-                        link.c_T8A(dictionary);
+                        link.Populate(dictionary);
                         return link;
                     }
                 }

@@ -34,21 +34,21 @@ namespace ComponentPro.PdfInspector
       int language = (int) reader.c_C5();
       this.glyphIds = new byte[256];
       for (int index = 0; index < 256; ++index)
-        this.glyphIds[index] = reader.c_Z4();
+        this.glyphIds[index] = reader.ReadData();
     }
 
     public override void Write(c_N3 writer)
     {
       writer.c_V3((ushort) 0);
       for (int index = 0; index < 256; ++index)
-        writer.c_O3(this.glyphIds[index]);
+        writer.WriteData(this.glyphIds[index]);
     }
 
     public override void ReadCompact(c_A2 reader)
     {
       this.glyphIds = new byte[256];
       for (int index = 0; index < 256; ++index)
-        this.glyphIds[index] = reader.c_Z4();
+        this.glyphIds[index] = reader.ReadData();
     }
   }
 }

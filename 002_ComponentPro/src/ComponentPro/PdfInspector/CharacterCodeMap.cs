@@ -18,7 +18,7 @@ namespace ComponentPro.PdfInspector
 		private List<c_K0<CharacterCode, CharacterCode>> codespaceRanges;
 		private bool isIdentity;
 
-		public static CharacterCodeMap c_JM
+		public static CharacterCodeMap SharedIdentity
 		{
 			get;
 			private set;
@@ -28,7 +28,7 @@ namespace ComponentPro.PdfInspector
 		{
 			// The shared identity map has no tables; every path checks isIdentity before touching
 			// them.
-			c_JM = new CharacterCodeMap(true);
+			SharedIdentity = new CharacterCodeMap(true);
 		}
 
 		public CharacterCodeMap()
@@ -252,7 +252,7 @@ namespace ComponentPro.PdfInspector
 			return codes;
 		}
 
-		public IEnumerable<c_K0<String, CharacterCode>> c_GBC(byte[] bytes)
+		public IEnumerable<c_K0<String, CharacterCode>> MapToUnicode(byte[] bytes)
 		{
 			if (this.isIdentity)
 				return DecodeUnicode(bytes);
@@ -260,7 +260,7 @@ namespace ComponentPro.PdfInspector
 			return DecodeMapped(bytes);
 		}
 
-		public String c_GBC(CharacterCode code)
+		public String MapToUnicode(CharacterCode code)
 		{
 			if (isIdentity)
 			{

@@ -56,7 +56,7 @@ namespace ComponentPro.PdfInspector
       if (!this.subtables.TryGetValue(record, out subtable))
       {
         reader.SaveReadPosition();
-        reader.SeekTo(this.Offset + (long) record.c_L6, SeekOrigin.Begin);
+        reader.SeekTo(this.Offset + (long) record.StartOffset, SeekOrigin.Begin);
         subtable = CharacterMapSubtable.Create(reader);
         reader.RestoreReadPosition();
         this.subtables[record] = subtable;
@@ -96,7 +96,7 @@ namespace ComponentPro.PdfInspector
       for (int index = 0; index < (int) count; ++index)
       {
         c_KAA record = new c_KAA();
-        record.c_Z4(reader);
+        record.ReadData(reader);
         this.encodingRecords[index] = record;
       }
     }

@@ -25,7 +25,7 @@ namespace ComponentPro.PdfInspector
       this.Initialize();
     }
 
-    internal override c_J6 c_YS
+    internal override c_J6 GlyphOutlines
     {
       get
       {
@@ -33,7 +33,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override c_X5 c_G8
+    internal override c_X5 EmbeddedCffFont
     {
       get
       {

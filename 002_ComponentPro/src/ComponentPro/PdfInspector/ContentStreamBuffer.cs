@@ -42,12 +42,12 @@ namespace ComponentPro.PdfInspector
                 if (item is c_S7B)
                 {
                     var resolved = c_D2B.GetReferencedObject((c_S7B) item);
-                    c_T8A(resolved);
+                    Populate(resolved);
                 }
             }
         }
 
-        public override void c_T8A(c_N2B obj)
+        public override void Populate(c_N2B obj)
         {
             var stream = obj.c_YQB as c_M2B;
             if (stream != null)
@@ -60,7 +60,7 @@ namespace ComponentPro.PdfInspector
                 if (array != null)
                     LoadStreams(array);
             }
-            base.c_T8A(obj);
+            base.Populate(obj);
         }
     }
 }

@@ -46,7 +46,7 @@ namespace ComponentPro.PdfInspector
       for (int index = 0; index < (int) count; ++index)
       {
         this.featureRecords[index] = new c_UCA();
-        this.featureRecords[index].c_Z4(reader);
+        this.featureRecords[index].ReadData(reader);
       }
     }
 

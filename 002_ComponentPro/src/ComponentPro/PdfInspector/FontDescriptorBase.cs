@@ -175,20 +175,20 @@ namespace ComponentPro.PdfInspector
       {
         if (FontFile3Stream != null)
         {
-          byte[] hk = c_D2B.c_HAB(FontFile3Stream.c_F5B);
+          byte[] hk = c_D2B.ExtractStreamBytes(FontFile3Stream.c_F5B);
 
-          // Only CFF subtypes, and OpenType whose c_YS equals c_J6.c_K6, yield a program; every
+          // Only CFF subtypes, and OpenType whose GlyphOutlines equals c_J6.c_K6, yield a program; every
           // other subtype yields null.
           if (FontFile3Stream.FontFileSubtype.c_YQB == "CIDFontType0C" ||
             FontFile3Stream.FontFileSubtype.c_YQB == "Type1C")
           {
             c_D6 f = new c_D6(hk);
-            return f.c_K7;
+            return f.SourceFont;
           }
           else if (FontFile3Stream.FontFileSubtype.c_YQB == "OpenType")
           {
             c_Y1 t = new c_Y1(new c_A2(hk));
-            if (t.c_YS == c_J6.c_K6) { return t.c_G8; }
+            if (t.GlyphOutlines == c_J6.c_K6) { return t.EmbeddedCffFont; }
           }
         }
       }
@@ -208,12 +208,12 @@ namespace ComponentPro.PdfInspector
       {
         if (TrueTypeFontStream != null)
         {
-          byte[] hk = c_D2B.c_HAB(TrueTypeFontStream.c_F5B);
+          byte[] hk = c_D2B.ExtractStreamBytes(TrueTypeFontStream.c_F5B);
           return new c_Y1(new c_A2(hk));
         }
         else if (FontFile3Stream != null && FontFile3Stream.FontFileSubtype.c_YQB == "OpenType")
         {
-          byte[] hk = c_D2B.c_HAB(FontFile3Stream.c_F5B);
+          byte[] hk = c_D2B.ExtractStreamBytes(FontFile3Stream.c_F5B);
           return new c_Y1(new c_A2(hk));
         }
         else

@@ -62,19 +62,19 @@ namespace ComponentPro.PdfInspector
     /// A bare encoding name replaces names directly. Differences are still applied later by
     /// ResolveNames.
     /// </summary>
-    public void c_T8A(c_K3B name)
+    public void Populate(c_K3B name)
     {
       encoding = c_X0D.c_O0A(name.c_YQB);
       names = encoding.c_A1D();
       c_B4B = true;
     }
 
-    public override void c_T8A(c_N2B obj)
+    public override void Populate(c_N2B obj)
     {
       c_K3B n = obj.c_YQB as c_K3B;
-      if (n != null) { c_T8A(n); }
+      if (n != null) { Populate(n); }
 
-      base.c_T8A(obj);
+      base.Populate(obj);
     }
 
     private void ApplyDifferences()

@@ -11,7 +11,7 @@ namespace ComponentPro.PdfInspector
             // The horizontal advance is the font size times the width term plus the two spacing
             // terms, scaled by a percentage; with a size of 10, a width of 0.5, spacings summing
             // to 1 and a scale of 100, the advance is 6.
-            double size = graphicsState.c_AT, matrixTz = (size * graphicsState.c_XK + graphicsState.c_QOD + graphicsState.c_ROD) * (graphicsState.c_SOD / 100.0);
+            double size = graphicsState.HorizontalExtent, matrixTz = (size * graphicsState.EmSize + graphicsState.c_QOD + graphicsState.c_ROD) * (graphicsState.c_SOD / 100.0);
             // The translation is premultiplied, so the offset is applied in text space before the
             // existing matrix.
             return new TransformMatrix(1, 0, 0, 1, matrixTz, 0)*matrix;
@@ -32,14 +32,14 @@ namespace ComponentPro.PdfInspector
             if (intV != null)
             {
                 // The wrapped value is loaded before its number is read.
-                intV.c_T8A();
+                intV.Populate();
                 result = intV.c_YQB;
                 return true;
             }
             c_S4B fltV = value as c_S4B;
             if (fltV != null)
             {
-                fltV.c_T8A();
+                fltV.Populate();
                 result = fltV.c_YQB;
                 return true;
             }
@@ -74,7 +74,7 @@ namespace ComponentPro.PdfInspector
             c_T7B boolV = value as c_T7B;
             if (boolV != null)
             {
-                boolV.c_T8A();
+                boolV.Populate();
                 result = boolV.c_YQB;
                 return true;
             }
@@ -95,14 +95,14 @@ namespace ComponentPro.PdfInspector
             c_R4B intV = value as c_R4B;
             if (intV != null)
             {
-                intV.c_T8A();
+                intV.Populate();
                 result = intV.c_YQB;
                 return true;
             }
             c_S4B fltV = value as c_S4B;
             if (fltV != null)
             {
-                fltV.c_T8A();
+                fltV.Populate();
                 // The wrapped real is truncated in the same way as a boxed double.
                 result = (int)fltV.c_YQB;
                 return true;

@@ -7,7 +7,7 @@ namespace ComponentPro.PdfInspector {
         /// </summary>
         static GlyphNameMap()
         {
-            c_UB();
+            Prepare();
         }
     }
 }

@@ -20,7 +20,7 @@ namespace ComponentPro.PdfInspector
 
     public void SetAdvanceWidth(c_A3 glyph, double fontSize)
     {
-      glyph.c_H4 = this.ToPoints((int) this.font.HmtxTable.c_F3(glyph.GlyphIdentifier), fontSize);
+      glyph.c_H4 = this.ToPoints((int) this.font.HmtxTable.ComputeAdvanceWidth(glyph.GlyphIdentifier), fontSize);
     }
 
     public double ToPoints(int units, double fontSize)
@@ -49,7 +49,7 @@ namespace ComponentPro.PdfInspector
 
     public void BuildOutline(c_A3 glyph, double fontSize)
     {
-      switch (this.font.c_YS)
+      switch (this.font.GlyphOutlines)
       {
         case c_J6.c_K6:
           this.BuildCompactOutline(glyph, fontSize);
@@ -98,15 +98,15 @@ namespace ComponentPro.PdfInspector
 
     private void BuildCompactOutline(c_A3 glyph, double fontSize)
     {
-      this.font.c_G8.c_G3(glyph, fontSize);
+      this.font.EmbeddedCffFont.LoadGlyphOutline(glyph, fontSize);
     }
 
     private void BuildGlyphOutline(c_A3 glyph, double fontSize)
     {
-      glyph.c_YS = new c_G4();
+      glyph.GlyphOutlines = new c_G4();
       c_M5 glyphData = this.font.LookupGlyph(glyph.GlyphIdentifier);
       foreach (GlyphOutlinePoint[] contour in glyphData.c_JAA)
-        glyph.c_YS.Add(this.BuildFigure(contour, fontSize));
+        glyph.GlyphOutlines.Add(this.BuildFigure(contour, fontSize));
     }
   }
 }

@@ -31,7 +31,7 @@ namespace ComponentPro.PdfInspector
       this.Initialize();
     }
 
-    internal override c_J6 c_YS
+    internal override c_J6 GlyphOutlines
     {
       get
       {
@@ -209,7 +209,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override c_X5 c_G8
+    internal override c_X5 EmbeddedCffFont
     {
       get
       {
@@ -226,7 +226,7 @@ namespace ComponentPro.PdfInspector
       c_Q5 record;
       if (!this.tableRecords.TryGetValue(table.Tag, out record))
         return;
-      long offset = this.FontOffset + (long) record.c_L6;
+      long offset = this.FontOffset + (long) record.StartOffset;
       this.InputReader.SaveReadPosition();
       this.InputReader.SeekTo(offset, SeekOrigin.Begin);
       table.Read(this.InputReader);
@@ -240,7 +240,7 @@ namespace ComponentPro.PdfInspector
       if (!this.tableRecords.TryGetValue(tag, out record))
         return default(T);
       this.InputReader.SaveReadPosition();
-      long offset = this.FontOffset + (long) record.c_L6;
+      long offset = this.FontOffset + (long) record.StartOffset;
       this.InputReader.SeekTo(offset, SeekOrigin.Begin);
       T table = factory(this, this.InputReader);
       table.Offset = offset;
@@ -251,10 +251,10 @@ namespace ComponentPro.PdfInspector
     private int GetTableLength(uint tag)
     {
       c_Q5 record = this.tableRecords[tag];
-      int length = (int) (this.InputReader.c_G7 - (long) record.c_L6);
+      int length = (int) (this.InputReader.c_G7 - (long) record.StartOffset);
       foreach (c_Q5 other in this.tableRecords.Values)
       {
-        int distance = (int) ((long) other.c_L6 - (long) record.c_L6);
+        int distance = (int) ((long) other.StartOffset - (long) record.StartOffset);
         if (distance > 0 && distance < length)
           length = distance;
       }
@@ -268,11 +268,11 @@ namespace ComponentPro.PdfInspector
       int count = this.GetTableLength(c_X2.c_H7);
       byte[] buffer = new byte[count];
       this.InputReader.SaveReadPosition();
-      long position = this.FontOffset + (long) this.tableRecords[c_X2.c_H7].c_L6;
+      long position = this.FontOffset + (long) this.tableRecords[c_X2.c_H7].StartOffset;
       this.InputReader.SeekTo(position, SeekOrigin.Begin);
-      this.InputReader.c_Z4(buffer, count);
+      this.InputReader.ReadData(buffer, count);
       this.InputReader.RestoreReadPosition();
-      return new c_D6(buffer).c_K7;
+      return new c_D6(buffer).SourceFont;
     }
 
     private void ReadTableRecords()
@@ -281,7 +281,7 @@ namespace ComponentPro.PdfInspector
       for (int index = 0; index < (int) this.OffsetTable.TableCount; ++index)
       {
         c_Q5 record = new c_Q5();
-        record.c_Z4(this.InputReader);
+        record.ReadData(this.InputReader);
         this.tableRecords[record.TagCode] = record;
       }
     }
@@ -289,7 +289,7 @@ namespace ComponentPro.PdfInspector
     private void Initialize()
     {
       this.OffsetTable = new SfntOffsetTable();
-      this.OffsetTable.c_Z4(this.InputReader);
+      this.OffsetTable.ReadData(this.InputReader);
       this.ReadTableRecords();
       this.glyphCache = new Dictionary<ushort, c_M5>();
     }
@@ -302,9 +302,9 @@ namespace ComponentPro.PdfInspector
         long offset = this.LocationTable.c_G6(glyphId);
         c_Q5 glyphRecord;
         this.tableRecords.TryGetValue(c_X2.c_R7, out glyphRecord);
-        if (offset == -1L || glyphRecord == null || offset >= (long) ((ulong) glyphRecord.c_L6 + (ulong) glyphRecord.c_G7))
+        if (offset == -1L || glyphRecord == null || offset >= (long) ((ulong) glyphRecord.StartOffset + (ulong) glyphRecord.c_G7))
           return new c_M5(this, glyphId);
-        long position = offset + (long) glyphRecord.c_L6;
+        long position = offset + (long) glyphRecord.StartOffset;
         this.InputReader.SaveReadPosition();
         this.InputReader.SeekTo(position, SeekOrigin.Begin);
         glyph = c_M5.c_H6(this, glyphId);

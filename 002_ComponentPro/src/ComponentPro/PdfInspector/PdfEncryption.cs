@@ -116,7 +116,7 @@ namespace ComponentPro.PdfInspector
                 if (filterName == StandardFilter)
                 {
                     var encryption = new StandardSecurityHandler(document);
-                    encryption.c_T8A(dictionary);
+                    encryption.Populate(dictionary);
                     return encryption;
                 }
             }

@@ -90,10 +90,10 @@ namespace ComponentPro.PdfInspector
 			switch ((char)PeekAhead(0))
 			{
 				case '[':
-					this.c_Z4();
+					this.ReadData();
 					return CurrentTokenType = c_WOB.c_ZOB;
 				case ']':
-					this.c_Z4();
+					this.ReadData();
 					return CurrentTokenType = c_WOB.c__OB;
 				case '(':
 					return ReadLiteralStringToken();
@@ -104,16 +104,16 @@ namespace ComponentPro.PdfInspector
 					// string.
 					if (PeekAhead(1) == 0x3c)
 					{
-						this.c_Z4();
-						this.c_Z4();
+						this.ReadData();
+						this.ReadData();
 						return CurrentTokenType = c_WOB.c_AAC;
 					}
 					return ReadHexStringToken();
 				case '>':
 					if (PeekAhead(1) == '>')
 					{
-						this.c_Z4();
-						this.c_Z4();
+						this.ReadData();
+						this.ReadData();
 						return CurrentTokenType = c_WOB.c_DAC;
 					}
 					// A lone '>' falls through and, unless it begins a number or keyword, is
@@ -126,7 +126,7 @@ namespace ComponentPro.PdfInspector
 			if (PdfLexerChars.IsLetterChar(PeekAhead(0)))
 				return DataObject();
 			// An unrecognised byte is consumed so the tokenizer always moves forward.
-			this.c_Z4();
+			this.ReadData();
 			return CurrentTokenType = c_WOB.c_CAC;
 		}
 	}

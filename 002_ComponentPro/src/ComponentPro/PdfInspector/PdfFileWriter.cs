@@ -351,7 +351,7 @@ namespace ComponentPro.PdfInspector
 			WriteLine("trailer");
 			WriteLine("<<");
 			WriteLine("{0}{1} {2}", '/', "Size", this.xrefTable.ItemCount);
-			// c_O3 must run before c_DDD, or catalog is still null here.
+			// WriteData must run before c_DDD, or catalog is still null here.
 			WriteLine("{0}{1} {2}", '/', "Root", this.catalog.c_F5B.ToString());
 			WriteLine(">>");
 
@@ -390,7 +390,7 @@ namespace ComponentPro.PdfInspector
 		}
 
 		// --------- Public Methods  ---------
-		public void c_O3(c_MVD catalog)
+		public void WriteData(c_MVD catalog)
 		{
 			this.catalog = catalog;
 			WriteIndirectObject(this.catalog, true);

@@ -9,9 +9,9 @@ namespace ComponentPro.PdfInspector
   abstract class PdfFontBase : c_K2B
   {
     /// <summary>
-    /// This value is passed to every glyph lookup made through c_K7.
+    /// This value is passed to every glyph lookup made through SourceFont.
     /// </summary>
-    public const int c_XK = 100;
+    public const int EmSize = 100;
 
     #region Font type strings
 
@@ -28,7 +28,7 @@ namespace ComponentPro.PdfInspector
 
     private CharacterCodeMap toUnicodeMap;
 
-    protected abstract c_R2 c_K7 { get; }
+    protected abstract c_R2 SourceFont { get; }
 
     public PdfFontBase(PdfDocumentFile document)
       : base(document)
@@ -38,7 +38,7 @@ namespace ComponentPro.PdfInspector
       glyphCache = new Dictionary<CharacterCode, c_G4>();
     }
 
-    public c_B8B c_GBC
+    public c_B8B MapToUnicode
     {
       get { return toUnicode.GetEntryValue(); }
       set { toUnicode.TrySetEntryValue(value); }
@@ -79,15 +79,15 @@ namespace ComponentPro.PdfInspector
 
       // The dictionary is loaded only after the concrete subclass exists, so subclass entries are
       // bound.
-      f.c_T8A(dictionary);
+      f.Populate(dictionary);
       return f;
     }
 
     public virtual double GetCharacterWidth(c_GK character)
     {
-      if (c_K7 != null)
+      if (SourceFont != null)
       {
-        c_K7.c_F3(character);
+        SourceFont.ComputeAdvanceWidth(character);
       }
       else
       {
@@ -117,7 +117,7 @@ namespace ComponentPro.PdfInspector
         if (ToUnicodeCMap != null)
         {
           // use ToUnicode cmap
-          foreach (c_K0<string, CharacterCode> x in ToUnicodeCMap.c_GBC(text.c_YQB))
+          foreach (c_K0<string, CharacterCode> x in ToUnicodeCMap.MapToUnicode(text.c_YQB))
           {
             // One cmap entry may map a multi-byte code to a string of several characters.
             yield return new c_GK { c_KJD = x.c_Q0, ToUnicode = x.c_P0 };
@@ -135,21 +135,21 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    protected void c_G3(c_GK character)
+    protected void LoadGlyphOutline(c_GK character)
     {
-      if (c_K7 != null)
+      if (SourceFont != null)
       {
         c_G4 glyph;
         // The cache is keyed by character code, so the first glyph looked up for a code is reused
         // for the life of the font.
         if (glyphCache.TryGetValue(character.c_KJD, out glyph))
         {
-          character.c_YS = glyph;
+          character.GlyphOutlines = glyph;
         }
         else
         {
-          c_K7.c_G3(character, c_XK);
-          glyphCache[character.c_KJD] = character.c_YS;
+          SourceFont.LoadGlyphOutline(character, EmSize);
+          glyphCache[character.c_KJD] = character.GlyphOutlines;
         }
       }
     }
@@ -157,7 +157,7 @@ namespace ComponentPro.PdfInspector
     protected virtual void c_OK(ContentStreamProcessor state, c_GK character)
     {
       character.c_VS = c_F5B.c_XVD;
-      character.c_XK = state.CurrentTextState.c_XK;
+      character.EmSize = state.CurrentTextState.EmSize;
       character.c_QOD = state.CurrentTextState.c_QOD;
       // Word spacing applies only when c_B2D is set on the character; otherwise it is 0.
       character.c_ROD = (character.c_B2D ? state.CurrentTextState.c_ROD : 0);
@@ -176,10 +176,10 @@ namespace ComponentPro.PdfInspector
 
       // Glyph lookup runs before the width calculation, and the state is advanced last, after the
       // width is known.
-      c_G3(character);
+      LoadGlyphOutline(character);
       SetUnicode(character);
 
-      character.c_AT = GetCharacterWidth(character);
+      character.HorizontalExtent = GetCharacterWidth(character);
 
       state.AdvanceTextMatrixBy(character);
     }
@@ -192,7 +192,7 @@ namespace ComponentPro.PdfInspector
       }
       else
       {
-        character.ToUnicode = ToUnicodeCMap.c_GBC(character.c_KJD);
+        character.ToUnicode = ToUnicodeCMap.MapToUnicode(character.c_KJD);
       }
     }
   }

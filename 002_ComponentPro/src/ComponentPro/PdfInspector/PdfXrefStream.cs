@@ -154,7 +154,7 @@ namespace ComponentPro.PdfInspector
             {
                 var obj = GetObject(entries[number], readContent);
                 var objectStream = new c_KVD(c_D2B);
-                objectStream.c_T8A(obj);
+                objectStream.Populate(obj);
                 objectStreams[number] = objectStream;
                 return objectStream;
             }

@@ -23,7 +23,7 @@ namespace ComponentPro.PdfInspector
       for (int index = 0; index < (int) count; ++index)
       {
         this.ranges[index] = new c_FCA();
-        this.ranges[index].c_Z4(reader);
+        this.ranges[index].ReadData(reader);
       }
     }
 
@@ -32,7 +32,7 @@ namespace ComponentPro.PdfInspector
       writer.c_V3((ushort) 2);
       writer.c_V3((ushort) this.ranges.Length);
       for (int index = 0; index < this.ranges.Length; ++index)
-        this.ranges[index].c_O3(writer);
+        this.ranges[index].WriteData(writer);
     }
 
     public override int GetCoverageIndex(ushort glyphId)

@@ -87,7 +87,7 @@ namespace ComponentPro.PdfInspector
       writer.c_V3(this.firstCode);
       writer.c_V3((ushort) this.segments.Length);
       for (int index = 0; index < this.segments.Length; ++index)
-        this.segments[index].c_O3(writer);
+        this.segments[index].WriteData(writer);
     }
 
     public override void ReadCompact(c_A2 reader)

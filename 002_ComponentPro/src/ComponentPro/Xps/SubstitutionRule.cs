@@ -28,7 +28,7 @@ namespace ComponentPro.Xps
             return true;
         }
 
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             ushort glyphCount = reader.c_C5();
             ushort substCount = reader.c_C5();
@@ -42,8 +42,8 @@ namespace ComponentPro.Xps
             substitutions = new SubstitutionLookupRecord[substCount];
             for (int iIndex = 0; iIndex < substCount; iIndex++)
             {
-                substitutions[iIndex] = new SubstitutionLookupRecord(c_K7);
-                substitutions[iIndex].c_Z4(reader);
+                substitutions[iIndex] = new SubstitutionLookupRecord(SourceFont);
+                substitutions[iIndex].ReadData(reader);
             }
         }
     }
@@ -79,17 +79,17 @@ namespace ComponentPro.Xps
         {
             reader.SaveReadPosition();
 
-            long lOffset = c_L6 + offset;
+            long lOffset = StartOffset + offset;
             reader.SeekTo(lOffset, System.IO.SeekOrigin.Begin);
-            SubstitutionRule parser = new SubstitutionRule(c_K7);
-            parser.c_Z4(reader);
-            parser.c_L6 = lOffset;
+            SubstitutionRule parser = new SubstitutionRule(SourceFont);
+            parser.ReadData(reader);
+            parser.StartOffset = lOffset;
 
             reader.RestoreReadPosition();
             return parser;
         }
 
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             ushort coverageCount = reader.c_C5();
             ruleOffsets = new ushort[coverageCount];
@@ -181,7 +181,7 @@ namespace ComponentPro.Xps
             }
             parser.ContourCount = numberOfContours;
             parser.Bounds = new Rect(new Point(font.InputReader.c_B5(), font.InputReader.c_B5()), new Point(font.InputReader.c_B5(), font.InputReader.c_B5()));
-            parser.c_Z4(font.InputReader);
+            parser.ReadData(font.InputReader);
             return parser;
         }
 
@@ -212,7 +212,7 @@ namespace ComponentPro.Xps
         }
         public Rect Bounds { get; set; }
 
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             //Do nothing.
         }
@@ -241,7 +241,7 @@ namespace ComponentPro.Xps
 
         private void AddComponent(CompositeGlyphComponent component)
         {
-            Glyph parser = c_K7.LookupGlyph(component.ComponentGlyphIndex);
+            Glyph parser = SourceFont.LookupGlyph(component.ComponentGlyphIndex);
             if (parser == null)
                 return;
 
@@ -256,7 +256,7 @@ namespace ComponentPro.Xps
             }
         }
 
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             contours = new List<GlyphOutlinePoint[]>();
 
@@ -264,7 +264,7 @@ namespace ComponentPro.Xps
             do
             {
                 component = new CompositeGlyphComponent();
-                component.c_Z4(reader);
+                component.ReadData(reader);
 
                 AddComponent(component);
             }
@@ -295,12 +295,12 @@ namespace ComponentPro.Xps
             return offsets[index];
         }
 
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
-            offsets = new uint[c_K7.NumGlyphs + 1];
+            offsets = new uint[SourceFont.NumGlyphs + 1];
             for (int iIndex = 0; iIndex < offsets.Length; iIndex++)
             {
-                if (c_K7.HeadTable.IndexToLocFormat == 0)
+                if (SourceFont.HeadTable.IndexToLocFormat == 0)
                 {
                     // Short format. Offsets are divided by 2
                     offsets[iIndex] = (uint)(reader.c_C5() * 2);  
@@ -354,7 +354,7 @@ namespace ComponentPro.Xps
             }
         }
 
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             // End points of each contour. 
             ushort[] contourEnds = new ushort[ContourCount];
@@ -373,20 +373,20 @@ namespace ComponentPro.Xps
             ushort hintLength = reader.c_C5();
             byte[] hint = new byte[hintLength];
             for (iIndex = 0; iIndex < hintLength; iIndex++)
-                hint[iIndex] = reader.c_Z4();
+                hint[iIndex] = reader.ReadData();
 
             // Flags
             byte[] flag = new byte[numCoordinates];
             for (iIndex = 0; iIndex < numCoordinates; iIndex++)
             {
-                flag[iIndex] = reader.c_Z4();
+                flag[iIndex] = reader.ReadData();
 
                 // Repeat flags
                 if (IsRepeat(flag, iIndex))
                 {
                     // Number of times the flag is repeated
                     byte currentFlag = flag[iIndex];
-                    byte repeatCount = reader.c_Z4();
+                    byte repeatCount = reader.ReadData();
 
                     if (iIndex + repeatCount >= numCoordinates)
                         throw new System.IO.InvalidDataException("Flag repeat count exceeds the number of points.");
@@ -408,7 +408,7 @@ namespace ComponentPro.Xps
                 if (IsXShort(flag, iIndex))
                 {
                     // x-coordinate is a 8-bit unsigned integer
-                    int x = reader.c_Z4();
+                    int x = reader.ReadData();
 
                     // If bit 4 is not set, the x-coordinate is a negative number, else positive number.
                     if (!IsXSame(flag, iIndex))
@@ -433,7 +433,7 @@ namespace ComponentPro.Xps
                 if (IsYShort(flag, iIndex))
                 {
                     // y-coordinate is a 8-bit unsigned integer
-                    int y = reader.c_Z4();
+                    int y = reader.ReadData();
 
                     // If bit 5 is not set, the y-coordinate is a negative number, else positive number.
                     if (!IsYSame(flag, iIndex))
@@ -495,7 +495,7 @@ namespace ComponentPro.Xps
                     return null;
             }
             parser.Coverage = tableFormat;
-            parser.c_Z4(reader);
+            parser.ReadData(reader);
             return parser;
         }
 
@@ -552,7 +552,7 @@ namespace ComponentPro.Xps
         }
 
 
-        internal override void c_O3(c_N3 writer)
+        internal override void WriteData(c_N3 writer)
         {
             writer.c_V3(Coverage);
         }
@@ -586,7 +586,7 @@ namespace ComponentPro.Xps
         }
 
 
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             ushort pairCount = reader.c_C5();
             kerningPairs = new Dictionary<ushort, Dictionary<ushort, short>>();
@@ -611,9 +611,9 @@ namespace ComponentPro.Xps
             }
         }
 
-        internal override void c_O3(c_N3 writer)
+        internal override void WriteData(c_N3 writer)
         {
-            base.c_O3(writer);
+            base.WriteData(writer);
             writer.c_V3((ushort)kerningPairs.Count);
             foreach (ushort leftGlyph in kerningPairs.Keys)
             {
@@ -782,7 +782,7 @@ namespace ComponentPro.Xps
             };
         }
 
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             reader.c_C5(); // version
             ushort numTable = reader.c_C5(); // number of subtable
@@ -790,13 +790,13 @@ namespace ComponentPro.Xps
             subtables = new List<KerningSubtable>(numTable);
             for (int iIndex = 0; iIndex < numTable; iIndex++)
             {
-                KerningSubtable parser = KerningSubtable.ReadSubtable(c_K7, reader);
+                KerningSubtable parser = KerningSubtable.ReadSubtable(SourceFont, reader);
                 if (parser != null)
                     subtables.Add(parser);
             }
         }
 
-        internal override void c_O3(c_N3 writer)
+        internal override void WriteData(c_N3 writer)
         {
             if (null == subtables)
             {
@@ -805,7 +805,7 @@ namespace ComponentPro.Xps
             }
             writer.c_V3((ushort)subtables.Count);
             for (int iIndex = 0; iIndex < subtables.Count; iIndex++)
-                subtables[iIndex].c_O3(writer);
+                subtables[iIndex].WriteData(writer);
         }
 
         internal override void ReadCompactForm(c_A2 reader)
@@ -816,7 +816,7 @@ namespace ComponentPro.Xps
             {
                 for (int iIndex = 0; iIndex < numTable; iIndex++)
                 {
-                    subtables.Add(KerningSubtable.LoadSubtable(c_K7, reader));
+                    subtables.Add(KerningSubtable.LoadSubtable(SourceFont, reader));
                 }
             }    
         }
@@ -1113,13 +1113,13 @@ namespace ComponentPro.Xps
             get
             {
                 if (lookup == null)
-                    lookup = c_K7.FindLookup(lookupIndex);
+                    lookup = SourceFont.FindLookup(lookupIndex);
 
                 return lookup;
             }
         }
 
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             SequenceIndex = reader.c_C5();
             lookupIndex = reader.c_C5();

@@ -18,7 +18,7 @@ namespace ComponentPro.Pdf.Decoders
 			mask = (1 << this.bitsPerSample) - 1;
 		}
 
-		public int c_Z4()
+		public int ReadData()
 		{
 			if (bytePosition >= data.Length)
 				return -1;
@@ -89,7 +89,7 @@ namespace ComponentPro.Pdf.Decoders
 			return result;
 		}
 
-		public void c_Z4(byte[] destination)
+		public void ReadData(byte[] destination)
 		{
 			for (int i = 0; i < destination.Length; i++)
 			{

@@ -84,7 +84,7 @@ namespace ComponentPro.Pdf.FormatModel
 					throw new NotSupportedException("Encryption method is not supported.");
 
 				if (encryption != null && fileId != null)
-					encryption.c_UB(fileId, String.Empty);
+					encryption.Prepare(fileId, String.Empty);
 			}
 		}
 
@@ -167,10 +167,10 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <param name="referenceObject">The object holding data.</param>
 		/// <param name="data">The data to encrypt and decrypt.</param>
 		/// <returns>Returns an array of bytes.</returns>
-		public byte[] c_DXD(c_N2B referenceObject, byte[] data)
+		public byte[] DecryptStreamBytes(c_N2B referenceObject, byte[] data)
 		{
 			if (EncryptionDictionary != null)
-				return EncryptionDictionary.c_DXD(referenceObject.c_XVD, referenceObject.c_YVD, data);
+				return EncryptionDictionary.DecryptStreamBytes(referenceObject.c_XVD, referenceObject.c_YVD, data);
 			else
 				return data;
 		}
@@ -181,10 +181,10 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <param name="referenceObject">The object holding data.</param>
 		/// <param name="data">The data to encrypt and decrypt.</param>
 		/// <returns>Returns an array of bytes.</returns>
-		public byte[] c_GXD(c_N2B referenceObject, byte[] data)
+		public byte[] DecryptStringBytes(c_N2B referenceObject, byte[] data)
 		{
 			if (EncryptionDictionary != null)
-				return EncryptionDictionary.c_GXD(referenceObject.c_XVD, referenceObject.c_YVD, data);
+				return EncryptionDictionary.DecryptStringBytes(referenceObject.c_XVD, referenceObject.c_YVD, data);
 			else
 				return data;
         }
@@ -196,7 +196,7 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <returns>
 		/// The stream data as a byte array.
 		/// </returns>
-		public byte[] c_HAB(c_S7B objectReference)
+		public byte[] ExtractStreamBytes(c_S7B objectReference)
 		{
 			c_N2B referenceObject = ReadObject(objectReference, true);
 			c_M2B stream = (c_M2B)referenceObject.c_YQB;
@@ -206,7 +206,7 @@ namespace ComponentPro.Pdf.FormatModel
 		public byte[] ReadStreamBytesLocked(c_S7B objectReference)
 		{
 			lock (formatProvider)
-				return c_HAB(objectReference);
+				return ExtractStreamBytes(objectReference);
 		}
 
 		/// <summary>
@@ -253,7 +253,7 @@ namespace ComponentPro.Pdf.FormatModel
 				return;
 
 			c_N2B referenceObject = this.GetReferencedObject(value.c_F5B);
-			value.c_T8A(referenceObject);
+			value.Populate(referenceObject);
 		}
 
 		/// <summary>
@@ -302,7 +302,7 @@ namespace ComponentPro.Pdf.FormatModel
 			{
 				case "Pages":
 					c_MKD pages = new c_MKD(this);
-					pages.c_T8A(referenceObject);
+					pages.Populate(referenceObject);
 					pages.c_RKD = parent;
 					foreach (c_S7B kid in pages.c_AL)
 						ReadPageTree(kid, pages);
@@ -310,7 +310,7 @@ namespace ComponentPro.Pdf.FormatModel
 
 				case "Page":
 					c_P5D page = new c_P5D(this);
-					page.c_T8A(referenceObject);
+					page.Populate(referenceObject);
 					page.c_RKD = parent;
 					this.allPages.Add(page);
 					break;

@@ -128,7 +128,7 @@ namespace ComponentPro.Pdf.FormatModel
 				c_R2B dictionary = new c_R2B(c_D2B);
 
 				object[] para = ReadObjectsUntil(referenceObject, c_WOB.c_YOB);
-				dictionary.c_T8A(para);
+				dictionary.Populate(para);
 
 				return dictionary;
 			}
@@ -170,7 +170,7 @@ namespace ComponentPro.Pdf.FormatModel
 
 				switch (token)
 				{
-					case c_WOB.c_EOB: // [
+					case c_WOB.OpenBracket: // [
 						stack.Push(ReadArrayObject(referenceObject));
 						break;
 					case c_WOB.c_BPB:
@@ -284,13 +284,13 @@ namespace ComponentPro.Pdf.FormatModel
 
 			if (!result.c_P8D)
 			{
-				result.c_FS = c_D2B.c_DXD(referenceObject, bytes);
+				result.c_FS = c_D2B.DecryptStreamBytes(referenceObject, bytes);
 			}
 			else
 			{
 				c_K3B[] filterNames = ComponentPro.Documents.Filters.FiltersManager.ReadFilterNames(c_D2B, result.c_C3B);
 				ComponentPro.Documents.Filters.DecodeParameters[] decodeParameters = ComponentPro.Documents.Filters.FiltersManager.ReadDecodeParameters(c_D2B, result.c_C3B);
-				byte[] buffer = c_D2B.c_DXD(referenceObject, bytes);
+				byte[] buffer = c_D2B.DecryptStreamBytes(referenceObject, bytes);
 				result.c_FS = ComponentPro.Documents.Filters.FiltersManager.c_BEB(result.c_C3B, filterNames, buffer, decodeParameters);
 			}
 
@@ -335,7 +335,7 @@ namespace ComponentPro.Pdf.FormatModel
 		{
 			if (InputReader.CurrentTokenType == c_WOB.c_ERB) // string
 			{
-				return new c_L2B(c_D2B, c_D2B.c_GXD(referenceObject, InputReader.TokenBytes));
+				return new c_L2B(c_D2B, c_D2B.DecryptStringBytes(referenceObject, InputReader.TokenBytes));
 			}
 
 			return null;
@@ -343,12 +343,12 @@ namespace ComponentPro.Pdf.FormatModel
 
 		c_R1B ReadArrayObject(c_N2B referenceObject)
 		{
-			if (InputReader.CurrentTokenType == c_WOB.c_EOB) // [
+			if (InputReader.CurrentTokenType == c_WOB.OpenBracket) // [
 			{
 				c_R1B array = new c_R1B(c_D2B);
 
-				object[] para = ReadObjectsUntil(referenceObject, c_WOB.c_FOB);
-				array.c_T8A((IEnumerable<object>)para);
+				object[] para = ReadObjectsUntil(referenceObject, c_WOB.CloseBracket);
+				array.Populate((IEnumerable<object>)para);
 
 				return array;
 			}
@@ -406,7 +406,7 @@ namespace ComponentPro.Pdf.FormatModel
 				c_R2B dictionaryObject = ReadNextDictionary();
 
 				c_P7D trailer = new c_P7D(c_D2B);
-				trailer.c_T8A(dictionaryObject);
+				trailer.Populate(dictionaryObject);
 
 				if (trailer.c_JWD != null && !xrefPositions.Contains(trailer.c_JWD.c_YQB))
 				{
@@ -445,7 +445,7 @@ namespace ComponentPro.Pdf.FormatModel
 			c_N2B referenceObject = ReadObjectAt(position, false);
 			c_M2B stream = (c_M2B)referenceObject.c_YQB;
 
-			trailer.c_T8A(referenceObject);
+			trailer.Populate(referenceObject);
 
 			data = stream.c_FS;
 		}

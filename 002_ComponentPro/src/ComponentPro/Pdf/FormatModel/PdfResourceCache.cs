@@ -92,12 +92,12 @@ namespace ComponentPro.Pdf.FormatModel
 
 		public IEnumerable<c_F4D> GetContentOperations(c_J3B defaultEncoding, c_S7D content)
 		{
-			content.c_T8A();
+			content.Populate();
 
 			IEnumerable<c_F4D> operations;
 			if (!contentCache.TryGetValue(content, out operations))
 			{
-				byte[] bytes = document.c_HAB(content.c_F5B);
+				byte[] bytes = document.ExtractStreamBytes(content.c_F5B);
 
 				var encoding = (content.c_Q4B == null) ? defaultEncoding : content.c_Q4B;
 

@@ -105,7 +105,7 @@ namespace ComponentPro.Pdf.FormatModel
 
         #region Methods
 
-		public byte c_Z4()
+		public byte ReadData()
 		{
 			byte result = currentByte;
 			AdvanceByte();
@@ -131,10 +131,10 @@ namespace ComponentPro.Pdf.FormatModel
 
 			while (PeekAhead() != 10 && CurrentPosition < streamLength)
 			{
-				line.Append((char)c_Z4());
+				line.Append((char)ReadData());
 			}
 
-			c_Z4();
+			ReadData();
 
 			return line.ToString();
 		}
@@ -303,21 +303,21 @@ namespace ComponentPro.Pdf.FormatModel
                     return ReadLiteralStringToken();
                 case '[':
                     {
-                        c_Z4();
-                        CurrentTokenType = c_WOB.c_EOB;
+                        ReadData();
+                        CurrentTokenType = c_WOB.OpenBracket;
                         return CurrentTokenType;
                     }
                 case ']':
                     {
-                        c_Z4();
-                        CurrentTokenType = c_WOB.c_FOB;
+                        ReadData();
+                        CurrentTokenType = c_WOB.CloseBracket;
                         return CurrentTokenType;
                     }
                 case '<':
                     if (PeekAhead(1) == 60)
                     {
-                        c_Z4();
-                        c_Z4();
+                        ReadData();
+                        ReadData();
                         CurrentTokenType = c_WOB.c_XOB;
                         return CurrentTokenType;
                     }
@@ -325,8 +325,8 @@ namespace ComponentPro.Pdf.FormatModel
                 case '>':
                     if (PeekAhead(1) == 62)
                     {
-                        c_Z4();
-                        c_Z4();
+                        ReadData();
+                        ReadData();
                         CurrentTokenType = c_WOB.c_YOB;
                         return CurrentTokenType;
                     }
@@ -340,7 +340,7 @@ namespace ComponentPro.Pdf.FormatModel
             {
                 return ReadKeywordToken();
             }
-            c_Z4();
+            ReadData();
             CurrentTokenType = c_WOB.Unknown;
             return CurrentTokenType;
 
@@ -419,21 +419,21 @@ namespace ComponentPro.Pdf.FormatModel
                     return ReadLiteralStringToken();
                 case '[':
                     {
-                        c_Z4();
-                        CurrentTokenType = c_WOB.c_EOB;
+                        ReadData();
+                        CurrentTokenType = c_WOB.OpenBracket;
                         return CurrentTokenType;
                     }
                 case ']':
                     {
-                        c_Z4();
-                        CurrentTokenType = c_WOB.c_FOB;
+                        ReadData();
+                        CurrentTokenType = c_WOB.CloseBracket;
                         return CurrentTokenType;
                     }
                 case '<':
                     if (PeekAhead(1) == 60)
                     {
-                        c_Z4();
-                        c_Z4();
+                        ReadData();
+                        ReadData();
                         CurrentTokenType = c_WOB.c_XOB;
                         return CurrentTokenType;
                     }
@@ -441,8 +441,8 @@ namespace ComponentPro.Pdf.FormatModel
                 case '>':
                     if (PeekAhead(1) == 62)
                     {
-                        c_Z4();
-                        c_Z4();
+                        ReadData();
+                        ReadData();
                         CurrentTokenType = c_WOB.c_YOB;
                         return CurrentTokenType;
                     }
@@ -456,7 +456,7 @@ namespace ComponentPro.Pdf.FormatModel
             {
                 return ReadKeywordToken();
             }
-            c_Z4();
+            ReadData();
             CurrentTokenType = c_WOB.Unknown;
             return CurrentTokenType;
         }

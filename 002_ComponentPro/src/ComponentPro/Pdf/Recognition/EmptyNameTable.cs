@@ -11,7 +11,7 @@ namespace ComponentPro.Pdf.Recognition
         {
             return "";
         }
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
         }
     }

@@ -25,7 +25,7 @@ namespace ComponentPro.Pdf.Recognition
         /// Fields are read in table order; skipped reads only advance past values this class does
         /// not keep.
         /// </summary>
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             reader.c_W2();
             reader.c_W2();
@@ -46,7 +46,7 @@ namespace ComponentPro.Pdf.Recognition
         /// <summary>
         /// The compact copy keeps only EmUnits; other properties stay at defaults after ReadCompactForm.
         /// </summary>
-        override internal void c_O3(c_N3 writer)
+        override internal void WriteData(c_N3 writer)
         {
             writer.c_V3(EmUnits);
         }

@@ -13,7 +13,7 @@ namespace ComponentPro.Pdf.Recognition
         /// Glyphs past the long metric array reuse the last entry's value, e.g. with 3 entries
         /// glyph 7 gets entry 2's value; an empty array throws.
         /// </summary>
-        public ushort c_F3(int glyphIndex)
+        public ushort ComputeAdvanceWidth(int glyphIndex)
         {
             if (glyphIndex < longMetrics.Length)
             {
@@ -25,7 +25,7 @@ namespace ComponentPro.Pdf.Recognition
         /// Past the long metrics, the value comes from the trailing short array, offset by the long
         /// metric count.
         /// </summary>
-        public short c_UFA(int glyphIndex)
+        public short GetLeftSideBearing(int glyphIndex)
         {
             if (glyphIndex < longMetrics.Length)
             {
@@ -33,18 +33,18 @@ namespace ComponentPro.Pdf.Recognition
             }
             return leftSideBearings[glyphIndex - longMetrics.Length];
         }
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
-            // Depends on c_K7.c_G9 and c_K7.NumGlyphs already being known; NumGlyphs below c_G9 makes a
+            // Depends on SourceFont.c_G9 and SourceFont.NumGlyphs already being known; NumGlyphs below c_G9 makes a
             // negative array size and throws.
-            longMetrics = new c_QFA[c_K7.c_G9];
+            longMetrics = new c_QFA[SourceFont.c_G9];
             for (int i = 0; i < longMetrics.Length; i++)
             {
                 c_QFA metric = new c_QFA();
-                metric.c_Z4(reader);
+                metric.ReadData(reader);
                 longMetrics[i] = metric;
             }
-            leftSideBearings = new short[c_K7.NumGlyphs - c_K7.c_G9];
+            leftSideBearings = new short[SourceFont.NumGlyphs - SourceFont.c_G9];
             for (int i = 0; i < leftSideBearings.Length; i++)
             {
                 leftSideBearings[i] = reader.c_B5();
@@ -52,22 +52,22 @@ namespace ComponentPro.Pdf.Recognition
         }
         /// <summary>
         /// Only the long metrics are written, so after ReadCompactForm the trailing short array stays null and
-        /// c_UFA fails for glyphs past it.
+        /// GetLeftSideBearing fails for glyphs past it.
         /// </summary>
-        override internal void c_O3(c_N3 writer)
+        override internal void WriteData(c_N3 writer)
         {
             for (int i = 0; i < longMetrics.Length; i++)
             {
-                longMetrics[i].c_O3(writer);
+                longMetrics[i].WriteData(writer);
             }
         }
         override internal void ReadCompactForm(c_A2 reader)
         {
-            longMetrics = new c_QFA[c_K7.c_G9];
-            for (int i = 0; i < c_K7.c_G9; i++)
+            longMetrics = new c_QFA[SourceFont.c_G9];
+            for (int i = 0; i < SourceFont.c_G9; i++)
             {
                 c_QFA metric = new c_QFA();
-                metric.c_Z4(reader);
+                metric.ReadData(reader);
                 longMetrics[i] = metric;
             }
         }

@@ -26,28 +26,28 @@ namespace ComponentPro.Pdf.Recognition
             }
             // Sub-list offsets are relative to this table's start, e.g. start 1000 plus offset 10
             // reads at 1010.
-            long position = c_L6 + offset;
-            table.c_L6 = position;
+            long position = StartOffset + offset;
+            table.StartOffset = position;
             // The reader position is saved and restored around the seek so the caller's read
             // position is unchanged.
             InputReader.SaveReadPosition();
             InputReader.SeekTo(position, System.IO.SeekOrigin.Begin);
-            table.c_Z4(InputReader);
+            table.ReadData(InputReader);
             InputReader.RestoreReadPosition();
         }
         void LoadScriptList()
         {
-            scriptList = new c_REA(c_K7);
+            scriptList = new c_REA(SourceFont);
             LoadTable(scriptList, this.scriptListOffset);
         }
         void LoadFeatureList()
         {
-            featureList = new c_TCA(c_K7);
+            featureList = new c_TCA(SourceFont);
             LoadTable(featureList, this.featureListOffset);
         }
         void LoadLookupList()
         {
-            lookupList = new LookupListTable(c_K7);
+            lookupList = new LookupListTable(SourceFont);
             LoadTable(lookupList, this.lookupListOffset);
         }
         public c_O8 FindScript(uint tag)
@@ -74,7 +74,7 @@ namespace ComponentPro.Pdf.Recognition
             }
             return lookupList.FindLookup(index);
         }
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             // The first field is read and discarded; only the three list offsets are kept.
             reader.c_W2();
@@ -82,7 +82,7 @@ namespace ComponentPro.Pdf.Recognition
             featureListOffset = reader.c_C5();
             lookupListOffset = reader.c_C5();
         }
-        override internal void c_O3(c_N3 writer)
+        override internal void WriteData(c_N3 writer)
         {
             // Writing loads from the source stream only those lists not already held and whose
             // offset is present.
@@ -92,27 +92,27 @@ namespace ComponentPro.Pdf.Recognition
             if ((scriptList == null) || (featureList == null) || (lookupList == null))
             {
                 // A zero flag byte tells ReadCompactForm that no list data follows.
-                writer.c_O3(0);
+                writer.WriteData(0);
                 return;
             }
             {
                 // The lists follow the flag byte in script, feature, lookup order, which ReadCompactForm
                 // reads back in the same order.
-                writer.c_O3(1);
-                scriptList.c_O3(writer);
-                featureList.c_O3(writer);
-                lookupList.c_O3(writer);
+                writer.WriteData(1);
+                scriptList.WriteData(writer);
+                featureList.WriteData(writer);
+                lookupList.WriteData(writer);
             }
         }
         internal override void ReadCompactForm(c_A2 reader)
         {
             // Any nonzero flag means all three lists follow.
-            byte hasTables = reader.c_Z4();
+            byte hasTables = reader.ReadData();
             if (hasTables > 0)
             {
-                scriptList = new c_REA(c_K7);
-                featureList = new c_TCA(c_K7);
-                lookupList = new LookupListTable(c_K7);
+                scriptList = new c_REA(SourceFont);
+                featureList = new c_TCA(SourceFont);
+                lookupList = new LookupListTable(SourceFont);
                 scriptList.ReadCompactForm(reader);
                 featureList.ReadCompactForm(reader);
                 lookupList.ReadCompactForm(reader);

@@ -15,7 +15,7 @@ namespace ComponentPro.Pdf.Recognition
         /// The leading field and the twelve skipped signed values only advance the reader; their
         /// order must match the table layout.
         /// </summary>
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             reader.c_W2();
             HorizontalAscender = reader.c_B5();
@@ -38,7 +38,7 @@ namespace ComponentPro.Pdf.Recognition
         /// <summary>
         /// Only four values are stored, and ReadCompactForm must read them back in this exact order and width.
         /// </summary>
-        override internal void c_O3(c_N3 writer)
+        override internal void WriteData(c_N3 writer)
         {
             writer.c_X3(HorizontalAscender);
             writer.c_X3(HorizontalDescender);

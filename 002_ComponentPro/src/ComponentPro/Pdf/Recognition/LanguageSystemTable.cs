@@ -24,7 +24,7 @@ namespace ComponentPro.Pdf.Recognition
                     {
                         // A lookup whose type is unsupported comes back null here and is kept as a
                         // null entry.
-                        lookups.Add(new c_K0<c_LCA, SubstitutionLookup>(pair.c_P0, c_K7.FindLookup(pair.c_Q0)));
+                        lookups.Add(new c_K0<c_LCA, SubstitutionLookup>(pair.c_P0, SourceFont.FindLookup(pair.c_Q0)));
                     }
                 }
                 return lookups;
@@ -42,7 +42,7 @@ namespace ComponentPro.Pdf.Recognition
             List<c_Q8> features = new List<c_Q8>(featureIndices.Length);
             for (int index = 0; index < featureIndices.Length; index++)
             {
-                c_Q8 feature = c_K7.FindFeature(featureIndices[index]);
+                c_Q8 feature = SourceFont.FindFeature(featureIndices[index]);
                 if (feature != null)
                 {
                     features.Add(feature);
@@ -52,7 +52,7 @@ namespace ComponentPro.Pdf.Recognition
             if (requiredFeatureIndex != 0xFFFF)
             {
                 // As in the loop above, a null result here is skipped.
-                c_Q8 requiredFeature = c_K7.FindFeature(requiredFeatureIndex);
+                c_Q8 requiredFeature = SourceFont.FindFeature(requiredFeatureIndex);
                 if (requiredFeature != null)
                 {
                     features.Add(requiredFeature);
@@ -86,9 +86,9 @@ namespace ComponentPro.Pdf.Recognition
             }
             return result;
         }
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
-            // The leading field is skipped here and not written by c_O3, so ReadCompactForm must not read it.
+            // The leading field is skipped here and not written by WriteData, so ReadCompactForm must not read it.
             reader.c_C5();
             requiredFeatureIndex = reader.c_C5();
             ushort count = reader.c_C5();
@@ -98,7 +98,7 @@ namespace ComponentPro.Pdf.Recognition
                 featureIndices[i] = reader.c_C5();
             }
         }
-        override internal void c_O3(c_N3 writer)
+        override internal void WriteData(c_N3 writer)
         {
             writer.c_V3(requiredFeatureIndex);
             writer.c_V3((ushort)featureIndices.Length);

@@ -22,7 +22,7 @@ namespace ComponentPro.Pdf.Recognition
             }
             return true;
         }
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             LigatureGlyph = reader.c_C5();
             // The stored count includes the first glyph, which is matched elsewhere, so 3 means
@@ -34,7 +34,7 @@ namespace ComponentPro.Pdf.Recognition
                 components[i] = reader.c_C5();
             }
         }
-        override internal void c_O3(c_N3 writer)
+        override internal void WriteData(c_N3 writer)
         {
             writer.c_V3(LigatureGlyph);
             // Adds back the first glyph so the written count keeps the same meaning as the table.
@@ -47,7 +47,7 @@ namespace ComponentPro.Pdf.Recognition
         override internal void ReadCompactForm(c_A2 reader)
         {
             // The compact form has the same layout as the table, so the table reader is reused.
-            c_Z4(reader);
+            ReadData(reader);
         }
     }
 }

@@ -26,9 +26,9 @@ namespace ComponentPro.Pdf.Recognition
         Ligature ReadLigature(c_A2 reader, ushort offset)
         {
             reader.SaveReadPosition();
-            reader.SeekTo(c_L6 + offset, System.IO.SeekOrigin.Begin);
-            Ligature ligature = new Ligature(c_K7);
-            ligature.c_Z4(reader);
+            reader.SeekTo(StartOffset + offset, System.IO.SeekOrigin.Begin);
+            Ligature ligature = new Ligature(SourceFont);
+            ligature.ReadData(reader);
             reader.RestoreReadPosition();
             return ligature;
         }
@@ -47,7 +47,7 @@ namespace ComponentPro.Pdf.Recognition
             }
             return null;
         }
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             ushort count = reader.c_C5();
             ligatureOffsets = new ushort[count];
@@ -56,17 +56,17 @@ namespace ComponentPro.Pdf.Recognition
                 ligatureOffsets[i] = reader.c_C5();
             }
         }
-        override internal void c_O3(c_N3 writer)
+        override internal void WriteData(c_N3 writer)
         {
             // Writing forces every ligature to load so the copy does not need the source stream.
             writer.c_V3((ushort)LigatureEntries.Length);
             for (int i = 0; i < LigatureEntries.Length; i++)
             {
-                LigatureEntries[i].c_O3(writer);
+                LigatureEntries[i].WriteData(writer);
             }
         }
         /// <summary>
-        /// Records are read in sequence with no offsets, matching c_O3's output.
+        /// Records are read in sequence with no offsets, matching WriteData's output.
         /// </summary>
         override internal void ReadCompactForm(c_A2 reader)
         {
@@ -74,7 +74,7 @@ namespace ComponentPro.Pdf.Recognition
             ligatures = new Ligature[count];
             for (int i = 0; i < count; i++)
             {
-                Ligature ligature = new Ligature(c_K7);
+                Ligature ligature = new Ligature(SourceFont);
                 ligature.ReadCompactForm(reader);
                 ligatures[i] = ligature;
             }

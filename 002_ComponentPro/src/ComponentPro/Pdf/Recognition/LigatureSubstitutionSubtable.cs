@@ -13,7 +13,7 @@ namespace ComponentPro.Pdf.Recognition
             {
                 if (coverage == null)
                 {
-                    // Depends on c_L6 already being set, which happens after parsing, so access
+                    // Depends on StartOffset already being set, which happens after parsing, so access
                     // must wait until then.
                     coverage = ReadCoverage(InputReader, coverageOffset);
                 }
@@ -38,13 +38,13 @@ namespace ComponentPro.Pdf.Recognition
         LigatureSet ReadLigatureSet(c_A2 reader, ushort offset)
         {
             reader.SaveReadPosition();
-            long position = c_L6 + offset;
+            long position = StartOffset + offset;
             reader.SeekTo(position, System.IO.SeekOrigin.Begin);
-            LigatureSet ligatureSet = new LigatureSet(c_K7);
-            ligatureSet.c_Z4(reader);
+            LigatureSet ligatureSet = new LigatureSet(SourceFont);
+            ligatureSet.ReadData(reader);
             // The set's start is set after parsing and before its ligatures are loaded lazily from
             // it.
-            ligatureSet.c_L6 = position;
+            ligatureSet.StartOffset = position;
             reader.RestoreReadPosition();
             return ligatureSet;
         }
@@ -74,7 +74,7 @@ namespace ComponentPro.Pdf.Recognition
             }
             return result;
         }
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             // The format field was already consumed by the factory for some types; here it is read
             // and ignored.
@@ -87,27 +87,27 @@ namespace ComponentPro.Pdf.Recognition
                 ligatureSetOffsets[i] = reader.c_C5();
             }
         }
-        override internal void c_O3(c_N3 writer)
+        override internal void WriteData(c_N3 writer)
         {
-            SubtableCoverage.c_O3(writer);
+            SubtableCoverage.WriteData(writer);
             // Writes the set count, taken from the same array whose sets are written below.
             writer.c_V3((ushort)LigatureSets.Length);
             foreach (LigatureSet ligatureSet in LigatureSets)
             {
-                ligatureSet.c_O3(writer);
+                ligatureSet.WriteData(writer);
             }
         }
         /// <summary>
-        /// The coverage is read inline and followed by its sets, matching c_O3.
+        /// The coverage is read inline and followed by its sets, matching WriteData.
         /// </summary>
         override internal void ReadCompactForm(c_A2 reader)
         {
-            coverage = c_XBA.c_DCA(c_K7, reader);
+            coverage = c_XBA.c_DCA(SourceFont, reader);
             ushort count = reader.c_C5();
             ligatureSets = new LigatureSet[count];
             for (int i = 0; i < count; i++)
             {
-                LigatureSet ligatureSet = new LigatureSet(c_K7);
+                LigatureSet ligatureSet = new LigatureSet(SourceFont);
                 ligatureSet.ReadCompactForm(reader);
                 ligatureSets[i] = ligatureSet;
             }

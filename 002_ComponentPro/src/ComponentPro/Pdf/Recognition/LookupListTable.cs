@@ -12,16 +12,16 @@ namespace ComponentPro.Pdf.Recognition
         SubstitutionLookup ReadLookup(c_A2 reader, ushort offset)
         {
             reader.SaveReadPosition();
-            long position = c_L6 + offset;
+            long position = StartOffset + offset;
             reader.SeekTo(position, System.IO.SeekOrigin.Begin);
             ushort lookupType = reader.c_C5();
             if (!SubstitutionLookup.IsSupportedLookupType(lookupType))
             {
                 return null;
             }
-            SubstitutionLookup lookup = new SubstitutionLookup(c_K7, lookupType);
-            lookup.c_L6 = position;
-            lookup.c_Z4(reader);
+            SubstitutionLookup lookup = new SubstitutionLookup(SourceFont, lookupType);
+            lookup.StartOffset = position;
+            lookup.ReadData(reader);
             reader.RestoreReadPosition();
             return lookup;
         }
@@ -40,7 +40,7 @@ namespace ComponentPro.Pdf.Recognition
         /// <summary>
         /// The offsets and an equal-sized slot array are made together so FindLookup can index both.
         /// </summary>
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             ushort count = reader.c_C5();
             lookupOffsets = new ushort[count];
@@ -50,7 +50,7 @@ namespace ComponentPro.Pdf.Recognition
                 lookupOffsets[i] = reader.c_C5();
             }
         }
-        override internal void c_O3(c_N3 writer)
+        override internal void WriteData(c_N3 writer)
         {
             writer.c_V3((ushort)lookups.Length);
             for (ushort i = 0; i < lookups.Length; i++)
@@ -64,7 +64,7 @@ namespace ComponentPro.Pdf.Recognition
                 }
                 else
                 {
-                    lookup.c_O3(writer);
+                    lookup.WriteData(writer);
                 }
             }
         }
@@ -80,7 +80,7 @@ namespace ComponentPro.Pdf.Recognition
                 {
                     continue;
                 }
-                SubstitutionLookup lookup = new SubstitutionLookup(c_K7, lookupType);
+                SubstitutionLookup lookup = new SubstitutionLookup(SourceFont, lookupType);
                 lookup.ReadCompactForm(reader);
                 lookups[i] = lookup;
             }

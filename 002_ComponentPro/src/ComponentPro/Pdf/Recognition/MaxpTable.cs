@@ -6,7 +6,7 @@ namespace ComponentPro.Pdf.Recognition
         internal override uint TagCode { get { return c_X2.c_GJA; } }
         public float TableVersion { get; private set; }
         public ushort NumberOfGlyphs { get; private set; }
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             // The first value becomes TableVersion; only two fields are read.
             TableVersion = reader.c_W2();

@@ -44,9 +44,9 @@ namespace ComponentPro.Pdf.Recognition
         c_JJA ReadSequence(c_A2 reader, ushort offset)
         {
             reader.SaveReadPosition();
-            reader.SeekTo(c_L6 + offset, System.IO.SeekOrigin.Begin);
+            reader.SeekTo(StartOffset + offset, System.IO.SeekOrigin.Begin);
             c_JJA sequence = new c_JJA();
-            sequence.c_Z4(reader);
+            sequence.ReadData(reader);
             reader.RestoreReadPosition();
             return sequence;
         }
@@ -73,7 +73,7 @@ namespace ComponentPro.Pdf.Recognition
             }
             return result;
         }
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             // The format field is skipped because the layout is the same for the supported format.
             reader.c_C5();
@@ -85,20 +85,20 @@ namespace ComponentPro.Pdf.Recognition
                 sequenceOffsets[i] = reader.c_C5();
             }
         }
-        override internal void c_O3(c_N3 writer)
+        override internal void WriteData(c_N3 writer)
         {
-            SubtableCoverage.c_O3(writer);
+            SubtableCoverage.WriteData(writer);
             // Coverage comes first, then a count and inline sequences, which ReadCompactForm reads in the
             // same order.
             writer.c_V3((ushort)ReplacementSequences.Length);
             for (int i = 0; i < ReplacementSequences.Length; i++)
             {
-                ReplacementSequences[i].c_O3(writer);
+                ReplacementSequences[i].WriteData(writer);
             }
         }
         override internal void ReadCompactForm(c_A2 reader)
         {
-            coverage = c_XBA.c_DCA(c_K7, reader);
+            coverage = c_XBA.c_DCA(SourceFont, reader);
             ushort count = reader.c_C5();
             sequences = new c_JJA[count];
             for (int i = 0; i < count; i++)

@@ -49,10 +49,10 @@ namespace ComponentPro.Pdf.Recognition
             {
                 reader.SaveReadPosition();
                 // String data lies at table start plus storage offset plus the record's offset.
-                long position = c_L6 + storageOffset + record.c_L6;
+                long position = StartOffset + storageOffset + record.StartOffset;
                 reader.SeekTo(position, System.IO.SeekOrigin.Begin);
                 byte[] bytes = new byte[record.c_G7];
-                reader.c_Z4(bytes, (int)record.c_G7);
+                reader.ReadData(bytes, (int)record.c_G7);
                 reader.RestoreReadPosition();
                 name = encoding.GetString(bytes, 0, bytes.Length);
                 nameCache[record] = name;
@@ -74,7 +74,7 @@ namespace ComponentPro.Pdf.Recognition
         /// <summary>
         /// The string storage is not read here; strings are read on demand by offset.
         /// </summary>
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             ushort count = reader.c_C5();
             storageOffset = reader.c_C5();
@@ -83,7 +83,7 @@ namespace ComponentPro.Pdf.Recognition
             for (int i = 0; i < count; i++)
             {
                 records[i] = new c_UJA();
-                records[i].c_Z4(reader);
+                records[i].ReadData(reader);
             }
         }
     }

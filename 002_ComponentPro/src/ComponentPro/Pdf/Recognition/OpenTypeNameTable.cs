@@ -19,7 +19,7 @@ namespace ComponentPro.Pdf.Recognition
                 case 1: table = new EmptyNameTable(font); break;
                 default: return null;
             }
-            table.c_Z4(reader);
+            table.ReadData(reader);
             return table;
         }
         public OpenTypeNameTable(c_W1 font) : base(font) { }

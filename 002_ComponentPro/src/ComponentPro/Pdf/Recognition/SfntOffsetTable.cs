@@ -4,7 +4,7 @@ namespace ComponentPro.Pdf.Recognition
     {
         public ushort TableCount { get; private set; }
         public bool HasCffOutlines { get; private set; }
-        public void c_Z4(c_A2 reader)
+        public void ReadData(c_A2 reader)
         {
             // HasCffOutlines is true only when the first value equals c_X2.c_DKA; the three final fields are
             // skipped.

@@ -18,7 +18,7 @@ namespace ComponentPro.Pdf.Recognition
         }
         /// <summary>
         /// The lookup type comes from the list reader, which has already read it, so it is not
-        /// re-read in c_Z4.
+        /// re-read in ReadData.
         /// </summary>
         public SubstitutionLookup(c_W1 font, ushort lookupType) : base(font) { c_FM = lookupType; }
         public ushort c_FM { get; private set; }
@@ -39,16 +39,16 @@ namespace ComponentPro.Pdf.Recognition
             }
         }
         /// <summary>
-        /// ReadSubtable assumes a supported type; a null from the factory would make the c_L6
+        /// ReadSubtable assumes a supported type; a null from the factory would make the StartOffset
         /// assignment throw.
         /// </summary>
         SubstitutionSubtable ReadSubtable(c_A2 reader, ushort offset)
         {
             reader.SaveReadPosition();
-            long position = c_L6 + offset;
+            long position = StartOffset + offset;
             reader.SeekTo(position, System.IO.SeekOrigin.Begin);
-            SubstitutionSubtable subtable = SubstitutionSubtable.ReadFromTable(c_K7, reader, c_FM);
-            subtable.c_L6 = position;
+            SubstitutionSubtable subtable = SubstitutionSubtable.ReadFromTable(SourceFont, reader, c_FM);
+            subtable.StartOffset = position;
             reader.RestoreReadPosition();
             return subtable;
         }
@@ -64,7 +64,7 @@ namespace ComponentPro.Pdf.Recognition
             }
             return result;
         }
-        public override void c_Z4(c_A2 reader)
+        public override void ReadData(c_A2 reader)
         {
             FlagBits = reader.c_C5();
             ushort count = reader.c_C5();
@@ -74,7 +74,7 @@ namespace ComponentPro.Pdf.Recognition
                 subtableOffsets[i] = reader.c_C5();
             }
         }
-        override internal void c_O3(c_N3 writer)
+        override internal void WriteData(c_N3 writer)
         {
             // The type is written first so LookupListTable.ReadCompactForm can read it and handle a skipped lookup
             // before calling ReadCompactForm.
@@ -83,7 +83,7 @@ namespace ComponentPro.Pdf.Recognition
             writer.c_V3((ushort)(subtables != null ? subtables.Length : subtableOffsets.Length));
             foreach (SubstitutionSubtable subtable in LookupSubtables)
             {
-                subtable.c_O3(writer);
+                subtable.WriteData(writer);
             }
         }
         override internal void ReadCompactForm(c_A2 reader)
@@ -93,7 +93,7 @@ namespace ComponentPro.Pdf.Recognition
             subtables = new SubstitutionSubtable[count];
             for (int i = 0; i < count; i++)
             {
-                SubstitutionSubtable subtable = SubstitutionSubtable.ReadCompactSubtable(c_K7, reader, c_FM);
+                SubstitutionSubtable subtable = SubstitutionSubtable.ReadCompactSubtable(SourceFont, reader, c_FM);
                 subtables[i] = subtable;
             }
         }

@@ -27,7 +27,7 @@ namespace ComponentPro.Pdf.Recognition
                 // check.
                 default: return null;
             }
-            subtable.c_L6 = position;
+            subtable.StartOffset = position;
             return subtable;
         }
         internal static SubstitutionSubtable ReadFromTable(c_W1 font, c_A2 reader, ushort lookupType)
@@ -35,7 +35,7 @@ namespace ComponentPro.Pdf.Recognition
             SubstitutionSubtable subtable = Create(font, lookupType, reader);
             if (subtable != null)
             {
-                subtable.c_Z4(reader);
+                subtable.ReadData(reader);
             }
             return subtable;
         }
@@ -56,8 +56,8 @@ namespace ComponentPro.Pdf.Recognition
         protected c_XBA ReadCoverage(c_A2 reader, ushort offset)
         {
             reader.SaveReadPosition();
-            reader.SeekTo(c_L6 + offset, System.IO.SeekOrigin.Begin);
-            c_XBA coverage = c_XBA.c_CCA(c_K7, reader);
+            reader.SeekTo(StartOffset + offset, System.IO.SeekOrigin.Begin);
+            c_XBA coverage = c_XBA.c_CCA(SourceFont, reader);
             reader.RestoreReadPosition();
             return coverage;
         }

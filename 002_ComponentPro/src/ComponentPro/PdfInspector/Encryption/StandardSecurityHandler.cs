@@ -54,7 +54,7 @@ namespace ComponentPro.PdfInspector.Encryption
     /// The key is derived only on the first call, so later calls ignore both ids and password. Only
     /// the first element of ids feeds the hash.
     /// </summary>
-    public override void c_UB(c_R1B ids, string password)
+    public override void Prepare(c_R1B ids, string password)
     {
       // decryption key is same for all
       if (encryptionKey == null)
@@ -70,12 +70,12 @@ namespace ComponentPro.PdfInspector.Encryption
     /// <summary>
     /// Both directions share Crypt, because the stream cipher applied here is its own inverse.
     /// </summary>
-    public override byte[] c_DXD(int objectNumber, int generationNumber, byte[] data)
+    public override byte[] DecryptStreamBytes(int objectNumber, int generationNumber, byte[] data)
     {
       return Crypt(objectNumber, generationNumber, data);
     }
 
-    public override byte[] c_GXD(int objectNumber, int generationNumber, byte[] data)
+    public override byte[] DecryptStringBytes(int objectNumber, int generationNumber, byte[] data)
     {
       return Crypt(objectNumber, generationNumber, data);
     }
@@ -133,7 +133,7 @@ namespace ComponentPro.PdfInspector.Encryption
     }
 
     /// <summary>
-    /// c_UB must run first; until it does, encryptionKey is null and this throws.
+    /// Prepare must run first; until it does, encryptionKey is null and this throws.
     /// </summary>
     private byte[] Crypt(int objectNumber, int generationNumber, byte[] data)
     {

@@ -84,7 +84,7 @@ namespace ComponentPro.Windows.UI
             var lineInfo = position.c_OH();
             if (lineInfo != null)
             {
-                SetHeight(lineInfo.c_DJ);
+                SetHeight(lineInfo.VerticalExtent);
             }
             else
             {

@@ -505,13 +505,13 @@ namespace ComponentPro.Windows.UI
             }
         }
 
-        public override void c_UB(PdfViewDocument document)
+        public override void Prepare(PdfViewDocument document)
         {
             // Unhooks the previous document's caret before the base call replaces the document, so
             // its caret events stop reaching this behavior.
             DetachCaretEvents(c_VB);
 
-            base.c_UB(document);
+            base.Prepare(document);
             // Recreated for the new document because it serves as the Shift anchor and as the
             // probe in IsOverText.
             selectionStart = new TextPosition(document);

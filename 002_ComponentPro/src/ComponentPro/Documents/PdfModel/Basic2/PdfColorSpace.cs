@@ -183,7 +183,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             var bitsPerComponent = image.c_BMD.c_YQB;
             var reader = new SampleReader(data, bitsPerComponent);
-            var colors = new c_WF[image.c_DJ.c_YQB * image.c_AT.c_YQB];
+            var colors = new c_WF[image.VerticalExtent.c_YQB * image.HorizontalExtent.c_YQB];
             var decode = GetDecode(image);
 
             double redMin;
@@ -203,15 +203,15 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             double sampleMax = Math.Pow(2, bitsPerComponent) - 1;
 
             var index = 0;
-            for (var row = 0; row < image.c_DJ.c_YQB; row++)
+            for (var row = 0; row < image.VerticalExtent.c_YQB; row++)
             {
-                for (var column = 0; column < image.c_AT.c_YQB; column++)
+                for (var column = 0; column < image.HorizontalExtent.c_YQB; column++)
                 {
                     colors[index++] = c_WF.c_DCB(
                         1,
-                        PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, redMin, redMax),
-                        PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, greenMin, greenMax),
-                        PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, blueMin, blueMax)
+                        PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, redMin, redMax),
+                        PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, greenMin, greenMax),
+                        PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, blueMin, blueMax)
                     );
                 }
                 reader.AlignToByte();
@@ -224,7 +224,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             var bitsPerComponent = image.c_BMD.c_YQB;
             var reader = new SampleReader(data, bitsPerComponent);
-            var colors = new c_WF[image.c_DJ.c_YQB * image.c_AT.c_YQB];
+            var colors = new c_WF[image.VerticalExtent.c_YQB * image.HorizontalExtent.c_YQB];
             var decode = GetDecode(image);
 
             double grayMin;
@@ -236,11 +236,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             double sampleMax = Math.Pow(2, bitsPerComponent) - 1;
 
             int index = 0;
-            for (int row = 0; row < image.c_DJ.c_YQB; row++)
+            for (int row = 0; row < image.VerticalExtent.c_YQB; row++)
             {
-                for (int column = 0; column < image.c_AT.c_YQB; column++)
+                for (int column = 0; column < image.HorizontalExtent.c_YQB; column++)
                 {
-                    colors[index++] = c_WF.c_FCB(PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, grayMin, grayMax));
+                    colors[index++] = c_WF.c_FCB(PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, grayMin, grayMax));
                 }
                 reader.AlignToByte();
             }
@@ -252,7 +252,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             var bitsPerComponent = image.c_BMD.c_YQB;
             var reader = new SampleReader(data, bitsPerComponent);
-            var colors = new System.Collections.Generic.List<c_WF>(image.c_DJ.c_YQB * image.c_AT.c_YQB);
+            var colors = new System.Collections.Generic.List<c_WF>(image.VerticalExtent.c_YQB * image.HorizontalExtent.c_YQB);
             var decode = GetDecode(image);
 
             double cyanMin;
@@ -275,15 +275,15 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             double sampleMin = 0;
             double sampleMax = Math.Pow(2, bitsPerComponent) - 1;
 
-            for (int row = 0; row < image.c_DJ.c_YQB; row++)
+            for (int row = 0; row < image.VerticalExtent.c_YQB; row++)
             {
-                for (int column = 0; column < image.c_AT.c_YQB; column++)
+                for (int column = 0; column < image.HorizontalExtent.c_YQB; column++)
                 {
                     colors.Add(c_WF.ConvertFromCmyk(
-                        PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, cyanMin, cyanMax),
-                        PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, magentaMin, magentaMax),
-                        PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, yellowMin, yellowMax),
-                        PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, blackMin, blackMax)
+                        PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, cyanMin, cyanMax),
+                        PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, magentaMin, magentaMax),
+                        PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, yellowMin, yellowMax),
+                        PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, blackMin, blackMax)
                     ));
                 }
                 reader.AlignToByte();
@@ -296,7 +296,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             var bitsPerComponent = image.c_BMD.c_YQB;
             var reader = new SampleReader(data, bitsPerComponent);
-            var colors = new System.Collections.Generic.List<c_WF>(image.c_DJ.c_YQB * image.c_AT.c_YQB);
+            var colors = new System.Collections.Generic.List<c_WF>(image.VerticalExtent.c_YQB * image.HorizontalExtent.c_YQB);
             var decode = GetDecode(image);
 
             double indexMin;
@@ -307,12 +307,12 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             double sampleMin = 0;
             double sampleMax = Math.Pow(2, bitsPerComponent) - 1;
 
-            for (int row = 0; row < image.c_DJ.c_YQB; row++)
+            for (int row = 0; row < image.VerticalExtent.c_YQB; row++)
             {
-                for (int column = 0; column < image.c_AT.c_YQB; column++)
+                for (int column = 0; column < image.HorizontalExtent.c_YQB; column++)
                 {
                     colors.Add(colorSpace.ComputeColor(
-                        (int)PdfFunction.Interpolate(reader.c_Z4(), sampleMin, sampleMax, indexMin, indexMax)
+                        (int)PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, indexMin, indexMax)
                     ));
                 }
                 reader.AlignToByte();

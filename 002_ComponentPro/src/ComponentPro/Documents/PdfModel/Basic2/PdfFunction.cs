@@ -53,7 +53,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         public static PdfFunction Create(PdfDocumentFile document, c_R2B dictionary)
         {
             var function = CreateByType(document, dictionary);
-            function.c_T8A(dictionary);
+            function.Populate(dictionary);
 
             return function;
         }
@@ -76,7 +76,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
 
         public virtual void Load(c_M2B stream)
         {
-            this.c_T8A(stream.c_C3B);
+            this.Populate(stream.c_C3B);
         }
 
         private static PdfFunction CreateByType(PdfDocumentFile document, c_R2B dictionary)

@@ -122,7 +122,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
 
                 for (int outputIndex = 0; outputIndex < outputCount; outputIndex++)
                 {
-                    samples[sampleIndex][outputIndex] = reader.c_Z4();
+                    samples[sampleIndex][outputIndex] = reader.ReadData();
                 }
             }
         }

@@ -104,15 +104,15 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        public override void c_T8A(c_M2B stream)
+        public override void Populate(c_M2B stream)
         {
-            this.c_T8A(stream.c_C3B);
+            this.Populate(stream.c_C3B);
         }
 
         protected override c_U2B CreatePatternPaint(TransformMatrix context, object[] components)
         {
             c_T4B renderer;
-            var data = this.c_D2B.c_HAB(this.c_F5B);
+            var data = this.c_D2B.ExtractStreamBytes(this.c_F5B);
             switch (PaintType.c_YQB)
             {
                 case 1:
