@@ -295,8 +295,8 @@ using System.Text;
     {
         private readonly Byte id;
         private readonly Byte quantizationTableId;
-        private readonly HuffmanTable dcTable;
         private readonly HuffmanTable acTable;
+        private readonly HuffmanTable dcTable;
         private readonly List<JpegBlock> blocks;
 
         public Int32 PreviousDc
@@ -332,7 +332,7 @@ using System.Text;
         {
             get
             {
-                return acTable;
+                return dcTable;
             }
         }
 
@@ -340,17 +340,17 @@ using System.Text;
         {
             get
             {
-                return dcTable;
+                return acTable;
             }
         }
 
-        public JpegComponent(Byte id, Byte horizontalSampling, Byte verticalSampling, HuffmanTable dcTable, HuffmanTable acTable, Byte quantizationTableId)
+        public JpegComponent(Byte id, Byte horizontalSampling, Byte verticalSampling, HuffmanTable acTable, HuffmanTable dcTable, Byte quantizationTableId)
         {
             this.id = id;
             this.horizontalSampling = horizontalSampling;
             this.verticalSampling = verticalSampling;
-            this.dcTable = dcTable;
             this.acTable = acTable;
+            this.dcTable = dcTable;
             this.quantizationTableId = quantizationTableId;
             previousDc = 0;
             blocks = new List<JpegBlock>();
