@@ -736,8 +736,8 @@ internal class ContentStreamProcessor {
 			throw new InvalidOperationException("Already in text mode.");
 		}
 		CurrentTextState.c_M7D = true;
-		// Both text matrices restart from TransformMatrix.SharedIdentity for every text object.
-		CurrentTextState.c_O7D = CurrentTextState.c_N7D = TransformMatrix.SharedIdentity;
+		// Both text matrices restart from TransformMatrix.Identity for every text object.
+		CurrentTextState.c_O7D = CurrentTextState.c_N7D = TransformMatrix.Identity;
 	}
 
 	/// <summary>

@@ -37,7 +37,7 @@ internal class GeometryPath
 
     public GeometryPath() {
         Figures = new List<c_QR>();
-        Transform = TransformMatrix.SharedIdentity;
+        Transform = TransformMatrix.Identity;
     }
 
     public List<c_QR> Figures { get; set; }

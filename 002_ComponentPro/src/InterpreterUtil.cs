@@ -95,7 +95,7 @@ static class InterpreterUtil
         double width = 0;
         double height = 0;
 
-        var m = TransformMatrix.SharedIdentity;
+        var m = TransformMatrix.Identity;
 
         switch (rotation)
         {

@@ -253,7 +253,6 @@ internal struct TransformMatrix
 	private MatrixTypes type;
 
 	// The names the TransformMatrix callers use (see Joins.cs).
-	public static TransformMatrix SharedIdentity { get { return Identity; } }
 
 	public Point c_FZ(Point point) { return this.Transform(point); }
 }

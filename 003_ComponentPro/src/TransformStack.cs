@@ -2,15 +2,15 @@ using System.Collections.Generic;
 
 class TransformStack
 {
-  private TransformMatrix pushedTransform = TransformMatrix.SharedIdentity;
+  private TransformMatrix pushedTransform = TransformMatrix.Identity;
 
-  private TransformMatrix baseTransform = TransformMatrix.SharedIdentity;
+  private TransformMatrix baseTransform = TransformMatrix.Identity;
 
   private Stack<TransformMatrix> transforms = new Stack<TransformMatrix>();
 
   public TransformStack()
   {
-    baseTransform = TransformMatrix.SharedIdentity;
+    baseTransform = TransformMatrix.Identity;
   }
 
   public TransformStack(TransformMatrix baseTransform)
@@ -34,7 +34,7 @@ class TransformStack
   public void Push(TransformMatrix transform)
   {
     transforms.Push(transform);
-    TransformMatrix combined = TransformMatrix.SharedIdentity;
+    TransformMatrix combined = TransformMatrix.Identity;
     // Stack enumerates newest first, so the product is newest × … × oldest.
     foreach (TransformMatrix item in transforms)
     {
@@ -47,7 +47,7 @@ class TransformStack
   {
     // Throws InvalidOperationException when nothing has been pushed.
     transforms.Pop();
-    TransformMatrix combined = TransformMatrix.SharedIdentity;
+    TransformMatrix combined = TransformMatrix.Identity;
     foreach (TransformMatrix item in transforms)
     {
       combined *= item;

@@ -74,7 +74,7 @@ namespace ComponentPro.Documents.FormatProviders
                 var drawForm = new c_UJ();
                 drawForm.c_YM = c_PR.c_VWB(page.c_TKD);
                 drawForm.c_QU = CreateDrawingManager(pdfPage);
-                var transform = TransformMatrix.SharedIdentity;
+                var transform = TransformMatrix.Identity;
                 transform.c_KK(-page.c_TKD.X, -page.c_TKD.Y);
                 drawForm.c_KM = transform;
                 page.c_QU = new c_OJ();

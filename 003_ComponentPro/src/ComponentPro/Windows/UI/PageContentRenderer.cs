@@ -97,7 +97,7 @@ namespace ComponentPro.Windows.UI
 
         private void RenderRichSpan(c_GK span, Graphics graphics)
         {
-            TransformMatrix spanTransform = TransformMatrix.SharedIdentity;
+            TransformMatrix spanTransform = TransformMatrix.Identity;
             spanTransform.c_JK(SpanScale, SpanScale, 0, 0);
             spanTransform.c_KK(0, 1);
             // Matched by c_RK at the end of the method, and the graphics transform is restored, so
