@@ -14,8 +14,8 @@ namespace ComponentPro.PdfInspector
 
 		private Dictionary<CharacterCode, CharacterCode> cidMap;
 		private Dictionary<CharacterCode, string> unicodeMap;
-		private List<c_K0<CharacterCode, c_K0<CharacterCode, CharacterCode>>> cidRanges;
-		private List<c_K0<CharacterCode, CharacterCode>> codespaceRanges;
+		private List<Pair<CharacterCode, Pair<CharacterCode, CharacterCode>>> cidRanges;
+		private List<Pair<CharacterCode, CharacterCode>> codespaceRanges;
 		private bool isIdentity;
 
 		public static CharacterCodeMap SharedIdentity
@@ -33,10 +33,10 @@ namespace ComponentPro.PdfInspector
 
 		public CharacterCodeMap()
 		{
-			this.codespaceRanges = new List<c_K0<CharacterCode, CharacterCode>>();
+			this.codespaceRanges = new List<Pair<CharacterCode, CharacterCode>>();
 			this.unicodeMap = new Dictionary<CharacterCode, string>();
 			this.cidMap = new Dictionary<CharacterCode, CharacterCode>();
-			this.cidRanges = new List<c_K0<CharacterCode, c_K0<CharacterCode, CharacterCode>>>();
+			this.cidRanges = new List<Pair<CharacterCode, Pair<CharacterCode, CharacterCode>>>();
 		}
 
 		private CharacterCodeMap(bool identity)
@@ -68,7 +68,7 @@ namespace ComponentPro.PdfInspector
 
 				// A code matches a range only if it has the same byte length as the range start,
 				// so 0x41 and 0x0041 are different codes.
-				if (code.ByteCount == range.c_P0.ByteCount && range.c_P0 <= code && code <= range.c_Q0)
+				if (code.ByteCount == range.First.ByteCount && range.First <= code && code <= range.Second)
 					return true;
 			}
 			return false;
@@ -80,8 +80,8 @@ namespace ComponentPro.PdfInspector
 			{
 				// Ranges are checked in the order they were added and the first hit wins. The CID
 				// of the range start is offset by the code's place in the range.
-				if (range.c_P0 <= code && code <= range.c_Q0.c_P0)
-					return new CharacterCode(ToInt(range.c_Q0.c_Q0) + ToInt(code) - ToInt(range.c_P0));
+				if (range.First <= code && code <= range.Second.First)
+					return new CharacterCode(ToInt(range.Second.Second) + ToInt(code) - ToInt(range.First));
 			}
 
 			return new CharacterCode();
@@ -95,10 +95,10 @@ namespace ComponentPro.PdfInspector
 			return n;
 		}
 
-		private c_K0<String, CharacterCode> DecodeAt(byte[] bytes, int offset, int length, bool checkCodespace = true)
+		private Pair<String, CharacterCode> DecodeAt(byte[] bytes, int offset, int length, bool checkCodespace = true)
 		{
 			if (offset + length > bytes.Length)
-				return new c_K0<String, CharacterCode>();
+				return new Pair<String, CharacterCode>();
 
 			var code = ReadCode(bytes, offset, length);
 			// Callers in this class pass false, so the codespace is not checked at this level.
@@ -107,14 +107,14 @@ namespace ComponentPro.PdfInspector
 			string text;
 			if (inCodespace && this.unicodeMap.TryGetValue(code, out text))
 			{
-				return new c_K0<String, CharacterCode>(text, code);
+				return new Pair<String, CharacterCode>(text, code);
 			}
 
 			// The fallback map is used only when the code lies in its own codespace.
 			if (this.UsedCMap != null && this.UsedCMap.IsInCodespace(code))
 				return this.UsedCMap.DecodeAt(bytes, offset, length, checkCodespace);
 
-			return new c_K0<String, CharacterCode>();
+			return new Pair<String, CharacterCode>();
 		}
 
 		private CharacterCode MapAt(byte[] bytes, int offset, int length, bool checkCodespace = true)
@@ -163,12 +163,12 @@ namespace ComponentPro.PdfInspector
 			return codes;
 		}
 
-		private IEnumerable<c_K0<String, CharacterCode>> DecodeUnicode(byte[] bytes)
+		private IEnumerable<Pair<String, CharacterCode>> DecodeUnicode(byte[] bytes)
 		{
 			var text = Encoding.BigEndianUnicode.GetString(bytes, 0, bytes.Length);
 			for (var i = 0; i < text.Length; i++)
 			{
-				yield return new c_K0<String, CharacterCode>(text[i].ToString(), new CharacterCode((UInt16)text[i]));
+				yield return new Pair<String, CharacterCode>(text[i].ToString(), new CharacterCode((UInt16)text[i]));
 			}
 		}
 
@@ -184,15 +184,15 @@ namespace ComponentPro.PdfInspector
 
 		internal void AddCidRangeMapping(CharacterCode start, CharacterCode end, int cid)
 		{
-			this.cidRanges.Add(new c_K0<CharacterCode, c_K0<CharacterCode, CharacterCode>>(start, new c_K0<CharacterCode, CharacterCode>(end, new CharacterCode(cid))));
+			this.cidRanges.Add(new Pair<CharacterCode, Pair<CharacterCode, CharacterCode>>(start, new Pair<CharacterCode, CharacterCode>(end, new CharacterCode(cid))));
 		}
 
 		internal void AddCodespaceRange(CharacterCode start, CharacterCode end)
 		{
-			this.codespaceRanges.Add(new c_K0<CharacterCode, CharacterCode>(start, end));
+			this.codespaceRanges.Add(new Pair<CharacterCode, CharacterCode>(start, end));
 		}
 
-		private IEnumerable<c_K0<String, CharacterCode>> DecodeMapped(byte[] bytes)
+		private IEnumerable<Pair<String, CharacterCode>> DecodeMapped(byte[] bytes)
 		{
 			var offset = 0;
 			while (offset < bytes.Length)
@@ -201,7 +201,7 @@ namespace ComponentPro.PdfInspector
 				for (int length = 1; length <= MaxCodeLength; length++)
 				{
 					var result = DecodeAt(bytes, offset, length, false);
-					if (!result.c_O0())
+					if (!result.IsEmpty())
 					{
 						yield return result;
 						offset += length;
@@ -252,7 +252,7 @@ namespace ComponentPro.PdfInspector
 			return codes;
 		}
 
-		public IEnumerable<c_K0<String, CharacterCode>> MapToUnicode(byte[] bytes)
+		public IEnumerable<Pair<String, CharacterCode>> MapToUnicode(byte[] bytes)
 		{
 			if (this.isIdentity)
 				return DecodeUnicode(bytes);
@@ -266,10 +266,10 @@ namespace ComponentPro.PdfInspector
 			{
 				var s = DecodeUnicode(code.CodeBytes).FirstOrDefault();
 				// An empty code gives no characters, and the default result then means null.
-				if (s.c_O0())
+				if (s.IsEmpty())
 					return null;
 
-				return s.c_P0;
+				return s.First;
 			}
 			else
 			{

@@ -44,7 +44,7 @@ namespace ComponentPro.PdfInspector
       return names[code];
     }
 
-    public IEnumerable<c_K0<char, CharacterCode>> MapBytesToChars(byte[] data)
+    public IEnumerable<Pair<char, CharacterCode>> MapBytesToChars(byte[] data)
     {
       if (data != null)
       {
@@ -52,7 +52,7 @@ namespace ComponentPro.PdfInspector
 
         foreach (byte b in data)
         {
-          yield return new c_K0<char, CharacterCode>(
+          yield return new Pair<char, CharacterCode>(
             GlyphNameMap.GlyphNameToChar(names[b]), new CharacterCode(b));
         }
       }

@@ -117,10 +117,10 @@ namespace ComponentPro.PdfInspector
         if (ToUnicodeCMap != null)
         {
           // use ToUnicode cmap
-          foreach (c_K0<string, CharacterCode> x in ToUnicodeCMap.MapToUnicode(text.c_YQB))
+          foreach (Pair<string, CharacterCode> x in ToUnicodeCMap.MapToUnicode(text.c_YQB))
           {
             // One cmap entry may map a multi-byte code to a string of several characters.
-            yield return new c_GK { c_KJD = x.c_Q0, ToUnicode = x.c_P0 };
+            yield return new c_GK { c_KJD = x.Second, ToUnicode = x.First };
           }
         }
         else

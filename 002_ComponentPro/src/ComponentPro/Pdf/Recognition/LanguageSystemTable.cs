@@ -7,24 +7,24 @@ namespace ComponentPro.Pdf.Recognition
     {
         ushort requiredFeatureIndex;
         ushort[] featureIndices;
-        List<c_K0<c_LCA, SubstitutionLookup>> lookups;
+        List<Pair<c_LCA, SubstitutionLookup>> lookups;
         public LanguageSystemTable(c_W1 font) : base(font) { }
         /// <summary>
         /// Built once on first use; later changes to feature indices are not reflected.
         /// </summary>
-        IList<c_K0<c_LCA, SubstitutionLookup>> Lookups
+        IList<Pair<c_LCA, SubstitutionLookup>> Lookups
         {
             get
             {
                 if (lookups == null)
                 {
-                    IList<c_K0<c_LCA, ushort>> lookupIndices = GetLookupIndices();
-                    lookups = new List<c_K0<c_LCA, SubstitutionLookup>>(lookupIndices.Count);
-                    foreach (c_K0<c_LCA, ushort> pair in lookupIndices)
+                    IList<Pair<c_LCA, ushort>> lookupIndices = GetLookupIndices();
+                    lookups = new List<Pair<c_LCA, SubstitutionLookup>>(lookupIndices.Count);
+                    foreach (Pair<c_LCA, ushort> pair in lookupIndices)
                     {
                         // A lookup whose type is unsupported comes back null here and is kept as a
                         // null entry.
-                        lookups.Add(new c_K0<c_LCA, SubstitutionLookup>(pair.c_P0, SourceFont.FindLookup(pair.c_Q0)));
+                        lookups.Add(new Pair<c_LCA, SubstitutionLookup>(pair.First, SourceFont.FindLookup(pair.Second)));
                     }
                 }
                 return lookups;
@@ -33,9 +33,9 @@ namespace ComponentPro.Pdf.Recognition
         /// <summary>
         /// Sorting by lookup index makes lookups run in list order, not feature order.
         /// </summary>
-        int CompareByLookupIndex(c_K0<c_LCA, ushort> x, c_K0<c_LCA, ushort> y)
+        int CompareByLookupIndex(Pair<c_LCA, ushort> x, Pair<c_LCA, ushort> y)
         {
-            return x.c_Q0.CompareTo(y.c_Q0);
+            return x.Second.CompareTo(y.Second);
         }
         IEnumerable<c_Q8> GetFeatures()
         {
@@ -60,14 +60,14 @@ namespace ComponentPro.Pdf.Recognition
             }
             return features;
         }
-        IList<c_K0<c_LCA, ushort>> GetLookupIndices()
+        IList<Pair<c_LCA, ushort>> GetLookupIndices()
         {
-            List<c_K0<c_LCA, ushort>> result = new List<c_K0<c_LCA, ushort>>();
+            List<Pair<c_LCA, ushort>> result = new List<Pair<c_LCA, ushort>>();
             foreach (c_Q8 feature in GetFeatures())
             {
                 foreach (ushort lookupIndex in feature.c_SCA)
                 {
-                    result.Add(new c_K0<c_LCA, ushort>(feature.c_PCA, lookupIndex));
+                    result.Add(new Pair<c_LCA, ushort>(feature.c_PCA, lookupIndex));
                 }
             }
             result.Sort(CompareByLookupIndex);
@@ -80,9 +80,9 @@ namespace ComponentPro.Pdf.Recognition
         public ShapedGlyphList ApplySubstitution(ShapedGlyphList glyphs)
         {
             ShapedGlyphList result = glyphs;
-            foreach (c_K0<c_LCA, SubstitutionLookup> pair in Lookups)
+            foreach (Pair<c_LCA, SubstitutionLookup> pair in Lookups)
             {
-                result = pair.c_P0.c_GEA(pair.c_Q0, result);
+                result = pair.First.c_GEA(pair.Second, result);
             }
             return result;
         }
