@@ -81,13 +81,13 @@ namespace Capa_Presentacion.Reports
             d["EMPRESA_MAIL"] = empresa.EMAIL;
 
 
-            string text2 = CargarFicheroPlantilla("gasto-factura-impresion-wellania.html");
-            string text3 = CargarFicheroPlantilla("estilos-comunes-reports.css");
+            string plantilla = CargarFicheroPlantilla("gasto-factura-impresion-wellania.html");
+            string estilos = CargarFicheroPlantilla("estilos-comunes-reports.css");
             // The colour placeholder in the shared stylesheet is filled here, so the stylesheet
             // reaches the template already resolved.
-            d["ESTILOS-COMUNES-REPORTS"] = text3.Replace("{{BGCOLOR}}", bgcolor);
+            d["ESTILOS-COMUNES-REPORTS"] = estilos.Replace("{{BGCOLOR}}", bgcolor);
             HtmlTemplates htmlTemplates = new HtmlTemplates();
-            string content = htmlTemplates.volcar_template(text2, Globals.AppIdiomaDefecto, d);
+            string content = htmlTemplates.volcar_template(plantilla, Globals.AppIdiomaDefecto, d);
             string path = Globals.TEMP_PATH_IMPRESIONES;
             // The timestamp uses the current culture's format. Colons and slashes are removed
             // because Windows file names cannot contain ':' and '/' separates folders. The space
@@ -138,17 +138,17 @@ namespace Capa_Presentacion.Reports
             dataEmpresa = new ConsultaEmpresa().CargarFicha(pla_empresa_activa);
 			dataEmpresa.Cargar_Imagen("LOGOTIPO");
 			itemData = dataEmpresa.LOGOTIPO;
-			string text2 = string.Empty;
+			string rutaLogotipo = string.Empty;
 			if (itemData != null)
 			{
 				// This is the same shared logo file as in the other documents, so it is
 				// overwritten here too.
-				text2 = (Globals.TEMP_PATH_IMPRESIONES + "volcano-impresion-logo.jpg");
-				((Image)imageConverter.ConvertFrom(itemData)).Save(text2);
+				rutaLogotipo = (Globals.TEMP_PATH_IMPRESIONES + "volcano-impresion-logo.jpg");
+				((Image)imageConverter.ConvertFrom(itemData)).Save(rutaLogotipo);
 			}
 			else
 			{
-				text2 = string.Empty;
+				rutaLogotipo = string.Empty;
 			}
 
 
@@ -157,8 +157,8 @@ namespace Capa_Presentacion.Reports
 			// the same name.
 			d["@COD_PRESUPUESTO"] = COD_PRESUPUESTO > 0;
 
-			d["LOGOTIPO"] = text2;
-			d["@LOGOTIPO"] = text2 != string.Empty;
+			d["LOGOTIPO"] = rutaLogotipo;
+			d["@LOGOTIPO"] = rutaLogotipo != string.Empty;
 
 			d["EMP_NIF"] = dataEmpresa.NIF;
 			// Convert.ToString turns null and DBNull into an empty string, so a missing value
@@ -242,23 +242,23 @@ namespace Capa_Presentacion.Reports
 			}
 			d["_SERVICIOS"] = list;
 
-			string text3 = CargarFicheroPlantilla("solicitar-cotizacion.html");
-			string text4 = CargarFicheroPlantilla("estilos-comunes-reports.css");
-			d["ESTILOS-COMUNES-REPORTS"] = text4.Replace("{{BGCOLOR}}", bgcolor);
+			string plantilla = CargarFicheroPlantilla("solicitar-cotizacion.html");
+			string estilos = CargarFicheroPlantilla("estilos-comunes-reports.css");
+			d["ESTILOS-COMUNES-REPORTS"] = estilos.Replace("{{BGCOLOR}}", bgcolor);
 			HtmlTemplates htmlTemplates = new HtmlTemplates();
-			string content = htmlTemplates.volcar_template(text3, Globals.AppIdiomaDefecto, d);
- 			string text5 = Globals.TEMP_PATH_IMPRESIONES;
+			string content = htmlTemplates.volcar_template(plantilla, Globals.AppIdiomaDefecto, d);
+ 			string rutaFichero = Globals.TEMP_PATH_IMPRESIONES;
 			string arg = DateTime.Now.ToString().Replace(":", string.Empty).Replace("/", string.Empty)
 				.Replace(" ", string.Empty);
 			htmlTemplates.eliminarSnipet(ref content, "<!--mainWrapPrintStart-->", "<!--/mainWrapPrintStart-->");
 			htmlTemplates.eliminarSnipet(ref content, "<!--mainWrapPrintEnd-->", "<!--/mainWrapPrintEnd-->");
-			text5 += $"COT-{arg}.html";
-			StreamWriter streamWriter = new StreamWriter(text5);
+			rutaFichero += $"COT-{arg}.html";
+			StreamWriter streamWriter = new StreamWriter(rutaFichero);
 			streamWriter.WriteLine(content);
 			streamWriter.Close();
 			Utilidades.CerrarWaitingForm();
 
-			return text5;
+			return rutaFichero;
 		}
 
 
@@ -343,21 +343,21 @@ namespace Capa_Presentacion.Reports
 
 
 			string template = CargarFicheroPlantilla("_contrato_NorteRel.htm");
-			string text3 = CargarFicheroPlantilla("estilos-comunes-reports.css");
-			d["ESTILOS-COMUNES-REPORTS"] = text3.Replace("{{BGCOLOR}}", bgcolor);
+			string estilos = CargarFicheroPlantilla("estilos-comunes-reports.css");
+			d["ESTILOS-COMUNES-REPORTS"] = estilos.Replace("{{BGCOLOR}}", bgcolor);
 
 			HtmlTemplates htmlTemplates = new HtmlTemplates();
 			string content = htmlTemplates.volcar_template(template, Globals.AppIdiomaDefecto, d);
-			string text5 = Globals.TEMP_PATH_IMPRESIONES;
+			string rutaFichero = Globals.TEMP_PATH_IMPRESIONES;
 			htmlTemplates.eliminarSnipet(ref content, "<!--mainWrapPrintStart-->", "<!--/mainWrapPrintStart-->");
 			htmlTemplates.eliminarSnipet(ref content, "<!--mainWrapPrintEnd-->", "<!--/mainWrapPrintEnd-->");
 			// The name has no timestamp, so reprinting the same contract overwrites the same file.
-			text5 += $"{d["TIPO_CONTRATO"]}-{d["COD_CONTRATO"]}.html";
-			StreamWriter streamWriter = new StreamWriter(text5);
+			rutaFichero += $"{d["TIPO_CONTRATO"]}-{d["COD_CONTRATO"]}.html";
+			StreamWriter streamWriter = new StreamWriter(rutaFichero);
 			streamWriter.WriteLine(content);
 			streamWriter.Close();
 			Utilidades.CerrarWaitingForm();
-			return text5;
+			return rutaFichero;
 		}
 
 
@@ -407,22 +407,22 @@ namespace Capa_Presentacion.Reports
 
 
 			string template = CargarFicheroPlantilla("_entrega-Vehiculo-NorteRel.htm");
-			string text3 = CargarFicheroPlantilla("estilos-comunes-reports.css");
-			d["ESTILOS-COMUNES-REPORTS"] = text3.Replace("{{BGCOLOR}}", bgcolor);
+			string estilos = CargarFicheroPlantilla("estilos-comunes-reports.css");
+			d["ESTILOS-COMUNES-REPORTS"] = estilos.Replace("{{BGCOLOR}}", bgcolor);
 
 			HtmlTemplates htmlTemplates = new HtmlTemplates();
 			string content = htmlTemplates.volcar_template(template, Globals.AppIdiomaDefecto, d);
-			string text5 = Globals.TEMP_PATH_IMPRESIONES;
+			string rutaFichero = Globals.TEMP_PATH_IMPRESIONES;
 			htmlTemplates.eliminarSnipet(ref content, "<!--mainWrapPrintStart-->", "<!--/mainWrapPrintStart-->");
 			htmlTemplates.eliminarSnipet(ref content, "<!--mainWrapPrintEnd-->", "<!--/mainWrapPrintEnd-->");
 			// This name uses the type and code as stored, not uppercased or padded, so it differs
 			// in form from the contract's file name. A reprint overwrites the same file.
-			text5 += $"Entrega-Vehiculo-{d["TIPO_CONTRATO"]}-{d["COD_CONTRATO"]}.html";
-			StreamWriter streamWriter = new StreamWriter(text5);
+			rutaFichero += $"Entrega-Vehiculo-{d["TIPO_CONTRATO"]}-{d["COD_CONTRATO"]}.html";
+			StreamWriter streamWriter = new StreamWriter(rutaFichero);
 			streamWriter.WriteLine(content);
 			streamWriter.Close();
 			Utilidades.CerrarWaitingForm();
-			return text5;
+			return rutaFichero;
 		}
 
 
@@ -468,34 +468,34 @@ namespace Capa_Presentacion.Reports
 			d["NOTAS"] = conductorMaterial.NOTAS.ToUpper();
 			d["POBLACION"] = empresa.POBLACION.ToUpper();
 			d["FECHA-FIRMA"] = Utilidades.FechaToString(DateTime.Now);
-			string text2 = string.Empty;
+			string plantilla = string.Empty;
 			// FIRMA is set only when a signature exists, and @FIRMA tells the template whether it
 			// is there. The signature file name is fixed as well, so each print replaces the
 			// previous one.
 			if (empresaAdmin.FIRMA != null)
 			{
-				text2 = (Globals.TEMP_PATH_IMPRESIONES + "firma-administrador.jpg");
-				((Image)imageConverter.ConvertFrom(empresaAdmin.FIRMA)).Save(text2);
-				d["FIRMA"] = text2;
+				plantilla = (Globals.TEMP_PATH_IMPRESIONES + "firma-administrador.jpg");
+				((Image)imageConverter.ConvertFrom(empresaAdmin.FIRMA)).Save(plantilla);
+				d["FIRMA"] = plantilla;
 			}
-			d["@FIRMA"] = text2 != string.Empty;
+			d["@FIRMA"] = plantilla != string.Empty;
 
 			string template = CargarFicheroPlantilla("documento-entrega-material.html");
-			string text3 = CargarFicheroPlantilla("estilos-comunes-reports.css");
-			d["ESTILOS-COMUNES-REPORTS"] = text3.Replace("{{BGCOLOR}}", bgcolor);
+			string estilos = CargarFicheroPlantilla("estilos-comunes-reports.css");
+			d["ESTILOS-COMUNES-REPORTS"] = estilos.Replace("{{BGCOLOR}}", bgcolor);
 			HtmlTemplates htmlTemplates = new HtmlTemplates();
 			string content = htmlTemplates.volcar_template(template, Globals.AppIdiomaDefecto, d);
-			string text5 = Globals.TEMP_PATH_IMPRESIONES;
+			string rutaFichero = Globals.TEMP_PATH_IMPRESIONES;
 			string arg = DateTime.Now.ToString().Replace(":", string.Empty).Replace("/", string.Empty)
 				.Replace(" ", string.Empty);
 			htmlTemplates.eliminarSnipet(ref content, "<!--mainWrapPrintStart-->", "<!--/mainWrapPrintStart-->");
 			htmlTemplates.eliminarSnipet(ref content, "<!--mainWrapPrintEnd-->", "<!--/mainWrapPrintEnd-->");
-			text5 += $"MAT-{arg}.html";
-			StreamWriter streamWriter = new StreamWriter(text5);
+			rutaFichero += $"MAT-{arg}.html";
+			StreamWriter streamWriter = new StreamWriter(rutaFichero);
 			streamWriter.WriteLine(content);
 			streamWriter.Close();
 			Utilidades.CerrarWaitingForm();
-			return text5;
+			return rutaFichero;
 		}
 
 
@@ -534,34 +534,34 @@ namespace Capa_Presentacion.Reports
 			d["NOTAS"] = conductorMaterial.NOTAS.ToUpper();
 			d["POBLACION"] = empresa.POBLACION.ToUpper();
 			d["FECHA-FIRMA"] = Utilidades.FechaToString(DateTime.Today);
-			string text2 = string.Empty;
+			string plantilla = string.Empty;
 			if (empresaAdmin.FIRMA != null)
 			{
-				text2 = Globals.TEMP_PATH_IMPRESIONES + "firma-administrador.jpg";
-				((Image)imageConverter.ConvertFrom(empresaAdmin.FIRMA)).Save(text2);
-				d["FIRMA"] = text2;
+				plantilla = Globals.TEMP_PATH_IMPRESIONES + "firma-administrador.jpg";
+				((Image)imageConverter.ConvertFrom(empresaAdmin.FIRMA)).Save(plantilla);
+				d["FIRMA"] = plantilla;
 			}
-			d["@FIRMA"] = text2 != string.Empty;
+			d["@FIRMA"] = plantilla != string.Empty;
 
 
 
 
 			string template = CargarFicheroPlantilla("documento-entrega-material.html");
-			string text3 = CargarFicheroPlantilla("estilos-comunes-reports.css");
-			d["ESTILOS-COMUNES-REPORTS"] = text3.Replace("{{BGCOLOR}}", bgcolor);
+			string estilos = CargarFicheroPlantilla("estilos-comunes-reports.css");
+			d["ESTILOS-COMUNES-REPORTS"] = estilos.Replace("{{BGCOLOR}}", bgcolor);
 			HtmlTemplates htmlTemplates = new HtmlTemplates();
 			string content = htmlTemplates.volcar_template(template, Globals.AppIdiomaDefecto, d);
-			string text5 = Globals.TEMP_PATH_IMPRESIONES;
+			string rutaFichero = Globals.TEMP_PATH_IMPRESIONES;
 			string arg = DateTime.Now.ToString().Replace(":", string.Empty).Replace("/", string.Empty)
 				.Replace(" ", string.Empty);
 			htmlTemplates.eliminarSnipet(ref content, "<!--mainWrapPrintStart-->", "<!--/mainWrapPrintStart-->");
 			htmlTemplates.eliminarSnipet(ref content, "<!--mainWrapPrintEnd-->", "<!--/mainWrapPrintEnd-->");
-			text5 += $"MAT-{arg}.html";
-			StreamWriter streamWriter = new StreamWriter(text5);
+			rutaFichero += $"MAT-{arg}.html";
+			StreamWriter streamWriter = new StreamWriter(rutaFichero);
 			streamWriter.WriteLine(content);
 			streamWriter.Close();
 			Utilidades.CerrarWaitingForm();
-			return text5;
+			return rutaFichero;
 		}
 	}
 }
