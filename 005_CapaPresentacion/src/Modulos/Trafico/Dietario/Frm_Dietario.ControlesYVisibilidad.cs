@@ -481,8 +481,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                     var Predicate = new Predicate<Appointment>(a => Convert.ToString(a.ResourceId) == Convert.ToString(res.Id));
                     // Each resource scans every appointment, so the cost is resources times
                     // appointments.
-                    var obj = schedulerStorage1.Appointments.Items.FindAll(Predicate);
-                    if (obj.Count > 0)
+                    var citasDelRecurso = schedulerStorage1.Appointments.Items.FindAll(Predicate);
+                    if (citasDelRecurso.Count > 0)
                         res.Visible = true;
                     else
                         res.Visible = false;
