@@ -91,10 +91,10 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                 // be ClienteGrupo objects, or the cast throws.
                 int iCodigo = ((ClienteGrupo)(gridConsulta.GetRow(SRows[0]))).COD_CLIENTE_GRUPO;
                 _RegistroActual = iCodigo;
-                ClienteGrupo obj = new ClienteGrupo();
-                obj.COD_CLIENTE_GRUPO = iCodigo;
+                ClienteGrupo clienteGrupo = new ClienteGrupo();
+                clienteGrupo.COD_CLIENTE_GRUPO = iCodigo;
 
-                succes = obj.Delete();
+                succes = clienteGrupo.Delete();
                 if (succes == -1) Mostrar_Mensaje_Imposible_Eliminar_Registro();
                 else if (succes == 1)
                 {
