@@ -42,10 +42,10 @@ namespace Capa_Presentacion.Modulos.Comercial
                 _RegistroActual = ((PresupuestoFormaContacto)((BaseView)gridConsulta).GetRow(selectedRows[0])).COD_FORMA_CONTACTO;
                 PresupuestoFormaContacto registro = new PresupuestoFormaContacto();
                 registro.COD_FORMA_CONTACTO = _RegistroActual;
-                int num = registro.Delete();
-                if (num == -1)
+                int resultado = registro.Delete();
+                if (resultado == -1)
                     Mostrar_Mensaje_Imposible_Eliminar_Registro();
-                else if (num == 1)
+                else if (resultado == 1)
                 {
                     Mostrar_Mensaje_Registro_Eliminado();
                     Refrescar();
