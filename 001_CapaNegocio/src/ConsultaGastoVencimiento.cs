@@ -147,13 +147,13 @@ namespace Capa_Negocio
         /// </summary>
         public GastoVencimiento CargarFicha(Int32 COD_GASTO, Int32 CodEmpresa, Int32 ID_VENCIMIENTO)
         {
-            GastoVencimiento obj = new GastoVencimiento();
+            GastoVencimiento vencimiento = new GastoVencimiento();
 
             foreach (DataRow dr in this.ConsultaFicha(COD_GASTO, CodEmpresa, ID_VENCIMIENTO).Rows)
             {
-                obj.LlenaDatos(dr);
+                vencimiento.LlenaDatos(dr);
             }
-            return obj;
+            return vencimiento;
         }
         #endregion
 
