@@ -74,12 +74,12 @@ namespace Capa_Negocio
         /// </summary>
         public EmpresaConfigTicketBAI CargarFicha(int COD_EMPRESA)
         {
-            EmpresaConfigTicketBAI obj = new EmpresaConfigTicketBAI();
+            EmpresaConfigTicketBAI configTicketBAI = new EmpresaConfigTicketBAI();
             foreach (DataRow dr in ConsultaFicha(COD_EMPRESA).Rows)
             {
-                obj.LlenaDatos(dr);
+                configTicketBAI.LlenaDatos(dr);
             }
-            return obj;
+            return configTicketBAI;
         }
         public bool Existe(int COD_EMPRESA)
         {
