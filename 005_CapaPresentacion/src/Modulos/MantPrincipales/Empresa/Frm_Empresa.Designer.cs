@@ -88,10 +88,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
 			if (this.sEstado == "INSERT")
 			{
 				ConsultaEmpresa consultaEmpresa = new ConsultaEmpresa();
-				int num = consultaEmpresa.RecuperaId() + 1;
+				int nuevoCodigo = consultaEmpresa.RecuperaId() + 1;
 				ConsultaTema consultaTema = new ConsultaTema();
 				Tema tema = consultaTema.CargarFicha(this.codTemaDefecto);
-				this.TxtCodigo.Text = num.ToString();
+				this.TxtCodigo.Text = nuevoCodigo.ToString();
 				DataTable dataTable = new ConsultaTema().ConsultaGrid();
 				this.TxtColor1.Text = Convert.ToString(tema.COLOR1);
 				this.TxtColor2.Text = Convert.ToString(tema.COLOR2);
