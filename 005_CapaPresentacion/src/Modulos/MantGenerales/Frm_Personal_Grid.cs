@@ -286,8 +286,8 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                     formFiltro.TxtCodConductor.Text = string.Empty;
                 else
                 {
-                    int num;
-                    if (int.TryParse(Valor.ToString(), out num))
+                    int codConductor;
+                    if (int.TryParse(Valor.ToString(), out codConductor))
                         formFiltro.TxtCodConductor.Text = Convert.ToString(Valor);
                     else
                         Uc_MessageBox.Alert("tError", "MFormatoIncorrecto", Uc_MessageBox.Tipo.Error);
