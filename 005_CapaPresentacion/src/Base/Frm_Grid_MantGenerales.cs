@@ -413,16 +413,16 @@ namespace Capa_Presentacion.Base
             Utilidades.MostrarWaitingForm();
             gridViewExport.Columns.Clear();
 
-            string[] array = camposExportacion.Split(',');
-            int longitud = array.Length;
+            string[] camposYTags = camposExportacion.Split(',');
+            int longitud = camposYTags.Length;
 
             if (ExportacionTraducirColumnas)
             {
                 for (int i = 0; i < longitud; i++)
                 {
-                    string[] array2 = array[i].Split(':');
-                    string camp = array2[0];
-                    string tag = array2[1];
+                    string[] campoYTag = camposYTags[i].Split(':');
+                    string camp = campoYTag[0];
+                    string tag = campoYTag[1];
                     Utilidades.AnadirColumna(gridViewExport, camp, Utilidades.Traducir(tag), i, 0);
                 }
             }
@@ -688,12 +688,12 @@ namespace Capa_Presentacion.Base
             item.SmallImage = ImgCollectionItems.Images[IndiceImagen];
             item.Tag = Tag;
             grupo.ItemLinks.Add(item);
-            ObjetoMenu obj = new ObjetoMenu();
-            obj.tipo = "U";
+            ObjetoMenu objetoMenu = new ObjetoMenu();
+            objetoMenu.tipo = "U";
             strings[0] = NombreFuncion;
             strings[1] = item.Caption;
-            obj.valor = strings;
-            FuncionesMenu.Add(NombreItem, obj);
+            objetoMenu.valor = strings;
+            FuncionesMenu.Add(NombreItem, objetoMenu);
         }
         /// <summary>
         /// Anadir un filtro booleano  -- lleva tres estados sin filtrar - si - no
@@ -711,14 +711,14 @@ namespace Capa_Presentacion.Base
             item.Name = NombreItem;
             item.Caption = Utilidades.Traducir(Tag);
             grupo.ItemLinks.Add(item);
-            ObjetoMenu obj = new ObjetoMenu();
-            obj.tipo = "F";
+            ObjetoMenu objetoMenu = new ObjetoMenu();
+            objetoMenu.tipo = "F";
             strings[0] = " ";
             strings[1] = FiltroSi;
             strings[2] = FiltroNo;
-            obj.valor = strings;
-            obj.estado = 0;
-            FuncionesMenu.Add(NombreItem, obj);
+            objetoMenu.valor = strings;
+            objetoMenu.estado = 0;
+            FuncionesMenu.Add(NombreItem, objetoMenu);
         }
 
         /// <summary>
@@ -736,13 +736,13 @@ namespace Capa_Presentacion.Base
             item.Name = NombreItem;
             item.Caption = Utilidades.Traducir(Tag);
             grupo.ItemLinks.Add(item);
-            ObjetoMenu obj = new ObjetoMenu();
-            obj.tipo = "FE";
+            ObjetoMenu objetoMenu = new ObjetoMenu();
+            objetoMenu.tipo = "FE";
             strings[0] = " ";
             strings[2] = NombreFuncion;
-            obj.valor = strings;
-            obj.estado = 0;
-            FuncionesMenu.Add(NombreItem, obj);
+            objetoMenu.valor = strings;
+            objetoMenu.estado = 0;
+            FuncionesMenu.Add(NombreItem, objetoMenu);
         }
         #endregion
         #region Funciones que se usan por defecto
