@@ -118,18 +118,18 @@ namespace Capa_Presentacion.Modulos.Gastos
         /// </summary>
         private void Frm_Gasto_Actividad_Load(object sender, EventArgs e)
         {
-            Capa_Negocio.GastoActividad obj = new Capa_Negocio.ConsultaGastoActividad().CargarFicha(CodGasto, CodEmpresa, CodActividad);
+            Capa_Negocio.GastoActividad gastoActividad = new Capa_Negocio.ConsultaGastoActividad().CargarFicha(CodGasto, CodEmpresa, CodActividad);
 
             this.CodDocumento = new Capa_Negocio.ConsultaGastoActividadDocumento().RecuperaId(CodGasto, CodEmpresa, CodActividad);
             this.IdGuidOld = new Capa_Negocio.ConsultaGastoActividadDocumento().CargarFicha(CodGasto, CodEmpresa, CodActividad, CodDocumento).ID_GUID;
 
             this.dtParticipantesOld = new Capa_Negocio.ConsultaGastoActividadUsuario().ConsultaGrid(CodGasto, CodEmpresa, CodActividad);
 
-            objOld = obj;
+            objOld = gastoActividad;
             // The snapshot includes the participants and the document GUID, so changes stored
             // through the participant or document dialogs also mark the expense as modified on
             // close.
-            this.jObjOld = obj.SerializarJson(dtParticipantesOld, IdGuidOld);
+            this.jObjOld = gastoActividad.SerializarJson(dtParticipantesOld, IdGuidOld);
             CargarDatos();
         }
         #endregion
@@ -304,12 +304,12 @@ namespace Capa_Presentacion.Modulos.Gastos
 
             if (Estado == "UPDATE")
             {
-                Capa_Negocio.GastoActividad obj = new Capa_Negocio.ConsultaGastoActividad().CargarFicha(CodGasto, CodEmpresa, CodActividad);
+                Capa_Negocio.GastoActividad gastoActividad = new Capa_Negocio.ConsultaGastoActividad().CargarFicha(CodGasto, CodEmpresa, CodActividad);
 
-                TxtDescripcion.Text = obj.DESCRIPCION;
+                TxtDescripcion.Text = gastoActividad.DESCRIPCION;
 
                 // Tipos de actividad
-                switch (obj.COD_ACTIVIDAD_TIPO)
+                switch (gastoActividad.COD_ACTIVIDAD_TIPO)
                 {
                     case "N":
                         SeleccionarActividadTipo(Utilidades.ActividadTipo.Nota);
@@ -332,22 +332,22 @@ namespace Capa_Presentacion.Modulos.Gastos
                 }
 
                 // DateTime.MinValue means no reminder, so the date and time fields stay empty.
-                if (obj.FECHA_HORA_AVISO > DateTime.MinValue)
+                if (gastoActividad.FECHA_HORA_AVISO > DateTime.MinValue)
                 {
-                    TxtFechaIni.DateTime = obj.FECHA_HORA_AVISO;
-                    TxtHoraIni.Time = obj.FECHA_HORA_AVISO;
+                    TxtFechaIni.DateTime = gastoActividad.FECHA_HORA_AVISO;
+                    TxtHoraIni.Time = gastoActividad.FECHA_HORA_AVISO;
                 }
 
-                TxtNotas.Text = obj.NOTAS;
-                ChkCompletada.Checked = obj.REALIZADA;
+                TxtNotas.Text = gastoActividad.NOTAS;
+                ChkCompletada.Checked = gastoActividad.REALIZADA;
 
                 CargarDatosParticipantes();
 
                 CodDocumento = new Capa_Negocio.ConsultaGastoActividadDocumento().RecuperaId(CodGasto, CodEmpresa, CodActividad);
                 IdGuid = new Capa_Negocio.ConsultaGastoActividadDocumento().CargarFicha(CodGasto, CodEmpresa, CodActividad, CodDocumento).ID_GUID;
 
-                LblUsuarioCreacion.Text = string.Format("{0} {1}", new Capa_Negocio.ConsultaUsuario().CargarFicha(obj.COD_USUARIO_CREACION).NOMBRE, Utilidades.FechaHoraToStringUI(obj.FECHA_CREACION));
-                LblUsuarioUltimaModificacion.Text = string.Format("{0} {1}", new Capa_Negocio.ConsultaUsuario().CargarFicha(obj.COD_USUARIO_ULTIMA_MODIFICACION).NOMBRE, Utilidades.FechaHoraToStringUI(obj.FECHA_ULTIMA_MODIFICACION));
+                LblUsuarioCreacion.Text = string.Format("{0} {1}", new Capa_Negocio.ConsultaUsuario().CargarFicha(gastoActividad.COD_USUARIO_CREACION).NOMBRE, Utilidades.FechaHoraToStringUI(gastoActividad.FECHA_CREACION));
+                LblUsuarioUltimaModificacion.Text = string.Format("{0} {1}", new Capa_Negocio.ConsultaUsuario().CargarFicha(gastoActividad.COD_USUARIO_ULTIMA_MODIFICACION).NOMBRE, Utilidades.FechaHoraToStringUI(gastoActividad.FECHA_ULTIMA_MODIFICACION));
             }
 
             // Mostrar u ocultar controles según el estado como INSERT o UPDATE
