@@ -456,8 +456,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         }
         private void GridFormacion_CargarDatos()
         {
-            Capa_Negocio.ConsultaConductorFormacion obj = new Capa_Negocio.ConsultaConductorFormacion();
-            GridFormacion.DataSource = obj.ConsultaGrid(this.iCodConductor);
+            Capa_Negocio.ConsultaConductorFormacion consultaFormacion = new Capa_Negocio.ConsultaConductorFormacion();
+            GridFormacion.DataSource = consultaFormacion.ConsultaGrid(this.iCodConductor);
         }
         private void GridFormacion_PosicionarRegistro(int idFormacion)
         {
@@ -547,13 +547,13 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         private void BtDietasEstadisticas_Click(object sender, EventArgs e)
         {
 
-            Capa_Negocio.ConsultaVDietaUnificada obj = new Capa_Negocio.ConsultaVDietaUnificada();
+            Capa_Negocio.ConsultaVDietaUnificada consultaDietas = new Capa_Negocio.ConsultaVDietaUnificada();
             // Both statistics buttons draw into chartControl2 and set lbTituloGraficas. Clearing
             // first makes each click replace the previous series instead of adding a second line.
             chartControl2.Series.Clear();
 
             DevExpress.XtraCharts.Series series1 = new DevExpress.XtraCharts.Series(Utilidades.Traducir("tDietas"), DevExpress.XtraCharts.ViewType.Line);
-            series1.DataSource = obj.ConsultaDietasConductorUltimoAnyo(this.iCodConductor);
+            series1.DataSource = consultaDietas.ConsultaDietasConductorUltimoAnyo(this.iCodConductor);
             // The qualitative scale takes each COL value as a category label in the order the
             // query returns the rows. The point order therefore follows the query and is not
             // sorted as dates or numbers.
@@ -575,13 +575,13 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         }
         private void CargarEstadisticaServicio()
         {
-            Capa_Negocio.ConsultaVServUnificada obj = new Capa_Negocio.ConsultaVServUnificada();
+            Capa_Negocio.ConsultaVServUnificada consultaServicios = new Capa_Negocio.ConsultaVServUnificada();
             chartControl2.Series.Clear();
 
             DevExpress.XtraCharts.Series series1 = new DevExpress.XtraCharts.Series(Utilidades.Traducir("tServicios"), DevExpress.XtraCharts.ViewType.Line);
             // Only the driver code is passed as a filter; the other arguments are left null or
             // empty.
-            series1.DataSource = obj.ConsultaServiciosUltimoAnyo(null, null, this.iCodConductor, null, string.Empty);
+            series1.DataSource = consultaServicios.ConsultaServiciosUltimoAnyo(null, null, this.iCodConductor, null, string.Empty);
             series1.ArgumentScaleType = DevExpress.XtraCharts.ScaleType.Qualitative;
             series1.ArgumentDataMember = "COL";
             series1.ValueScaleType = DevExpress.XtraCharts.ScaleType.Numerical;
