@@ -66,9 +66,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular.Objetos_Perdidos
                 return;
             }
             // Convert.ToInt32 throws if the cell holds DBNull.
-            int num = Convert.ToInt32(gridConsulta.GetRowCellValue(selectedRows[0], "COD_OBJETO_PERDIDO_TIPO"));
-            _RegistroActual = num;
-            Frm_ObjetoPerdidoTipo frm_ObjetoPerdidoTipo = new Frm_ObjetoPerdidoTipo(num);
+            int codObjetoPerdidoTipo = Convert.ToInt32(gridConsulta.GetRowCellValue(selectedRows[0], "COD_OBJETO_PERDIDO_TIPO"));
+            _RegistroActual = codObjetoPerdidoTipo;
+            Frm_ObjetoPerdidoTipo frm_ObjetoPerdidoTipo = new Frm_ObjetoPerdidoTipo(codObjetoPerdidoTipo);
             // The dialog is modal. The grid reloads after it closes, whether or not anything was
             // saved.
             frm_ObjetoPerdidoTipo.ShowDialog();
@@ -85,18 +85,18 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular.Objetos_Perdidos
             {
                 return;
             }
-            int num = Convert.ToInt32(gridConsulta.GetRowCellValue(selectedRows[0], "COD_OBJETO_PERDIDO_TIPO"));
-            _RegistroActual = num;
+            int codObjetoPerdidoTipo = Convert.ToInt32(gridConsulta.GetRowCellValue(selectedRows[0], "COD_OBJETO_PERDIDO_TIPO"));
+            _RegistroActual = codObjetoPerdidoTipo;
             Capa_Negocio.ObjetoPerdidoTipo objetoPerdidoTipo = new Capa_Negocio.ObjetoPerdidoTipo();
-            objetoPerdidoTipo.COD_OBJETO_PERDIDO_TIPO = num;
+            objetoPerdidoTipo.COD_OBJETO_PERDIDO_TIPO = codObjetoPerdidoTipo;
             // Only -1 and 1 are handled. Any other result shows no message and leaves the grid
             // unrefreshed.
-            int num2 = objetoPerdidoTipo.Delete();
-            if (num2 == -1)
+            int resultado = objetoPerdidoTipo.Delete();
+            if (resultado == -1)
             {
                 Mostrar_Mensaje_Imposible_Eliminar_Registro();
             }
-            else if (num2 == 1)
+            else if (resultado == 1)
             {
                 Mostrar_Mensaje_Registro_Eliminado();
                 Refrescar();
