@@ -131,7 +131,7 @@ namespace Capa_Negocio
 
             // The query object shares TRANS, so the MAX lookup runs in the same transaction as the
             // INSERT that depends on it.
-            ConsultaAsistenteDocumento obj = new ConsultaAsistenteDocumento() { TRANS = TRANS };
+            ConsultaAsistenteDocumento consulta = new ConsultaAsistenteDocumento() { TRANS = TRANS };
 
             strSQL = "INSERT INTO ASISTENTE_DOCUMENTO(ID_COMPANY, COD_DOCUMENTO, COD_ASISTENTE, DESCRIPCION, NOMBRE, COD_CATEGORIA, AUTOR, FECHA, NOTAS, CLAVES, ID_GUID) " +
                     "VALUES(@ID_COMPANY, @COD_DOCUMENTO, @COD_ASISTENTE, @DESCRIPCION, @NOMBRE, @COD_CATEGORIA, @AUTOR, @FECHA, @NOTAS, @CLAVES, @ID_GUID);";
@@ -141,7 +141,7 @@ namespace Capa_Negocio
             // Next number is the attendee's highest COD_DOCUMENTO plus one. With existing numbers
             // 1, 2 and 5 the new row gets 6. With no documents RecuperaId returns 0, so the first
             // one gets 1. Gaps left by deletions are not reused.
-            lpParams.Add("COD_DOCUMENTO", SqlDbType.Int, obj.RecuperaId(COD_ASISTENTE) + 1);
+            lpParams.Add("COD_DOCUMENTO", SqlDbType.Int, consulta.RecuperaId(COD_ASISTENTE) + 1);
             lpParams.Add("DESCRIPCION", SqlDbType.VarChar, DESCRIPCION);
             lpParams.Add("NOMBRE", SqlDbType.VarChar, NOMBRE);
             lpParams.Add("COD_CATEGORIA", SqlDbType.Int, COD_CATEGORIA);
@@ -355,14 +355,14 @@ namespace Capa_Negocio
         /// </summary>
         public List<AsistenteDocumento> CargarGrid(int CodAsistente)
         {
-            AsistenteDocumento obj;
+            AsistenteDocumento documento;
             List<AsistenteDocumento> lista = new List<AsistenteDocumento>();
 
             foreach (DataRow dr in ConsultaGrid(CodAsistente).Rows)
             {
-                obj = new AsistenteDocumento();
-                obj.LlenaDatos(dr);
-                lista.Add(obj);
+                documento = new AsistenteDocumento();
+                documento.LlenaDatos(dr);
+                lista.Add(documento);
             }
             return lista;
         }
@@ -373,12 +373,12 @@ namespace Capa_Negocio
         /// </summary>
         public AsistenteDocumento CargarFicha(int CodAsistente, int CodDocumento)
         {
-            AsistenteDocumento obj = new AsistenteDocumento();
+            AsistenteDocumento documento = new AsistenteDocumento();
             foreach (DataRow dr in ConsultaFicha(CodAsistente, CodDocumento).Rows)
             {
-                obj.LlenaDatos(dr);
+                documento.LlenaDatos(dr);
             }
-            return obj;
+            return documento;
         }
 
         /// <summary>
