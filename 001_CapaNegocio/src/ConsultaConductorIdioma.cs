@@ -64,13 +64,13 @@ namespace Capa_Negocio
 
 		public List<Capa_Negocio.ConductorIdioma> CargarGrid (int iCodConductor)
 		{
-			Capa_Negocio.ConductorIdioma obj;
+			Capa_Negocio.ConductorIdioma conductorIdioma;
 			List<Capa_Negocio.ConductorIdioma> lstInfo = new List<Capa_Negocio.ConductorIdioma>();
 			foreach (DataRow dr in this.ConsultaGrid(iCodConductor).Rows)
 			{
-				obj = new Capa_Negocio.ConductorIdioma();
-				obj.LlenaDatos(dr);
-				lstInfo.Add(obj);
+				conductorIdioma = new Capa_Negocio.ConductorIdioma();
+				conductorIdioma.LlenaDatos(dr);
+				lstInfo.Add(conductorIdioma);
 			}
 			return lstInfo;
 		}
@@ -80,12 +80,12 @@ namespace Capa_Negocio
 		/// </summary>
 		public Capa_Negocio.ConductorIdioma CargarFicha(int iCodConductor, string sCodIdioma)
 		{
-			Capa_Negocio.ConductorIdioma obj = new Capa_Negocio.ConductorIdioma();
+			Capa_Negocio.ConductorIdioma conductorIdioma = new Capa_Negocio.ConductorIdioma();
 			foreach (DataRow dr in this.ConsultaFicha(iCodConductor, sCodIdioma).Rows)
 			{
-				obj.LlenaDatos(dr);
+				conductorIdioma.LlenaDatos(dr);
 			}
-			return obj;
+			return conductorIdioma;
 		}
 
 		/// <summary>
