@@ -68,13 +68,13 @@ namespace Capa_Negocio
 
         public List<ServicioTipo> CargarGrid()
         {
-            ServicioTipo obj;
+            ServicioTipo servicioTipo;
             List<ServicioTipo> result = new List<ServicioTipo>();
             foreach (DataRow dr in ConsultaGrid().Rows)
             {
-                obj = new ServicioTipo();
-                obj.LlenaDatos(dr);
-                result.Add(obj);
+                servicioTipo = new ServicioTipo();
+                servicioTipo.LlenaDatos(dr);
+                result.Add(servicioTipo);
             }
             return result;
         }
@@ -87,17 +87,17 @@ namespace Capa_Negocio
         public ServicioTipo CargarFicha(string iKey)
         {
 
-            ServicioTipo obj = new ServicioTipo();
+            ServicioTipo servicioTipo = new ServicioTipo();
             DataTable _dt;
             _dt = ConsultaFicha(iKey);
             // Company plus code should match at most one row. If more come back, the last one
             // wins.
             foreach (DataRow dr in _dt.Rows)
             {
-                obj.LlenaDatos(dr);
+                servicioTipo.LlenaDatos(dr);
             }
 
-            return obj;
+            return servicioTipo;
         }
 
         /// <summary>
