@@ -309,8 +309,8 @@ namespace Capa_Presentacion.Modulos.Dietas
                          
                                 Acciones[c] = "CIERRE_JORNADA-" + dia.ToString("yyyy-MM-dd") + "-" + codConductor + "-" + posJornada;
 
-                                string num = ObtenerTiempoTranscurrido(parciales[paramIni], parciales[paramFin], null, null);
-                                totalParcialJornada = totalParcialJornada + new TimeSpan(int.Parse(num.Split(':')[0]), int.Parse(num.Split(':')[1]), 0);
+                                string tiempoParcial = ObtenerTiempoTranscurrido(parciales[paramIni], parciales[paramFin], null, null);
+                                totalParcialJornada = totalParcialJornada + new TimeSpan(int.Parse(tiempoParcial.Split(':')[0]), int.Parse(tiempoParcial.Split(':')[1]), 0);
 
                             }
                             c = c + 1;
@@ -749,7 +749,7 @@ namespace Capa_Presentacion.Modulos.Dietas
 
                 ConductorJornada entidad = new ConductorJornada();
                 entidad = new ConsultaConductorJornada().CargarFicha(codigo, fecha);
-                string flag = String.Empty;
+                string estado = String.Empty;
                 // A day with no first shift and no position gets its record inserted when it has
                 // no id yet, and the editor opens in INSERT mode. Any other row opens it in UPDATE
                 // mode.
@@ -762,12 +762,12 @@ namespace Capa_Presentacion.Modulos.Dietas
                         entidad.FECHA_JORNADA = fecha;
                         entidad.Insert();
                     }
-                    flag = "INSERT";
+                    estado = "INSERT";
                 }
                 else
-                    flag = "UPDATE";
+                    estado = "UPDATE";
                         
-                Frm_CambiarHoraJornada frm2 = new Frm_CambiarHoraJornada(entidad, pos, flag);
+                Frm_CambiarHoraJornada frm2 = new Frm_CambiarHoraJornada(entidad, pos, estado);
                 frm2.ShowDialog();
             }
 
