@@ -247,9 +247,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
 
             EmpresaAfiliado empresaAfiliado = cEmpresaAfiliado.CargarFicha(Globals.ID_COMPANY, codEmpresa);
             // Delete returns -1 when the affiliate cannot be removed. The form then stays open.
-            int num = empresaAfiliado.Delete();
+            int resultado = empresaAfiliado.Delete();
 
-            if (num == -1)
+            if (resultado == -1)
                 Uc_MessageBox.Alert("tInformacion", "MNoSePuedeEliminarAfiliado", Uc_MessageBox.Tipo.Warning);
             else
             {
@@ -323,10 +323,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
             // Update ---> Guardar los cambios en la base de datos
             if (estado == "UPDATE")
             {
-                int num = empresaAfiliado.Update();
+                int resultadoActualizar = empresaAfiliado.Update();
 
                 // On success, Close still passes through FormClosing and its province check.
-                if (num == -1)
+                if (resultadoActualizar == -1)
                     Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error);
                 else
                     Close();
@@ -341,9 +341,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Empresa
                 empresaAfiliado.TRANS = trans;
 
                 // Insert ---> Añadir el registro a la base de datos
-                int num = empresaAfiliado.Insert();
+                int resultadoInsertar = empresaAfiliado.Insert();
 
-                if (num == -1)
+                if (resultadoInsertar == -1)
                 {
                     Uc_MessageBox.Alert("tError", "MErrorAlInsertarRegistro", Uc_MessageBox.Tipo.Error);
                     InterfaceSQL.RollbackTransaccion(trans);
