@@ -66,10 +66,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             string columna = e.Column.Name;
             if (columna == "colIMG_ENVIADO")
             {
-                object obj = gvServicios.GetListSourceRowCellValue(e.ListSourceRowIndex, "ENVIADO");
-                if (obj != DBNull.Value)
+                object enviado = gvServicios.GetListSourceRowCellValue(e.ListSourceRowIndex, "ENVIADO");
+                if (enviado != DBNull.Value)
                 {
-                    int val = Convert.ToInt32(obj);
+                    int val = Convert.ToInt32(enviado);
                     if (val == 0)
                         e.Value = ImgList.Images[2];
                     else if (val == 1)
@@ -84,10 +84,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             }
             if (columna == "colIMG_ENVIADO_PRE")
             {
-                object obj = gvServicios.GetListSourceRowCellValue(e.ListSourceRowIndex, "ENVIADO_PRE");
-                if (obj != DBNull.Value)
+                object enviadoPre = gvServicios.GetListSourceRowCellValue(e.ListSourceRowIndex, "ENVIADO_PRE");
+                if (enviadoPre != DBNull.Value)
                 {
-                    int val = Convert.ToInt32(obj);
+                    int val = Convert.ToInt32(enviadoPre);
                     if (val == 0)
                         e.Value = ImgList.Images[2];
                     else if (val == 1)
