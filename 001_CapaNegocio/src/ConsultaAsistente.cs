@@ -385,11 +385,11 @@ namespace Capa_Negocio
             // of throwing.
             if (tablaResultado.Rows.Count == 1)
             {
-                string num = tablaResultado.Rows[0]["COUNT"].ToString();
-                if (num == String.Empty)
+                string recuento = tablaResultado.Rows[0]["COUNT"].ToString();
+                if (recuento == String.Empty)
                     return 0;
                 else
-                    return Convert.ToInt32(num);
+                    return Convert.ToInt32(recuento);
             }
             else
                 return 0;
