@@ -132,11 +132,11 @@ namespace Capa_Negocio
 
             // The lookup uses this object's TRANS, so it reads on the same connection as the
             // insert that follows.
-            ConsultaVehiculoRepostajeDocumento obj = new ConsultaVehiculoRepostajeDocumento();
-            obj.TRANS = TRANS;
+            ConsultaVehiculoRepostajeDocumento consulta = new ConsultaVehiculoRepostajeDocumento();
+            consulta.TRANS = TRANS;
             // The new number is the highest for this vehicle and record plus one. With documents
             // 1, 2 and 5 the new one gets 6; with none it gets 1.
-            COD_DOCUMENTO = obj.RecuperaId(COD_VEHICULO, ID_REGISTRO) + 1;
+            COD_DOCUMENTO = consulta.RecuperaId(COD_VEHICULO, ID_REGISTRO) + 1;
 
 			sSQL = "INSERT INTO VEHICULO_REPOSTAJE_DOCUMENTO(" +
 				"ID_COMPANY, " +
