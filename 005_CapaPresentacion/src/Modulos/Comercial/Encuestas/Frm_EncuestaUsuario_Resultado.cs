@@ -169,8 +169,8 @@ namespace Capa_Presentacion.Modulos.Comercial.Encuestas
 
                 if (consulta_encuesta.Existe(cod))
                 {
-                    var obj = consulta_encuesta.CargarFicha(cod);
-                    TxtDesEncuesta.Text = obj.NOMBRE;
+                    var encuestaUsuario = consulta_encuesta.CargarFicha(cod);
+                    TxtDesEncuesta.Text = encuestaUsuario.NOMBRE;
                 }
                 else
                 {
