@@ -65,8 +65,8 @@ namespace Capa_Presentacion.Modulos.ImportacionServicios
                 ConsultaCliente Consulta = new ConsultaCliente();
                 if (Consulta.Existe(IdCliente))
                 {
-                    Cliente obj = Consulta.CargarFicha(IdCliente);
-                    TxtDesCliente.Text = obj.NOMBRE;
+                    Cliente cliente = Consulta.CargarFicha(IdCliente);
+                    TxtDesCliente.Text = cliente.NOMBRE;
                 }
                 else
                 {
