@@ -92,10 +92,10 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                 // Grid rows must be Comisionista objects, or this cast throws; the code is an int.
                 int iCodigo = ((Comisionista)(gridConsulta.GetRow(SRows[0]))).COD_COMISIONISTA;
                 _RegistroActual = iCodigo;
-                Comisionista obj = new Comisionista();
-                obj.COD_COMISIONISTA = iCodigo;
+                Comisionista comisionista = new Comisionista();
+                comisionista.COD_COMISIONISTA = iCodigo;
 
-                succes = obj.Delete();
+                succes = comisionista.Delete();
                 if (succes == -1) Mostrar_Mensaje_Imposible_Eliminar_Registro();
                 else if (succes == 1)
                 {
