@@ -363,7 +363,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             if (sel.Length == 0) return;
             if (sel[0] < 0) return;
             int cod_caracteristica = Convert.ToInt32(gvCaracteristicas.GetRowCellValue(sel[0], "COD_CARACTERISTICA"));
-            string num = Convert.ToString(gvCaracteristicas.GetRowCellValue(sel[0], "NUM"));
+            string asignaciones = Convert.ToString(gvCaracteristicas.GetRowCellValue(sel[0], "NUM"));
 
             var ent = new ConductorCaracteristica();
             ent.COD_CARACTERISTICA = cod_caracteristica;
@@ -372,7 +372,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             Utilidades.MostrarWaitingForm();
             // NUM "0" means the characteristic is not assigned, so a double-click adds it. Any
             // other value removes it.
-            if (num == "0")
+            if (asignaciones == "0")
             {
                 ent.Insert();
             }
