@@ -191,7 +191,7 @@ namespace Capa_Presentacion.Modulos.Trafico.CierreJornadas
 					}
 				}
 				conductorJornada.NOTAS = TxtNotas.Text;
-				int num = 0;
+				int resultado = 0;
 				ConsultaConductorJornada consultaConductorJornada = new ConsultaConductorJornada();
 				consultaConductorJornada.TRANS = transaccion;
 				// Runs on the same transaction as the write. An existing record for this driver
@@ -200,14 +200,14 @@ namespace Capa_Presentacion.Modulos.Trafico.CierreJornadas
 				if (consultaConductorJornada.ExisteCierreJornada(conductorJornada.COD_CONDUCTOR, conductorJornada.FECHA_JORNADA))
 				{
 					conductorJornada.ID_JORNADA = consultaConductorJornada.CargarFicha(conductorJornada.COD_CONDUCTOR, conductorJornada.FECHA_JORNADA).ID_JORNADA;
-					num = conductorJornada.Update();
+					resultado = conductorJornada.Update();
 				}
 				else
 				{
-					num = conductorJornada.Insert();
+					resultado = conductorJornada.Insert();
 				}
 				// Any result other than exactly one affected row rolls the whole transaction back.
-				if (num != 1)
+				if (resultado != 1)
 				{
 					text = "ERROR_CONDUCTOR_JORNADA";
 				}
