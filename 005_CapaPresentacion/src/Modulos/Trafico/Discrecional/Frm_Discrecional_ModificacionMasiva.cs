@@ -373,11 +373,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                 int iCodigo = Convert.ToInt32(txtCodCliente.Text);
 
                 //Buscar el Código en la base de datos y asignar la Descripción al TxtDescCliente
-                ConsultaCliente obj = new ConsultaCliente();
-                if (obj.Existe(iCodigo))
+                ConsultaCliente consultaCliente = new ConsultaCliente();
+                if (consultaCliente.Existe(iCodigo))
                 {
                     //Asignar el NOMBRE a txtDescCliente
-                    Cliente tmpCliente = obj.CargarFicha(iCodigo);
+                    Cliente tmpCliente = consultaCliente.CargarFicha(iCodigo);
                     TxtDescCliente.Text = tmpCliente.NOMBRE;
                 }
                 else
