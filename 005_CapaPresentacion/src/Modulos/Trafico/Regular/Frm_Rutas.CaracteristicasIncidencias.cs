@@ -220,13 +220,13 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             {
                 if(e.Column.FieldName == "COLORDISPLAY")
                 {
-                    object obj = gvEstados.GetRowCellValue(e.RowHandle, "COLOR");
+                    object color = gvEstados.GetRowCellValue(e.RowHandle, "COLOR");
                     // A null colour leaves the cell with its default background.
-                    if (obj == DBNull.Value) return;
+                    if (color == DBNull.Value) return;
                     // COLOR is a 32-bit ARGB integer with alpha in the high byte. For example
                     // -65536 (0xFFFF0000) gives opaque red, while 255 (0x000000FF) gives blue with
                     // alpha 0, which is fully transparent.
-                    e.Appearance.BackColor = System.Drawing.Color.FromArgb(Convert.ToInt32(obj));
+                    e.Appearance.BackColor = System.Drawing.Color.FromArgb(Convert.ToInt32(color));
                 }
             }
 
