@@ -148,12 +148,12 @@ namespace Capa_Negocio
         /// </summary>
         public ConductorFalta CargarFicha(int COD_CONDUCTOR, int COD_CONDUCTOR_FALTA)
         {
-            ConductorFalta obj = new ConductorFalta();
+            ConductorFalta falta = new ConductorFalta();
             foreach (DataRow dr in ConsultaFicha(COD_CONDUCTOR, COD_CONDUCTOR_FALTA).Rows)
             {
-                obj.LlenaDatos(dr);
+                falta.LlenaDatos(dr);
             }
-            return obj;
+            return falta;
         }
         /// <summary>
         /// Returns the highest offence code for the driver, not the next free one. MAX over no rows
