@@ -158,12 +158,12 @@ namespace Capa_Negocio
         /// </summary>
         public EmpresaDocumento CargarFicha(int codConductor, int codDocumento)
         {
-            EmpresaDocumento obj = new EmpresaDocumento();
+            EmpresaDocumento documento = new EmpresaDocumento();
             foreach (DataRow dr in ConsultaFicha(codConductor, codDocumento).Rows)
             {
-                obj.LlenaDatos(dr);
+                documento.LlenaDatos(dr);
             }
-            return obj;
+            return documento;
         }
         public bool Existe(int codEmpresa, int codDocumento)
         {
