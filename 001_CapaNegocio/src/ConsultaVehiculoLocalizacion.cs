@@ -122,13 +122,13 @@ namespace Capa_Negocio
 		/// </summary>
 		public VehiculoLocalizacion CargarFicha(int COD_VEHICULO,DateTime FECHA_HORA)
         {
-			VehiculoLocalizacion obj= new VehiculoLocalizacion();
+			VehiculoLocalizacion localizacion= new VehiculoLocalizacion();
 
             foreach (DataRow dr in this.ConsultaFicha(COD_VEHICULO,FECHA_HORA).Rows)
             {
-                obj.LlenaDatos(dr);
+                localizacion.LlenaDatos(dr);
             }
-            return obj;
+            return localizacion;
         }
 		#endregion
 		#region Existe...
