@@ -292,14 +292,14 @@ namespace Capa_Presentacion.Modulos.Comercial
             if (indice[0] > -1)
             {
                 int CodServicioEstado = Convert.ToInt32(gvEstados.GetRowCellValue(indice[0], "COD_SERVICIO_ESTADO"));
-                string num = Convert.ToString(gvEstados.GetRowCellValue(indice[0], "NUM"));
+                string asignaciones = Convert.ToString(gvEstados.GetRowCellValue(indice[0], "NUM"));
 
                 Capa_Negocio.ServicioEstadoPresupuestoServicio ServicioEstadoPresupuestoServicio = new Capa_Negocio.ServicioEstadoPresupuestoServicio();
                 ServicioEstadoPresupuestoServicio.COD_SERVICIO_ESTADO = CodServicioEstado;
                 ServicioEstadoPresupuestoServicio.COD_PRESUPUESTO = this.codPresupuesto;
                 ServicioEstadoPresupuestoServicio.COD_SERVICIO = this.codServicio;
                 Utilidades.MostrarWaitingForm();
-                if (num == "0")
+                if (asignaciones == "0")
                 {
 
                     ServicioEstadoPresupuestoServicio.Insert();
