@@ -183,10 +183,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         {
             if (e.Column.FieldName == "IMG_ESTADO")
             {
-                object obj = gvConductores.GetListSourceRowCellValue(e.ListSourceRowIndex, "ESTADO");
+                object valorEstado = gvConductores.GetListSourceRowCellValue(e.ListSourceRowIndex, "ESTADO");
                 string estado = "ok";
                 // Only "I", in any case, gets the cancel icon. Null and every other value show ok.
-                if (obj != DBNull.Value && Convert.ToString(obj).ToUpper().Equals("I"))
+                if (valorEstado != DBNull.Value && Convert.ToString(valorEstado).ToUpper().Equals("I"))
                     estado = "cancel";
                 e.Value = ImgColumnas.Images[estado + "_16px.png"];
             }
