@@ -39,13 +39,13 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
                 int codVehiculoTipo = Convert.ToInt32(gvTipoVehiculo.GetRowCellValue(gvTipoVehiculo.GetSelectedRows()[0], "COD_VEHICULO_TIPO"));
                 int codConcepto = Convert.ToInt32(gvFacturacionColaborador.GetRowCellValue(filasFactSeleccionadas[0], "COD_CONCEPTO"));
 
-                TarifaImportePro obj = new TarifaImportePro();
-                obj.COD_TARIFA = CodTarifa;
-                obj.COD_TARIFA_TIPO_SERVICIO = codTarifaTipoServicio;
-                obj.COD_TARIFA_SERVICIO = codTarifaServicio;
-                obj.COD_VEHICULO_TIPO = codVehiculoTipo;
-                obj.COD_CONCEPTO = codConcepto;
-                int resultado = obj.Delete();
+                TarifaImportePro tarifaImportePro = new TarifaImportePro();
+                tarifaImportePro.COD_TARIFA = CodTarifa;
+                tarifaImportePro.COD_TARIFA_TIPO_SERVICIO = codTarifaTipoServicio;
+                tarifaImportePro.COD_TARIFA_SERVICIO = codTarifaServicio;
+                tarifaImportePro.COD_VEHICULO_TIPO = codVehiculoTipo;
+                tarifaImportePro.COD_CONCEPTO = codConcepto;
+                int resultado = tarifaImportePro.Delete();
                 // Only -1 is reported as an error; the grids are reloaded either way.
                 if (resultado == -1)
                 {
@@ -212,13 +212,13 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
                 int codVehiculoTipo = Convert.ToInt32(gvTipoVehiculo.GetRowCellValue(gvTipoVehiculo.GetSelectedRows()[0], "COD_VEHICULO_TIPO"));
                 int codDieta = Convert.ToInt32(gvDietas.GetRowCellValue(filasSeleccionadas[0], "COD_DIETA"));
 
-                TarifaDieta obj = new TarifaDieta();
-                obj.COD_TARIFA = CodTarifa;
-                obj.COD_TARIFA_TIPO_SERVICIO = codTarifaTipoServicio;
-                obj.COD_TARIFA_SERVICIO = codTarifaServicio;
-                obj.COD_VEHICULO_TIPO = codVehiculoTipo;
-                obj.COD_DIETA = codDieta;
-                int resultado = obj.Delete();
+                TarifaDieta tarifaDieta = new TarifaDieta();
+                tarifaDieta.COD_TARIFA = CodTarifa;
+                tarifaDieta.COD_TARIFA_TIPO_SERVICIO = codTarifaTipoServicio;
+                tarifaDieta.COD_TARIFA_SERVICIO = codTarifaServicio;
+                tarifaDieta.COD_VEHICULO_TIPO = codVehiculoTipo;
+                tarifaDieta.COD_DIETA = codDieta;
+                int resultado = tarifaDieta.Delete();
                 if (resultado == -1)
                 {
                     UserControls.Uc_MessageBox.Alert("tError", "MErrorEliminarRegistro", UserControls.Uc_MessageBox.Tipo.Error);
@@ -245,14 +245,14 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
             int codTarifaServicio = Convert.ToInt32(TreeCategoriasTarifa.SelectedNode.Name);
             int codVehiculoTipo = Convert.ToInt32(gvTipoVehiculo.GetRowCellValue(gvTipoVehiculo.GetSelectedRows()[0], "COD_VEHICULO_TIPO"));
 
-            TarifaDietaPasajero obj = new TarifaDietaPasajero();
-            obj.COD_TARIFA = CodTarifa;
-            obj.COD_TARIFA_TIPO_SERVICIO = codTarifaTipoServicio;
-            obj.COD_TARIFA_SERVICIO = codTarifaServicio;
-            obj.COD_VEHICULO_TIPO = codVehiculoTipo;
-            obj.COD_DIETA_CONCEPTO = Convert.ToInt32(TxtCodConcepto.Text);
+            TarifaDietaPasajero tarifaDietaPasajero = new TarifaDietaPasajero();
+            tarifaDietaPasajero.COD_TARIFA = CodTarifa;
+            tarifaDietaPasajero.COD_TARIFA_TIPO_SERVICIO = codTarifaTipoServicio;
+            tarifaDietaPasajero.COD_TARIFA_SERVICIO = codTarifaServicio;
+            tarifaDietaPasajero.COD_VEHICULO_TIPO = codVehiculoTipo;
+            tarifaDietaPasajero.COD_DIETA_CONCEPTO = Convert.ToInt32(TxtCodConcepto.Text);
 
-            ObtenerDatosTxts(obj);
+            ObtenerDatosTxts(tarifaDietaPasajero);
 
             ConsultaTarifaDietaPasajero consulta = new ConsultaTarifaDietaPasajero();
             int resultado;
@@ -261,11 +261,11 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
             // updates that row.
             if (consulta.Existe(CodTarifa, codTarifaTipoServicio, codTarifaServicio, codVehiculoTipo))
             {
-                resultado = obj.Update();
+                resultado = tarifaDietaPasajero.Update();
             }
             else
             {
-                resultado = obj.Insert();
+                resultado = tarifaDietaPasajero.Insert();
             }
 
             if (resultado != 1)
