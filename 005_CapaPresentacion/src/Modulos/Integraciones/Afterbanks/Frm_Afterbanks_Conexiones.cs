@@ -57,7 +57,7 @@ namespace Capa_Presentacion.Modulos.Integraciones.Afterbanks
             Utilidades.AplicarIdiomaFormulario(this);
             Utilidades.EstiloFocus(this);
             CodEmpresa = codEmpresa;
-            byte num = 0;
+            byte indiceColumna = 0;
             Utilidades.AnadirColumna(gvConexiones, "TOKEN", string.Empty);
             Utilidades.AnadirColumna(gvConexiones, "SERVICIO", string.Empty);
             Utilidades.AnadirColumna(gvConexiones, "ID_CONSENTIMIENTO", string.Empty);
@@ -66,13 +66,13 @@ namespace Capa_Presentacion.Modulos.Integraciones.Afterbanks
             Utilidades.AnadirColumna(gvConexiones, "TIPO", string.Empty);
             Utilidades.AnadirColumna(gvConexiones, "ENLAZADO", string.Empty);
             Utilidades.AnadirColumna(gvConexiones, "COD_EMPRESA_CONEXION_BANCARIA", string.Empty);
-            Utilidades.AnadirColumna(gvConexiones, "NOMBRE_BANCO", Utilidades.Traducir("tBanco"), num++, 90);
-            Utilidades.AnadirColumna(gvConexiones, "FECHA_CONSENTIMIENTO", Utilidades.Traducir("tFechaConsentimiento"), num++, 90);
-            Utilidades.AnadirColumnaImagen(gvConexiones, "IMG_TIPO", Utilidades.Traducir("tTipo"), num++, 20);
-            Utilidades.AnadirColumna(gvConexiones, "PRODUCTO", Utilidades.Traducir("tProducto"), num++, 90);
-            Utilidades.AnadirColumna(gvConexiones, "DESCRIPCION", Utilidades.Traducir("tDescripcion"), num++, 90);
-            Utilidades.AnadirColumna(gvConexiones, "IBAN", Utilidades.Traducir("tIBAN"), num++, 90);
-            Utilidades.AnadirColumnaImagen(gvConexiones, "IMG_ENLAZADO", Utilidades.Traducir("tEnlazado"), num++, 80);
+            Utilidades.AnadirColumna(gvConexiones, "NOMBRE_BANCO", Utilidades.Traducir("tBanco"), indiceColumna++, 90);
+            Utilidades.AnadirColumna(gvConexiones, "FECHA_CONSENTIMIENTO", Utilidades.Traducir("tFechaConsentimiento"), indiceColumna++, 90);
+            Utilidades.AnadirColumnaImagen(gvConexiones, "IMG_TIPO", Utilidades.Traducir("tTipo"), indiceColumna++, 20);
+            Utilidades.AnadirColumna(gvConexiones, "PRODUCTO", Utilidades.Traducir("tProducto"), indiceColumna++, 90);
+            Utilidades.AnadirColumna(gvConexiones, "DESCRIPCION", Utilidades.Traducir("tDescripcion"), indiceColumna++, 90);
+            Utilidades.AnadirColumna(gvConexiones, "IBAN", Utilidades.Traducir("tIBAN"), indiceColumna++, 90);
+            Utilidades.AnadirColumnaImagen(gvConexiones, "IMG_ENLAZADO", Utilidades.Traducir("tEnlazado"), indiceColumna++, 80);
             // Grouping by connection makes each connection a header row with its products listed
             // beneath it.
             gvConexiones.Columns["COD_EMPRESA_CONEXION_BANCARIA"].GroupIndex = 0;
@@ -183,10 +183,10 @@ namespace Capa_Presentacion.Modulos.Integraciones.Afterbanks
                 // Only a single data row qualifies. Group headers carry no product or ID_REGISTRO.
                 if (selectedRows.Length == 1 && selectedRows[0] != GridControl.AutoFilterRowHandle && !gvConexiones.IsGroupRow(selectedRows[0]))
                 {
-                    int num = Convert.ToInt32(gvConexiones.GetRowCellValue(selectedRows[0], "ID_REGISTRO"));
-                    int num2 = Convert.ToInt32(gvConexiones.GetRowCellValue(selectedRows[0], "COD_EMPRESA_CONEXION_BANCARIA"));
-                    EmpresaConexionBancaria conexion = new ConsultaEmpresaConexionBancaria().CargarFicha(CodEmpresa, num2);
-                    EmpresaConexionBancariaProducto producto = new ConsultaEmpresaConexionBancariaProducto().CargarFicha(CodEmpresa, num2, num);
+                    int idRegistro = Convert.ToInt32(gvConexiones.GetRowCellValue(selectedRows[0], "ID_REGISTRO"));
+                    int codEmpresaConexionBancaria = Convert.ToInt32(gvConexiones.GetRowCellValue(selectedRows[0], "COD_EMPRESA_CONEXION_BANCARIA"));
+                    EmpresaConexionBancaria conexion = new ConsultaEmpresaConexionBancaria().CargarFicha(CodEmpresa, codEmpresaConexionBancaria);
+                    EmpresaConexionBancariaProducto producto = new ConsultaEmpresaConexionBancariaProducto().CargarFicha(CodEmpresa, codEmpresaConexionBancaria, idRegistro);
                     // The flag is only flipped in memory here. Linking saves it in
                     // Afterbanks_ProgresoFinalizado after the import finishes. Unlinking saves it
                     // only if the user confirms.
@@ -267,12 +267,12 @@ namespace Capa_Presentacion.Modulos.Integraciones.Afterbanks
             int[] selectedRows = gvConexiones.GetSelectedRows();
             if (selectedRows.Length == 1 && selectedRows[0] != GridControl.AutoFilterRowHandle)
             {
-                int num = Convert.ToInt32(gvConexiones.GetRowCellValue(selectedRows[0], "COD_EMPRESA_CONEXION_BANCARIA"));
-                EmpresaConexionBancaria empresaConexionBancaria = new ConsultaEmpresaConexionBancaria().CargarFicha(CodEmpresa, num);
+                int codEmpresaConexionBancaria = Convert.ToInt32(gvConexiones.GetRowCellValue(selectedRows[0], "COD_EMPRESA_CONEXION_BANCARIA"));
+                EmpresaConexionBancaria empresaConexionBancaria = new ConsultaEmpresaConexionBancaria().CargarFicha(CodEmpresa, codEmpresaConexionBancaria);
                 SupportedBank banco = GetBanco(empresaConexionBancaria.SERVICIO);
                 string text = "¿" + Utilidades.Traducir("MDeseaEliminarLaConexionCon") + " " + banco.FullName + "?";
-                string text2 = Utilidades.Traducir("MAlEliminarConexionSeEliminaranMovimientosPeroNoLaConciliacion");
-                if (Uc_MessageBox.Confirm("tAtencion", text, text2))
+                string advertencia = Utilidades.Traducir("MAlEliminarConexionSeEliminaranMovimientosPeroNoLaConciliacion");
+                if (Uc_MessageBox.Confirm("tAtencion", text, advertencia))
                 {
                     Utilidades.MostrarWaitingForm();
                     if (empresaConexionBancaria.Delete() < 0)
@@ -328,10 +328,10 @@ namespace Capa_Presentacion.Modulos.Integraciones.Afterbanks
                 string text = ObtenerStringFromUrl("https://www.cloudapp.example/tmp/" + item + ".json");
                 if (!string.IsNullOrEmpty(text))
                 {
-                    string text2 = EscribirContenidoAlArchivo(item, text);
-                    if (!string.IsNullOrEmpty(text2))
+                    string rutaArchivo = EscribirContenidoAlArchivo(item, text);
+                    if (!string.IsNullOrEmpty(rutaArchivo))
                     {
-                        bool flag = GestionArchivos.Upload(text2, _prefijoArchivoAzure, Path.GetFileName(text2));
+                        bool subido = GestionArchivos.Upload(rutaArchivo, _prefijoArchivoAzure, Path.GetFileName(rutaArchivo));
                     }
                 }
             }
@@ -457,8 +457,8 @@ namespace Capa_Presentacion.Modulos.Integraciones.Afterbanks
             {
                 object listSourceRowCellValue = gvConexiones.GetListSourceRowCellValue(e.ListSourceRowIndex, "ENLAZADO");
                 // A null or DBNull value counts as not linked.
-                bool flag = ((listSourceRowCellValue != null && !(listSourceRowCellValue is DBNull)) ? Convert.ToBoolean(listSourceRowCellValue) : false);
-                e.Value = (flag ? ImgEnlazado.Images["ok"] : ImgEnlazado.Images["ko"]);
+                bool enlazado = ((listSourceRowCellValue != null && !(listSourceRowCellValue is DBNull)) ? Convert.ToBoolean(listSourceRowCellValue) : false);
+                e.Value = (enlazado ? ImgEnlazado.Images["ok"] : ImgEnlazado.Images["ko"]);
                 string item = Convert.ToString(gvConexiones.GetListSourceRowCellValue(e.ListSourceRowIndex, "PRODUCTO"));
                 // For products listed as having problems, the warning icon replaces ok/ko.
                 if (_productosConProblemas.Contains(item))
