@@ -37,18 +37,18 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular.Objetos_Perdidos
         }
         protected override void Base_Inicializar_gvConsulta()
         {
-            int num = 0;
-            Utilidades.AnadirColumna(gvConsulta, "COD_OBJETO_PERDIDO", Utilidades.Traducir("tCodigo"), num++, 1);
-            Utilidades.AnadirColumna(gvConsulta, "TIPO_DESCRIPCION", Utilidades.Traducir("tTipo"), num++, 220, defaultcolumn: true, visInCustomization: true);
-            Utilidades.AnadirColumna(gvConsulta, "NOTAS", Utilidades.Traducir("tNotas"), num++, 1);
-            Utilidades.AnadirColumna(gvConsulta, "CONDUCTOR_NOMBRE", Utilidades.Traducir("tConductor"), num++, 200, defaultcolumn: true, visInCustomization: true);
+            int indiceColumna = 0;
+            Utilidades.AnadirColumna(gvConsulta, "COD_OBJETO_PERDIDO", Utilidades.Traducir("tCodigo"), indiceColumna++, 1);
+            Utilidades.AnadirColumna(gvConsulta, "TIPO_DESCRIPCION", Utilidades.Traducir("tTipo"), indiceColumna++, 220, defaultcolumn: true, visInCustomization: true);
+            Utilidades.AnadirColumna(gvConsulta, "NOTAS", Utilidades.Traducir("tNotas"), indiceColumna++, 1);
+            Utilidades.AnadirColumna(gvConsulta, "CONDUCTOR_NOMBRE", Utilidades.Traducir("tConductor"), indiceColumna++, 200, defaultcolumn: true, visInCustomization: true);
             // IMG_ESTADO and IMG_FECHA get their values from GvConsulta_CustomUnboundColumnData,
             // not from the query.
-            Utilidades.AnadirColumnaImagen(gvConsulta, "IMG_ESTADO", Utilidades.Traducir("tLiteralVacio"), num++, 20);
-            Utilidades.AnadirColumna(gvConsulta, "ESTADO_DESC", Utilidades.Traducir("tEstado"), num++, 200, defaultcolumn: true, visInCustomization: true);
-            Utilidades.AnadirColumnaImagen(gvConsulta, "IMG_FECHA", Utilidades.Traducir("tLiteralVacio"), num++, 20);
-            Utilidades.AnadirColumnaFecha(gvConsulta, "FECHA", Utilidades.Traducir("tFecha"), num++, 1);
-            Utilidades.AnadirColumnaFecha(gvConsulta, "FECHA_ENTREGA", Utilidades.Traducir("tFechaEntrega"), num++, 1);
+            Utilidades.AnadirColumnaImagen(gvConsulta, "IMG_ESTADO", Utilidades.Traducir("tLiteralVacio"), indiceColumna++, 20);
+            Utilidades.AnadirColumna(gvConsulta, "ESTADO_DESC", Utilidades.Traducir("tEstado"), indiceColumna++, 200, defaultcolumn: true, visInCustomization: true);
+            Utilidades.AnadirColumnaImagen(gvConsulta, "IMG_FECHA", Utilidades.Traducir("tLiteralVacio"), indiceColumna++, 20);
+            Utilidades.AnadirColumnaFecha(gvConsulta, "FECHA", Utilidades.Traducir("tFecha"), indiceColumna++, 1);
+            Utilidades.AnadirColumnaFecha(gvConsulta, "FECHA_ENTREGA", Utilidades.Traducir("tFechaEntrega"), indiceColumna++, 1);
             gvConsulta.CustomUnboundColumnData += GvConsulta_CustomUnboundColumnData;
         }
         void GvConsulta_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
@@ -98,9 +98,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular.Objetos_Perdidos
                 return;
             }
             // Convert.ToInt32 throws if the cell holds DBNull.
-            int num = Convert.ToInt32(gridConsulta.GetRowCellValue(selectedRows[0], "COD_OBJETO_PERDIDO"));
-            _RegistroActual = num;
-            Frm_ObjetoPerdido frm_ObjetoPerdido = new Frm_ObjetoPerdido(num);
+            int codObjetoPerdido = Convert.ToInt32(gridConsulta.GetRowCellValue(selectedRows[0], "COD_OBJETO_PERDIDO"));
+            _RegistroActual = codObjetoPerdido;
+            Frm_ObjetoPerdido frm_ObjetoPerdido = new Frm_ObjetoPerdido(codObjetoPerdido);
             frm_ObjetoPerdido.ShowDialog();
             Refrescar();
         }
@@ -115,27 +115,27 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular.Objetos_Perdidos
             {
                 return;
             }
-            int num = Convert.ToInt32(gridConsulta.GetRowCellValue(selectedRows[0], "COD_OBJETO_PERDIDO"));
-            _RegistroActual = num;
+            int codObjetoPerdido = Convert.ToInt32(gridConsulta.GetRowCellValue(selectedRows[0], "COD_OBJETO_PERDIDO"));
+            _RegistroActual = codObjetoPerdido;
             ObjetoPerdido objetoPerdido = new ObjetoPerdido();
-            objetoPerdido.COD_OBJETO_PERDIDO = num;
+            objetoPerdido.COD_OBJETO_PERDIDO = codObjetoPerdido;
             ConsultaObjetoPerdido consultaObjetoPerdido = new ConsultaObjetoPerdido();
             // The claim link comes from the record reloaded by CargarFicha, not from the grid row.
             // Any claim code above zero blocks the delete before Delete runs.
-            int num2 = consultaObjetoPerdido.CargarFicha(objetoPerdido.COD_OBJETO_PERDIDO).COD_OBJETO_PERDIDO_RECLAMACION;
-            if (num2 > 0)
+            int codReclamacion = consultaObjetoPerdido.CargarFicha(objetoPerdido.COD_OBJETO_PERDIDO).COD_OBJETO_PERDIDO_RECLAMACION;
+            if (codReclamacion > 0)
             {
                 Mostrar_Mensaje_Imposible_Eliminar_Registro();
                 return;
             }
             // Only -1 and 1 are handled. Any other result shows no message and leaves the grid
             // unrefreshed.
-            int num3 = objetoPerdido.Delete();
-            if (num3 == -1)
+            int resultado = objetoPerdido.Delete();
+            if (resultado == -1)
             {
                 Mostrar_Mensaje_Imposible_Eliminar_Registro();
             }
-            else if (num3 == 1)
+            else if (resultado == 1)
             {
                 Mostrar_Mensaje_Registro_Eliminado();
                 Refrescar();
