@@ -70,26 +70,26 @@ namespace Capa_Negocio
 
 		public List<Capa_Negocio.ConductorHistorial> CargarGrid()
 		{
-			Capa_Negocio.ConductorHistorial obj;
+			Capa_Negocio.ConductorHistorial historial;
 			List<Capa_Negocio.ConductorHistorial> lstInfo = new List<Capa_Negocio.ConductorHistorial>();
 			foreach (DataRow dr in this.ConsultaGrid().Rows)
 			{
-				obj = new Capa_Negocio.ConductorHistorial();
-				obj.LlenaDatos(dr);
-				lstInfo.Add(obj);
+				historial = new Capa_Negocio.ConductorHistorial();
+				historial.LlenaDatos(dr);
+				lstInfo.Add(historial);
 			}
 			return lstInfo;
 		}
 
 		public List<Capa_Negocio.ConductorHistorial> CargarGridConductor(int codConductor)
 		{
-			Capa_Negocio.ConductorHistorial obj;
+			Capa_Negocio.ConductorHistorial historial;
 			List<Capa_Negocio.ConductorHistorial> lstInfo = new List<Capa_Negocio.ConductorHistorial>();
 			foreach (DataRow dr in this.ConsultaGridConductor(codConductor).Rows)
 			{
-				obj = new Capa_Negocio.ConductorHistorial();
-				obj.LlenaDatos(dr);
-				lstInfo.Add(obj);
+				historial = new Capa_Negocio.ConductorHistorial();
+				historial.LlenaDatos(dr);
+				lstInfo.Add(historial);
 			}
 			return lstInfo;
 		}
@@ -101,12 +101,12 @@ namespace Capa_Negocio
 		/// </summary>
 		public Capa_Negocio.ConductorHistorial CargarFicha(int codConductor, int idHistorial)
 		{
-			Capa_Negocio.ConductorHistorial obj = new Capa_Negocio.ConductorHistorial();
+			Capa_Negocio.ConductorHistorial historial = new Capa_Negocio.ConductorHistorial();
 			foreach (DataRow dr in this.ConsultaFicha(codConductor, idHistorial).Rows)
 			{
-				obj.LlenaDatos(dr);
+				historial.LlenaDatos(dr);
 			}
-			return obj;
+			return historial;
 		}
 
 		public bool Existe(int codConductor, int idHistorial)
