@@ -322,7 +322,7 @@ namespace Capa_Negocio
         /// </summary>
         public List<TallerRecepcionAlbaran> CargarGrid()
         {
-            TallerRecepcionAlbaran obj;
+            TallerRecepcionAlbaran albaran;
             var listaLinea = new List<TallerRecepcionAlbaran>();
 
             DataTable dt = ConsultaGrid();
@@ -331,9 +331,9 @@ namespace Capa_Negocio
 
             foreach (DataRow dr in dt.Rows)
             {
-                obj = new TallerRecepcionAlbaran();
-                obj.LlenaDatos(dr);
-                listaLinea.Add(obj);
+                albaran = new TallerRecepcionAlbaran();
+                albaran.LlenaDatos(dr);
+                listaLinea.Add(albaran);
             }
 
             return listaLinea;
@@ -364,8 +364,8 @@ namespace Capa_Negocio
 
         public TallerRecepcionAlbaran CargarFicha(int COD_TALLER_PEDIDO, int COD_TALLER_RECEPCION, int COD_DOCUMENTO)
         {
-            TallerRecepcionAlbaran obj;
-            obj = new TallerRecepcionAlbaran();
+            TallerRecepcionAlbaran albaran;
+            albaran = new TallerRecepcionAlbaran();
 
             // The lookup uses the full key of company, order, reception and document, so at most
             // the one requested document is expected.
@@ -376,10 +376,10 @@ namespace Capa_Negocio
             {
                 // When several rows match, each call overwrites the last, so the final row wins.
                 // When none match, the object is returned as freshly constructed.
-                obj.LlenaDatos(dr);
+                albaran.LlenaDatos(dr);
             }
 
-            return obj;
+            return albaran;
         }
 
         public int TotalDocPedido(int COD_TALLER_PEDIDO, int COD_TALLER_RECEPCION)
