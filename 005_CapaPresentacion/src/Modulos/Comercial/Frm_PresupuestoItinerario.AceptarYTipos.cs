@@ -496,8 +496,8 @@ namespace Capa_Presentacion.Modulos.Comercial
                 var consulta = new ConsultaVehiculoTipo();
                 if (consulta.Existe(codigo))
                 {
-                    VehiculoTipo obj = consulta.CargarFicha(codigo);
-                    TxtDescVehiculoTipo.Text = obj.DESCRIPCION;
+                    VehiculoTipo vehiculoTipo = consulta.CargarFicha(codigo);
+                    TxtDescVehiculoTipo.Text = vehiculoTipo.DESCRIPCION;
                 }
                 else
                 {
@@ -542,8 +542,8 @@ namespace Capa_Presentacion.Modulos.Comercial
                 var consulta = new ConsultaServicioTipo();
                 if (consulta.Existe(codigo))
                 {
-                    ServicioTipo obj = consulta.CargarFicha(codigo);
-                    TxtDescServicioTipo.Text = obj.DESCRIPCION;
+                    ServicioTipo servicioTipo = consulta.CargarFicha(codigo);
+                    TxtDescServicioTipo.Text = servicioTipo.DESCRIPCION;
                 }
                 else
                 {
@@ -579,8 +579,8 @@ namespace Capa_Presentacion.Modulos.Comercial
                 var consulta = new GALLANEX_ConsultaValoresFijos();
                 if (consulta.Existe("INE", codigo))
                 {
-                    GALLANEX_ValoresFijos obj = consulta.CargarFicha("INE", codigo);
-                    TxtDescIne.Text = obj.DESCRIPCION;
+                    GALLANEX_ValoresFijos valorIne = consulta.CargarFicha("INE", codigo);
+                    TxtDescIne.Text = valorIne.DESCRIPCION;
                 }
                 else
                 {
