@@ -485,9 +485,9 @@ namespace Capa_Presentacion.Reports
             // these headers.
             for (int i = 1; i < daysInMonth + 1; i++)
             {
-                Dictionary<string, object> obj = new Dictionary<string, object>();
-                obj["DIA"] = dateIterator.ToString("dd");
-                ListDays.Add(obj);
+                Dictionary<string, object> cabeceraDia = new Dictionary<string, object>();
+                cabeceraDia["DIA"] = dateIterator.ToString("dd");
+                ListDays.Add(cabeceraDia);
                 dateIterator = dateIterator.AddDays(1);
             }
             variables["_DIAS"] = ListDays;
@@ -510,12 +510,12 @@ namespace Capa_Presentacion.Reports
                 DateTime dateIterator2 = new DateTime(Ano, Mes, 1);
                 for (int i = 1; i < daysInMonth + 1; i++)
                 {
-                    Dictionary<string, object> obj = new Dictionary<string, object>();
+                    Dictionary<string, object> datosDia = new Dictionary<string, object>();
                     // A driver counts as having worked a day when any row in dt has that
                     // COD_CONDUCTOR and FECHA. The number of matching rows doesn't matter, only
                     // whether there is at least one.
                     DataRow[] rs = dt.Select("COD_CONDUCTOR = " + currentID.ToString() + " AND FECHA='" + dateIterator2.ToString("yyyy-MM-dd") + "'");
-                    obj["@TRABAJADO"] = (rs.Length > 0);
+                    datosDia["@TRABAJADO"] = (rs.Length > 0);
 
                     List<Dictionary<string, object>> listIncidenciasDia = new List<Dictionary<string, object>>();
 
@@ -541,12 +541,12 @@ namespace Capa_Presentacion.Reports
                         listIncidenciasDia.Add(incidenciaPintar);
                     }
 
-                    obj["_INCIDENCIAS"] = listIncidenciasDia;
+                    datosDia["_INCIDENCIAS"] = listIncidenciasDia;
                     // The holiday check receives the driver code, so whether a day is marked as a
                     // holiday can differ from one driver to another.
-                    obj["@FESTIVO"] = Capa_Presentacion.Utiles.Utilidades.EsDiaFestivo(dtFestivos, currentID, dateIterator2);
+                    datosDia["@FESTIVO"] = Capa_Presentacion.Utiles.Utilidades.EsDiaFestivo(dtFestivos, currentID, dateIterator2);
                     dateIterator2 = dateIterator2.AddDays(1);
-                    ListaDias.Add(obj);
+                    ListaDias.Add(datosDia);
                 }
                 cond["_CONDUCTOR_DIA"] = ListaDias;
                 ListaConductores.Add(cond);
@@ -621,9 +621,9 @@ namespace Capa_Presentacion.Reports
             // the driver report's 1-based loop.
             for (int i = 0; i < daysInMonth; i++)
             {
-                Dictionary<string, object> obj = new Dictionary<string, object>();
-                obj["DIA"] = dateIterator.ToString("dd");
-                ListDays.Add(obj);
+                Dictionary<string, object> cabeceraDia = new Dictionary<string, object>();
+                cabeceraDia["DIA"] = dateIterator.ToString("dd");
+                ListDays.Add(cabeceraDia);
                 dateIterator = dateIterator.AddDays(1);
             }
             variables["_DIAS"] = ListDays;
@@ -653,21 +653,21 @@ namespace Capa_Presentacion.Reports
                 DateTime dateIterator2 = new DateTime(Ano, Mes, 1);
                 for (int i = 0; i < daysInMonth; i++)
                 {
-                    Dictionary<string, object> obj = new Dictionary<string, object>();
+                    Dictionary<string, object> datosDia = new Dictionary<string, object>();
                     if (Tipo == "VEHICULO" || Tipo == "VEHICULO_POR_MATRICULA")
                     {
                         // Same worked-day rule as for drivers: at least one row in dt for this
                         // vehicle on this yyyy-MM-dd date.
                         DataRow[] rs = dt.Select("COD_VEHICULO = " + currentID.ToString() + " AND FECHA='" + dateIterator2.ToString("yyyy-MM-dd") + "'");
-                        obj["@TRABAJADO"] = (rs.Length > 0);
+                        datosDia["@TRABAJADO"] = (rs.Length > 0);
                     }
                     else if (Tipo == "ASISTENTE")
                     {
                         DataRow[] rs = dt.Select("COD_ASISTENTE = " + currentID.ToString() + " AND FECHA='" + dateIterator2.ToString("yyyy-MM-dd") + "'");
-                        obj["@TRABAJADO"] = (rs.Length > 0);
+                        datosDia["@TRABAJADO"] = (rs.Length > 0);
                     }
                     dateIterator2 = dateIterator2.AddDays(1);
-                    ListaDias.Add(obj);
+                    ListaDias.Add(datosDia);
                 }
                 recurso["_RECURSO_DIA"] = ListaDias;
 
