@@ -84,16 +84,16 @@ namespace Capa_Negocio
 
         public List<CompanyConfigDriver> CargarGrid()
         {
-            CompanyConfigDriver obj;
+            CompanyConfigDriver configuracion;
             List<CompanyConfigDriver> Data;
 
             Data = new List<CompanyConfigDriver>();
 
             foreach (System.Data.DataRow dr in ConsultaGrid().Rows)
             {
-                obj = new CompanyConfigDriver();
-                obj.LlenaDatos(dr);
-                Data.Add(obj);
+                configuracion = new CompanyConfigDriver();
+                configuracion.LlenaDatos(dr);
+                Data.Add(configuracion);
             }
 
             return Data;
@@ -104,13 +104,13 @@ namespace Capa_Negocio
         /// </summary>
         public CompanyConfigDriver CargarFicha()
         {
-            CompanyConfigDriver obj = new CompanyConfigDriver();
+            CompanyConfigDriver configuracion = new CompanyConfigDriver();
 
             foreach (System.Data.DataRow dr in ConsultaFicha().Rows)
             {
-                obj.LlenaDatos(dr);
+                configuracion.LlenaDatos(dr);
             }
-            return obj;
+            return configuracion;
         }
 
         public bool Existe()
