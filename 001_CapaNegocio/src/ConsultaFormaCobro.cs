@@ -62,13 +62,13 @@ namespace Capa_Negocio
 	    /// </summary>
 	    public List<FormaCobro> CargarGrid()
 	    {
-		    FormaCobro obj;
+		    FormaCobro formaCobro;
 		    List<FormaCobro> lc = new List<FormaCobro>();
 		    foreach (DataRow dr in ConsultaGrid().Rows)
 		    {
-			    obj = (new FormaCobro());
-			    obj.LlenaDatos(dr);
-			    lc.Add(obj);
+			    formaCobro = (new FormaCobro());
+			    formaCobro.LlenaDatos(dr);
+			    lc.Add(formaCobro);
 		    }
 		    return lc;
 	    }
@@ -79,12 +79,12 @@ namespace Capa_Negocio
 	    /// </summary>
 	    public FormaCobro CargarFicha(int COD_FORMA_COBRO)
 	    {
-		    FormaCobro obj = new FormaCobro();
+		    FormaCobro formaCobro = new FormaCobro();
 		    foreach (DataRow dr in ConsultaFicha(COD_FORMA_COBRO).Rows)
 		    {
-			    obj.LlenaDatos(dr);
+			    formaCobro.LlenaDatos(dr);
 		    }
-		    return obj;
+		    return formaCobro;
 	    }
                         
 	    /// <summary>
