@@ -75,13 +75,13 @@ namespace Capa_Negocio
 
         public List<SiniestroDocumento> CargarGrid(int CodVehiculo, int IdRegistro)
         {
-            SiniestroDocumento obj;
+            SiniestroDocumento documento;
             List<SiniestroDocumento> List = new List<SiniestroDocumento>();
             foreach (DataRow dr in ConsultaGrid(CodVehiculo, IdRegistro).Rows)
             {
-                obj = new SiniestroDocumento();
-                obj.LlenaDatos(dr);
-                List.Add(obj);
+                documento = new SiniestroDocumento();
+                documento.LlenaDatos(dr);
+                List.Add(documento);
             }
             return List;
         }
@@ -92,12 +92,12 @@ namespace Capa_Negocio
         /// </summary>
         public VehiculoRepostajeDocumento CargarFicha(int COD_VEHICULO, int ID_REGISTRO, int COD_DOCUMENTO)
         {
-            VehiculoRepostajeDocumento obj = new VehiculoRepostajeDocumento();
+            VehiculoRepostajeDocumento documento = new VehiculoRepostajeDocumento();
             foreach (DataRow dr in ConsultaFicha(COD_VEHICULO, ID_REGISTRO, COD_DOCUMENTO).Rows)
             {
-                obj.LlenaDatos(dr);
+                documento.LlenaDatos(dr);
             }
-            return obj;
+            return documento;
         }
 
         /// <summary>
