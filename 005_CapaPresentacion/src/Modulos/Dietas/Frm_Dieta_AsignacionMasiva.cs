@@ -75,15 +75,15 @@ namespace Capa_Presentacion.Modulos.Dietas
             dictionary.Add("PeriodoFin", TxtFechaFin.DateTime);
             dictionary.Add("TieneTarifa", true);
             dictionary.Add("Cerrado", "N");
-            int num = new ConsultaServicioDiscrecional().ContarServicios(dictionary);
+            int serviciosSinCerrar = new ConsultaServicioDiscrecional().ContarServicios(dictionary);
             // Order matters. The first count is open services without the process flag. The flag
             // filter is added only after it, and the count then moves to closed services not yet
             // processed.
             dictionary.Add("HaPasadoElProcesoDeAsignacionMasivaDeDietas", false);
             dictionary["Cerrado"] = "S";
-            int num2 = new ConsultaServicioDiscrecional().ContarServicios(dictionary);
-            LblNumServiciosSinCerrar.Text = num.ToString();
-            LblNumServiciosQueSeActualizan.Text = num2.ToString();
+            int serviciosQueSeActualizan = new ConsultaServicioDiscrecional().ContarServicios(dictionary);
+            LblNumServiciosSinCerrar.Text = serviciosSinCerrar.ToString();
+            LblNumServiciosQueSeActualizan.Text = serviciosQueSeActualizan.ToString();
             Utilidades.CerrarWaitingForm();
             // Only set after both counts have run; changing either date clears it.
             PermitirGenerar = true;
