@@ -56,9 +56,9 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                 var COD_CARACTERISTICA = (int)gridConsulta.GetRowCellValue(listado[0], "COD_CARACTERISTICA");
 
                 _RegistroActual = COD_CARACTERISTICA;
-                var obj = new Capa_Negocio.VehiculoCaracteristicaMaestro();
-                obj.COD_CARACTERISTICA = COD_CARACTERISTICA;
-                registro = obj.Delete();
+                var caracteristica = new Capa_Negocio.VehiculoCaracteristicaMaestro();
+                caracteristica.COD_CARACTERISTICA = COD_CARACTERISTICA;
+                registro = caracteristica.Delete();
                
                 // Only -1 and 1 get a response. Any other result shows no message and leaves the
                 // grid as it is.
@@ -93,8 +93,8 @@ namespace Capa_Presentacion.Modulos.MantGenerales
         {
             try
             {
-                var obj = new Capa_Negocio.ConsultaVehiculoCaracteristicaMaestro();
-                gridControlConsulta.DataSource = obj.CargarGrid();
+                var consulta = new Capa_Negocio.ConsultaVehiculoCaracteristicaMaestro();
+                gridControlConsulta.DataSource = consulta.CargarGrid();
             }
             catch (Exception ex)
             {
