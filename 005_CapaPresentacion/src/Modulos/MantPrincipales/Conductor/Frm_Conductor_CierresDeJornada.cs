@@ -167,11 +167,11 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         /// </summary>
         private void TxtCodConductor_Leave(object sender, EventArgs e)
         {
-            DevExpress.XtraEditors.TextEdit obj = (DevExpress.XtraEditors.TextEdit)sender;
+            DevExpress.XtraEditors.TextEdit txtCodigo = (DevExpress.XtraEditors.TextEdit)sender;
 
-            if (obj.Text != string.Empty)
+            if (txtCodigo.Text != string.Empty)
             {
-                int codigo = Convert.ToInt32(obj.Text);
+                int codigo = Convert.ToInt32(txtCodigo.Text);
 
                 ConsultaConductor cnt = new ConsultaConductor();
 
@@ -183,9 +183,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
                 else
                 {
                     Uc_MessageBox.Alert("tError", "MNoSeHaEncontradoRegistro", Uc_MessageBox.Tipo.Error);
-                    obj.Text = string.Empty;
+                    txtCodigo.Text = string.Empty;
                     TxtDesConductor.Text = string.Empty;
-                    obj.Focus();
+                    txtCodigo.Focus();
                 }
             }
             else TxtDesConductor.Text = string.Empty;
