@@ -180,8 +180,8 @@ namespace Capa_Presentacion.Modulos.Taller
         {
             if (e.Column.Name == "colIMGESTADO")
             {
-                object obj = gvConsulta.GetListSourceRowCellValue(e.ListSourceRowIndex, "ESTADO");
-                string sEstado = Convert.ToString(obj);
+                object valorEstado = gvConsulta.GetListSourceRowCellValue(e.ListSourceRowIndex, "ESTADO");
+                string sEstado = Convert.ToString(valorEstado);
                 // -- Constante ESTADO_DEPOSITO -------------------
                 if (sEstado == "D")
                     e.Value = ImgOrdenTrabajo.Images[5];
@@ -203,8 +203,8 @@ namespace Capa_Presentacion.Modulos.Taller
             }
             else if (e.Column.Name == "colIMGPRIORIDAD")
             {
-                object obj = gvConsulta.GetListSourceRowCellValue(e.ListSourceRowIndex, "PRIORIDAD");
-                string sPrioridad = Convert.ToString(obj);
+                object valorPrioridad = gvConsulta.GetListSourceRowCellValue(e.ListSourceRowIndex, "PRIORIDAD");
+                string sPrioridad = Convert.ToString(valorPrioridad);
                 if (sPrioridad == "A")
                     e.Value = ImgOrdenTrabajo.Images[2];
                 else if (sPrioridad == "N")
@@ -217,8 +217,8 @@ namespace Capa_Presentacion.Modulos.Taller
                 // Only an empty maintenance code gets the corrective icon here, and any other
                 // text, "0" included, gets the other one. CargarDatos uses the same empty test for
                 // its description text.
-                object obj = gvConsulta.GetListSourceRowCellValue(e.ListSourceRowIndex, "COD_TALLER_MANTENIMIENTO");
-                string sCodRevPreventiva = Convert.ToString(obj);
+                object valorMantenimiento = gvConsulta.GetListSourceRowCellValue(e.ListSourceRowIndex, "COD_TALLER_MANTENIMIENTO");
+                string sCodRevPreventiva = Convert.ToString(valorMantenimiento);
                 if (sCodRevPreventiva == string.Empty)
                     e.Value = ImgOrdenTrabajo.Images[1];
                 else
