@@ -74,11 +74,11 @@ namespace Capa_Presentacion.Reports
             {
                 for (Int32 j = 0; j < DtFacturaDetalle.Columns.Count; j++)
                 {
-                    Object obj = DtFacturaDetalle.Rows[i][j];
+                    Object celda = DtFacturaDetalle.Rows[i][j];
                     // DBNull cells fail the string type test and are left as they are.
-                    if (obj.GetType() == typeof(string) && obj != DBNull.Value)
+                    if (celda.GetType() == typeof(string) && celda != DBNull.Value)
                     {
-                        string valor = Convert.ToString(obj);
+                        string valor = Convert.ToString(celda);
                         // Every string cell of the detail table has "-->" shortened to "->". For
                         // example, "A-->B" prints as "A->B".
                         DtFacturaDetalle.Rows[i][j] = valor.Replace("-->", "->");
