@@ -539,9 +539,9 @@ WHERE
                 DTRes = InterfaceSQL.EjecutarConsultaSQL(_sql, parametros, TRANS);
                 // COUNT(*) always returns exactly one row, so Rows[0] is present even when nothing
                 // matches.
-                int num = Convert.ToInt32(DTRes.Rows[0]["NUM"]);
+                int coincidencias = Convert.ToInt32(DTRes.Rows[0]["NUM"]);
 
-                if (num > 0) return true;
+                if (coincidencias > 0) return true;
                 return false;
             }
             catch (Exception e)
