@@ -138,11 +138,11 @@ WHERE
             }
             foreach (DataRow dr in dt.Rows)
             {
-                string num = dr["MAX_REG"].ToString();
-                if (num == string.Empty)
+                string maxRegistro = dr["MAX_REG"].ToString();
+                if (maxRegistro == string.Empty)
                     return 0;
                 else
-                    return Convert.ToInt32(num);
+                    return Convert.ToInt32(maxRegistro);
             }
             return 0;
         }
