@@ -71,11 +71,11 @@ namespace Capa_Presentacion.Modulos.Comercial
             if (filasSeleccionadas.Length != 1 || filasSeleccionadas[0] == GridControl.InvalidRowHandle) return;
             int id = Convert.ToInt32(gvConsulta.GetRowCellValue(filasSeleccionadas[0], "COD_DOCUMENTO"));
 
-            Capa_Negocio.Documento obj = new Capa_Negocio.Documento();
-            obj.COD_DOCUMENTO = id;
+            Capa_Negocio.Documento documento = new Capa_Negocio.Documento();
+            documento.COD_DOCUMENTO = id;
             // -1 shows the cannot-delete message and 1 confirms and refreshes; any other value
             // shows nothing and leaves the grid as it is.
-            int valor_return = obj.Delete();
+            int valor_return = documento.Delete();
             if (valor_return == -1)
             {
                 Mostrar_Mensaje_Imposible_Eliminar_Registro();
