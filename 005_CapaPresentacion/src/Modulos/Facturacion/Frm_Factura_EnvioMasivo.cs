@@ -188,12 +188,12 @@ namespace Capa_Presentacion.Modulos.Facturacion
             {
                 // PROCESADO indexes ImgList directly. A null or negative value shows the loading
                 // image.
-                object obj = gvFacturas.GetListSourceRowCellValue(e.ListSourceRowIndex, "PROCESADO");
-                if (obj != System.DBNull.Value)
+                object procesado = gvFacturas.GetListSourceRowCellValue(e.ListSourceRowIndex, "PROCESADO");
+                if (procesado != System.DBNull.Value)
                 {
-                    if (Convert.ToInt32(obj) >= 0)
+                    if (Convert.ToInt32(procesado) >= 0)
                     {
-                        e.Value = ImgList.Images[Convert.ToInt32(obj)];
+                        e.Value = ImgList.Images[Convert.ToInt32(procesado)];
                     }
                     else
                         e.Value = ImgList.Images[2];
