@@ -108,10 +108,10 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                 dato.COLOR = this.TxtColor.Color.ToArgb().ToString();
                     if (this._sEstado == "UPDATE")
                     {
-                        int num = dato.Update();
+                        int resultado = dato.Update();
                         // -1 means the save failed, and the dialog stays open so the user can
                         // retry.
-                        if (num == -1)
+                        if (resultado == -1)
                             Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error);
                         else
                         {
@@ -129,8 +129,8 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                         }
                         else
                         {
-                            int num = dato.Insert();
-                            if (num == -1)
+                            int resultado = dato.Insert();
+                            if (resultado == -1)
                                 Uc_MessageBox.Alert("tError", "MErrorAlInsertatRegistro", Uc_MessageBox.Tipo.Error);
                             else
                             {
