@@ -289,9 +289,9 @@ namespace Capa_Presentacion.Modulos.MantGenerales
         {
             if (e.Column.Name == "colLIQUIDADO_COL")
             {
-                object obj = gvAnticipos.GetListSourceRowCellValue(e.ListSourceRowIndex, "LIQUIDADO");
+                object liquidado = gvAnticipos.GetListSourceRowCellValue(e.ListSourceRowIndex, "LIQUIDADO");
                 
-                if (obj.ToString() == "S")
+                if (liquidado.ToString() == "S")
                     e.Value = ImgColumnas.Images[0];
                 else
                     e.Value = ImgColumnas.Images[1];
