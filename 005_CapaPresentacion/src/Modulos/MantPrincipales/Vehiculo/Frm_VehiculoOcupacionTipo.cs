@@ -218,13 +218,13 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                 // timeline.
                 string cell = Convert.ToString(hitInfo.Column);
 
-                int num;
-                bool isNum = int.TryParse(cell, out num);
+                int diaMes;
+                bool isNum = int.TryParse(cell, out diaMes);
 
                 if (!isNum) return;
 
                 cod_tipo_vehiculo = cod_tipo;
-                dia = new DateTime(year, month, num);
+                dia = new DateTime(year, month, diaMes);
 
                 LblCellSeleccionada.Text = desc_tipo + "  ~  " + Utilidades.FechaToString(dia);
 
