@@ -189,10 +189,10 @@ namespace Capa_Presentacion.Modulos.Taller
                 _RegistroActual = iCOD_CONDUCTOR;
 
 
-                Capa_Negocio.Conductor obj = new Capa_Negocio.Conductor();
-                obj.COD_CONDUCTOR = iCOD_CONDUCTOR;
+                Capa_Negocio.Conductor mecanico = new Capa_Negocio.Conductor();
+                mecanico.COD_CONDUCTOR = iCOD_CONDUCTOR;
                 // Any return value other than -1 or 1 shows no message and does not refresh.
-                int iRow = obj.Delete();
+                int iRow = mecanico.Delete();
 
 
 
