@@ -234,8 +234,8 @@ namespace Capa_Presentacion.Modulos.Comercial
         // than 0.
         for (int i = 0; i < dt.Rows.Count; i++)
         {				
-          object obj = dt.Rows[i]["TOTAL"];
-          if (obj != DBNull.Value)
+          object valorTotal = dt.Rows[i]["TOTAL"];
+          if (valorTotal != DBNull.Value)
           {
             if (System.Convert.ToDecimal(dt.Rows[i]["TOTAL"]) > 0)
             {
