@@ -168,8 +168,8 @@ namespace Capa_Presentacion.Modulos.Comercial
         {
             if (e.Column.Name == "colIMGESTADO")
             {
-                object obj = gvConsulta.GetListSourceRowCellValue(e.ListSourceRowIndex, "ESTADO");
-                string sValor = Convert.ToString(obj);
+                object valorEstado = gvConsulta.GetListSourceRowCellValue(e.ListSourceRowIndex, "ESTADO");
+                string sValor = Convert.ToString(valorEstado);
                 // This check is case-sensitive, unlike the export. Any value other than "N" or "S"
                 // leaves the image cell empty.
                 if (sValor == "N")
