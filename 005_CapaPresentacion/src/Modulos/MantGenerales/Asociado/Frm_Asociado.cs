@@ -74,8 +74,8 @@ namespace Capa_Presentacion.Modulos.MantGenerales.Asociado
             {
                 // NUM is the hidden column carrying the assignment state: 0 means the vehicle is
                 // not assigned to this associate, anything else shows as assigned.
-                var num = Convert.ToInt32(gvVehiculos.GetListSourceRowCellValue(e.ListSourceRowIndex, "NUM"));
-                if (num == 0)
+                var estadoAsignacion = Convert.ToInt32(gvVehiculos.GetListSourceRowCellValue(e.ListSourceRowIndex, "NUM"));
+                if (estadoAsignacion == 0)
                     e.Value = ImgValor.Images["cancel_16px.png"];
                 else
                     e.Value = ImgValor.Images["ok_16px.png"];
