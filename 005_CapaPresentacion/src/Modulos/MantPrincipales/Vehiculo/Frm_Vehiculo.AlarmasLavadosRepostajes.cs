@@ -224,10 +224,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                 // reads column "X".
                 string nombreColorDCaract = e.Column.FieldName.Substring(4);
 
-                object obj = gvLavados.GetListSourceRowCellValue(e.ListSourceRowIndex, nombreColorDCaract);
+                object valorCaracteristica = gvLavados.GetListSourceRowCellValue(e.ListSourceRowIndex, nombreColorDCaract);
                 // A value of exactly 1 shows image 1. Null, DBNull or any other number shows image
                 // 0.
-                if (obj != DBNull.Value && obj != null && Convert.ToInt32(obj) == 1)
+                if (valorCaracteristica != DBNull.Value && valorCaracteristica != null && Convert.ToInt32(valorCaracteristica) == 1)
                 {
                     e.Value = ImgListCaracteristicas.Images[1];
                 }
