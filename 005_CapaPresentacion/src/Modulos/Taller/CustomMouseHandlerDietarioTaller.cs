@@ -26,8 +26,8 @@ namespace Capa_Presentacion.Modulos.Taller
         public override void OnMouseWheel(PortableMouseEventArgs e)
         {
             // Resource steps taken per wheel event.
-            int num = 2;
-            for (int i = 0; i < num; i++)
+            int pasosPorEvento = 2;
+            for (int i = 0; i < pasosPorEvento; i++)
             {
                
                 if (e.Delta < 0)
