@@ -184,14 +184,14 @@ namespace Capa_Negocio
 
             public List<AsistenteFoto> CargarGrid(int codASISTENTE)
             {
-                AsistenteFoto obj;
+                AsistenteFoto foto;
                 List<AsistenteFoto> lista = new List<AsistenteFoto>();
 
                 foreach (DataRow dr in ConsultaGrid(codASISTENTE).Rows)
                 {
-                    obj = new AsistenteFoto();
-                    obj.LlenaDatos(dr);
-                    lista.Add(obj);
+                    foto = new AsistenteFoto();
+                    foto.LlenaDatos(dr);
+                    lista.Add(foto);
                 }
                 return lista;
             }
@@ -201,13 +201,13 @@ namespace Capa_Negocio
             /// </summary>
             public AsistenteFoto CargarFicha(int codAsistente)
             {
-                AsistenteFoto obj = new AsistenteFoto();
+                AsistenteFoto foto = new AsistenteFoto();
 
                 foreach (DataRow dr in ConsultaFicha(codAsistente).Rows)
                 {
-                    obj.LlenaDatos(dr);
+                    foto.LlenaDatos(dr);
                 }
-                return obj;
+                return foto;
             }
 
             /// <summary>
@@ -254,7 +254,7 @@ namespace Capa_Negocio
             string strSQL;
             int iRetorno;
             ListaParamsProc lpParams = new ListaParamsProc();
-            ConsultaAsistenteFoto obj = new ConsultaAsistenteFoto() { TRANS = TRANS };
+            ConsultaAsistenteFoto consulta = new ConsultaAsistenteFoto() { TRANS = TRANS };
 
             strSQL = "INSERT INTO ASISTENTE_FOTO (ID_COMPANY, COD_ASISTENTE, COD_FOTO, NOMBRE, AUTOR, FECHA, ID_GUID) VALUES (@ID_COMPANY, @COD_ASISTENTE, @COD_FOTO, @NOMBRE, @AUTOR, @FECHA, @ID_GUID);";
             lpParams.Add("ID_COMPANY", SqlDbType.Int, ID_COMPANY);
