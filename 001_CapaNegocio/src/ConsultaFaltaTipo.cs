@@ -47,13 +47,13 @@ namespace Capa_Negocio
 	    /// </summary>
 	    public List<FaltaTipo> CargarGrid()
 	    {
-		    FaltaTipo obj;
+		    FaltaTipo tipoFalta;
 		    List<FaltaTipo> lc = new List<FaltaTipo>();
 		    foreach (DataRow dr in ConsultaGrid().Rows)
 		    {
-			    obj = (new FaltaTipo());
-			    obj.LlenaDatos(dr);
-			    lc.Add(obj);
+			    tipoFalta = (new FaltaTipo());
+			    tipoFalta.LlenaDatos(dr);
+			    lc.Add(tipoFalta);
 		    }
 		    return lc;
 	    }
@@ -81,12 +81,12 @@ namespace Capa_Negocio
 	    /// </summary>
 	    public FaltaTipo CargarFicha(int iKey)
 	    {
-		    FaltaTipo obj = new FaltaTipo();
+		    FaltaTipo tipoFalta = new FaltaTipo();
 		    foreach (DataRow dr in ConsultaFicha(iKey).Rows)
 		    {
-			    obj.LlenaDatos(dr);
+			    tipoFalta.LlenaDatos(dr);
 		    }
-		    return obj;
+		    return tipoFalta;
 	    }
                      
         /// <summary>
