@@ -67,13 +67,13 @@ namespace Capa_Negocio
 
         public List<TallerManoObra> CargarGrid()
         {
-            TallerManoObra obj;
+            TallerManoObra manoObra;
             List<TallerManoObra> result = new List<TallerManoObra>();
             foreach (DataRow dr in ConsultaGrid().Rows)
             {
-                obj = new TallerManoObra();
-                obj.LlenaDatos(dr);
-                result.Add(obj);
+                manoObra = new TallerManoObra();
+                manoObra.LlenaDatos(dr);
+                result.Add(manoObra);
             }
             return result;
         }
@@ -83,16 +83,16 @@ namespace Capa_Negocio
         /// </summary>
         public TallerManoObra CargarFicha(int iKey)
         {
-            TallerManoObra obj = new TallerManoObra();
+            TallerManoObra manoObra = new TallerManoObra();
             DataTable _dt;
             _dt = ConsultaFicha(iKey);
             // Company plus code should match at most one row. If more come back, the last one
             // wins.
             foreach (DataRow dr in _dt.Rows)
             {
-                obj.LlenaDatos(dr);
+                manoObra.LlenaDatos(dr);
             }
-            return obj;
+            return manoObra;
         }
        
         public bool Existe(int iKey)
