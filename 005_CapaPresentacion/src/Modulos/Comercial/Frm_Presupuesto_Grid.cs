@@ -194,42 +194,42 @@ namespace Capa_Presentacion.Modulos.Comercial
             // (which gives an empty string), leaves the cell without an image.
             if (e.Column.Name == "colIMGESTADO")
             {
-                object obj = gvConsulta.GetListSourceRowCellValue(e.ListSourceRowIndex, "ESTADO");
-                if (obj.ToString() == "N")
+                object valorEstado = gvConsulta.GetListSourceRowCellValue(e.ListSourceRowIndex, "ESTADO");
+                if (valorEstado.ToString() == "N")
                 {
                     e.Value = ImgEstados.Images[0];
                 }
-                else if (obj.ToString() == "V")
+                else if (valorEstado.ToString() == "V")
                 {
                     e.Value = ImgEstados.Images[1];
                 }
-                else if (obj.ToString() == "E")
+                else if (valorEstado.ToString() == "E")
                 {
                     e.Value = ImgEstados.Images[2];
                 }
-                else if (obj.ToString() == "A")
+                else if (valorEstado.ToString() == "A")
                 {
                     e.Value = ImgEstados.Images[3];
                 }
-                else if (obj.ToString() == "R")
+                else if (valorEstado.ToString() == "R")
                 {
                     e.Value = ImgEstados.Images[4];
                 }
-                else if (obj.ToString() == "AP")
+                else if (valorEstado.ToString() == "AP")
                 {
                     e.Value = ImgEstados.Images[5];
                 }
-                else if (obj.ToString() == "AN")
+                else if (valorEstado.ToString() == "AN")
                 {
                     e.Value = ImgEstados.Images[6];
                 }
             }
             else if (e.Column.Name == "colIMGSEGUIMIENTO")
             {
-                object obj = gvConsulta.GetListSourceRowCellValue(e.ListSourceRowIndex, "SEGUIMIENTO");
+                object valorSeguimiento = gvConsulta.GetListSourceRowCellValue(e.ListSourceRowIndex, "SEGUIMIENTO");
                 // Only "S" shows the follow-up icon, taken from position 7 of the same ImgEstados
                 // collection.
-                if (obj.ToString() == "S")
+                if (valorSeguimiento.ToString() == "S")
                 {
                     e.Value = ImgEstados.Images[7];
                 }
