@@ -59,10 +59,10 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 			if (oCargarDatos.Existe(iCodVehiculo))
 			{ 
 					sEstado = "UPDATE";
-					VehiculoCodPeplink obj = oCargarDatos.CargarFicha(iCodVehiculo);
-					TxtOrganization.Text = obj.ORGANIZATION;
-					TxtGrupo.Text = obj.GRUPO;
-					TxtDevice.Text = obj.DEVICE;
+					VehiculoCodPeplink codigosPeplink = oCargarDatos.CargarFicha(iCodVehiculo);
+					TxtOrganization.Text = codigosPeplink.ORGANIZATION;
+					TxtGrupo.Text = codigosPeplink.GRUPO;
+					TxtDevice.Text = codigosPeplink.DEVICE;
 
 
 			}
@@ -92,17 +92,17 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 
 			int iCodVehiculo = Convert.ToInt32(TxtCodigo.Text);
 			ConsultaVehiculoCodPeplink oCargarDatos = new ConsultaVehiculoCodPeplink();
-			VehiculoCodPeplink obj = new VehiculoCodPeplink();
-			obj.COD_VEHICULO = iCodVehiculo;
-			obj.ORGANIZATION = TxtOrganization.Text;
-			obj.GRUPO = TxtGrupo.Text;
-			obj.DEVICE = TxtDevice.Text;
+			VehiculoCodPeplink codigosPeplink = new VehiculoCodPeplink();
+			codigosPeplink.COD_VEHICULO = iCodVehiculo;
+			codigosPeplink.ORGANIZATION = TxtOrganization.Text;
+			codigosPeplink.GRUPO = TxtGrupo.Text;
+			codigosPeplink.DEVICE = TxtDevice.Text;
 
 			// sEstado is set at Load from whether a record exists, and anything other than
 			// "UPDATE" inserts.
 			if (sEstado == "UPDATE")
 			{
-				int iResult = obj.Update();
+				int iResult = codigosPeplink.Update();
 				// -1 means the write failed, so the form stays open and CambioRealizado stays
 				// false.
 				if (iResult == -1)
@@ -113,7 +113,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 			}
 			else
 			{
-				int iResult = obj.Insert();
+				int iResult = codigosPeplink.Insert();
 				if (iResult == -1)
 				{
 					Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error);
@@ -132,9 +132,9 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 			ConsultaVehiculoCodPeplink oCargarDatos = new ConsultaVehiculoCodPeplink();
 			// The stored record is loaded first, and the code is then set again from the text box
 			// before Delete.
-			VehiculoCodPeplink obj = oCargarDatos.CargarFicha(iCodVehiculo);
-			obj.COD_VEHICULO= iCodVehiculo;
-			int iResult = obj.Delete();
+			VehiculoCodPeplink codigosPeplink = oCargarDatos.CargarFicha(iCodVehiculo);
+			codigosPeplink.COD_VEHICULO= iCodVehiculo;
+			int iResult = codigosPeplink.Delete();
 			if (iResult == -1)
 			{
 				Uc_MessageBox.Alert("tInformacion", "MErrorAlEliminarRegistro", Uc_MessageBox.Tipo.Info);
