@@ -565,12 +565,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                     // service and series.
                     if (objConsultaServDiscreConductorCambioVehiculo.Existe(iUltimoIdInsertado, sSerieFact))
                     {
-                        ServDiscreConductorCambioVehiculo obj = objConsultaServDiscreConductorCambioVehiculo.CargarFicha(iUltimoIdInsertado, sSerieFact);
-                        TxtCodVehiculoAnterior.Text = obj.COD_VEHICULO_OLD.ToString();
-                        TxtDescVehiculoAnterior.Text = new ConsultaVehiculo().CargarFicha(obj.COD_VEHICULO_OLD).MATRICULA;
-                        TxtCodVehiculoNuevo.Text = obj.COD_VEHICULO_NEW.ToString();
-                        TxtDescVehiculoNuevo.Text = new ConsultaVehiculo().CargarFicha(obj.COD_VEHICULO_NEW).MATRICULA;
-                        TxtMotivo.Text = obj.MOTIVO;
+                        ServDiscreConductorCambioVehiculo cambioVehiculo = objConsultaServDiscreConductorCambioVehiculo.CargarFicha(iUltimoIdInsertado, sSerieFact);
+                        TxtCodVehiculoAnterior.Text = cambioVehiculo.COD_VEHICULO_OLD.ToString();
+                        TxtDescVehiculoAnterior.Text = new ConsultaVehiculo().CargarFicha(cambioVehiculo.COD_VEHICULO_OLD).MATRICULA;
+                        TxtCodVehiculoNuevo.Text = cambioVehiculo.COD_VEHICULO_NEW.ToString();
+                        TxtDescVehiculoNuevo.Text = new ConsultaVehiculo().CargarFicha(cambioVehiculo.COD_VEHICULO_NEW).MATRICULA;
+                        TxtMotivo.Text = cambioVehiculo.MOTIVO;
                         TabCambioVehiculo.PageVisible = true;
                     }
                     #endregion
@@ -578,9 +578,9 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                     #region Cod asistente
                     if (objServicioDiscrecional.COD_ASISTENTE > 0)
                     {
-                        Asistente obj = new ConsultaAsistente().CargarFicha(objServicioDiscrecional.COD_ASISTENTE);
-                        TxtCodAsistente1.Text = obj.COD_ASISTENTE.ToString();
-                        TxtAsistente1Desc.Text = obj.NOMBRE;
+                        Asistente asistenteServicio = new ConsultaAsistente().CargarFicha(objServicioDiscrecional.COD_ASISTENTE);
+                        TxtCodAsistente1.Text = asistenteServicio.COD_ASISTENTE.ToString();
+                        TxtAsistente1Desc.Text = asistenteServicio.NOMBRE;
                     }
                     #endregion
 
