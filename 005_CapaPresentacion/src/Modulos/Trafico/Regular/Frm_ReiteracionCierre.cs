@@ -96,31 +96,31 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
          TxtKmsIniciales.Properties.MaxLength = 7;
 
          // GridIncidencias
-         int num = 0;
+         int indiceColumna = 0;
          // These hidden key columns carry the values that the edit, delete and positioning code
          // read from each row.
-         Utilidades.AnadirColumna(gvIncidencias, "COD_SERV_REITERACION", String.Empty, num++, 20, false);
-         Utilidades.AnadirColumna(gvIncidencias, "ID_INCIDENCIA", String.Empty, num++, 20, false);
-         Utilidades.AnadirColumna(gvIncidencias, "ESTADO", String.Empty, num++, 20, false);
+         Utilidades.AnadirColumna(gvIncidencias, "COD_SERV_REITERACION", String.Empty, indiceColumna++, 20, false);
+         Utilidades.AnadirColumna(gvIncidencias, "ID_INCIDENCIA", String.Empty, indiceColumna++, 20, false);
+         Utilidades.AnadirColumna(gvIncidencias, "ESTADO", String.Empty, indiceColumna++, 20, false);
 
-         Utilidades.AnadirColumnaFecha(gvIncidencias, "FECHA", Utilidades.Traducir("tFecha"), num++, 80);
-         Utilidades.AnadirColumna(gvIncidencias, "DESCRIPCION", Utilidades.Traducir("tDescripcion"), num++, 150);
+         Utilidades.AnadirColumnaFecha(gvIncidencias, "FECHA", Utilidades.Traducir("tFecha"), indiceColumna++, 80);
+         Utilidades.AnadirColumna(gvIncidencias, "DESCRIPCION", Utilidades.Traducir("tDescripcion"), indiceColumna++, 150);
          // This column is unbound. Its image is supplied by gvIncidencias_CustomUnboundColumnData,
          // which matches it by the name "colIMGESTADO".
-         Utilidades.AnadirColumnaImagen(gvIncidencias, "IMGESTADO", Utilidades.Traducir("tEstado"), num++, 20);
+         Utilidades.AnadirColumnaImagen(gvIncidencias, "IMGESTADO", Utilidades.Traducir("tEstado"), indiceColumna++, 20);
          gvIncidencias.CustomUnboundColumnData += new CustomColumnDataEventHandler(this.gvIncidencias_CustomUnboundColumnData);
 
          // GridDietas
-         num=0;
-         Utilidades.AnadirColumna(gvDietas, "COD_DIETA_CONCEPTO", String.Empty, num++, 20, false);
-         Utilidades.AnadirColumna(gvDietas, "COD_DIETA", String.Empty, num++, 20, false);
-         Utilidades.AnadirColumna(gvDietas, "DESCRIPCION", Utilidades.Traducir("tDietaConcepto"), num++, 150);
-         Utilidades.AnadirColumnaEntero(gvDietas, "CANTIDAD", Utilidades.Traducir("tCantidad"), num++, 70);
-         Utilidades.AnadirColumnaImporte(gvDietas, "PRECIO_UNITARIO", Utilidades.Traducir("tPrecio"), num++, 70);
-         Utilidades.AnadirColumnaImporte(gvDietas, "IMPORTE", Utilidades.Traducir("tImporte"), num++, 70);
+         indiceColumna=0;
+         Utilidades.AnadirColumna(gvDietas, "COD_DIETA_CONCEPTO", String.Empty, indiceColumna++, 20, false);
+         Utilidades.AnadirColumna(gvDietas, "COD_DIETA", String.Empty, indiceColumna++, 20, false);
+         Utilidades.AnadirColumna(gvDietas, "DESCRIPCION", Utilidades.Traducir("tDietaConcepto"), indiceColumna++, 150);
+         Utilidades.AnadirColumnaEntero(gvDietas, "CANTIDAD", Utilidades.Traducir("tCantidad"), indiceColumna++, 70);
+         Utilidades.AnadirColumnaImporte(gvDietas, "PRECIO_UNITARIO", Utilidades.Traducir("tPrecio"), indiceColumna++, 70);
+         Utilidades.AnadirColumnaImporte(gvDietas, "IMPORTE", Utilidades.Traducir("tImporte"), indiceColumna++, 70);
 
          // GridRecaudaciones
-         num = 0;
+         indiceColumna = 0;
          RepTxtNumBilletes = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
          RepTxtNumBilletes.Mask.MaskType = MaskType.RegEx;
          // The mask allows digits only, with no sign or decimal separator. The nine character
@@ -139,10 +139,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
          RepTxtImporte.Properties.MaxLength = 12;
          RepTxtImporte.KeyDown += new System.Windows.Forms.KeyEventHandler(RepTxtImporte_KeyDown);
 
-         Utilidades.AnadirColumna(gvRecaudaciones, "COD_SERV_REITERACION_RECAUDACION_CONCEPTO", String.Empty, num++, 20, false);
-         Utilidades.AnadirColumna(gvRecaudaciones, "DESCRIPCION", Utilidades.Traducir("tDescripcion"), num++, 150);
-         Utilidades.AnadirColumnaEntero(gvRecaudaciones, "NUM_BILLETES", Utilidades.Traducir("tNumBilletes"), num++, 50);
-         Utilidades.AnadirColumnaImporte(gvRecaudaciones, "IMPORTE", Utilidades.Traducir("tImporte"), num++, 70);
+         Utilidades.AnadirColumna(gvRecaudaciones, "COD_SERV_REITERACION_RECAUDACION_CONCEPTO", String.Empty, indiceColumna++, 20, false);
+         Utilidades.AnadirColumna(gvRecaudaciones, "DESCRIPCION", Utilidades.Traducir("tDescripcion"), indiceColumna++, 150);
+         Utilidades.AnadirColumnaEntero(gvRecaudaciones, "NUM_BILLETES", Utilidades.Traducir("tNumBilletes"), indiceColumna++, 50);
+         Utilidades.AnadirColumnaImporte(gvRecaudaciones, "IMPORTE", Utilidades.Traducir("tImporte"), indiceColumna++, 70);
          List<string> Cols = new List<string>();
          Cols.AddRange(new string[] { "NUM_BILLETES", "IMPORTE" });
          Utilidades.ColumnasEditables(gvRecaudaciones, Cols);
