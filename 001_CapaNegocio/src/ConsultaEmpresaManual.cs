@@ -498,12 +498,12 @@ WHERE
             // empty string and the method returns 0.
             foreach (DataRow dr in dt.Rows)
             {
-                Object obj =  dr["MAX_REG"];
+                Object maxCodManual =  dr["MAX_REG"];
 
-                if (obj.ToString() == string.Empty)
+                if (maxCodManual.ToString() == string.Empty)
                     return 0;
 
-                return Convert.ToInt32(obj);
+                return Convert.ToInt32(maxCodManual);
             }
 
             return 0;
