@@ -205,12 +205,12 @@ namespace Capa_Negocio
         /// </summary>
         public Proveedor CargarFicha(int iKey)
         {
-            Proveedor obj = new Proveedor();
+            Proveedor proveedor = new Proveedor();
             foreach (DataRow dr in ConsultaFicha(iKey).Rows)
             {
-                obj.LlenaDatos(dr);
+                proveedor.LlenaDatos(dr);
             }
-            return obj;
+            return proveedor;
         }
         /// <summary>
         /// Runs under TRANS, unlike ConsultaFicha.
