@@ -603,23 +603,23 @@ namespace Capa_Presentacion.Modulos.Facturacion.EnlaceContable
         /// </summary>
         private string RellenaEspaciosEnBlanco(string Tipo, string CampoOriginal, int Caracteres)
         {
-            int num = CampoOriginal.Length;
+            int longitud = CampoOriginal.Length;
             string text = "";
             if (Tipo == "DETRAS")
             {
                 text = CampoOriginal;
-                while (num < Caracteres)
+                while (longitud < Caracteres)
                 {
                     text += " ";
-                    num++;
+                    longitud++;
                 }
             }
             else
             {
-                while (num < Caracteres)
+                while (longitud < Caracteres)
                 {
                     text += " ";
-                    num++;
+                    longitud++;
                 }
                 text += CampoOriginal;
             }
