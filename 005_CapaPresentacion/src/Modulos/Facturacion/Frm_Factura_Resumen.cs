@@ -430,11 +430,11 @@ namespace Capa_Presentacion.Modulos.Facturacion
             }
             else if (e.Column.FieldName == "IMG_ACTIVIDAD_TIPO")
             {
-                object obj = gvActividad.GetListSourceRowCellValue(e.ListSourceRowIndex, "COD_ACTIVIDAD_TIPO");
-                if (obj == null)
+                object codTipoActividad = gvActividad.GetListSourceRowCellValue(e.ListSourceRowIndex, "COD_ACTIVIDAD_TIPO");
+                if (codTipoActividad == null)
                     e.Value = null;
 
-                string TipoActividad = Convert.ToString(obj);
+                string TipoActividad = Convert.ToString(codTipoActividad);
                 // Only the codes N, M, L, T, R and C map to an image. Any other code leaves the
                 // cell empty.
                 switch (TipoActividad)
@@ -461,9 +461,9 @@ namespace Capa_Presentacion.Modulos.Facturacion
             }
             else if (e.Column.FieldName == "IMG_DOCUMENTO")
             {
-                object obj = gvActividad.GetListSourceRowCellValue(e.ListSourceRowIndex, "COD_DOCUMENTO");
+                object codDocumento = gvActividad.GetListSourceRowCellValue(e.ListSourceRowIndex, "COD_DOCUMENTO");
                 // Any non-null COD_DOCUMENTO shows the attachment icon, whatever its value.
-                if (obj == null || obj == DBNull.Value)
+                if (codDocumento == null || codDocumento == DBNull.Value)
                     e.Value = null;
                 else
                     e.Value = ImgEstados.Images["mail_attachment.png"];
