@@ -564,12 +564,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                         int ICodExpediente = Convert.ToInt32(CodExpediente);
                         for (int i = 0; i < SchedulerDietario.DataStorage.Appointments.Count; i++)
                         {
-                            object obj = SchedulerDietario.DataStorage.Appointments[i].CustomFields["COD_EXPEDIENTE"];
-                            if (obj != null)
+                            object codExpedienteCita = SchedulerDietario.DataStorage.Appointments[i].CustomFields["COD_EXPEDIENTE"];
+                            if (codExpedienteCita != null)
                             {
-                                if (obj.ToString().Length > 0)
+                                if (codExpedienteCita.ToString().Length > 0)
                                 {
-                                    int CodExpedienteiPunto = Convert.ToInt32(obj);
+                                    int CodExpedienteiPunto = Convert.ToInt32(codExpedienteCita);
                                     if (CodExpedienteiPunto == ICodExpediente)
                                     {
                                         ListAppointmentRelacionados.Add(SchedulerDietario.DataStorage.Appointments[i]);
