@@ -58,15 +58,15 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                 _RegistroActual = cOD_DEPOSITO_GASOIL;
                 DepositoGasoil depositoGasoil = new DepositoGasoil();
                 depositoGasoil.COD_DEPOSITO_GASOIL = cOD_DEPOSITO_GASOIL;
-                int num = depositoGasoil.Delete();
+                int resultado = depositoGasoil.Delete();
 
                 // Delete reporting -1 means it was refused and 1 means it was done. Any other
                 // result shows no message and does not refresh the grid.
-                if (num == -1)
+                if (resultado == -1)
                 {
                     Mostrar_Mensaje_Imposible_Eliminar_Registro();
                 }
-                else if (num == 1)
+                else if (resultado == 1)
                 {
                     Mostrar_Mensaje_Registro_Eliminado();
                     Refrescar();
