@@ -172,10 +172,10 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                 // Grid rows must be ServicioTipo objects, or this cast throws.
                 string sCodigo = ((ServicioTipo)(gridConsulta.GetRow(SRows[0]))).COD_SERVICIO_TIPO;
                 _RegistroActual = sCodigo;
-                ServicioTipo obj = new ServicioTipo();
-                obj.COD_SERVICIO_TIPO = sCodigo;
+                ServicioTipo servicioTipo = new ServicioTipo();
+                servicioTipo.COD_SERVICIO_TIPO = sCodigo;
 
-                succes = obj.Delete();
+                succes = servicioTipo.Delete();
                 if (succes == -1) Mostrar_Mensaje_Imposible_Eliminar_Registro();
                 else if (succes == 1)
                 {
