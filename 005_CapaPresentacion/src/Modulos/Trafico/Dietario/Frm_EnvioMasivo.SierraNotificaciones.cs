@@ -121,25 +121,25 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
         /// </summary>
         private void ChkColaboradorSierraSeleccionarTodos_CheckedChanged(object sender, EventArgs e)
         {
-            bool flag = ChkColaboradorSierraSeleccionarTodos.Checked;
+            bool seleccionar = ChkColaboradorSierraSeleccionarTodos.Checked;
             for (int i = 0; i < gvColaboradorSierra.RowCount; i++)
             {
                 object ob = gvColaboradorSierra.GetRowCellValue(i, "ENVIADO");
                 if (ob == DBNull.Value || ob == null || Convert.ToString(ob).Length == 0)
                 {
-                    gvColaboradorSierra.SetRowCellValue(i, "SELECCIONADO", flag);
+                    gvColaboradorSierra.SetRowCellValue(i, "SELECCIONADO", seleccionar);
                 }
             }
         }
         private void ChkColaboradorSierraEnviadas_CheckedChanged(object sender, EventArgs e)
         {
-            bool flag = ChkColaboradorSierraEnviadas.Checked;
+            bool seleccionar = ChkColaboradorSierraEnviadas.Checked;
             for (int i = 0; i < gvColaboradorSierra.RowCount; i++)
             {
                 // The opposite selection: rows that already carry an ENVIADO value.
                 if (gvColaboradorSierra.GetRowCellValue(i, "ENVIADO") != DBNull.Value)
                 {
-                    gvColaboradorSierra.SetRowCellValue(i, "SELECCIONADO", flag);
+                    gvColaboradorSierra.SetRowCellValue(i, "SELECCIONADO", seleccionar);
                 }
             }
         }
