@@ -58,7 +58,7 @@ namespace Capa_Presentacion.Comunes
             if (i.Length == 1)
             {
                 // A selection at this row handle returns at once, with no message and no import.
-                if (i[0] == -2147483646) return;
+                if (i[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
 
                 // An empty EJERCICIO means the calendar has no days for the year, so the error
                 // names that year in place of %ANO%.

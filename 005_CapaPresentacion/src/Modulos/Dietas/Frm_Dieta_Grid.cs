@@ -453,7 +453,7 @@ namespace Capa_Presentacion.Modulos.Dietas
 
         protected override void Base_AsignarFiltros(string Columna, object Valor)
         {
-            int FilaFiltros = -2147483646;  // Esto en principio es un valor constante
+            int FilaFiltros = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;  // Esto en principio es un valor constante
             string Texto = Convert.ToString(Valor);
 
             switch (Columna)
@@ -499,7 +499,7 @@ namespace Capa_Presentacion.Modulos.Dietas
 
         protected override void Base_RecuperarFiltros()
         {
-            int FilaFiltros = -2147483646;  // Esto en principio es un valor constante
+            int FilaFiltros = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;  // Esto en principio es un valor constante
             gvConsulta.SetRowCellValue(FilaFiltros, "COD_CONDUCTOR", formFiltro.TxtCodConductor.Text);
             gvConsulta.SetRowCellValue(FilaFiltros, "CONDUCTOR", formFiltro.TxtConductor.Text);
             gvConsulta.SetRowCellValue(FilaFiltros, "DESCRIPCION", formFiltro.TxtDescripcion.Text);

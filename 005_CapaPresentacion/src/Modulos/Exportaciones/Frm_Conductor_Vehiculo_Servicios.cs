@@ -191,7 +191,7 @@ namespace Capa_Presentacion.Modulos.Exportaciones
             // A service opens only when exactly one row is selected, so a multi-row or empty
             // selection does nothing.
             if (selectedRowHandles.Length != 1) return;
-            if (selectedRowHandles[0] == -2147483646) return;
+            if (selectedRowHandles[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
 
             // This local string is the row's TIPO value, not the form's tipo field.
             string tipo = Convert.ToString(gvServicios.GetRowCellValue(selectedRowHandles[0], "TIPO"));

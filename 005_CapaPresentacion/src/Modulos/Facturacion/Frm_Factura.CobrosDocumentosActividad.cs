@@ -374,7 +374,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
             Int32[] IdsFilasSeleccionadas = gvActividad.GetSelectedRows();
             // Only a single selected row opens the activity; that one negative handle value is
             // rejected as well.
-            if (IdsFilasSeleccionadas.Length != 1 || IdsFilasSeleccionadas[0] == -2147483646) return;
+            if (IdsFilasSeleccionadas.Length != 1 || IdsFilasSeleccionadas[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
             Int32 iCodActividad = Convert.ToInt32(gvActividad.GetRowCellValue(IdsFilasSeleccionadas[0], "COD_ACTIVIDAD"));
             Frm_Factura_Actividad f = new Frm_Factura_Actividad(COD_FACTURA, COD_EMPRESA, SERIE, iCodActividad);
             f.ShowDialog();

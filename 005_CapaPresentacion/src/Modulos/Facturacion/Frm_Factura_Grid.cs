@@ -880,7 +880,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
         {
             // -2147483646 is the DevExpress auto-filter row handle, so writes go to the filter row
             // and not to a data row.
-            int RowHandle_FilterRow = -2147483646;
+            int RowHandle_FilterRow = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
             string valor = Convert.ToString(Valor);
             if (Columna == "COD_FACTURA") formFiltro.TxtCodFactura.Text = valor;
             if (Columna == "FECHA")
@@ -910,7 +910,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
         }
         protected override void Base_RecuperarFiltros()
         {
-            int RowHandle_FilterRow = -2147483646;
+            int RowHandle_FilterRow = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
             gvConsulta.SetRowCellValue(RowHandle_FilterRow, "COD_FACTURA", formFiltro.TxtCodFactura.Text);
             // The FECHA filter cell can show only one date. It is filled only when start and end
             // are equal, and cleared for a real range.

@@ -71,7 +71,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
 
                 // The auto filter row is shown. In DevExpress its row handle is -2147483646, and
                 // it has no customer code, so selecting it is ignored.
-                if (selectedRows[0] == -2147483646)
+                if (selectedRows[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                     return;
 
                 COD_CLIENTE = Convert.ToInt32(this.gvEmpresas.GetRowCellValue(selectedRows[0], "COD_CLIENTE"));

@@ -785,7 +785,7 @@ namespace Capa_Presentacion.Modulos.Gastos
             {
                 int[] rows = gvVencimientos.GetSelectedRows();
 
-                if (rows[0] != -2147483646)
+                if (rows[0] != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                 {
                     int idVencimiento = (int)gvVencimientos.GetRowCellValue(rows[0], "ID_VENCIMIENTO");
                     Modulos.Gastos.Frm_GastoVencimiento frm = new Modulos.Gastos.Frm_GastoVencimiento(COD_GASTO, Convert.ToInt32(CmbEmpresa.EditValue), idVencimiento);

@@ -148,7 +148,7 @@ namespace Capa_Presentacion.Modulos.Gastos
             // Zero or several selected rows open nothing.
             if (rows.Length != 1) return;
 
-            if (rows[0] == -2147483646) return;
+            if (rows[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
 
             int COD_GASTO = Convert.ToInt32(gvGastos.GetRowCellValue(rows[0], "COD_GASTO"));            
             int COD_EMPRESA = Convert.ToInt32(gvGastos.GetRowCellValue(rows[0], "COD_EMPRESA"));

@@ -569,7 +569,7 @@ namespace Capa_Presentacion.Modulos.Gastos
         {
             // This is the same row handle as in Base_RecuperarFiltros. The two must stay equal, so
             // that a rejected value is cleared from the same cells that method fills.
-            int FILA_ADICIONAR = -2147483646;
+            int FILA_ADICIONAR = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
 
             int n;
             DateTime dt;
@@ -638,7 +638,7 @@ namespace Capa_Presentacion.Modulos.Gastos
 
         protected override void Base_RecuperarFiltros()
         {
-            int FILA_ADICIONAR = -2147483646;
+            int FILA_ADICIONAR = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
 
             gvConsulta.SetRowCellValue(FILA_ADICIONAR, "COD_GASTO", formFiltro.TxtCodigo.Text);
             gvConsulta.SetRowCellValue(FILA_ADICIONAR, "CONCEPTO", formFiltro.TxtDescConcepto.Text);

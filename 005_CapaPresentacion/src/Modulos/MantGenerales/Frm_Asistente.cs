@@ -763,7 +763,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
 
             if (selectedRows.Length != 0)
             {
-                if (selectedRows[0] != -2147483646)
+                if (selectedRows[0] != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                 {
                     int IdMaterial = ((int)gvMaterialEntregado.GetRowCellValue(selectedRows[0], "ID_MATERIAL"));
                     // A result of 0 means no administrator was chosen, and nothing is printed.
@@ -957,7 +957,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             if (selectedRows.Length == 0)
                 return;
 
-            if (selectedRows[0] != -2147483646)
+            if (selectedRows[0] != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
             {
                 // The id is kept in the field because AbrirAlarma reads it from there.
                 // Frm_Asistente_Shown uses the same field when the form is opened for a given
@@ -983,7 +983,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             if (selectedRows.Length == 0)
                 return;
 
-            if (selectedRows[0] != -2147483646)
+            if (selectedRows[0] != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
             {
 
                 string Titulo = Utilidades.Traducir("MAtencion");
@@ -1263,7 +1263,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             // signs the receipt.
             if (selectedRows.Length != 0)
             {
-                if (selectedRows[0] != -2147483646)
+                if (selectedRows[0] != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                 {
                     int Id_Material = ((int)gvMaterialEntregado.GetRowCellValue(selectedRows[0], "ID_MATERIAL"));
 

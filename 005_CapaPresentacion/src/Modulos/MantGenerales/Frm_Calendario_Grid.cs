@@ -57,7 +57,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
         {
             // Acts only when exactly one row is selected and the focused row handle is not this
             // value; otherwise nothing happens.
-            if (this.gridConsulta.SelectedRowsCount == 1 && this.gridConsulta.FocusedRowHandle != -2147483646)
+            if (this.gridConsulta.SelectedRowsCount == 1 && this.gridConsulta.FocusedRowHandle != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
             {
                 int iCodigoBorrar;
                 int[] selectedRowHandles;
@@ -95,7 +95,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
 
         protected override void Base_AbrirFicha()
         {
-            if (this.gridConsulta.SelectedRowsCount == 1 && this.gridConsulta.FocusedRowHandle != -2147483646)
+            if (this.gridConsulta.SelectedRowsCount == 1 && this.gridConsulta.FocusedRowHandle != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
             {
                 int[] selectedRowHandles;
 

@@ -160,7 +160,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             if (RowHandlers.Length != 1) return;
             // This row handle is not a data row, so the method returns before reading cell values
             // from it.
-            if (RowHandlers[0] == -2147483646) return;
+            if (RowHandlers[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
             bool PermitirEliminar = Convert.ToBoolean(gridConsulta.GetRowCellValue(RowHandlers[0], "PERMITIR_ELIMINAR"));
             // Protected rows are stopped here, before any delete call is made.
             if (!(PermitirEliminar))
@@ -195,7 +195,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             if (RowHandlers.Length != 1) return;
             // This row handle is not a data row, so the method returns before reading a code from
             // it.
-            if (RowHandlers[0] == -2147483646) return;
+            if (RowHandlers[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
 
             int RegistroActual = Convert.ToInt32(gridConsulta.GetRowCellValue(RowHandlers[0], "COD_TURNO_TIPO"));
             _RegistroActual = RegistroActual;

@@ -56,7 +56,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             {
                 int[] selectedRows = gridConsulta.GetSelectedRows();
                 // A selected row with this handle is ignored and nothing is deleted.
-                if (selectedRows[0] == -2147483646)
+                if (selectedRows[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                     return;
 
                 // The link is keyed by both codes, so both are read from the row and both are set
@@ -93,7 +93,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             if (gridConsulta.SelectedRowsCount == 1)
             {
                 int[] selectedRows = gridConsulta.GetSelectedRows();
-                if (selectedRows[0] == -2147483646)
+                if (selectedRows[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                     return;
                 int iCodigoRutaFomento = ((ServRutaLineaRegularRutaFomento)gridConsulta.GetRow(selectedRows[0])).COD_SERV_RUTA_LINEA_REGULAR_RUTA_FOMENTO;
                 int iCodigoRutaRegular = ((ServRutaLineaRegularRutaFomento)gridConsulta.GetRow(selectedRows[0])).COD_SERV_RUTA_LINEA_REGULAR;

@@ -74,7 +74,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                 int[] iFilaSeleccionada = this.gridConsulta.GetSelectedRows();
                 // Nothing is deleted and no ID is read when the selected row handle has this
                 // value.
-                if (iFilaSeleccionada[0] == -2147483646) return;
+                if (iFilaSeleccionada[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
                 int iID = ((ServRutaLineaRegular)this.gridConsulta.GetRow(iFilaSeleccionada[0])).COD_SERV_RUTA_LINEA_REGULAR;
 
                 this._RegistroActual = iID;
@@ -101,7 +101,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             {
                 //Identificador del registro seleccionado
                 int[] iFilaSeleccionada = this.gridConsulta.GetSelectedRows();
-                if (iFilaSeleccionada[0] == -2147483646) return;
+                if (iFilaSeleccionada[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
 
                 // The cast requires the grid rows to be ServRutaLineaRegular objects.
                 int iID = ((ServRutaLineaRegular)this.gridConsulta.GetRow((Int32)iFilaSeleccionada[0])).COD_SERV_RUTA_LINEA_REGULAR;

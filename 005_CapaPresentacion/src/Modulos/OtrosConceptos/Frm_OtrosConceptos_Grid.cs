@@ -331,7 +331,7 @@ namespace Capa_Presentacion.Modulos.OtrosConceptos
         {
             // This fixed row handle receives the filter form's text boxes, so the grid reflects
             // the filters in effect.
-            int i = -2147483646;
+            int i = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
             gvConsulta.SetRowCellValue(i, "COD_OTROS_CONCEPTOS", formFiltro.TxtCodigo.Text);
             gvConsulta.SetRowCellValue(i, "NOMBRE", formFiltro.TxtNombreCliente.Text);
             gvConsulta.SetRowCellValue(i, "DESCRIPCION", formFiltro.TxtDescripcion.Text);

@@ -173,7 +173,7 @@ namespace Capa_Presentacion.Modulos.Reclamaciones
             // Only a single selected row counts, and the handle compared against here is excluded.
             // Otherwise the form stays open and CodServicio, SerieFact and Tipo keep their
             // previous values.
-            if (RowSelection.Length == 1 && RowSelection[0] != -2147483646)
+            if (RowSelection.Length == 1 && RowSelection[0] != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
             {
                 // Route and scheduled-line services both come back as "RUTA". Only charters set
                 // SerieFact.

@@ -123,7 +123,7 @@ namespace Capa_Presentacion.Modulos.Siniestros
             // 0 below never goes out of range.
             if (selectedRowHandles.Length != 1) return;
             // A selected handle equal to this value is skipped before any key is read from it.
-            if (selectedRowHandles[0] == -2147483646) return;
+            if (selectedRowHandles[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
 
             //obtenemos el campo Clave para poder localizar posteriormente el registro en la base de datos
             int iCod = Convert.ToInt32(gvTestigos.GetRowCellValue(selectedRowHandles[0], "COD_SINIESTRO_TESTIGO"));
@@ -151,7 +151,7 @@ namespace Capa_Presentacion.Modulos.Siniestros
             int[] selectedRowHandles = gvTestigos.GetSelectedRows();
 
             if (selectedRowHandles.Length != 1) return;
-            if (selectedRowHandles[0] == -2147483646) return;
+            if (selectedRowHandles[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
 
             //obtenemos el campo Clave para poder localizar posteriormente el registro en la base de datos
             int iCod = Convert.ToInt32(gvTestigos.GetRowCellValue(selectedRowHandles[0], "COD_SINIESTRO_TESTIGO"));
@@ -204,7 +204,7 @@ namespace Capa_Presentacion.Modulos.Siniestros
             int[] selectedRowHandles = gvAcciones.GetSelectedRows();
 
             if (selectedRowHandles.Length != 1) return;
-            if (selectedRowHandles[0] == -2147483646) return;
+            if (selectedRowHandles[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
 
             //obtenemos el campo Clave para poder localizar posteriormente el registro en la base de datos
             int iCod = Convert.ToInt32(gvAcciones.GetRowCellValue(selectedRowHandles[0], "COD_SINIESTRO_ACCIONES"));
@@ -237,7 +237,7 @@ namespace Capa_Presentacion.Modulos.Siniestros
             int[] selectedRowHandles = gvAcciones.GetSelectedRows();
 
             if (selectedRowHandles.Length != 1) return;
-            if (selectedRowHandles[0] == -2147483646) return;
+            if (selectedRowHandles[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
 
             //obtenemos el campo Clave para poder localizar posteriormente el registro en la base de datos
             int iCod = Convert.ToInt32(gvAcciones.GetRowCellValue(selectedRowHandles[0], "COD_SINIESTRO_ACCIONES"));
@@ -298,7 +298,7 @@ namespace Capa_Presentacion.Modulos.Siniestros
             // Unlike the witness and action grids, several selected rows are accepted here, and
             // the first one is edited.
             if (selectedRowHandles.Length == 0) return;
-            if (selectedRowHandles[0] == -2147483646) return;
+            if (selectedRowHandles[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
 
             //obtenemos el campo Clave para poder localizar posteriormente el registro en la base de datos
             int iCod = (int)gvDocumentacion.GetRowCellValue(selectedRowHandles[0], "COD_DOCUMENTO");

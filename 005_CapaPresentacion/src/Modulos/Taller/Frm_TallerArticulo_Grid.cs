@@ -295,7 +295,7 @@ namespace Capa_Presentacion.Modulos.Taller
             // Writes the filter form's values back into the row with this special handle, so the
             // grid's filter row shows the same criteria the filter form holds. The same handle is
             // skipped in CambioCodigo.
-            int fila = -2147483646;
+            int fila = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
 
             gvConsulta.SetRowCellValue(fila, "COD_ARTICULO", formFiltro.TxtCodigo.Text);
             gvConsulta.SetRowCellValue(fila, "REFERENCIA", formFiltro.TxtReferencia.Text);
@@ -372,7 +372,7 @@ namespace Capa_Presentacion.Modulos.Taller
             if (rows.Length != 1) return;
             // The row with this handle holds filter values, not an article, so it can't be
             // recoded.
-            if (rows[0] == -2147483646) return;
+            if (rows[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
 
             int id = Convert.ToInt32(this.gvConsulta.GetRowCellValue((Int32)rows[0], "COD_ARTICULO"));
             string descripcion = Convert.ToString(this.gvConsulta.GetRowCellValue((Int32)rows[0], "ARTICULO"));

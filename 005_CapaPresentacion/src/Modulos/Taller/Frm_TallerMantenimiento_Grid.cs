@@ -113,7 +113,7 @@ namespace Capa_Presentacion.Modulos.Taller
             int[] ListaItems = gvConsulta.GetSelectedRows();
             if (ListaItems.Length != 1) return;
             // A selection on this row handle is ignored and nothing is duplicated.
-            if (ListaItems[0] == -2147483646) return;
+            if (ListaItems[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
             if (Capa_Presentacion.UserControls.Uc_MessageBox.Confirm("tAtencion", "MDeseaDuplicarElServicio"))
             {
                 int idServicio = ((Capa_Negocio.TallerMantenimiento)gridConsulta.GetRow(ListaItems[0])).COD_TALLER_MANTENIMIENTO;

@@ -255,7 +255,7 @@ namespace Capa_Presentacion.Modulos.Taller
                 // Acts only with exactly one selected row. With none or several, nothing happens.
                 int[] selectedRows = gridConsulta.GetSelectedRows();
                 //No hacer nada si la fila seleccionada es la de los filtros.
-                if (selectedRows[0] == -2147483646)
+                if (selectedRows[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                     return;
                 int codTallerRegistro = (int)gridConsulta.GetRowCellValue(selectedRows[0], "COD_TALLER_ORDEN_TRABAJO");
                 _RegistroActual = codTallerRegistro;
@@ -292,7 +292,7 @@ namespace Capa_Presentacion.Modulos.Taller
                 // text rather than an order code, so it is skipped before the code is read.
                 int[] selectedRows = gridConsulta.GetSelectedRows();
                 //No hacer nada si la fila seleccionada es la de los filtros.
-                if (selectedRows[0] == -2147483646)
+                if (selectedRows[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                     return;
                 
                 //Recuperar el identificador y la descripción que hay en la fila seleccionada.
@@ -369,7 +369,7 @@ namespace Capa_Presentacion.Modulos.Taller
         /// </summary>
         protected override void Base_AsignarFiltros(string Columna, object Valor)
         {
-            int codFilaFiltro = -2147483646;
+            int codFilaFiltro = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
             string sValor = Convert.ToString(Valor);
             if (Columna == "COD_TALLER_ORDEN_TRABAJO")
             {
@@ -433,7 +433,7 @@ namespace Capa_Presentacion.Modulos.Taller
         /// </summary>
         protected override void Base_RecuperarFiltros()
         {
-            int codFilaFiltro = -2147483646;
+            int codFilaFiltro = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
 
             gvConsulta.SetRowCellValue(codFilaFiltro, "COD_TALLER_ORDEN_TRABAJO", formFiltro.TxtCodigo.Text);
             gvConsulta.SetRowCellValue(codFilaFiltro, "COD_VEHICULO", formFiltro.TxtCodVehiculo.Text);

@@ -71,7 +71,7 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
             if (gridConsulta.SelectedRowsCount == 1)
             {
                 int[] arr = gridConsulta.GetSelectedRows();
-                if (arr[0] == -2147483646) return;
+                if (arr[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
                 // The cast requires the cell to hold a boxed int, unlike Convert.ToInt32 in
                 // CambioCodigo.
                 int CodFila = (int)gridConsulta.GetRowCellValue(arr[0], "COD_TARIFA_TIPO_SERVICIO");
@@ -100,7 +100,7 @@ namespace Capa_Presentacion.Modulos.Comercial.Tarifas
             if (gridConsulta.SelectedRowsCount == 1)
             {
                 int[] arr = gridConsulta.GetSelectedRows();
-                if (arr[0] == -2147483646) return;
+                if (arr[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
                 int CodFila = (int)gridConsulta.GetRowCellValue(arr[0], "COD_TARIFA_TIPO_SERVICIO");
                 _RegistroActual = CodFila;
                 Capa_Negocio.TarifaTipoServicio Entidad = new TarifaTipoServicio();

@@ -96,7 +96,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
                 int[] rows = gridConsulta.GetSelectedRows();
                 // Selected rows with this handle return early, so the int cast below runs only on
                 // other handles.
-                if (rows[0] == -2147483646)
+                if (rows[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                     return;
 
                 int Id = ((int)gridConsulta.GetRowCellValue(rows[0], "COD_LAVADO"));

@@ -297,7 +297,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         {
             // Handle of the grid row that filter values are written back to. It must stay equal to
             // the one in Base_RecuperarFiltros so both read and write the same row.
-            int iIndexRow = -2147483646;
+            int iIndexRow = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
             string sValor = Convert.ToString(Valor);
             DateTime fecha;
 
@@ -332,7 +332,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
         protected override void Base_RecuperarFiltros()
         {
             // Same row handle as in Base_AsignarFiltros.
-            int iIndexRow = -2147483646;
+            int iIndexRow = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
             
             gvConsulta.SetRowCellValue(iIndexRow, "NOMBRE_CONDUCTOR", FrmFiltro.TxtDesConductor.Text); 
             gvConsulta.SetRowCellValue(iIndexRow, "FALTA_DESCRIPCION", FrmFiltro.TxtDesFaltaTipo.Text);

@@ -157,7 +157,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor {
                 int[] rowHandlesConductores = gvConductores.GetSelectedRows();
                 // A first selected handle equal to this special negative value means no driver
                 // data row is selected, so loading stops.
-                if (rowHandlesConductores.Length > 0 && rowHandlesConductores[0] == -2147483646) {
+                if (rowHandlesConductores.Length > 0 && rowHandlesConductores[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) {
                     return;
                 }
                 // With no driver selected, the detail grids are emptied instead of showing another
@@ -172,7 +172,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor {
                 // Jornadas
                 ObtenerJornadas();
                 int[] rowHandlesJornadas = gvJornadas.GetSelectedRows();
-                if (rowHandlesJornadas.Length > 0 && rowHandlesJornadas[0] == -2147483646) {
+                if (rowHandlesJornadas.Length > 0 && rowHandlesJornadas[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) {
                     return;
                 }
                 if (rowHandlesJornadas.Length == 0) {

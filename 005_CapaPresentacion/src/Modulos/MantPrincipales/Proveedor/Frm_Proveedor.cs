@@ -489,7 +489,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
 
             // Requires exactly one selected row whose handle is not -2147483646. Any other
             // selection opens nothing.
-            if (aSelectedRows.Length == 1 && aSelectedRows[0] != -2147483646)
+            if (aSelectedRows.Length == 1 && aSelectedRows[0] != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
             {
                 int iCod = Convert.ToInt32(gvDocumentacion.GetRowCellValue(aSelectedRows[0], "COD_DOCUMENTO").ToString());
                 Comunes.Frm_Documento oFrm = new Comunes.Frm_Documento("PROVEEDOR", iCod, "PRO_");

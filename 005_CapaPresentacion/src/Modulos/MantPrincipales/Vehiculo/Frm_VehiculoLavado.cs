@@ -183,7 +183,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                 int[] IndicesFilas = this.gvLavados.GetSelectedRows();
                 if (IndicesFilas.Length == 0) return;
 
-                if (IndicesFilas[0] != -2147483646)
+                if (IndicesFilas[0] != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                 {
                     int CodLavado = (int)this.gvLavados.GetRowCellValue(IndicesFilas[0], "COD_LAVADO");
 

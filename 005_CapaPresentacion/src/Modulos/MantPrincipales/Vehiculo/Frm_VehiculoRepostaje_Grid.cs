@@ -301,7 +301,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 
         protected override void Base_AsignarFiltros(string Columna, object Valor)
         {
-            int iRow = -2147483646;
+            int iRow = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
             int o;
             DateTime Fecha = DateTime.Now;
             string sValor = Convert.ToString(Valor);
@@ -376,7 +376,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
 
         protected override void Base_RecuperarFiltros()
         {
-            int iRow = -2147483646;
+            int iRow = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
     
             if (formFiltro.TxtCodVehiculo.Text.Length > 0)
             {

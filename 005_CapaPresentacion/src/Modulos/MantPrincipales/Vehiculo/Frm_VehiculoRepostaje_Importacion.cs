@@ -1407,7 +1407,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Vehiculo
                 return;
 
             //Comprobamos si se ha seleccionado la fila del filtro automático
-            if (selectedIndex[0] == -2147483646)
+            if (selectedIndex[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                 return;
 
             //Rescatamos los parámetros

@@ -108,7 +108,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             int[] selected = gvVehiculosRelacionados.GetSelectedRows();
             // Only a single selected row yields a code. Otherwise CodVehiculoColaborador keeps its
             // earlier value, which stays -1 if nothing was chosen.
-            if (selected.Length != 1 || selected[0] == -2147483646)
+            if (selected.Length != 1 || selected[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                 return;
 
             CodVehiculoColaborador = Convert.ToInt32(gvVehiculosRelacionados.GetRowCellValue(selected[0], "COD_VEHICULO"));

@@ -555,7 +555,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             if (selectedRows.Length != 1)
                 return;
 
-            if (selectedRows[0] == -2147483646) // Control que da un error no se sabe porque
+            if (selectedRows[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) // Control que da un error no se sabe porque
                 return;
 
             // Without access, the typed text is cleared and the vehicle code is reset to DBNull,

@@ -149,7 +149,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             int[] FilasSeleccionadas = gvColaborador.GetSelectedRows();
             // Acts only when exactly one row is selected and that row is not the handle
             // -2147483646.
-            if (FilasSeleccionadas.Length != 1 || (FilasSeleccionadas[0] == -2147483646)) return;
+            if (FilasSeleccionadas.Length != 1 || (FilasSeleccionadas[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)) return;
 
             int CodColaborador = Convert.ToInt32(gvColaborador.GetRowCellValue(FilasSeleccionadas[0], "CODIGO"));
             int NumServicios = Convert.ToInt32(gvColaborador.GetRowCellValue(FilasSeleccionadas[0], "NUM_SERVICIOS"));
@@ -169,7 +169,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
         private void ColaboradorAbrirFicha()
         {
             int[] FilasSeleccionadas = gvColaborador.GetSelectedRows();
-            if (FilasSeleccionadas.Length != 1 || (FilasSeleccionadas[0] == -2147483646)) return;
+            if (FilasSeleccionadas.Length != 1 || (FilasSeleccionadas[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)) return;
             int CodColaborador = Convert.ToInt32(gvColaborador.GetRowCellValue(FilasSeleccionadas[0], "CODIGO"));
             Frm_Proveedor Mant = new Frm_Proveedor(CodColaborador);
             Mant.ShowDialog();
@@ -189,7 +189,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
         {
             if (CboCuentaCorreo.SelectedIndex == -1) return;
             int[] FilasSeleccionadas = gvColaborador.GetSelectedRows();
-            if (FilasSeleccionadas.Length != 1 || (FilasSeleccionadas[0] == -2147483646)) return;
+            if (FilasSeleccionadas.Length != 1 || (FilasSeleccionadas[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)) return;
             int CodColaborador = Convert.ToInt32(gvColaborador.GetRowCellValue(FilasSeleccionadas[0], "COD_PROVEEDOR"));
             int NumServicios = Convert.ToInt32(gvColaborador.GetRowCellValue(FilasSeleccionadas[0], "NUM_SERVICIOS"));
 

@@ -419,7 +419,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             int[] selectedRowHandles = gvFacturacionCliente.GetSelectedRows();
             if (selectedRowHandles.Length == 0) return; //Han pulsado el botón sin seleccionar nada
             // The new-item row has no COD_CONCEPTO to read, so it is excluded.
-            if (selectedRowHandles[0] == -2147483646) return; //Es la línea del nuevo registro
+            if (selectedRowHandles[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return; //Es la línea del nuevo registro
 
             int iCodConcepto = (int)gvFacturacionCliente.GetRowCellValue(selectedRowHandles[0], "COD_CONCEPTO");
 

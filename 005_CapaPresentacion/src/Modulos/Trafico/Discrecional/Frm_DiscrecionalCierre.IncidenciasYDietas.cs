@@ -60,7 +60,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
         {
             int[] filasSeleccionadas = gvIncidencias.GetSelectedRows();
             if (filasSeleccionadas.Length == 0) return;
-            if (filasSeleccionadas[0] == -2147483646) return;
+            if (filasSeleccionadas[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
             int codIncidencia = (int)gvIncidencias.GetRowCellValue(filasSeleccionadas[0], "ID_INCIDENCIA");
             Frm_DiscrecionalIncidencia frmDisIncidencia = new Frm_DiscrecionalIncidencia(CodigoServicioDiscrecional, SerieFactura, codIncidencia);
             frmDisIncidencia.Owner = this.Owner;
@@ -210,7 +210,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
         {
             int[] filasSeleccionadas = gvDietas.GetSelectedRows();
             if (filasSeleccionadas.Length == 0) return;
-            if (filasSeleccionadas[0] == -2147483646) return;
+            if (filasSeleccionadas[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
             int CodDieta = (int)gvDietas.GetRowCellValue(filasSeleccionadas[0], "ID");
             Frm_DiscrecionalDietas frmModDietas = new Frm_DiscrecionalDietas(CodigoServicioDiscrecional, SerieFactura, CodDieta);
             frmModDietas.Owner = this.Owner;

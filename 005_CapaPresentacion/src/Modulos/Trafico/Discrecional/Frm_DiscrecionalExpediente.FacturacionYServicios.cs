@@ -278,7 +278,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             // but the fixed-amount check still runs.
             if (indiceRegistros.Length == 1)
             {
-                if (indiceRegistros[0] != -2147483646)
+                if (indiceRegistros[0] != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                 {
                     int CodConcepto = Convert.ToInt32((gvFacturacion.GetRowCellValue(indiceRegistros[0], "COD_CONCEPTO")));
                     Frm_NuevoConceptoFacturacionExpediente Form = new Frm_NuevoConceptoFacturacionExpediente(CodExpediente, CodConcepto);
@@ -313,7 +313,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             if (Capa_Presentacion.UserControls.Uc_MessageBox.Confirm("MAtencion", "MQuiereEliminarRegistro") == true)
             {
                 int[] indiceRegistro = gvFacturacion.GetSelectedRows();
-                if (indiceRegistro.Length > 0 && indiceRegistro[0] != -2147483646)
+                if (indiceRegistro.Length > 0 && indiceRegistro[0] != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                 {
                     int CodConcepto = (int)(gvFacturacion.GetRowCellValue(indiceRegistro[0], "COD_CONCEPTO"));
 
@@ -486,7 +486,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             if (indiceRegistros.Length == 0) return;
             // Only the first selected row is acted on. A first handle of -2147483646 stops the
             // action.
-            if (indiceRegistros[0] == -2147483646) return;
+            if (indiceRegistros[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
 
             Capa_Negocio.ServicioDiscrecional RegistroImporteFijo = null;
             if (gvServicios.RowCount > 1)
@@ -589,7 +589,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             int[] indiceRegistros = gvServicios.GetSelectedRows();
 
             if (indiceRegistros.Length == 0) return;
-            if (indiceRegistros[0] == -2147483646) return;
+            if (indiceRegistros[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
 
             //Comprobamos que no sea el ultimo servicio con importe indepoendiente, si es el ultimo lanzamos asviso
             if (gvServicios.RowCount > 1)
@@ -649,7 +649,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             // Any negative handle is ignored here, which already covers -2147483646.
             if (indiceRegistros[0] < 0) return;
 
-            if (indiceRegistros[0] != -2147483646)
+            if (indiceRegistros[0] != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
             {
                 Utiles.Utilidades.MostrarWaitingForm("tCargandoServicioDiscrecional");
 
@@ -674,7 +674,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             if (indiceRegistros.Length == 0) return;
 
             // Duplicating needs exactly one selected row.
-            if (indiceRegistros[0] != -2147483646 && gvServicios.SelectedRowsCount == 1)
+            if (indiceRegistros[0] != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle && gvServicios.SelectedRowsCount == 1)
             {
                 Utiles.Utilidades.MostrarWaitingForm();
 

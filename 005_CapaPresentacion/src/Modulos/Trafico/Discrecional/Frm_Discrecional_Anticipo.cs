@@ -138,7 +138,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             // Acts only when exactly one row is selected. No selection or several rows do nothing.
             if (SelectedRows.Length != 1)
                 return;
-            if (SelectedRows[0] == -2147483646) //-2147483646
+            if (SelectedRows[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) //-2147483646
                 return;
 
             string Tipo = Convert.ToString(gvDiscrecionales.GetRowCellValue(SelectedRows[0], "TIPO"));
@@ -286,7 +286,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             int[] SelectedRows = gvDiscrecionales.GetSelectedRows();
             if (SelectedRows.Length != 1)
                 return;
-            if (SelectedRows[0] == -2147483646) //-2147483646
+            if (SelectedRows[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) //-2147483646
                 return;
 
             // The column set is rebuilt on every focus change so that the COD_SERV_DISCRE column,

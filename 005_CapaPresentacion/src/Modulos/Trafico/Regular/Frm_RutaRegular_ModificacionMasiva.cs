@@ -196,7 +196,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
         }
         private void Seleccionado_EditValueChanged(object sender, EventArgs e)
         {
-            int row = gvServicios.GetSelectedRows().Length == 1 ? gvServicios.GetSelectedRows()[0] : -2147483646;
+            int row = gvServicios.GetSelectedRows().Length == 1 ? gvServicios.GetSelectedRows()[0] : DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
             // Ignores edits made in the auto-filter row, which the designer turns on with
             // ShowAutoFilterRow.
             if (row == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
@@ -397,7 +397,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
 
         private void AbrirServicio()
         {
-            int row = gvServicios.GetSelectedRows().Length == 1 ? gvServicios.GetSelectedRows()[0] : -2147483646;
+            int row = gvServicios.GetSelectedRows().Length == 1 ? gvServicios.GetSelectedRows()[0] : DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
             if (row == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle) return;
 
             int CodServRuta = Convert.ToInt32(gvServicios.GetRowCellValue(row, "COD_SERV_RUTA"));

@@ -249,7 +249,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             if (filasSeleccionadas.Length != 1)
                 return;
 
-            if (filasSeleccionadas[0] == -2147483646)
+            if (filasSeleccionadas[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                 return;
 
             int iCodServicioReiteracion = Convert.ToInt32(gvServiciosRuta.GetRowCellValue(filasSeleccionadas[0], "COD_SERV_REITERACION"));
@@ -513,7 +513,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             int[] filasSeleccionadas = gvActividad.GetSelectedRows();
             if (filasSeleccionadas.Length != 1)
                 return;
-            if (filasSeleccionadas[0] == -2147483646)
+            if (filasSeleccionadas[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                 return;
             int iCodActividad = Convert.ToInt32(gvActividad.GetRowCellValue(filasSeleccionadas[0], "COD_ACTIVIDAD"));            
             Frm_Ruta_Actividad f = new Frm_Ruta_Actividad(this.CodServRuta, iCodActividad);
@@ -635,7 +635,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             int[] filasSeleccionadas = gvVersionesAnteriores.GetSelectedRows();
             if (filasSeleccionadas.Length != 1)
                 return;
-            if (filasSeleccionadas[0] == -2147483646)
+            if (filasSeleccionadas[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                 return;
             int iCodMarca = Convert.ToInt32(gvVersionesAnteriores.GetRowCellValue(filasSeleccionadas[0], "ID_REGISTRO"));
             string sTabla = Convert.ToString(gvVersionesAnteriores.GetRowCellValue(filasSeleccionadas[0], "TABLA"));

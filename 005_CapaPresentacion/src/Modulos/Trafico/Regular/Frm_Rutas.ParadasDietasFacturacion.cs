@@ -193,7 +193,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
 
             // Rejects this one reserved negative row handle before the cell cast, so a non-data
             // row never reaches the stop dialog.
-            if (filasSeleccionadas[0] == -2147483646)
+            if (filasSeleccionadas[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                 return;
 
             int NumParada = (int)gvParadasRuta.GetRowCellValue(filasSeleccionadas[0], "NUM_PARADA");
@@ -350,7 +350,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             if (filasSeleccionadas.Length == 0)
                 return;
 
-            if (filasSeleccionadas[0] == -2147483646)
+            if (filasSeleccionadas[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                 return;
 
             // A diet row is identified by the route code, ID_REGISTRO and COD_DIETA_CONCEPTO
@@ -500,7 +500,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
                 return;
 
             // This check rejects int.MinValue and the filter row handle as the selected handle.
-            if (filasSeleccionadas[0] == int.MinValue || filasSeleccionadas[0] == -2147483646)
+            if (filasSeleccionadas[0] == int.MinValue || filasSeleccionadas[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                 return;
 
             int CodConcepto = (int)gvFacturacionCliente.GetRowCellValue(filasSeleccionadas[0], "COD_CONCEPTO");
@@ -667,7 +667,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular
             if (filasSeleccionadas.Length == 0)
                 return;
 
-            if (filasSeleccionadas[0] == -2147483646)
+            if (filasSeleccionadas[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
                 return;
 
             // The document code from the first selected row both opens the dialog and refocuses

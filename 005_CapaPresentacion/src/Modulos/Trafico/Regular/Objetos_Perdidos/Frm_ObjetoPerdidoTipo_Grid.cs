@@ -61,7 +61,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular.Objetos_Perdidos
                 return;
             }
             // A selection on this handle is ignored, so no ID is read from it.
-            if (selectedRows[0] == -2147483646)
+            if (selectedRows[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
             {
                 return;
             }
@@ -81,7 +81,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular.Objetos_Perdidos
                 return;
             }
             int[] selectedRows = gridConsulta.GetSelectedRows();
-            if (selectedRows[0] == -2147483646)
+            if (selectedRows[0] == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
             {
                 return;
             }
