@@ -500,12 +500,12 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             DataTable dtCV = (DataTable)GridConductores.DataSource;
 
             // Número de elementos checkados.
-            int num = 0;
-            // The first pass counts checked rows, so num is never 0 once a checked row is reached
+            int seleccionados = 0;
+            // The first pass counts checked rows, so seleccionados is never 0 once a checked row is reached
             // below.
             for (int i = 0; i < dtCV.Rows.Count; i++)
             {
-                if (Convert.ToInt32(dtCV.Rows[i]["SELECCIONADO"]) == 1) num++;
+                if (Convert.ToInt32(dtCV.Rows[i]["SELECCIONADO"]) == 1) seleccionados++;
             }
 
 
@@ -527,7 +527,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                         cuenta++;
 
                         // Calcular progreso
-                        int progreso = (cuenta * 100) / num;
+                        int progreso = (cuenta * 100) / seleccionados;
 
                         worker.ReportProgress(progreso);
 

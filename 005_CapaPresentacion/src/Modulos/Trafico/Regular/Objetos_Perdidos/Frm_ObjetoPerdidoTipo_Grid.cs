@@ -31,11 +31,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Regular.Objetos_Perdidos
         }
         protected override void Base_Inicializar_gvConsulta()
         {
-            // Each call takes the next position from num++, so the call order is the on-screen
+            // Each call takes the next position from posicion++, so the call order is the on-screen
             // column order.
-            int num = 0;
-            Utilidades.AnadirColumna(gvConsulta, "COD_OBJETO_PERDIDO_TIPO", Utilidades.Traducir("tCodigo"), num++, 1);
-            Utilidades.AnadirColumna(gvConsulta, "DESCRIPCION", Utilidades.Traducir("tDescripcion"), num++, 1);
+            int posicion = 0;
+            Utilidades.AnadirColumna(gvConsulta, "COD_OBJETO_PERDIDO_TIPO", Utilidades.Traducir("tCodigo"), posicion++, 1);
+            Utilidades.AnadirColumna(gvConsulta, "DESCRIPCION", Utilidades.Traducir("tDescripcion"), posicion++, 1);
         }
         private void Frm_ObjetoPerdidoTipo_Grid_Load(object sender, EventArgs e)
         {
