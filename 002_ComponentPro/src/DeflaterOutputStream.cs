@@ -46,7 +46,7 @@ internal class DeflaterOutputStream : System.IO.Stream {
 	private string tempFilePath;
 
 	/// <summary>The deflater state.</summary>
-	private c_CFC deflater;
+	private ZlibDeflater deflater;
 
 	/// <summary>The compression method.</summary>
 	private c_OEC compressionMethod;
@@ -122,7 +122,7 @@ internal class DeflaterOutputStream : System.IO.Stream {
 		get {
 			// The cast keeps only the low 32 bits of the deflater's totals, as do CompressedSize
 			// and UncompressedSize.
-			return (int)deflater.c_BKC;
+			return (int)deflater.ChecksumValue;
 		}
 	}
 
@@ -130,7 +130,7 @@ internal class DeflaterOutputStream : System.IO.Stream {
 	/// <returns>the number of bytes written by the deflater</returns>
 	public int CompressedSize {
 		get {
-			return (int)deflater.c_ALC;
+			return (int)deflater.TotalOut;
 		}
 	}
 
@@ -161,7 +161,7 @@ internal class DeflaterOutputStream : System.IO.Stream {
 	/// <returns>the number of bytes written to this stream.</returns>
 	public int UncompressedSize {
 		get {
-			return (int)deflater.c_ZMC;
+			return (int)deflater.TotalBytesIn;
 		}
 	}
 
@@ -304,14 +304,14 @@ internal class DeflaterOutputStream : System.IO.Stream {
 		// create  the record to be written.
 		c_TCD record = new c_TCD(archive, compressionMethod);
 		entryOption = record.c_UCD(entryOption);
-		record.c_VCD(fileName, modified);
-		int index = archive.c_WCD(record.c_UDD);
+		record.SetNameAndModified(fileName, modified);
+		int index = archive.c_WCD(record.RecordFileName);
 		if (index >= 0) {
 			// if replacing a file in the archive, remove
 			// any existing file by that name.
-			archive.c_XCD(index);
+			archive.RemoveRecordAt(index);
 		}
-		System.Collections.Generic.List<c_TCD> records = (object)archive.c_WDD as System.Collections.Generic.List<c_TCD>;
+		System.Collections.Generic.List<c_TCD> records = (object)archive.RecordList as System.Collections.Generic.List<c_TCD>;
 		// Counted after any same-named record is removed, so replacing an entry is allowed even
 		// when 65535 records exist.
 		if (records.Count >= 65535) {
@@ -326,28 +326,28 @@ internal class DeflaterOutputStream : System.IO.Stream {
 	private void Finish() {
 		if (!finished) {
 			int count;
-			int status = deflater.c_UJC(4);
+			int status = deflater.RunDeflate(4);
 			// Status 1 ends the loop, 0 means drain the buffer and call again, and any other value
 			// throws.
 			while (status != 1) {
 				if (status != 0) {
 					throw new System.Exception("Error deflating!");
 				}
-				count = buffer.Length - deflater.c_AKC;
+				count = buffer.Length - deflater.AvailableOut;
 				if (count > 0) {
 					baseStream.Write(buffer, 0, count);
-					deflater.c_AKC = buffer.Length;
-					deflater.c_XJC = buffer;
+					deflater.AvailableOut = buffer.Length;
+					deflater.OutputBuffer = buffer;
 					deflater.c_QNC = 0;
 				}
-				status = deflater.c_UJC(4);
+				status = deflater.RunDeflate(4);
 			}
 			// Runs only after the loop above has seen status 1, so every compressed byte has
 			// already been produced.
-			if (deflater.c_YSC() != 0) {
+			if (deflater.EndDeflate() != 0) {
 				throw new System.Exception("Error deflating!");
 			}
-			count = buffer.Length - deflater.c_AKC;
+			count = buffer.Length - deflater.AvailableOut;
 			if (count > 0) {
 				baseStream.Write(buffer, 0, count);
 			}
@@ -363,19 +363,19 @@ internal class DeflaterOutputStream : System.IO.Stream {
 		if (finished) {
 			return;
 		}
-		int status = deflater.c_UJC(2);
+		int status = deflater.RunDeflate(2);
 		while (status == 0) {
-			int count = buffer.Length - deflater.c_AKC;
+			int count = buffer.Length - deflater.AvailableOut;
 			if (count > 0) {
 				baseStream.Write(buffer, 0, count);
-				deflater.c_AKC = buffer.Length;
-				deflater.c_XJC = buffer;
+				deflater.AvailableOut = buffer.Length;
+				deflater.OutputBuffer = buffer;
 				deflater.c_QNC = 0;
 			}
 			if (count < buffer.Length) {
 				return;
 			}
-			status = deflater.c_UJC(2);
+			status = deflater.RunDeflate(2);
 		}
 		if (status != -5) {
 			throw new System.Exception("Error deflating!");
@@ -394,7 +394,7 @@ internal class DeflaterOutputStream : System.IO.Stream {
 			throw new System.ArgumentException("Non-writeable stream!");
 		}
 		InitializeBuffers(stream, forArchive);
-		if ((zlibHeader ? deflater.c_BTC((int)level) : deflater.c_BTC((int)level, -15)) != 0) {
+		if ((zlibHeader ? deflater.InitializeDeflate((int)level) : deflater.InitializeDeflate((int)level, -15)) != 0) {
 			throw new System.Exception("Initialization failure.");
 		}
 	}
@@ -403,9 +403,9 @@ internal class DeflaterOutputStream : System.IO.Stream {
 		buffer = new byte[16384];
 		this.baseStream = stream;
 		closeUnderlying = true;
-		deflater = new c_CFC(forArchive);
-		deflater.c_XJC = buffer;
-		deflater.c_AKC = buffer.Length;
+		deflater = new ZlibDeflater(forArchive);
+		deflater.OutputBuffer = buffer;
+		deflater.AvailableOut = buffer.Length;
 		deflater.c_QNC = 0;
 	}
 
@@ -420,28 +420,28 @@ internal class DeflaterOutputStream : System.IO.Stream {
 			output = archive.c_ZCD(archive.c_BED, false, true);
 			// write to the end of the zipfile
 			//Position the output stream at the end.
-			archive.c_CED.Add(record);
+			archive.FileRecords.Add(record);
 			record.StartOffset = archive.c_DED + archive.StartOffset;
 			// SetLength cuts the output at the entry's start offset, so whatever followed that
 			// point is overwritten by this entry.
 			output.SetLength(record.StartOffset);
 			output.Position = record.StartOffset;
-			record.c_ADD(output);
+			record.WriteLocalFileRecord(output);
 			System.IO.Stream source = BaseStream;
 			source.Position = 0;
 			// copy the full record to the archive.
 			CopyStream(output, source, (uint)source.Length);
 			// Close has already run Finish, so these totals and the checksum are final when they
 			// are stored in the record.
-			record.c_EED = CompressedSize;
-			record.c_FED = UncompressedSize;
+			record.RecordCompressedSize = CompressedSize;
+			record.RecordUncompressedSize = UncompressedSize;
 			record.c_GED = Crc32;
 			output.Position = record.StartOffset;
 			// go back to the start of the file record,
 			// and write out the file record again
 			// this time with all the data filled
 			// in (it will be exactly the same size)
-			record.c_ADD(output);
+			record.WriteLocalFileRecord(output);
 			output.Position = output.Length;
 			archive.StartOffset = (uint)output.Position;
 			archive.c_CDD(output);
@@ -489,32 +489,32 @@ internal class DeflaterOutputStream : System.IO.Stream {
 		if (finished) {
 			throw new System.Exception("Writing not allowed!");
 		}
-		deflater.c_YJC = data;
-		deflater.c_TNC = offset;
-		deflater.c_ZJC = length;
+		deflater.InputBuffer = data;
+		deflater.InputOffset = offset;
+		deflater.InputAvailable = length;
 		do {
 			// if more than 512K have been given to the deflater
 			// since the last flush, then flush now
 			int flush = 0;
 			// The check runs before each call, so it sees bytes consumed by earlier rounds. With
-			// lastFlushTotalIn at 0, the first round after c_ZMC reaches 512001 passes argument 2
+			// lastFlushTotalIn at 0, the first round after TotalBytesIn reaches 512001 passes argument 2
 			// and sets lastFlushTotalIn to 512001.
-			if (deflater.c_ZMC - lastFlushTotalIn > 512000) {
+			if (deflater.TotalBytesIn - lastFlushTotalIn > 512000) {
 				flush = 2;
-				lastFlushTotalIn = deflater.c_ZMC;
+				lastFlushTotalIn = deflater.TotalBytesIn;
 			}
-			if (deflater.c_UJC(flush) != 0) {
+			if (deflater.RunDeflate(flush) != 0) {
 				throw new System.Exception("Error deflating!");
 			}
 			// Drains the output buffer after every call and hands the whole buffer back, so each
 			// call starts with the full 16384 bytes free.
-			int count = buffer.Length - deflater.c_AKC;
+			int count = buffer.Length - deflater.AvailableOut;
 			if (count > 0) {
 				baseStream.Write(buffer, 0, count);
-				deflater.c_AKC = buffer.Length;
-				deflater.c_XJC = buffer;
+				deflater.AvailableOut = buffer.Length;
+				deflater.OutputBuffer = buffer;
 				deflater.c_QNC = 0;
 			}
-		} while (deflater.c_ZJC > 0);
+		} while (deflater.InputAvailable > 0);
 	}
 }
