@@ -132,7 +132,7 @@ namespace ComponentPro.Data.Expressions
 			decimal total = 0;
 			foreach (object value in GetNonNullValues(items, expression, context.c_BXG))
 			{
-				c_QSG type = c_YRG.c_XVG(value.GetType());
+				c_QSG type = StorageTypeHelper.GetStorageType(value.GetType());
 				// Numeric kinds convert directly; the two string kinds count only when they parse
 				// as decimal, and values of any other kind are silently left out.
 				if (ExpressionNode.c_PTG(type))
@@ -141,7 +141,7 @@ namespace ComponentPro.Data.Expressions
 					total += dl;
 					collection.Add(dl);
 				}
-				else if (type == c_QSG.c_ERB || type == c_QSG.c_VSG)
+				else if (type == c_QSG.c_ERB || type == c_QSG.SqlStringType)
 				{
 					decimal d; bool result = decimal.TryParse(value.ToString(), out d);
 					if (result)
@@ -193,14 +193,14 @@ namespace ComponentPro.Data.Expressions
 			decimal total2 = 0;
 			foreach (object value in GetNonNullValues(items, expression, context.c_BXG))
 			{
-				c_QSG type = c_YRG.c_XVG(value.GetType());
+				c_QSG type = StorageTypeHelper.GetStorageType(value.GetType());
 				if (ExpressionNode.c_PTG(type))
 				{
 					decimal dl = System.Convert.ToDecimal(value);
 					collection.Add(dl);
 					total2 += dl;
 				}
-				else if (type == c_QSG.c_ERB || type == c_QSG.c_VSG)
+				else if (type == c_QSG.c_ERB || type == c_QSG.SqlStringType)
 				{
 					decimal d; bool result = decimal.TryParse(value.ToString(), out d);
 					if (result)
@@ -232,23 +232,23 @@ namespace ComponentPro.Data.Expressions
 		{
 			Type leftType = left.GetType();
 			Type rightType = right.GetType();
-			c_QSG leftStorage = c_YRG.c_XVG(leftType);
-			c_QSG rightStorage = c_YRG.c_XVG(rightType);
-			bool leftIsSql = c_YRG.c_OUG(leftStorage);
-			bool rightIsSql = c_YRG.c_OUG(rightStorage);
-			if (leftIsSql && c_YRG.c_PUG(left) || left == System.DBNull.Value)
+			c_QSG leftStorage = StorageTypeHelper.GetStorageType(leftType);
+			c_QSG rightStorage = StorageTypeHelper.GetStorageType(rightType);
+			bool leftIsSql = StorageTypeHelper.c_OUG(leftStorage);
+			bool rightIsSql = StorageTypeHelper.c_OUG(rightStorage);
+			if (leftIsSql && StorageTypeHelper.c_PUG(left) || left == System.DBNull.Value)
 			{
 				return -1;
 			}
-			if (rightIsSql && c_YRG.c_PUG(right) || right == System.DBNull.Value)
+			if (rightIsSql && StorageTypeHelper.c_PUG(right) || right == System.DBNull.Value)
 			{
 				return 1;
 			}
 			c_QSG resultType = c_QSG.c_SSG;
 			if (leftIsSql || rightIsSql)
-				resultType = c_YRG.c_PVG(leftStorage, rightStorage, false, false, Operator.LessThen);
+				resultType = StorageTypeHelper.c_PVG(leftStorage, rightStorage, false, false, Operator.LessThen);
 			else
-				resultType = c_YRG.c_TVG(leftStorage, rightStorage, false, false, Operator.LessThen);
+				resultType = StorageTypeHelper.GetResultStorageType(leftStorage, rightStorage, false, false, Operator.LessThen);
 			if (resultType == c_QSG.c_SSG)
 			{
 				throw InvalidExpressionException.TypeMismatch(functionName);
@@ -270,7 +270,7 @@ namespace ComponentPro.Data.Expressions
 				count++;
 				if (c_QSG.c_SSG == type)
 				{
-					type = c_YRG.c_XVG(value.GetType());
+					type = StorageTypeHelper.GetStorageType(value.GetType());
 					// A first value of kind c_ERB starts the sum as decimal, matching the decimal
 					// that Add returns for that kind.
 					if (count == 1 && type == c_QSG.c_ERB)
@@ -282,7 +282,7 @@ namespace ComponentPro.Data.Expressions
 					// SqlInt64, double and SqlDouble.
 					if (type != c_QSG.c_JTG
 						&& type != c_QSG.c_HTG
-						&& type != c_QSG.c_UTG
+						&& type != c_QSG.DecimalType
 						&& type != c_QSG.c_OHA)
 					{
 						if (ExpressionNode.c_MTG(type))
@@ -291,11 +291,11 @@ namespace ComponentPro.Data.Expressions
 						}
 						if (ExpressionNode.c_QTG(type))
 						{
-							type = c_QSG.c_YTG;
+							type = c_QSG.Int64Type;
 						}
-						else if (ExpressionNode.c_FTG(type))
+						else if (ExpressionNode.IsSqlIntegerStorage(type))
 						{
-							type = c_QSG.c_DUG;
+							type = c_QSG.SqlInt64Storage;
 						}
 						else if (ExpressionNode.c_HUG(type))
 						{
@@ -307,7 +307,7 @@ namespace ComponentPro.Data.Expressions
 						}
 					}
 				}
-				sum = (count == 1 && (c_YRG.c_OUG(type) || type == c_QSG.c_YSG)) ? value : Add(sum, value, type);
+				sum = (count == 1 && (StorageTypeHelper.c_OUG(type) || type == c_QSG.TimeSpanType)) ? value : Add(sum, value, type);
 			}
 			return sum;
 		}
@@ -318,19 +318,19 @@ namespace ComponentPro.Data.Expressions
 			{
 				case c_QSG.c_KJG:
 					return System.Convert.ToChar(left) + System.Convert.ToChar(right);
-				case c_QSG.c_BUG:
+				case c_QSG.SByteStorage:
 					return System.Convert.ToSByte(left) + System.Convert.ToSByte(right);
-				case c_QSG.c_CUG:
+				case c_QSG.ByteStorage:
 					return System.Convert.ToByte(left) + System.Convert.ToByte(right);
-				case c_QSG.c_WTG:
+				case c_QSG.Int16Type:
 					return System.Convert.ToInt16(left) + System.Convert.ToInt16(right);
-				case c_QSG.c_ZTG:
+				case c_QSG.UInt16Type:
 					return System.Convert.ToUInt16(left) + System.Convert.ToUInt16(right);
-				case c_QSG.c_XTG:
+				case c_QSG.Int32Type:
 					return System.Convert.ToInt32(left) + System.Convert.ToInt32(right);
-				case c_QSG.c_AUG:
+				case c_QSG.UInt32Storage:
 					return System.Convert.ToUInt32(left) + System.Convert.ToUInt32(right);
-				case c_QSG.c_YTG:
+				case c_QSG.Int64Type:
 					return System.Convert.ToInt64(left) + System.Convert.ToInt64(right);
 				case c_QSG.c_LTG:
 					return System.Convert.ToUInt64(left) + System.Convert.ToUInt64(right);
@@ -338,7 +338,7 @@ namespace ComponentPro.Data.Expressions
 					return System.Convert.ToSingle(left) + System.Convert.ToSingle(right);
 				case c_QSG.c_RTG:
 					return System.Convert.ToDouble(left) + System.Convert.ToDouble(right);
-				case c_QSG.c_UTG:
+				case c_QSG.DecimalType:
 					return System.Convert.ToDecimal(left) + System.Convert.ToDecimal(right);
 				case c_QSG.c_ERB:
 				{
@@ -350,7 +350,7 @@ namespace ComponentPro.Data.Expressions
 					decimal.TryParse(System.Convert.ToString(right), out num);
 					return result + num;
 				}
-				case c_QSG.c_YSG:
+				case c_QSG.TimeSpanType:
 					return (TimeSpan)left + (TimeSpan)right;
 
 				case c_QSG.c_GUG:
@@ -359,17 +359,17 @@ namespace ComponentPro.Data.Expressions
 					return (System.Data.SqlTypes.SqlDecimal)left + (System.Data.SqlTypes.SqlDecimal)right;
 				case c_QSG.c_GTG:
 					return (System.Data.SqlTypes.SqlDouble)left + (System.Data.SqlTypes.SqlDouble)right;
-				case c_QSG.c_FUG:
+				case c_QSG.SqlInt16Storage:
 					return (System.Data.SqlTypes.SqlInt16)left + (System.Data.SqlTypes.SqlInt16)right;
-				case c_QSG.c_EUG:
+				case c_QSG.SqlInt32Storage:
 					return (System.Data.SqlTypes.SqlInt32)left + (System.Data.SqlTypes.SqlInt32)right;
-				case c_QSG.c_DUG:
+				case c_QSG.SqlInt64Storage:
 					return (System.Data.SqlTypes.SqlInt64)left + (System.Data.SqlTypes.SqlInt64)right;
 				case c_QSG.c_HTG:
 					return (System.Data.SqlTypes.SqlMoney)left + (System.Data.SqlTypes.SqlMoney)right;
-				case c_QSG.c_VTG:
+				case c_QSG.SqlSingleType:
 					return (System.Data.SqlTypes.SqlSingle)left + (System.Data.SqlTypes.SqlSingle)right;
-				case c_QSG.c_VSG:
+				case c_QSG.SqlStringType:
 					return (System.Data.SqlTypes.SqlString)left + (System.Data.SqlTypes.SqlString)right;
 				default:
 					throw InvalidExpressionException.TypeMismatch("Add");
@@ -393,19 +393,19 @@ namespace ComponentPro.Data.Expressions
 			{
 				case c_QSG.c_KJG:
 					return (char)sum / count;
-				case c_QSG.c_BUG:
+				case c_QSG.SByteStorage:
 					return (sbyte)sum / count;
-				case c_QSG.c_CUG:
+				case c_QSG.ByteStorage:
 					return (byte)sum / count;
-				case c_QSG.c_WTG:
+				case c_QSG.Int16Type:
 					return (short)sum / count;
-				case c_QSG.c_ZTG:
+				case c_QSG.UInt16Type:
 					return (ushort)sum / count;
-				case c_QSG.c_XTG:
+				case c_QSG.Int32Type:
 					return (int)sum / count;
-				case c_QSG.c_AUG:
+				case c_QSG.UInt32Storage:
 					return (long)(uint)sum / count;
-				case c_QSG.c_YTG:
+				case c_QSG.Int64Type:
 					return (long)sum / count;
 				case c_QSG.c_LTG:
 					return (ulong)sum / (ulong)count;
@@ -413,7 +413,7 @@ namespace ComponentPro.Data.Expressions
 					return (float)sum / count;
 				case c_QSG.c_RTG:
 					return (double)sum / count;
-				case c_QSG.c_UTG:
+				case c_QSG.DecimalType:
 					return (decimal)sum / count;
 				case c_QSG.c_ERB:
 					return (decimal)sum / count;
@@ -424,15 +424,15 @@ namespace ComponentPro.Data.Expressions
 					return (System.Data.SqlTypes.SqlDecimal)sum / (System.Data.SqlTypes.SqlDecimal)count;
 				case c_QSG.c_GTG:
 					return (System.Data.SqlTypes.SqlDouble)sum / (System.Data.SqlTypes.SqlDouble)count;
-				case c_QSG.c_FUG:
+				case c_QSG.SqlInt16Storage:
 					return (System.Data.SqlTypes.SqlInt16)sum / (System.Data.SqlTypes.SqlInt16)(short)count;
-				case c_QSG.c_EUG:
+				case c_QSG.SqlInt32Storage:
 					return (System.Data.SqlTypes.SqlInt32)sum / (System.Data.SqlTypes.SqlInt32)count;
-				case c_QSG.c_DUG:
+				case c_QSG.SqlInt64Storage:
 					return (System.Data.SqlTypes.SqlInt64)sum / (System.Data.SqlTypes.SqlInt64)count;
 				case c_QSG.c_HTG:
 					return (System.Data.SqlTypes.SqlMoney)sum / (System.Data.SqlTypes.SqlMoney)count;
-				case c_QSG.c_VTG:
+				case c_QSG.SqlSingleType:
 					return (System.Data.SqlTypes.SqlSingle)sum / (System.Data.SqlTypes.SqlSingle)(float)count;
 				default:
 					throw InvalidExpressionException.TypeMismatch(functionName);
