@@ -5,7 +5,7 @@ internal class ArabicJoiningAnalyzer
     /// <summary>
     /// These letters join only to the letter before them, never to the one after.
     /// </summary>
-    private static readonly c_BCB<char> nonJoiningLetters = new c_BCB<char>((ICollection<char>)new char[] { 'ا', 'أ', 'إ', 'آ', 'د', 'ذ', 'ر', 'ز', 'و' });
+    private static readonly LookupSet<char> nonJoiningLetters = new LookupSet<char>((ICollection<char>)new char[] { 'ا', 'أ', 'إ', 'آ', 'د', 'ذ', 'ر', 'ز', 'و' });
 
     /// <summary>
     /// Picks a form from the neighbouring characters. Any char.IsLetter character counts as a

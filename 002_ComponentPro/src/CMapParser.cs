@@ -128,7 +128,7 @@ internal class CMapParser
             if (tokenType == c_WOB.c_ERB)
             {
                 c_L2B destination = ReadHexString();
-                cmap.AddUnicodeMapping(code, destination.c_V8D());
+                cmap.AddUnicodeMapping(code, destination.ToUnicodeString());
             }
             else if (tokenType == c_WOB.c_CRB)
             {
@@ -251,11 +251,11 @@ internal class CMapParser
     {
         for (var c = low; c < high; c++)
         {
-            cmap.AddUnicodeMapping(c, destination.c_V8D());
-            destination.c_W8D();
+            cmap.AddUnicodeMapping(c, destination.ToUnicodeString());
+            destination.IncrementLastByte();
         }
 
-        cmap.AddUnicodeMapping(high, destination.c_V8D());
+        cmap.AddUnicodeMapping(high, destination.ToUnicodeString());
     }
 
     private void AddBfRange(CharacterCode low, CharacterCode high, c_R1B destinations)
@@ -264,11 +264,11 @@ internal class CMapParser
         for (var d = low; d < high; d++)
         {
             var item = destinations.c_U3B<c_L2B>(c++);
-            cmap.AddUnicodeMapping(d, item.c_V8D());
+            cmap.AddUnicodeMapping(d, item.ToUnicodeString());
         }
 
         var lastItem = destinations.c_U3B<c_L2B>(c++);
-        cmap.AddUnicodeMapping(high, lastItem.c_V8D());
+        cmap.AddUnicodeMapping(high, lastItem.ToUnicodeString());
     }
 
     private void ExecuteOperator(string operatorName, object[] operands)

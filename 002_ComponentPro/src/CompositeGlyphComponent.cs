@@ -41,37 +41,37 @@ internal class CompositeGlyphComponent
     }
 
     /// <summary>
-    /// HasFlagBit(0) picks c_B5/c_C5 over c_D5 for the two arguments. Only when HasFlagBit(1) is set are they
+    /// HasFlagBit(0) picks ReadSignedShort/ReadUnsignedShort over ReadSignedByte for the two arguments. Only when HasFlagBit(1) is set are they
     /// kept as offsets; otherwise they are read and discarded and the offsets stay 0.
     /// </summary>
-    public void ReadData(c_A2 reader)
+    public void ReadData(FontFileReader reader)
     {
-        FlagBits = reader.c_C5();
-        ComponentGlyphIndex = reader.c_C5();
+        FlagBits = reader.ReadUnsignedShort();
+        ComponentGlyphIndex = reader.ReadUnsignedShort();
         int offsetX = 0;
         int offsetY = 0;
         if (HasFlagBit(0))
         {
             if (HasFlagBit(1))
             {
-                offsetX = reader.c_B5();
-                offsetY = reader.c_B5();
+                offsetX = reader.ReadSignedShort();
+                offsetY = reader.ReadSignedShort();
             }
             else
             {
-                reader.c_C5();
-                reader.c_C5();
+                reader.ReadUnsignedShort();
+                reader.ReadUnsignedShort();
             }
         }
         else if (HasFlagBit(1))
         {
-            offsetX = reader.c_D5();
-            offsetY = reader.c_D5();
+            offsetX = reader.ReadSignedByte();
+            offsetY = reader.ReadSignedByte();
         }
         else
         {
-            reader.c_D5();
-            reader.c_D5();
+            reader.ReadSignedByte();
+            reader.ReadSignedByte();
         }
 
         float scaleX = 1f;

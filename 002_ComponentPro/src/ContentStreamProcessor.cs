@@ -827,7 +827,7 @@ internal class ContentStreamProcessor {
 	/// Updates the text matrix by the specified displacement.
 	/// </summary>
 	/// <param name="displacement">Specifies the displacement.</param>
-	public void AdvanceTextMatrixBy(c_GK displacement) {
+	public void AdvanceTextMatrixBy(CharacterGlyph displacement) {
 		// Only the text matrix moves. The line matrix keeps the start of the current line.
 		CurrentTextState.c_O7D = c_N0B.c_OOD(CurrentTextState.c_O7D, displacement);
 	}

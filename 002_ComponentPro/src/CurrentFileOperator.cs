@@ -1,6 +1,6 @@
 internal class CurrentFileOperator : c_CSB {
-	public override void ExecuteWith(c_QAB interpreter){
+	public override void ExecuteWith(PostScriptInterpreter interpreter){
 			// Pushes the interpreter's current file object.
-			interpreter.c_J5A.c_RYA(interpreter.c_RSB);
+			interpreter.c_J5A.PushValue(interpreter.CurrentFile);
 	}
 }

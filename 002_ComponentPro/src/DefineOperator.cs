@@ -4,8 +4,8 @@ internal class DefineOperator : c_CSB {
         return token == DefineKeyword || token == c_GUB;
     }
 
-    public override void ExecuteWith (c_QAB interpreter) {
+    public override void ExecuteWith (PostScriptInterpreter interpreter) {
         // Delegates to the same handler used for the matching token.
-        interpreter.c_NSB(interpreter.DefineKeyword);
+        interpreter.ExecuteKeyword(interpreter.DefineKeyword);
     }
 }

@@ -1,4 +1,4 @@
-internal class EexecDecryptor : c_GRB
+internal class EexecDecryptor : Type1Decryptor
 {
     public EexecDecryptor(PostScriptTokenizer reader) : base(reader, 55665, 4)
     {

@@ -7,9 +7,9 @@ using ComponentPro.Drawing;
 /// </summary>
 internal class GlyphChar
 {
-    private readonly c_GK glyph;
+    private readonly CharacterGlyph glyph;
 
-    public GlyphChar(c_GK glyph)
+    public GlyphChar(CharacterGlyph glyph)
     {
         this.glyph = glyph;
     }
@@ -29,7 +29,7 @@ internal class GlyphChar
         }
     }
 
-    public c_GK Glyph
+    public CharacterGlyph Glyph
     {
         get { return glyph; }
     }

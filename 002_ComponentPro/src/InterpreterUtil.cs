@@ -72,7 +72,7 @@ static class InterpreterUtil
         }
     }
 
-    private static void FixDrawStringLine(c_GK line)
+    private static void FixDrawStringLine(CharacterGlyph line)
     {
         TransformMatrix matrix = line.c_KM;
         matrix.c_KK(0, -line.FontAscent / 1000d);

@@ -4,8 +4,8 @@ internal class NoAccessPutOperator : c_CSB {
         return token == NoAccessPutKeyword || token == "|";
     }
 
-    public override void ExecuteWith (c_QAB interpreter) {
+    public override void ExecuteWith (PostScriptInterpreter interpreter) {
 		// Both accepted tokens run the same action.
-		interpreter.c_NSB(interpreter.NoAccessPutKeyword);
+		interpreter.ExecuteKeyword(interpreter.NoAccessPutKeyword);
     }
 }

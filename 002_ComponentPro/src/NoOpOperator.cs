@@ -2,5 +2,5 @@ internal class NoOpOperator : c_CSB {
     /// <summary>
     /// Accepted and ignored, leaving the stack unchanged.
     /// </summary>
-    public override void ExecuteWith (c_QAB interpreter) {}
+    public override void ExecuteWith (PostScriptInterpreter interpreter) {}
 }

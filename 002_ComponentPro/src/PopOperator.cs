@@ -1,7 +1,7 @@
 internal class PopOperator : c_CSB {
 
-    public override void ExecuteWith (c_QAB interpreter) {
+    public override void ExecuteWith (PostScriptInterpreter interpreter) {
 			// Drops the top of the stack and discards it.
-			interpreter.c_J5A.c_O5A();
+			interpreter.c_J5A.PopValue();
     }
 }

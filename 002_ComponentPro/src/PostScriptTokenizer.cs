@@ -9,7 +9,7 @@ using System.Linq;
 /// </summary>
 internal class PostScriptTokenizer : c_Y4, IByteSource
 {
-    private readonly c_QRB decryptor;
+    private readonly EexecByteDecryptor decryptor;
 
     private readonly Queue<byte> peekBuffer;
 
@@ -32,7 +32,7 @@ internal class PostScriptTokenizer : c_Y4, IByteSource
 
     public PostScriptTokenizer(byte[] data) : base(data)
     {
-        decryptor = new c_QRB();
+        decryptor = new EexecByteDecryptor();
         peekBuffer = new Queue<byte>();
     }
 
@@ -195,7 +195,7 @@ internal class PostScriptTokenizer : c_Y4, IByteSource
                 return peekBuffer.Dequeue();
             }
 
-            return decryptor.c_NRB(base.ReadData());
+            return decryptor.DecryptByte(base.ReadData());
         }
 
         byte b = base.ReadData();
@@ -228,7 +228,7 @@ internal class PostScriptTokenizer : c_Y4, IByteSource
             offset -= peekBuffer.Count;
             for (int i = 0; i <= offset; i++)
             {
-                b = decryptor.c_NRB(base.ReadData());
+                b = decryptor.DecryptByte(base.ReadData());
                 peekBuffer.Enqueue(b);
             }
 
@@ -245,7 +245,7 @@ internal class PostScriptTokenizer : c_Y4, IByteSource
         return b;
     }
 
-    public void StartDecryption(c_GRB state)
+    public void StartDecryption(Type1Decryptor state)
     {
         decryptor.StartDecryption(state);
     }

@@ -2,12 +2,12 @@ using System;
 
 internal class PutOperator : c_CSB {
 
-    public override void ExecuteWith (c_QAB interpreter) {
+    public override void ExecuteWith (PostScriptInterpreter interpreter) {
         // Operands come off in reverse: the value was pushed last, so it pops first, then the key,
         // then the target.
-        object value = interpreter.c_J5A.c_O5A();
-        object key = interpreter.c_J5A.c_O5A();
-        object obj = interpreter.c_J5A.c_O5A();
+        object value = interpreter.c_J5A.PopValue();
+        object key = interpreter.c_J5A.PopValue();
+        object obj = interpreter.c_J5A.PopValue();
         // Only arrays, dictionaries and strings can be targets; any other target throws
         // NotSupportedException.
         if (obj is c_KYA) {
@@ -16,12 +16,12 @@ internal class PutOperator : c_CSB {
             ConversionHelper.TryConvertToInt32(key, out index);
             array[index] = value;
         }
-        else if (obj is c_P8A) {
-            c_P8A dictionary = (c_P8A)obj;
+        else if (obj is PostScriptDictionaryObject) {
+            PostScriptDictionaryObject dictionary = (PostScriptDictionaryObject)obj;
             dictionary[(string)key] = value;
         }
-        else if (obj is c_J9A) {
-            c_J9A string_Renamed = (c_J9A)obj;
+        else if (obj is PostScriptString) {
+            PostScriptString string_Renamed = (PostScriptString)obj;
             int id;
             ConversionHelper.TryConvertToInt32(key, out id);
             int v;

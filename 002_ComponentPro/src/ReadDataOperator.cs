@@ -3,12 +3,12 @@ internal class ReadDataOperator : c_CSB {
         return token == ReadDataKeyword || token == c_FVB;
     }
 
-    public override void ExecuteWith(c_QAB interpreter) {
+    public override void ExecuteWith(PostScriptInterpreter interpreter) {
         interpreter.InputReader.ReadData();
 
         // The stack depth is saved here so the number of items the inline parse consumed can be
         // worked out afterwards.
-        int previousPos = interpreter.c_J5A.c_HYA();
+        int previousPos = interpreter.c_J5A.PopInteger();
 
         c_FRB inlineImageParser = new c_FRB(interpreter.InputReader);
         interpreter.InputReader.StartDecryption(inlineImageParser);
@@ -16,8 +16,8 @@ internal class ReadDataOperator : c_CSB {
 
         // Pushes the saved depth minus the parser's count, so with 5 saved and 2 reported the
         // value 3 goes on the stack.
-        interpreter.c_J5A.c_RYA((object)(previousPos - inlineImageParser.c_HRB));
-        interpreter.c_NSB(interpreter.ReadDataKeyword);
+        interpreter.c_J5A.PushValue((object)(previousPos - inlineImageParser.c_HRB));
+        interpreter.ExecuteKeyword(interpreter.ReadDataKeyword);
 
         // Restores the reader that was swapped in before the parse, so later tokens come from the
         // same source as before.

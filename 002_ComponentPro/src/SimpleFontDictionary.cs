@@ -80,9 +80,9 @@ abstract class SimpleFontDictionary : PdfFontBase {
     /// Widths are stored in thousandths of a unit, so 500 for code 65 with FirstChar 32 sits at
     /// index 33 and yields 0.5.
     /// </summary>
-    public override double GetCharacterWidth(c_GK glyphInfo) {
+    public override double GetCharacterWidth(CharacterGlyph glyphInfo) {
         if (GlyphWidths != null) {
-            int index = glyphInfo.c_KJD.c_JJD - FirstCharCode.c_YQB;
+            int index = glyphInfo.CharCode.c_JJD - FirstCharCode.c_YQB;
             if (0 <= index && index < GlyphWidths.ItemCount) {
                 double width;
                 GlyphWidths.c_H0B(index, out width);
@@ -112,7 +112,7 @@ abstract class SimpleFontDictionary : PdfFontBase {
     /// <summary>
     /// Descriptor metrics are copied before the base call so it sees them on the glyph.
     /// </summary>
-    protected override void c_OK(ContentStreamProcessor contentProcessor, c_GK glyphInfo) {
+    protected override void c_OK(ContentStreamProcessor contentProcessor, CharacterGlyph glyphInfo) {
         if (FontDescriptorObject != null) {
             glyphInfo.FontAscent = FontDescriptorObject.FontAscent.c_YQB;
             glyphInfo.FontDescent = FontDescriptorObject.FontDescent.c_YQB;

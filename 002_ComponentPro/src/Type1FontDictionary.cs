@@ -1,63 +1,63 @@
 using System.Collections.Generic;
 [c_D0B(c_R0B = "Font", c_T0B = "Subtype", c_V0B = "Type1")]
 class Type1FontDictionary : SimpleFontDictionary {
-    c_VJD fontKind;
-    c_X5 embeddedFont;
+    Type1FontKind fontKind;
+    CffFontProgram embeddedFont;
     Type1FontProgram fontProgram;
     public Type1FontDictionary(PdfDocumentFile ownerDocument) : base(ownerDocument) {
         // Undetermined marks the kind as not yet decided; FontKind replaces it on first read.
-        fontKind = c_VJD.Undetermined;
+        fontKind = Type1FontKind.Undetermined;
     }
     /// <summary>
     /// Reads the cached field without deciding it, so this returns null until FontKind has been
     /// read.
     /// </summary>
-    protected override c_R2 SourceFont {
+    protected override PdfFontProgram SourceFont {
         get {
             switch (fontKind) {
-                case c_VJD.EmbeddedCffFont:
+                case Type1FontKind.EmbeddedCffFont:
                     return EmbeddedFont;
-                case c_VJD.c_WJD:
-                case c_VJD.c_XJD:
-                case c_VJD.c_YJD:
+                case Type1FontKind.EmbeddedType1Font:
+                case Type1FontKind.SubstituteFont:
+                case Type1FontKind.StandardFont:
                     return FontProgram;
             }
             return null;
         }
     }
-    c_VJD FontKind {
+    Type1FontKind FontKind {
         get {
             // Order of checks: FontFile3Stream in the descriptor, then Type1FontStream, then whether c_Q9B recognises
-            // the BaseFont name, else c_XJD.
-            if (fontKind == c_VJD.Undetermined) {
+            // the BaseFont name, else SubstituteFont.
+            if (fontKind == Type1FontKind.Undetermined) {
                 if (FontDescriptorObject != null) {
                     if (FontDescriptorObject.FontFile3Stream != null) {
-                        fontKind = c_VJD.EmbeddedCffFont;
+                        fontKind = Type1FontKind.EmbeddedCffFont;
                     } else {
                         if (FontDescriptorObject.Type1FontStream != null) {
-                            fontKind = c_VJD.c_WJD;
+                            fontKind = Type1FontKind.EmbeddedType1Font;
                         } else {
-                            if (BaseFontName != null && c_Q9B.c_ZAC(BaseFontName.c_YQB)) {
-                                fontKind = c_VJD.c_YJD;
+                            if (BaseFontName != null && c_Q9B.IsStandardFontName(BaseFontName.c_YQB)) {
+                                fontKind = Type1FontKind.StandardFont;
                             } else {
-                                fontKind = c_VJD.c_XJD;
+                                fontKind = Type1FontKind.SubstituteFont;
                             }
                         }
                     }
                 } else {
-                    if (BaseFontName != null && c_Q9B.c_ZAC(BaseFontName.c_YQB)) {
-                        fontKind = c_VJD.c_YJD;
+                    if (BaseFontName != null && c_Q9B.IsStandardFontName(BaseFontName.c_YQB)) {
+                        fontKind = Type1FontKind.StandardFont;
                     } else {
-                        fontKind = c_VJD.c_XJD;
+                        fontKind = Type1FontKind.SubstituteFont;
                     }
                 }
             }
             return fontKind;
         }
     }
-    c_X5 EmbeddedFont {
+    CffFontProgram EmbeddedFont {
         get {
-            if (embeddedFont == null && FontKind == c_VJD.EmbeddedCffFont) {
+            if (embeddedFont == null && FontKind == Type1FontKind.EmbeddedCffFont) {
                 embeddedFont = FontDescriptorObject.GetFontProgram();
             }
             return embeddedFont;
@@ -67,14 +67,14 @@ class Type1FontDictionary : SimpleFontDictionary {
         get {
             // A null result is not cached, so kinds with no program are re-checked on every read.
             if (fontProgram == null) {
-                if (FontKind == c_VJD.c_WJD) {
+                if (FontKind == Type1FontKind.EmbeddedType1Font) {
                     var data = c_D2B.ExtractStreamBytes(FontDescriptorObject.Type1FontStream.c_F5B);
                     fontProgram = new Type1FontProgram(data);
                 } else {
-                    if (FontKind == c_VJD.c_YJD) {
+                    if (FontKind == Type1FontKind.StandardFont) {
                         fontProgram = DocumentCatalog.c_BAC(BaseFontName.c_YQB);
                     } else {
-                        if (FontKind == c_VJD.c_XJD) {
+                        if (FontKind == Type1FontKind.SubstituteFont) {
                             fontProgram = DocumentCatalog.c_KBC(BaseFontName.c_YQB);
                         }
                     }
@@ -83,10 +83,10 @@ class Type1FontDictionary : SimpleFontDictionary {
             return fontProgram;
         }
     }
-    protected override void c_OK(ContentStreamProcessor contentProcessor, c_GK glyphInfo) {
+    protected override void c_OK(ContentStreamProcessor contentProcessor, CharacterGlyph glyphInfo) {
         // Without a descriptor, metrics come from c_Q9B for a recognised BaseFont name.
-        if (FontDescriptorObject == null && BaseFontName != null && c_Q9B.c_ZAC(BaseFontName.c_YQB)) {
-            var metrics = c_Q9B.c_ABC(BaseFontName.c_YQB);
+        if (FontDescriptorObject == null && BaseFontName != null && c_Q9B.IsStandardFontName(BaseFontName.c_YQB)) {
+            var metrics = c_Q9B.GetStandardFontMetrics(BaseFontName.c_YQB);
             if (metrics != null) {
                 glyphInfo.FontAscent = metrics.FontAscent;
                 glyphInfo.FontDescent = metrics.FontDescent;
@@ -94,13 +94,13 @@ class Type1FontDictionary : SimpleFontDictionary {
         }
         base.c_OK(contentProcessor, glyphInfo);
     }
-    protected override IEnumerable<c_GK> DecodeCharacterCodes(c_L2B encodedText) {
+    protected override IEnumerable<CharacterGlyph> DecodeCharacterCodes(c_L2B encodedText) {
         switch (FontKind) {
-            case c_VJD.c_WJD:
-            case c_VJD.c_XJD:
-            case c_VJD.c_YJD:
+            case Type1FontKind.EmbeddedType1Font:
+            case Type1FontKind.SubstituteFont:
+            case Type1FontKind.StandardFont:
                 return GetProgramGlyphs(encodedText);
-            case c_VJD.EmbeddedCffFont:
+            case Type1FontKind.EmbeddedCffFont:
                 return GetEmbeddedGlyphs(encodedText);
             default:
                 return base.DecodeCharacterCodes(encodedText);
@@ -109,7 +109,7 @@ class Type1FontDictionary : SimpleFontDictionary {
     /// <summary>
     /// Encoding, when present, names the glyph; otherwise the embedded font maps the code itself.
     /// </summary>
-    IEnumerable<c_GK> GetEmbeddedGlyphs(c_L2B encodedText) {
+    IEnumerable<CharacterGlyph> GetEmbeddedGlyphs(c_L2B encodedText) {
         foreach (var code in encodedText.c_YQB) {
             string name;
             if (FontEncodingObject != null) {
@@ -117,10 +117,10 @@ class Type1FontDictionary : SimpleFontDictionary {
             } else {
                 name = EmbeddedFont.GetGlyphNameForCode(code);
             }
-            var glyph = new c_GK() {
+            var glyph = new CharacterGlyph() {
                 c_YA = name,
-                GlyphIdentifier = EmbeddedFont.c_U8(name),
-                c_KJD = new CharacterCode(code),
+                GlyphIdentifier = EmbeddedFont.LookupGlyphId(name),
+                CharCode = new CharacterCode(code),
             };
             yield return glyph;
         }
@@ -128,12 +128,12 @@ class Type1FontDictionary : SimpleFontDictionary {
     /// <summary>
     /// The code itself is kept as the glyph index for program-based fonts.
     /// </summary>
-    IEnumerable<c_GK> GetProgramGlyphs(c_L2B encodedText) {
+    IEnumerable<CharacterGlyph> GetProgramGlyphs(c_L2B encodedText) {
         foreach (var code in encodedText.c_YQB) {
             var name = FontEncodingObject != null ? FontEncodingObject.GlyphNameForCode(code) : FontProgram.GetGlyphNameForCode(code);
-            var glyph = new c_GK() {
+            var glyph = new CharacterGlyph() {
                 c_YA = name,
-                c_KJD = new CharacterCode(code),
+                CharCode = new CharacterCode(code),
                 GlyphIdentifier = code,
             };
             yield return glyph;

@@ -1,8 +1,8 @@
 using System.Linq;
 
-internal class Type1FontProgram : c_R2
+internal class Type1FontProgram : PdfFontProgram
 {
-    public c_P9A ParsedFont
+    public ParsedType1Font ParsedFont
     {
         get; private set;
     }
@@ -19,19 +19,19 @@ internal class Type1FontProgram : c_R2
 
     private void LoadFont(byte[] data)
     {
-        var parser = new c_QAB();
+        var parser = new PostScriptInterpreter();
         parser.ExecuteWith(Type1FontTokenizer.StripSegmentHeaders(data));
         // Keeps only the first font the parser produced, or null when there is none.
-        ParsedFont = parser.c_JLA.Values.FirstOrDefault();
+        ParsedFont = parser.ParsedFonts.Values.FirstOrDefault();
     }
 
-    public override void ComputeAdvanceWidth(c_A3 glyph)
+    public override void ComputeAdvanceWidth(OutlinedGlyph glyph)
     {
         // Divides by 1000, so for example 500 becomes 0.5.
         glyph.c_H4 = ParsedFont.ComputeAdvanceWidth(glyph) / 1000.0;
     }
 
-    public override void LoadGlyphOutline(c_A3 glyph, double scale)
+    public override void LoadGlyphOutline(OutlinedGlyph glyph, double scale)
     {
         ParsedFont.LoadGlyphOutline(glyph, scale);
     }

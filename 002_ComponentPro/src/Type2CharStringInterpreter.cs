@@ -4,59 +4,59 @@ using System.Collections.Generic;
 using ComponentPro.Drawing;
 
 internal class Type2CharStringInterpreter {
-    private static readonly Dictionary<c_FYA, Type2Operator> operators;
+    private static readonly Dictionary<Type2OperatorCode, Type2Operator> operators;
     private readonly c_M0A font;
 
     private c_GYA postScriptStack;
     private c_GYA argumentStack;
-    private static c_FYA endCharOperator;
+    private static Type2OperatorCode endCharOperator;
 
     // Type 2 charstrings allow subroutine calls to nest at most 10 levels deep.
     private const int MaxSubroutineDepth = 10;
     private int subroutineDepth;
 
 
-    static c_B3A stemHintOperator;
+    static StemHintOperator stemHintOperator;
 
     private static void RegisterOperators() {
-        operators[new c_FYA((byte)1)] = new c_B3A();
-        stemHintOperator = new c_B3A();
-        operators[new c_FYA((byte)3)] = stemHintOperator;
-        operators[new c_FYA((byte)4)] = new c_C3A();
-        operators[new c_FYA((byte)5)] = new c_D3A();
-        operators[new c_FYA((byte)6)] = new c_E3A();
-        operators[new c_FYA((byte)7)] = new c_F3A();
-        operators[new c_FYA((byte)8)] = new c_G3A();
-        endCharOperator = new c_FYA((byte)14);
+        operators[new Type2OperatorCode((byte)1)] = new StemHintOperator();
+        stemHintOperator = new StemHintOperator();
+        operators[new Type2OperatorCode((byte)3)] = stemHintOperator;
+        operators[new Type2OperatorCode((byte)4)] = new VerticalMoveToOperator();
+        operators[new Type2OperatorCode((byte)5)] = new RelativeLineToOperator();
+        operators[new Type2OperatorCode((byte)6)] = new HorizontalLineToOperator();
+        operators[new Type2OperatorCode((byte)7)] = new VerticalLineToOperator();
+        operators[new Type2OperatorCode((byte)8)] = new Type2RRCurveToOperator();
+        endCharOperator = new Type2OperatorCode((byte)14);
         operators[endCharOperator] = new EndCharOperator();
-        operators[new c_FYA((byte)18)] = new c_B3A();
-        operators[new c_FYA((byte)19)] = new c_J3A();
-        operators[new c_FYA((byte)20)] = new c_J3A();
-        operators[new c_FYA((byte)21)] = new c_K3A();
-        operators[new c_FYA((byte)22)] = new c_M3A();
-        operators[new c_FYA((byte)23)] = new c_B3A();
-        operators[new c_FYA((byte)24)] = new c_L3A();
-        operators[new c_FYA((byte)25)] = new c_N3A();
-        operators[new c_FYA((byte)26)] = new c_O3A();
-        operators[new c_FYA((byte)27)] = new c_P3A();
-        operators[new c_FYA((byte)30)] = new c_Q3A();
-        operators[new c_FYA((byte)31)] = new c_R3A();
-        operators[new c_FYA((byte)11)] = new c_S3A();
-        operators[new c_FYA((byte)10)] = new CallSubroutineOperator();
-        operators[new c_FYA((byte)9)] = new ClosePathOperator();
-        operators[new c_FYA((byte)13)] = new c_V3A();
-        operators[new c_FYA((byte)29)] = new CallGlobalSubroutineOperator();
+        operators[new Type2OperatorCode((byte)18)] = new StemHintOperator();
+        operators[new Type2OperatorCode((byte)19)] = new Type2HintMaskOperator();
+        operators[new Type2OperatorCode((byte)20)] = new Type2HintMaskOperator();
+        operators[new Type2OperatorCode((byte)21)] = new Type2RMoveToOperator();
+        operators[new Type2OperatorCode((byte)22)] = new Type2HMoveToOperator();
+        operators[new Type2OperatorCode((byte)23)] = new StemHintOperator();
+        operators[new Type2OperatorCode((byte)24)] = new Type2RCurveLineOperator();
+        operators[new Type2OperatorCode((byte)25)] = new Type2RLineCurveOperator();
+        operators[new Type2OperatorCode((byte)26)] = new VvCurveToOperator();
+        operators[new Type2OperatorCode((byte)27)] = new HhCurveToOperator();
+        operators[new Type2OperatorCode((byte)30)] = new VhCurveToOperator();
+        operators[new Type2OperatorCode((byte)31)] = new HvCurveToOperator();
+        operators[new Type2OperatorCode((byte)11)] = new ReturnOperator();
+        operators[new Type2OperatorCode((byte)10)] = new CallSubroutineOperator();
+        operators[new Type2OperatorCode((byte)9)] = new ClosePathOperator();
+        operators[new Type2OperatorCode((byte)13)] = new Type2HsbwOperator();
+        operators[new Type2OperatorCode((byte)29)] = new CallGlobalSubroutineOperator();
 
-        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 12 }))] = new DivideOperator();
-        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 35 }))] = new FlexOperator();
-        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 37 }))] = new c_Z3A();
-        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 34 }))] = new c_A4A();
-        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 36 }))] = new c_B4A();
-        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 16 }))] = new CallOtherSubroutineOperator();
-        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 17 }))] = new c_D4A();
-        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 6 }))] = new c_E4A();
-        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 7 }))] = new c_F4A();
-        operators[new c_FYA(ConversionHelper.MakeByteArray(new byte[] { 12, 33 }))] = new c_G4A();
+        operators[new Type2OperatorCode(ConversionHelper.MakeByteArray(new byte[] { 12, 12 }))] = new DivideOperator();
+        operators[new Type2OperatorCode(ConversionHelper.MakeByteArray(new byte[] { 12, 35 }))] = new FlexOperator();
+        operators[new Type2OperatorCode(ConversionHelper.MakeByteArray(new byte[] { 12, 37 }))] = new Type2Flex1Operator();
+        operators[new Type2OperatorCode(ConversionHelper.MakeByteArray(new byte[] { 12, 34 }))] = new HorizontalFlexOperator();
+        operators[new Type2OperatorCode(ConversionHelper.MakeByteArray(new byte[] { 12, 36 }))] = new HorizontalFlex1Operator();
+        operators[new Type2OperatorCode(ConversionHelper.MakeByteArray(new byte[] { 12, 16 }))] = new CallOtherSubroutineOperator();
+        operators[new Type2OperatorCode(ConversionHelper.MakeByteArray(new byte[] { 12, 17 }))] = new CharStringPopOperator();
+        operators[new Type2OperatorCode(ConversionHelper.MakeByteArray(new byte[] { 12, 6 }))] = new AccentedCharacterOperator();
+        operators[new Type2OperatorCode(ConversionHelper.MakeByteArray(new byte[] { 12, 7 }))] = new SideBearingWidthOperator();
+        operators[new Type2OperatorCode(ConversionHelper.MakeByteArray(new byte[] { 12, 33 }))] = new Type2SetCurrentPointOperator();
     }
 
     private static bool IsOperator(byte b0) {
@@ -68,7 +68,7 @@ internal class Type2CharStringInterpreter {
     }
 
     static Type2CharStringInterpreter() {
-        operators = new Dictionary<c_FYA, Type2Operator>();
+        operators = new Dictionary<Type2OperatorCode, Type2Operator>();
         RegisterOperators();
     }
 
@@ -94,7 +94,7 @@ internal class Type2CharStringInterpreter {
         set;
     }
 
-    internal c_G4 Paths {
+    internal GlyphPathCollection Paths {
         get;
         private set;
     }
@@ -129,7 +129,7 @@ internal class Type2CharStringInterpreter {
         if (subroutineDepth >= MaxSubroutineDepth) {
             return;
         }
-        byte[] data = font.c_D0A(index);
+        byte[] data = font.GetCharStringData(index);
         InterpretSubroutine(data);
     }
 
@@ -137,7 +137,7 @@ internal class Type2CharStringInterpreter {
         if (subroutineDepth >= MaxSubroutineDepth) {
             return;
         }
-        byte[] data = font.c_W1A(index);
+        byte[] data = font.GetCharString(index);
         InterpretSubroutine(data);
     }
 
@@ -153,9 +153,9 @@ internal class Type2CharStringInterpreter {
 
     public void ComposeAccentedGlyph(string accentName, string baseName, int dx, int dy) {
         c_OXA accentGlyph = font.LookupGlyph(accentName);
-        c_G4 accentPaths = accentGlyph.c_ZXA.MakeCopy();
+        GlyphPathCollection accentPaths = accentGlyph.Outlines.MakeCopy();
         c_OXA baseGlyph = font.LookupGlyph(baseName);
-        c_G4 basePaths = baseGlyph.c_ZXA.MakeCopy();
+        GlyphPathCollection basePaths = baseGlyph.Outlines.MakeCopy();
 
         Paths.AddRange(basePaths);
 
@@ -167,7 +167,7 @@ internal class Type2CharStringInterpreter {
     public void Execute(byte[] charString) {
         postScriptStack = new c_GYA();
         argumentStack = new c_GYA();
-        Paths = new c_G4();
+        Paths = new GlyphPathCollection();
         CurrentPoint = default(Point);
         Width = new int?();
         StemCount = 0;
@@ -177,17 +177,17 @@ internal class Type2CharStringInterpreter {
     }
 
     private void Interpret(byte[] charString) {
-        c_LYA reader = new c_LYA(charString, c_NYA.c_H5A);
+        CharStringReader reader = new CharStringReader(charString, c_NYA.c_H5A);
         while (!reader.IsAtEnd) {
             byte b0 = reader.PeekAhead(0);
 
             if (IsOperator(b0)) {
-                c_FYA op;
+                Type2OperatorCode op;
                 if (IsEscape(b0)) {
-                    op = new c_FYA(ConversionHelper.MakeByteArray(new byte[] { reader.ReadData(), reader.ReadData() }));
+                    op = new Type2OperatorCode(ConversionHelper.MakeByteArray(new byte[] { reader.ReadData(), reader.ReadData() }));
                 }
                 else {
-                    op = new c_FYA(reader.ReadData());
+                    op = new Type2OperatorCode(reader.ReadData());
                 }
 
 
@@ -198,7 +198,7 @@ internal class Type2CharStringInterpreter {
                 }
             }
             else {
-                Stack.c_RYA(reader.c_QYA());
+                Stack.PushValue(reader.ReadOperandNumber());
             }
         }
     }
@@ -212,20 +212,20 @@ internal class Type2CharStringInterpreter {
         return length;
     }
 
-    private void ExecuteOperator(c_FYA op, c_LYA reader) {
+    private void ExecuteOperator(Type2OperatorCode op, CharStringReader reader) {
         Type2Operator handler;
         if (operators.TryGetValue(op, out handler)) {
-            if (handler is c_J3A) {
+            if (handler is Type2HintMaskOperator) {
                 int stemCount;
                 stemHintOperator.ExecuteWith(this, out stemCount);
                 StemCount += stemCount;
                 byte[] mask = new byte[GetHintMaskLength()];
                 reader.ReadData(mask, mask.Length);
-                ((c_J3A)handler).ExecuteWith(this, mask);
+                ((Type2HintMaskOperator)handler).ExecuteWith(this, mask);
             }
-            else if (handler is c_B3A) {
+            else if (handler is StemHintOperator) {
                 int stemCount;
-                ((c_B3A)handler).ExecuteWith(this, out stemCount);
+                ((StemHintOperator)handler).ExecuteWith(this, out stemCount);
                 StemCount += stemCount;
             }
             else {

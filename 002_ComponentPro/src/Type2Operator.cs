@@ -49,7 +49,7 @@ internal abstract class Type2Operator {
         }
 
         if (interpreter.Stack.ItemCount == argumentCount + 1) {
-            interpreter.Width = interpreter.Stack.c_Q5A();
+            interpreter.Width = interpreter.Stack.TakeBottomInteger();
         }
         else {
             interpreter.Width = 0;
@@ -61,25 +61,25 @@ internal abstract class Type2Operator {
 
 internal class CallGlobalSubroutineOperator : Type2Operator {
     public override void Execute(Type2CharStringInterpreter interpreter) {
-        interpreter.CallGlobalSubroutine(interpreter.Stack.c_HYA());
+        interpreter.CallGlobalSubroutine(interpreter.Stack.PopInteger());
     }
 }
 
 internal class CallOtherSubroutineOperator : Type2Operator {
     public override void Execute(Type2CharStringInterpreter interpreter) {
-        int subroutineIndex = interpreter.Stack.c_HYA();
-        int argumentCount = interpreter.Stack.c_HYA();
+        int subroutineIndex = interpreter.Stack.PopInteger();
+        int argumentCount = interpreter.Stack.PopInteger();
         switch (subroutineIndex) {
             case 0:
-                interpreter.PostScriptStack.c_RYA(interpreter.Stack.c_O5A());
-                interpreter.PostScriptStack.c_RYA(interpreter.Stack.c_O5A());
+                interpreter.PostScriptStack.PushValue(interpreter.Stack.PopValue());
+                interpreter.PostScriptStack.PushValue(interpreter.Stack.PopValue());
                 break;
             case 3:
-                interpreter.PostScriptStack.c_RYA(3);
+                interpreter.PostScriptStack.PushValue(3);
                 break;
             default:
                 for (int i = 0; i < argumentCount; i++) {
-                    interpreter.PostScriptStack.c_RYA(interpreter.Stack.c_O5A());
+                    interpreter.PostScriptStack.PushValue(interpreter.Stack.PopValue());
                 }
                 break;
         }
@@ -90,7 +90,7 @@ internal class CallOtherSubroutineOperator : Type2Operator {
 
 internal class CallSubroutineOperator : Type2Operator {
     public override void Execute(Type2CharStringInterpreter interpreter) {
-        interpreter.CallSubroutine(interpreter.Stack.c_HYA());
+        interpreter.CallSubroutine(interpreter.Stack.PopInteger());
     }
 }
 
@@ -103,9 +103,9 @@ internal class ClosePathOperator : Type2Operator {
 internal class DivideOperator : Type2Operator {
     public override void Execute(Type2CharStringInterpreter interpreter) {
         double divisor, dividend;
-        divisor = interpreter.Stack.c_JYA();
-        dividend = interpreter.Stack.c_JYA();
-        interpreter.Stack.c_RYA(dividend / divisor);
+        divisor = interpreter.Stack.PopDouble();
+        dividend = interpreter.Stack.PopDouble();
+        interpreter.Stack.PushValue(dividend / divisor);
     }
 }
 
@@ -113,13 +113,13 @@ internal class EndCharOperator : Type2Operator {
     public override void Execute(Type2CharStringInterpreter interpreter) {
         if (interpreter.Stack.ItemCount >= 4) {
             int accentCode, baseCode, dy, dx;
-            accentCode = interpreter.Stack.c_HYA();
-            baseCode = interpreter.Stack.c_HYA();
-            dy = interpreter.Stack.c_HYA();
-            dx = interpreter.Stack.c_HYA();
+            accentCode = interpreter.Stack.PopInteger();
+            baseCode = interpreter.Stack.PopInteger();
+            dy = interpreter.Stack.PopInteger();
+            dx = interpreter.Stack.PopInteger();
 
-            string accentName = c_T5A.c_V2A[accentCode];
-            string baseName = c_T5A.c_V2A[baseCode];
+            string accentName = c_T5A.StandardGlyphEncoding[accentCode];
+            string baseName = c_T5A.StandardGlyphEncoding[baseCode];
             interpreter.ComposeAccentedGlyph(accentName, baseName, dx, dy);
         }
 
@@ -131,20 +131,20 @@ internal class EndCharOperator : Type2Operator {
 internal class FlexOperator : Type2Operator {
     public override void Execute(Type2CharStringInterpreter interpreter) {
         int dx1, dy1, dx2, dy2, dx3, dy3;
-        dx1 = interpreter.Stack.c_Q5A();
-        dy1 = interpreter.Stack.c_Q5A();
-        dx2 = interpreter.Stack.c_Q5A();
-        dy2 = interpreter.Stack.c_Q5A();
-        dx3 = interpreter.Stack.c_Q5A();
-        dy3 = interpreter.Stack.c_Q5A();
+        dx1 = interpreter.Stack.TakeBottomInteger();
+        dy1 = interpreter.Stack.TakeBottomInteger();
+        dx2 = interpreter.Stack.TakeBottomInteger();
+        dy2 = interpreter.Stack.TakeBottomInteger();
+        dx3 = interpreter.Stack.TakeBottomInteger();
+        dy3 = interpreter.Stack.TakeBottomInteger();
 
         int dx4, dy4, dx5, dy5, dx6, dy6;
-        dx4 = interpreter.Stack.c_Q5A();
-        dy4 = interpreter.Stack.c_Q5A();
-        dx5 = interpreter.Stack.c_Q5A();
-        dy5 = interpreter.Stack.c_Q5A();
-        dx6 = interpreter.Stack.c_Q5A();
-        dy6 = interpreter.Stack.c_Q5A();
+        dx4 = interpreter.Stack.TakeBottomInteger();
+        dy4 = interpreter.Stack.TakeBottomInteger();
+        dx5 = interpreter.Stack.TakeBottomInteger();
+        dy5 = interpreter.Stack.TakeBottomInteger();
+        dx6 = interpreter.Stack.TakeBottomInteger();
+        dy6 = interpreter.Stack.TakeBottomInteger();
 
         interpreter.Stack.c_XG();
 

@@ -28,10 +28,10 @@ namespace ComponentPro.PdfInspector
       return 0;
     }
 
-    public override void Read(c_A2 reader)
+    public override void Read(FontFileReader reader)
     {
-      int length = (int) reader.c_C5();
-      int language = (int) reader.c_C5();
+      int length = (int) reader.ReadUnsignedShort();
+      int language = (int) reader.ReadUnsignedShort();
       this.glyphIds = new byte[256];
       for (int index = 0; index < 256; ++index)
         this.glyphIds[index] = reader.ReadData();
@@ -39,12 +39,12 @@ namespace ComponentPro.PdfInspector
 
     public override void Write(c_N3 writer)
     {
-      writer.c_V3((ushort) 0);
+      writer.WriteUInt16Value((ushort) 0);
       for (int index = 0; index < 256; ++index)
         writer.WriteData(this.glyphIds[index]);
     }
 
-    public override void ReadCompact(c_A2 reader)
+    public override void ReadCompact(FontFileReader reader)
     {
       this.glyphIds = new byte[256];
       for (int index = 0; index < 256; ++index)

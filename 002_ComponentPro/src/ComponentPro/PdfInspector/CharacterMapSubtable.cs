@@ -13,16 +13,16 @@ namespace ComponentPro.PdfInspector
 
     public abstract ushort GetGlyphId(ushort code);
 
-    public abstract void Read(c_A2 reader);
+    public abstract void Read(FontFileReader reader);
 
     public abstract void Write(c_N3 writer);
 
-    public abstract void ReadCompact(c_A2 reader);
+    public abstract void ReadCompact(FontFileReader reader);
 
-    internal static CharacterMapSubtable Create(c_A2 reader)
+    internal static CharacterMapSubtable Create(FontFileReader reader)
     {
       CharacterMapSubtable subtable = null;
-      switch (reader.c_C5())
+      switch (reader.ReadUnsignedShort())
       {
         case 0:
           subtable = new ByteEncodingSubtable();
@@ -40,10 +40,10 @@ namespace ComponentPro.PdfInspector
       return subtable;
     }
 
-    internal static CharacterMapSubtable CreateCompact(c_A2 reader)
+    internal static CharacterMapSubtable CreateCompact(FontFileReader reader)
     {
       CharacterMapSubtable subtable = null;
-      switch (reader.c_C5())
+      switch (reader.ReadUnsignedShort())
       {
         case 0:
           subtable = new ByteEncodingSubtable();

@@ -18,12 +18,12 @@ namespace ComponentPro.PdfInspector
     private const ushort WindowsSymbolEncoding = 0;
     private const ushort WindowsUnicodeEncoding = 1;
     internal const ushort MissingGlyph = 0;
-    private c_KAA[] encodingRecords;
-    private Dictionary<c_KAA, CharacterMapSubtable> subtables;
+    private CmapEncodingRecord[] encodingRecords;
+    private Dictionary<CmapEncodingRecord, CharacterMapSubtable> subtables;
     private bool initialized;
     private CharacterMapSubtable activeSubtable;
 
-    public CharacterMapTable(c_W1 font)
+    public CharacterMapTable(FontFileBase font)
       : base(font)
     {
     }
@@ -32,7 +32,7 @@ namespace ComponentPro.PdfInspector
     {
       get
       {
-        return c_X2.c_ABA;
+        return OpenTypeTags.CmapTableTag;
       }
     }
 
@@ -43,14 +43,14 @@ namespace ComponentPro.PdfInspector
       this.activeSubtable = this.GetSubtable(((ushort) 3), ((ushort) 1)) ?? this.GetSubtable(PlatformWindows, WindowsSymbolEncoding);
       if (this.activeSubtable == null && this.encodingRecords != null)
       {
-        c_KAA record = Enumerable.FirstOrDefault<c_KAA>(this.encodingRecords, entry => entry.PlatformId == PlatformUnicode);
+        CmapEncodingRecord record = Enumerable.FirstOrDefault<CmapEncodingRecord>(this.encodingRecords, entry => entry.PlatformId == PlatformUnicode);
         if (record != null)
           this.activeSubtable = this.ReadSubtable(this.Reader, record);
       }
       this.initialized = true;
     }
 
-    private CharacterMapSubtable ReadSubtable(c_A2 reader, c_KAA record)
+    private CharacterMapSubtable ReadSubtable(FontFileReader reader, CmapEncodingRecord record)
     {
       CharacterMapSubtable subtable;
       if (!this.subtables.TryGetValue(record, out subtable))
@@ -68,7 +68,7 @@ namespace ComponentPro.PdfInspector
     {
       if (this.encodingRecords == null)
         return null;
-      c_KAA record = Enumerable.FirstOrDefault<c_KAA>(this.encodingRecords, entry =>
+      CmapEncodingRecord record = Enumerable.FirstOrDefault<CmapEncodingRecord>(this.encodingRecords, entry =>
       {
         if (entry.PlatformId == platformId)
           return entry.EncodingId == encodingId;
@@ -87,15 +87,15 @@ namespace ComponentPro.PdfInspector
       return this.activeSubtable.GetGlyphId(code);
     }
 
-    public override void Read(c_A2 reader)
+    public override void Read(FontFileReader reader)
     {
-      int version = (int) reader.c_C5();
-      ushort count = reader.c_C5();
-      this.encodingRecords = new c_KAA[(int) count];
-      this.subtables = new Dictionary<c_KAA, CharacterMapSubtable>((int) count);
+      int version = (int) reader.ReadUnsignedShort();
+      ushort count = reader.ReadUnsignedShort();
+      this.encodingRecords = new CmapEncodingRecord[(int) count];
+      this.subtables = new Dictionary<CmapEncodingRecord, CharacterMapSubtable>((int) count);
       for (int index = 0; index < (int) count; ++index)
       {
-        c_KAA record = new c_KAA();
+        CmapEncodingRecord record = new CmapEncodingRecord();
         record.ReadData(reader);
         this.encodingRecords[index] = record;
       }
@@ -107,13 +107,13 @@ namespace ComponentPro.PdfInspector
       if (this.activeSubtable == null)
       {
         // A format no subtable has, which CreateCompact reads back as no subtable.
-        writer.c_V3(ushort.MaxValue);
+        writer.WriteUInt16Value(ushort.MaxValue);
         return;
       }
       this.activeSubtable.Write(writer);
     }
 
-    internal override void ReadCompact(c_A2 reader)
+    internal override void ReadCompact(FontFileReader reader)
     {
       this.activeSubtable = CharacterMapSubtable.CreateCompact(reader);
       this.initialized = true;

@@ -6,7 +6,7 @@ using ComponentPro.PdfInspector;
 
 namespace ComponentPro.PdfInspector
 {
-  internal class CompactFont : c_W1
+  internal class CompactFont : FontFileBase
   {
     private ushort glyphCount;
     private string fontName;
@@ -16,10 +16,10 @@ namespace ComponentPro.PdfInspector
     private FontHeaderTable header;
     private HorizontalHeaderTable horizontalHeader;
     private GlyphMetricsTable horizontalMetrics;
-    private c_O5 verticalHeader;
+    private VerticalHeaderTable verticalHeader;
     private GsubTable verticalMetrics;
 
-    public CompactFont(c_A2 reader)
+    public CompactFont(FontFileReader reader)
       : base(reader)
     {
       this.Initialize();
@@ -33,7 +33,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override c_X5 EmbeddedCffFont
+    internal override CffFontProgram EmbeddedCffFont
     {
       get
       {
@@ -73,7 +73,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override c_O5 VheaTable
+    internal override VerticalHeaderTable VheaTable
     {
       get
       {
@@ -124,10 +124,10 @@ namespace ComponentPro.PdfInspector
     private void Initialize()
     {
       this.fontName = this.InputReader.c_J5();
-      ushort style = this.InputReader.c_C5();
+      ushort style = this.InputReader.ReadUnsignedShort();
       this.isBold = c_K9.c_M9(style, 0);
       this.isItalic = c_K9.c_M9(style, 1);
-      this.glyphCount = this.InputReader.c_C5();
+      this.glyphCount = this.InputReader.ReadUnsignedShort();
       this.header = new FontHeaderTable(this);
       this.header.ReadCompact(this.InputReader);
       this.characterMap = new CharacterMapTable(this);
@@ -136,7 +136,7 @@ namespace ComponentPro.PdfInspector
       this.horizontalHeader.ReadCompact(this.InputReader);
       this.horizontalMetrics = new GlyphMetricsTable(this);
       this.horizontalMetrics.ReadCompact(this.InputReader);
-      this.verticalHeader = new c_O5(this);
+      this.verticalHeader = new VerticalHeaderTable(this);
       this.verticalHeader.ReadCompact(this.InputReader);
       this.verticalMetrics = new GsubTable(this);
       this.verticalMetrics.ReadCompact(this.InputReader);

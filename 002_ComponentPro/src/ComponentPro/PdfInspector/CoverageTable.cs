@@ -9,18 +9,18 @@ namespace ComponentPro.PdfInspector
 {
   internal abstract class CoverageTable : FontTable
   {
-    public CoverageTable(c_W1 font)
+    public CoverageTable(FontFileBase font)
       : base(font)
     {
     }
 
     public abstract int GetCoverageIndex(ushort glyphId);
 
-    private static CoverageTable CreateForFormat(c_W1 font, c_A2 reader)
+    private static CoverageTable CreateForFormat(FontFileBase font, FontFileReader reader)
     {
       CoverageTable table;
       long offset = reader.CurrentPosition;
-      switch (reader.c_C5())
+      switch (reader.ReadUnsignedShort())
       {
         case 1:
           table = new ListCoverageTable(font);
@@ -35,7 +35,7 @@ namespace ComponentPro.PdfInspector
       return table;
     }
 
-    internal static CoverageTable Create(c_W1 font, c_A2 reader)
+    internal static CoverageTable Create(FontFileBase font, FontFileReader reader)
     {
       CoverageTable table = CoverageTable.CreateForFormat(font, reader);
       if (table != null)
@@ -43,7 +43,7 @@ namespace ComponentPro.PdfInspector
       return table;
     }
 
-    internal static CoverageTable CreateCompact(c_W1 font, c_A2 reader)
+    internal static CoverageTable CreateCompact(FontFileBase font, FontFileReader reader)
     {
       CoverageTable table = CoverageTable.CreateForFormat(font, reader);
       if (table != null)
@@ -51,7 +51,7 @@ namespace ComponentPro.PdfInspector
       return table;
     }
 
-    internal override void ReadCompact(c_A2 reader)
+    internal override void ReadCompact(FontFileReader reader)
     {
       this.Read(reader);
     }

@@ -10,21 +10,21 @@ namespace ComponentPro.PdfInspector
 {
   internal class FeatureListTable : FontTable
   {
-    private c_UCA[] featureRecords;
+    private FeatureListRecord[] featureRecords;
     private FeatureTable[] features;
 
-    public FeatureListTable(c_W1 font)
+    public FeatureListTable(FontFileBase font)
       : base(font)
     {
     }
 
-    private FeatureTable ReadFeature(c_A2 reader, c_UCA record)
+    private FeatureTable ReadFeature(FontFileReader reader, FeatureListRecord record)
     {
-      FontFeature feature = FontFeature.Create(record.c_ADA);
+      FontFeature feature = FontFeature.Create(record.FeatureTagCode);
       if (feature == null)
         return null;
       reader.SaveReadPosition();
-      reader.SeekTo(this.Offset + (long) record.c_BDA, SeekOrigin.Begin);
+      reader.SeekTo(this.Offset + (long) record.FeatureOffset, SeekOrigin.Begin);
       FeatureTable table = new FeatureTable(this.Font, feature);
       table.Read(reader);
       reader.RestoreReadPosition();
@@ -38,39 +38,39 @@ namespace ComponentPro.PdfInspector
       return this.features[index];
     }
 
-    public override void Read(c_A2 reader)
+    public override void Read(FontFileReader reader)
     {
-      ushort count = reader.c_C5();
-      this.featureRecords = new c_UCA[(int) count];
+      ushort count = reader.ReadUnsignedShort();
+      this.featureRecords = new FeatureListRecord[(int) count];
       this.features = new FeatureTable[(int) count];
       for (int index = 0; index < (int) count; ++index)
       {
-        this.featureRecords[index] = new c_UCA();
+        this.featureRecords[index] = new FeatureListRecord();
         this.featureRecords[index].ReadData(reader);
       }
     }
 
     internal override void Write(c_N3 writer)
     {
-      writer.c_V3((ushort) this.features.Length);
+      writer.WriteUInt16Value((ushort) this.features.Length);
       for (int index = 0; index < this.features.Length; ++index)
       {
         FeatureTable feature = this.GetFeature(index);
         if (feature == null)
-          writer.c_Z3(c_X2.c_DDA);
+          writer.WriteTagValue(OpenTypeTags.MissingFeatureMarker);
         else
           feature.Write(writer);
       }
     }
 
-    internal override void ReadCompact(c_A2 reader)
+    internal override void ReadCompact(FontFileReader reader)
     {
-      ushort count = reader.c_C5();
+      ushort count = reader.ReadUnsignedShort();
       this.features = new FeatureTable[(int) count];
       for (int index = 0; index < (int) count; ++index)
       {
-        uint tag = reader.c_U2();
-        if (tag != c_X2.c_DDA)
+        uint tag = reader.ReadUInt32Value();
+        if (tag != OpenTypeTags.MissingFeatureMarker)
         {
           FeatureTable feature = new FeatureTable(this.Font, FontFeature.Create(tag));
           feature.ReadCompact(reader);

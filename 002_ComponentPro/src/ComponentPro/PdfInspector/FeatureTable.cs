@@ -11,7 +11,7 @@ namespace ComponentPro.PdfInspector
   {
     private ushort[] lookupIndices;
 
-    public FeatureTable(c_W1 font, FontFeature feature)
+    public FeatureTable(FontFileBase font, FontFeature feature)
       : base(font)
     {
       this.Feature = feature;
@@ -27,35 +27,35 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    public override void Read(c_A2 reader)
+    public override void Read(FontFileReader reader)
     {
-      int featureParams = (int) reader.c_C5();
-      ushort count = reader.c_C5();
+      int featureParams = (int) reader.ReadUnsignedShort();
+      ushort count = reader.ReadUnsignedShort();
       this.lookupIndices = new ushort[(int) count];
       for (int index = 0; index < (int) count; ++index)
-        this.lookupIndices[index] = reader.c_C5();
+        this.lookupIndices[index] = reader.ReadUnsignedShort();
     }
 
     internal override void Write(c_N3 writer)
     {
-      writer.c_Z3(this.Feature.Tag);
-      writer.c_V3((ushort) this.lookupIndices.Length);
+      writer.WriteTagValue(this.Feature.Tag);
+      writer.WriteUInt16Value((ushort) this.lookupIndices.Length);
       for (int index = 0; index < this.lookupIndices.Length; ++index)
-        writer.c_V3(this.lookupIndices[index]);
+        writer.WriteUInt16Value(this.lookupIndices[index]);
     }
 
-    internal override void ReadCompact(c_A2 reader)
+    internal override void ReadCompact(FontFileReader reader)
     {
-      ushort count = reader.c_C5();
+      ushort count = reader.ReadUnsignedShort();
       this.lookupIndices = new ushort[(int) count];
       for (int index = 0; index < (int) count; ++index)
-        this.lookupIndices[index] = reader.c_C5();
+        this.lookupIndices[index] = reader.ReadUnsignedShort();
     }
 
     public override string ToString()
     {
       if (this.Feature != null)
-        return c_X2.c_NCA(this.Feature.Tag);
+        return OpenTypeTags.TagToString(this.Feature.Tag);
       return "Not supported";
     }
   }

@@ -168,7 +168,7 @@ namespace ComponentPro.PdfInspector
     /// <summary>
     /// Gets this instance's font program.
     /// </summary>
-    public c_X5 GetFontProgram()
+    public CffFontProgram GetFontProgram()
     {
       // Any parse failure is swallowed, and the method returns null.
       try
@@ -187,7 +187,7 @@ namespace ComponentPro.PdfInspector
           }
           else if (FontFile3Stream.FontFileSubtype.c_YQB == "OpenType")
           {
-            c_Y1 t = new c_Y1(new c_A2(hk));
+            OpenTypeFontFile t = new OpenTypeFontFile(new FontFileReader(hk));
             if (t.GlyphOutlines == c_J6.c_K6) { return t.EmbeddedCffFont; }
           }
         }
@@ -200,7 +200,7 @@ namespace ComponentPro.PdfInspector
     /// <summary>
     /// Gets this instance's sfnt program.
     /// </summary>
-    public c_Y1 LoadOpenTypeFont()
+    public OpenTypeFontFile LoadOpenTypeFont()
     {
       // Order of preference: FontFile2, then an OpenType FontFile3, then an installed font by
       // family and style, then by FontName.
@@ -209,12 +209,12 @@ namespace ComponentPro.PdfInspector
         if (TrueTypeFontStream != null)
         {
           byte[] hk = c_D2B.ExtractStreamBytes(TrueTypeFontStream.c_F5B);
-          return new c_Y1(new c_A2(hk));
+          return new OpenTypeFontFile(new FontFileReader(hk));
         }
         else if (FontFile3Stream != null && FontFile3Stream.FontFileSubtype.c_YQB == "OpenType")
         {
           byte[] hk = c_D2B.ExtractStreamBytes(FontFile3Stream.c_F5B);
-          return new c_Y1(new c_A2(hk));
+          return new OpenTypeFontFile(new FontFileReader(hk));
         }
         else
         {
@@ -223,11 +223,11 @@ namespace ComponentPro.PdfInspector
           // TryGetFamilyAndStyle also rewrites the style from FontWeight and ItalicAngle before the lookup.
           if (TryGetFamilyAndStyle(out familyName, out fontStyle))
           {
-            return c_D2B.DocumentCatalog.c_ZBC(familyName, fontStyle);
+            return c_D2B.DocumentCatalog.FindFontProgram(familyName, fontStyle);
           }
           else if (PostScriptFontName != null)
           {
-            return c_D2B.DocumentCatalog.c_ZBC(PostScriptFontName.c_YQB);
+            return c_D2B.DocumentCatalog.FindFontProgram(PostScriptFontName.c_YQB);
           }
         }
       }

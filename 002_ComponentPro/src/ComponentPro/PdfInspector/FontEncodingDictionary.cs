@@ -6,7 +6,7 @@ namespace ComponentPro.PdfInspector
   {
     private readonly c_X1B<c_K3B> baseEncoding;
     private readonly c_Y1B<c_R1B> differences;
-    private c_X0D encoding;
+    private PredefinedEncoding encoding;
     private string[] names;
     private bool namesResolved;
 
@@ -18,7 +18,7 @@ namespace ComponentPro.PdfInspector
       differences = c_W1B<c_R1B>(new c_S1B { c_YA = "Differences" });
     }
 
-    public c_X0D NamedEncoding
+    public PredefinedEncoding NamedEncoding
     {
       get { return encoding; }
     }
@@ -64,8 +64,8 @@ namespace ComponentPro.PdfInspector
     /// </summary>
     public void Populate(c_K3B name)
     {
-      encoding = c_X0D.c_O0A(name.c_YQB);
-      names = encoding.c_A1D();
+      encoding = PredefinedEncoding.c_O0A(name.c_YQB);
+      names = encoding.GetGlyphNames();
       c_B4B = true;
     }
 
@@ -110,12 +110,12 @@ namespace ComponentPro.PdfInspector
 
       if (BaseEncodingName != null)
       {
-        c_X0D e = c_X0D.c_O0A(BaseEncodingName.c_YQB);
-        names = e.c_A1D();
+        PredefinedEncoding e = PredefinedEncoding.c_O0A(BaseEncodingName.c_YQB);
+        names = e.GetGlyphNames();
       }
 
-      // With neither a BaseEncoding nor a named encoding, c_X0D.c_V2A supplies the names.
-      if (names == null) { names = c_X0D.c_V2A.c_A1D(); }
+      // With neither a BaseEncoding nor a named encoding, PredefinedEncoding.StandardGlyphEncoding supplies the names.
+      if (names == null) { names = PredefinedEncoding.StandardGlyphEncoding.GetGlyphNames(); }
 
       ApplyDifferences();
     }

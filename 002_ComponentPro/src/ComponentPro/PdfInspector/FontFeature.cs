@@ -18,17 +18,17 @@ namespace ComponentPro.PdfInspector
 
     internal static FontFeature Create(uint tag)
     {
-      if (tag == c_X2.c_YDA)
+      if (tag == OpenTypeTags.c_YDA)
         return new FirstFormFeature();
-      if (tag == c_X2.c_ZDA)
+      if (tag == OpenTypeTags.c_ZDA)
         return new SecondFormFeature();
-      if (tag == c_X2.c_AEA)
+      if (tag == OpenTypeTags.ThirdFormFeatureTag)
         return new ThirdFormFeature();
-      if (tag == c_X2.c_BEA)
+      if (tag == OpenTypeTags.MedialFormFeatureTag)
         return new MedialFormFeature();
-      if (tag == c_X2.c_CEA)
+      if (tag == OpenTypeTags.FirstAllGlyphsFeatureTag)
         return new FirstAllGlyphsFeature();
-      if (tag == c_X2.c_DEA)
+      if (tag == OpenTypeTags.SecondAllGlyphsFeatureTag)
         return new SecondAllGlyphsFeature();
       return null;
     }

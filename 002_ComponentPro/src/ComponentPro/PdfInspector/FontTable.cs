@@ -9,16 +9,16 @@ namespace ComponentPro.PdfInspector
 {
   internal abstract class FontTable
   {
-    private readonly c_W1 font;
+    private readonly FontFileBase font;
 
-    public FontTable(c_W1 font)
+    public FontTable(FontFileBase font)
     {
       this.font = font;
     }
 
     internal long Offset { get; set; }
 
-    protected c_A2 Reader
+    protected FontFileReader Reader
     {
       get
       {
@@ -26,7 +26,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    protected c_W1 Font
+    protected FontFileBase Font
     {
       get
       {
@@ -34,13 +34,13 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    public abstract void Read(c_A2 reader);
+    public abstract void Read(FontFileReader reader);
 
     internal virtual void Write(c_N3 writer)
     {
     }
 
-    internal virtual void ReadCompact(c_A2 reader)
+    internal virtual void ReadCompact(FontFileReader reader)
     {
     }
   }

@@ -6,7 +6,7 @@ namespace ComponentPro.PdfInspector
 {
     static class GeoHelper
     {
-        public static TransformMatrix AdvanceTextMatrix(TransformMatrix matrix, c_GK graphicsState)
+        public static TransformMatrix AdvanceTextMatrix(TransformMatrix matrix, CharacterGlyph graphicsState)
         {
             // The horizontal advance is the font size times the width term plus the two spacing
             // terms, scaled by a percentage; with a size of 10, a width of 0.5, spacings summing

@@ -11,14 +11,14 @@ namespace ComponentPro.PdfInspector
   {
     internal const double PointsPerInch = 72.0;
     private const double Resolution = 72.0;
-    private readonly c_W1 font;
+    private readonly FontFileBase font;
 
-    public GlyphOutlineBuilder(c_W1 font)
+    public GlyphOutlineBuilder(FontFileBase font)
     {
       this.font = font;
     }
 
-    public void SetAdvanceWidth(c_A3 glyph, double fontSize)
+    public void SetAdvanceWidth(OutlinedGlyph glyph, double fontSize)
     {
       glyph.c_H4 = this.ToPoints((int) this.font.HmtxTable.ComputeAdvanceWidth(glyph.GlyphIdentifier), fontSize);
     }
@@ -47,7 +47,7 @@ namespace ComponentPro.PdfInspector
       return new ComponentPro.Drawing.Point(x, y);
     }
 
-    public void BuildOutline(c_A3 glyph, double fontSize)
+    public void BuildOutline(OutlinedGlyph glyph, double fontSize)
     {
       switch (this.font.GlyphOutlines)
       {
@@ -70,9 +70,9 @@ namespace ComponentPro.PdfInspector
       return new c_SR() { c_SS = point };
     }
 
-    private static c_UR CreateCurveSegment(ComponentPro.Drawing.Point control, ComponentPro.Drawing.Point end)
+    private static QuadraticCurveSegment CreateCurveSegment(ComponentPro.Drawing.Point control, ComponentPro.Drawing.Point end)
     {
-      return new c_UR() { c_OS = control, c_PS = end };
+      return new QuadraticCurveSegment() { c_OS = control, c_PS = end };
     }
 
     private c_QR BuildFigure(GlyphOutlinePoint[] points, double fontSize)
@@ -96,16 +96,16 @@ namespace ComponentPro.PdfInspector
       return figure;
     }
 
-    private void BuildCompactOutline(c_A3 glyph, double fontSize)
+    private void BuildCompactOutline(OutlinedGlyph glyph, double fontSize)
     {
       this.font.EmbeddedCffFont.LoadGlyphOutline(glyph, fontSize);
     }
 
-    private void BuildGlyphOutline(c_A3 glyph, double fontSize)
+    private void BuildGlyphOutline(OutlinedGlyph glyph, double fontSize)
     {
-      glyph.GlyphOutlines = new c_G4();
-      c_M5 glyphData = this.font.LookupGlyph(glyph.GlyphIdentifier);
-      foreach (GlyphOutlinePoint[] contour in glyphData.c_JAA)
+      glyph.GlyphOutlines = new GlyphPathCollection();
+      TrueTypeGlyph glyphData = this.font.LookupGlyph(glyph.GlyphIdentifier);
+      foreach (GlyphOutlinePoint[] contour in glyphData.OutlineContours)
         glyph.GlyphOutlines.Add(this.BuildFigure(contour, fontSize));
     }
   }

@@ -9,12 +9,12 @@ namespace ComponentPro.PdfInspector
 {
   internal class ListCoverageTable : CoverageTable
   {
-    public ListCoverageTable(c_W1 font)
+    public ListCoverageTable(FontFileBase font)
       : base(font)
     {
     }
 
-    public override void Read(c_A2 reader)
+    public override void Read(FontFileReader reader)
     {
     }
 
@@ -25,7 +25,7 @@ namespace ComponentPro.PdfInspector
 
     internal override void Write(c_N3 writer)
     {
-      writer.c_V3((ushort) 1);
+      writer.WriteUInt16Value((ushort) 1);
     }
   }
 }

@@ -8,23 +8,23 @@ using ComponentPro.PdfInspector;
 
 namespace ComponentPro.PdfInspector
 {
-  internal class OpenTypeFont : c_W1
+  internal class OpenTypeFont : FontFileBase
   {
-    private Dictionary<ushort, c_M5> glyphCache;
+    private Dictionary<ushort, TrueTypeGlyph> glyphCache;
     private CharacterMapTable characterMap;
     private GlyphMetricsTable horizontalMetrics;
-    private c_O5 verticalHeader;
+    private VerticalHeaderTable verticalHeader;
     private GsubTable verticalMetrics;
-    private Dictionary<uint, c_Q5> tableRecords;
-    private c_R5 locationTable;
+    private Dictionary<uint, FontTableRecord> tableRecords;
+    private GlyphLocationTable locationTable;
     private MaxpTable maximumProfile;
     private FontHeaderTable header;
     private HorizontalHeaderTable horizontalHeader;
     private OpenTypeNameTable nameTable;
     private c_W5 extraTable;
-    private c_X5 compactFont;
+    private CffFontProgram compactFont;
 
-    public OpenTypeFont(c_A2 reader)
+    public OpenTypeFont(FontFileReader reader)
       : base(reader)
     {
       this.FontOffset = 0L;
@@ -67,14 +67,14 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override c_O5 VheaTable
+    internal override VerticalHeaderTable VheaTable
     {
       get
       {
         if (this.verticalHeader == null)
         {
-          this.verticalHeader = new c_O5(this);
-          this.LoadTable<c_O5>(this.verticalHeader);
+          this.verticalHeader = new VerticalHeaderTable(this);
+          this.LoadTable<VerticalHeaderTable>(this.verticalHeader);
         }
         return this.verticalHeader;
       }
@@ -124,7 +124,7 @@ namespace ComponentPro.PdfInspector
       get
       {
         if (this.extraTable == null)
-          this.extraTable = this.LoadTable<c_W5>(c_X2.c_Y7, new c_B6<c_W5>(c_W5.c_Z7));
+          this.extraTable = this.LoadTable<c_W5>(OpenTypeTags.c_Y7, new FontTableFactory<c_W5>(c_W5.c_Z7));
         return this.extraTable;
       }
     }
@@ -134,19 +134,19 @@ namespace ComponentPro.PdfInspector
       get
       {
         if (this.nameTable == null)
-          this.nameTable = this.LoadTable<OpenTypeNameTable>(c_X2.c_A8, new c_B6<OpenTypeNameTable>(OpenTypeNameTable.CreateFromReader));
+          this.nameTable = this.LoadTable<OpenTypeNameTable>(OpenTypeTags.NameTableTag, new FontTableFactory<OpenTypeNameTable>(OpenTypeNameTable.CreateFromReader));
         return this.nameTable;
       }
     }
 
-    internal c_R5 LocationTable
+    internal GlyphLocationTable LocationTable
     {
       get
       {
         if (this.locationTable == null)
         {
-          this.locationTable = new c_R5(this);
-          this.LoadTable<c_R5>(this.locationTable);
+          this.locationTable = new GlyphLocationTable(this);
+          this.LoadTable<GlyphLocationTable>(this.locationTable);
         }
         return this.locationTable;
       }
@@ -165,7 +165,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal Dictionary<uint, c_Q5> TableRecords
+    internal Dictionary<uint, FontTableRecord> TableRecords
     {
       get
       {
@@ -209,7 +209,7 @@ namespace ComponentPro.PdfInspector
       }
     }
 
-    internal override c_X5 EmbeddedCffFont
+    internal override CffFontProgram EmbeddedCffFont
     {
       get
       {
@@ -223,7 +223,7 @@ namespace ComponentPro.PdfInspector
 
     private void LoadTable<T>(T table) where T : TaggedFontTable
     {
-      c_Q5 record;
+      FontTableRecord record;
       if (!this.tableRecords.TryGetValue(table.Tag, out record))
         return;
       long offset = this.FontOffset + (long) record.StartOffset;
@@ -234,9 +234,9 @@ namespace ComponentPro.PdfInspector
       this.InputReader.RestoreReadPosition();
     }
 
-    private T LoadTable<T>(uint tag, c_B6<T> factory) where T : TaggedFontTable
+    private T LoadTable<T>(uint tag, FontTableFactory<T> factory) where T : TaggedFontTable
     {
-      c_Q5 record;
+      FontTableRecord record;
       if (!this.tableRecords.TryGetValue(tag, out record))
         return default(T);
       this.InputReader.SaveReadPosition();
@@ -250,9 +250,9 @@ namespace ComponentPro.PdfInspector
 
     private int GetTableLength(uint tag)
     {
-      c_Q5 record = this.tableRecords[tag];
+      FontTableRecord record = this.tableRecords[tag];
       int length = (int) (this.InputReader.c_G7 - (long) record.StartOffset);
-      foreach (c_Q5 other in this.tableRecords.Values)
+      foreach (FontTableRecord other in this.tableRecords.Values)
       {
         int distance = (int) ((long) other.StartOffset - (long) record.StartOffset);
         if (distance > 0 && distance < length)
@@ -263,12 +263,12 @@ namespace ComponentPro.PdfInspector
       return length;
     }
 
-    private c_X5 ReadCompactFont()
+    private CffFontProgram ReadCompactFont()
     {
-      int count = this.GetTableLength(c_X2.c_H7);
+      int count = this.GetTableLength(OpenTypeTags.CffTableTag);
       byte[] buffer = new byte[count];
       this.InputReader.SaveReadPosition();
-      long position = this.FontOffset + (long) this.tableRecords[c_X2.c_H7].StartOffset;
+      long position = this.FontOffset + (long) this.tableRecords[OpenTypeTags.CffTableTag].StartOffset;
       this.InputReader.SeekTo(position, SeekOrigin.Begin);
       this.InputReader.ReadData(buffer, count);
       this.InputReader.RestoreReadPosition();
@@ -277,10 +277,10 @@ namespace ComponentPro.PdfInspector
 
     private void ReadTableRecords()
     {
-      this.tableRecords = new Dictionary<uint, c_Q5>();
+      this.tableRecords = new Dictionary<uint, FontTableRecord>();
       for (int index = 0; index < (int) this.OffsetTable.TableCount; ++index)
       {
-        c_Q5 record = new c_Q5();
+        FontTableRecord record = new FontTableRecord();
         record.ReadData(this.InputReader);
         this.tableRecords[record.TagCode] = record;
       }
@@ -291,23 +291,23 @@ namespace ComponentPro.PdfInspector
       this.OffsetTable = new SfntOffsetTable();
       this.OffsetTable.ReadData(this.InputReader);
       this.ReadTableRecords();
-      this.glyphCache = new Dictionary<ushort, c_M5>();
+      this.glyphCache = new Dictionary<ushort, TrueTypeGlyph>();
     }
 
-    internal override c_M5 LookupGlyph(ushort glyphId)
+    internal override TrueTypeGlyph LookupGlyph(ushort glyphId)
     {
-      c_M5 glyph;
+      TrueTypeGlyph glyph;
       if (!this.glyphCache.TryGetValue(glyphId, out glyph))
       {
         long offset = this.LocationTable.c_G6(glyphId);
-        c_Q5 glyphRecord;
-        this.tableRecords.TryGetValue(c_X2.c_R7, out glyphRecord);
+        FontTableRecord glyphRecord;
+        this.tableRecords.TryGetValue(OpenTypeTags.GlyfTag, out glyphRecord);
         if (offset == -1L || glyphRecord == null || offset >= (long) ((ulong) glyphRecord.StartOffset + (ulong) glyphRecord.c_G7))
-          return new c_M5(this, glyphId);
+          return new TrueTypeGlyph(this, glyphId);
         long position = offset + (long) glyphRecord.StartOffset;
         this.InputReader.SaveReadPosition();
         this.InputReader.SeekTo(position, SeekOrigin.Begin);
-        glyph = c_M5.c_H6(this, glyphId);
+        glyph = TrueTypeGlyph.ReadFromFont(this, glyphId);
         this.InputReader.RestoreReadPosition();
         this.glyphCache[glyphId] = glyph;
       }

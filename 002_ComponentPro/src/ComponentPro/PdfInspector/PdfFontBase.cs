@@ -24,18 +24,18 @@ namespace ComponentPro.PdfInspector
     #endregion
 
     private readonly c_X1B<c_B8B> toUnicode;
-    private readonly Dictionary<CharacterCode, c_G4> glyphCache;
+    private readonly Dictionary<CharacterCode, GlyphPathCollection> glyphCache;
 
     private CharacterCodeMap toUnicodeMap;
 
-    protected abstract c_R2 SourceFont { get; }
+    protected abstract PdfFontProgram SourceFont { get; }
 
     public PdfFontBase(PdfDocumentFile document)
       : base(document)
     {
       toUnicode = c_T1B<c_B8B>(new c_S1B { c_YA = "ToUnicode" },
         c_V1B.c_PQD);
-      glyphCache = new Dictionary<CharacterCode, c_G4>();
+      glyphCache = new Dictionary<CharacterCode, GlyphPathCollection>();
     }
 
     public c_B8B MapToUnicode
@@ -68,11 +68,11 @@ namespace ComponentPro.PdfInspector
       c_K3B st = dictionary.c_U3B<c_K3B>("Subtype");
       switch (st.c_YQB)
       {
-        case Type0Subtype: f = new c_V9B(document); break;
+        case Type0Subtype: f = new Type0Font(document); break;
         case Type1Subtype: f = new Type1FontDictionary(document); break;
-        case Type3Subtype: f = new c_M1D(document); break;
+        case Type3Subtype: f = new Type3FontDictionary(document); break;
         case MMType1Subtype: f = new MMType1FontDictionary(document); break;
-        case TrueTypeSubtype: f = new c_N1D(document); break;
+        case TrueTypeSubtype: f = new TrueTypeFontDictionary(document); break;
         // An unknown Subtype gives null, not an exception.
         default: return null;
       }
@@ -83,7 +83,7 @@ namespace ComponentPro.PdfInspector
       return f;
     }
 
-    public virtual double GetCharacterWidth(c_GK character)
+    public virtual double GetCharacterWidth(CharacterGlyph character)
     {
       if (SourceFont != null)
       {
@@ -98,10 +98,10 @@ namespace ComponentPro.PdfInspector
       return character.c_H4;
     }
 
-    public virtual IList<c_GK> PlaceCharacters(ContentStreamProcessor state, c_L2B text)
+    public virtual IList<CharacterGlyph> PlaceCharacters(ContentStreamProcessor state, c_L2B text)
     {
-      List<c_GK> dd = new List<c_GK>();
-      foreach (c_GK d in DecodeCharacterCodes(text))
+      List<CharacterGlyph> dd = new List<CharacterGlyph>();
+      foreach (CharacterGlyph d in DecodeCharacterCodes(text))
       {
         c_OK(state, d);
         dd.Add(d);
@@ -110,7 +110,7 @@ namespace ComponentPro.PdfInspector
       return dd;
     }
 
-    protected virtual IEnumerable<c_GK> DecodeCharacterCodes(c_L2B text)
+    protected virtual IEnumerable<CharacterGlyph> DecodeCharacterCodes(c_L2B text)
     {
       if (text != null && text.c_YQB != null)
       {
@@ -120,7 +120,7 @@ namespace ComponentPro.PdfInspector
           foreach (Pair<string, CharacterCode> x in ToUnicodeCMap.MapToUnicode(text.c_YQB))
           {
             // One cmap entry may map a multi-byte code to a string of several characters.
-            yield return new c_GK { c_KJD = x.Second, ToUnicode = x.First };
+            yield return new CharacterGlyph { CharCode = x.Second, ToUnicode = x.First };
           }
         }
         else
@@ -129,32 +129,32 @@ namespace ComponentPro.PdfInspector
           foreach (byte c in text.c_YQB)
           {
             // Each byte maps to the char of the same value: 0x41 becomes "A".
-            yield return new c_GK { c_KJD = new CharacterCode(c), ToUnicode = ((char)c).ToString() };
+            yield return new CharacterGlyph { CharCode = new CharacterCode(c), ToUnicode = ((char)c).ToString() };
           }
         }
       }
     }
 
-    protected void LoadGlyphOutline(c_GK character)
+    protected void LoadGlyphOutline(CharacterGlyph character)
     {
       if (SourceFont != null)
       {
-        c_G4 glyph;
+        GlyphPathCollection glyph;
         // The cache is keyed by character code, so the first glyph looked up for a code is reused
         // for the life of the font.
-        if (glyphCache.TryGetValue(character.c_KJD, out glyph))
+        if (glyphCache.TryGetValue(character.CharCode, out glyph))
         {
           character.GlyphOutlines = glyph;
         }
         else
         {
           SourceFont.LoadGlyphOutline(character, EmSize);
-          glyphCache[character.c_KJD] = character.GlyphOutlines;
+          glyphCache[character.CharCode] = character.GlyphOutlines;
         }
       }
     }
 
-    protected virtual void c_OK(ContentStreamProcessor state, c_GK character)
+    protected virtual void c_OK(ContentStreamProcessor state, CharacterGlyph character)
     {
       character.c_VS = c_F5B.c_XVD;
       character.EmSize = state.CurrentTextState.EmSize;
@@ -172,7 +172,7 @@ namespace ComponentPro.PdfInspector
       character.c_RM = (m == c_GZD.c_HZD || m == c_GZD.c_MZD ||
         m == c_GZD.c_SM || m == c_GZD.c_KZD);
       character.c_TM = state.CurrentGraphicsState.LineWidth;
-      character.c_KM = state.GetGlyphMatrix(this is c_M1D);
+      character.c_KM = state.GetGlyphMatrix(this is Type3FontDictionary);
 
       // Glyph lookup runs before the width calculation, and the state is advanced last, after the
       // width is known.
@@ -184,15 +184,15 @@ namespace ComponentPro.PdfInspector
       state.AdvanceTextMatrixBy(character);
     }
 
-    private void SetUnicode(c_GK character)
+    private void SetUnicode(CharacterGlyph character)
     {
       if (ToUnicodeCMap == null)
       {
-        character.ToUnicode = ((char)character.c_KJD.c_JJD).ToString();
+        character.ToUnicode = ((char)character.CharCode.c_JJD).ToString();
       }
       else
       {
-        character.ToUnicode = ToUnicodeCMap.MapToUnicode(character.c_KJD);
+        character.ToUnicode = ToUnicodeCMap.MapToUnicode(character.CharCode);
       }
     }
   }

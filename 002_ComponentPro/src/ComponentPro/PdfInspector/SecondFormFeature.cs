@@ -12,7 +12,7 @@ namespace ComponentPro.PdfInspector
     {
       get
       {
-        return c_X2.c_ZDA;
+        return OpenTypeTags.c_ZDA;
       }
     }
 

@@ -10,7 +10,7 @@ namespace ComponentPro.PdfInspector
 {
   internal class SegmentMappingSubtable : CharacterMapSubtable
   {
-    private c_HBA[] segments;
+    private CmapSegment[] segments;
     private ushort firstCode;
 
     public override ushort FirstCode
@@ -23,46 +23,46 @@ namespace ComponentPro.PdfInspector
 
     public override ushort GetGlyphId(ushort code)
     {
-      foreach (c_HBA segment in this.segments)
+      foreach (CmapSegment segment in this.segments)
       {
-        if (segment.c_JBA(code))
-          return segment.c_U8(code);
+        if (segment.ContainsCode(code))
+          return segment.LookupGlyphId(code);
       }
       return 0;
     }
 
-    public override void Read(c_A2 reader)
+    public override void Read(FontFileReader reader)
     {
-      int length = (int) reader.c_C5();
-      int language = (int) reader.c_C5();
-      ushort segmentCount = (ushort) ((uint) reader.c_C5() / 2U);
-      int searchRange = (int) reader.c_C5();
-      int entrySelector = (int) reader.c_C5();
-      int rangeShift = (int) reader.c_C5();
+      int length = (int) reader.ReadUnsignedShort();
+      int language = (int) reader.ReadUnsignedShort();
+      ushort segmentCount = (ushort) ((uint) reader.ReadUnsignedShort() / 2U);
+      int searchRange = (int) reader.ReadUnsignedShort();
+      int entrySelector = (int) reader.ReadUnsignedShort();
+      int rangeShift = (int) reader.ReadUnsignedShort();
       ushort[] endCodes = new ushort[(int) segmentCount];
       ushort[] startCodes = new ushort[(int) segmentCount];
       short[] idDeltas = new short[(int) segmentCount];
       ushort[] idRangeOffsets = new ushort[(int) segmentCount];
-      this.segments = new c_HBA[(int) segmentCount];
+      this.segments = new CmapSegment[(int) segmentCount];
       this.firstCode = ushort.MaxValue;
       for (int index = 0; index < (int) segmentCount; ++index)
-        endCodes[index] = reader.c_C5();
-      int reservedPad = (int) reader.c_C5();
+        endCodes[index] = reader.ReadUnsignedShort();
+      int reservedPad = (int) reader.ReadUnsignedShort();
       for (int index = 0; index < (int) segmentCount; ++index)
       {
-        startCodes[index] = reader.c_C5();
+        startCodes[index] = reader.ReadUnsignedShort();
         if ((int) this.firstCode > (int) startCodes[index])
           this.firstCode = startCodes[index];
       }
       for (int index = 0; index < (int) segmentCount; ++index)
-        idDeltas[index] = reader.c_B5();
+        idDeltas[index] = reader.ReadSignedShort();
       for (int index = 0; index < (int) segmentCount; ++index)
       {
         long rangeOffsetPosition = reader.CurrentPosition;
-        idRangeOffsets[index] = reader.c_C5();
+        idRangeOffsets[index] = reader.ReadUnsignedShort();
         if ((int) idRangeOffsets[index] <= 0)
         {
-          this.segments[index] = new c_HBA(startCodes[index], endCodes[index], idDeltas[index]);
+          this.segments[index] = new CmapSegment(startCodes[index], endCodes[index], idDeltas[index]);
         }
         else
         {
@@ -74,8 +74,8 @@ namespace ComponentPro.PdfInspector
           reader.SaveReadPosition();
           reader.SeekTo(position, SeekOrigin.Begin);
           for (int glyphIndex = 0; glyphIndex < glyphCount; ++glyphIndex)
-            glyphIds[glyphIndex] = reader.c_C5();
-          this.segments[index] = new c_HBA(startCodes[index], endCodes[index], idDeltas[index], glyphIds);
+            glyphIds[glyphIndex] = reader.ReadUnsignedShort();
+          this.segments[index] = new CmapSegment(startCodes[index], endCodes[index], idDeltas[index], glyphIds);
           reader.RestoreReadPosition();
         }
       }
@@ -83,21 +83,21 @@ namespace ComponentPro.PdfInspector
 
     public override void Write(c_N3 writer)
     {
-      writer.c_V3((ushort) 4);
-      writer.c_V3(this.firstCode);
-      writer.c_V3((ushort) this.segments.Length);
+      writer.WriteUInt16Value((ushort) 4);
+      writer.WriteUInt16Value(this.firstCode);
+      writer.WriteUInt16Value((ushort) this.segments.Length);
       for (int index = 0; index < this.segments.Length; ++index)
         this.segments[index].WriteData(writer);
     }
 
-    public override void ReadCompact(c_A2 reader)
+    public override void ReadCompact(FontFileReader reader)
     {
-      this.firstCode = reader.c_C5();
-      ushort count = reader.c_C5();
-      this.segments = new c_HBA[(int) count];
+      this.firstCode = reader.ReadUnsignedShort();
+      ushort count = reader.ReadUnsignedShort();
+      this.segments = new CmapSegment[(int) count];
       for (int index = 0; index < (int) count; ++index)
       {
-        c_HBA segment = new c_HBA();
+        CmapSegment segment = new CmapSegment();
         segment.ReadCompactForm(reader);
         this.segments[index] = segment;
       }

@@ -9,7 +9,7 @@ namespace ComponentPro.PdfInspector
 {
   internal abstract class TaggedFontTable : FontTable
   {
-    public TaggedFontTable(c_W1 font)
+    public TaggedFontTable(FontFileBase font)
       : base(font)
     {
     }

@@ -13,7 +13,7 @@ namespace ComponentPro.PdfInspector
         private c_DD  _result;
         private c_COE _currentLine;
         private c_MJG _currentWord;
-        private c_GK  _currentChar;
+        private CharacterGlyph  _currentChar;
         
         private int        _charIndex;
 
@@ -73,7 +73,7 @@ namespace ComponentPro.PdfInspector
             }
         }
 
-        private bool IsWordBreak(c_GK glyph)
+        private bool IsWordBreak(CharacterGlyph glyph)
         {
             // Characters that fail IsPrintable always break a word, and AddChar then drops them.
             if (c_Z1B.c_MOD(glyph.ToUnicode)) return true;
@@ -100,7 +100,7 @@ namespace ComponentPro.PdfInspector
             return char.IsPunctuation(text[0]);
         }
 
-        private bool IsPunctuationBoundary(c_GK glyph)
+        private bool IsPunctuationBoundary(CharacterGlyph glyph)
         {
             var lastChar = GetLastChar();
             if (lastChar == null || lastChar.c_FK == null) return false;
@@ -110,7 +110,7 @@ namespace ComponentPro.PdfInspector
             return IsPunctuation(glyph.ToUnicode) ^ IsPunctuation(lastChar.c_FK.ToUnicode);
         }
 
-        private bool IsNewLine(c_GK glyph)
+        private bool IsNewLine(CharacterGlyph glyph)
         {
             var lastChar = GetLastChar();
             
@@ -123,7 +123,7 @@ namespace ComponentPro.PdfInspector
             return true;
         }
                 
-        private void AddChar(c_GK glyph)
+        private void AddChar(CharacterGlyph glyph)
         {
             if (!IsPrintable(glyph.ToUnicode)) return;
 

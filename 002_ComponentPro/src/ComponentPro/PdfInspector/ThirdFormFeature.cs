@@ -13,7 +13,7 @@ namespace ComponentPro.PdfInspector
     {
       get
       {
-        return c_X2.c_AEA;
+        return OpenTypeTags.ThirdFormFeatureTag;
       }
     }
 

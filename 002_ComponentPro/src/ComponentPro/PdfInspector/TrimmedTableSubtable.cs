@@ -27,33 +27,33 @@ namespace ComponentPro.PdfInspector
       return 0;
     }
 
-    public override void Read(c_A2 reader)
+    public override void Read(FontFileReader reader)
     {
-      int length = (int) reader.c_C5();
-      int language = (int) reader.c_C5();
-      this.firstCode = reader.c_C5();
-      ushort count = reader.c_C5();
+      int length = (int) reader.ReadUnsignedShort();
+      int language = (int) reader.ReadUnsignedShort();
+      this.firstCode = reader.ReadUnsignedShort();
+      ushort count = reader.ReadUnsignedShort();
       this.glyphIds = new ushort[(int) count];
       for (int index = 0; index < (int) count; ++index)
-        this.glyphIds[index] = reader.c_C5();
+        this.glyphIds[index] = reader.ReadUnsignedShort();
     }
 
     public override void Write(c_N3 writer)
     {
-      writer.c_V3((ushort) 6);
-      writer.c_V3(this.firstCode);
-      writer.c_V3((ushort) this.glyphIds.Length);
+      writer.WriteUInt16Value((ushort) 6);
+      writer.WriteUInt16Value(this.firstCode);
+      writer.WriteUInt16Value((ushort) this.glyphIds.Length);
       for (int index = 0; index < this.glyphIds.Length; ++index)
-        writer.c_V3(this.glyphIds[index]);
+        writer.WriteUInt16Value(this.glyphIds[index]);
     }
 
-    public override void ReadCompact(c_A2 reader)
+    public override void ReadCompact(FontFileReader reader)
     {
-      this.firstCode = reader.c_C5();
-      ushort count = reader.c_C5();
+      this.firstCode = reader.ReadUnsignedShort();
+      ushort count = reader.ReadUnsignedShort();
       this.glyphIds = new ushort[(int) count];
       for (int index = 0; index < (int) count; ++index)
-        this.glyphIds[index] = reader.c_C5();
+        this.glyphIds[index] = reader.ReadUnsignedShort();
     }
   }
 }

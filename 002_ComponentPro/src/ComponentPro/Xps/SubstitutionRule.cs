@@ -6,13 +6,13 @@ using ComponentPro.Drawing;
 
 namespace ComponentPro.Xps
 {
-    internal class SubstitutionRule : c_YBA
+    internal class SubstitutionRule : FontTableElement
     {
         private ushort[] inputGlyphs;
 
         private SubstitutionLookupRecord[] substitutions;
 
-        public SubstitutionRule(c_W1 font)
+        public SubstitutionRule(FontFileBase font)
             : base(font)
         {
             
@@ -28,15 +28,15 @@ namespace ComponentPro.Xps
             return true;
         }
 
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
-            ushort glyphCount = reader.c_C5();
-            ushort substCount = reader.c_C5();
+            ushort glyphCount = reader.ReadUnsignedShort();
+            ushort substCount = reader.ReadUnsignedShort();
 
             // input glyph ID array
             inputGlyphs = new ushort[glyphCount - 1];
             for (int iIndex = 0; iIndex < glyphCount - 1; iIndex++)
-                inputGlyphs[iIndex] = reader.c_C5();       
+                inputGlyphs[iIndex] = reader.ReadUnsignedShort();       
 
             // substitution array
             substitutions = new SubstitutionLookupRecord[substCount];
@@ -48,12 +48,12 @@ namespace ComponentPro.Xps
         }
     }
 
-    internal class SubstitutionRuleSet : c_YBA
+    internal class SubstitutionRuleSet : FontTableElement
     {
         private ushort[] ruleOffsets;
 
         private SubstitutionRule[] rules;
-        public SubstitutionRuleSet(c_W1 font)
+        public SubstitutionRuleSet(FontFileBase font)
             : base(font)
         {
         }
@@ -75,7 +75,7 @@ namespace ComponentPro.Xps
             }
         }
 
-        private SubstitutionRule ReadRule(c_A2 reader, ushort offset)
+        private SubstitutionRule ReadRule(FontFileReader reader, ushort offset)
         {
             reader.SaveReadPosition();
 
@@ -89,12 +89,12 @@ namespace ComponentPro.Xps
             return parser;
         }
 
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
-            ushort coverageCount = reader.c_C5();
+            ushort coverageCount = reader.ReadUnsignedShort();
             ruleOffsets = new ushort[coverageCount];
             for (int iIndex = 0; iIndex < coverageCount; iIndex++)
-                ruleOffsets[iIndex] = reader.c_C5();
+                ruleOffsets[iIndex] = reader.ReadUnsignedShort();
         }
     }
 
@@ -105,16 +105,16 @@ namespace ComponentPro.Xps
         
         private uint[] fontOffsets;
 
-        private c_W1[] fonts;
+        private FontFileBase[] fonts;
 
-        private static c_Y1 ReadFont(c_A2 reader, uint offset)
+        private static OpenTypeFontFile ReadFont(FontFileReader reader, uint offset)
         {
             
             reader.SaveReadPosition();
 
             reader.SeekTo(offset, System.IO.SeekOrigin.Begin);
 
-            c_Y1 parser = new c_Y1(reader);
+            OpenTypeFontFile parser = new OpenTypeFontFile(reader);
 
             reader.RestoreReadPosition();
             return parser;
@@ -125,7 +125,7 @@ namespace ComponentPro.Xps
             this.collection = collection;
         }
 
-        protected c_A2 InputReader
+        protected FontFileReader InputReader
         {
             get
             {
@@ -133,13 +133,13 @@ namespace ComponentPro.Xps
             }
         }
 
-        public c_W1[] Fonts
+        public FontFileBase[] Fonts
         {
             get
             {
                 if (null == fonts)
                 {
-                    fonts = new c_W1[fontOffsets.Length];
+                    fonts = new FontFileBase[fontOffsets.Length];
                     for (int iIndex = 0; iIndex < fontOffsets.Length; iIndex++)
                         fonts[iIndex] = ReadFont(InputReader, fontOffsets[iIndex]);
                 }
@@ -147,25 +147,25 @@ namespace ComponentPro.Xps
             }
         }
 
-        public void Read(c_A2 reader)
+        public void Read(FontFileReader reader)
         {
-            reader.c_U2();
-            reader.c_W2();
+            reader.ReadUInt32Value();
+            reader.ReadFixedValue();
 
-            uint numTables = reader.c_U2();
+            uint numTables = reader.ReadUInt32Value();
             fontOffsets = new uint[numTables];
             for (int iIndex = 0; iIndex < numTables; iIndex++)
-                fontOffsets[iIndex] = reader.c_U2();
+                fontOffsets[iIndex] = reader.ReadUInt32Value();
         }
     }
 
-    internal class Glyph : c_Z5
+    internal class Glyph : FontTableBase
     {
         private readonly ushort glyphIndex;
 
-        public static Glyph Create(c_W1 font, ushort glyphIndex)
+        public static Glyph Create(FontFileBase font, ushort glyphIndex)
         {
-            short numberOfContours = font.InputReader.c_B5();
+            short numberOfContours = font.InputReader.ReadSignedShort();
             Glyph parser;
             if (numberOfContours == 0)
             {
@@ -180,13 +180,13 @@ namespace ComponentPro.Xps
                 parser = new CompositeGlyph(font, glyphIndex);
             }
             parser.ContourCount = numberOfContours;
-            parser.Bounds = new Rect(new Point(font.InputReader.c_B5(), font.InputReader.c_B5()), new Point(font.InputReader.c_B5(), font.InputReader.c_B5()));
+            parser.Bounds = new Rect(new Point(font.InputReader.ReadSignedShort(), font.InputReader.ReadSignedShort()), new Point(font.InputReader.ReadSignedShort(), font.InputReader.ReadSignedShort()));
             parser.ReadData(font.InputReader);
             return parser;
         }
 
 
-        public Glyph(c_W1 font, ushort glyphIndex) : base(font)
+        public Glyph(FontFileBase font, ushort glyphIndex) : base(font)
         {
             this.glyphIndex = glyphIndex;
             this.Bounds = Rect.Empty;
@@ -198,7 +198,7 @@ namespace ComponentPro.Xps
 
         internal override uint TagCode
         {
-            get { return c_X2.c_R7; }
+            get { return OpenTypeTags.GlyfTag; }
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace ComponentPro.Xps
         }
         public Rect Bounds { get; set; }
 
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
             //Do nothing.
         }
@@ -227,7 +227,7 @@ namespace ComponentPro.Xps
             return new GlyphOutlinePoint(point.FlagBits) { c_SS = transform.c_FZ(point.c_SS) };
         }
 
-        public CompositeGlyph(c_W1 font, ushort glyphIndex)
+        public CompositeGlyph(FontFileBase font, ushort glyphIndex)
             : base(font, glyphIndex)
         {
 
@@ -256,7 +256,7 @@ namespace ComponentPro.Xps
             }
         }
 
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
             contours = new List<GlyphOutlinePoint[]>();
 
@@ -272,11 +272,11 @@ namespace ComponentPro.Xps
         }
     }
 
-    internal class LocationTable : c_Z5
+    internal class LocationTable : FontTableBase
     {
         private uint[] offsets;
 
-        public LocationTable(c_Y1 font)
+        public LocationTable(OpenTypeFontFile font)
             : base(font)
         {
 
@@ -284,7 +284,7 @@ namespace ComponentPro.Xps
 
         internal override uint TagCode
         {
-            get { return c_X2.c_XLA; }
+            get { return OpenTypeTags.LocaTag; }
         }
 
         public long GetOffset(ushort index)
@@ -295,7 +295,7 @@ namespace ComponentPro.Xps
             return offsets[index];
         }
 
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
             offsets = new uint[SourceFont.NumGlyphs + 1];
             for (int iIndex = 0; iIndex < offsets.Length; iIndex++)
@@ -303,10 +303,10 @@ namespace ComponentPro.Xps
                 if (SourceFont.HeadTable.IndexToLocFormat == 0)
                 {
                     // Short format. Offsets are divided by 2
-                    offsets[iIndex] = (uint)(reader.c_C5() * 2);  
+                    offsets[iIndex] = (uint)(reader.ReadUnsignedShort() * 2);  
                 }
                 else
-                    offsets[iIndex] = reader.c_U2();
+                    offsets[iIndex] = reader.ReadUInt32Value();
             }
         }
     }
@@ -340,7 +340,7 @@ namespace ComponentPro.Xps
             return c_K9.c_M9(flags[index], 5);
         }
 
-        public SimpleGlyph(c_W1 font, ushort glyphIndex)
+        public SimpleGlyph(FontFileBase font, ushort glyphIndex)
             : base(font, glyphIndex)
         {
 
@@ -354,14 +354,14 @@ namespace ComponentPro.Xps
             }
         }
 
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
             // End points of each contour. 
             ushort[] contourEnds = new ushort[ContourCount];
             int iIndex;
             for (iIndex = 0; iIndex < ContourCount; iIndex++)
             {
-                contourEnds[iIndex] = reader.c_C5();
+                contourEnds[iIndex] = reader.ReadUnsignedShort();
                 if (iIndex > 0 && contourEnds[iIndex] <= contourEnds[iIndex - 1])
                     throw new System.IO.InvalidDataException("Contour end points are not in increasing order.");
             }
@@ -370,7 +370,7 @@ namespace ComponentPro.Xps
             int numCoordinates = contourEnds[ContourCount - 1] + 1;
 
             // Hints
-            ushort hintLength = reader.c_C5();
+            ushort hintLength = reader.ReadUnsignedShort();
             byte[] hint = new byte[hintLength];
             for (iIndex = 0; iIndex < hintLength; iIndex++)
                 hint[iIndex] = reader.ReadData();
@@ -419,7 +419,7 @@ namespace ComponentPro.Xps
                 else if (!IsXSame(flag, iIndex))
                 {
                     // x-coodinate is a 16-bit signed value
-                    xCoordinates[iIndex] += reader.c_B5();
+                    xCoordinates[iIndex] += reader.ReadSignedShort();
                 }
             }
 
@@ -444,7 +444,7 @@ namespace ComponentPro.Xps
                 else if (!IsYSame(flag, iIndex))
                 {
                     // y-coodinate is a 16-bit signed value
-                    yCoordinates[iIndex] += reader.c_B5();
+                    yCoordinates[iIndex] += reader.ReadSignedShort();
                 }
             }
 
@@ -472,16 +472,16 @@ namespace ComponentPro.Xps
         }
     }
 
-    internal abstract class KerningSubtable : c_YBA
+    internal abstract class KerningSubtable : FontTableElement
     {
         public abstract short GetKerning(ushort leftGlyph, ushort rightGlyph);
         
-        internal static KerningSubtable ReadSubtable(c_W1 font, c_A2 reader)
+        internal static KerningSubtable ReadSubtable(FontFileBase font, FontFileReader reader)
         {
             long lCurrent = reader.CurrentPosition;
-            reader.c_C5(); // subtableSize
-            ushort offset = reader.c_C5();
-            ushort tableFormat = reader.c_C5();
+            reader.ReadUnsignedShort(); // subtableSize
+            ushort offset = reader.ReadUnsignedShort();
+            ushort tableFormat = reader.ReadUnsignedShort();
 
             byte high = System.BitConverter.GetBytes(tableFormat)[1]; 
             KerningSubtable parser;
@@ -499,9 +499,9 @@ namespace ComponentPro.Xps
             return parser;
         }
 
-        internal static KerningSubtable LoadSubtable(c_W1 font, c_A2 reader)
+        internal static KerningSubtable LoadSubtable(FontFileBase font, FontFileReader reader)
         {
-            ushort tableFormat = reader.c_C5();
+            ushort tableFormat = reader.ReadUnsignedShort();
 
             byte high = System.BitConverter.GetBytes(tableFormat)[1]; 
             KerningSubtable parser;
@@ -518,7 +518,7 @@ namespace ComponentPro.Xps
             return parser;
         }
 
-        public KerningSubtable(c_W1 font)
+        public KerningSubtable(FontFileBase font)
             : base(font)
         {
 
@@ -554,7 +554,7 @@ namespace ComponentPro.Xps
 
         internal override void WriteData(c_N3 writer)
         {
-            writer.c_V3(Coverage);
+            writer.WriteUInt16Value(Coverage);
         }
     }
 
@@ -567,7 +567,7 @@ namespace ComponentPro.Xps
         /// </summary>
         private Dictionary<ushort, Dictionary<ushort, short>> kerningPairs;
 
-        public KerningPairSubtable(c_W1 font)
+        public KerningPairSubtable(FontFileBase font)
             : base(font)
         {
         }
@@ -586,20 +586,20 @@ namespace ComponentPro.Xps
         }
 
 
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
-            ushort pairCount = reader.c_C5();
+            ushort pairCount = reader.ReadUnsignedShort();
             kerningPairs = new Dictionary<ushort, Dictionary<ushort, short>>();
 
-            ushort searchRange = reader.c_C5();
-            ushort entrySelector = reader.c_C5();
-            ushort rangeShift = reader.c_C5();
+            ushort searchRange = reader.ReadUnsignedShort();
+            ushort entrySelector = reader.ReadUnsignedShort();
+            ushort rangeShift = reader.ReadUnsignedShort();
 
             for (int iIndex = 0; iIndex < pairCount; iIndex++)
             {
-                ushort leftGlyphEventKey = reader.c_C5();
-                ushort rightGlyphEventKey = reader.c_C5();
-                short kernDistance = reader.c_B5();
+                ushort leftGlyphEventKey = reader.ReadUnsignedShort();
+                ushort rightGlyphEventKey = reader.ReadUnsignedShort();
+                short kernDistance = reader.ReadSignedShort();
 
                 Dictionary<ushort, short> dicTemp;
                 if (!kerningPairs.TryGetValue(leftGlyphEventKey, out dicTemp))
@@ -614,34 +614,34 @@ namespace ComponentPro.Xps
         internal override void WriteData(c_N3 writer)
         {
             base.WriteData(writer);
-            writer.c_V3((ushort)kerningPairs.Count);
+            writer.WriteUInt16Value((ushort)kerningPairs.Count);
             foreach (ushort leftGlyph in kerningPairs.Keys)
             {
                 var dicTemp = kerningPairs[leftGlyph];
-                writer.c_V3(leftGlyph);
-                writer.c_V3((ushort)dicTemp.Count);
+                writer.WriteUInt16Value(leftGlyph);
+                writer.WriteUInt16Value((ushort)dicTemp.Count);
                 foreach (ushort key in dicTemp.Keys)
                 {
-                    writer.c_V3(key);
-                    writer.c_X3(dicTemp[key]);
+                    writer.WriteUInt16Value(key);
+                    writer.WriteInt16Value(dicTemp[key]);
                 }
             }
         }
 
-        internal override void ReadCompactForm(c_A2 reader)
+        internal override void ReadCompactForm(FontFileReader reader)
         {
-            ushort pairCount = reader.c_C5();
+            ushort pairCount = reader.ReadUnsignedShort();
             kerningPairs = new Dictionary<ushort, Dictionary<ushort, short>>();
 
             for (int iIndex = 0; iIndex < pairCount; iIndex++)
             {
-                ushort leftGlyphEventKey = reader.c_C5();
-                ushort rightGlyphEventCount = reader.c_C5();
+                ushort leftGlyphEventKey = reader.ReadUnsignedShort();
+                ushort rightGlyphEventCount = reader.ReadUnsignedShort();
                 var dicTemp = new Dictionary<ushort, short>(rightGlyphEventCount);
                 for (int jIndex = 0; jIndex < rightGlyphEventCount; jIndex++)
                 {
-                    ushort rightGlyphEventKey = reader.c_C5();
-                    dicTemp[rightGlyphEventKey] = reader.c_B5();
+                    ushort rightGlyphEventKey = reader.ReadUnsignedShort();
+                    dicTemp[rightGlyphEventKey] = reader.ReadSignedShort();
                 }
 
                 kerningPairs[leftGlyphEventKey] = dicTemp;
@@ -649,11 +649,11 @@ namespace ComponentPro.Xps
         }
     }
 
-    internal class KerningTable : c_Z5
+    internal class KerningTable : FontTableBase
     {
         private List<KerningSubtable> subtables;
 
-        public KerningTable(c_W1 font)
+        public KerningTable(FontFileBase font)
             : base(font)
         {
 
@@ -661,7 +661,7 @@ namespace ComponentPro.Xps
 
         internal override uint TagCode
         {
-            get { return c_X2.c_NOA; }
+            get { return OpenTypeTags.c_NOA; }
         }
 
         public KerningAdjustment GetKerning(ushort leftGlyph, ushort rightGlyph)
@@ -782,10 +782,10 @@ namespace ComponentPro.Xps
             };
         }
 
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
-            reader.c_C5(); // version
-            ushort numTable = reader.c_C5(); // number of subtable
+            reader.ReadUnsignedShort(); // version
+            ushort numTable = reader.ReadUnsignedShort(); // number of subtable
 
             subtables = new List<KerningSubtable>(numTable);
             for (int iIndex = 0; iIndex < numTable; iIndex++)
@@ -800,17 +800,17 @@ namespace ComponentPro.Xps
         {
             if (null == subtables)
             {
-                writer.c_V3(0);
+                writer.WriteUInt16Value(0);
                 return;
             }
-            writer.c_V3((ushort)subtables.Count);
+            writer.WriteUInt16Value((ushort)subtables.Count);
             for (int iIndex = 0; iIndex < subtables.Count; iIndex++)
                 subtables[iIndex].WriteData(writer);
         }
 
-        internal override void ReadCompactForm(c_A2 reader)
+        internal override void ReadCompactForm(FontFileReader reader)
         {
-            ushort numTable = reader.c_C5();
+            ushort numTable = reader.ReadUnsignedShort();
             subtables = new List<KerningSubtable>(numTable);
             if (numTable > 0)
             {
@@ -833,11 +833,11 @@ namespace ComponentPro.Xps
         public ushort PlatformId { get; set; }
         public ushort EncodingId { get; set; }
         public uint Offset { get; set; }
-        public void Read(c_A2 reader)
+        public void Read(FontFileReader reader)
         {
-            PlatformId = reader.c_C5();
-            EncodingId = reader.c_C5();
-            Offset = reader.c_U2();
+            PlatformId = reader.ReadUnsignedShort();
+            EncodingId = reader.ReadUnsignedShort();
+            Offset = reader.ReadUInt32Value();
         }
     }
 
@@ -846,15 +846,15 @@ namespace ComponentPro.Xps
         public uint Tag { get; private set; }
         public ushort Offset { get; private set; }
 
-        public void Read(c_A2 reader)
+        public void Read(FontFileReader reader)
         {
-            Tag = reader.c_U2();
-            Offset = reader.c_C5();
+            Tag = reader.ReadUInt32Value();
+            Offset = reader.ReadUnsignedShort();
         }
 
         public override string ToString()
         {
-            return c_X2.c_NCA(Tag);
+            return OpenTypeTags.TagToString(Tag);
         }
     }
 
@@ -863,10 +863,10 @@ namespace ComponentPro.Xps
         public uint First { get; private set; }
         public uint Second { get; private set; }
 
-        public void Read(c_A2 reader)
+        public void Read(FontFileReader reader)
         {
-            First = reader.c_U2();
-            Second = reader.c_U2();
+            First = reader.ReadUInt32Value();
+            Second = reader.ReadUInt32Value();
         }
     }
 
@@ -875,16 +875,16 @@ namespace ComponentPro.Xps
         public ushort AdvanceWidth { get; private set; }
         public short LeftSideBearing { get; private set; }
 
-        public void Read(c_A2 reader)
+        public void Read(FontFileReader reader)
         {
-            AdvanceWidth = reader.c_C5();
-            LeftSideBearing = reader.c_B5();
+            AdvanceWidth = reader.ReadUnsignedShort();
+            LeftSideBearing = reader.ReadSignedShort();
         }
 
         public void Write(c_N3 writer)
         {
-            writer.c_V3(AdvanceWidth);
-            writer.c_X3(LeftSideBearing);
+            writer.WriteUInt16Value(AdvanceWidth);
+            writer.WriteInt16Value(LeftSideBearing);
         }
     }
 
@@ -921,14 +921,14 @@ namespace ComponentPro.Xps
             return hash;
         }
 
-        public void Read(c_A2 reader)
+        public void Read(FontFileReader reader)
         {
-            PlatformID = reader.c_C5();
-            EncodingID = reader.c_C5();
-            LanguageID = reader.c_C5();
-            NameID = reader.c_C5();
-            Length = reader.c_C5();
-            Offset = reader.c_C5();
+            PlatformID = reader.ReadUnsignedShort();
+            EncodingID = reader.ReadUnsignedShort();
+            LanguageID = reader.ReadUnsignedShort();
+            NameID = reader.ReadUnsignedShort();
+            Length = reader.ReadUnsignedShort();
+            Offset = reader.ReadUnsignedShort();
         }
     }
 
@@ -943,18 +943,18 @@ namespace ComponentPro.Xps
             return StartCoverageIndex + glyphIndex - Start;
         }
 
-        public void Read(c_A2 reader)
+        public void Read(FontFileReader reader)
         {
-            Start = reader.c_C5();
-            End = reader.c_C5();
-            StartCoverageIndex = reader.c_C5();
+            Start = reader.ReadUnsignedShort();
+            End = reader.ReadUnsignedShort();
+            StartCoverageIndex = reader.ReadUnsignedShort();
         }
 
         internal void Write(c_N3 writer)
         {
-            writer.c_V3(Start);
-            writer.c_V3(End);
-            writer.c_V3(StartCoverageIndex);
+            writer.WriteUInt16Value(Start);
+            writer.WriteUInt16Value(End);
+            writer.WriteUInt16Value(StartCoverageIndex);
         }
     }
 
@@ -963,15 +963,15 @@ namespace ComponentPro.Xps
         public uint Tag { get; private set; }
         public ushort Offset { get; private set; }
 
-        public void Read(c_A2 reader)
+        public void Read(FontFileReader reader)
         {
-            Tag = reader.c_U2();
-            Offset = reader.c_C5();
+            Tag = reader.ReadUInt32Value();
+            Offset = reader.ReadUnsignedShort();
         }
 
         public override string ToString()
         {
-            return c_X2.c_NCA(Tag);
+            return OpenTypeTags.TagToString(Tag);
         }
     }
 
@@ -1022,32 +1022,32 @@ namespace ComponentPro.Xps
 
         public void Write(c_N3 writer)
         {
-            writer.c_V3(startCode);
-            writer.c_V3(endCode);
-            writer.c_X3(delta);
+            writer.WriteUInt16Value(startCode);
+            writer.WriteUInt16Value(endCode);
+            writer.WriteInt16Value(delta);
             if (glyphIds != null)
             {
-                writer.c_V3((ushort)glyphIds.Length);
+                writer.WriteUInt16Value((ushort)glyphIds.Length);
                 for (int iIndex = 0; iIndex < glyphIds.Length; iIndex++)
-                    writer.c_V3(glyphIds[iIndex]);
+                    writer.WriteUInt16Value(glyphIds[iIndex]);
             }
             else
             {
-                writer.c_V3(0);
+                writer.WriteUInt16Value(0);
             }
         }
 
-        public void Load(c_A2 reader)
+        public void Load(FontFileReader reader)
         {
-            startCode = reader.c_C5();
-            endCode = reader.c_C5();
-            delta = reader.c_B5();
-            ushort count = reader.c_C5();
+            startCode = reader.ReadUnsignedShort();
+            endCode = reader.ReadUnsignedShort();
+            delta = reader.ReadSignedShort();
+            ushort count = reader.ReadUnsignedShort();
             if (count > 0)
             {
                 glyphIds = new ushort[count];
                 for (int iIndex = 0; iIndex < count; iIndex++)
-                    glyphIds[iIndex] = reader.c_C5();
+                    glyphIds[iIndex] = reader.ReadUnsignedShort();
             }
         }
 
@@ -1074,22 +1074,22 @@ namespace ComponentPro.Xps
     {
         public ushort[] GlyphIds { get; private set; }
 
-        public void Read(c_A2 reader)
+        public void Read(FontFileReader reader)
         {
-            ushort numGlyphs = reader.c_C5();
+            ushort numGlyphs = reader.ReadUnsignedShort();
             GlyphIds = new ushort[numGlyphs];
             for (int iIndex = 0; iIndex < numGlyphs; iIndex++)
-                GlyphIds[iIndex] = reader.c_C5();
+                GlyphIds[iIndex] = reader.ReadUnsignedShort();
         }
 
         internal void Write(c_N3 writer)
         {
-            writer.c_V3((ushort)GlyphIds.Length);
+            writer.WriteUInt16Value((ushort)GlyphIds.Length);
             for (int iIndex = 0; iIndex < GlyphIds.Length; iIndex++)
-                writer.c_V3(GlyphIds[iIndex]);
+                writer.WriteUInt16Value(GlyphIds[iIndex]);
         }
 
-        internal void Load(c_A2 reader)
+        internal void Load(FontFileReader reader)
         {
             Read(reader);
         }
@@ -1097,11 +1097,11 @@ namespace ComponentPro.Xps
 
     }
 
-    internal class SubstitutionLookupRecord : c_YBA
+    internal class SubstitutionLookupRecord : FontTableElement
     {
         private ushort lookupIndex;
         private SubstitutionLookup lookup;
-        public SubstitutionLookupRecord(c_W1 font)
+        public SubstitutionLookupRecord(FontFileBase font)
             : base(font)
         {
         }
@@ -1119,10 +1119,10 @@ namespace ComponentPro.Xps
             }
         }
 
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
-            SequenceIndex = reader.c_C5();
-            lookupIndex = reader.c_C5();
+            SequenceIndex = reader.ReadUnsignedShort();
+            lookupIndex = reader.ReadUnsignedShort();
         }
     }
 
@@ -1138,38 +1138,38 @@ namespace ComponentPro.Xps
 
         public uint Length { get; set; }
 
-        public void Read(c_A2 reader)
+        public void Read(FontFileReader reader)
         {
-            Tag = reader.c_U2();
-            Checksum = reader.c_U2();
-            Offset = reader.c_U2();
-            Length = reader.c_U2();
+            Tag = reader.ReadUInt32Value();
+            Checksum = reader.ReadUInt32Value();
+            Offset = reader.ReadUInt32Value();
+            Length = reader.ReadUInt32Value();
         }
 
         public override string ToString()
         {
-            return c_X2.c_NCA(Tag);
+            return OpenTypeTags.TagToString(Tag);
         }
 
     }
 
     internal class FontCollectionReader
     {
-        private readonly c_A2 reader;
+        private readonly FontFileReader reader;
 
         private FontCollectionHeader header;
 
-        public FontCollectionReader(c_A2 reader)
+        public FontCollectionReader(FontFileReader reader)
         {
             this.reader = reader;
         }
 
-        internal c_A2 Reader
+        internal FontFileReader Reader
         {
             get { return reader; }
         }
 
-        public IEnumerable<c_W1> Fonts
+        public IEnumerable<FontFileBase> Fonts
         {
             get { return header.Fonts; }
         }

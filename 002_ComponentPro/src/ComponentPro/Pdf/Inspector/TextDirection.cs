@@ -67,7 +67,7 @@ Comment=12,
 Keyword=13,
 EndOfFile=14
 }
-internal delegate T ValueReader<T>(c_W1 reader,c_A2 context);
+internal delegate T ValueReader<T>(FontFileBase reader,FontFileReader context);
 internal static class FontStyleNames
 {
 /// <summary>

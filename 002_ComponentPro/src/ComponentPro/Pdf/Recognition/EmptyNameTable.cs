@@ -2,7 +2,7 @@ namespace ComponentPro.Pdf.Recognition
 {
     class EmptyNameTable : OpenTypeNameTable
     {
-        public EmptyNameTable(c_W1 font) : base(font) { }
+        public EmptyNameTable(FontFileBase font) : base(font) { }
         /// <summary>
         /// This format has no name data, so every name is empty.
         /// </summary>
@@ -11,7 +11,7 @@ namespace ComponentPro.Pdf.Recognition
         {
             return "";
         }
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
         }
     }

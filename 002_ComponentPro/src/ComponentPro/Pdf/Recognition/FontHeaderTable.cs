@@ -2,11 +2,11 @@ using ComponentPro.Drawing;
 using ComponentPro.IO;
 namespace ComponentPro.Pdf.Recognition
 {
-    class FontHeaderTable : c_Z5
+    class FontHeaderTable : FontTableBase
     {
         ushort macStyle;
-        public FontHeaderTable(c_W1 font) : base(font) { }
-        internal override uint TagCode { get { return c_X2.c_NFA; } }
+        public FontHeaderTable(FontFileBase font) : base(font) { }
+        internal override uint TagCode { get { return OpenTypeTags.HeadTag; } }
         public ushort FlagBits { get; private set; }
         public short c_OFA { get; private set; }
         public ushort EmUnits { get; private set; }
@@ -25,34 +25,34 @@ namespace ComponentPro.Pdf.Recognition
         /// Fields are read in table order; skipped reads only advance past values this class does
         /// not keep.
         /// </summary>
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
-            reader.c_W2();
-            reader.c_W2();
-            reader.c_U2();
-            reader.c_U2();
-            FlagBits = reader.c_C5();
-            EmUnits = reader.c_C5();
-            reader.c_F5();
-            reader.c_F5();
+            reader.ReadFixedValue();
+            reader.ReadFixedValue();
+            reader.ReadUInt32Value();
+            reader.ReadUInt32Value();
+            FlagBits = reader.ReadUnsignedShort();
+            EmUnits = reader.ReadUnsignedShort();
+            reader.ReadLongDateTime();
+            reader.ReadLongDateTime();
             // The four signed values form two corner points, first and second pair.
-            HeadBoundingBox = new Rect(new Point(reader.c_B5(), reader.c_B5()), new Point(reader.c_B5(), reader.c_B5()));
-            macStyle = reader.c_C5();
-            reader.c_C5();
-            reader.c_B5();
-            IndexToLocFormat = reader.c_B5();
-            reader.c_B5();
+            HeadBoundingBox = new Rect(new Point(reader.ReadSignedShort(), reader.ReadSignedShort()), new Point(reader.ReadSignedShort(), reader.ReadSignedShort()));
+            macStyle = reader.ReadUnsignedShort();
+            reader.ReadUnsignedShort();
+            reader.ReadSignedShort();
+            IndexToLocFormat = reader.ReadSignedShort();
+            reader.ReadSignedShort();
         }
         /// <summary>
         /// The compact copy keeps only EmUnits; other properties stay at defaults after ReadCompactForm.
         /// </summary>
         override internal void WriteData(c_N3 writer)
         {
-            writer.c_V3(EmUnits);
+            writer.WriteUInt16Value(EmUnits);
         }
-        override internal void ReadCompactForm(c_A2 reader)
+        override internal void ReadCompactForm(FontFileReader reader)
         {
-            EmUnits = reader.c_C5();
+            EmUnits = reader.ReadUnsignedShort();
         }
     }
 }

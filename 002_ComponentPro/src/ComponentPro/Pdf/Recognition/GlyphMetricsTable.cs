@@ -3,12 +3,12 @@ using ComponentPro.IO;
 using ComponentPro.Text;
 namespace ComponentPro.Pdf.Recognition
 {
-    class GlyphMetricsTable : c_Z5
+    class GlyphMetricsTable : FontTableBase
     {
-        c_QFA[] longMetrics;
+        LongHorizontalMetric[] longMetrics;
         short[] leftSideBearings;
-        public GlyphMetricsTable(c_W1 font) : base(font) { }
-        internal override uint TagCode { get { return c_X2.c_XFA; } }
+        public GlyphMetricsTable(FontFileBase font) : base(font) { }
+        internal override uint TagCode { get { return OpenTypeTags.HmtxTag; } }
         /// <summary>
         /// Glyphs past the long metric array reuse the last entry's value, e.g. with 3 entries
         /// glyph 7 gets entry 2's value; an empty array throws.
@@ -17,9 +17,9 @@ namespace ComponentPro.Pdf.Recognition
         {
             if (glyphIndex < longMetrics.Length)
             {
-                return longMetrics[glyphIndex].c_TFA;
+                return longMetrics[glyphIndex].HorizontalAdvance;
             }
-            return longMetrics[longMetrics.Length - 1].c_TFA;
+            return longMetrics[longMetrics.Length - 1].HorizontalAdvance;
         }
         /// <summary>
         /// Past the long metrics, the value comes from the trailing short array, offset by the long
@@ -29,25 +29,25 @@ namespace ComponentPro.Pdf.Recognition
         {
             if (glyphIndex < longMetrics.Length)
             {
-                return longMetrics[glyphIndex].c_VFA;
+                return longMetrics[glyphIndex].LeftBearing;
             }
             return leftSideBearings[glyphIndex - longMetrics.Length];
         }
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
-            // Depends on SourceFont.c_G9 and SourceFont.NumGlyphs already being known; NumGlyphs below c_G9 makes a
+            // Depends on SourceFont.HorizontalMetricCount and SourceFont.NumGlyphs already being known; NumGlyphs below HorizontalMetricCount makes a
             // negative array size and throws.
-            longMetrics = new c_QFA[SourceFont.c_G9];
+            longMetrics = new LongHorizontalMetric[SourceFont.HorizontalMetricCount];
             for (int i = 0; i < longMetrics.Length; i++)
             {
-                c_QFA metric = new c_QFA();
+                LongHorizontalMetric metric = new LongHorizontalMetric();
                 metric.ReadData(reader);
                 longMetrics[i] = metric;
             }
-            leftSideBearings = new short[SourceFont.NumGlyphs - SourceFont.c_G9];
+            leftSideBearings = new short[SourceFont.NumGlyphs - SourceFont.HorizontalMetricCount];
             for (int i = 0; i < leftSideBearings.Length; i++)
             {
-                leftSideBearings[i] = reader.c_B5();
+                leftSideBearings[i] = reader.ReadSignedShort();
             }
         }
         /// <summary>
@@ -61,12 +61,12 @@ namespace ComponentPro.Pdf.Recognition
                 longMetrics[i].WriteData(writer);
             }
         }
-        override internal void ReadCompactForm(c_A2 reader)
+        override internal void ReadCompactForm(FontFileReader reader)
         {
-            longMetrics = new c_QFA[SourceFont.c_G9];
-            for (int i = 0; i < SourceFont.c_G9; i++)
+            longMetrics = new LongHorizontalMetric[SourceFont.HorizontalMetricCount];
+            for (int i = 0; i < SourceFont.HorizontalMetricCount; i++)
             {
-                c_QFA metric = new c_QFA();
+                LongHorizontalMetric metric = new LongHorizontalMetric();
                 metric.ReadData(reader);
                 longMetrics[i] = metric;
             }

@@ -2,21 +2,21 @@ using ComponentPro.Drawing;
 using ComponentPro.IO;
 namespace ComponentPro.Pdf.Recognition
 {
-    class GsubTable : c_Z5
+    class GsubTable : FontTableBase
     {
         ushort scriptListOffset;
         ushort featureListOffset;
         ushort lookupListOffset;
-        c_REA scriptList;
+        GsubScriptList scriptList;
         LookupListTable lookupList;
-        c_TCA featureList;
+        GsubFeatureList featureList;
         /// <summary>
         /// Script, feature and lookup lists are read lazily from the stored offsets; only the
         /// header is parsed up front.
         /// </summary>
-        public GsubTable(c_W1 font) : base(font) { }
-        internal override uint TagCode { get { return c_X2.c_FFA; } }
-        void LoadTable<T>(T table, ushort offset) where T : c_YBA
+        public GsubTable(FontFileBase font) : base(font) { }
+        internal override uint TagCode { get { return OpenTypeTags.GsubTableTag; } }
+        void LoadTable<T>(T table, ushort offset) where T : FontTableElement
         {
             // A zero offset means the list is absent, so the table keeps its defaults and is never
             // positioned or parsed.
@@ -37,12 +37,12 @@ namespace ComponentPro.Pdf.Recognition
         }
         void LoadScriptList()
         {
-            scriptList = new c_REA(SourceFont);
+            scriptList = new GsubScriptList(SourceFont);
             LoadTable(scriptList, this.scriptListOffset);
         }
         void LoadFeatureList()
         {
-            featureList = new c_TCA(SourceFont);
+            featureList = new GsubFeatureList(SourceFont);
             LoadTable(featureList, this.featureListOffset);
         }
         void LoadLookupList()
@@ -50,7 +50,7 @@ namespace ComponentPro.Pdf.Recognition
             lookupList = new LookupListTable(SourceFont);
             LoadTable(lookupList, this.lookupListOffset);
         }
-        public c_O8 FindScript(uint tag)
+        public ScriptTable FindScript(uint tag)
         {
             if (scriptList == null)
             {
@@ -58,7 +58,7 @@ namespace ComponentPro.Pdf.Recognition
             }
             return scriptList.FindScript(tag);
         }
-        public c_Q8 FindFeature(ushort index)
+        public GsubFeature FindFeature(ushort index)
         {
             if (featureList == null)
             {
@@ -74,13 +74,13 @@ namespace ComponentPro.Pdf.Recognition
             }
             return lookupList.FindLookup(index);
         }
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
             // The first field is read and discarded; only the three list offsets are kept.
-            reader.c_W2();
-            scriptListOffset = reader.c_C5();
-            featureListOffset = reader.c_C5();
-            lookupListOffset = reader.c_C5();
+            reader.ReadFixedValue();
+            scriptListOffset = reader.ReadUnsignedShort();
+            featureListOffset = reader.ReadUnsignedShort();
+            lookupListOffset = reader.ReadUnsignedShort();
         }
         override internal void WriteData(c_N3 writer)
         {
@@ -104,14 +104,14 @@ namespace ComponentPro.Pdf.Recognition
                 lookupList.WriteData(writer);
             }
         }
-        internal override void ReadCompactForm(c_A2 reader)
+        internal override void ReadCompactForm(FontFileReader reader)
         {
             // Any nonzero flag means all three lists follow.
             byte hasTables = reader.ReadData();
             if (hasTables > 0)
             {
-                scriptList = new c_REA(SourceFont);
-                featureList = new c_TCA(SourceFont);
+                scriptList = new GsubScriptList(SourceFont);
+                featureList = new GsubFeatureList(SourceFont);
                 lookupList = new LookupListTable(SourceFont);
                 scriptList.ReadCompactForm(reader);
                 featureList.ReadCompactForm(reader);

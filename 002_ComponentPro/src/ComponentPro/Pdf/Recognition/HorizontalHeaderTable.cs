@@ -3,10 +3,10 @@ using ComponentPro.IO;
 using ComponentPro.Text;
 namespace ComponentPro.Pdf.Recognition
 {
-    class HorizontalHeaderTable : c_Z5
+    class HorizontalHeaderTable : FontTableBase
     {
-        public HorizontalHeaderTable(c_W1 font) : base(font) { }
-        internal override uint TagCode { get { return c_X2.c_PFA; } }
+        public HorizontalHeaderTable(FontFileBase font) : base(font) { }
+        internal override uint TagCode { get { return OpenTypeTags.HheaTag; } }
         public short HorizontalAscender { get; private set; }
         public short HorizontalDescender { get; private set; }
         public short HorizontalLineGap { get; private set; }
@@ -15,42 +15,42 @@ namespace ComponentPro.Pdf.Recognition
         /// The leading field and the twelve skipped signed values only advance the reader; their
         /// order must match the table layout.
         /// </summary>
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
-            reader.c_W2();
-            HorizontalAscender = reader.c_B5();
-            HorizontalDescender = reader.c_B5();
-            HorizontalLineGap = reader.c_B5();
-            reader.c_C5();
-            reader.c_B5();
-            reader.c_B5();
-            reader.c_B5();
-            reader.c_B5();
-            reader.c_B5();
-            reader.c_B5();
-            reader.c_B5();
-            reader.c_B5();
-            reader.c_B5();
-            reader.c_B5();
-            reader.c_B5();
-            NumberOfHMetrics = reader.c_C5();
+            reader.ReadFixedValue();
+            HorizontalAscender = reader.ReadSignedShort();
+            HorizontalDescender = reader.ReadSignedShort();
+            HorizontalLineGap = reader.ReadSignedShort();
+            reader.ReadUnsignedShort();
+            reader.ReadSignedShort();
+            reader.ReadSignedShort();
+            reader.ReadSignedShort();
+            reader.ReadSignedShort();
+            reader.ReadSignedShort();
+            reader.ReadSignedShort();
+            reader.ReadSignedShort();
+            reader.ReadSignedShort();
+            reader.ReadSignedShort();
+            reader.ReadSignedShort();
+            reader.ReadSignedShort();
+            NumberOfHMetrics = reader.ReadUnsignedShort();
         }
         /// <summary>
         /// Only four values are stored, and ReadCompactForm must read them back in this exact order and width.
         /// </summary>
         override internal void WriteData(c_N3 writer)
         {
-            writer.c_X3(HorizontalAscender);
-            writer.c_X3(HorizontalDescender);
-            writer.c_X3(HorizontalLineGap);
-            writer.c_V3(NumberOfHMetrics);
+            writer.WriteInt16Value(HorizontalAscender);
+            writer.WriteInt16Value(HorizontalDescender);
+            writer.WriteInt16Value(HorizontalLineGap);
+            writer.WriteUInt16Value(NumberOfHMetrics);
         }
-        override internal void ReadCompactForm(c_A2 reader)
+        override internal void ReadCompactForm(FontFileReader reader)
         {
-            HorizontalAscender = reader.c_B5();
-            HorizontalDescender = reader.c_B5();
-            HorizontalLineGap = reader.c_B5();
-            NumberOfHMetrics = reader.c_C5();
+            HorizontalAscender = reader.ReadSignedShort();
+            HorizontalDescender = reader.ReadSignedShort();
+            HorizontalLineGap = reader.ReadSignedShort();
+            NumberOfHMetrics = reader.ReadUnsignedShort();
         }
     }
 }

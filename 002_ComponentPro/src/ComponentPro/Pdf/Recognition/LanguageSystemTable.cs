@@ -3,28 +3,28 @@ using System.Collections.Generic;
 using System;
 namespace ComponentPro.Pdf.Recognition
 {
-    class LanguageSystemTable : c_YBA
+    class LanguageSystemTable : FontTableElement
     {
         ushort requiredFeatureIndex;
         ushort[] featureIndices;
-        List<Pair<c_LCA, SubstitutionLookup>> lookups;
-        public LanguageSystemTable(c_W1 font) : base(font) { }
+        List<Pair<SubstitutionFeature, SubstitutionLookup>> lookups;
+        public LanguageSystemTable(FontFileBase font) : base(font) { }
         /// <summary>
         /// Built once on first use; later changes to feature indices are not reflected.
         /// </summary>
-        IList<Pair<c_LCA, SubstitutionLookup>> Lookups
+        IList<Pair<SubstitutionFeature, SubstitutionLookup>> Lookups
         {
             get
             {
                 if (lookups == null)
                 {
-                    IList<Pair<c_LCA, ushort>> lookupIndices = GetLookupIndices();
-                    lookups = new List<Pair<c_LCA, SubstitutionLookup>>(lookupIndices.Count);
-                    foreach (Pair<c_LCA, ushort> pair in lookupIndices)
+                    IList<Pair<SubstitutionFeature, ushort>> lookupIndices = GetLookupIndices();
+                    lookups = new List<Pair<SubstitutionFeature, SubstitutionLookup>>(lookupIndices.Count);
+                    foreach (Pair<SubstitutionFeature, ushort> pair in lookupIndices)
                     {
                         // A lookup whose type is unsupported comes back null here and is kept as a
                         // null entry.
-                        lookups.Add(new Pair<c_LCA, SubstitutionLookup>(pair.First, SourceFont.FindLookup(pair.Second)));
+                        lookups.Add(new Pair<SubstitutionFeature, SubstitutionLookup>(pair.First, SourceFont.FindLookup(pair.Second)));
                     }
                 }
                 return lookups;
@@ -33,16 +33,16 @@ namespace ComponentPro.Pdf.Recognition
         /// <summary>
         /// Sorting by lookup index makes lookups run in list order, not feature order.
         /// </summary>
-        int CompareByLookupIndex(Pair<c_LCA, ushort> x, Pair<c_LCA, ushort> y)
+        int CompareByLookupIndex(Pair<SubstitutionFeature, ushort> x, Pair<SubstitutionFeature, ushort> y)
         {
             return x.Second.CompareTo(y.Second);
         }
-        IEnumerable<c_Q8> GetFeatures()
+        IEnumerable<GsubFeature> GetFeatures()
         {
-            List<c_Q8> features = new List<c_Q8>(featureIndices.Length);
+            List<GsubFeature> features = new List<GsubFeature>(featureIndices.Length);
             for (int index = 0; index < featureIndices.Length; index++)
             {
-                c_Q8 feature = SourceFont.FindFeature(featureIndices[index]);
+                GsubFeature feature = SourceFont.FindFeature(featureIndices[index]);
                 if (feature != null)
                 {
                     features.Add(feature);
@@ -52,7 +52,7 @@ namespace ComponentPro.Pdf.Recognition
             if (requiredFeatureIndex != 0xFFFF)
             {
                 // As in the loop above, a null result here is skipped.
-                c_Q8 requiredFeature = SourceFont.FindFeature(requiredFeatureIndex);
+                GsubFeature requiredFeature = SourceFont.FindFeature(requiredFeatureIndex);
                 if (requiredFeature != null)
                 {
                     features.Add(requiredFeature);
@@ -60,14 +60,14 @@ namespace ComponentPro.Pdf.Recognition
             }
             return features;
         }
-        IList<Pair<c_LCA, ushort>> GetLookupIndices()
+        IList<Pair<SubstitutionFeature, ushort>> GetLookupIndices()
         {
-            List<Pair<c_LCA, ushort>> result = new List<Pair<c_LCA, ushort>>();
-            foreach (c_Q8 feature in GetFeatures())
+            List<Pair<SubstitutionFeature, ushort>> result = new List<Pair<SubstitutionFeature, ushort>>();
+            foreach (GsubFeature feature in GetFeatures())
             {
-                foreach (ushort lookupIndex in feature.c_SCA)
+                foreach (ushort lookupIndex in feature.FeatureLookupIndices)
                 {
-                    result.Add(new Pair<c_LCA, ushort>(feature.c_PCA, lookupIndex));
+                    result.Add(new Pair<SubstitutionFeature, ushort>(feature.c_PCA, lookupIndex));
                 }
             }
             result.Sort(CompareByLookupIndex);
@@ -80,41 +80,41 @@ namespace ComponentPro.Pdf.Recognition
         public ShapedGlyphList ApplySubstitution(ShapedGlyphList glyphs)
         {
             ShapedGlyphList result = glyphs;
-            foreach (Pair<c_LCA, SubstitutionLookup> pair in Lookups)
+            foreach (Pair<SubstitutionFeature, SubstitutionLookup> pair in Lookups)
             {
-                result = pair.First.c_GEA(pair.Second, result);
+                result = pair.First.ApplyLookup(pair.Second, result);
             }
             return result;
         }
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
             // The leading field is skipped here and not written by WriteData, so ReadCompactForm must not read it.
-            reader.c_C5();
-            requiredFeatureIndex = reader.c_C5();
-            ushort count = reader.c_C5();
+            reader.ReadUnsignedShort();
+            requiredFeatureIndex = reader.ReadUnsignedShort();
+            ushort count = reader.ReadUnsignedShort();
             featureIndices = new ushort[count];
             for (int i = 0; i < count; i++)
             {
-                featureIndices[i] = reader.c_C5();
+                featureIndices[i] = reader.ReadUnsignedShort();
             }
         }
         override internal void WriteData(c_N3 writer)
         {
-            writer.c_V3(requiredFeatureIndex);
-            writer.c_V3((ushort)featureIndices.Length);
+            writer.WriteUInt16Value(requiredFeatureIndex);
+            writer.WriteUInt16Value((ushort)featureIndices.Length);
             for (int i = 0; i < featureIndices.Length; i++)
             {
-                writer.c_V3(featureIndices[i]);
+                writer.WriteUInt16Value(featureIndices[i]);
             }
         }
-        override internal void ReadCompactForm(c_A2 reader)
+        override internal void ReadCompactForm(FontFileReader reader)
         {
-            requiredFeatureIndex = reader.c_C5();
-            ushort count = reader.c_C5();
+            requiredFeatureIndex = reader.ReadUnsignedShort();
+            ushort count = reader.ReadUnsignedShort();
             featureIndices = new ushort[count];
             for (int i = 0; i < count; i++)
             {
-                featureIndices[i] = reader.c_C5();
+                featureIndices[i] = reader.ReadUnsignedShort();
             }
         }
     }

@@ -1,9 +1,9 @@
 namespace ComponentPro.Pdf.Recognition
 {
-    class Ligature : c_YBA
+    class Ligature : FontTableElement
     {
         ushort[] components;
-        public Ligature(c_W1 font) : base(font) { }
+        public Ligature(FontFileBase font) : base(font) { }
         public ushort LigatureGlyph { get; private set; }
         public int c_G7 { get { return components.Length; } }
         /// <summary>
@@ -22,29 +22,29 @@ namespace ComponentPro.Pdf.Recognition
             }
             return true;
         }
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
-            LigatureGlyph = reader.c_C5();
+            LigatureGlyph = reader.ReadUnsignedShort();
             // The stored count includes the first glyph, which is matched elsewhere, so 3 means
             // two components; a stored 0 wraps to 65535.
-            ushort count = (ushort)(reader.c_C5() - 1);
+            ushort count = (ushort)(reader.ReadUnsignedShort() - 1);
             components = new ushort[count];
             for (int i = 0; i < count; i++)
             {
-                components[i] = reader.c_C5();
+                components[i] = reader.ReadUnsignedShort();
             }
         }
         override internal void WriteData(c_N3 writer)
         {
-            writer.c_V3(LigatureGlyph);
+            writer.WriteUInt16Value(LigatureGlyph);
             // Adds back the first glyph so the written count keeps the same meaning as the table.
-            writer.c_V3((ushort)(components.Length + 1));
+            writer.WriteUInt16Value((ushort)(components.Length + 1));
             for (int i = 0; i < components.Length; i++)
             {
-                writer.c_V3(components[i]);
+                writer.WriteUInt16Value(components[i]);
             }
         }
-        override internal void ReadCompactForm(c_A2 reader)
+        override internal void ReadCompactForm(FontFileReader reader)
         {
             // The compact form has the same layout as the table, so the table reader is reused.
             ReadData(reader);

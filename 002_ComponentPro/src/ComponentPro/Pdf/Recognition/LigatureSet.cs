@@ -1,10 +1,10 @@
 namespace ComponentPro.Pdf.Recognition
 {
-    class LigatureSet : c_YBA
+    class LigatureSet : FontTableElement
     {
         ushort[] ligatureOffsets;
         Ligature[] ligatures;
-        public LigatureSet(c_W1 font) : base(font) { }
+        public LigatureSet(FontFileBase font) : base(font) { }
         /// <summary>
         /// Ligatures are read on first access from offsets relative to this set's start.
         /// </summary>
@@ -23,7 +23,7 @@ namespace ComponentPro.Pdf.Recognition
                 return ligatures;
             }
         }
-        Ligature ReadLigature(c_A2 reader, ushort offset)
+        Ligature ReadLigature(FontFileReader reader, ushort offset)
         {
             reader.SaveReadPosition();
             reader.SeekTo(StartOffset + offset, System.IO.SeekOrigin.Begin);
@@ -47,19 +47,19 @@ namespace ComponentPro.Pdf.Recognition
             }
             return null;
         }
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
-            ushort count = reader.c_C5();
+            ushort count = reader.ReadUnsignedShort();
             ligatureOffsets = new ushort[count];
             for (int i = 0; i < count; i++)
             {
-                ligatureOffsets[i] = reader.c_C5();
+                ligatureOffsets[i] = reader.ReadUnsignedShort();
             }
         }
         override internal void WriteData(c_N3 writer)
         {
             // Writing forces every ligature to load so the copy does not need the source stream.
-            writer.c_V3((ushort)LigatureEntries.Length);
+            writer.WriteUInt16Value((ushort)LigatureEntries.Length);
             for (int i = 0; i < LigatureEntries.Length; i++)
             {
                 LigatureEntries[i].WriteData(writer);
@@ -68,9 +68,9 @@ namespace ComponentPro.Pdf.Recognition
         /// <summary>
         /// Records are read in sequence with no offsets, matching WriteData's output.
         /// </summary>
-        override internal void ReadCompactForm(c_A2 reader)
+        override internal void ReadCompactForm(FontFileReader reader)
         {
-            ushort count = reader.c_C5();
+            ushort count = reader.ReadUnsignedShort();
             ligatures = new Ligature[count];
             for (int i = 0; i < count; i++)
             {

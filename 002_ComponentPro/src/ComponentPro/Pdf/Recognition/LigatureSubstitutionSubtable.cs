@@ -5,9 +5,9 @@ namespace ComponentPro.Pdf.Recognition
         ushort coverageOffset;
         ushort[] ligatureSetOffsets;
         LigatureSet[] ligatureSets;
-        c_XBA coverage;
-        public LigatureSubstitutionSubtable(c_W1 font) : base(font) { }
-        public c_XBA SubtableCoverage
+        SubstitutionCoverage coverage;
+        public LigatureSubstitutionSubtable(FontFileBase font) : base(font) { }
+        public SubstitutionCoverage SubtableCoverage
         {
             get
             {
@@ -35,7 +35,7 @@ namespace ComponentPro.Pdf.Recognition
                 return ligatureSets;
             }
         }
-        LigatureSet ReadLigatureSet(c_A2 reader, ushort offset)
+        LigatureSet ReadLigatureSet(FontFileReader reader, ushort offset)
         {
             reader.SaveReadPosition();
             long position = StartOffset + offset;
@@ -57,7 +57,7 @@ namespace ComponentPro.Pdf.Recognition
             ShapedGlyphList result = new ShapedGlyphList(glyphs.ItemCount);
             for (int i = 0; i < glyphs.ItemCount; i++)
             {
-                int coverageIndex = SubtableCoverage.c_ECA(glyphs[i].GlyphIdentifier);
+                int coverageIndex = SubtableCoverage.CoverageIndexOf(glyphs[i].GlyphIdentifier);
                 if (coverageIndex < 0)
                 {
                     result.AddElement(glyphs[i]);
@@ -74,24 +74,24 @@ namespace ComponentPro.Pdf.Recognition
             }
             return result;
         }
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
             // The format field was already consumed by the factory for some types; here it is read
             // and ignored.
-            reader.c_C5();
-            coverageOffset = reader.c_C5();
-            ushort count = reader.c_C5();
+            reader.ReadUnsignedShort();
+            coverageOffset = reader.ReadUnsignedShort();
+            ushort count = reader.ReadUnsignedShort();
             ligatureSetOffsets = new ushort[count];
             for (int i = 0; i < count; i++)
             {
-                ligatureSetOffsets[i] = reader.c_C5();
+                ligatureSetOffsets[i] = reader.ReadUnsignedShort();
             }
         }
         override internal void WriteData(c_N3 writer)
         {
             SubtableCoverage.WriteData(writer);
             // Writes the set count, taken from the same array whose sets are written below.
-            writer.c_V3((ushort)LigatureSets.Length);
+            writer.WriteUInt16Value((ushort)LigatureSets.Length);
             foreach (LigatureSet ligatureSet in LigatureSets)
             {
                 ligatureSet.WriteData(writer);
@@ -100,10 +100,10 @@ namespace ComponentPro.Pdf.Recognition
         /// <summary>
         /// The coverage is read inline and followed by its sets, matching WriteData.
         /// </summary>
-        override internal void ReadCompactForm(c_A2 reader)
+        override internal void ReadCompactForm(FontFileReader reader)
         {
-            coverage = c_XBA.c_DCA(SourceFont, reader);
-            ushort count = reader.c_C5();
+            coverage = SubstitutionCoverage.ReadCompactCoverageTable(SourceFont, reader);
+            ushort count = reader.ReadUnsignedShort();
             ligatureSets = new LigatureSet[count];
             for (int i = 0; i < count; i++)
             {

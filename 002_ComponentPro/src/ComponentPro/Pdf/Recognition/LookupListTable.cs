@@ -1,20 +1,20 @@
 namespace ComponentPro.Pdf.Recognition
 {
-    class LookupListTable : c_YBA
+    class LookupListTable : FontTableElement
     {
         ushort[] lookupOffsets;
         SubstitutionLookup[] lookups;
-        public LookupListTable(c_W1 font) : base(font) { }
+        public LookupListTable(FontFileBase font) : base(font) { }
         /// <summary>
         /// An unsupported lookup returns null before the saved position is restored with RestoreReadPosition,
         /// leaving the reader moved.
         /// </summary>
-        SubstitutionLookup ReadLookup(c_A2 reader, ushort offset)
+        SubstitutionLookup ReadLookup(FontFileReader reader, ushort offset)
         {
             reader.SaveReadPosition();
             long position = StartOffset + offset;
             reader.SeekTo(position, System.IO.SeekOrigin.Begin);
-            ushort lookupType = reader.c_C5();
+            ushort lookupType = reader.ReadUnsignedShort();
             if (!SubstitutionLookup.IsSupportedLookupType(lookupType))
             {
                 return null;
@@ -40,19 +40,19 @@ namespace ComponentPro.Pdf.Recognition
         /// <summary>
         /// The offsets and an equal-sized slot array are made together so FindLookup can index both.
         /// </summary>
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
-            ushort count = reader.c_C5();
+            ushort count = reader.ReadUnsignedShort();
             lookupOffsets = new ushort[count];
             lookups = new SubstitutionLookup[count];
             for (int i = 0; i < count; i++)
             {
-                lookupOffsets[i] = reader.c_C5();
+                lookupOffsets[i] = reader.ReadUnsignedShort();
             }
         }
         override internal void WriteData(c_N3 writer)
         {
-            writer.c_V3((ushort)lookups.Length);
+            writer.WriteUInt16Value((ushort)lookups.Length);
             for (ushort i = 0; i < lookups.Length; i++)
             {
                 SubstitutionLookup lookup = FindLookup(i);
@@ -60,7 +60,7 @@ namespace ComponentPro.Pdf.Recognition
                 {
                     // A marker type is written instead of a lookup so the index stays aligned on
                     // read-back.
-                    writer.c_V3(c_X2.c_EJA);
+                    writer.WriteUInt16Value(OpenTypeTags.MissingLookupMarker);
                 }
                 else
                 {
@@ -68,15 +68,15 @@ namespace ComponentPro.Pdf.Recognition
                 }
             }
         }
-        override internal void ReadCompactForm(c_A2 reader)
+        override internal void ReadCompactForm(FontFileReader reader)
         {
-            ushort count = reader.c_C5();
+            ushort count = reader.ReadUnsignedShort();
             lookups = new SubstitutionLookup[count];
             for (int i = 0; i < count; i++)
             {
-                ushort lookupType = reader.c_C5();
+                ushort lookupType = reader.ReadUnsignedShort();
                 // Marked entries stay null, keeping later lookup indices in place.
-                if (lookupType == c_X2.c_EJA)
+                if (lookupType == OpenTypeTags.MissingLookupMarker)
                 {
                     continue;
                 }

@@ -4,10 +4,10 @@ namespace ComponentPro.Pdf.Recognition
     {
         ushort coverageOffset;
         ushort[] sequenceOffsets;
-        c_XBA coverage;
-        c_JJA[] sequences;
-        public MultipleSubstitutionSubtable(c_W1 font) : base(font) { }
-        protected c_XBA SubtableCoverage
+        SubstitutionCoverage coverage;
+        SubstitutionSequence[] sequences;
+        public MultipleSubstitutionSubtable(FontFileBase font) : base(font) { }
+        protected SubstitutionCoverage SubtableCoverage
         {
             get
             {
@@ -22,13 +22,13 @@ namespace ComponentPro.Pdf.Recognition
         /// Sequences load lazily from offsets relative to this subtable's start; the coverage index
         /// selects the sequence.
         /// </summary>
-        protected c_JJA[] ReplacementSequences
+        protected SubstitutionSequence[] ReplacementSequences
         {
             get
             {
                 if (sequences == null)
                 {
-                    sequences = new c_JJA[sequenceOffsets.Length];
+                    sequences = new SubstitutionSequence[sequenceOffsets.Length];
                     for (int i = 0; i < sequences.Length; i++)
                     {
                         sequences[i] = ReadSequence(InputReader, sequenceOffsets[i]);
@@ -41,11 +41,11 @@ namespace ComponentPro.Pdf.Recognition
         /// Unlike other readers here, the sequence is built without the font and its start is never
         /// set.
         /// </summary>
-        c_JJA ReadSequence(c_A2 reader, ushort offset)
+        SubstitutionSequence ReadSequence(FontFileReader reader, ushort offset)
         {
             reader.SaveReadPosition();
             reader.SeekTo(StartOffset + offset, System.IO.SeekOrigin.Begin);
-            c_JJA sequence = new c_JJA();
+            SubstitutionSequence sequence = new SubstitutionSequence();
             sequence.ReadData(reader);
             reader.RestoreReadPosition();
             return sequence;
@@ -59,7 +59,7 @@ namespace ComponentPro.Pdf.Recognition
             ShapedGlyphList result = new ShapedGlyphList(glyphs.ItemCount);
             for (int i = 0; i < glyphs.ItemCount; i++)
             {
-                int coverageIndex = SubtableCoverage.c_ECA(glyphs[i].GlyphIdentifier);
+                int coverageIndex = SubtableCoverage.CoverageIndexOf(glyphs[i].GlyphIdentifier);
                 if (coverageIndex >= 0)
                 {
                     // The capacity hint is only the input length; the list grows as replacements
@@ -73,16 +73,16 @@ namespace ComponentPro.Pdf.Recognition
             }
             return result;
         }
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
             // The format field is skipped because the layout is the same for the supported format.
-            reader.c_C5();
-            coverageOffset = reader.c_C5();
-            ushort count = reader.c_C5();
+            reader.ReadUnsignedShort();
+            coverageOffset = reader.ReadUnsignedShort();
+            ushort count = reader.ReadUnsignedShort();
             sequenceOffsets = new ushort[count];
             for (int i = 0; i < count; i++)
             {
-                sequenceOffsets[i] = reader.c_C5();
+                sequenceOffsets[i] = reader.ReadUnsignedShort();
             }
         }
         override internal void WriteData(c_N3 writer)
@@ -90,20 +90,20 @@ namespace ComponentPro.Pdf.Recognition
             SubtableCoverage.WriteData(writer);
             // Coverage comes first, then a count and inline sequences, which ReadCompactForm reads in the
             // same order.
-            writer.c_V3((ushort)ReplacementSequences.Length);
+            writer.WriteUInt16Value((ushort)ReplacementSequences.Length);
             for (int i = 0; i < ReplacementSequences.Length; i++)
             {
                 ReplacementSequences[i].WriteData(writer);
             }
         }
-        override internal void ReadCompactForm(c_A2 reader)
+        override internal void ReadCompactForm(FontFileReader reader)
         {
-            coverage = c_XBA.c_DCA(SourceFont, reader);
-            ushort count = reader.c_C5();
-            sequences = new c_JJA[count];
+            coverage = SubstitutionCoverage.ReadCompactCoverageTable(SourceFont, reader);
+            ushort count = reader.ReadUnsignedShort();
+            sequences = new SubstitutionSequence[count];
             for (int i = 0; i < count; i++)
             {
-                c_JJA sequence = new c_JJA();
+                SubstitutionSequence sequence = new SubstitutionSequence();
                 sequence.ReadCompactForm(reader);
                 sequences[i] = sequence;
             }

@@ -9,10 +9,10 @@ namespace ComponentPro.Pdf.Recognition
     class NameRecordTable : OpenTypeNameTable
     {
         ushort storageOffset;
-        c_UJA[] records;
-        Dictionary<c_UJA, string> nameCache;
+        NameTableRecord[] records;
+        Dictionary<NameTableRecord, string> nameCache;
         string familyName;
-        public NameRecordTable(c_W1 font) : base(font) { }
+        public NameRecordTable(FontFileBase font) : base(font) { }
         public override string FamilyNameText
         {
             get
@@ -26,13 +26,13 @@ namespace ComponentPro.Pdf.Recognition
                 return familyName;
             }
         }
-        string ReadName(c_A2 reader, ushort languageId, ushort nameId)
+        string ReadName(FontFileReader reader, ushort languageId, ushort nameId)
         {
             // Only platform 3 records are used; the first whose encoding is known wins.
-            IEnumerable<c_UJA> matches = FindRecords(3, languageId, nameId);
-            foreach (c_UJA record in matches)
+            IEnumerable<NameTableRecord> matches = FindRecords(3, languageId, nameId);
+            foreach (NameTableRecord record in matches)
             {
-                Encoding encoding = c_N4.c_W4(record.c_CKA);
+                Encoding encoding = c_N4.GetEncodingForId(record.NameEncodingId);
                 if (encoding != null)
                 {
                     return ReadName(reader, record, encoding);
@@ -40,7 +40,7 @@ namespace ComponentPro.Pdf.Recognition
             }
             return null;
         }
-        string ReadName(c_A2 reader, c_UJA record, Encoding encoding)
+        string ReadName(FontFileReader reader, NameTableRecord record, Encoding encoding)
         {
             string name;
             // Decoded strings are cached per record, so each string is read from the stream only
@@ -59,7 +59,7 @@ namespace ComponentPro.Pdf.Recognition
             }
             return name;
         }
-        IEnumerable<c_UJA> FindRecords(int platformId, ushort languageId, ushort nameId)
+        IEnumerable<NameTableRecord> FindRecords(int platformId, ushort languageId, ushort nameId)
         {
             return from r in records
                    where r.PlatformID == platformId
@@ -74,15 +74,15 @@ namespace ComponentPro.Pdf.Recognition
         /// <summary>
         /// The string storage is not read here; strings are read on demand by offset.
         /// </summary>
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
-            ushort count = reader.c_C5();
-            storageOffset = reader.c_C5();
-            records = new c_UJA[count];
-            nameCache = new Dictionary<c_UJA, string>();
+            ushort count = reader.ReadUnsignedShort();
+            storageOffset = reader.ReadUnsignedShort();
+            records = new NameTableRecord[count];
+            nameCache = new Dictionary<NameTableRecord, string>();
             for (int i = 0; i < count; i++)
             {
-                records[i] = new c_UJA();
+                records[i] = new NameTableRecord();
                 records[i].ReadData(reader);
             }
         }

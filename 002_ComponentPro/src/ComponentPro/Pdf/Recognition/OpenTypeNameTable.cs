@@ -1,17 +1,17 @@
 using ComponentPro.Text;
 namespace ComponentPro.Pdf.Recognition
 {
-    abstract class OpenTypeNameTable : c_Z5
+    abstract class OpenTypeNameTable : FontTableBase
     {
-        internal override uint TagCode { get { return c_X2.c_A8; } }
+        internal override uint TagCode { get { return OpenTypeTags.NameTableTag; } }
         internal abstract string ReadNameValue(ushort languageId, ushort nameId);
         abstract public string FamilyNameText { get; }
         /// <summary>
         /// Format 1 is read as empty; unknown formats return null without reading further.
         /// </summary>
-        internal static OpenTypeNameTable CreateFromReader(c_W1 font, c_A2 reader)
+        internal static OpenTypeNameTable CreateFromReader(FontFileBase font, FontFileReader reader)
         {
-            ushort format = reader.c_C5();
+            ushort format = reader.ReadUnsignedShort();
             OpenTypeNameTable table = null;
             switch (format)
             {
@@ -22,6 +22,6 @@ namespace ComponentPro.Pdf.Recognition
             table.ReadData(reader);
             return table;
         }
-        public OpenTypeNameTable(c_W1 font) : base(font) { }
+        public OpenTypeNameTable(FontFileBase font) : base(font) { }
     }
 }

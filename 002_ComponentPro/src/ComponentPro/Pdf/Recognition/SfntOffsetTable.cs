@@ -4,15 +4,15 @@ namespace ComponentPro.Pdf.Recognition
     {
         public ushort TableCount { get; private set; }
         public bool HasCffOutlines { get; private set; }
-        public void ReadData(c_A2 reader)
+        public void ReadData(FontFileReader reader)
         {
-            // HasCffOutlines is true only when the first value equals c_X2.c_DKA; the three final fields are
+            // HasCffOutlines is true only when the first value equals OpenTypeTags.CffFontTag; the three final fields are
             // skipped.
-            HasCffOutlines = c_X2.c_DKA == reader.c_U2();
-            TableCount = reader.c_C5();
-            reader.c_C5();
-            reader.c_C5();
-            reader.c_C5();
+            HasCffOutlines = OpenTypeTags.CffFontTag == reader.ReadUInt32Value();
+            TableCount = reader.ReadUnsignedShort();
+            reader.ReadUnsignedShort();
+            reader.ReadUnsignedShort();
+            reader.ReadUnsignedShort();
         }
     }
 }

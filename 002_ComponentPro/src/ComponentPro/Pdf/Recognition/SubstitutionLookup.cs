@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 namespace ComponentPro.Pdf.Recognition
 {
-    class SubstitutionLookup : c_YBA
+    class SubstitutionLookup : FontTableElement
     {
         ushort[] subtableOffsets;
         SubstitutionSubtable[] subtables;
@@ -10,9 +10,9 @@ namespace ComponentPro.Pdf.Recognition
         /// </summary>
         internal static bool IsSupportedLookupType(ushort lookupType)
         {
-            switch ((c_NHA)lookupType)
+            switch ((GsubLookupType)lookupType)
             {
-                case c_NHA.c_OHA: case c_NHA.c_PHA: case c_NHA.c_QHA: return true;
+                case GsubLookupType.c_OHA: case GsubLookupType.MultipleSubstitution: case GsubLookupType.LigatureSubstitution: return true;
                 default: return false;
             }
         }
@@ -20,7 +20,7 @@ namespace ComponentPro.Pdf.Recognition
         /// The lookup type comes from the list reader, which has already read it, so it is not
         /// re-read in ReadData.
         /// </summary>
-        public SubstitutionLookup(c_W1 font, ushort lookupType) : base(font) { c_FM = lookupType; }
+        public SubstitutionLookup(FontFileBase font, ushort lookupType) : base(font) { c_FM = lookupType; }
         public ushort c_FM { get; private set; }
         public ushort FlagBits { get; private set; }
         public IEnumerable<SubstitutionSubtable> LookupSubtables
@@ -42,7 +42,7 @@ namespace ComponentPro.Pdf.Recognition
         /// ReadSubtable assumes a supported type; a null from the factory would make the StartOffset
         /// assignment throw.
         /// </summary>
-        SubstitutionSubtable ReadSubtable(c_A2 reader, ushort offset)
+        SubstitutionSubtable ReadSubtable(FontFileReader reader, ushort offset)
         {
             reader.SaveReadPosition();
             long position = StartOffset + offset;
@@ -64,32 +64,32 @@ namespace ComponentPro.Pdf.Recognition
             }
             return result;
         }
-        public override void ReadData(c_A2 reader)
+        public override void ReadData(FontFileReader reader)
         {
-            FlagBits = reader.c_C5();
-            ushort count = reader.c_C5();
+            FlagBits = reader.ReadUnsignedShort();
+            ushort count = reader.ReadUnsignedShort();
             subtableOffsets = new ushort[count];
             for (int i = 0; i < count; i++)
             {
-                subtableOffsets[i] = reader.c_C5();
+                subtableOffsets[i] = reader.ReadUnsignedShort();
             }
         }
         override internal void WriteData(c_N3 writer)
         {
             // The type is written first so LookupListTable.ReadCompactForm can read it and handle a skipped lookup
             // before calling ReadCompactForm.
-            writer.c_V3(c_FM);
-            writer.c_V3(FlagBits);
-            writer.c_V3((ushort)(subtables != null ? subtables.Length : subtableOffsets.Length));
+            writer.WriteUInt16Value(c_FM);
+            writer.WriteUInt16Value(FlagBits);
+            writer.WriteUInt16Value((ushort)(subtables != null ? subtables.Length : subtableOffsets.Length));
             foreach (SubstitutionSubtable subtable in LookupSubtables)
             {
                 subtable.WriteData(writer);
             }
         }
-        override internal void ReadCompactForm(c_A2 reader)
+        override internal void ReadCompactForm(FontFileReader reader)
         {
-            FlagBits = reader.c_C5();
-            ushort count = reader.c_C5();
+            FlagBits = reader.ReadUnsignedShort();
+            ushort count = reader.ReadUnsignedShort();
             subtables = new SubstitutionSubtable[count];
             for (int i = 0; i < count; i++)
             {

@@ -2,27 +2,27 @@ using System.IO;
 using ComponentPro.Compression;
 namespace ComponentPro.Pdf.Recognition
 {
-    abstract class SubstitutionSubtable : c_YBA
+    abstract class SubstitutionSubtable : FontTableElement
     {
         public abstract ShapedGlyphList ApplySubstitution(ShapedGlyphList glyphs);
         /// <summary>
         /// The reader position is saved before any format field is read, so offsets resolve against
         /// the subtable start.
         /// </summary>
-        static SubstitutionSubtable Create(c_W1 font, ushort lookupType, c_A2 reader)
+        static SubstitutionSubtable Create(FontFileBase font, ushort lookupType, FontFileReader reader)
         {
             SubstitutionSubtable subtable;
             long position = reader.CurrentPosition;
-            switch ((c_NHA)lookupType)
+            switch ((GsubLookupType)lookupType)
             {
-                case c_NHA.c_OHA:
+                case GsubLookupType.c_OHA:
                     {
-                        ushort format = reader.c_C5();
-                        subtable = c_GMA.c_KMA(font, format);
+                        ushort format = reader.ReadUnsignedShort();
+                        subtable = SubstitutionSubtableFactory.CreateSubtable(font, format);
                         break;
                     }
-                case c_NHA.c_PHA: subtable = new MultipleSubstitutionSubtable(font); break;
-                case c_NHA.c_QHA: subtable = new LigatureSubstitutionSubtable(font); break;
+                case GsubLookupType.MultipleSubstitution: subtable = new MultipleSubstitutionSubtable(font); break;
+                case GsubLookupType.LigatureSubstitution: subtable = new LigatureSubstitutionSubtable(font); break;
                 // Unsupported lookup types return null rather than throwing, so callers must
                 // check.
                 default: return null;
@@ -30,7 +30,7 @@ namespace ComponentPro.Pdf.Recognition
             subtable.StartOffset = position;
             return subtable;
         }
-        internal static SubstitutionSubtable ReadFromTable(c_W1 font, c_A2 reader, ushort lookupType)
+        internal static SubstitutionSubtable ReadFromTable(FontFileBase font, FontFileReader reader, ushort lookupType)
         {
             SubstitutionSubtable subtable = Create(font, lookupType, reader);
             if (subtable != null)
@@ -39,7 +39,7 @@ namespace ComponentPro.Pdf.Recognition
             }
             return subtable;
         }
-        internal static SubstitutionSubtable ReadCompactSubtable(c_W1 font, c_A2 reader, ushort lookupType)
+        internal static SubstitutionSubtable ReadCompactSubtable(FontFileBase font, FontFileReader reader, ushort lookupType)
         {
             SubstitutionSubtable subtable = Create(font, lookupType, reader);
             if (subtable != null)
@@ -48,16 +48,16 @@ namespace ComponentPro.Pdf.Recognition
             }
             return subtable;
         }
-        public SubstitutionSubtable(c_W1 font) : base(font) { }
+        public SubstitutionSubtable(FontFileBase font) : base(font) { }
         /// <summary>
         /// Coverage offsets are relative to this subtable's start; the reader position is restored
         /// afterwards.
         /// </summary>
-        protected c_XBA ReadCoverage(c_A2 reader, ushort offset)
+        protected SubstitutionCoverage ReadCoverage(FontFileReader reader, ushort offset)
         {
             reader.SaveReadPosition();
             reader.SeekTo(StartOffset + offset, System.IO.SeekOrigin.Begin);
-            c_XBA coverage = c_XBA.c_CCA(SourceFont, reader);
+            SubstitutionCoverage coverage = SubstitutionCoverage.ReadCoverageTable(SourceFont, reader);
             reader.RestoreReadPosition();
             return coverage;
         }

@@ -74,7 +74,7 @@ namespace ComponentPro.Windows.UI
             switch (element.c_FM)
             {
                 case c_SJ.COL_RICH_SPAN:
-                    RenderRichSpan(element as c_GK, graphics);
+                    RenderRichSpan(element as CharacterGlyph, graphics);
                     break;
 
                 case c_SJ.COL_PATH_C:
@@ -95,7 +95,7 @@ namespace ComponentPro.Windows.UI
             }
         }
 
-        private void RenderRichSpan(c_GK span, Graphics graphics)
+        private void RenderRichSpan(CharacterGlyph span, Graphics graphics)
         {
             TransformMatrix spanTransform = TransformMatrix.Identity;
             spanTransform.c_JK(SpanScale, SpanScale, 0, 0);
