@@ -22,7 +22,7 @@ internal class JpegDecoder
 
         public JpegScanHeader ScanHeader { get; set; }
 
-        public c_ADB ImageColorSpace { get; set; }
+        public JpegColorSpace ImageColorSpace { get; set; }
 
         public JpegFrame DecodedFrame { get; set; }
 
@@ -32,7 +32,7 @@ internal class JpegDecoder
 
             this.quantizationTables = new QuantizationTable[4];
             this.huffmanTables = new HuffmanTable[2,4];
-            this.ImageColorSpace = c_ADB.Undetermined;
+            this.ImageColorSpace = JpegColorSpace.Undetermined;
         }
 
         public ScanDecoder CurrentScanDecoder { get; set; }
@@ -42,10 +42,10 @@ internal class JpegDecoder
         {
             var marker = reader.ReadMarker();
 
-            if (marker.MarkerKind != c_AFB.c_BFB)
+            if (marker.MarkerKind != JpegMarkerKind.StartOfImage)
                 throw new InvalidOperationException("JPEG is not valid.");
 
-            while ((marker = reader.ReadMarker()).MarkerKind != c_AFB.c_CFB)
+            while ((marker = reader.ReadMarker()).MarkerKind != JpegMarkerKind.StartOfFrame)
                 marker.ReadSegment(this);
 
             JpegFrame frame = this.ReadFrame((StartOfFrameMarker)marker);
@@ -80,9 +80,9 @@ internal class JpegDecoder
             JpegFrame frame = new JpegFrame(this.FrameHeader.HorizontalExtent, this.FrameHeader.VerticalExtent);
             JpegMarker marker;
 
-            while ((marker=reader.ReadMarker()).MarkerKind != c_AFB.c_KFB)
+            while ((marker=reader.ReadMarker()).MarkerKind != JpegMarkerKind.c_KFB)
             {
-                if (marker.MarkerKind == c_AFB.c_MFB)
+                if (marker.MarkerKind == JpegMarkerKind.c_MFB)
                 {
                     var codes = this.ReadScan((StartOfScanMarker)marker);
                     frame.Scan = codes;
@@ -118,7 +118,7 @@ internal class JpegDecoder
                 }
 
                 marker = JpegMarker.FromCode(this.reader.PeekAhead(1));
-                if (marker.MarkerKind == c_AFB.c_QFB)//restart
+                if (marker.MarkerKind == JpegMarkerKind.c_QFB)//restart
                 {
                     this.reader.ReadData();
                     this.reader.ReadData();
@@ -127,7 +127,7 @@ internal class JpegDecoder
                         component.ResetAtRestart();
                 }
             }
-            while (marker.MarkerKind == c_AFB.c_QFB);
+            while (marker.MarkerKind == JpegMarkerKind.c_QFB);
             return scan;
         }
         
@@ -170,7 +170,7 @@ internal class JpegDecoder
                 actions[i] = action;
             }
 
-            c_ZFB.c_AGB(actions);
+            c_ZFB.InvokeAll(actions);
             
             return new JpegImage(frame.HorizontalExtent, frame.VerticalExtent, this.ImageColorSpace, planes);
         }
@@ -180,7 +180,7 @@ internal class JpegDecoder
         {
             JpegFrameComponent frameComponent = this.FrameHeader.GetFrameComponent(scanComponent.ComponentIdentifier);
             JpegComponent component = new JpegComponent(scanComponent.ComponentIdentifier, frameComponent.HorizontalSamplingFactor, frameComponent.VerticalSamplingFactor,
-                                                this.GetHuffmanTable(c_JFB.c_EGB, scanComponent.AcTableId),
+                                                this.GetHuffmanTable(c_JFB.AcTable, scanComponent.AcTableId),
                                                 this.GetHuffmanTable(c_JFB.c_GGB, scanComponent.DcTableId), frameComponent.QuantizationTableId);
             return component;
         }

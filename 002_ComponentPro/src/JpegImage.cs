@@ -16,15 +16,15 @@ internal class JpegImage
 
     private readonly int height;
 
-    public c_ADB ImageColorSpace
+    public JpegColorSpace ImageColorSpace
     {
         get { return this.colorSpace; }
     }
 
-    private readonly c_ADB colorSpace;
+    private readonly JpegColorSpace colorSpace;
     private readonly int[][,] planes;
 
-    public JpegImage(int width, int height, c_ADB colorSpace, int[][,] planes)
+    public JpegImage(int width, int height, JpegColorSpace colorSpace, int[][,] planes)
     {
         this.width = width;
         this.height = height;
@@ -32,16 +32,16 @@ internal class JpegImage
         this.planes = planes;
     }
 
-    public int[] ConvertToColors(c_ADB colorSpace)
+    public int[] ConvertToColors(JpegColorSpace colorSpace)
     {
-        c_ADB space = colorSpace;
+        JpegColorSpace space = colorSpace;
         switch (space)
         { 
-            case c_ADB.c_DDB:
+            case JpegColorSpace.GrayscaleSpace:
                 return this.ToGrayPixels();
-            case c_ADB.c_EDB:
+            case JpegColorSpace.c_EDB:
                 return this.ToRgbPixels();
-            case c_ADB.c_FDB:
+            case JpegColorSpace.c_FDB:
                 return this.ToCmykPixels();
             default:
             throw new NotSupportedException("Color space is not supported.");
@@ -50,17 +50,17 @@ internal class JpegImage
 
     public byte[] ToBytes()
     {
-        c_ADB space = this.ImageColorSpace;
+        JpegColorSpace space = this.ImageColorSpace;
 
         switch (space)
         {
-            case c_ADB.c_BDB:
+            case JpegColorSpace.c_BDB:
                 return this.ToRgbBytes();
-            case c_ADB.c_CDB:
+            case JpegColorSpace.c_CDB:
                 return this.ToCmykBytes();
-            case c_ADB.c_BZ:
+            case JpegColorSpace.c_BZ:
                 return this.ToRawBytes();
-            case c_ADB.Undetermined:
+            case JpegColorSpace.Undetermined:
                 switch (this.planes.Length)
                 {
                     case 1:

@@ -41,7 +41,7 @@ using System.Collections.Generic;
             unknownMarker = new UnknownMarker();
         }
 
-        public abstract c_AFB MarkerKind { get; }
+        public abstract JpegMarkerKind MarkerKind { get; }
 
         public static JpegMarker FromCode(byte markerCode)
         {
@@ -70,9 +70,9 @@ using System.Collections.Generic;
 internal class AdobeMarker : JpegMarker
 {
     // B.2.2
-    public override c_AFB MarkerKind
+    public override JpegMarkerKind MarkerKind
     {
-        get { return c_AFB.c_DKB; }
+        get { return JpegMarkerKind.AdobeSegment; }
     }
 
     public override void ReadSegment(JpegDecoder decoder)
@@ -83,7 +83,7 @@ internal class AdobeMarker : JpegMarker
         decoder.InputReader.ReadUInt16Value();
         decoder.InputReader.ReadUInt16Value();
         decoder.InputReader.ReadUInt16Value();
-        decoder.ImageColorSpace = ((c_ADB)decoder.InputReader.ReadUInt8());
+        decoder.ImageColorSpace = ((JpegColorSpace)decoder.InputReader.ReadUInt8());
 
     }
 }
@@ -91,9 +91,9 @@ internal class AdobeMarker : JpegMarker
 internal class DefineHuffmanTableMarker : JpegMarker
 {
     // B.2.4.2
-    public override c_AFB MarkerKind
+    public override JpegMarkerKind MarkerKind
     {
-        get { return c_AFB.c_GKB; }
+        get { return JpegMarkerKind.c_GKB; }
     }
 
     public override void ReadSegment(JpegDecoder decoder)
@@ -106,9 +106,9 @@ internal class DefineHuffmanTableMarker : JpegMarker
 internal class DefineQuantizationTableMarker : JpegMarker
 {
     // B.2.4.1
-    public override c_AFB MarkerKind
+    public override JpegMarkerKind MarkerKind
     {
-        get { return c_AFB.c_JKB; }
+        get { return JpegMarkerKind.c_JKB; }
     }
 
     public override void ReadSegment(JpegDecoder decoder)
@@ -121,9 +121,9 @@ internal class DefineQuantizationTableMarker : JpegMarker
 internal class DefineRestartIntervalMarker : JpegMarker
 {
     // B.2.4.4
-    public override c_AFB MarkerKind
+    public override JpegMarkerKind MarkerKind
     {
-        get { return c_AFB.c_MKB; }
+        get { return JpegMarkerKind.c_MKB; }
     }
 
     public override void ReadSegment(JpegDecoder decoder)
@@ -136,9 +136,9 @@ internal class DefineRestartIntervalMarker : JpegMarker
 internal class EndOfImageMarker : JpegMarker
 {
     // B.2.1 
-    public override c_AFB MarkerKind
+    public override JpegMarkerKind MarkerKind
     {
-        get { return c_AFB.c_KFB; }
+        get { return JpegMarkerKind.c_KFB; }
     }
 
     public override void ReadSegment(JpegDecoder decoder)
@@ -148,9 +148,9 @@ internal class EndOfImageMarker : JpegMarker
 
 internal class UnknownMarker : JpegMarker
 {
-    public override c_AFB MarkerKind
+    public override JpegMarkerKind MarkerKind
     {
-        get { return c_AFB.c_WKB; }
+        get { return JpegMarkerKind.c_WKB; }
     }
 
     public override void ReadSegment(JpegDecoder decoder)
@@ -163,9 +163,9 @@ internal class UnknownMarker : JpegMarker
 
 internal class RestartMarker : JpegMarker
 {
-    public override c_AFB MarkerKind
+    public override JpegMarkerKind MarkerKind
     {
-        get { return c_AFB.c_QFB; }
+        get { return JpegMarkerKind.c_QFB; }
     }
 
     public override void ReadSegment(JpegDecoder decoder)
@@ -184,9 +184,9 @@ internal class StartOfFrameMarker : JpegMarker
             return scanDecoder;
         }
     }
-    public override c_AFB MarkerKind
+    public override JpegMarkerKind MarkerKind
     {
-        get { return c_AFB.c_CFB; }
+        get { return JpegMarkerKind.StartOfFrame; }
     }
 
     public StartOfFrameMarker(ScanDecoder scanDecoder)
@@ -206,9 +206,9 @@ internal class StartOfFrameMarker : JpegMarker
 internal class StartOfImageMarker : JpegMarker
 {
     // B.2.1
-    public override c_AFB MarkerKind
+    public override JpegMarkerKind MarkerKind
     {
-        get { return c_AFB.c_BFB; }
+        get { return JpegMarkerKind.StartOfImage; }
     }
 
     public override void ReadSegment(JpegDecoder decoder)
@@ -219,9 +219,9 @@ internal class StartOfImageMarker : JpegMarker
 internal class StartOfScanMarker : JpegMarker
 {
     // B.2.3
-    public override c_AFB MarkerKind
+    public override JpegMarkerKind MarkerKind
     {
-        get { return c_AFB.c_MFB; }
+        get { return JpegMarkerKind.c_MFB; }
     }
 
     public override void ReadSegment(JpegDecoder decoder)

@@ -35,7 +35,7 @@ using System.Collections.Generic;
         public ushort ReadUInt16Value()
         {
             byte[] buffer = new byte[2];
-            c_A5(buffer, 2);
+            ReadIntoBuffer(buffer, 2);
 
             return System.BitConverter.ToUInt16(buffer, 0);
         }
