@@ -4,17 +4,17 @@ using System.Linq;
 using ComponentPro.Drawing;
 internal class CMapParser
 {
-    private readonly c_B8B cmapObject;
+    private readonly CMapStreamObject cmapObject;
     private readonly PdfDocumentFile reader;
     private readonly CMapTokenizer tokenizer;
 
     private CharacterCodeMap cmap;
 
-    public CMapParser(PdfDocumentFile reader, c_B8B cmapObject)
+    public CMapParser(PdfDocumentFile reader, CMapStreamObject cmapObject)
     {
         this.reader = reader;
         this.cmapObject = cmapObject;
-        tokenizer = new CMapTokenizer(Reader.ExtractStreamBytes(this.cmapObject.c_F5B));
+        tokenizer = new CMapTokenizer(Reader.ExtractStreamBytes(this.cmapObject.IndirectReference));
     }
 
     public CMapTokenizer Tokenizer
@@ -38,8 +38,8 @@ internal class CMapParser
         cmap = new CharacterCodeMap();
         while (true)
         {
-            var operands = ReadOperands(c_WOB.c_BRB);
-            if (Tokenizer.CurrentTokenType == c_WOB.IsAtEnd)
+            var operands = ReadOperands(PdfTokenType.c_BRB);
+            if (Tokenizer.CurrentTokenType == PdfTokenType.IsAtEnd)
             {
                 break;
             }
@@ -55,39 +55,39 @@ internal class CMapParser
         return cmap;
     }
 
-    private object[] ReadOperands(c_WOB terminator)
+    private object[] ReadOperands(PdfTokenType terminator)
     {
         var stack = new Stack<object>();
-        c_WOB token;
+        PdfTokenType token;
         while ((token = Tokenizer.ReadToken()) != terminator)
         {
             switch (token)
             {
-                case c_WOB.OpenBracket:
+                case PdfTokenType.OpenBracket:
                     stack.Push(ReadArray());
                     continue;
-                case c_WOB.c_BPB:
+                case PdfTokenType.c_BPB:
                     stack.Push(ReadBoolean());
                     continue;
-                case c_WOB.c_DRB:
+                case PdfTokenType.c_DRB:
                     stack.Push(ReadReal());
                     continue;
-                case c_WOB.c_XOB:
+                case PdfTokenType.DictionaryOpen:
                     stack.Push(ReadDictionary());
                     continue;
-                case c_WOB.c_ERB:
+                case PdfTokenType.c_ERB:
                     stack.Push(ReadHexString());
                     continue;
-                case c_WOB.c_CRB:
+                case PdfTokenType.c_CRB:
                     stack.Push(ReadInteger());
                     continue;
-                case c_WOB.c_YA:
+                case PdfTokenType.c_YA:
                     stack.Push(ReadName());
                     continue;
-                case c_WOB.c_PNB:
+                case PdfTokenType.c_PNB:
                     stack.Push(null);
                     continue;
-                case c_WOB.IsAtEnd:
+                case PdfTokenType.IsAtEnd:
                     return new object[0];
             }
         }
@@ -124,15 +124,15 @@ internal class CMapParser
         while (count-- > 0)
         {
             CharacterCode code = ReadCharCode();
-            c_WOB tokenType = Tokenizer.ReadToken();
-            if (tokenType == c_WOB.c_ERB)
+            PdfTokenType tokenType = Tokenizer.ReadToken();
+            if (tokenType == PdfTokenType.c_ERB)
             {
-                c_L2B destination = ReadHexString();
+                PdfString destination = ReadHexString();
                 cmap.AddUnicodeMapping(code, destination.ToUnicodeString());
             }
-            else if (tokenType == c_WOB.c_CRB)
+            else if (tokenType == PdfTokenType.c_CRB)
             {
-                cmap.AddUnicodeMapping(code, c_TJD.c_COD(ReadInteger()) + "");
+                cmap.AddUnicodeMapping(code, c_TJD.CodeToChar(ReadInteger()) + "");
             }
         }
         Tokenizer.ReadToken();
@@ -144,19 +144,19 @@ internal class CMapParser
         {
             CharacterCode low = ReadCharCode();
             CharacterCode high = ReadCharCode();
-            c_WOB tokenType = Tokenizer.ReadToken();
-            if (tokenType == c_WOB.c_ERB)
+            PdfTokenType tokenType = Tokenizer.ReadToken();
+            if (tokenType == PdfTokenType.c_ERB)
             {
-                c_L2B destination = ReadHexString();
+                PdfString destination = ReadHexString();
                 AddBfRange(low, high, destination);
             }
-            else if (tokenType == c_WOB.c_CRB)
+            else if (tokenType == PdfTokenType.c_CRB)
             {
                 AddBfRange(low, high, ReadInteger());
             }
-            else if (tokenType == c_WOB.OpenBracket)
+            else if (tokenType == PdfTokenType.OpenBracket)
             {
-                c_R1B destinations = ReadArray();
+                PdfArray destinations = ReadArray();
                 AddBfRange(low, high, destinations);
             }
         }
@@ -168,8 +168,8 @@ internal class CMapParser
         while (count-- > 0)
         {
             CharacterCode code = ReadCharCode();
-            c_WOB tokenType = Tokenizer.ReadToken();
-            if (tokenType == c_WOB.c_CRB)
+            PdfTokenType tokenType = Tokenizer.ReadToken();
+            if (tokenType == PdfTokenType.c_CRB)
             {
                 cmap.AddCidMapping(code, ReadInteger());
             }
@@ -183,8 +183,8 @@ internal class CMapParser
         {
             CharacterCode low = ReadCharCode();
             CharacterCode high = ReadCharCode();
-            c_WOB tokenType = Tokenizer.ReadToken();
-            if (tokenType == c_WOB.c_CRB)
+            PdfTokenType tokenType = Tokenizer.ReadToken();
+            if (tokenType == PdfTokenType.c_CRB)
             {
                 AddCidRange(low, high, ReadInteger());
             }
@@ -197,8 +197,8 @@ internal class CMapParser
         while (count-- > 0)
         {
             CharacterCode code = ReadCharCode();
-            c_WOB tokenType = Tokenizer.ReadToken();
-            if (tokenType == c_WOB.c_CRB)
+            PdfTokenType tokenType = Tokenizer.ReadToken();
+            if (tokenType == PdfTokenType.c_CRB)
             {
                 cmap.AddCidRangeMapping(code, code, ReadInteger());
             }
@@ -212,8 +212,8 @@ internal class CMapParser
         {
             CharacterCode low = ReadCharCode();
             CharacterCode high = ReadCharCode();
-            c_WOB tokenType = Tokenizer.ReadToken();
-            if (tokenType == c_WOB.c_CRB)
+            PdfTokenType tokenType = Tokenizer.ReadToken();
+            if (tokenType == PdfTokenType.c_CRB)
             {
                 cmap.AddCidRangeMapping(low, high, ReadInteger());
             }
@@ -239,15 +239,15 @@ internal class CMapParser
         var c = low;
         while (c < high)
         {
-            cmap.AddUnicodeMapping(c, c_TJD.c_COD(destination) + "");
+            cmap.AddUnicodeMapping(c, c_TJD.CodeToChar(destination) + "");
             c++;
             destination++;
         }
 
-        cmap.AddUnicodeMapping(high, c_TJD.c_COD(destination++) + "");
+        cmap.AddUnicodeMapping(high, c_TJD.CodeToChar(destination++) + "");
     }
 
-    private void AddBfRange(CharacterCode low, CharacterCode high, c_L2B destination)
+    private void AddBfRange(CharacterCode low, CharacterCode high, PdfString destination)
     {
         for (var c = low; c < high; c++)
         {
@@ -258,16 +258,16 @@ internal class CMapParser
         cmap.AddUnicodeMapping(high, destination.ToUnicodeString());
     }
 
-    private void AddBfRange(CharacterCode low, CharacterCode high, c_R1B destinations)
+    private void AddBfRange(CharacterCode low, CharacterCode high, PdfArray destinations)
     {
         var c = 0;
         for (var d = low; d < high; d++)
         {
-            var item = destinations.c_U3B<c_L2B>(c++);
+            var item = destinations.GetValueAs<PdfString>(c++);
             cmap.AddUnicodeMapping(d, item.ToUnicodeString());
         }
 
-        var lastItem = destinations.c_U3B<c_L2B>(c++);
+        var lastItem = destinations.GetValueAs<PdfString>(c++);
         cmap.AddUnicodeMapping(high, lastItem.ToUnicodeString());
     }
 
@@ -320,43 +320,43 @@ internal class CMapParser
         return value;
     }
 
-    private c_L2B ReadHexString()
+    private PdfString ReadHexString()
     {
-        if (Tokenizer.CurrentTokenType == c_WOB.c_ERB)
+        if (Tokenizer.CurrentTokenType == PdfTokenType.c_ERB)
         {
-            return new c_L2B(Reader, Tokenizer.TokenBytes);
+            return new PdfString(Reader, Tokenizer.TokenBytes);
         }
         return null;
     }
 
     private c_K3B ReadName()
     {
-        if (Tokenizer.CurrentTokenType == c_WOB.c_YA)
+        if (Tokenizer.CurrentTokenType == PdfTokenType.c_YA)
         {
             return new c_K3B(Reader, Tokenizer.TokenText);
         }
         return null;
     }
 
-    private c_R1B ReadArray()
+    private PdfArray ReadArray()
     {
-        if (Tokenizer.CurrentTokenType == c_WOB.OpenBracket)
+        if (Tokenizer.CurrentTokenType == PdfTokenType.OpenBracket)
         {
-            var array = new c_R1B(Reader);
-            var items = ReadOperands(c_WOB.CloseBracket);
+            var array = new PdfArray(Reader);
+            var items = ReadOperands(PdfTokenType.CloseBracket);
             array.Populate((IEnumerable<object>)items);
             return array;
         }
         return null;
     }
 
-    private c_R2B ReadDictionary()
+    private PdfDictionary ReadDictionary()
     {
-        if (Tokenizer.CurrentTokenType == c_WOB.c_XOB)
+        if (Tokenizer.CurrentTokenType == PdfTokenType.DictionaryOpen)
         {
-            var dictionary = new c_R2B(Reader);
+            var dictionary = new PdfDictionary(Reader);
 
-            var items = ReadOperands(c_WOB.c_YOB);
+            var items = ReadOperands(PdfTokenType.DictionaryClose);
             dictionary.Populate(items);
             return dictionary;
         }

@@ -26,11 +26,11 @@ internal class ContentStreamProcessor {
 	/// <param name="targetRect">The target rectangle.</param>
 	public ContentStreamProcessor(PdfDocumentFile owner, Rect targetRect) {
 		this.owner = owner;
-		// Both colour spaces start as c_GTD, the same type that ApplyFillGray and ApplyStrokeGray install for
+		// Both colour spaces start as DeviceGrayColorSpace, the same type that ApplyFillGray and ApplyStrokeGray install for
 		// DeviceGray.
 		CurrentGraphicsState = new c_M4D(targetRect);
-		CurrentGraphicsState.ImageColorSpace = new c_GTD(owner);
-		CurrentGraphicsState.c_X4D = new c_GTD(owner);
+		CurrentGraphicsState.ImageColorSpace = new DeviceGrayColorSpace(owner);
+		CurrentGraphicsState.c_X4D = new DeviceGrayColorSpace(owner);
 		CurrentTextState = new c_J7D();
 		// The path starts empty and ActiveSubpath stays null until the first BeginSubpath. Line, curve and
 		// rectangle calls depend on that move having happened.
@@ -171,7 +171,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="dashPattern">Specifies the line dash pattern.</param>
 	/// <param name="dashPhase">Specifies the line dash phase.</param>
-	public void ApplyDashPattern(c_R1B dashPattern, double dashPhase) {
+	public void ApplyDashPattern(PdfArray dashPattern, double dashPhase) {
 		CurrentGraphicsState.DashPattern = dashPattern.c_N4D();
 		CurrentGraphicsState.c_U4D = dashPhase;
 	}
@@ -485,8 +485,8 @@ internal class ContentStreamProcessor {
 	public void ApplyFillGray(double gray) {
 		// The colour space must be set before the colour, because ApplyFillColorSpace overwrites the colour with
 		// the space's InitialPaint value.
-		ApplyFillColorSpace(new c_GTD(owner));
-		ApplyFillColor(new c_XF(c_WF.c_FCB(gray)));
+		ApplyFillColorSpace(new DeviceGrayColorSpace(owner));
+		ApplyFillColor(new c_XF(c_WF.FromGray(gray)));
 	}
 
 	/// <summary>
@@ -494,8 +494,8 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="gray">The new value.</param>
 	public void ApplyStrokeGray(double gray) {
-		ApplyStrokeColorSpace(new c_GTD(owner));
-		ApplyStrokeColor(new c_XF(c_WF.c_FCB(gray)));
+		ApplyStrokeColorSpace(new DeviceGrayColorSpace(owner));
+		ApplyStrokeColor(new c_XF(c_WF.FromGray(gray)));
 	}
 
 	/// <summary>
@@ -503,7 +503,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="color">The new value.</param>
 	public void ApplyFillRgb(c_WF color) {
-		ApplyFillColorSpace(new c_HTD(owner));
+		ApplyFillColorSpace(new DeviceRgbColorSpace(owner));
 		ApplyFillColor(new c_XF(color));
 	}
 
@@ -512,7 +512,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="color">The new value.</param>
 	public void ApplyStrokeRgb(c_WF color) {
-		ApplyStrokeColorSpace(new c_HTD(owner));
+		ApplyStrokeColorSpace(new DeviceRgbColorSpace(owner));
 		ApplyStrokeColor(new c_XF(color));
 	}
 
@@ -521,7 +521,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="color">The new value.</param>
 	public void ApplyFillCmyk(c_WF color) {
-		ApplyFillColorSpace(new c_JTD(owner));
+		ApplyFillColorSpace(new DeviceCmykColorSpace(owner));
 		ApplyFillColor(new c_XF(color));
 	}
 
@@ -530,7 +530,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="color">The new value.</param>
 	public void ApplyStrokeCmyk(c_WF color) {
-		ApplyStrokeColorSpace(new c_JTD(owner));
+		ApplyStrokeColorSpace(new DeviceCmykColorSpace(owner));
 		ApplyStrokeColor(new c_XF(color));
 	}
 
@@ -539,13 +539,13 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="image">The image XObject being processed.</param>
 	/// <returns>The newly created object.</returns>
-	public c_AK CreateImageObject(c_ATD image) {
-		var obj = new c_AK();
+	public ImageElement CreateImageObject(ImageXObject image) {
+		var obj = new ImageElement();
 		obj.c_JBE = owner.ResourceCache.RegisterResourceDictionary(image);
 		obj.c_KM = CurrentGraphicsState.c_S4D;
-		// Only when image.c_B8D.c_YQB is set does the image take the value of c_O1D, the same
+		// Only when image.ImageMaskEntry.PrimitiveValue is set does the image take the value of c_O1D, the same
 		// value ApplyFill stores for filled paths.
-		if (image.c_B8D.c_YQB) {
+		if (image.ImageMaskEntry.PrimitiveValue) {
 			obj.c_KBE = ((CurrentGraphicsState.c_O1D() as c_XF).c_NG);
 		}
 		return obj;
@@ -556,8 +556,8 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="mask">The mask image being processed.</param>
 	/// <returns>The requested image.</returns>
-	public c_AK GetMaskImage(c_UK mask) {
-		return new c_AK {
+	public ImageElement GetMaskImage(PdfResource mask) {
+		return new ImageElement {
 			c_JBE = owner.ResourceCache.RegisterResource(mask),
 			c_KM = CurrentGraphicsState.c_S4D
 		};
@@ -569,14 +569,14 @@ internal class ContentStreamProcessor {
 	/// <param name="resources">The resources being processed.</param>
 	/// <param name="form">The form XObject.</param>
 	/// <returns>The resulting object.</returns>
-	public c_UJ ProcessForm(c_J3B resources, c_S7D form) {
+	public c_UJ ProcessForm(c_J3B resources, PdfFormXObject form) {
 		// The save and restore around the form discard any state changes made by its content. The
 		// form matrix is applied on the left of the current transform.
 		SaveGraphicsState();
-		TransformMatrix patternMatrix = form.c_D3B.c_V0A();
+		TransformMatrix patternMatrix = form.FormMatrix.c_V0A();
 		var obj = new c_UJ();
 		obj.c_KM = patternMatrix * CurrentGraphicsState.c_S4D;
-		foreach (c_F4D item in OwnerResourceCache.GetContentOperations(resources, form)) {
+		foreach (ContentElement item in OwnerResourceCache.GetContentOperations(resources, form)) {
 			obj.c_QU.c_J9D(item.MakeCopy());
 		}
 		RestoreGraphicsState();
@@ -589,13 +589,13 @@ internal class ContentStreamProcessor {
 	/// <param name="resources">The resources being processed.</param>
 	/// <param name="xObject">The XObject to be processed.</param>
 	/// <returns>The resulting object.</returns>
-	public c_F4D ProcessXObject(c_J3B resources, c_O9B xObject) {
+	public ContentElement ProcessXObject(c_J3B resources, PdfXObject xObject) {
 		// Images and forms are handled. Any other XObject type throws NotSupportedException.
-		var xobj = xObject as c_ATD;
+		var xobj = xObject as ImageXObject;
 		if (xobj != null) {
 			return CreateImageObject(xobj);
 		}
-		var pobj = xObject as c_S7D;
+		var pobj = xObject as PdfFormXObject;
 		if (pobj != null) {
 			return ProcessForm(resources, pobj);
 		}
@@ -652,7 +652,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="renderingMode">The new value.</param>
 	public void ApplyTextRenderingMode(c_GZD renderingMode) {
-		CurrentTextState.c_E2D = renderingMode;
+		CurrentTextState.RenderingMode = renderingMode;
 	}
 
 	/// <summary>
@@ -660,7 +660,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="rise">The new value.</param>
 	public void ApplyTextRise(double rise) {
-		CurrentTextState.c_C2D = rise;
+		CurrentTextState.TextRise = rise;
 	}
 
 	/// <summary>
@@ -752,10 +752,10 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="text">The encoded string.</param>
 	/// <returns>The newly created object.</returns>
-	public c_DK ShowTextString(c_L2B text) {
+	public TextGroupElement ShowTextString(PdfString text) {
 		PdfFontBase font = CurrentTextState.ParsedFont;
-		var obj = new c_DK();
-		obj.c_DCE.AddElements(font.PlaceCharacters(this, text));
+		var obj = new TextGroupElement();
+		obj.TextCharacters.AddElements(font.PlaceCharacters(this, text));
 		return obj;
 	}
 
@@ -765,7 +765,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="text">The encoded string.</param>
 	/// <returns>The newly created object.</returns>
-	public c_DK MoveToNextLineAndShowText(c_L2B text) {
+	public TextGroupElement MoveToNextLineAndShowText(PdfString text) {
 		MoveToNextTextLine();
 		return ShowTextString(text);
 	}
@@ -778,7 +778,7 @@ internal class ContentStreamProcessor {
 	/// <param name="wordSpacing">The new value for <see cref="ApplyWordSpacing"/> .</param>
 	/// <param name="characterSpacing">The new value for <see cref="ApplyCharacterSpacing"/> .</param>
 	/// <returns>The newly created object.</returns>
-	public c_DK MoveToNextLineAndShowText(c_L2B text, double wordSpacing, double characterSpacing) {
+	public TextGroupElement MoveToNextLineAndShowText(PdfString text, double wordSpacing, double characterSpacing) {
 		ApplyWordSpacing(wordSpacing);
 		ApplyCharacterSpacing(characterSpacing);
 		return MoveToNextLineAndShowText(text);
@@ -789,18 +789,18 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="array">The array value being processed.</param>
 	/// <returns>The newly created object.</returns>
-	public c_DK ShowTextString(c_R1B array) {
+	public TextGroupElement ShowTextString(PdfArray array) {
 		PdfFontBase font = CurrentTextState.ParsedFont;
-		var obj = new c_DK();
+		var obj = new TextGroupElement();
 		// String items go to the font, and every other item is read as a number that shifts the
 		// text position.
 		for (int i = 0; i < array.ItemCount; i++) {
-			var text = array[i] as c_L2B;
+			var text = array[i] as PdfString;
 			if (text != null) {
-				obj.c_DCE.AddElements(font.PlaceCharacters(this, text));
+				obj.TextCharacters.AddElements(font.PlaceCharacters(this, text));
 			} else {
 				double adjustment;
-				array.c_H0B(i, out adjustment);
+				array.GetRealAt(i, out adjustment);
 				MoveTextPosition(adjustment);
 			}
 		}
@@ -819,7 +819,7 @@ internal class ContentStreamProcessor {
 		return new TransformMatrix {
 			c_ZR = CurrentTextState.EmSize * (CurrentTextState.c_SOD / 100.0),
 			c_CS = upright ? CurrentTextState.EmSize : -CurrentTextState.EmSize,
-			c_ES = upright ? CurrentTextState.c_C2D : CurrentTextState.EmSize + CurrentTextState.c_C2D
+			c_ES = upright ? CurrentTextState.TextRise : CurrentTextState.EmSize + CurrentTextState.TextRise
 		} * CurrentTextState.c_O7D * CurrentGraphicsState.c_S4D;
 	}
 

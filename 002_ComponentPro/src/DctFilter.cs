@@ -14,14 +14,14 @@ internal class DctFilter : IPdfFilter {
 	// Decode the specified data.
 	public byte[] Decode(PdfObject decodedObject, byte[] inputData, DecodeParameters parms) {
 		// Remove the decode array if set.
-		if (decodedObject.c_C3B.c_XKD("Decode")) {
+		if (decodedObject.StreamDictionary.HasKey("Decode")) {
 			// The stream dictionary itself is changed so that it describes the decoded 8-bit
 			// samples rather than the JPEG data.
-			decodedObject.c_C3B.c_Q8D("Decode");
+			decodedObject.StreamDictionary.RemoveKey("Decode");
 		}
 		// Update the BitsPerComponent key.
-		decodedObject.c_C3B["BitsPerComponent"] = new c_R4B(
-			decodedObject.c_C3B.c_D2B, 8);
+		decodedObject.StreamDictionary["BitsPerComponent"] = new PdfInteger(
+			decodedObject.StreamDictionary.OwnerDocument, 8);
 		// Decode the JPEG data.
 		JpegDecoder decoder = new JpegDecoder(inputData);
 		JpegImage image = decoder.c_BEB();

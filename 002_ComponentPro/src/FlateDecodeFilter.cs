@@ -12,9 +12,9 @@ internal class FlateDecodeFilter : IPdfFilter
 	{
 		using (MemoryStream stream = new MemoryStream(inputData))
 		{
-			using (c_SBD hData = new c_SBD(stream))
+			using (InflaterInputStream hData = new InflaterInputStream(stream))
 			{
-				byte[] data = c_Q3.c_R3(hData);
+				byte[] data = StreamReadHelper.ReadStreamToEnd(hData);
 				if (parms == null)
 				{
 					return data;

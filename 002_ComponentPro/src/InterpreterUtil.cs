@@ -4,9 +4,9 @@ using ComponentPro.Drawing;
 static class InterpreterUtil
 {
 
-    public static void FixCommand(c_F4D command)
+    public static void FixCommand(ContentElement command)
     {
-        c_AK beginText = command as c_AK;
+        ImageElement beginText = command as ImageElement;
         if (beginText != null)
         {
             FixBeginText(beginText);
@@ -20,28 +20,28 @@ static class InterpreterUtil
             return;
         }
 
-        c_DK drawString = command as c_DK;
+        TextGroupElement drawString = command as TextGroupElement;
         if (drawString != null)
         {
-            var dsc = command as c_DK;
-            foreach (var lsc in dsc.c_DCE)
+            var dsc = command as TextGroupElement;
+            foreach (var lsc in dsc.TextCharacters)
             {
                 FixDrawStringLine(lsc);
             }
         }
     }
 
-    public static ComponentPro.Documents.PdfViewPage CreatePdfViewPage(ComponentPro.Documents.PdfViewDocument document, c_P5D page)
+    public static ComponentPro.Documents.PdfViewPage CreatePdfViewPage(ComponentPro.Documents.PdfViewDocument document, PdfPageObject page)
     {
         var viewPage = new ComponentPro.Documents.PdfViewPage(document);
-        viewPage.c_TKD = page.c_TKD.c_K0B();
+        viewPage.c_TKD = page.c_TKD.ToRect();
 
-        var rotation = page.c_SZ == null ? 0 : page.c_SZ.c_YQB % 360;
+        var rotation = page.c_SZ == null ? 0 : page.c_SZ.PrimitiveValue % 360;
         SetPageTransform(viewPage, viewPage.c_TKD.Width, viewPage.c_TKD.Height, rotation);
         return viewPage;
     }
 
-    public static ComponentPro.Documents.Annotations.Annotation CreateAnnotation(c_SPD annotation, ComponentPro.Documents.FormatProviders.PdfFormatProvider provider)
+    public static ComponentPro.Documents.Annotations.Annotation CreateAnnotation(PdfAnnotationObject annotation, ComponentPro.Documents.FormatProviders.PdfFormatProvider provider)
     {
         ComponentPro.Documents.Annotations.Annotation result = null;
         if (annotation is c_DSD)
@@ -51,13 +51,13 @@ static class InterpreterUtil
 
         if (result != null)
         {
-            result.c_FSD = annotation.c_FSD.c_K0B();
+            result.c_FSD = annotation.c_FSD.ToRect();
         }
 
         return result;
     }
 
-    private static void FixBeginText(c_AK command)
+    private static void FixBeginText(ImageElement command)
     {
         TransformMatrix matrix = command.c_KM;
         matrix.c_JK(1, -1, 0, 1);
@@ -66,7 +66,7 @@ static class InterpreterUtil
 
     private static void FixDrawForm(c_UJ form)
     {
-        foreach (c_F4D child in form.c_QU)
+        foreach (ContentElement child in form.c_QU)
         {
             FixCommand(child);
         }
@@ -129,12 +129,12 @@ static class InterpreterUtil
         page.c_ULA = c_N0B.c_CXB(new Rect(new Point(0, 0), page.c_U6B), page.c_KM);
     }
 
-    private static ComponentPro.Documents.Actions.UriAction CreateUriAction(c_ZRD action)
+    private static ComponentPro.Documents.Actions.UriAction CreateUriAction(UriActionDictionary action)
     {
         ComponentPro.Documents.Actions.UriAction result = new ComponentPro.Documents.Actions.UriAction();
         try
         {
-            result.Uri = new Uri(action.c_ASD.ToString(), UriKind.RelativeOrAbsolute);
+            result.Uri = new Uri(action.UriEntry.ToString(), UriKind.RelativeOrAbsolute);
         }
         catch
         {
@@ -142,22 +142,22 @@ static class InterpreterUtil
         return result;
     }
 
-    private static ComponentPro.Documents.Actions.GoToAction CreateGoToAction(c_RHD action, ComponentPro.Documents.FormatProviders.PdfFormatProvider provider)
+    private static ComponentPro.Documents.Actions.GoToAction CreateGoToAction(PdfGoToActionObject action, ComponentPro.Documents.FormatProviders.PdfFormatProvider provider)
     {
         ComponentPro.Documents.Actions.GoToAction result = new ComponentPro.Documents.Actions.GoToAction();
-        result.Destination = CreateDestination(action.c_VHD, provider);
+        result.Destination = CreateDestination(action.TargetDestination, provider);
         return result;
     }
 
-    private static ComponentPro.Documents.Actions.Action CreateAction(c_SHD action, ComponentPro.Documents.FormatProviders.PdfFormatProvider provider)
+    private static ComponentPro.Documents.Actions.Action CreateAction(PdfActionObject action, ComponentPro.Documents.FormatProviders.PdfFormatProvider provider)
     {
-        var uriAction = action as c_ZRD;
+        var uriAction = action as UriActionDictionary;
         if (uriAction != null)
         {
             return CreateUriAction(uriAction);
         }
 
-        var goToAction = action as c_RHD;
+        var goToAction = action as PdfGoToActionObject;
         if (goToAction != null)
         {
             return CreateGoToAction(goToAction, provider);
@@ -166,7 +166,7 @@ static class InterpreterUtil
         return null;
     }
 
-    private static ComponentPro.Documents.Navigation.Destination CreateDestination(c_THD destination, ComponentPro.Documents.FormatProviders.PdfFormatProvider provider)
+    private static ComponentPro.Documents.Navigation.Destination CreateDestination(PdfDestinationObject destination, ComponentPro.Documents.FormatProviders.PdfFormatProvider provider)
     {
         var result = new ComponentPro.Documents.Navigation.Destination();
         result.Page = provider.GetViewPage(destination.c_MB);
@@ -182,13 +182,13 @@ static class InterpreterUtil
     private static ComponentPro.Documents.Annotations.Link CreateLink(c_DSD annotation, ComponentPro.Documents.FormatProviders.PdfFormatProvider provider)
     {
         var link = new ComponentPro.Documents.Annotations.Link();
-        if (annotation.c_SSD != null)
+        if (annotation.LinkAction != null)
         {
-            link.Action = CreateAction(annotation.c_SSD, provider);
+            link.Action = CreateAction(annotation.LinkAction, provider);
         }
-        else if (annotation.c_VHD != null)
+        else if (annotation.TargetDestination != null)
         {
-            link.Destination = CreateDestination(annotation.c_VHD, provider);
+            link.Destination = CreateDestination(annotation.TargetDestination, provider);
         }
         return link;
     }

@@ -86,7 +86,7 @@ internal class JpegImage
         {
             for (int x = 0; x < this.width; x++)
             {
-                result[index++] = c_WF.c_FCB(
+                result[index++] = c_WF.FromGray(
                     (byte)this.planes[0][y, x]).c_WCB();
             }
         }
@@ -128,7 +128,7 @@ internal class JpegImage
                 byte channel2 = (byte)this.planes[2][y, x];
 
                 YCbCrConverter.YCbCrToRgb(ref channel0, ref channel1, ref channel2);
-                result[index++] = c_WF.c_DCB((byte)0xFF, channel0, channel1, channel2).c_WCB();
+                result[index++] = c_WF.FromArgbComponents((byte)0xFF, channel0, channel1, channel2).c_WCB();
             }
         return result;
     }

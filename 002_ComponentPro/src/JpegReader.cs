@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-    internal class JpegReader : c_Y4
+    internal class JpegReader : SeekableByteReader
     {
         private readonly ByteBitReader nibbleReader;
         private byte bitBuffer;

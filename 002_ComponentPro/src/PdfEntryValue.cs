@@ -1,30 +1,30 @@
-internal class PdfEntryValue<T> : c_VAB
+internal class PdfEntryValue<T> : PdfEntryValueBase
 {
     private readonly c_K8A converter;
 
     private T value;
 
-    public c_A9A EntryDefinition
+    public PdfEntryDefinition EntryDefinition
     {
         get; set;
     }
 
-    public PdfEntryValue(c_A9A definition)
+    public PdfEntryValue(PdfEntryDefinition definition)
     {
         EntryDefinition = definition;
     }
 
-    public PdfEntryValue(c_A9A definition, c_K8A converter) : this(definition)
+    public PdfEntryValue(PdfEntryDefinition definition, c_K8A converter) : this(definition)
     {
         this.converter = converter;
     }
 
-    public PdfEntryValue(c_A9A definition, T defaultValue) : this(definition)
+    public PdfEntryValue(PdfEntryDefinition definition, T defaultValue) : this(definition)
     {
         value = defaultValue;
     }
 
-    public PdfEntryValue(c_A9A definition, c_K8A converter, T defaultValue) : this(definition)
+    public PdfEntryValue(PdfEntryDefinition definition, c_K8A converter, T defaultValue) : this(definition)
     {
         value = defaultValue;
         this.converter = converter;

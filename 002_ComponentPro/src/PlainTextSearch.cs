@@ -145,7 +145,7 @@ internal static class PlainTextSearch
                                             bool wholeWordsOnly)
     {
         List<SearchResult> list = new List<SearchResult>();
-        for (int i = 0; i < document.c_JGG; i++)
+        for (int i = 0; i < document.NumberOfPages; i++)
         {
             list.AddRange(SearchPage(document.c_CD(i), searchTexts, 0, caseSensitive, wholeWordsOnly, false));
         }
@@ -162,7 +162,7 @@ internal static class PlainTextSearch
         int pageIndex = document.c_WCD(position.c_TV);
         int index = position.Index;
 
-        for (int i = pageIndex; i < document.c_JGG; i++)
+        for (int i = pageIndex; i < document.NumberOfPages; i++)
         {
             IList<SearchResult> list = SearchPage(document.c_CD(i), searchTexts, index,
                 caseSensitive, wholeWordsOnly, true);

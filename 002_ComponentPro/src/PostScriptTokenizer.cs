@@ -7,7 +7,7 @@ using System.Linq;
 /// Token stream over a byte array. While the decryptor is active, every byte is decrypted as it is
 /// read or peeked.
 /// </summary>
-internal class PostScriptTokenizer : c_Y4, IByteSource
+internal class PostScriptTokenizer : SeekableByteReader, IByteSource
 {
     private readonly EexecByteDecryptor decryptor;
 
@@ -41,12 +41,12 @@ internal class PostScriptTokenizer : c_Y4, IByteSource
     /// tokens. Numbers are tested before words, and any other byte is consumed and returned as
     /// c_BZ.
     /// </summary>
-    public c_WOB ReadToken()
+    public PdfTokenType ReadToken()
     {
         SkipSpaceAndComments();
         if (IsAtEnd)
         {
-            return c_WOB.c_BZ;
+            return PdfTokenType.c_BZ;
         }
 
         switch ((char)PeekAhead())
@@ -58,11 +58,11 @@ internal class PostScriptTokenizer : c_Y4, IByteSource
             case '[':
             case '{':
                 ReadData();
-                return c_WOB.OpenBracket;
+                return PdfTokenType.OpenBracket;
             case ']':
             case '}':
                 ReadData();
-                return c_WOB.CloseBracket;
+                return PdfTokenType.CloseBracket;
             case '<':
                 return ReadBracketedString();
         }
@@ -78,76 +78,76 @@ internal class PostScriptTokenizer : c_Y4, IByteSource
         }
 
         ReadData();
-        return c_WOB.c_BZ;
+        return PdfTokenType.c_BZ;
     }
 
     internal void SkipSpaceAndComments()
     {
-        c_WVB.SkipSpaceAndComments(this);
+        TokenReader.SkipSpaceAndComments(this);
     }
 
     internal void SkipRestOfLine()
     {
-        c_WVB.SkipRestOfLine(this);
+        TokenReader.SkipRestOfLine(this);
     }
 
     internal void SkipSpaces()
     {
-        c_WVB.SkipSpaces(this);
+        TokenReader.SkipSpaces(this);
     }
 
-    private c_WOB ReadWord()
+    private PdfTokenType ReadWord()
     {
-        TokenText = c_WVB.c_YVB(this);
-        // "true" and "false" are matched before the c_VOB and c_CSB lookups.
+        TokenText = TokenReader.ReadKeywordText(this);
+        // "true" and "false" are matched before the PdfKeywords and c_CSB lookups.
         if (TokenText != null && TokenText == "true" || TokenText == "false")
         {
-            return c_WOB.c_BPB;
+            return PdfTokenType.c_BPB;
         }
 
-        if (c_VOB.c_SPB(TokenText))
+        if (PdfKeywords.c_SPB(TokenText))
         {
-            return c_WOB.c_CPB;
+            return PdfTokenType.c_CPB;
         }
 
-        if (c_CSB.c_PYA(TokenText))
+        if (c_CSB.IsKnownOperator(TokenText))
         {
-            return c_WOB.c_BRB;
+            return PdfTokenType.c_BRB;
         }
 
-        return c_WOB.c_BZ;
+        return PdfTokenType.c_BZ;
     }
 
-    private c_WOB ReadName()
+    private PdfTokenType ReadName()
     {
-        TokenText = c_WVB.ReadNameValue(this);
-        return c_WOB.c_YA;
+        TokenText = TokenReader.ReadNameValue(this);
+        return PdfTokenType.c_YA;
     }
 
     /// <summary>
     /// A number without a '.' gives c_CRB; one with a '.' gives c_DRB.
     /// </summary>
-    private c_WOB ReadNumber()
+    private PdfTokenType ReadNumber()
     {
-        TokenText = c_WVB.ReadNumberToken(this);
+        TokenText = TokenReader.ReadNumberToken(this);
         if (TokenText.IndexOf('.') == -1)
         {
-            return c_WOB.c_CRB;
+            return PdfTokenType.c_CRB;
         }
 
-        return c_WOB.c_DRB;
+        return PdfTokenType.c_DRB;
     }
 
-    private c_WOB ReadBracketedString()
+    private PdfTokenType ReadBracketedString()
     {
-        TokenText = c_WVB.c_TZA(c_WVB.ReadHexStringToken(this));
-        return c_WOB.c_ERB;
+        TokenText = TokenReader.BytesToString(TokenReader.ReadHexStringToken(this));
+        return PdfTokenType.c_ERB;
     }
 
-    private c_WOB ReadLiteralString()
+    private PdfTokenType ReadLiteralString()
     {
-        TokenText = c_WVB.c_TZA(c_WVB.ReadLiteralStringToken(this));
-        return c_WOB.c_ERB;
+        TokenText = TokenReader.BytesToString(TokenReader.ReadLiteralStringToken(this));
+        return PdfTokenType.c_ERB;
     }
 
     /// <summary>

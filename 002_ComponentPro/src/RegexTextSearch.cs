@@ -127,7 +127,7 @@ internal static class RegexTextSearch
                                             bool wholeWordsOnly)
     {
         List<SearchResult> list = new List<SearchResult>();
-        for (int i = 0; i < document.c_JGG; i++)
+        for (int i = 0; i < document.NumberOfPages; i++)
         {
             list.AddRange(FindAll(document.c_CD(i), searchTexts, caseSensitive, wholeWordsOnly));
         }
@@ -150,7 +150,7 @@ internal static class RegexTextSearch
             string pattern = searchTexts[i];
             index = position.Index;
 
-            for (int k = pageIndex; k < document.c_JGG; k++)
+            for (int k = pageIndex; k < document.NumberOfPages; k++)
             {
                 SearchResult result =
                     RegexTextSearch.FindInPage(document.c_CD(k), pattern, index, caseSensitive, wholeWordsOnly, i);

@@ -12,7 +12,7 @@ abstract class SimpleFontDictionary : PdfFontBase {
             baseFontEntry.TrySetEntryValue(value);
         }
     }
-    public c_R4B FirstCharCode {
+    public PdfInteger FirstCharCode {
         get {
             return firstCharEntry.GetEntryValue();
         }
@@ -20,7 +20,7 @@ abstract class SimpleFontDictionary : PdfFontBase {
             firstCharEntry.TrySetEntryValue(value);
         }
     }
-    public c_R1B GlyphWidths {
+    public PdfArray GlyphWidths {
         get {
             return widthsEntry.GetEntryValue();
         }
@@ -45,35 +45,35 @@ abstract class SimpleFontDictionary : PdfFontBase {
         }
     }
     readonly c_X1B<c_K3B> baseFontEntry;
-    readonly c_X1B<c_R4B> firstCharEntry;
-    readonly c_X1B<c_R1B> widthsEntry;
+    readonly c_X1B<PdfInteger> firstCharEntry;
+    readonly c_X1B<PdfArray> widthsEntry;
     readonly c_X1B<FontDescriptorBase> fontDescriptorEntry;
     readonly c_X1B<FontEncodingDictionary> encodingEntry;
     bool fontResolved;
     string fontFamilyName;
     FontStyle fontStyle;
     /// <summary>
-    /// FirstChar, Widths and BaseFont are registered with c_WHD set, FontDescriptor and Encoding
+    /// FirstChar, Widths and BaseFont are registered with IsRequiredEntry set, FontDescriptor and Encoding
     /// without it.
     /// </summary>
     public SimpleFontDictionary(PdfDocumentFile ownerDocument) : base(ownerDocument) {
-        firstCharEntry = this.c_T1B<c_R4B>(new c_S1B() {
+        firstCharEntry = this.CreateEagerProperty<PdfInteger>(new PdfEntryDescriptor() {
             c_YA = "FirstChar",
-            c_WHD = true
+            IsRequiredEntry = true
         });
-        widthsEntry = this.c_T1B<c_R1B>(new c_S1B() {
+        widthsEntry = this.CreateEagerProperty<PdfArray>(new PdfEntryDescriptor() {
             c_YA = "Widths",
-            c_WHD = true
+            IsRequiredEntry = true
         });
-        fontDescriptorEntry = this.c_T1B<FontDescriptorBase>(new c_S1B() {
+        fontDescriptorEntry = this.CreateEagerProperty<FontDescriptorBase>(new PdfEntryDescriptor() {
             c_YA = "FontDescriptor"
         });
-        encodingEntry = this.c_T1B<FontEncodingDictionary>(new c_S1B() {
+        encodingEntry = this.CreateEagerProperty<FontEncodingDictionary>(new PdfEntryDescriptor() {
             c_YA = "Encoding"
-        }, c_V1B.c_X8A);
-        baseFontEntry = this.c_T1B<c_K3B>(new c_S1B() {
+        }, EntryValueConverters.EncodingValueConverter);
+        baseFontEntry = this.CreateEagerProperty<c_K3B>(new PdfEntryDescriptor() {
             c_YA = "BaseFont",
-            c_WHD = true
+            IsRequiredEntry = true
         });
     }
     /// <summary>
@@ -82,17 +82,17 @@ abstract class SimpleFontDictionary : PdfFontBase {
     /// </summary>
     public override double GetCharacterWidth(CharacterGlyph glyphInfo) {
         if (GlyphWidths != null) {
-            int index = glyphInfo.CharCode.c_JJD - FirstCharCode.c_YQB;
+            int index = glyphInfo.CharCode.c_JJD - FirstCharCode.PrimitiveValue;
             if (0 <= index && index < GlyphWidths.ItemCount) {
                 double width;
-                GlyphWidths.c_H0B(index, out width);
+                GlyphWidths.GetRealAt(index, out width);
                 width /= 1000;
                 return width;
             }
             // A code outside the Widths range falls back to the descriptor value scaled the same
             // way; only when Widths is absent or no descriptor exists does the base width apply.
             if (FontDescriptorObject != null) {
-                return FontDescriptorObject.MissingGlyphWidth.c_YQB / 1000;
+                return FontDescriptorObject.MissingGlyphWidth.PrimitiveValue / 1000;
             }
         }
         return base.GetCharacterWidth(glyphInfo);
@@ -103,8 +103,8 @@ abstract class SimpleFontDictionary : PdfFontBase {
     /// </summary>
     void ResolveFont() {
         if (!fontResolved) {
-            if (FontDescriptorObject == null || !FontDescriptorObject.TryGetFamilyAndStyle(out fontFamilyName, out fontStyle) && BaseFontName.c_YQB != null) {
-                c_Q9B.TryGetFamilyAndStyle(BaseFontName.c_YQB, out fontFamilyName, out fontStyle);
+            if (FontDescriptorObject == null || !FontDescriptorObject.TryGetFamilyAndStyle(out fontFamilyName, out fontStyle) && BaseFontName.PrimitiveValue != null) {
+                c_Q9B.TryGetFamilyAndStyle(BaseFontName.PrimitiveValue, out fontFamilyName, out fontStyle);
             }
             fontResolved = true;
         }
@@ -114,8 +114,8 @@ abstract class SimpleFontDictionary : PdfFontBase {
     /// </summary>
     protected override void c_OK(ContentStreamProcessor contentProcessor, CharacterGlyph glyphInfo) {
         if (FontDescriptorObject != null) {
-            glyphInfo.FontAscent = FontDescriptorObject.FontAscent.c_YQB;
-            glyphInfo.FontDescent = FontDescriptorObject.FontDescent.c_YQB;
+            glyphInfo.FontAscent = FontDescriptorObject.FontAscent.PrimitiveValue;
+            glyphInfo.FontDescent = FontDescriptorObject.FontDescent.PrimitiveValue;
         }
         ResolveFont();
         glyphInfo.FamilyNameText = fontFamilyName;

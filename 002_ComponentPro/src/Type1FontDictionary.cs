@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-[c_D0B(c_R0B = "Font", c_T0B = "Subtype", c_V0B = "Type1")]
+[c_D0B(PdfTypeName = "Font", SubtypeEntryKey = "Subtype", SubtypeEntryValue = "Type1")]
 class Type1FontDictionary : SimpleFontDictionary {
     Type1FontKind fontKind;
     CffFontProgram embeddedFont;
@@ -37,7 +37,7 @@ class Type1FontDictionary : SimpleFontDictionary {
                         if (FontDescriptorObject.Type1FontStream != null) {
                             fontKind = Type1FontKind.EmbeddedType1Font;
                         } else {
-                            if (BaseFontName != null && c_Q9B.IsStandardFontName(BaseFontName.c_YQB)) {
+                            if (BaseFontName != null && c_Q9B.IsStandardFontName(BaseFontName.PrimitiveValue)) {
                                 fontKind = Type1FontKind.StandardFont;
                             } else {
                                 fontKind = Type1FontKind.SubstituteFont;
@@ -45,7 +45,7 @@ class Type1FontDictionary : SimpleFontDictionary {
                         }
                     }
                 } else {
-                    if (BaseFontName != null && c_Q9B.IsStandardFontName(BaseFontName.c_YQB)) {
+                    if (BaseFontName != null && c_Q9B.IsStandardFontName(BaseFontName.PrimitiveValue)) {
                         fontKind = Type1FontKind.StandardFont;
                     } else {
                         fontKind = Type1FontKind.SubstituteFont;
@@ -68,14 +68,14 @@ class Type1FontDictionary : SimpleFontDictionary {
             // A null result is not cached, so kinds with no program are re-checked on every read.
             if (fontProgram == null) {
                 if (FontKind == Type1FontKind.EmbeddedType1Font) {
-                    var data = c_D2B.ExtractStreamBytes(FontDescriptorObject.Type1FontStream.c_F5B);
+                    var data = OwnerDocument.ExtractStreamBytes(FontDescriptorObject.Type1FontStream.IndirectReference);
                     fontProgram = new Type1FontProgram(data);
                 } else {
                     if (FontKind == Type1FontKind.StandardFont) {
-                        fontProgram = DocumentCatalog.c_BAC(BaseFontName.c_YQB);
+                        fontProgram = DocumentCatalog.c_BAC(BaseFontName.PrimitiveValue);
                     } else {
                         if (FontKind == Type1FontKind.SubstituteFont) {
-                            fontProgram = DocumentCatalog.c_KBC(BaseFontName.c_YQB);
+                            fontProgram = DocumentCatalog.c_KBC(BaseFontName.PrimitiveValue);
                         }
                     }
                 }
@@ -85,8 +85,8 @@ class Type1FontDictionary : SimpleFontDictionary {
     }
     protected override void c_OK(ContentStreamProcessor contentProcessor, CharacterGlyph glyphInfo) {
         // Without a descriptor, metrics come from c_Q9B for a recognised BaseFont name.
-        if (FontDescriptorObject == null && BaseFontName != null && c_Q9B.IsStandardFontName(BaseFontName.c_YQB)) {
-            var metrics = c_Q9B.GetStandardFontMetrics(BaseFontName.c_YQB);
+        if (FontDescriptorObject == null && BaseFontName != null && c_Q9B.IsStandardFontName(BaseFontName.PrimitiveValue)) {
+            var metrics = c_Q9B.GetStandardFontMetrics(BaseFontName.PrimitiveValue);
             if (metrics != null) {
                 glyphInfo.FontAscent = metrics.FontAscent;
                 glyphInfo.FontDescent = metrics.FontDescent;
@@ -94,7 +94,7 @@ class Type1FontDictionary : SimpleFontDictionary {
         }
         base.c_OK(contentProcessor, glyphInfo);
     }
-    protected override IEnumerable<CharacterGlyph> DecodeCharacterCodes(c_L2B encodedText) {
+    protected override IEnumerable<CharacterGlyph> DecodeCharacterCodes(PdfString encodedText) {
         switch (FontKind) {
             case Type1FontKind.EmbeddedType1Font:
             case Type1FontKind.SubstituteFont:
@@ -109,8 +109,8 @@ class Type1FontDictionary : SimpleFontDictionary {
     /// <summary>
     /// Encoding, when present, names the glyph; otherwise the embedded font maps the code itself.
     /// </summary>
-    IEnumerable<CharacterGlyph> GetEmbeddedGlyphs(c_L2B encodedText) {
-        foreach (var code in encodedText.c_YQB) {
+    IEnumerable<CharacterGlyph> GetEmbeddedGlyphs(PdfString encodedText) {
+        foreach (var code in encodedText.PrimitiveValue) {
             string name;
             if (FontEncodingObject != null) {
                 name = FontEncodingObject.GlyphNameForCode(code);
@@ -128,8 +128,8 @@ class Type1FontDictionary : SimpleFontDictionary {
     /// <summary>
     /// The code itself is kept as the glyph index for program-based fonts.
     /// </summary>
-    IEnumerable<CharacterGlyph> GetProgramGlyphs(c_L2B encodedText) {
-        foreach (var code in encodedText.c_YQB) {
+    IEnumerable<CharacterGlyph> GetProgramGlyphs(PdfString encodedText) {
+        foreach (var code in encodedText.PrimitiveValue) {
             var name = FontEncodingObject != null ? FontEncodingObject.GlyphNameForCode(code) : FontProgram.GetGlyphNameForCode(code);
             var glyph = new CharacterGlyph() {
                 c_YA = name,

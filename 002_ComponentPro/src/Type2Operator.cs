@@ -118,8 +118,8 @@ internal class EndCharOperator : Type2Operator {
             dy = interpreter.Stack.PopInteger();
             dx = interpreter.Stack.PopInteger();
 
-            string accentName = c_T5A.StandardGlyphEncoding[accentCode];
-            string baseName = c_T5A.StandardGlyphEncoding[baseCode];
+            string accentName = StandardEncodingData.StandardGlyphEncoding[accentCode];
+            string baseName = StandardEncodingData.StandardGlyphEncoding[baseCode];
             interpreter.ComposeAccentedGlyph(accentName, baseName, dx, dy);
         }
 

@@ -15,9 +15,9 @@ namespace ComponentPro.PdfInspector {
     /// Base for a typed dictionary entry that holds its descriptor and an optional converter and
     /// turns raw values into T.
     /// </summary>
-    abstract class PropertyBase<T> : c_BPD where T : c_K2B {
+    abstract class PropertyBase<T> : c_BPD where T : PdfModelObject {
         readonly PdfDocumentFile document;
-        readonly c_Q7B converter;
+        readonly PdfObjectConverter converter;
         readonly PdfPropertyInfo descriptor;
 
         public abstract T GetValue();
@@ -28,7 +28,7 @@ namespace ComponentPro.PdfInspector {
             this.descriptor = descriptor;
         }
 
-        public PropertyBase(PdfDocumentFile document, PdfPropertyInfo descriptor, c_Q7B converter) : this(document, descriptor) {
+        public PropertyBase(PdfDocumentFile document, PdfPropertyInfo descriptor, PdfObjectConverter converter) : this(document, descriptor) {
             this.converter = converter;
         }
 
@@ -46,9 +46,9 @@ namespace ComponentPro.PdfInspector {
         /// direct cast, decides the result, which is null when nothing applies.
         /// </summary>
         protected T ConvertValue(object source) {
-            c_S7B reference = source as c_S7B;
+            PdfObjectReference reference = source as PdfObjectReference;
             if (reference != null) {
-                if ((converter == null || !converter.c_V7B))
+                if ((converter == null || !converter.AcceptsReferences))
                     return Converters.ReferenceResolver.Resolve<T>(document, reference);
             }
             if (converter != null)
@@ -62,12 +62,12 @@ namespace ComponentPro.PdfInspector {
     /// <summary>
     /// Converts immediately on every set, so later reads only return the stored value.
     /// </summary>
-    class EagerProperty<T> : PropertyBase<T> where T : c_K2B {
+    class EagerProperty<T> : PropertyBase<T> where T : PdfModelObject {
         T value;
 
         public EagerProperty(PdfDocumentFile document, PdfPropertyInfo descriptor) : base(document, descriptor) { }
 
-        public EagerProperty(PdfDocumentFile document, PdfPropertyInfo descriptor, c_Q7B converter)
+        public EagerProperty(PdfDocumentFile document, PdfPropertyInfo descriptor, PdfObjectConverter converter)
             : base(document, descriptor, converter) {
         }
 
@@ -75,7 +75,7 @@ namespace ComponentPro.PdfInspector {
             value = initialValue;
         }
 
-        public EagerProperty(PdfDocumentFile document, PdfPropertyInfo descriptor, T initialValue, c_Q7B converter)
+        public EagerProperty(PdfDocumentFile document, PdfPropertyInfo descriptor, T initialValue, PdfObjectConverter converter)
             : base(document, descriptor, converter) {
             value = initialValue;
         }
@@ -99,7 +99,7 @@ namespace ComponentPro.PdfInspector {
     /// <summary>
     /// Keeps the raw source and converts it only on the first read after it changes.
     /// </summary>
-    class LazyProperty<T> : PropertyBase<T> where T : c_K2B {
+    class LazyProperty<T> : PropertyBase<T> where T : PdfModelObject {
         object source;
         T value;
         bool isDirty;
@@ -114,11 +114,11 @@ namespace ComponentPro.PdfInspector {
             source = initialValue;
         }
 
-        public LazyProperty(PdfDocumentFile document, PdfPropertyInfo descriptor, c_Q7B converter)
+        public LazyProperty(PdfDocumentFile document, PdfPropertyInfo descriptor, PdfObjectConverter converter)
             : base(document, descriptor, converter) {
         }
 
-        public LazyProperty(PdfDocumentFile document, PdfPropertyInfo descriptor, T initialValue, c_Q7B converter)
+        public LazyProperty(PdfDocumentFile document, PdfPropertyInfo descriptor, T initialValue, PdfObjectConverter converter)
             : base(document, descriptor, converter) {
             source = initialValue;
         }
@@ -201,36 +201,36 @@ namespace ComponentPro.PdfInspector {
     }
 
     class ActionConverter : c_N8B {
-        protected override object ConvertFromDictionary(Type type, PdfDocumentFile document, c_R2B dictionary) {
-            return c_SHD.c_QPD(document, dictionary);
+        protected override object ConvertFromDictionary(Type type, PdfDocumentFile document, PdfDictionary dictionary) {
+            return PdfActionObject.CreateActionObject(document, dictionary);
         }
     }
 
     class AnnotationConverter : c_N8B {
-        protected override object ConvertFromDictionary(Type type, PdfDocumentFile document, c_R2B dictionary) {
+        protected override object ConvertFromDictionary(Type type, PdfDocumentFile document, PdfDictionary dictionary) {
             return Annotation.Create(document, dictionary);
         }
     }
 
     class ColorSpaceConverter : c_N8B {
         protected override object ConvertFromName(Type type, PdfDocumentFile document, c_K3B name) {
-            return c_Y2B.c_VPD(document, name.c_YQB);
+            return c_Y2B.c_VPD(document, name.PrimitiveValue);
         }
 
-        protected override object ConvertFromArray(Type type, PdfDocumentFile document, c_R1B array) {
+        protected override object ConvertFromArray(Type type, PdfDocumentFile document, PdfArray array) {
             return c_Y2B.c_VPD(document, array);
         }
     }
 
-    class ContentsConverter : c_A8B {
-        protected override object ConvertFromStream(Type type, PdfDocumentFile document, c_M2B stream) {
-            c_XPD contents = new c_XPD(document);
-            contents.c_YPD(stream);
+    class ContentsConverter : PdfObjectConverterBase {
+        protected override object ConvertFromStream(Type type, PdfDocumentFile document, PdfStream stream) {
+            PageContents contents = new PageContents(document);
+            contents.PopulateFromStream(stream);
             return contents;
         }
 
-        protected override object ConvertFromArray(Type type, PdfDocumentFile document, c_R1B array) {
-            c_XPD contents = new c_XPD(document);
+        protected override object ConvertFromArray(Type type, PdfDocumentFile document, PdfArray array) {
+            PageContents contents = new PageContents(document);
             contents.Populate(array);
             return contents;
         }
@@ -241,30 +241,30 @@ namespace ComponentPro.PdfInspector {
     /// property.
     /// </summary>
     static class Converters {
-        public static c_M9B Matrix { get { return matrixConverter; } }
-        public static c_A9B Font { get { return fontConverter; } }
+        public static MatrixConverter Matrix { get { return matrixConverter; } }
+        public static PdfFontConverter Font { get { return fontConverter; } }
         public static AnnotationConverter Annotation { get { return annotationConverter; } }
         public static ActionConverter Action { get { return actionConverter; } }
         public static DestinationConverter Destination { get { return destinationConverter; } }
-        public static c_K9B Encoding { get { return encodingConverter; } }
+        public static FontEncodingConverter Encoding { get { return encodingConverter; } }
         public static BooleanConverter Boolean { get { return booleanConverter; } }
         public static IntegerConverter Integer { get { return integerConverter; } }
         public static RealConverter Real { get { return realConverter; } }
-        public static c_WKD Page { get { return pageConverter; } }
-        public static c_Z7B CMap { get { return cmapConverter; } }
+        public static PageConverter Page { get { return pageConverter; } }
+        public static CMapConverter CMap { get { return cmapConverter; } }
         public static NameConverter Name { get { return nameConverter; } }
-        public static c_UKD Pages { get { return pagesConverter; } }
+        public static PagesConverter Pages { get { return pagesConverter; } }
         public static ContentsConverter Contents { get { return contentsConverter; } }
-        public static c_L9B Stream { get { return streamConverter; } }
-        public static c_H9B Dictionary { get { return dictionaryConverter; } }
+        public static StreamConverter Stream { get { return streamConverter; } }
+        public static PdfDictionaryConverter Dictionary { get { return dictionaryConverter; } }
         public static ColorSpaceConverter ColorSpace { get { return colorSpaceConverter; } }
         public static DefaultConverter Default { get { return defaultConverter; } }
         public static CachingConverter Cached { get { return cachingConverter; } }
-        public static c_Y8B Date { get { return dateConverter; } }
-        public static c_N9B Rectangle { get { return rectangleConverter; } }
-        public static c_G9B Text { get { return textConverter; } }
-        public static c_W8B Pattern { get { return patternConverter; } }
-        public static c_L8B Shading { get { return shadingConverter; } }
+        public static DateConverter Date { get { return dateConverter; } }
+        public static RectangleConverter Rectangle { get { return rectangleConverter; } }
+        public static TextConverter Text { get { return textConverter; } }
+        public static PatternConverter Pattern { get { return patternConverter; } }
+        public static ShadingConverter Shading { get { return shadingConverter; } }
 
         public static ReferenceResolver ReferenceResolver { get { return referenceResolver; } }
 
@@ -272,27 +272,27 @@ namespace ComponentPro.PdfInspector {
         static readonly CachingConverter cachingConverter;
         static readonly DefaultConverter defaultConverter;
         static readonly ColorSpaceConverter colorSpaceConverter;
-        static readonly c_H9B dictionaryConverter;
-        static readonly c_L9B streamConverter;
+        static readonly PdfDictionaryConverter dictionaryConverter;
+        static readonly StreamConverter streamConverter;
         static readonly ContentsConverter contentsConverter;
-        static readonly c_UKD pagesConverter;
-        static readonly c_WKD pageConverter;
+        static readonly PagesConverter pagesConverter;
+        static readonly PageConverter pageConverter;
         static readonly NameConverter nameConverter;
-        static readonly c_Z7B cmapConverter;
+        static readonly CMapConverter cmapConverter;
         static readonly RealConverter realConverter;
         static readonly IntegerConverter integerConverter;
         static readonly BooleanConverter booleanConverter;
-        static readonly c_K9B encodingConverter;
+        static readonly FontEncodingConverter encodingConverter;
         static readonly DestinationConverter destinationConverter;
         static readonly ActionConverter actionConverter;
         static readonly AnnotationConverter annotationConverter;
-        static readonly c_A9B fontConverter;
-        static readonly c_Y8B dateConverter;
-        static readonly c_N9B rectangleConverter;
-        static readonly c_G9B textConverter;
-        static readonly c_W8B patternConverter;
-        static readonly c_L8B shadingConverter;
-        static readonly c_M9B matrixConverter;
+        static readonly PdfFontConverter fontConverter;
+        static readonly DateConverter dateConverter;
+        static readonly RectangleConverter rectangleConverter;
+        static readonly TextConverter textConverter;
+        static readonly PatternConverter patternConverter;
+        static readonly ShadingConverter shadingConverter;
+        static readonly MatrixConverter matrixConverter;
 
         static Converters() {
             referenceResolver = new ReferenceResolver();
@@ -300,7 +300,7 @@ namespace ComponentPro.PdfInspector {
             colorSpaceConverter = new ColorSpaceConverter();
             contentsConverter = new ContentsConverter();
             nameConverter = new NameConverter();
-            cmapConverter = new c_Z7B();
+            cmapConverter = new CMapConverter();
             realConverter = new RealConverter();
             integerConverter = new IntegerConverter();
             booleanConverter = new BooleanConverter();
@@ -308,42 +308,42 @@ namespace ComponentPro.PdfInspector {
             annotationConverter = new AnnotationConverter();
             actionConverter = new ActionConverter();
             cachingConverter = new CachingConverter();
-            pagesConverter = new c_UKD();
-            pageConverter = new c_WKD();
-            encodingConverter = new c_K9B();
-            dictionaryConverter = new c_H9B();
-            streamConverter = new c_L9B();
-            fontConverter = new c_A9B();
-            dateConverter = new c_Y8B();
-            rectangleConverter = new c_N9B();
-            textConverter = new c_G9B();
-            patternConverter = new c_W8B();
-            shadingConverter = new c_L8B();
-            matrixConverter = new c_M9B();
+            pagesConverter = new PagesConverter();
+            pageConverter = new PageConverter();
+            encodingConverter = new FontEncodingConverter();
+            dictionaryConverter = new PdfDictionaryConverter();
+            streamConverter = new StreamConverter();
+            fontConverter = new PdfFontConverter();
+            dateConverter = new DateConverter();
+            rectangleConverter = new RectangleConverter();
+            textConverter = new TextConverter();
+            patternConverter = new PatternConverter();
+            shadingConverter = new ShadingConverter();
+            matrixConverter = new MatrixConverter();
         }
     }
 
     class DestinationConverter : c_N8B {
-        protected override object ConvertFromDictionary(Type type, PdfDocumentFile document, c_R2B dictionary) {
-            return dictionary.c_U3B<c_THD>("D", Converters.Destination);
+        protected override object ConvertFromDictionary(Type type, PdfDocumentFile document, PdfDictionary dictionary) {
+            return dictionary.GetValueAs<PdfDestinationObject>("D", Converters.Destination);
         }
 
-        protected override object ConvertFromArray(Type type, PdfDocumentFile document, c_R1B array) {
-            c_THD destination = new c_THD(document);
+        protected override object ConvertFromArray(Type type, PdfDocumentFile document, PdfArray array) {
+            PdfDestinationObject destination = new PdfDestinationObject(document);
             destination.Populate(array);
             return destination;
         }
 
         protected override object ConvertFromName(Type type, PdfDocumentFile document, c_K3B name) {
-            return document.TrailerDictionary.c_VRD(name);
+            return document.TrailerDictionary.FindNamedDestination(name);
         }
 
-        protected override object ConvertFromString(Type type, PdfDocumentFile document, c_L2B text) {
-            return document.TrailerDictionary.c_VRD(text);
+        protected override object ConvertFromString(Type type, PdfDocumentFile document, PdfString text) {
+            return document.TrailerDictionary.FindNamedDestination(text);
         }
     }
 
-    class NameConverter : c_A8B {
+    class NameConverter : PdfObjectConverterBase {
         protected override object ConvertFromName(Type type, PdfDocumentFile document, c_K3B name) {
             FontEncodingDictionary result = new FontEncodingDictionary(document);
             result.Populate(name);
@@ -356,22 +356,22 @@ namespace ComponentPro.PdfInspector {
         /// References are cached per document, so each indirect object is converted only once and
         /// later lookups return the same instance.
         /// </summary>
-        protected override object ConvertFromReference(Type type, PdfDocumentFile document, c_S7B reference) {
-            c_K2B obj;
+        protected override object ConvertFromReference(Type type, PdfDocumentFile document, PdfObjectReference reference) {
+            PdfModelObject obj;
             if (!document.TryGetObject(reference, out obj)) {
                 // The target is loaded and converted through the full conversion path, so nested
                 // references are resolved too.
-                obj = ConvertObject(type, document, document.GetReferencedObject(reference, false).c_YQB) as c_K2B;
+                obj = ConvertObject(type, document, document.GetReferencedObject(reference, false).PrimitiveValue) as PdfModelObject;
                 if (obj != null)
-                    obj.c_F5B = reference;
+                    obj.IndirectReference = reference;
                 // A failed conversion is also stored, so a null result is cached and not retried.
                 document.AddObject(reference, obj);
             }
             return obj;
         }
 
-        protected override object ConvertFromDictionary(System.Type type, PdfDocumentFile document, c_R2B dictionary) {
-            return c_XRD.c_YRD(document, dictionary);
+        protected override object ConvertFromDictionary(System.Type type, PdfDocumentFile document, PdfDictionary dictionary) {
+            return SecurityHandler.CreateHandler(document, dictionary);
         }
     }
 
@@ -380,11 +380,11 @@ namespace ComponentPro.PdfInspector {
         /// Gives back the cached object when its type fits T; otherwise a new T bound to the
         /// reference is created.
         /// </summary>
-        public T Resolve<T>(PdfDocumentFile document, c_S7B reference) where T : c_K2B {
-            c_K2B existing;
+        public T Resolve<T>(PdfDocumentFile document, PdfObjectReference reference) where T : PdfModelObject {
+            PdfModelObject existing;
             if (!document.TryGetObject(reference, out existing)) {
-                T created = c_J8B.c_S8A<T>(document);
-                created.c_F5B = reference;
+                T created = PdfObjectFactory.CreateForDocument<T>(document);
+                created.IndirectReference = reference;
                 // A newly created object is registered at once, so later lookups and cycles reach
                 // the same instance.
                 document.AddObject(reference, created);
@@ -393,57 +393,57 @@ namespace ComponentPro.PdfInspector {
             if (!typeof(T).IsAssignableFrom(existing.GetType())) {
                 // A cached object of the wrong type is replaced only for this caller and is not
                 // stored in the table.
-                existing = c_J8B.c_S8A<T>(document);
-                existing.c_F5B = reference;
+                existing = PdfObjectFactory.CreateForDocument<T>(document);
+                existing.IndirectReference = reference;
             }
             return existing as T;
         }
     }
 
-    class BooleanConverter : c_A8B {
+    class BooleanConverter : PdfObjectConverterBase {
         public override object ConvertObject(Type type, PdfDocumentFile document, object value) {
-            c_T7B result = value as c_T7B;
+            PdfBoolean result = value as PdfBoolean;
             if (result != null) return result;
             bool boolVal;
             // An unreadable value falls back to false and does not throw.
             GeoHelper.TryGetBool(value, out boolVal);
-            return new c_T7B(document, boolVal);
+            return new PdfBoolean(document, boolVal);
         }
     }
 
-    class DefaultConverter : c_A8B { }
+    class DefaultConverter : PdfObjectConverterBase { }
 
-    class IntegerConverter : c_A8B {
+    class IntegerConverter : PdfObjectConverterBase {
         public override object ConvertObject(Type type, PdfDocumentFile document, object value) {
-            c_R4B result = value as c_R4B;
+            PdfInteger result = value as PdfInteger;
             if (result != null) return result;
             int intVal;
             // An unreadable value falls back to zero, and a real input is truncated.
             GeoHelper.TryGetInt(value, out intVal);
-            return new c_R4B(document, intVal);
+            return new PdfInteger(document, intVal);
         }
     }
 
-    class RealConverter : c_A8B {
+    class RealConverter : PdfObjectConverterBase {
         public override object ConvertObject(Type type, PdfDocumentFile document, object value) {
-            c_S4B result = value as c_S4B;
+            PdfReal result = value as PdfReal;
             if (result != null) return result;
             double doubleVal;
             // An unreadable value falls back to zero.
             GeoHelper.TryGetDouble(value, out doubleVal);
-            return new c_S4B(document, doubleVal);
+            return new PdfReal(document, doubleVal);
         }
     }
 
-    class UriAction : c_SHD {
-        readonly EagerProperty<c_L2B> uri;
+    class UriAction : PdfActionObject {
+        readonly EagerProperty<PdfString> uri;
 
         public UriAction(PdfDocumentFile document) : base(document) {
             // URI is a required entry and is converted as soon as it is set.
-            uri = this.c_T1B<c_L2B>(new PdfPropertyInfo() { Key = "URI", IsRequired = true });
+            uri = this.CreateEagerProperty<PdfString>(new PdfPropertyInfo() { Key = "URI", IsRequired = true });
         }
 
-        public c_L2B Uri {
+        public PdfString Uri {
             get { return uri.GetValue(); }
             set { uri.SetValue(value); }
         }
@@ -451,17 +451,17 @@ namespace ComponentPro.PdfInspector {
 
     [PdfObjectType]
     class Annotation
-    : c_K2B {
+    : PdfModelObject {
         public const string LinkSubtype = "Link";
 
-        readonly LazyProperty<c_R1B> rect;
+        readonly LazyProperty<PdfArray> rect;
 
         public Annotation(PdfDocumentFile document)
             : base(document) {
-            rect = this.c_W1B<c_R1B>(new PdfPropertyInfo() { Key = "Rect", IsRequired = true });
+            rect = this.c_W1B<PdfArray>(new PdfPropertyInfo() { Key = "Rect", IsRequired = true });
         }
 
-        public c_R1B Rect {
+        public PdfArray Rect {
             get { return rect.GetValue(); }
             set { rect.SetValue(value); }
         }
@@ -469,8 +469,8 @@ namespace ComponentPro.PdfInspector {
         /// <summary>
         /// Only the Link subtype is built; a missing or other subtype returns null.
         /// </summary>
-        internal static Annotation Create(PdfDocumentFile document, c_R2B dictionary) {
-            c_K3B subtype = dictionary.c_U3B<c_K3B>("Subtype");
+        internal static Annotation Create(PdfDocumentFile document, PdfDictionary dictionary) {
+            c_K3B subtype = dictionary.GetValueAs<c_K3B>("Subtype");
             if (subtype != null) {
                 switch (subtype.ToString()) {
                 case LinkSubtype: {
@@ -489,23 +489,23 @@ namespace ComponentPro.PdfInspector {
     SubtypeKey = "Subtype", SubtypeValue = Annotation.LinkSubtype)]
     class LinkAnnotation
     : Annotation {
-        readonly LazyProperty<c_SHD> action;
-        readonly LazyProperty<c_THD> destination;
+        readonly LazyProperty<PdfActionObject> action;
+        readonly LazyProperty<PdfDestinationObject> destination;
 
         public LinkAnnotation(PdfDocumentFile document)
             : base(document) {
             // The action entry and the destination entry are each converted lazily through their
             // own converter.
-            action = this.c_W1B<c_SHD>(new PdfPropertyInfo() { Key = "A" }, Converters.Action);
-            destination = this.c_W1B<c_THD>(new PdfPropertyInfo() { Key = "Dest" }, Converters.Destination);
+            action = this.c_W1B<PdfActionObject>(new PdfPropertyInfo() { Key = "A" }, Converters.Action);
+            destination = this.c_W1B<PdfDestinationObject>(new PdfPropertyInfo() { Key = "Dest" }, Converters.Destination);
         }
 
-        public c_SHD Action {
+        public PdfActionObject Action {
             get { return action.GetValue(); }
             set { action.SetValue(value); }
         }
 
-        public c_THD Destination {
+        public PdfDestinationObject Destination {
             get { return destination.GetValue(); }
             set { destination.SetValue(value); }
         }
@@ -519,7 +519,7 @@ namespace ComponentPro.PdfInspector {
     /// </summary>
     [PdfObjectType(TypeName = "CMap")]
     class CMap
-    : c_K8B {
+    : PdfStreamObject {
         readonly EagerProperty<CMap> useCMap;
         readonly bool identityH;
         readonly bool identityV;
@@ -531,7 +531,7 @@ namespace ComponentPro.PdfInspector {
         /// </summary>
         public CMap(PdfDocumentFile document, bool identityH = false, bool identityV = false)
             : base(document) {
-            useCMap = this.c_T1B<CMap>(new PdfPropertyInfo() { Key = "UseCMap" }, Converters.CMap);
+            useCMap = this.CreateEagerProperty<CMap>(new PdfPropertyInfo() { Key = "UseCMap" }, Converters.CMap);
             this.identityH = identityH;
             this.identityV = identityV;
         }
@@ -555,7 +555,7 @@ namespace ComponentPro.PdfInspector {
         public static CMap FromName(PdfDocumentFile document, c_K3B name) {
             // The match is exact and case-sensitive; any other name returns null, so callers must
             // handle the null result.
-            switch (name.c_YQB) {
+            switch (name.PrimitiveValue) {
             case "Identity-H":
                 return new CMap(document, true, false);
             case "Identity-V":
@@ -589,7 +589,7 @@ namespace ComponentPro.PdfInspector {
             return c_ZSD(data, offset);
         }
 
-        public override c_WF[] ConvertToColors(c_ATD info, byte[] buffer) {
+        public override c_WF[] ConvertToColors(ImageXObject info, byte[] buffer) {
             return c_BTD(info, buffer);
         }
 
@@ -617,7 +617,7 @@ namespace ComponentPro.PdfInspector {
             return c_DTD(data, offset);
         }
 
-        public override c_WF[] ConvertToColors(c_ATD info, byte[] buffer) {
+        public override c_WF[] ConvertToColors(ImageXObject info, byte[] buffer) {
             return c_TJB(info, buffer);
         }
 
@@ -649,7 +649,7 @@ namespace ComponentPro.PdfInspector {
             return c_XUD(data, offset);
         }
 
-        public override c_WF[] ConvertToColors(c_ATD info, byte[] buffer) {
+        public override c_WF[] ConvertToColors(ImageXObject info, byte[] buffer) {
             return c_UJB(info, buffer);
         }
 
@@ -677,7 +677,7 @@ namespace ComponentPro.PdfInspector {
             return c_ZSD(data, offset);
         }
 
-        public override c_WF[] ConvertToColors(c_ATD info, byte[] buffer) {
+        public override c_WF[] ConvertToColors(ImageXObject info, byte[] buffer) {
             return c_BTD(info, buffer);
         }
 
@@ -705,7 +705,7 @@ namespace ComponentPro.PdfInspector {
             return c_DTD(data, offset);
         }
 
-        public override c_WF[] ConvertToColors(c_ATD info, byte[] buffer) {
+        public override c_WF[] ConvertToColors(ImageXObject info, byte[] buffer) {
             return c_TJB(info, buffer);
         }
 
@@ -744,7 +744,7 @@ namespace ComponentPro.PdfInspector {
             return Profile.Alternate.ComputeColor(data, offset);
         }
 
-        public override c_WF[] ConvertToColors(c_ATD info, byte[] buffer) {
+        public override c_WF[] ConvertToColors(ImageXObject info, byte[] buffer) {
             return Profile.Alternate.ConvertToColors(info, buffer);
         }
 
@@ -753,12 +753,12 @@ namespace ComponentPro.PdfInspector {
         }
     }
 
-    class IccProfile : c_K8B {
-        readonly EagerProperty<c_R4B> componentCount;
+    class IccProfile : PdfStreamObject {
+        readonly EagerProperty<PdfInteger> componentCount;
         c_Y2B alternate;
 
         public IccProfile(PdfDocumentFile document) : base(document) {
-            componentCount = this.c_T1B<c_R4B>(new PdfPropertyInfo() { Key = "N", IsRequired = true });
+            componentCount = this.CreateEagerProperty<PdfInteger>(new PdfPropertyInfo() { Key = "N", IsRequired = true });
         }
 
         public c_Y2B Alternate {
@@ -772,7 +772,7 @@ namespace ComponentPro.PdfInspector {
             }
         }
 
-        public c_R4B ComponentCount {
+        public PdfInteger ComponentCount {
             get { return componentCount.GetValue(); }
             set { componentCount.SetValue(value); }
         }
@@ -780,13 +780,13 @@ namespace ComponentPro.PdfInspector {
         c_Y2B CreateAlternate() {
             // N of 1, 3 or 4 maps to gray, RGB or CMYK; any other count throws
             // NotSupportedException.
-            switch (ComponentCount.c_YQB) {
+            switch (ComponentCount.PrimitiveValue) {
             case 1:
-                return new DeviceGray(c_D2B);
+                return new DeviceGray(OwnerDocument);
             case 3:
-                return new DeviceRgb(c_D2B);
+                return new DeviceRgb(OwnerDocument);
             case 4:
-                return new DeviceCmyk(c_D2B);
+                return new DeviceCmyk(OwnerDocument);
             default:
                 throw new NotSupportedException();
             }

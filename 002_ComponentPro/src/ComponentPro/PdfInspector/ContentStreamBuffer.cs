@@ -6,7 +6,7 @@ namespace ComponentPro.PdfInspector
     /// <summary>
     /// Joins several content streams into one byte sequence, in the order they are met.
     /// </summary>
-    internal class ContentStreamBuffer : c_K2B
+    internal class ContentStreamBuffer : PdfModelObject
     {
         private readonly List<byte> buffer;
 
@@ -24,9 +24,9 @@ namespace ComponentPro.PdfInspector
             get { return buffer.ToArray(); }
         }
 
-        public c_R1B StreamArray { get; set; }
+        public PdfArray StreamArray { get; set; }
 
-        public void AppendStream(c_M2B stream)
+        public void AppendStream(PdfStream stream)
         {
             // A stream with no data adds nothing but still sets c_B4B.
             if (stream.c_FS != null)
@@ -34,29 +34,29 @@ namespace ComponentPro.PdfInspector
             c_B4B = true;
         }
 
-        public void LoadStreams(c_R1B array)
+        public void LoadStreams(PdfArray array)
         {
             // Only indirect references are resolved; direct items in the array are skipped.
             foreach (object item in array)
             {
-                if (item is c_S7B)
+                if (item is PdfObjectReference)
                 {
-                    var resolved = c_D2B.GetReferencedObject((c_S7B) item);
+                    var resolved = OwnerDocument.GetReferencedObject((PdfObjectReference) item);
                     Populate(resolved);
                 }
             }
         }
 
-        public override void Populate(c_N2B obj)
+        public override void Populate(PdfPrimitive obj)
         {
-            var stream = obj.c_YQB as c_M2B;
+            var stream = obj.PrimitiveValue as PdfStream;
             if (stream != null)
             {
                 AppendStream(stream);
             }
             else
             {
-                var array = obj.c_YQB as c_R1B;
+                var array = obj.PrimitiveValue as PdfArray;
                 if (array != null)
                     LoadStreams(array);
             }

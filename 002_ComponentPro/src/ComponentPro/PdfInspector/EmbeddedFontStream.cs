@@ -1,6 +1,6 @@
 namespace ComponentPro.PdfInspector
 {
-  class EmbeddedFontStream : c_K8B
+  class EmbeddedFontStream : PdfStreamObject
   {
     private readonly c_X1B<c_K3B> subtype;
 
@@ -8,7 +8,7 @@ namespace ComponentPro.PdfInspector
       : base(document)
     {
       // Subtype decides which parser FontDescriptorBase uses for a FontFile3 stream.
-      subtype = c_T1B<c_K3B>(new c_S1B { c_YA = "Subtype" });
+      subtype = CreateEagerProperty<c_K3B>(new PdfEntryDescriptor { c_YA = "Subtype" });
     }
 
     public c_K3B FontFileSubtype

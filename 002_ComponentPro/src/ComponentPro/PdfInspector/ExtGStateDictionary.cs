@@ -6,70 +6,70 @@ namespace ComponentPro.PdfInspector
   /// Graphics-state parameter dictionary; each field maps one key of that dictionary.
   /// </summary>
   [c_D0B]
-  class ExtGStateDictionary : c_K2B
+  class ExtGStateDictionary : PdfModelObject
   {
-    private readonly c_X1B<c_S4B> lineWidth;
-    private readonly c_X1B<c_R4B> lineCap;
-    private readonly c_X1B<c_R4B> lineJoin;
-    private readonly c_X1B<c_S4B> miterLimit;
-    private readonly c_X1B<c_R1B> dashPattern;
+    private readonly c_X1B<PdfReal> lineWidth;
+    private readonly c_X1B<PdfInteger> lineCap;
+    private readonly c_X1B<PdfInteger> lineJoin;
+    private readonly c_X1B<PdfReal> miterLimit;
+    private readonly c_X1B<PdfArray> dashPattern;
     private readonly c_X1B<c_K3B> renderingIntent;
-    private readonly c_X1B<c_T7B> strokeOverprint;
-    private readonly c_X1B<c_T7B> fillOverprint;
-    private readonly c_X1B<c_R4B> overprintMode;
-    private readonly c_X1B<c_R1B> font;
-    private readonly c_X1B<c_S4B> strokeAlpha;
-    private readonly c_X1B<c_S4B> fillAlpha;
-    private readonly c_X1B<c_T7B> alphaIsShape;
+    private readonly c_X1B<PdfBoolean> strokeOverprint;
+    private readonly c_X1B<PdfBoolean> fillOverprint;
+    private readonly c_X1B<PdfInteger> overprintMode;
+    private readonly c_X1B<PdfArray> font;
+    private readonly c_X1B<PdfReal> strokeAlpha;
+    private readonly c_X1B<PdfReal> fillAlpha;
+    private readonly c_X1B<PdfBoolean> alphaIsShape;
 
     public ExtGStateDictionary(PdfDocumentFile document)
       : base(document)
     {
-      // LW, ML, CA and ca take the c_V1B.c_B5B argument; the other entries are read without it.
-      lineWidth = c_T1B<c_S4B>(new c_S1B { c_YA = "LW" }, c_V1B.c_B5B);
-      lineCap = c_T1B<c_R4B>(new c_S1B { c_YA = "LC" });
-      lineJoin = c_T1B<c_R4B>(new c_S1B { c_YA = "LJ" });
-      miterLimit = c_T1B<c_S4B>(new c_S1B { c_YA = "ML" }, c_V1B.c_B5B);
-      dashPattern = c_T1B<c_R1B>(new c_S1B { c_YA = "D" });
-      renderingIntent = c_T1B<c_K3B>(new c_S1B { c_YA = "RI" });
+      // LW, ML, CA and ca take the EntryValueConverters.c_B5B argument; the other entries are read without it.
+      lineWidth = CreateEagerProperty<PdfReal>(new PdfEntryDescriptor { c_YA = "LW" }, EntryValueConverters.c_B5B);
+      lineCap = CreateEagerProperty<PdfInteger>(new PdfEntryDescriptor { c_YA = "LC" });
+      lineJoin = CreateEagerProperty<PdfInteger>(new PdfEntryDescriptor { c_YA = "LJ" });
+      miterLimit = CreateEagerProperty<PdfReal>(new PdfEntryDescriptor { c_YA = "ML" }, EntryValueConverters.c_B5B);
+      dashPattern = CreateEagerProperty<PdfArray>(new PdfEntryDescriptor { c_YA = "D" });
+      renderingIntent = CreateEagerProperty<c_K3B>(new PdfEntryDescriptor { c_YA = "RI" });
       // Key lookup is case-sensitive: "OP" is the stroke overprint and "op" the fill overprint.
-      strokeOverprint = c_T1B<c_T7B>(new c_S1B { c_YA = "OP" });
-      fillOverprint = c_T1B<c_T7B>(new c_S1B { c_YA = "op" });
-      overprintMode = c_T1B<c_R4B>(new c_S1B { c_YA = "OPM" });
+      strokeOverprint = CreateEagerProperty<PdfBoolean>(new PdfEntryDescriptor { c_YA = "OP" });
+      fillOverprint = CreateEagerProperty<PdfBoolean>(new PdfEntryDescriptor { c_YA = "op" });
+      overprintMode = CreateEagerProperty<PdfInteger>(new PdfEntryDescriptor { c_YA = "OPM" });
       // Font is read as an array, not as a font dictionary.
-      font = c_T1B<c_R1B>(new c_S1B { c_YA = "Font" });
+      font = CreateEagerProperty<PdfArray>(new PdfEntryDescriptor { c_YA = "Font" });
       // "CA" is the stroking alpha and "ca" the non-stroking alpha; only the case tells them
       // apart.
-      strokeAlpha = c_T1B<c_S4B>(new c_S1B { c_YA = "CA" }, c_V1B.c_B5B);
-      fillAlpha = c_T1B<c_S4B>(new c_S1B { c_YA = "ca" }, c_V1B.c_B5B);
-      alphaIsShape = c_T1B<c_T7B>(new c_S1B { c_YA = "AIS" });
+      strokeAlpha = CreateEagerProperty<PdfReal>(new PdfEntryDescriptor { c_YA = "CA" }, EntryValueConverters.c_B5B);
+      fillAlpha = CreateEagerProperty<PdfReal>(new PdfEntryDescriptor { c_YA = "ca" }, EntryValueConverters.c_B5B);
+      alphaIsShape = CreateEagerProperty<PdfBoolean>(new PdfEntryDescriptor { c_YA = "AIS" });
     }
 
-    public c_S4B LineWidth
+    public PdfReal LineWidth
     {
       get { return lineWidth.GetEntryValue(); }
       set { lineWidth.TrySetEntryValue(value); }
     }
 
-    public c_R4B LineCapStyle
+    public PdfInteger LineCapStyle
     {
       get { return lineCap.GetEntryValue(); }
       set { lineCap.TrySetEntryValue(value); }
     }
 
-    public c_R4B LineJoinStyle
+    public PdfInteger LineJoinStyle
     {
       get { return lineJoin.GetEntryValue(); }
       set { lineJoin.TrySetEntryValue(value); }
     }
 
-    public c_S4B MiterLimit
+    public PdfReal MiterLimit
     {
       get { return miterLimit.GetEntryValue(); }
       set { miterLimit.TrySetEntryValue(value); }
     }
 
-    public c_R1B DashPattern
+    public PdfArray DashPattern
     {
       get { return dashPattern.GetEntryValue(); }
       set { dashPattern.TrySetEntryValue(value); }
@@ -81,43 +81,43 @@ namespace ComponentPro.PdfInspector
       set { renderingIntent.TrySetEntryValue(value); }
     }
 
-    public c_T7B StrokeOverprint
+    public PdfBoolean StrokeOverprint
     {
       get { return strokeOverprint.GetEntryValue(); }
       set { strokeOverprint.TrySetEntryValue(value); }
     }
 
-    public c_T7B FillOverprint
+    public PdfBoolean FillOverprint
     {
       get { return fillOverprint.GetEntryValue(); }
       set { fillOverprint.TrySetEntryValue(value); }
     }
 
-    public c_R4B OverprintMode
+    public PdfInteger OverprintMode
     {
       get { return overprintMode.GetEntryValue(); }
       set { overprintMode.TrySetEntryValue(value); }
     }
 
-    public c_R1B ParsedFont
+    public PdfArray ParsedFont
     {
       get { return font.GetEntryValue(); }
       set { font.TrySetEntryValue(value); }
     }
 
-    public c_S4B StrokeAlpha
+    public PdfReal StrokeAlpha
     {
       get { return strokeAlpha.GetEntryValue(); }
       set { strokeAlpha.TrySetEntryValue(value); }
     }
 
-    public c_S4B FillAlpha
+    public PdfReal FillAlpha
     {
       get { return fillAlpha.GetEntryValue(); }
       set { fillAlpha.TrySetEntryValue(value); }
     }
 
-    public c_T7B AlphaIsShape
+    public PdfBoolean AlphaIsShape
     {
       get { return alphaIsShape.GetEntryValue(); }
       set { alphaIsShape.TrySetEntryValue(value); }

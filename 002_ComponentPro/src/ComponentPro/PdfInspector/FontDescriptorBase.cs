@@ -3,38 +3,38 @@ using System.Drawing;
 
 namespace ComponentPro.PdfInspector
 {
-  class FontDescriptorBase : c_K2B
+  class FontDescriptorBase : PdfModelObject
   {
     private readonly c_X1B<c_K3B> fontName;
     private readonly c_Y1B<EmbeddedFontStream> fontFile;
     private readonly c_Y1B<EmbeddedFontStream> fontFile2;
     private readonly c_Y1B<EmbeddedFontStream> fontFile3;
-    private readonly c_X1B<c_L2B> fontFamily;
-    private readonly c_X1B<c_S4B> fontWeight;
-    private readonly c_X1B<c_R4B> flags;
-    private readonly c_Y1B<c_R1B> fontBBox;
-    private readonly c_X1B<c_S4B> italicAngle;
-    private readonly c_X1B<c_R4B> missingWidth;
-    private readonly c_X1B<c_S4B> ascent;
-    private readonly c_X1B<c_S4B> descent;
+    private readonly c_X1B<PdfString> fontFamily;
+    private readonly c_X1B<PdfReal> fontWeight;
+    private readonly c_X1B<PdfInteger> flags;
+    private readonly c_Y1B<PdfArray> fontBBox;
+    private readonly c_X1B<PdfReal> italicAngle;
+    private readonly c_X1B<PdfInteger> missingWidth;
+    private readonly c_X1B<PdfReal> ascent;
+    private readonly c_X1B<PdfReal> descent;
 
     public FontDescriptorBase(PdfDocumentFile document)
       : base(document)
     {
-      fontName = c_T1B<c_K3B>(new c_S1B { c_YA = "FontName" });
-      fontFamily = c_T1B<c_L2B>(new c_S1B { c_YA = "FontFamily" }, c_V1B.c_URD);
-      fontWeight = c_T1B<c_S4B>(new c_S1B { c_YA = "FontWeight" }, c_V1B.c_B5B);
+      fontName = CreateEagerProperty<c_K3B>(new PdfEntryDescriptor { c_YA = "FontName" });
+      fontFamily = CreateEagerProperty<PdfString>(new PdfEntryDescriptor { c_YA = "FontFamily" }, EntryValueConverters.StringValueConverter);
+      fontWeight = CreateEagerProperty<PdfReal>(new PdfEntryDescriptor { c_YA = "FontWeight" }, EntryValueConverters.c_B5B);
       // Flags, FontBBox, Ascent and Descent are marked required.
-      flags = c_T1B<c_R4B>(new c_S1B { c_YA = "Flags", c_WHD = true });
-      fontBBox = c_W1B<c_R1B>(new c_S1B { c_YA = "FontBBox", c_WHD = true });
-      italicAngle = c_T1B<c_S4B>(new c_S1B { c_YA = "ItalicAngle" }, c_V1B.c_B5B);
+      flags = CreateEagerProperty<PdfInteger>(new PdfEntryDescriptor { c_YA = "Flags", IsRequiredEntry = true });
+      fontBBox = c_W1B<PdfArray>(new PdfEntryDescriptor { c_YA = "FontBBox", IsRequiredEntry = true });
+      italicAngle = CreateEagerProperty<PdfReal>(new PdfEntryDescriptor { c_YA = "ItalicAngle" }, EntryValueConverters.c_B5B);
       // A missing MissingWidth reads as 0 instead of null.
-      missingWidth = c_T1B<c_R4B>(new c_S1B { c_YA = "MissingWidth" }, new c_R4B(document, 0));
-      fontFile = c_W1B<EmbeddedFontStream>(new c_S1B { c_YA = "FontFile" });
-      fontFile2 = c_W1B<EmbeddedFontStream>(new c_S1B { c_YA = "FontFile2" });
-      fontFile3 = c_W1B<EmbeddedFontStream>(new c_S1B { c_YA = "FontFile3" });
-      ascent = c_T1B<c_S4B>(new c_S1B { c_YA = "Ascent", c_WHD = true }, c_V1B.c_B5B);
-      descent = c_T1B<c_S4B>(new c_S1B { c_YA = "Descent", c_WHD = true }, c_V1B.c_B5B);
+      missingWidth = CreateEagerProperty<PdfInteger>(new PdfEntryDescriptor { c_YA = "MissingWidth" }, new PdfInteger(document, 0));
+      fontFile = c_W1B<EmbeddedFontStream>(new PdfEntryDescriptor { c_YA = "FontFile" });
+      fontFile2 = c_W1B<EmbeddedFontStream>(new PdfEntryDescriptor { c_YA = "FontFile2" });
+      fontFile3 = c_W1B<EmbeddedFontStream>(new PdfEntryDescriptor { c_YA = "FontFile3" });
+      ascent = CreateEagerProperty<PdfReal>(new PdfEntryDescriptor { c_YA = "Ascent", IsRequiredEntry = true }, EntryValueConverters.c_B5B);
+      descent = CreateEagerProperty<PdfReal>(new PdfEntryDescriptor { c_YA = "Descent", IsRequiredEntry = true }, EntryValueConverters.c_B5B);
     }
 
     /// <summary>
@@ -58,49 +58,49 @@ namespace ComponentPro.PdfInspector
       set { fontName.TrySetEntryValue(value); }
     }
 
-    public c_S4B FontAscent
+    public PdfReal FontAscent
     {
       get { return ascent.GetEntryValue(); }
       set { ascent.TrySetEntryValue(value); }
     }
 
-    public c_S4B FontDescent
+    public PdfReal FontDescent
     {
       get { return descent.GetEntryValue(); }
       set { descent.TrySetEntryValue(value); }
     }
 
-    public c_L2B FamilyNameText
+    public PdfString FamilyNameText
     {
       get { return fontFamily.GetEntryValue(); }
       set { fontFamily.TrySetEntryValue(value); }
     }
 
-    public c_S4B FontWeightValue
+    public PdfReal FontWeightValue
     {
       get { return fontWeight.GetEntryValue(); }
       set { fontWeight.TrySetEntryValue(value); }
     }
 
-    public c_R4B FlagBits
+    public PdfInteger FlagBits
     {
       get { return flags.GetEntryValue(); }
       set { flags.TrySetEntryValue(value); }
     }
 
-    public c_R1B FontBoundingBox
+    public PdfArray FontBoundingBox
     {
       get { return fontBBox.GetEntryValue(); }
       set { fontBBox.TrySetEntryValue(value); }
     }
 
-    public c_S4B ItalicAngleValue
+    public PdfReal ItalicAngleValue
     {
       get { return italicAngle.GetEntryValue(); }
       set { italicAngle.TrySetEntryValue(value); }
     }
 
-    public c_R4B MissingGlyphWidth
+    public PdfInteger MissingGlyphWidth
     {
       get { return missingWidth.GetEntryValue(); }
       set { missingWidth.TrySetEntryValue(value); }
@@ -130,7 +130,7 @@ namespace ComponentPro.PdfInspector
     private bool IsFlagSet(byte bit)
     {
       bit--;
-      return c_N0B.c_M9(FlagBits.c_YQB, bit);
+      return c_N0B.c_M9(FlagBits.PrimitiveValue, bit);
     }
 
     /// <summary>
@@ -152,14 +152,14 @@ namespace ComponentPro.PdfInspector
         style = FontStyle.Regular;
 
         int w;
-        c_N0B.c_UOD(FontWeightValue, out w);
+        c_N0B.ConvertToInt(FontWeightValue, out w);
         if (w >= 700) { style |= FontStyle.Bold; }
       }
 
       if (ItalicAngleValue != null)
       {
         style &= ~FontStyle.Italic;
-        if (ItalicAngleValue.c_YQB != 0) { style |= FontStyle.Italic; }
+        if (ItalicAngleValue.PrimitiveValue != 0) { style |= FontStyle.Italic; }
       }
 
       return true;
@@ -175,17 +175,17 @@ namespace ComponentPro.PdfInspector
       {
         if (FontFile3Stream != null)
         {
-          byte[] hk = c_D2B.ExtractStreamBytes(FontFile3Stream.c_F5B);
+          byte[] hk = OwnerDocument.ExtractStreamBytes(FontFile3Stream.IndirectReference);
 
           // Only CFF subtypes, and OpenType whose GlyphOutlines equals c_J6.c_K6, yield a program; every
           // other subtype yields null.
-          if (FontFile3Stream.FontFileSubtype.c_YQB == "CIDFontType0C" ||
-            FontFile3Stream.FontFileSubtype.c_YQB == "Type1C")
+          if (FontFile3Stream.FontFileSubtype.PrimitiveValue == "CIDFontType0C" ||
+            FontFile3Stream.FontFileSubtype.PrimitiveValue == "Type1C")
           {
             c_D6 f = new c_D6(hk);
             return f.SourceFont;
           }
-          else if (FontFile3Stream.FontFileSubtype.c_YQB == "OpenType")
+          else if (FontFile3Stream.FontFileSubtype.PrimitiveValue == "OpenType")
           {
             OpenTypeFontFile t = new OpenTypeFontFile(new FontFileReader(hk));
             if (t.GlyphOutlines == c_J6.c_K6) { return t.EmbeddedCffFont; }
@@ -208,12 +208,12 @@ namespace ComponentPro.PdfInspector
       {
         if (TrueTypeFontStream != null)
         {
-          byte[] hk = c_D2B.ExtractStreamBytes(TrueTypeFontStream.c_F5B);
+          byte[] hk = OwnerDocument.ExtractStreamBytes(TrueTypeFontStream.IndirectReference);
           return new OpenTypeFontFile(new FontFileReader(hk));
         }
-        else if (FontFile3Stream != null && FontFile3Stream.FontFileSubtype.c_YQB == "OpenType")
+        else if (FontFile3Stream != null && FontFile3Stream.FontFileSubtype.PrimitiveValue == "OpenType")
         {
-          byte[] hk = c_D2B.ExtractStreamBytes(FontFile3Stream.c_F5B);
+          byte[] hk = OwnerDocument.ExtractStreamBytes(FontFile3Stream.IndirectReference);
           return new OpenTypeFontFile(new FontFileReader(hk));
         }
         else
@@ -223,11 +223,11 @@ namespace ComponentPro.PdfInspector
           // TryGetFamilyAndStyle also rewrites the style from FontWeight and ItalicAngle before the lookup.
           if (TryGetFamilyAndStyle(out familyName, out fontStyle))
           {
-            return c_D2B.DocumentCatalog.FindFontProgram(familyName, fontStyle);
+            return OwnerDocument.DocumentCatalog.FindFontProgram(familyName, fontStyle);
           }
           else if (PostScriptFontName != null)
           {
-            return c_D2B.DocumentCatalog.FindFontProgram(PostScriptFontName.c_YQB);
+            return OwnerDocument.DocumentCatalog.FindFontProgram(PostScriptFontName.PrimitiveValue);
           }
         }
       }
@@ -237,7 +237,7 @@ namespace ComponentPro.PdfInspector
     }
   }
 
-  [c_D0B(c_R0B = "FontDescriptor")]
+  [c_D0B(PdfTypeName = "FontDescriptor")]
   class PdfFontDescriptor : FontDescriptorBase
   {
     public PdfFontDescriptor(PdfDocumentFile document)

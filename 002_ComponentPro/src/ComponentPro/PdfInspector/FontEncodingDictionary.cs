@@ -2,10 +2,10 @@ using System.Collections.Generic;
 
 namespace ComponentPro.PdfInspector
 {
-  class FontEncodingDictionary : c_K2B, c_W0D
+  class FontEncodingDictionary : PdfModelObject, c_W0D
   {
     private readonly c_X1B<c_K3B> baseEncoding;
-    private readonly c_Y1B<c_R1B> differences;
+    private readonly c_Y1B<PdfArray> differences;
     private PredefinedEncoding encoding;
     private string[] names;
     private bool namesResolved;
@@ -14,8 +14,8 @@ namespace ComponentPro.PdfInspector
       : base(document)
     {
       namesResolved = false;
-      baseEncoding = c_T1B<c_K3B>(new c_S1B { c_YA = "BaseEncoding" });
-      differences = c_W1B<c_R1B>(new c_S1B { c_YA = "Differences" });
+      baseEncoding = CreateEagerProperty<c_K3B>(new PdfEntryDescriptor { c_YA = "BaseEncoding" });
+      differences = c_W1B<PdfArray>(new PdfEntryDescriptor { c_YA = "Differences" });
     }
 
     public PredefinedEncoding NamedEncoding
@@ -29,7 +29,7 @@ namespace ComponentPro.PdfInspector
       set { baseEncoding.TrySetEntryValue(value); }
     }
 
-    public c_R1B DifferencesArray
+    public PdfArray DifferencesArray
     {
       get { return differences.GetEntryValue(); }
       set { differences.TrySetEntryValue(value); }
@@ -64,14 +64,14 @@ namespace ComponentPro.PdfInspector
     /// </summary>
     public void Populate(c_K3B name)
     {
-      encoding = PredefinedEncoding.c_O0A(name.c_YQB);
+      encoding = PredefinedEncoding.GetEncodingByName(name.PrimitiveValue);
       names = encoding.GetGlyphNames();
       c_B4B = true;
     }
 
-    public override void Populate(c_N2B obj)
+    public override void Populate(PdfPrimitive obj)
     {
-      c_K3B n = obj.c_YQB as c_K3B;
+      c_K3B n = obj.PrimitiveValue as c_K3B;
       if (n != null) { Populate(n); }
 
       base.Populate(obj);
@@ -84,17 +84,17 @@ namespace ComponentPro.PdfInspector
       int cc = 0;
       for (int i = 0; i < DifferencesArray.ItemCount; i++)
       {
-        c_N2B n = DifferencesArray[i];
+        PdfPrimitive n = DifferencesArray[i];
         // A number sets the code for the names that follow. The cast to byte wraps it, so 257
         // becomes 1.
-        if (n is c_R4B) { cc = (byte)((c_R4B)n).c_YQB; }
+        if (n is PdfInteger) { cc = (byte)((PdfInteger)n).PrimitiveValue; }
         else if (n is c_K3B)
         {
           // Names past code 255 are dropped, but the counter still advances.
           if (cc < 256)
           {
             c_K3B k = (c_K3B)n;
-            names[cc] = k.c_YQB;
+            names[cc] = k.PrimitiveValue;
           }
           cc++;
         }
@@ -110,7 +110,7 @@ namespace ComponentPro.PdfInspector
 
       if (BaseEncodingName != null)
       {
-        PredefinedEncoding e = PredefinedEncoding.c_O0A(BaseEncodingName.c_YQB);
+        PredefinedEncoding e = PredefinedEncoding.GetEncodingByName(BaseEncodingName.PrimitiveValue);
         names = e.GetGlyphNames();
       }
 

@@ -28,19 +28,19 @@ namespace ComponentPro.PdfInspector
             if (value is byte) { result = (byte)value; return true; }
             if (value is int) { result = (int)value; return true; }
             if (value is double) { result = (double)value; return true; }
-            c_R4B intV = value as c_R4B;
+            PdfInteger intV = value as PdfInteger;
             if (intV != null)
             {
                 // The wrapped value is loaded before its number is read.
                 intV.Populate();
-                result = intV.c_YQB;
+                result = intV.PrimitiveValue;
                 return true;
             }
-            c_S4B fltV = value as c_S4B;
+            PdfReal fltV = value as PdfReal;
             if (fltV != null)
             {
                 fltV.Populate();
-                result = fltV.c_YQB;
+                result = fltV.PrimitiveValue;
                 return true;
             }
             return false;
@@ -71,11 +71,11 @@ namespace ComponentPro.PdfInspector
             
             if (value is bool) { result = (bool)value; return true; }
 
-            c_T7B boolV = value as c_T7B;
+            PdfBoolean boolV = value as PdfBoolean;
             if (boolV != null)
             {
                 boolV.Populate();
-                result = boolV.c_YQB;
+                result = boolV.PrimitiveValue;
                 return true;
             }
             
@@ -92,19 +92,19 @@ namespace ComponentPro.PdfInspector
             // The cast truncates toward zero, so 2.9 gives 2 and -2.9 gives -2.
             if (value is double) { result = (int)(double)value; return true;}
 
-            c_R4B intV = value as c_R4B;
+            PdfInteger intV = value as PdfInteger;
             if (intV != null)
             {
                 intV.Populate();
-                result = intV.c_YQB;
+                result = intV.PrimitiveValue;
                 return true;
             }
-            c_S4B fltV = value as c_S4B;
+            PdfReal fltV = value as PdfReal;
             if (fltV != null)
             {
                 fltV.Populate();
                 // The wrapped real is truncated in the same way as a boxed double.
-                result = (int)fltV.c_YQB;
+                result = (int)fltV.PrimitiveValue;
                 return true;
             }
             

@@ -299,7 +299,7 @@ namespace ComponentPro.PdfInspector
       TrueTypeGlyph glyph;
       if (!this.glyphCache.TryGetValue(glyphId, out glyph))
       {
-        long offset = this.LocationTable.c_G6(glyphId);
+        long offset = this.LocationTable.GetEntryOffset(glyphId);
         FontTableRecord glyphRecord;
         this.tableRecords.TryGetValue(OpenTypeTags.GlyfTag, out glyphRecord);
         if (offset == -1L || glyphRecord == null || offset >= (long) ((ulong) glyphRecord.StartOffset + (ulong) glyphRecord.c_G7))

@@ -1,28 +1,28 @@
 namespace ComponentPro.PdfInspector
 {
-    [c_D0B(c_R0B = "Catalog")]
-    internal class PdfCatalog : c_K2B
+    [c_D0B(PdfTypeName = "Catalog")]
+    internal class PdfCatalog : PdfModelObject
     {
         private readonly c_Y1B<c_MKD> pages;
-        private readonly c_Y1B<c_R2B> dests;
-        private readonly c_Y1B<c_ZJD> names;
+        private readonly c_Y1B<PdfDictionary> dests;
+        private readonly c_Y1B<NameDictionary> names;
 
         public PdfCatalog(PdfDocumentFile document)
             : base(document)
         {
-            pages = this.c_W1B<c_MKD>(new c_S1B()
-                {c_YA = "Pages", c_WHD = true, c_H1C = c_LKD.c_FBB});
-            names = this.c_W1B<c_ZJD>(new c_S1B() {c_YA = "Names"});
-            dests = this.c_W1B<c_R2B>(new c_S1B() {c_YA = "Dests", c_H1C = c_LKD.c_FBB});
+            pages = this.c_W1B<c_MKD>(new PdfEntryDescriptor()
+                {c_YA = "Pages", IsRequiredEntry = true, c_H1C = c_LKD.c_FBB});
+            names = this.c_W1B<NameDictionary>(new PdfEntryDescriptor() {c_YA = "Names"});
+            dests = this.c_W1B<PdfDictionary>(new PdfEntryDescriptor() {c_YA = "Dests", c_H1C = c_LKD.c_FBB});
         }
 
-        public c_R2B Dests
+        public PdfDictionary Dests
         {
             get { return dests.GetEntryValue(); }
             set { dests.TrySetEntryValue(value); }
         }
 
-        public c_ZJD Names
+        public NameDictionary Names
         {
             get { return names.GetEntryValue(); }
             set { names.TrySetEntryValue(value); }
@@ -35,22 +35,22 @@ namespace ComponentPro.PdfInspector
         }
 
         /// <summary>
-        /// Looks the name up by its string form in the Names c_CKD tree. Returns null when Names or
-        /// its c_CKD is absent.
+        /// Looks the name up by its string form in the Names DestsNameTree tree. Returns null when Names or
+        /// its DestsNameTree is absent.
         /// </summary>
-        public c_THD FindDestination(c_L2B name)
+        public PdfDestinationObject FindDestination(PdfString name)
         {
-            return Names != null && Names.c_CKD != null
-                ? Names.c_CKD.c_ZPA<c_THD>(name.ToString(), c_V1B.c_XHD)
+            return Names != null && Names.DestsNameTree != null
+                ? Names.DestsNameTree.c_ZPA<PdfDestinationObject>(name.ToString(), EntryValueConverters.DestinationValueConverter)
                 : null;
         }
 
         /// <summary>
         /// Looks the name up directly in the Dests dictionary. Returns null when there is none.
         /// </summary>
-        public c_THD FindDestination(c_K3B name)
+        public PdfDestinationObject FindDestination(c_K3B name)
         {
-            return Dests != null ? Dests.c_U3B<c_THD>(name.c_YQB, (c_Q7B) c_V1B.c_XHD) : null;
+            return Dests != null ? Dests.GetValueAs<PdfDestinationObject>(name.PrimitiveValue, (PdfObjectConverter) EntryValueConverters.DestinationValueConverter) : null;
         }
     }
 }

@@ -2,14 +2,14 @@ using System;
 
 namespace ComponentPro.PdfInspector
 {
-    internal abstract class PdfEncryption : c_K2B
+    internal abstract class PdfEncryption : PdfModelObject
     {
         private const string StandardFilter = "Standard";
         private readonly c_X1B<c_K3B> filter;
         private readonly c_X1B<c_K3B> subFilter;
-        private readonly c_X1B<c_S4B> version;
-        private readonly c_X1B<c_R4B> length;
-        private readonly c_Y1B<c_R2B> cryptFilters;
+        private readonly c_X1B<PdfReal> version;
+        private readonly c_X1B<PdfInteger> length;
+        private readonly c_Y1B<PdfDictionary> cryptFilters;
         private readonly c_X1B<c_K3B> streamFilter;
         private readonly c_X1B<c_K3B> stringFilter;
 
@@ -25,23 +25,23 @@ namespace ComponentPro.PdfInspector
                 0x69, 0x7A
             };
 
-        public abstract void Authenticate(c_R1B id, string password);
+        public abstract void Authenticate(PdfArray id, string password);
         public abstract byte[] Decrypt(int objectNumber, int generation, byte[] data);
         public abstract byte[] Encrypt(int objectNumber, int generation, byte[] data);
 
         public PdfEncryption(PdfDocumentFile document)
             : base(document)
         {
-            filter = this.c_T1B<c_K3B>(new c_S1B() {c_YA = "Filter", c_WHD = true});
-            subFilter = this.c_T1B<c_K3B>(new c_S1B() {c_YA = "SubFilter"});
+            filter = this.CreateEagerProperty<c_K3B>(new PdfEntryDescriptor() {c_YA = "Filter", IsRequiredEntry = true});
+            subFilter = this.CreateEagerProperty<c_K3B>(new PdfEntryDescriptor() {c_YA = "SubFilter"});
             // Second arguments give V 0, Length 40, and Identity for StmF and StrF.
-            version = this.c_T1B<c_S4B>(new c_S1B() {c_YA = "V"}, new c_S4B(document, 0.0),
-                                      (c_Q7B) c_V1B.c_B5B);
-            length = this.c_T1B<c_R4B>(new c_S1B() {c_YA = "Length"}, new c_R4B(document, 40));
-            cryptFilters = this.c_W1B<c_R2B>(new c_S1B() {c_YA = "CF"});
-            streamFilter = this.c_T1B<c_K3B>(new c_S1B() {c_YA = "StmF"},
+            version = this.CreateEagerProperty<PdfReal>(new PdfEntryDescriptor() {c_YA = "V"}, new PdfReal(document, 0.0),
+                                      (PdfObjectConverter) EntryValueConverters.c_B5B);
+            length = this.CreateEagerProperty<PdfInteger>(new PdfEntryDescriptor() {c_YA = "Length"}, new PdfInteger(document, 40));
+            cryptFilters = this.c_W1B<PdfDictionary>(new PdfEntryDescriptor() {c_YA = "CF"});
+            streamFilter = this.CreateEagerProperty<c_K3B>(new PdfEntryDescriptor() {c_YA = "StmF"},
                                       new c_K3B(document, "Identity"));
-            stringFilter = this.c_T1B<c_K3B>(new c_S1B() {c_YA = "StrF"},
+            stringFilter = this.CreateEagerProperty<c_K3B>(new PdfEntryDescriptor() {c_YA = "StrF"},
                                       new c_K3B(document, "Identity"));
         }
 
@@ -57,19 +57,19 @@ namespace ComponentPro.PdfInspector
             set { subFilter.TrySetEntryValue(value); }
         }
 
-        public c_S4B Version
+        public PdfReal Version
         {
             get { return version.GetEntryValue(); }
             set { version.TrySetEntryValue(value); }
         }
 
-        public c_R4B Length
+        public PdfInteger Length
         {
             get { return length.GetEntryValue(); }
             set { length.TrySetEntryValue(value); }
         }
 
-        public c_R2B CryptFilters
+        public PdfDictionary CryptFilters
         {
             get { return cryptFilters.GetEntryValue(); }
             set { cryptFilters.TrySetEntryValue(value); }
@@ -108,9 +108,9 @@ namespace ComponentPro.PdfInspector
         /// Only a Filter named Standard produces an instance (a StandardSecurityHandler loaded from the dictionary).
         /// Any other or missing name gives null.
         /// </summary>
-        public static PdfEncryption Create(PdfDocumentFile document, c_R2B dictionary)
+        public static PdfEncryption Create(PdfDocumentFile document, PdfDictionary dictionary)
         {
-            var filterName = dictionary.c_U3B<c_K3B>("Filter").c_YQB;
+            var filterName = dictionary.GetValueAs<c_K3B>("Filter").PrimitiveValue;
             if (filterName != null)
             {
                 if (filterName == StandardFilter)

@@ -15,11 +15,11 @@ namespace ComponentPro.PdfInspector
 		}
 
 		// Peeks the next token and returns the object kind it starts
-		private c_WOB DataObject()
+		private PdfTokenType DataObject()
 		{
-			string keyword = c_WVB.c_YVB(this);
+			string keyword = TokenReader.ReadKeywordText(this);
 			SetTokenText(keyword);
-			return CurrentTokenType = c_VOB.c_TPB(keyword);
+			return CurrentTokenType = PdfKeywords.GetKeywordTokenType(keyword);
 		}
 
 		// SearchStartXref
@@ -84,17 +84,17 @@ namespace ComponentPro.PdfInspector
 			return buffer;
 		}
 
-		public override c_WOB ReadToken()
+		public override PdfTokenType ReadToken()
 		{
 			SkipSpaceAndComments();
 			switch ((char)PeekAhead(0))
 			{
 				case '[':
 					this.ReadData();
-					return CurrentTokenType = c_WOB.c_ZOB;
+					return CurrentTokenType = PdfTokenType.c_ZOB;
 				case ']':
 					this.ReadData();
-					return CurrentTokenType = c_WOB.c__OB;
+					return CurrentTokenType = PdfTokenType.c__OB;
 				case '(':
 					return ReadLiteralStringToken();
 				case '/':
@@ -106,7 +106,7 @@ namespace ComponentPro.PdfInspector
 					{
 						this.ReadData();
 						this.ReadData();
-						return CurrentTokenType = c_WOB.c_AAC;
+						return CurrentTokenType = PdfTokenType.c_AAC;
 					}
 					return ReadHexStringToken();
 				case '>':
@@ -114,7 +114,7 @@ namespace ComponentPro.PdfInspector
 					{
 						this.ReadData();
 						this.ReadData();
-						return CurrentTokenType = c_WOB.c_DAC;
+						return CurrentTokenType = PdfTokenType.c_DAC;
 					}
 					// A lone '>' falls through and, unless it begins a number or keyword, is
 					// consumed as a single unknown token.
@@ -127,7 +127,7 @@ namespace ComponentPro.PdfInspector
 				return DataObject();
 			// An unrecognised byte is consumed so the tokenizer always moves forward.
 			this.ReadData();
-			return CurrentTokenType = c_WOB.c_CAC;
+			return CurrentTokenType = PdfTokenType.c_CAC;
 		}
 	}
 }

@@ -9,24 +9,24 @@ namespace ComponentPro.PdfInspector
 	{
 		private int nextObjectNumber = 0;
 
-		private c_JPD version;
-		private c_MWD xrefTable;
+		private PdfVersion version;
+		private CrossReferenceTable xrefTable;
 		private c_MVD catalog;
 		private long xrefOffset;
 
 		// Writes the PDF file version
 		public PdfFileWriter(System.IO.Stream stream)
-			: this(stream, new c_JPD(1.7))
+			: this(stream, new PdfVersion(1.7))
 		{
 		}
 
 		// Writes the PDF file version
-		public PdfFileWriter(System.IO.Stream stream, c_JPD version)
+		public PdfFileWriter(System.IO.Stream stream, PdfVersion version)
 		{
 			this.TargetStream = stream;
 			this.version = version;
 
-			this.xrefTable = new c_MWD();
+			this.xrefTable = new CrossReferenceTable();
 
 			// The header is written at once, so every later object offset counts it.
 			WriteHeader();
@@ -73,182 +73,182 @@ namespace ComponentPro.PdfInspector
 			this.TargetStream.Write(bytes, 0, bytes.Length);
 		}
 
-		private c_S7B NextReference()
+		private PdfObjectReference NextReference()
 		{
-			return new c_S7B()
+			return new PdfObjectReference()
 			{
-				c_XVD = this.nextObjectNumber++
+				ObjNumber = this.nextObjectNumber++
 			};
 		}
 
-		private void WriteDictionaryEntries(c_R2B dictionary, bool inline)
+		private void WriteDictionaryEntries(PdfDictionary dictionary, bool inline)
 		{
 			object value;
-			var keys = dictionary.c_T8B.ToArray();
+			var keys = dictionary.EntryKeys.ToArray();
 
 			foreach (var key in keys)
 			{
 				value = dictionary[key];
 				// Nested objects are written first as separate indirect objects and then swapped
 				// for their reference, so the body written later holds "n g R" values.
-				if (value is c_K8B)
+				if (value is PdfStreamObject)
 				{
-					var stream = (c_K8B)value;
-					// A set c_F5B means the object was already written; it is reused, not written
+					var stream = (PdfStreamObject)value;
+					// A set IndirectReference means the object was already written; it is reused, not written
 					// twice.
-					if (stream.c_F5B == null)
+					if (stream.IndirectReference == null)
 						WriteStream(stream, inline);
 
-					dictionary[key] = stream.c_F5B;
+					dictionary[key] = stream.IndirectReference;
 				}
-				else if (value is c_R1B)
+				else if (value is PdfArray)
 				{
 					// In inline mode nested arrays and dictionaries stay in place; only their own
 					// children are turned into references.
 					if (inline)
 					{
-						WriteArrayItems((c_R1B)value, inline);
+						WriteArrayItems((PdfArray)value, inline);
 					}
 					else
 					{
-						var array = (c_R1B)value;
-						if (array.c_F5B == null)
-							WriteArray((c_R1B)value, inline);
+						var array = (PdfArray)value;
+						if (array.IndirectReference == null)
+							WriteArray((PdfArray)value, inline);
 
-						dictionary[key] = array.c_F5B;
+						dictionary[key] = array.IndirectReference;
 					}
 				}
-				else if (value is c_R2B)
+				else if (value is PdfDictionary)
 				{
 					if (inline)
 					{
-						WriteDictionaryEntries((c_R2B)value, inline);
+						WriteDictionaryEntries((PdfDictionary)value, inline);
 					}
 					else
 					{
-						var nestedDictionary = (c_R2B)value;
-						if (nestedDictionary.c_F5B == null)
-							WriteDictionary((c_R2B)value, inline);
+						var nestedDictionary = (PdfDictionary)value;
+						if (nestedDictionary.IndirectReference == null)
+							WriteDictionary((PdfDictionary)value, inline);
 
-						dictionary[key] = nestedDictionary.c_F5B;
+						dictionary[key] = nestedDictionary.IndirectReference;
 					}
 				}
 				else
 				{
-					if (value is c_K2B && !(value is c_Q8B))
+					if (value is PdfModelObject && !(value is c_Q8B))
 					{
-						var obj = (c_K2B)value;
-						if (obj.c_F5B == null)
+						var obj = (PdfModelObject)value;
+						if (obj.IndirectReference == null)
 							WriteIndirectObject(obj, inline);
 
-						dictionary[key] = obj.c_F5B;
+						dictionary[key] = obj.IndirectReference;
 					}
 
 					// Numbers become separate indirect objects only when not inline.
 					if (!inline && value is c_Q8B)
 					{
 						var number = (c_Q8B)value;
-						if (number.c_F5B == null)
+						if (number.IndirectReference == null)
 							WriteNumber(number);
 
-						dictionary[key] = number.c_F5B;
+						dictionary[key] = number.IndirectReference;
 					}
 				}
 
 			}
 		}
 
-		private void WriteArrayItems(c_R1B array, bool inline = false)
+		private void WriteArrayItems(PdfArray array, bool inline = false)
 		{
 			object value;
 			for (int i = 0; i < array.ItemCount; i++)
 			{
 				value = array[i];
-				if (value is c_K8B)
+				if (value is PdfStreamObject)
 				{
-					var stream = (c_K8B)value;
-					if (stream.c_F5B == null)
+					var stream = (PdfStreamObject)value;
+					if (stream.IndirectReference == null)
 						WriteStream(stream, inline);
 
-					array[i] = stream.c_F5B;
+					array[i] = stream.IndirectReference;
 				}
-				else if (value is c_R1B)
+				else if (value is PdfArray)
 				{
 					if (inline)
 					{
-						WriteArrayItems((c_R1B)value, inline);
+						WriteArrayItems((PdfArray)value, inline);
 					}
 					else
 					{
-						var nestedArray = (c_R1B)value;
-						if (nestedArray.c_F5B == null)
-							WriteArray((c_R1B)value, inline);
+						var nestedArray = (PdfArray)value;
+						if (nestedArray.IndirectReference == null)
+							WriteArray((PdfArray)value, inline);
 
-						array[i] = nestedArray.c_F5B;
+						array[i] = nestedArray.IndirectReference;
 					}
 				}
-				else if (value is c_R2B)
+				else if (value is PdfDictionary)
 				{
 					if (inline)
 					{
-						WriteDictionaryEntries((c_R2B)value, inline);
+						WriteDictionaryEntries((PdfDictionary)value, inline);
 					}
 					else
 					{
-						var dictionary = (c_R2B)value;
-						if (dictionary.c_F5B == null)
-							WriteDictionary((c_R2B)value, inline);
+						var dictionary = (PdfDictionary)value;
+						if (dictionary.IndirectReference == null)
+							WriteDictionary((PdfDictionary)value, inline);
 
-						array[i] = dictionary.c_F5B;
+						array[i] = dictionary.IndirectReference;
 					}
 				}
 				else
 				{
-					if (value is c_K2B && !(value is c_Q8B))
+					if (value is PdfModelObject && !(value is c_Q8B))
 					{
-						var obj = (c_K2B)value;
-						if (obj.c_F5B == null)
+						var obj = (PdfModelObject)value;
+						if (obj.IndirectReference == null)
 							WriteIndirectObject(obj, inline);
 
-						array[i] = obj.c_F5B;
+						array[i] = obj.IndirectReference;
 					}
 
 					// Unlike the dictionary case, this test also matches c_Q8B values, so numbers
 					// in a non-inline array are written through WriteIndirectObject.
-					if (!inline && value is c_K2B)
+					if (!inline && value is PdfModelObject)
 					{
-						var obj = (c_K2B)value;
-						if (obj.c_F5B == null)
+						var obj = (PdfModelObject)value;
+						if (obj.IndirectReference == null)
 							WriteIndirectObject(obj, inline);
 
-						array[i] = obj.c_F5B;
+						array[i] = obj.IndirectReference;
 					}
 				}
 			}
 		}
 
-		private void WriteObjectHeader(c_S7B reference)
+		private void WriteObjectHeader(PdfObjectReference reference)
 		{
-			WriteLine("{0} {1} {2}", reference.c_XVD, reference.c_YVD, "obj");
+			WriteLine("{0} {1} {2}", reference.ObjNumber, reference.GenNumber, "obj");
 		}
 
 		// ToReferenceData
-		private c_GVD ToReferenceData(c_S7B reference)
+		private XrefEntry ToReferenceData(PdfObjectReference reference)
 		{
-			return new c_GVD()
+			return new XrefEntry()
 			{
-				c_FWD = this.CurrentPosition,
-				c_GWD = reference.c_YVD,
-				c_FM = c_M7B.c_N7B
+				OffsetOrStreamNumber = this.CurrentPosition,
+				c_GWD = reference.GenNumber,
+				c_FM = XrefEntryType.UncompressedEntry
 			};
 		}
 
 		private void WriteNumber(c_Q8B number)
 		{
-			number.c_F5B = NextReference();
-			this.xrefTable.c_OVD(number.c_F5B.c_XVD, ToReferenceData(number.c_F5B));
+			number.IndirectReference = NextReference();
+			this.xrefTable.SetXrefEntry(number.IndirectReference.ObjNumber, ToReferenceData(number.IndirectReference));
 
-			WriteObjectHeader(number.c_F5B);
+			WriteObjectHeader(number.IndirectReference);
 
 			WriteLine(number.ToString());
 
@@ -260,7 +260,7 @@ namespace ComponentPro.PdfInspector
 			WriteLine("{0}{1} {2}", '/', key, value.ToString());
 		}
 
-		private void WriteDictionaryBody(c_R2B dictionary)
+		private void WriteDictionaryBody(PdfDictionary dictionary)
 		{
 			WriteLine("<<");
 			foreach (var keyValue in dictionary)
@@ -270,16 +270,16 @@ namespace ComponentPro.PdfInspector
 		}
 
 		// Writes a dictionary
-		private void WriteDictionary(c_R2B dictionary, bool inline = true)
+		private void WriteDictionary(PdfDictionary dictionary, bool inline = true)
 		{
 			WriteDictionaryEntries(dictionary, inline);
 
 			// The reference is assigned after the children are written, so children get lower
 			// object numbers than their parent.
-			dictionary.c_F5B = NextReference();
-			this.xrefTable.c_OVD(dictionary.c_F5B.c_XVD, ToReferenceData(dictionary.c_F5B));
+			dictionary.IndirectReference = NextReference();
+			this.xrefTable.SetXrefEntry(dictionary.IndirectReference.ObjNumber, ToReferenceData(dictionary.IndirectReference));
 
-			WriteObjectHeader(dictionary.c_F5B);
+			WriteObjectHeader(dictionary.IndirectReference);
 
 			WriteDictionaryBody(dictionary);
 
@@ -287,14 +287,14 @@ namespace ComponentPro.PdfInspector
 		}
 
 		// Writes an array
-		private void WriteArray(c_R1B array, bool inline = true)
+		private void WriteArray(PdfArray array, bool inline = true)
 		{
 			WriteArrayItems(array, inline);
 
-			array.c_F5B = NextReference();
-			this.xrefTable.c_OVD(array.c_F5B.c_XVD, ToReferenceData(array.c_F5B));
+			array.IndirectReference = NextReference();
+			this.xrefTable.SetXrefEntry(array.IndirectReference.ObjNumber, ToReferenceData(array.IndirectReference));
 
-			WriteObjectHeader(array.c_F5B);
+			WriteObjectHeader(array.IndirectReference);
 
 			WriteLine('['.ToString());
 
@@ -307,18 +307,18 @@ namespace ComponentPro.PdfInspector
 		}
 
 		// Writes a stream
-		private void WriteStream(c_K8B stream, bool inline = true)
+		private void WriteStream(PdfStreamObject stream, bool inline = true)
 		{
 			// A stream takes its number before its dictionary children, unlike dictionaries and
 			// arrays.
-			stream.c_F5B = NextReference();
-			var dict = stream.c_T8D();
+			stream.IndirectReference = NextReference();
+			var dict = stream.ToPdfDictionary();
 
 			WriteDictionaryEntries(dict, inline);
 
-			this.xrefTable.c_OVD(stream.c_F5B.c_XVD, ToReferenceData(stream.c_F5B));
+			this.xrefTable.SetXrefEntry(stream.IndirectReference.ObjNumber, ToReferenceData(stream.IndirectReference));
 
-			WriteObjectHeader(stream.c_F5B);
+			WriteObjectHeader(stream.IndirectReference);
 
 			WriteDictionaryBody(dict);
 			// Only the dictionary and the keywords are written; no data bytes go between "stream"
@@ -329,11 +329,11 @@ namespace ComponentPro.PdfInspector
 			WriteLine("endobj");
 		}
 
-		private void WriteXrefSection(c_FVD section)
+		private void WriteXrefSection(PdfXrefSection section)
 		{
-			WriteLine("{0} {1}", section.c_KQB, section.c_HVD.Length);
-			foreach(c_GVD entry in section.c_HVD)
-				WriteLine(entry.c_M8D());
+			WriteLine("{0} {1}", section.FirstObjectNumber, section.XrefEntries.Length);
+			foreach(XrefEntry entry in section.XrefEntries)
+				WriteLine(entry.FormatXrefLine());
 		}
 
 		private void WriteXref()
@@ -342,7 +342,7 @@ namespace ComponentPro.PdfInspector
 			// at that keyword.
 			this.xrefOffset = CurrentPosition;
 			WriteLine("xref");
-			foreach(c_FVD section in this.xrefTable.c_LWD())
+			foreach(PdfXrefSection section in this.xrefTable.GetSections())
 				WriteXrefSection(section);
 		}
 
@@ -352,7 +352,7 @@ namespace ComponentPro.PdfInspector
 			WriteLine("<<");
 			WriteLine("{0}{1} {2}", '/', "Size", this.xrefTable.ItemCount);
 			// WriteData must run before c_DDD, or catalog is still null here.
-			WriteLine("{0}{1} {2}", '/', "Root", this.catalog.c_F5B.ToString());
+			WriteLine("{0}{1} {2}", '/', "Root", this.catalog.IndirectReference.ToString());
 			WriteLine(">>");
 
 			WriteLine("startxref");
@@ -362,26 +362,26 @@ namespace ComponentPro.PdfInspector
 		}
 
 		// WriteObject
-		public void WriteIndirectObject(c_K2B obj, bool inline = true)
+		public void WriteIndirectObject(PdfModelObject obj, bool inline = true)
 		{
 			if (obj is c_Q8B)
 				WriteNumber((c_Q8B)obj);
-			else if (obj is c_R1B)
-				WriteArray((c_R1B)obj, inline);
-			else if (obj is c_R2B)
-				WriteDictionary((c_R2B)obj, inline);
-			else if (obj is c_K8B)
-				WriteStream((c_K8B)obj, inline);
+			else if (obj is PdfArray)
+				WriteArray((PdfArray)obj, inline);
+			else if (obj is PdfDictionary)
+				WriteDictionary((PdfDictionary)obj, inline);
+			else if (obj is PdfStreamObject)
+				WriteStream((PdfStreamObject)obj, inline);
 			else
 			{
-				obj.c_F5B = NextReference();
-				var dict = obj.c_T8D();
+				obj.IndirectReference = NextReference();
+				var dict = obj.ToPdfDictionary();
 
 				WriteDictionaryEntries(dict, inline);
 
-				this.xrefTable.c_OVD(obj.c_F5B.c_XVD, ToReferenceData(obj.c_F5B));
+				this.xrefTable.SetXrefEntry(obj.IndirectReference.ObjNumber, ToReferenceData(obj.IndirectReference));
 
-				WriteObjectHeader(obj.c_F5B);
+				WriteObjectHeader(obj.IndirectReference);
 
 				WriteDictionaryBody(dict);
 

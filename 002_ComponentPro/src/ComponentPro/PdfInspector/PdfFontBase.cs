@@ -6,7 +6,7 @@ namespace ComponentPro.PdfInspector
   /// <summary>
   /// Base class for PDF font types.
   /// </summary>
-  abstract class PdfFontBase : c_K2B
+  abstract class PdfFontBase : PdfModelObject
   {
     /// <summary>
     /// This value is passed to every glyph lookup made through SourceFont.
@@ -23,7 +23,7 @@ namespace ComponentPro.PdfInspector
 
     #endregion
 
-    private readonly c_X1B<c_B8B> toUnicode;
+    private readonly c_X1B<CMapStreamObject> toUnicode;
     private readonly Dictionary<CharacterCode, GlyphPathCollection> glyphCache;
 
     private CharacterCodeMap toUnicodeMap;
@@ -33,12 +33,12 @@ namespace ComponentPro.PdfInspector
     public PdfFontBase(PdfDocumentFile document)
       : base(document)
     {
-      toUnicode = c_T1B<c_B8B>(new c_S1B { c_YA = "ToUnicode" },
-        c_V1B.c_PQD);
+      toUnicode = CreateEagerProperty<CMapStreamObject>(new PdfEntryDescriptor { c_YA = "ToUnicode" },
+        EntryValueConverters.c_PQD);
       glyphCache = new Dictionary<CharacterCode, GlyphPathCollection>();
     }
 
-    public c_B8B MapToUnicode
+    public CMapStreamObject MapToUnicode
     {
       get { return toUnicode.GetEntryValue(); }
       set { toUnicode.TrySetEntryValue(value); }
@@ -46,7 +46,7 @@ namespace ComponentPro.PdfInspector
 
     protected c_Q9B DocumentCatalog
     {
-      get { return c_D2B.DocumentCatalog; }
+      get { return OwnerDocument.DocumentCatalog; }
     }
 
     protected CharacterCodeMap ToUnicodeCMap
@@ -55,18 +55,18 @@ namespace ComponentPro.PdfInspector
       {
         if (toUnicodeMap == null)
         {
-          toUnicodeMap = DocumentCatalog.c_FBC(this);
+          toUnicodeMap = DocumentCatalog.LoadToUnicodeMap(this);
         }
 
         return toUnicodeMap;
       }
     }
 
-    public static PdfFontBase FromFontDictionary(PdfDocumentFile document, c_R2B dictionary)
+    public static PdfFontBase FromFontDictionary(PdfDocumentFile document, PdfDictionary dictionary)
     {
       PdfFontBase f;
-      c_K3B st = dictionary.c_U3B<c_K3B>("Subtype");
-      switch (st.c_YQB)
+      c_K3B st = dictionary.GetValueAs<c_K3B>("Subtype");
+      switch (st.PrimitiveValue)
       {
         case Type0Subtype: f = new Type0Font(document); break;
         case Type1Subtype: f = new Type1FontDictionary(document); break;
@@ -98,7 +98,7 @@ namespace ComponentPro.PdfInspector
       return character.c_H4;
     }
 
-    public virtual IList<CharacterGlyph> PlaceCharacters(ContentStreamProcessor state, c_L2B text)
+    public virtual IList<CharacterGlyph> PlaceCharacters(ContentStreamProcessor state, PdfString text)
     {
       List<CharacterGlyph> dd = new List<CharacterGlyph>();
       foreach (CharacterGlyph d in DecodeCharacterCodes(text))
@@ -110,14 +110,14 @@ namespace ComponentPro.PdfInspector
       return dd;
     }
 
-    protected virtual IEnumerable<CharacterGlyph> DecodeCharacterCodes(c_L2B text)
+    protected virtual IEnumerable<CharacterGlyph> DecodeCharacterCodes(PdfString text)
     {
-      if (text != null && text.c_YQB != null)
+      if (text != null && text.PrimitiveValue != null)
       {
         if (ToUnicodeCMap != null)
         {
           // use ToUnicode cmap
-          foreach (Pair<string, CharacterCode> x in ToUnicodeCMap.MapToUnicode(text.c_YQB))
+          foreach (Pair<string, CharacterCode> x in ToUnicodeCMap.MapToUnicode(text.PrimitiveValue))
           {
             // One cmap entry may map a multi-byte code to a string of several characters.
             yield return new CharacterGlyph { CharCode = x.Second, ToUnicode = x.First };
@@ -126,7 +126,7 @@ namespace ComponentPro.PdfInspector
         else
         {
           // no ToUnicode cmap; use 1:1 char mapping
-          foreach (byte c in text.c_YQB)
+          foreach (byte c in text.PrimitiveValue)
           {
             // Each byte maps to the char of the same value: 0x41 becomes "A".
             yield return new CharacterGlyph { CharCode = new CharacterCode(c), ToUnicode = ((char)c).ToString() };
@@ -156,16 +156,16 @@ namespace ComponentPro.PdfInspector
 
     protected virtual void c_OK(ContentStreamProcessor state, CharacterGlyph character)
     {
-      character.c_VS = c_F5B.c_XVD;
+      character.FontObjectNumber = IndirectReference.ObjNumber;
       character.EmSize = state.CurrentTextState.EmSize;
       character.c_QOD = state.CurrentTextState.c_QOD;
-      // Word spacing applies only when c_B2D is set on the character; otherwise it is 0.
-      character.c_ROD = (character.c_B2D ? state.CurrentTextState.c_ROD : 0);
-      character.c_C2D = state.CurrentTextState.c_C2D;
+      // Word spacing applies only when AppliesWordSpacing is set on the character; otherwise it is 0.
+      character.c_ROD = (character.AppliesWordSpacing ? state.CurrentTextState.c_ROD : 0);
+      character.TextRise = state.CurrentTextState.TextRise;
       character.c_VM = state.CurrentGraphicsState.c_O1D();
       character.c_SM = state.CurrentGraphicsState.c_P1D();
       character.c_SOD = state.CurrentTextState.c_SOD;
-      c_GZD m = state.CurrentTextState.c_E2D;
+      c_GZD m = state.CurrentTextState.RenderingMode;
       // Two flags are derived from the render mode, and the two sets of modes overlap.
       character.c_UM = (m == c_GZD.c_VM || m == c_GZD.c_JZD ||
         m == c_GZD.c_HZD || m == c_GZD.c_MZD);

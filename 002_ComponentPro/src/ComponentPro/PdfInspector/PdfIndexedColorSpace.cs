@@ -51,13 +51,13 @@ namespace ComponentPro.PdfInspector
         /// Array element 1 is the base, 2 the high value and 3 the lookup; element 0 is not read
         /// here.
         /// </summary>
-        public void Load(c_R1B array)
+        public void Load(PdfArray array)
         {
-            BaseColorSpace = array.c_U3B<c_Y2B>(1, (c_Q7B) c_V1B.c_Z3B);
+            BaseColorSpace = array.GetValueAs<c_Y2B>(1, (PdfObjectConverter) EntryValueConverters.ColorSpaceValueConverter);
             int highValue;
-            array.c_V2B(2, out highValue);
+            array.GetIntValue(2, out highValue);
             HighValue = highValue;
-            Lookup = array.c_U3B<c_J2B>(3, (c_Q7B) c_V1B.c_ORD);
+            Lookup = array.GetValueAs<c_J2B>(3, (PdfObjectConverter) EntryValueConverters.c_ORD);
             c_B4B = true;
         }
 
@@ -67,7 +67,7 @@ namespace ComponentPro.PdfInspector
         public override c_WF ComputeColor(object[] components)
         {
             int index;
-            c_N0B.c_UOD(components[components.Length - 1], out index);
+            c_N0B.ConvertToInt(components[components.Length - 1], out index);
             return GetColor(index);
         }
 
@@ -76,7 +76,7 @@ namespace ComponentPro.PdfInspector
             throw new NotSupportedException("This method is not supported.");
         }
 
-        public override c_WF[] ConvertToColors(c_ATD source, byte[] bytes)
+        public override c_WF[] ConvertToColors(ImageXObject source, byte[] bytes)
         {
             return c_Y2B.c_WUD(source, this, bytes);
         }
@@ -87,15 +87,15 @@ namespace ComponentPro.PdfInspector
         }
 
         /// <summary>
-        /// When the base is a c_KTD, the space in its c_GUD.c_SOA sets the stride and decodes the
+        /// When the base is a IccBasedColorSpace, the space in its ProfileStream.c_SOA sets the stride and decodes the
         /// lookup bytes.
         /// </summary>
         private c_Y2B ResolveBaseColorSpace()
         {
             var colorSpace = BaseColorSpace;
-            var iccColorSpace = colorSpace as c_KTD;
+            var iccColorSpace = colorSpace as IccBasedColorSpace;
             if (iccColorSpace != null)
-                colorSpace = iccColorSpace.c_GUD.c_SOA;
+                colorSpace = iccColorSpace.ProfileStream.c_SOA;
             return colorSpace;
         }
     }

@@ -4,51 +4,51 @@ using System.IO;
 
 namespace ComponentPro.PdfInspector
 {
-    internal class PdfXrefStream : c_K8B
+    internal class PdfXrefStream : PdfStreamObject
     {
-        private readonly Dictionary<int, c_GVD> entries;
-        private readonly Dictionary<int, c_KVD> objectStreams;
-        private readonly c_Y1B<c_R1B> index;
-        private readonly c_Y1B<c_R1B> widths;
-        private readonly c_X1B<c_R4B> size;
-        private readonly c_X1B<c_R4B> prev;
+        private readonly Dictionary<int, XrefEntry> entries;
+        private readonly Dictionary<int, ObjectStream> objectStreams;
+        private readonly c_Y1B<PdfArray> index;
+        private readonly c_Y1B<PdfArray> widths;
+        private readonly c_X1B<PdfInteger> size;
+        private readonly c_X1B<PdfInteger> prev;
         private readonly c_Y1B<PdfCatalog> root;
-        private readonly c_Y1B<c_R1B> id;
+        private readonly c_Y1B<PdfArray> id;
         private readonly c_Y1B<PdfEncryption> encrypt;
 
         public PdfXrefStream(PdfDocumentFile document)
             : base(document)
         {
-            entries = new Dictionary<int, c_GVD>();
-            objectStreams = new Dictionary<int, c_KVD>();
-            index = this.c_W1B<c_R1B>(new c_S1B() {c_YA = "Index"});
-            widths = this.c_W1B<c_R1B>(new c_S1B() {c_YA = "W"});
-            size = this.c_T1B<c_R4B>(new c_S1B() {c_YA = "Size"});
-            prev = this.c_T1B<c_R4B>(new c_S1B() {c_YA = "Prev"});
-            root = this.c_W1B<PdfCatalog>(new c_S1B() {c_YA = "Root"});
-            id = this.c_W1B<c_R1B>(new c_S1B() {c_YA = "ID"});
-            encrypt = this.c_W1B<PdfEncryption>(new c_S1B() {c_YA = "Encrypt"}, (c_Q7B) c_V1B.c_ZQD);
+            entries = new Dictionary<int, XrefEntry>();
+            objectStreams = new Dictionary<int, ObjectStream>();
+            index = this.c_W1B<PdfArray>(new PdfEntryDescriptor() {c_YA = "Index"});
+            widths = this.c_W1B<PdfArray>(new PdfEntryDescriptor() {c_YA = "W"});
+            size = this.CreateEagerProperty<PdfInteger>(new PdfEntryDescriptor() {c_YA = "Size"});
+            prev = this.CreateEagerProperty<PdfInteger>(new PdfEntryDescriptor() {c_YA = "Prev"});
+            root = this.c_W1B<PdfCatalog>(new PdfEntryDescriptor() {c_YA = "Root"});
+            id = this.c_W1B<PdfArray>(new PdfEntryDescriptor() {c_YA = "ID"});
+            encrypt = this.c_W1B<PdfEncryption>(new PdfEntryDescriptor() {c_YA = "Encrypt"}, (PdfObjectConverter) EntryValueConverters.EncryptionValueConverter);
         }
 
-        public c_R1B Index
+        public PdfArray Index
         {
             get { return index.GetEntryValue(); }
             set { index.TrySetEntryValue(value); }
         }
 
-        public c_R1B Widths
+        public PdfArray Widths
         {
             get { return widths.GetEntryValue(); }
             set { widths.TrySetEntryValue(value); }
         }
 
-        public c_R4B Size
+        public PdfInteger Size
         {
             get { return size.GetEntryValue(); }
             set { size.TrySetEntryValue(value); }
         }
 
-        public c_R4B Prev
+        public PdfInteger Prev
         {
             get { return prev.GetEntryValue(); }
             set { prev.TrySetEntryValue(value); }
@@ -60,7 +60,7 @@ namespace ComponentPro.PdfInspector
             set { root.TrySetEntryValue(value); }
         }
 
-        public c_R1B Id
+        public PdfArray Id
         {
             get { return id.GetEntryValue(); }
             set { id.TrySetEntryValue(value); }
@@ -73,17 +73,17 @@ namespace ComponentPro.PdfInspector
         }
 
         /// <summary>
-        /// Returns null when the number has no entry or its type is c_M7B.c_O7C. The result takes
+        /// Returns null when the number has no entry or its type is XrefEntryType.c_O7C. The result takes
         /// the reference's number and generation.
         /// </summary>
-        public c_N2B GetObject(c_S7B reference, bool readContent)
+        public PdfPrimitive GetObject(PdfObjectReference reference, bool readContent)
         {
-            c_GVD entry;
-            if (!entries.TryGetValue(reference.c_XVD, out entry) || entry.c_FM == c_M7B.c_O7C) 
+            XrefEntry entry;
+            if (!entries.TryGetValue(reference.ObjNumber, out entry) || entry.c_FM == XrefEntryType.c_O7C) 
                 return null;
             var obj = GetObject(entry, readContent);
-            obj.c_YVD = reference.c_YVD;
-            obj.c_XVD = reference.c_XVD;
+            obj.GenNumber = reference.GenNumber;
+            obj.ObjNumber = reference.ObjNumber;
             return obj;
         }
 
@@ -94,9 +94,9 @@ namespace ComponentPro.PdfInspector
         /// </summary>
         public void AddEntries(PdfXrefStream source, byte[] data)
         {
-            source.Widths.c_V2B(0, out int typeWidth);
-            source.Widths.c_V2B(1, out int fieldWidth);
-            source.Widths.c_V2B(2, out int extraWidth);
+            source.Widths.GetIntValue(0, out int typeWidth);
+            source.Widths.GetIntValue(1, out int fieldWidth);
+            source.Widths.GetIntValue(2, out int extraWidth);
             if (typeWidth < 0 || fieldWidth < 0 || extraWidth < 0 ||
                 typeWidth > data.Length || fieldWidth > data.Length || extraWidth > data.Length)
                 return;
@@ -110,7 +110,7 @@ namespace ComponentPro.PdfInspector
             {
                 // Without Index, rows are numbered from 0 up to Size.
                 firstNumber = 0;
-                count = source.Size.c_YQB;
+                count = source.Size.PrimitiveValue;
                 using (var stream = new MemoryStream(data))
                 {
                     for (var i = 0; i < count; i++)
@@ -131,8 +131,8 @@ namespace ComponentPro.PdfInspector
                     // run, and later runs get nothing because the stream is exhausted.
                     for (var i = 0; i < source.Index.ItemCount; i += 2)
                     {
-                        source.Index.c_V2B(i, out firstNumber);
-                        source.Index.c_V2B(i + 1, out count);
+                        source.Index.GetIntValue(i, out firstNumber);
+                        source.Index.GetIntValue(i + 1, out count);
                         for (var j = 0; j < count; j++)
                         {
                             if (stream.Read(row, 0, entrySize) != entrySize) 
@@ -148,12 +148,12 @@ namespace ComponentPro.PdfInspector
         /// Each object stream is loaded once and cached by number. The number must have an entry,
         /// or the dictionary lookup throws.
         /// </summary>
-        private c_KVD GetObjectStream(int number, bool readContent)
+        private ObjectStream GetObjectStream(int number, bool readContent)
         {
             if (!objectStreams.ContainsKey(number))
             {
                 var obj = GetObject(entries[number], readContent);
-                var objectStream = new c_KVD(c_D2B);
+                var objectStream = new ObjectStream(OwnerDocument);
                 objectStream.Populate(obj);
                 objectStreams[number] = objectStream;
                 return objectStream;
@@ -162,18 +162,18 @@ namespace ComponentPro.PdfInspector
         }
 
         /// <summary>
-        /// For c_N7B, c_FWD goes straight to c_D2B.ReadObjectAt. For c_O7B, c_FWD names the containing
+        /// For UncompressedEntry, OffsetOrStreamNumber goes straight to OwnerDocument.ReadObjectAt. For CompressedEntry, OffsetOrStreamNumber names the containing
         /// object stream and c_GWD is passed to that stream's ReadObjectAt. Other types give null.
         /// </summary>
-        private c_N2B GetObject(c_GVD entry, bool readContent)
+        private PdfPrimitive GetObject(XrefEntry entry, bool readContent)
         {
             switch (entry.c_FM)
             {
-                case c_M7B.c_N7B:
-                    return c_D2B.ReadObjectAt(entry.c_FWD, readContent);
-                case c_M7B.c_O7B:
+                case XrefEntryType.UncompressedEntry:
+                    return OwnerDocument.ReadObjectAt(entry.OffsetOrStreamNumber, readContent);
+                case XrefEntryType.CompressedEntry:
                     {
-                        var objectStream = GetObjectStream((int) entry.c_FWD, readContent);
+                        var objectStream = GetObjectStream((int) entry.OffsetOrStreamNumber, readContent);
                         return objectStream.ReadObjectAt(entry.c_GWD);
                     }
                 default:
@@ -181,7 +181,7 @@ namespace ComponentPro.PdfInspector
             }
         }
 
-        private void SetEntry(int number, c_GVD entry)
+        private void SetEntry(int number, XrefEntry entry)
         {
             // A later entry for the same number replaces the earlier one, unlike PdfXrefTable.Add.
             entries[number] = entry;
@@ -190,18 +190,18 @@ namespace ComponentPro.PdfInspector
         /// <summary>
         /// Fields lie back to back in the order type, field, extra, each as wide as its W value.
         /// </summary>
-        private c_GVD ParseEntry(byte[] data)
+        private XrefEntry ParseEntry(byte[] data)
         {
             var position = 0;
-            Widths.c_V2B(0, out int typeWidth);
-            Widths.c_V2B(1, out int fieldWidth);
-            Widths.c_V2B(2, out int extraWidth);
-            var entry = new c_GVD();
-            entry.c_FM = (c_M7B)c_TJD.c_WYA(data, position, typeWidth);
+            Widths.GetIntValue(0, out int typeWidth);
+            Widths.GetIntValue(1, out int fieldWidth);
+            Widths.GetIntValue(2, out int extraWidth);
+            var entry = new XrefEntry();
+            entry.c_FM = (XrefEntryType)c_TJD.ReadBigEndianField(data, position, typeWidth);
             position += typeWidth;
-            entry.c_FWD = c_TJD.c_WYA(data, position, fieldWidth);
+            entry.OffsetOrStreamNumber = c_TJD.ReadBigEndianField(data, position, fieldWidth);
             position += fieldWidth;
-            entry.c_GWD = c_TJD.c_WYA(data, position, extraWidth);
+            entry.c_GWD = c_TJD.ReadBigEndianField(data, position, extraWidth);
             return entry;
         }
     }

@@ -5,11 +5,11 @@ namespace ComponentPro.PdfInspector
 {
     internal class PdfXrefTable
     {
-        private readonly Dictionary<int, c_GVD> entries;
+        private readonly Dictionary<int, XrefEntry> entries;
 
         public PdfXrefTable()
         {
-            entries = new Dictionary<int, c_GVD>();
+            entries = new Dictionary<int, XrefEntry>();
         }
 
         public int Count
@@ -21,18 +21,18 @@ namespace ComponentPro.PdfInspector
         /// The number must be present, or the indexer throws. A null entry or one of type c_O7C
         /// gives -1.
         /// </summary>
-        public long GetOffset(c_S7B reference)
+        public long GetOffset(PdfObjectReference reference)
         {
-            var entry = entries[reference.c_XVD];
-            if (entry == null || entry.c_FM == c_M7B.c_O7C)
+            var entry = entries[reference.ObjNumber];
+            if (entry == null || entry.c_FM == XrefEntryType.c_O7C)
                 return -1L;
-            return entry.c_FWD;
+            return entry.OffsetOrStreamNumber;
         }
 
         /// <summary>
         /// The first entry added for a number is kept; later ones are ignored.
         /// </summary>
-        public void Add(int number, c_GVD entry)
+        public void Add(int number, XrefEntry entry)
         {
             if (entries.ContainsKey(number))
                 return;
@@ -49,7 +49,7 @@ namespace ComponentPro.PdfInspector
             var keys = entries.Keys;
             var numbers = (from k in keys orderby k select k).ToArray();
             var subsection = new XrefSubsection();
-            var current = new List<c_GVD>();
+            var current = new List<XrefEntry>();
 
             subsection.FirstNumber = numbers[0];
             current.Add(entries[numbers[0]]);
@@ -61,7 +61,7 @@ namespace ComponentPro.PdfInspector
                     yield return subsection;
                     subsection = new XrefSubsection();
                     subsection.FirstNumber = numbers[i];
-                    current = new List<c_GVD>();
+                    current = new List<XrefEntry>();
                 }
                 current.Add(entries[numbers[i]]);
             }

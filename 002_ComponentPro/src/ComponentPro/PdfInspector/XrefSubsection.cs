@@ -6,6 +6,6 @@ namespace ComponentPro.PdfInspector
     internal class XrefSubsection
     {
         public int FirstNumber { get; set; }
-        public c_GVD[] Entries { get; set; }
+        public XrefEntry[] Entries { get; set; }
     }
 }

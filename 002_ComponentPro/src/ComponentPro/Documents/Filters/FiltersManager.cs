@@ -25,13 +25,13 @@ namespace ComponentPro.Documents.Filters {
 		}
 
 		// Applies the filters in order; returns null when a filter is unknown or fails.
-		internal static byte[] c_BEB(c_R2B dictionary, c_K3B[] filterNames, byte[] data, DecodeParameters[] decodeParameters) {
-			PdfObject pdfObject = new PdfObject { c_C3B = dictionary };
+		internal static byte[] c_BEB(PdfDictionary dictionary, c_K3B[] filterNames, byte[] data, DecodeParameters[] decodeParameters) {
+			PdfObject pdfObject = new PdfObject { StreamDictionary = dictionary };
 			// A null decodeParameters means no parameters for every filter. Otherwise it is
 			// indexed in step with filterNames and must be at least as long. At least one filter
 			// name is required.
 			DecodeParameters parameters = decodeParameters == null ? null : decodeParameters[0];
-			IPdfFilter filter = GetFilter(filterNames[0].c_YQB);
+			IPdfFilter filter = GetFilter(filterNames[0].PrimitiveValue);
 			int index = 1;
 			try {
 				// Each filter's output feeds the next. An unknown name, or an exception from any
@@ -42,7 +42,7 @@ namespace ComponentPro.Documents.Filters {
 						return data;
 					}
 					parameters = decodeParameters == null ? null : decodeParameters[index];
-					filter = GetFilter(filterNames[index].c_YQB);
+					filter = GetFilter(filterNames[index].PrimitiveValue);
 					index++;
 				}
 				return null;
@@ -52,23 +52,23 @@ namespace ComponentPro.Documents.Filters {
 		}
 
 		// Reads the filter names of the stream dictionary.
-		internal static c_K3B[] ReadFilterNames(PdfDocumentFile owner, c_R2B dictionary) {
+		internal static c_K3B[] ReadFilterNames(PdfDocumentFile owner, PdfDictionary dictionary) {
 			object value;
-			if (!dictionary.c_R8D("Filter", out value)) {
+			if (!dictionary.TryGetEntry("Filter", out value)) {
 				// A missing Filter entry gives an empty array, while a missing DecodeParms entry
 				// gives null, which c_BEB treats as no parameters.
 				return new c_K3B[0];
 			}
-			return (c_K3B[])c_V1B.c_QRD.ConvertObject(typeof(c_K3B[]), owner, value);
+			return (c_K3B[])EntryValueConverters.NameArrayConverter.ConvertObject(typeof(c_K3B[]), owner, value);
 		}
 
 		// Reads the decode parameters of the stream dictionary.
-		internal static DecodeParameters[] ReadDecodeParameters(PdfDocumentFile owner, c_R2B dictionary) {
+		internal static DecodeParameters[] ReadDecodeParameters(PdfDocumentFile owner, PdfDictionary dictionary) {
 			object value;
-			if (!dictionary.c_R8D("DecodeParms", out value)) {
+			if (!dictionary.TryGetEntry("DecodeParms", out value)) {
 				return null;
 			}
-			return (DecodeParameters[])c_V1B.c_SRD.ConvertObject(typeof(DecodeParameters[]), owner, value);
+			return (DecodeParameters[])EntryValueConverters.DecodeParametersArrayConverter.ConvertObject(typeof(DecodeParameters[]), owner, value);
 		}
 
 		private static void RegisterDefaultFilters() {
@@ -81,9 +81,9 @@ namespace ComponentPro.Documents.Filters {
 		}
 
 		private static IPdfFilter GetFilter(string name) {
-			// Names pass through c_E0B.c_XMD before lookup, so registered names are matched
+			// Names pass through c_E0B.NormalizeFilterName before lookup, so registered names are matched
 			// against its result.
-			name = c_E0B.c_XMD(name);
+			name = c_E0B.NormalizeFilterName(name);
 			IPdfFilter filter;
 			if (filters.TryGetValue(name, out filter)) {
 				return filter;

@@ -10,14 +10,14 @@ namespace ComponentPro.Documents.FormatProviders
     public class PdfFormatProvider
     {
 
-        private readonly Dictionary<c_P5D, PdfViewPage> pageMap;
+        private readonly Dictionary<PdfPageObject, PdfViewPage> pageMap;
 
         private readonly Stream sourceStream;
 
         private readonly FormatProviderSettings providerSettings;
 
         private PdfDocumentFile reader;
-        private c_P5D[] pdfPages;
+        private PdfPageObject[] pdfPages;
         private PdfViewPage[] viewPages;
         private PdfViewDocument document;
 
@@ -27,7 +27,7 @@ namespace ComponentPro.Documents.FormatProviders
             sourceStream.Seek(0, System.IO.SeekOrigin.Begin);
             providerSettings = settings;
             document = null;
-            pageMap = new Dictionary<c_P5D, PdfViewPage>();
+            pageMap = new Dictionary<PdfPageObject, PdfViewPage>();
         }
 
         public PdfViewDocument Import()
@@ -49,7 +49,7 @@ namespace ComponentPro.Documents.FormatProviders
             }
         }
 
-        internal c_UK GetResource(c_AK command)
+        internal PdfResource GetResource(ImageElement command)
         {
             if (command.c_KBE != null)
             {
@@ -61,7 +61,7 @@ namespace ComponentPro.Documents.FormatProviders
 
         #region PdfFormatProvider related
 
-        internal PdfViewPage GetViewPage(c_P5D page)
+        internal PdfViewPage GetViewPage(PdfPageObject page)
         {
             return pageMap[page];
         }
@@ -85,10 +85,10 @@ namespace ComponentPro.Documents.FormatProviders
 
         internal void LoadPageAnnotations(PdfViewPage page)
         {
-            if (page.c_NA == null)
+            if (page.PageAnnotations == null)
             {
                 var pdfPage = GetPdfPage(page);
-                page.c_NA = CreateAnnotationList(pdfPage);
+                page.PageAnnotations = CreateAnnotationList(pdfPage);
                 page.c_WND();
             }
         }
@@ -100,15 +100,15 @@ namespace ComponentPro.Documents.FormatProviders
 
         #endregion
 
-        private c_WGE CreateAnnotationList(c_P5D pdfPage)
+        private AnnotationItemList CreateAnnotationList(PdfPageObject pdfPage)
         {
-            c_WGE annotations = new c_WGE();
+            AnnotationItemList annotations = new AnnotationItemList();
 
-            if (pdfPage.c_W6D != null)
+            if (pdfPage.AnnotationArray != null)
             {
-                for (int i = 0; i < pdfPage.c_W6D.ItemCount; i++)
+                for (int i = 0; i < pdfPage.AnnotationArray.ItemCount; i++)
                 {
-                    var annotation = pdfPage.c_W6D.c_U3B<c_SPD>(i, (c_Q7B)c_V1B.c_VQD);
+                    var annotation = pdfPage.AnnotationArray.GetValueAs<PdfAnnotationObject>(i, (PdfObjectConverter)EntryValueConverters.AnnotationValueConverter);
                     if (annotation != null)
                     {
                         var result = InterpreterUtil.CreateAnnotation(annotation, this);
@@ -123,13 +123,13 @@ namespace ComponentPro.Documents.FormatProviders
             return annotations;
         }
 
-        private c_OJ CreateDrawingManager(c_P5D pdfPage)
+        private c_OJ CreateDrawingManager(PdfPageObject pdfPage)
         {
             var commands = new c_OJ();
             if (pdfPage.c_J4D != null)
             {
-                var interpreter = new c_T4B(reader, pdfPage.c_J4D.c_FS, pdfPage.c_YM, pdfPage.c_Q4B);
-                foreach (c_F4D command in interpreter.c_U4B())
+                var interpreter = new c_T4B(reader, pdfPage.c_J4D.c_FS, pdfPage.c_YM, pdfPage.ContentResources);
+                foreach (ContentElement command in interpreter.ReadContentElements())
                 {
                     InterpreterUtil.FixCommand(command);
                     commands.Add((c_QJ)command);
@@ -151,9 +151,9 @@ namespace ComponentPro.Documents.FormatProviders
 
                 int count = pages.Count;
                 viewPages = new PdfViewPage[count];
-                pdfPages = new c_P5D[count];
+                pdfPages = new PdfPageObject[count];
                 PdfViewPage viewPage;
-                foreach (c_P5D pdfPage in pages)
+                foreach (PdfPageObject pdfPage in pages)
                 {
                     pageNo++;
                     viewPage = InterpreterUtil.CreatePdfViewPage(viewDocument, pdfPage);
@@ -171,17 +171,17 @@ namespace ComponentPro.Documents.FormatProviders
             return viewPages;
         }
 
-        private c_P5D GetPdfPage(PdfViewPage page)
+        private PdfPageObject GetPdfPage(PdfViewPage page)
         {
             return pdfPages[page.PageNo - 1];
         }
 
-        private c_UK GetResource(c_ZND name)
+        private PdfResource GetResource(PdfResourceKey name)
         {
             return reader.ResourceCache.GetResourceByKey(name);
         }
 
-        private c_UK GetResource(c_ZND name, c_WF style)
+        private PdfResource GetResource(PdfResourceKey name, c_WF style)
         {
             return reader.ResourceCache.LoadResourceWithInfo(name, style);
         }

@@ -16,25 +16,25 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <summary>
 		/// PDF objects by object reference.
 		/// </summary>
-		readonly Dictionary<c_S7B, c_K2B> objects;
+		readonly Dictionary<PdfObjectReference, PdfModelObject> objects;
 
 		/// <summary>
 		/// Referenced objects read from the file, by object reference.
 		/// </summary>
-		readonly Dictionary<c_S7B, c_N2B> referencedObjects;
+		readonly Dictionary<PdfObjectReference, PdfPrimitive> referencedObjects;
 
 		/// <summary>
 		/// All pages of the PDF document.
 		/// </summary>
-		readonly List<c_P5D> allPages;
+		readonly List<PdfPageObject> allPages;
 
 		readonly PdfDocumentParser parser;
-		readonly c_MWD xrefTable;
-		readonly c_JVD trailer;
-		readonly c_P7D xrefStream;
+		readonly CrossReferenceTable xrefTable;
+		readonly PdfTrailer trailer;
+		readonly XrefTrailerDictionary xrefStream;
 
-		readonly c_XRD encryption;
-		readonly c_R1B fileId;
+		readonly SecurityHandler encryption;
+		readonly PdfArray fileId;
 
 		c_Q9B catalog;
 
@@ -52,9 +52,9 @@ namespace ComponentPro.Pdf.FormatModel
 		{
 			this.formatProvider = formatProvider;
 
-			referencedObjects = new Dictionary<c_S7B, c_N2B>();
-			objects = new Dictionary<c_S7B, c_K2B>();
-			allPages = new List<c_P5D>();
+			referencedObjects = new Dictionary<PdfObjectReference, PdfPrimitive>();
+			objects = new Dictionary<PdfObjectReference, PdfModelObject>();
+			allPages = new List<PdfPageObject>();
 
 			ResourceCache = new PdfResourceCache(this);
 
@@ -68,19 +68,19 @@ namespace ComponentPro.Pdf.FormatModel
 
 			if (trailer != null)
 			{
-				encryption = trailer.c_TVD;
-				fileId = trailer.c_PLD;
+				encryption = trailer.EncryptDictionary;
+				fileId = trailer.FileIdentifier;
 			}
 
 			if (xrefStream != null)
 			{
-				encryption = encryption ?? xrefStream.c_TVD;
-				fileId = fileId ?? xrefStream.c_PLD;
+				encryption = encryption ?? xrefStream.EncryptDictionary;
+				fileId = fileId ?? xrefStream.FileIdentifier;
 			}
 
 			if (encryption != null)
 			{
-				if (encryption.c_D0C.c_YQB > 2)
+				if (encryption.AlgorithmVersion.PrimitiveValue > 2)
 					throw new NotSupportedException("Encryption method is not supported.");
 
 				if (encryption != null && fileId != null)
@@ -128,7 +128,7 @@ namespace ComponentPro.Pdf.FormatModel
 			}
 		}
 
-		c_XRD EncryptionDictionary
+		SecurityHandler EncryptionDictionary
 		{
 			get { return encryption; }
 		}
@@ -143,7 +143,7 @@ namespace ComponentPro.Pdf.FormatModel
 		/// </summary>
 		/// <param name="objectReference">The object reference of the object.</param>
 		/// <param name="value">The PDF object.</param>
-		public void AddObject(c_S7B objectReference, c_K2B value)
+		public void AddObject(PdfObjectReference objectReference, PdfModelObject value)
 		{
 			this.objects[objectReference] = value;
 		}
@@ -156,7 +156,7 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <param name="value">When the method returns contains the PDF object, if found.</param>
 		/// <returns><b>true</b> if the document contains the specified
 		/// PDF object; otherwise <b>false</b>.</returns>
-		public bool TryGetObject(c_S7B objectReference, out c_K2B value)
+		public bool TryGetObject(PdfObjectReference objectReference, out PdfModelObject value)
 		{
 			return this.objects.TryGetValue(objectReference, out value);
 		}
@@ -167,10 +167,10 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <param name="referenceObject">The object holding data.</param>
 		/// <param name="data">The data to encrypt and decrypt.</param>
 		/// <returns>Returns an array of bytes.</returns>
-		public byte[] DecryptStreamBytes(c_N2B referenceObject, byte[] data)
+		public byte[] DecryptStreamBytes(PdfPrimitive referenceObject, byte[] data)
 		{
 			if (EncryptionDictionary != null)
-				return EncryptionDictionary.DecryptStreamBytes(referenceObject.c_XVD, referenceObject.c_YVD, data);
+				return EncryptionDictionary.DecryptStreamBytes(referenceObject.ObjNumber, referenceObject.GenNumber, data);
 			else
 				return data;
 		}
@@ -181,10 +181,10 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <param name="referenceObject">The object holding data.</param>
 		/// <param name="data">The data to encrypt and decrypt.</param>
 		/// <returns>Returns an array of bytes.</returns>
-		public byte[] DecryptStringBytes(c_N2B referenceObject, byte[] data)
+		public byte[] DecryptStringBytes(PdfPrimitive referenceObject, byte[] data)
 		{
 			if (EncryptionDictionary != null)
-				return EncryptionDictionary.DecryptStringBytes(referenceObject.c_XVD, referenceObject.c_YVD, data);
+				return EncryptionDictionary.DecryptStringBytes(referenceObject.ObjNumber, referenceObject.GenNumber, data);
 			else
 				return data;
         }
@@ -196,14 +196,14 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <returns>
 		/// The stream data as a byte array.
 		/// </returns>
-		public byte[] ExtractStreamBytes(c_S7B objectReference)
+		public byte[] ExtractStreamBytes(PdfObjectReference objectReference)
 		{
-			c_N2B referenceObject = ReadObject(objectReference, true);
-			c_M2B stream = (c_M2B)referenceObject.c_YQB;
+			PdfPrimitive referenceObject = ReadObject(objectReference, true);
+			PdfStream stream = (PdfStream)referenceObject.PrimitiveValue;
 			return stream.c_FS;
 		}
 
-		public byte[] ReadStreamBytesLocked(c_S7B objectReference)
+		public byte[] ReadStreamBytesLocked(PdfObjectReference objectReference)
 		{
 			lock (formatProvider)
 				return ExtractStreamBytes(objectReference);
@@ -213,8 +213,8 @@ namespace ComponentPro.Pdf.FormatModel
 		/// Reads the object specified by the object reference, increases the generation number by one.
 		/// </summary>
 		/// <param name="objectReference">The object reference of the object.</param>
-		/// <returns>A <see cref="c_N2B" /> containing the object found.</returns>
-		public c_N2B GetReferencedObject(c_S7B objectReference)
+		/// <returns>A <see cref="PdfPrimitive" /> containing the object found.</returns>
+		public PdfPrimitive GetReferencedObject(PdfObjectReference objectReference)
 		{
 			return GetReferencedObject(objectReference, true);
 		}
@@ -224,15 +224,15 @@ namespace ComponentPro.Pdf.FormatModel
 		/// </summary>
 		/// <param name="objectReference">The object reference of the object.</param>
 		///  <param name="increaseGenerationNumber">If true, increase the generation number by one.</param>
-		/// <returns>A <see cref="c_N2B" /> containing the object found.</returns>
-		public c_N2B GetReferencedObject(c_S7B objectReference, bool increaseGenerationNumber)
+		/// <returns>A <see cref="PdfPrimitive" /> containing the object found.</returns>
+		public PdfPrimitive GetReferencedObject(PdfObjectReference objectReference, bool increaseGenerationNumber)
 		{
-			c_N2B referenceObject;
+			PdfPrimitive referenceObject;
 
 			if (!referencedObjects.TryGetValue(objectReference, out referenceObject))
 			{
 				referenceObject = ReadObject(objectReference, increaseGenerationNumber);
-				c_M2B stream = referenceObject.c_YQB as c_M2B;
+				PdfStream stream = referenceObject.PrimitiveValue as PdfStream;
 				if (stream == null)
 				{
 					// Cache not streams only.
@@ -247,12 +247,12 @@ namespace ComponentPro.Pdf.FormatModel
 		/// Loads the data of the specified object from its object reference.
 		/// </summary>
 		public void LoadObjectData<T>(T value)
-			where T : c_K2B
+			where T : PdfModelObject
 		{
-			if (value.c_B4B || value.c_F5B == null)
+			if (value.c_B4B || value.IndirectReference == null)
 				return;
 
-			c_N2B referenceObject = this.GetReferencedObject(value.c_F5B);
+			PdfPrimitive referenceObject = this.GetReferencedObject(value.IndirectReference);
 			value.Populate(referenceObject);
 		}
 
@@ -262,56 +262,56 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <typeparam name="T">The type of the object.</typeparam>
 		/// <param name="objectReference">An object reference.</param>
 		/// <returns>An instance of object.</returns>
-		public T GetObjectAs<T>(c_S7B objectReference) where T : class
+		public T GetObjectAs<T>(PdfObjectReference objectReference) where T : class
 		{
-			c_N2B referenceObject = GetReferencedObject(objectReference);
-			return referenceObject.c_YQB as T;
+			PdfPrimitive referenceObject = GetReferencedObject(objectReference);
+			return referenceObject.PrimitiveValue as T;
 		}
 
 		/// <summary>
 		/// Gets the pages of the PDF document.
 		/// </summary>
-		public IList<c_P5D> GetAllPages()
+		public IList<PdfPageObject> GetAllPages()
 		{
 			if (allPages.Count == 0)
-				ReadPageTree(TrailerDictionary.c_QWD.c_F5B);
+				ReadPageTree(TrailerDictionary.c_QWD.IndirectReference);
 			return allPages;
 		}
 
-		public c_N2B ReadObjectAt(long position, bool increaseGenerationNumber)
+		public PdfPrimitive ReadObjectAt(long position, bool increaseGenerationNumber)
 		{
 			return parser.ReadObjectAt(position, increaseGenerationNumber);
 		}
 
-		void ReadPageTree(c_S7B objectReference)
+		void ReadPageTree(PdfObjectReference objectReference)
 		{
 			ReadPageTree(objectReference, null);
 		}
 
-		void ReadPageTree(c_S7B objectReference, c_MKD parent)
+		void ReadPageTree(PdfObjectReference objectReference, c_MKD parent)
 		{
-			c_N2B referenceObject = this.GetReferencedObject(objectReference);
-			if ((c_S7B)referenceObject == null)
+			PdfPrimitive referenceObject = this.GetReferencedObject(objectReference);
+			if ((PdfObjectReference)referenceObject == null)
 				return;
 
-			c_K3B type = referenceObject.c_L8D();
+			c_K3B type = referenceObject.GetTypeName();
 			if (type == null)
 				return;
 
-			switch (type.c_YQB)
+			switch (type.PrimitiveValue)
 			{
 				case "Pages":
 					c_MKD pages = new c_MKD(this);
 					pages.Populate(referenceObject);
-					pages.c_RKD = parent;
-					foreach (c_S7B kid in pages.c_AL)
+					pages.ParentPages = parent;
+					foreach (PdfObjectReference kid in pages.ChildItems)
 						ReadPageTree(kid, pages);
 					break;
 
 				case "Page":
-					c_P5D page = new c_P5D(this);
+					PdfPageObject page = new PdfPageObject(this);
 					page.Populate(referenceObject);
-					page.c_RKD = parent;
+					page.ParentPages = parent;
 					this.allPages.Add(page);
 					break;
 			}
@@ -323,16 +323,16 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <param name="objectReference">An object reference.</param>
 		/// <param name="increaseGenerationNumber">If <b>true</b>, then the generation number is incremented; otherwise <b>false</b>.</param>
 		/// <returns>A referenced object.</returns>
-		c_N2B ReadObject(c_S7B objectReference, bool increaseGenerationNumber)
+		PdfPrimitive ReadObject(PdfObjectReference objectReference, bool increaseGenerationNumber)
 		{
-			c_N2B reference = null;
+			PdfPrimitive reference = null;
 
 			if (trailer != null)
 				reference = trailer.ReadObjectAt(objectReference, increaseGenerationNumber);
 
-			if ((c_S7B)reference == null && xrefTable != null)
+			if ((PdfObjectReference)reference == null && xrefTable != null)
 			{
-				long filePosition = xrefTable.c_G6(objectReference);
+				long filePosition = xrefTable.GetEntryOffset(objectReference);
 				reference = this.ReadObjectAt(filePosition, increaseGenerationNumber);
             }
 

@@ -10,14 +10,14 @@ namespace ComponentPro.Pdf.FormatModel
 	/// <summary>
 	/// Represents a PDF document parser.
 	/// </summary>
-	/// <seealso cref="c_VJE" />
-	class PdfDocumentParser : c_VJE
+	/// <seealso cref="PdfObjectParserBase" />
+	class PdfDocumentParser : PdfObjectParserBase
 	{
 		#region Fields
 
-		c_JVD trailer;
-		c_MWD xrefTable;
-		c_P7D xrefStream;
+		PdfTrailer trailer;
+		CrossReferenceTable xrefTable;
+		XrefTrailerDictionary xrefStream;
 
 		readonly HashSet<long> xrefPositions = new HashSet<long>();
 
@@ -44,27 +44,27 @@ namespace ComponentPro.Pdf.FormatModel
 		/// </summary>
 		/// <param name="position">The file position of the object to read.</param>
 		/// <param name="increaseGenerationNumber">If true, gets a value indicating whether to increase the generation number of the object.</param>
-		/// <returns>A <see cref="c_N2B" /> that represents the object read at the specified file position.</returns>
-		public c_N2B ReadObjectAt(long position, bool increaseGenerationNumber)
+		/// <returns>A <see cref="PdfPrimitive" /> that represents the object read at the specified file position.</returns>
+		public PdfPrimitive ReadObjectAt(long position, bool increaseGenerationNumber)
 		{
 			if (position == -1)
 				return null;
 
-			c_N2B result = new c_N2B();
+			PdfPrimitive result = new PdfPrimitive();
 			long initialPosition = InputReader.CurrentPosition;
 
 			InputReader.SeekTo(position, SeekOrigin.Begin);
 
-			result.c_XVD = c_WJE(); // object number
-			result.c_YVD = c_WJE(); // generation number
+			result.ObjNumber = ReadIntegerToken(); // object number
+			result.GenNumber = ReadIntegerToken(); // generation number
 
 			InputReader.ReadToken();
 
 			object[] para = increaseGenerationNumber
-				? ReadObjectsUntil(result, c_WOB.c_ZOB)
-				: ReadObjectsUntil(c_WOB.c_ZOB);
+				? ReadObjectsUntil(result, PdfTokenType.c_ZOB)
+				: ReadObjectsUntil(PdfTokenType.c_ZOB);
 
-			result.c_YQB = para[0];
+			result.PrimitiveValue = para[0];
 
 			InputReader.SeekTo(initialPosition, SeekOrigin.Begin);
 
@@ -77,7 +77,7 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <param name="xrefTable">When the method returns contains the cross-reference table.</param>
 		/// <param name="xrefStream">When the method returns contains the cross-reference stream.</param>
 		/// <param name="trailer">When the method returns contains the trailer dictionary.</param>
-		public void ReadDocumentStructure(out c_MWD xrefTable, out c_P7D xrefStream, out c_JVD trailer)
+		public void ReadDocumentStructure(out CrossReferenceTable xrefTable, out XrefTrailerDictionary xrefStream, out PdfTrailer trailer)
 		{
 			trailer = null;
 			xrefTable = null;
@@ -95,15 +95,15 @@ namespace ComponentPro.Pdf.FormatModel
 
 			InputReader.SeekTo(position, SeekOrigin.Begin);
 
-			if (InputReader.ReadToken() == c_WOB.c_JPB) // "xref"
+			if (InputReader.ReadToken() == PdfTokenType.XrefKeyword) // "xref"
 			{
-				this.xrefTable = new c_MWD();
+				this.xrefTable = new CrossReferenceTable();
 
 				this.xrefStream = ReadXrefSection(position);
 
-				if (this.xrefStream.c_R7D != null)
+				if (this.xrefStream.XrefStreamOffset != null)
 				{
-					ReadXrefStreamChain(this.xrefStream.c_R7D.c_YQB);
+					ReadXrefStreamChain(this.xrefStream.XrefStreamOffset.PrimitiveValue);
 				}
 			}
 			else
@@ -121,13 +121,13 @@ namespace ComponentPro.Pdf.FormatModel
 		/// </summary>
 		/// <param name="referenceObject">The object holding the dictionary.</param>
 		/// <returns>The dictionary read, or <b>null</b> if the current token does not start a dictionary.</returns>
-		public c_R2B ReadDictionaryObject(c_N2B referenceObject)
+		public PdfDictionary ReadDictionaryObject(PdfPrimitive referenceObject)
 		{
-			if (InputReader.CurrentTokenType == c_WOB.c_XOB) // <<
+			if (InputReader.CurrentTokenType == PdfTokenType.DictionaryOpen) // <<
 			{
-				c_R2B dictionary = new c_R2B(c_D2B);
+				PdfDictionary dictionary = new PdfDictionary(OwnerDocument);
 
-				object[] para = ReadObjectsUntil(referenceObject, c_WOB.c_YOB);
+				object[] para = ReadObjectsUntil(referenceObject, PdfTokenType.DictionaryClose);
 				dictionary.Populate(para);
 
 				return dictionary;
@@ -141,12 +141,12 @@ namespace ComponentPro.Pdf.FormatModel
 		#region Protected methods
 
 		/// <inheritdoc />
-		protected override void HandleToken(c_WOB token, Stack<object> stack)
+		protected override void HandleToken(PdfTokenType token, Stack<object> stack)
 		{
 			switch (token)
 			{
-				case c_WOB.c_GPB: // stream
-					stack.Push(ReadStreamObject(stack.Pop() as c_R2B));
+				case PdfTokenType.StreamKeyword: // stream
+					stack.Push(ReadStreamObject(stack.Pop() as PdfDictionary));
 					break;
 			}
 		}
@@ -155,11 +155,11 @@ namespace ComponentPro.Pdf.FormatModel
 
 		#region Private methods
 
-		protected object[] ReadObjectsUntil(c_N2B referenceObject, c_WOB stopToken)
+		protected object[] ReadObjectsUntil(PdfPrimitive referenceObject, PdfTokenType stopToken)
 		{
 			Stack<object> stack = new Stack<object>();
 
-			c_WOB token;
+			PdfTokenType token;
 
 			while (!InputReader.IsAtEnd)
 			{
@@ -170,39 +170,39 @@ namespace ComponentPro.Pdf.FormatModel
 
 				switch (token)
 				{
-					case c_WOB.OpenBracket: // [
+					case PdfTokenType.OpenBracket: // [
 						stack.Push(ReadArrayObject(referenceObject));
 						break;
-					case c_WOB.c_BPB:
+					case PdfTokenType.c_BPB:
 						stack.Push(c_LHE());
 						break;
-					case c_WOB.c_DRB:
+					case PdfTokenType.c_DRB:
 						stack.Push(c_NHE());
 						break;
-					case c_WOB.c_XOB: // <<
+					case PdfTokenType.DictionaryOpen: // <<
 						stack.Push(ReadDictionaryObject(referenceObject));
 						break;
-					case c_WOB.c_ERB: // string
+					case PdfTokenType.c_ERB: // string
 						stack.Push(ReadStringObject(referenceObject));
 						break;
-					case c_WOB.c_CRB: // number
+					case PdfTokenType.c_CRB: // number
 						stack.Push(c_QHE());
 						break;
-					case c_WOB.c_YA: // name
+					case PdfTokenType.c_YA: // name
 						stack.Push(c_RHE());
 						break;
-					case c_WOB.c_PNB:
+					case PdfTokenType.c_PNB:
 						stack.Push(null);
 						break;
-					case c_WOB.c_EPB:
+					case PdfTokenType.c_EPB:
 						{
-							int second = (stack.Pop() as c_R4B).c_YQB;
-							int first = (stack.Pop() as c_R4B).c_YQB;
+							int second = (stack.Pop() as PdfInteger).PrimitiveValue;
+							int first = (stack.Pop() as PdfInteger).PrimitiveValue;
 							stack.Push(c_DKE(first, second));
 							break;
 						}
-					case c_WOB.c_GPB: // stream
-						stack.Push(ReadStreamObject(referenceObject, stack.Pop() as c_R2B));
+					case PdfTokenType.StreamKeyword: // stream
+						stack.Push(ReadStreamObject(referenceObject, stack.Pop() as PdfDictionary));
 						break;
 					default:
 						// Unexpected token
@@ -222,7 +222,7 @@ namespace ComponentPro.Pdf.FormatModel
 
 		long ReadLongNumber()
 		{
-			if (InputReader.ReadToken() == c_WOB.c_CRB)
+			if (InputReader.ReadToken() == PdfTokenType.c_CRB)
 			{
 				long result;
 				long.TryParse(InputReader.TokenText, out result);
@@ -235,7 +235,7 @@ namespace ComponentPro.Pdf.FormatModel
 
 		#region Tokens
 
-		c_R2B ReadNextDictionary()
+		PdfDictionary ReadNextDictionary()
 		{
 			InputReader.ReadToken();
 			return ReadDictionaryObject();
@@ -249,14 +249,14 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <returns>The object bytes.</returns>
 		byte[] ReadStreamData(long objectOffset, int length)
 		{
-			c_Y8D view = null;
+			StreamSegment view = null;
 			try
 			{
 				InputReader.SeekTo(objectOffset + length, SeekOrigin.Begin);
-				if (InputReader.ReadToken() == c_WOB.c_APB) // "endstream"
-					view = new c_Y8D(InputReader.UnderlyingStream, objectOffset, length);
+				if (InputReader.ReadToken() == PdfTokenType.c_APB) // "endstream"
+					view = new StreamSegment(InputReader.UnderlyingStream, objectOffset, length);
 				else
-					view = new c_Y8D(InputReader.UnderlyingStream, objectOffset, "endstream");
+					view = new StreamSegment(InputReader.UnderlyingStream, objectOffset, "endstream");
 
 				return InputReader.ReadStreamData(objectOffset, view);
 			}
@@ -267,15 +267,15 @@ namespace ComponentPro.Pdf.FormatModel
 			}
 		}
 
-		c_M2B ReadStreamObject(c_N2B referenceObject, c_R2B dictionary)
+		PdfStream ReadStreamObject(PdfPrimitive referenceObject, PdfDictionary dictionary)
 		{
 			int length;
-			c_M2B result = new c_M2B
+			PdfStream result = new PdfStream
 			{
-				c_C3B = dictionary
+				StreamDictionary = dictionary
 			};
 
-			result.c_C3B.c_V2B("Length", out length);
+			result.StreamDictionary.GetIntValue("Length", out length);
 
 			InputReader.SkipRestOfLine();
 
@@ -284,14 +284,14 @@ namespace ComponentPro.Pdf.FormatModel
 
 			if (!result.c_P8D)
 			{
-				result.c_FS = c_D2B.DecryptStreamBytes(referenceObject, bytes);
+				result.c_FS = OwnerDocument.DecryptStreamBytes(referenceObject, bytes);
 			}
 			else
 			{
-				c_K3B[] filterNames = ComponentPro.Documents.Filters.FiltersManager.ReadFilterNames(c_D2B, result.c_C3B);
-				ComponentPro.Documents.Filters.DecodeParameters[] decodeParameters = ComponentPro.Documents.Filters.FiltersManager.ReadDecodeParameters(c_D2B, result.c_C3B);
-				byte[] buffer = c_D2B.DecryptStreamBytes(referenceObject, bytes);
-				result.c_FS = ComponentPro.Documents.Filters.FiltersManager.c_BEB(result.c_C3B, filterNames, buffer, decodeParameters);
+				c_K3B[] filterNames = ComponentPro.Documents.Filters.FiltersManager.ReadFilterNames(OwnerDocument, result.StreamDictionary);
+				ComponentPro.Documents.Filters.DecodeParameters[] decodeParameters = ComponentPro.Documents.Filters.FiltersManager.ReadDecodeParameters(OwnerDocument, result.StreamDictionary);
+				byte[] buffer = OwnerDocument.DecryptStreamBytes(referenceObject, bytes);
+				result.c_FS = ComponentPro.Documents.Filters.FiltersManager.c_BEB(result.StreamDictionary, filterNames, buffer, decodeParameters);
 			}
 
 			InputReader.ReadToken();
@@ -299,15 +299,15 @@ namespace ComponentPro.Pdf.FormatModel
 			return result;
 		}
 
-		c_M2B ReadStreamObject(c_R2B dictionary)
+		PdfStream ReadStreamObject(PdfDictionary dictionary)
 		{
 			int length;
-			c_M2B result = new c_M2B
+			PdfStream result = new PdfStream
 			{
-				c_C3B = dictionary
+				StreamDictionary = dictionary
 			};
 
-			result.c_C3B.c_V2B("Length", out length);
+			result.StreamDictionary.GetIntValue("Length", out length);
 
 			InputReader.SkipRestOfLine();
 
@@ -320,10 +320,10 @@ namespace ComponentPro.Pdf.FormatModel
 			}
 			else
 			{
-				c_K3B[] filterNames = ComponentPro.Documents.Filters.FiltersManager.ReadFilterNames(c_D2B, result.c_C3B);
-				ComponentPro.Documents.Filters.DecodeParameters[] decodeParameters = ComponentPro.Documents.Filters.FiltersManager.ReadDecodeParameters(c_D2B, result.c_C3B);
+				c_K3B[] filterNames = ComponentPro.Documents.Filters.FiltersManager.ReadFilterNames(OwnerDocument, result.StreamDictionary);
+				ComponentPro.Documents.Filters.DecodeParameters[] decodeParameters = ComponentPro.Documents.Filters.FiltersManager.ReadDecodeParameters(OwnerDocument, result.StreamDictionary);
 				byte[] buffer = bytes;
-				result.c_FS = ComponentPro.Documents.Filters.FiltersManager.c_BEB(result.c_C3B, filterNames, buffer, decodeParameters);
+				result.c_FS = ComponentPro.Documents.Filters.FiltersManager.c_BEB(result.StreamDictionary, filterNames, buffer, decodeParameters);
 			}
 
 			InputReader.ReadToken();
@@ -331,23 +331,23 @@ namespace ComponentPro.Pdf.FormatModel
 			return result;
 		}
 
-		c_L2B ReadStringObject(c_N2B referenceObject)
+		PdfString ReadStringObject(PdfPrimitive referenceObject)
 		{
-			if (InputReader.CurrentTokenType == c_WOB.c_ERB) // string
+			if (InputReader.CurrentTokenType == PdfTokenType.c_ERB) // string
 			{
-				return new c_L2B(c_D2B, c_D2B.DecryptStringBytes(referenceObject, InputReader.TokenBytes));
+				return new PdfString(OwnerDocument, OwnerDocument.DecryptStringBytes(referenceObject, InputReader.TokenBytes));
 			}
 
 			return null;
 		}
 
-		c_R1B ReadArrayObject(c_N2B referenceObject)
+		PdfArray ReadArrayObject(PdfPrimitive referenceObject)
 		{
-			if (InputReader.CurrentTokenType == c_WOB.OpenBracket) // [
+			if (InputReader.CurrentTokenType == PdfTokenType.OpenBracket) // [
 			{
-				c_R1B array = new c_R1B(c_D2B);
+				PdfArray array = new PdfArray(OwnerDocument);
 
-				object[] para = ReadObjectsUntil(referenceObject, c_WOB.CloseBracket);
+				object[] para = ReadObjectsUntil(referenceObject, PdfTokenType.CloseBracket);
 				array.Populate((IEnumerable<object>)para);
 
 				return array;
@@ -360,7 +360,7 @@ namespace ComponentPro.Pdf.FormatModel
 
 		#region Cross-reference sections
 
-		c_GVD ReadXrefEntry()
+		XrefEntry ReadXrefEntry()
 		{
 			string[] tokens = InputReader.ReadTextLine().Split(' ');
 
@@ -370,47 +370,47 @@ namespace ComponentPro.Pdf.FormatModel
 			int generation;
 			int.TryParse(tokens[1], out generation);
 
-			c_GVD result = new c_GVD
+			XrefEntry result = new XrefEntry
 			{
-				c_FWD = offset,
+				OffsetOrStreamNumber = offset,
 				c_GWD = generation,
-				c_FM = (tokens[2] == "f" ? c_M7B.c_WWD : c_M7B.c_RM)
+				c_FM = (tokens[2] == "f" ? XrefEntryType.FreeXrefEntry : XrefEntryType.c_RM)
 			};
 
 			return result;
 		}
 
-		c_P7D ReadXrefSection(long position)
+		XrefTrailerDictionary ReadXrefSection(long position)
 		{
 			InputReader.SeekTo(position, SeekOrigin.Begin);
 			xrefPositions.Add(position);
 
-			c_WOB token;
+			PdfTokenType token;
 
-			if ((token = InputReader.ReadToken()) == c_WOB.c_JPB) // "xref"
+			if ((token = InputReader.ReadToken()) == PdfTokenType.XrefKeyword) // "xref"
 			{
-				while ((token = InputReader.ReadToken()) == c_WOB.c_CRB)
+				while ((token = InputReader.ReadToken()) == PdfTokenType.c_CRB)
 				{
-					int offset = (int)c_QHE().c_YQB;
-					int length = c_WJE();
+					int offset = (int)c_QHE().PrimitiveValue;
+					int length = ReadIntegerToken();
 					InputReader.SkipRestOfLine();
 					for (int i = 0; i < length && !InputReader.IsAtEnd; i++)
 					{
-						xrefTable.c_OVD(offset + i, ReadXrefEntry());
+						xrefTable.SetXrefEntry(offset + i, ReadXrefEntry());
 					}
 				}
 			}
 
-			if (token == c_WOB.c_HPB) // "trailer"
+			if (token == PdfTokenType.TrailerKeyword) // "trailer"
 			{
-				c_R2B dictionaryObject = ReadNextDictionary();
+				PdfDictionary dictionaryObject = ReadNextDictionary();
 
-				c_P7D trailer = new c_P7D(c_D2B);
+				XrefTrailerDictionary trailer = new XrefTrailerDictionary(OwnerDocument);
 				trailer.Populate(dictionaryObject);
 
-				if (trailer.c_JWD != null && !xrefPositions.Contains(trailer.c_JWD.c_YQB))
+				if (trailer.PreviousXrefOffset != null && !xrefPositions.Contains(trailer.PreviousXrefOffset.PrimitiveValue))
 				{
-					ReadXrefSection(trailer.c_JWD.c_YQB);
+					ReadXrefSection(trailer.PreviousXrefOffset.PrimitiveValue);
 				}
 
 				return trailer;
@@ -425,25 +425,25 @@ namespace ComponentPro.Pdf.FormatModel
 
 			ReadXrefStreamAt(position, out trailer, out data);
 
-			c_JVD tmp = trailer;
+			PdfTrailer tmp = trailer;
 
-			trailer.c_ZVD(tmp, data);
+			trailer.MergeXrefData(tmp, data);
 
 			HashSet<long> positions = new HashSet<long> { position };
 
-			while (tmp.c_JWD != null && positions.Add(tmp.c_JWD.c_YQB))
+			while (tmp.PreviousXrefOffset != null && positions.Add(tmp.PreviousXrefOffset.PrimitiveValue))
 			{
-				ReadXrefStreamAt(tmp.c_JWD.c_YQB, out tmp, out data);
-				trailer.c_ZVD(tmp, data);
+				ReadXrefStreamAt(tmp.PreviousXrefOffset.PrimitiveValue, out tmp, out data);
+				trailer.MergeXrefData(tmp, data);
 			}
 		}
 
-		void ReadXrefStreamAt(long position, out c_JVD trailer, out byte[] data)
+		void ReadXrefStreamAt(long position, out PdfTrailer trailer, out byte[] data)
 		{
-			trailer = new c_JVD(c_D2B);
+			trailer = new PdfTrailer(OwnerDocument);
 
-			c_N2B referenceObject = ReadObjectAt(position, false);
-			c_M2B stream = (c_M2B)referenceObject.c_YQB;
+			PdfPrimitive referenceObject = ReadObjectAt(position, false);
+			PdfStream stream = (PdfStream)referenceObject.PrimitiveValue;
 
 			trailer.Populate(referenceObject);
 

@@ -6,10 +6,10 @@ namespace ComponentPro.Pdf.FormatModel
     {
 		#region Fields
 
-		readonly Dictionary<c_ZND, c_UK> resources;
-		readonly Dictionary<c_ZND, c_ATD> resourceDictionaries;
-		readonly Dictionary<c_S7B, c_ZND> keysByReference;
-		readonly Dictionary<c_S7D, IEnumerable<c_F4D>> contentCache;
+		readonly Dictionary<PdfResourceKey, PdfResource> resources;
+		readonly Dictionary<PdfResourceKey, ImageXObject> resourceDictionaries;
+		readonly Dictionary<PdfObjectReference, PdfResourceKey> keysByReference;
+		readonly Dictionary<PdfFormXObject, IEnumerable<ContentElement>> contentCache;
 		readonly PdfDocumentFile document;
 
 		#endregion
@@ -18,10 +18,10 @@ namespace ComponentPro.Pdf.FormatModel
 
 		public PdfResourceCache(PdfDocumentFile document)
 		{
-			resources = new Dictionary<c_ZND, c_UK>();
-			resourceDictionaries = new Dictionary<c_ZND, c_ATD>();
-			keysByReference = new Dictionary<c_S7B, c_ZND>();
-			contentCache = new Dictionary<c_S7D, IEnumerable<c_F4D>>();
+			resources = new Dictionary<PdfResourceKey, PdfResource>();
+			resourceDictionaries = new Dictionary<PdfResourceKey, ImageXObject>();
+			keysByReference = new Dictionary<PdfObjectReference, PdfResourceKey>();
+			contentCache = new Dictionary<PdfFormXObject, IEnumerable<ContentElement>>();
 
 			this.document = document;
 		}
@@ -35,14 +35,14 @@ namespace ComponentPro.Pdf.FormatModel
 		/// </summary>
 		/// <param name="key">The key whose resource to get.</param>
 		/// <returns>A resource.</returns>
-		public c_UK GetResourceByKey(c_ZND key)
+		public PdfResource GetResourceByKey(PdfResourceKey key)
 		{
 			switch (key.c_FM)
 			{
-				case c_AOD.c_ZKE:
+				case ResourceKeyKind.DocumentDictionary:
 					return LoadResource(key);
 
-				case c_AOD.c_BME:
+				case ResourceKeyKind.InMemoryResource:
 					return resources[key];
 
 				default:
@@ -56,33 +56,33 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <param name="key">The key whose resource to get.</param>
 		/// <param name="resourceInfo">A resource information describes the resource.</param>
 		/// <returns>A resource.</returns>
-		public c_UK LoadResourceWithInfo(c_ZND key, c_WF resourceInfo)
+		public PdfResource LoadResourceWithInfo(PdfResourceKey key, c_WF resourceInfo)
 		{
-			if (key.c_FM == c_AOD.c_BME)
+			if (key.c_FM == ResourceKeyKind.InMemoryResource)
 				throw new System.ArgumentException("key");
 
 			return LoadResource(key, resourceInfo);
 		}
 
-		public c_ZND RegisterResource(c_UK resource)
+		public PdfResourceKey RegisterResource(PdfResource resource)
 		{
-			c_ZND key = new c_ZND();
+			PdfResourceKey key = new PdfResourceKey();
 			key.ComponentId = resources.Count;
-			key.c_FM = c_AOD.c_BME;
+			key.c_FM = ResourceKeyKind.InMemoryResource;
 			resources[key] = resource;
 			return key;
 		}
 
-		public c_ZND RegisterResourceDictionary(c_ATD dictionary)
+		public PdfResourceKey RegisterResourceDictionary(ImageXObject dictionary)
 		{
-			c_S7B objectReference = dictionary.c_F5B;
+			PdfObjectReference objectReference = dictionary.IndirectReference;
 
-			c_ZND key;
+			PdfResourceKey key;
 			if (!keysByReference.TryGetValue(objectReference, out key))
 			{
-				key = new c_ZND();
-				key.ComponentId = objectReference.c_XVD;
-				key.c_FM = c_AOD.c_ZKE;
+				key = new PdfResourceKey();
+				key.ComponentId = objectReference.ObjNumber;
+				key.c_FM = ResourceKeyKind.DocumentDictionary;
 				resourceDictionaries[key] = dictionary;
 				keysByReference[objectReference] = key;
 			}
@@ -90,19 +90,19 @@ namespace ComponentPro.Pdf.FormatModel
 			return key;
 		}
 
-		public IEnumerable<c_F4D> GetContentOperations(c_J3B defaultEncoding, c_S7D content)
+		public IEnumerable<ContentElement> GetContentOperations(c_J3B defaultEncoding, PdfFormXObject content)
 		{
 			content.Populate();
 
-			IEnumerable<c_F4D> operations;
+			IEnumerable<ContentElement> operations;
 			if (!contentCache.TryGetValue(content, out operations))
 			{
-				byte[] bytes = document.ExtractStreamBytes(content.c_F5B);
+				byte[] bytes = document.ExtractStreamBytes(content.IndirectReference);
 
-				var encoding = (content.c_Q4B == null) ? defaultEncoding : content.c_Q4B;
+				var encoding = (content.ContentResources == null) ? defaultEncoding : content.ContentResources;
 
 				c_T4B contentReader = new c_T4B(document, bytes, content.c_YM, encoding);
-				operations = contentReader.c_U4B();
+				operations = contentReader.ReadContentElements();
 
 				contentCache[content] = operations;
 			}
@@ -114,26 +114,26 @@ namespace ComponentPro.Pdf.FormatModel
 
 		#region Private methods
 
-		c_UK LoadResource(c_ZND key)
+		PdfResource LoadResource(PdfResourceKey key)
 		{
-			c_ATD dictionary;
+			ImageXObject dictionary;
 			if (!resourceDictionaries.TryGetValue(key, out dictionary))
 				throw new System.NotSupportedException();
 
-			byte[] bytes = document.ReadStreamBytesLocked(dictionary.c_F5B);
+			byte[] bytes = document.ReadStreamBytesLocked(dictionary.IndirectReference);
 			if (bytes != null)
-				return dictionary.c_V7D(bytes);
+				return dictionary.CreateResourceFromData(bytes);
 			else
 				return dictionary.c_F8D();
 		}
 
-		c_UK LoadResource(c_ZND key, c_WF resourceInfo)
+		PdfResource LoadResource(PdfResourceKey key, c_WF resourceInfo)
 		{
-			c_ATD dictionary;
+			ImageXObject dictionary;
 			if (!resourceDictionaries.TryGetValue(key, out dictionary))
 				throw new System.NotSupportedException();
 
-			byte[] bytes = document.ReadStreamBytesLocked(dictionary.c_F5B);
+			byte[] bytes = document.ReadStreamBytesLocked(dictionary.IndirectReference);
 			if (bytes != null)
 				return dictionary.c_D8D(bytes, resourceInfo);
 			else

@@ -58,7 +58,7 @@ namespace ComponentPro.Pdf.FormatModel
 		/// Reads the next token.
 		/// </summary>
 		/// <returns>The type of the token read.</returns>
-		public abstract c_WOB ReadToken();
+		public abstract PdfTokenType ReadToken();
 
 		#endregion
 
@@ -67,7 +67,7 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <summary>
 		/// Returns the type of object represented by token.
 		/// </summary>
-		public c_WOB CurrentTokenType { get; protected set; }
+		public PdfTokenType CurrentTokenType { get; protected set; }
 
 		/// <summary>
 		/// Gets the stream position.
@@ -139,37 +139,37 @@ namespace ComponentPro.Pdf.FormatModel
 			return line.ToString();
 		}
 
-		public c_WOB ReadNameValue()
+		public PdfTokenType ReadNameValue()
 		{
-			SetTokenText(c_WVB.ReadNameValue(this));
-			c_WOB result = c_WOB.c_YA;
+			SetTokenText(TokenReader.ReadNameValue(this));
+			PdfTokenType result = PdfTokenType.c_YA;
 			return result;
 		}
 
-		public c_WOB ReadNumberToken()
+		public PdfTokenType ReadNumberToken()
 		{
-			string number = c_WVB.ReadNumberToken(this);
+			string number = TokenReader.ReadNumberToken(this);
 			bool isReal = !(number.IndexOf('.') == -1);
 
 			SetTokenText(number);
-			CurrentTokenType = isReal ? c_WOB.c_DRB : c_WOB.c_CRB;
+			CurrentTokenType = isReal ? PdfTokenType.c_DRB : PdfTokenType.c_CRB;
 
 			return CurrentTokenType;
 		}
 
-		public c_WOB ReadHexStringToken()
+		public PdfTokenType ReadHexStringToken()
 		{
-			currentTokenBytes = c_WVB.ReadHexStringToken(this);
+			currentTokenBytes = TokenReader.ReadHexStringToken(this);
 
-			CurrentTokenType = c_WOB.c_ERB;
+			CurrentTokenType = PdfTokenType.c_ERB;
 			return CurrentTokenType;
 		}
 
-		public c_WOB ReadLiteralStringToken()
+		public PdfTokenType ReadLiteralStringToken()
 		{
-			currentTokenBytes = c_WVB.ReadLiteralStringToken(this);
+			currentTokenBytes = TokenReader.ReadLiteralStringToken(this);
 
-			CurrentTokenType = c_WOB.c_ERB;
+			CurrentTokenType = PdfTokenType.c_ERB;
 			return CurrentTokenType;
 		}
 
@@ -238,23 +238,23 @@ namespace ComponentPro.Pdf.FormatModel
 
 		public void SkipSpaceAndComments()
 		{
-			c_WVB.SkipSpaceAndComments(this);
+			TokenReader.SkipSpaceAndComments(this);
 		}
 
 		public void SkipRestOfLine()
 		{
-			c_WVB.SkipRestOfLine(this);
+			TokenReader.SkipRestOfLine(this);
 		}
 
 		public void SkipSpaces()
 		{
-			c_WVB.SkipSpaces(this);
+			TokenReader.SkipSpaces(this);
 		}
 
-		public byte[] ReadStreamData(long position, c_Y8D view)
+		public byte[] ReadStreamData(long position, StreamSegment view)
 		{
 			view.Seek(0L, SeekOrigin.Begin);
-			var bytes = c_Q3.c_R3(view);
+			var bytes = StreamReadHelper.ReadStreamToEnd(view);
 
 			SeekTo(position + view.Length, SeekOrigin.Begin);
 
@@ -283,19 +283,19 @@ namespace ComponentPro.Pdf.FormatModel
         public CMapTokenizer(byte[] buffer) : base(new MemoryStream(buffer))
         { }
 
-        public override c_WOB ReadToken()
+        public override PdfTokenType ReadToken()
         {
-            c_WVB.SkipSpaceAndComments(this);
+            TokenReader.SkipSpaceAndComments(this);
             if (IsAtEnd)
             {
-                CurrentTokenType = c_WOB.EndOfStream;
+                CurrentTokenType = PdfTokenType.EndOfStream;
                 return CurrentTokenType;
             }
             switch ((char)PeekAhead(0))
             {
                 case '/':
                     {
-                        c_WOB nameToken = ReadNameValue();
+                        PdfTokenType nameToken = ReadNameValue();
                         CurrentTokenType = nameToken;
                         return nameToken;
                     }
@@ -304,13 +304,13 @@ namespace ComponentPro.Pdf.FormatModel
                 case '[':
                     {
                         ReadData();
-                        CurrentTokenType = c_WOB.OpenBracket;
+                        CurrentTokenType = PdfTokenType.OpenBracket;
                         return CurrentTokenType;
                     }
                 case ']':
                     {
                         ReadData();
-                        CurrentTokenType = c_WOB.CloseBracket;
+                        CurrentTokenType = PdfTokenType.CloseBracket;
                         return CurrentTokenType;
                     }
                 case '<':
@@ -318,7 +318,7 @@ namespace ComponentPro.Pdf.FormatModel
                     {
                         ReadData();
                         ReadData();
-                        CurrentTokenType = c_WOB.c_XOB;
+                        CurrentTokenType = PdfTokenType.DictionaryOpen;
                         return CurrentTokenType;
                     }
                     return ReadHexStringToken();
@@ -327,7 +327,7 @@ namespace ComponentPro.Pdf.FormatModel
                     {
                         ReadData();
                         ReadData();
-                        CurrentTokenType = c_WOB.c_YOB;
+                        CurrentTokenType = PdfTokenType.DictionaryClose;
                         return CurrentTokenType;
                     }
                     break;
@@ -341,31 +341,31 @@ namespace ComponentPro.Pdf.FormatModel
                 return ReadKeywordToken();
             }
             ReadData();
-            CurrentTokenType = c_WOB.Unknown;
+            CurrentTokenType = PdfTokenType.Unknown;
             return CurrentTokenType;
 
         }
 
-        c_WOB ReadKeywordToken()
+        PdfTokenType ReadKeywordToken()
         {
-            string keyword = c_WVB.c_YVB(this);
+            string keyword = TokenReader.ReadKeywordText(this);
             SetTokenText(keyword);
             if (keyword == "true" || keyword == "false")
             {
-                CurrentTokenType = c_WOB.c_BPB;
+                CurrentTokenType = PdfTokenType.c_BPB;
                 return CurrentTokenType;
             }
             if (keyword == "null")
             {
-                CurrentTokenType = c_WOB.c_PNB;
+                CurrentTokenType = PdfTokenType.c_PNB;
                 return CurrentTokenType;
             }
-            if (c_CMD.c_PYA(keyword))
+            if (c_CMD.IsKnownOperator(keyword))
             {
-                CurrentTokenType = c_WOB.Operator;
+                CurrentTokenType = PdfTokenType.Operator;
                 return CurrentTokenType;
             }
-            CurrentTokenType = c_WOB.Unknown;
+            CurrentTokenType = PdfTokenType.Unknown;
             return CurrentTokenType;
         }
     }
@@ -375,43 +375,43 @@ namespace ComponentPro.Pdf.FormatModel
         public ContentStreamTokenizer(byte[] buffer) : base(new MemoryStream(buffer))
         { }
 
-        c_WOB ReadKeywordToken()
+        PdfTokenType ReadKeywordToken()
         {
-            string keyword = c_WVB.c_YVB(this);
+            string keyword = TokenReader.ReadKeywordText(this);
             SetTokenText(keyword);
             if (c_ZMD.c_UND(keyword) != c_ALD.c_EBB)
             {
-                CurrentTokenType = c_WOB.Operator;
+                CurrentTokenType = PdfTokenType.Operator;
                 return CurrentTokenType;
             }
             if (keyword == "true" || keyword == "false")
             {
-                CurrentTokenType = c_WOB.c_BPB;
+                CurrentTokenType = PdfTokenType.c_BPB;
                 return CurrentTokenType;
             }
             if (keyword == "null")
             {
-                CurrentTokenType = c_WOB.c_PNB;
+                CurrentTokenType = PdfTokenType.c_PNB;
                 return CurrentTokenType;
             }
-            CurrentTokenType = c_WOB.Unknown;
+            CurrentTokenType = PdfTokenType.Unknown;
             return CurrentTokenType;
         }
 
-        public override c_WOB ReadToken()
+        public override PdfTokenType ReadToken()
         {
             SkipSpaceAndComments();
 
             if (IsAtEnd)
             {
-                CurrentTokenType = c_WOB.EndOfStream;
+                CurrentTokenType = PdfTokenType.EndOfStream;
                 return CurrentTokenType;
             }
             switch ((char)PeekAhead(0))
             {
                 case '/':
                     {
-                        c_WOB nameToken = ReadNameValue();
+                        PdfTokenType nameToken = ReadNameValue();
                         CurrentTokenType = nameToken;
                         return nameToken;
                     }
@@ -420,13 +420,13 @@ namespace ComponentPro.Pdf.FormatModel
                 case '[':
                     {
                         ReadData();
-                        CurrentTokenType = c_WOB.OpenBracket;
+                        CurrentTokenType = PdfTokenType.OpenBracket;
                         return CurrentTokenType;
                     }
                 case ']':
                     {
                         ReadData();
-                        CurrentTokenType = c_WOB.CloseBracket;
+                        CurrentTokenType = PdfTokenType.CloseBracket;
                         return CurrentTokenType;
                     }
                 case '<':
@@ -434,7 +434,7 @@ namespace ComponentPro.Pdf.FormatModel
                     {
                         ReadData();
                         ReadData();
-                        CurrentTokenType = c_WOB.c_XOB;
+                        CurrentTokenType = PdfTokenType.DictionaryOpen;
                         return CurrentTokenType;
                     }
                     return ReadHexStringToken();
@@ -443,7 +443,7 @@ namespace ComponentPro.Pdf.FormatModel
                     {
                         ReadData();
                         ReadData();
-                        CurrentTokenType = c_WOB.c_YOB;
+                        CurrentTokenType = PdfTokenType.DictionaryClose;
                         return CurrentTokenType;
                     }
                     break;
@@ -457,7 +457,7 @@ namespace ComponentPro.Pdf.FormatModel
                 return ReadKeywordToken();
             }
             ReadData();
-            CurrentTokenType = c_WOB.Unknown;
+            CurrentTokenType = PdfTokenType.Unknown;
             return CurrentTokenType;
         }
     }

@@ -39,7 +39,7 @@ namespace ComponentPro.Pdf.Inspector
 {
 internal interface IObjectMatcher
 {
-c_S1B Key{get;}bool IsMatch(object value);
+PdfEntryDescriptor Key{get;}bool IsMatch(object value);
 }
 internal enum FilterKind
 {

@@ -5,46 +5,46 @@ using System.Linq;
 namespace ComponentPro.PdfInspector.Encryption
 {
   // part of algorithm 3.2 (step 3.1)
-  class StandardSecurityHandler : c_XRD
+  class StandardSecurityHandler : SecurityHandler
   {
     /// <summary>
-    /// Each field binds one entry of the encryption dictionary; c_WHD marks R, O, U and P as
+    /// Each field binds one entry of the encryption dictionary; IsRequiredEntry marks R, O, U and P as
     /// required.
     /// </summary>
-    private readonly c_X1B<c_S4B> revision;
-    private readonly c_X1B<c_L2B> ownerKey;
-    private readonly c_X1B<c_L2B> userKey;
-    private readonly c_X1B<c_R4B> permissions;
+    private readonly c_X1B<PdfReal> revision;
+    private readonly c_X1B<PdfString> ownerKey;
+    private readonly c_X1B<PdfString> userKey;
+    private readonly c_X1B<PdfInteger> permissions;
     private byte[] encryptionKey;
 
     public StandardSecurityHandler(PdfDocumentFile document)
       : base(document)
     {
-      revision = c_T1B<c_S4B>(new c_S1B { c_YA = "R", c_WHD = true }, c_V1B.c_B5B);
-      ownerKey = c_T1B<c_L2B>(new c_S1B { c_YA = "O", c_WHD = true });
-      userKey = c_T1B<c_L2B>(new c_S1B { c_YA = "U", c_WHD = true });
-      permissions = c_T1B<c_R4B>(new c_S1B { c_YA = "P", c_WHD = true });
+      revision = CreateEagerProperty<PdfReal>(new PdfEntryDescriptor { c_YA = "R", IsRequiredEntry = true }, EntryValueConverters.c_B5B);
+      ownerKey = CreateEagerProperty<PdfString>(new PdfEntryDescriptor { c_YA = "O", IsRequiredEntry = true });
+      userKey = CreateEagerProperty<PdfString>(new PdfEntryDescriptor { c_YA = "U", IsRequiredEntry = true });
+      permissions = CreateEagerProperty<PdfInteger>(new PdfEntryDescriptor { c_YA = "P", IsRequiredEntry = true });
     }
 
-    public c_S4B SecurityRevision
+    public PdfReal SecurityRevision
     {
       get { return revision.GetEntryValue(); }
       set { revision.TrySetEntryValue(value); }
     }
 
-    public c_L2B OwnerKey
+    public PdfString OwnerKey
     {
       get { return ownerKey.GetEntryValue(); }
       set { ownerKey.TrySetEntryValue(value); }
     }
 
-    public c_L2B UserKey
+    public PdfString UserKey
     {
       get { return userKey.GetEntryValue(); }
       set { userKey.TrySetEntryValue(value); }
     }
 
-    public c_R4B PermissionFlags
+    public PdfInteger PermissionFlags
     {
       get { return permissions.GetEntryValue(); }
       set { permissions.TrySetEntryValue(value); }
@@ -54,16 +54,16 @@ namespace ComponentPro.PdfInspector.Encryption
     /// The key is derived only on the first call, so later calls ignore both ids and password. Only
     /// the first element of ids feeds the hash.
     /// </summary>
-    public override void Prepare(c_R1B ids, string password)
+    public override void Prepare(PdfArray ids, string password)
     {
       // decryption key is same for all
       if (encryptionKey == null)
       {
         // algorithm 3.2
-        byte[] ID = (ids == null ? null : ids.c_U3B<c_L2B>(0).c_YQB);
+        byte[] ID = (ids == null ? null : ids.GetValueAs<PdfString>(0).PrimitiveValue);
         byte[] pw = (password == null ? null : password.Select(ch => (byte)ch).ToArray());
-        encryptionKey = ComputeKey(pw, ID, c_G7.c_YQB,
-          (int)SecurityRevision.c_YQB, OwnerKey.c_YQB, PermissionFlags.c_YQB, false);
+        encryptionKey = ComputeKey(pw, ID, c_G7.PrimitiveValue,
+          (int)SecurityRevision.PrimitiveValue, OwnerKey.PrimitiveValue, PermissionFlags.PrimitiveValue, false);
       }
     }
 
@@ -90,7 +90,7 @@ namespace ComponentPro.PdfInspector.Encryption
       List<byte> key = new List<byte>();
 
       // 3.2 step 1
-      byte[] pad = c_XRD.c_ZWD(password);
+      byte[] pad = SecurityHandler.PadPasswordBytes(password);
       key.AddRange(pad);
 
       // 3.2 step 2
@@ -98,7 +98,7 @@ namespace ComponentPro.PdfInspector.Encryption
 
       // 3.2 step 3
       byte[] p = new byte[4];
-      c_TJD.c_F4(permissionFlags, p);
+      c_TJD.WriteLittleEndianBytes(permissionFlags, p);
       key.AddRange(p);
 
       // 3.2 step 4
@@ -116,7 +116,7 @@ namespace ComponentPro.PdfInspector.Encryption
       }
 
       // 3.2 step 6
-      byte[] key2 = c_LXD.c_NXD(key.ToArray());
+      byte[] key2 = c_LXD.ComputeMd5Hash(key.ToArray());
 
       // 3.2 step 7
       int n = (revisionNumber == 2 ? 5 : keyLength / 8);
@@ -124,7 +124,7 @@ namespace ComponentPro.PdfInspector.Encryption
       byte[] key3 = new byte[n];
       if (revisionNumber >= 3)
       {
-        for (int i = 0; i < 50; i++) { key2 = c_LXD.c_NXD(key2.Take(n).ToArray()); }
+        for (int i = 0; i < 50; i++) { key2 = c_LXD.ComputeMd5Hash(key2.Take(n).ToArray()); }
       }
       // Array.Copy throws if the requested length exceeds the digest length.
       Array.Copy(key2, key3, key3.Length);
@@ -147,13 +147,13 @@ namespace ComponentPro.PdfInspector.Encryption
       // and use the first n + 5 bytes, at most 16
 
       byte[] p1 = new byte[3];
-      // Only 3 and 2 bytes are reserved, so the byte layout depends on c_F4.
-      c_TJD.c_F4(objectNumber, p1);
+      // Only 3 and 2 bytes are reserved, so the byte layout depends on WriteLittleEndianBytes.
+      c_TJD.WriteLittleEndianBytes(objectNumber, p1);
       byte[] p2 = new byte[2];
-      c_TJD.c_F4(generationNumber, p2);
+      c_TJD.WriteLittleEndianBytes(generationNumber, p2);
       Array.Copy(p1, 0, k, encryptionKey.Length, p1.Length);
       Array.Copy(p2, 0, k, encryptionKey.Length + p1.Length, p2.Length);
-      k = c_LXD.c_NXD(k);
+      k = c_LXD.ComputeMd5Hash(k);
 
       // A 5-byte key gives 10 bytes; a 16-byte key gives 21, capped at 16.
       int n = Math.Min(16, encryptionKey.Length + 5);
@@ -161,11 +161,11 @@ namespace ComponentPro.PdfInspector.Encryption
       Array.Copy(k, key, n);
 
       c_EYD c = new c_EYD();
-      c.c_FYD(key);
+      c.SetKey(key);
 
       // The output always has the same length as the input.
       var r = new byte[data.Length];
-      c.c_JYD(data, r);
+      c.ProcessBytes(data, r);
 
       return r;
     }

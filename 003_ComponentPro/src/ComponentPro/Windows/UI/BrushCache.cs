@@ -60,13 +60,13 @@ namespace ComponentPro.Windows.UI
                 return CreateSolidBrush(solidBrush);
             }
 
-            var tileBrush = brush as c_BG;
+            var tileBrush = brush as TilingPaint;
             if (tileBrush != null)
             {
                 return CreateTileBrush(tileBrush, context);
             }
 
-            var gradientBrush = brush as c_DG;
+            var gradientBrush = brush as GradientPaint;
             if (gradientBrush != null)
             {
                 return CreateGradientBrush(gradientBrush, context);
@@ -76,9 +76,9 @@ namespace ComponentPro.Windows.UI
             return TransparentBrush;
         }
 
-        private static Brush CreateGradientBrush(c_DG gradientBrush, BrushCreationContext context)
+        private static Brush CreateGradientBrush(GradientPaint gradientBrush, BrushCreationContext context)
         {
-            var linearGradient = gradientBrush as c_FG;
+            var linearGradient = gradientBrush as LinearGradientPaint;
             if (linearGradient != null)
             {
                 return CreateLinearGradientBrush(linearGradient);
@@ -93,7 +93,7 @@ namespace ComponentPro.Windows.UI
             return TransparentBrush;
         }
 
-        private static Brush CreateTileBrush(c_BG tileBrush, BrushCreationContext context)
+        private static Brush CreateTileBrush(TilingPaint tileBrush, BrushCreationContext context)
         {
             return Brushes.Transparent;
         }
@@ -103,7 +103,7 @@ namespace ComponentPro.Windows.UI
             return Brushes.Transparent;
         }
 
-        private static Brush CreateLinearGradientBrush(c_FG linearGradient)
+        private static Brush CreateLinearGradientBrush(LinearGradientPaint linearGradient)
         {
             // The gradient runs between the two points from the first colour to the second.
             var brush = new LinearGradientBrush((Point)linearGradient.c_GH, (Point)linearGradient.c_HH, ToColor(linearGradient.c_JH), ToColor(linearGradient.c_KH));

@@ -86,11 +86,11 @@ namespace ComponentPro.Windows.UI
                     break;
 
                 case c_SJ.COL_IMAGE:
-                    RenderImage(element as c_AK, graphics);
+                    RenderImage(element as ImageElement, graphics);
                     break;
 
                 case c_SJ.COL_GROUP:
-                    RenderGroup(element as c_DK, graphics);
+                    RenderGroup(element as TextGroupElement, graphics);
                     break;
             }
         }
@@ -145,7 +145,7 @@ namespace ComponentPro.Windows.UI
                 graphics.SetClip(GeometryHelper.c_SK(container.c_YM, container.c_YM.c_KM * transformState.c_NM), CombineMode.Intersect);
             }
 
-            foreach (var child in container.c_AL)
+            foreach (var child in container.ChildItems)
             {
                 RenderElement(child, graphics);
             }
@@ -185,16 +185,16 @@ namespace ComponentPro.Windows.UI
             graphics.Transform = oldTransform;
         }
 
-        private void RenderGroup(c_DK group, Graphics graphics)
+        private void RenderGroup(TextGroupElement group, Graphics graphics)
         {
             // Groups add no transform or clip of their own.
-            foreach (var child in group.c_AL)
+            foreach (var child in group.ChildItems)
             {
                 RenderElement(child, graphics);
             }
         }
 
-        private void RenderImage(c_AK image, Graphics graphics)
+        private void RenderImage(ImageElement image, Graphics graphics)
         {
             var imageData = viewer.Document.c_EL.GetResourceByKey(image);
 

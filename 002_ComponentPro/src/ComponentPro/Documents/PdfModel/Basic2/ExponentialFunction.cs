@@ -3,21 +3,21 @@ using System;
 namespace ComponentPro.Documents.PdfModel.Basic2
 {
 
-    [c_D0B(c_R0B = "Function", c_T0B = "FunctionType", c_V0B = "2")]
+    [c_D0B(PdfTypeName = "Function", SubtypeEntryKey = "FunctionType", SubtypeEntryValue = "2")]
     internal class ExponentialFunction : PdfFunction
     {
-        private readonly c_X1B<c_R1B> c0;
-        private readonly c_X1B<c_R1B> c1;
-        private readonly c_X1B<c_S4B> exponent;
+        private readonly c_X1B<PdfArray> c0;
+        private readonly c_X1B<PdfArray> c1;
+        private readonly c_X1B<PdfReal> exponent;
 
         public ExponentialFunction(PdfDocumentFile document) : base(document)
         {
-            c0 = this.c_T1B<c_R1B>(new c_S1B("C0"), new c_R1B(c_D2B, (System.Collections.Generic.IEnumerable<object>)new object[] { 0d }));
-            c1 = this.c_T1B<c_R1B>(new c_S1B("C1"), new c_R1B(c_D2B, (System.Collections.Generic.IEnumerable<object>)new object[] { 1d }));
-            exponent = this.c_T1B<c_S4B>(new c_S1B("N", true), c_V1B.c_B5B);
+            c0 = this.CreateEagerProperty<PdfArray>(new PdfEntryDescriptor("C0"), new PdfArray(OwnerDocument, (System.Collections.Generic.IEnumerable<object>)new object[] { 0d }));
+            c1 = this.CreateEagerProperty<PdfArray>(new PdfEntryDescriptor("C1"), new PdfArray(OwnerDocument, (System.Collections.Generic.IEnumerable<object>)new object[] { 1d }));
+            exponent = this.CreateEagerProperty<PdfReal>(new PdfEntryDescriptor("N", true), EntryValueConverters.c_B5B);
         }
 
-        public c_R1B C0
+        public PdfArray C0
         {
             get
             {
@@ -29,7 +29,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        public c_R1B C1
+        public PdfArray C1
         {
             get
             {
@@ -41,7 +41,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        public c_S4B N
+        public PdfReal N
         {
             get
             {
@@ -81,9 +81,9 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             for (var index = 0; index < values.Length; index++)
             {
                 double start;
-                C0.c_H0B(index, out start);
+                C0.GetRealAt(index, out start);
                 double end;
-                C1.c_H0B(index, out end);
+                C1.GetRealAt(index, out end);
                 values[index] = Exponential(start, end, value);
             }
             return values;
@@ -91,7 +91,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
 
         private double Exponential(double start, double end, double value)
         {
-            return start + Math.Pow(value, N.c_YQB) * (end - start);
+            return start + Math.Pow(value, N.PrimitiveValue) * (end - start);
         }
     }
 

@@ -36,8 +36,8 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             var nameIndex = components.Length - 1;
             var patternName = (c_K3B)components[nameIndex];
-            c_P2B pattern = resources.c_M3B(patternName);
-            pattern.c_G3B = UnderlyingSpace;
+            PdfPattern pattern = resources.GetPatternResource(patternName);
+            pattern.UnderlyingColorSpace = UnderlyingSpace;
 
             var patternComponents = new object[nameIndex];
             for (var index = 0; index < nameIndex; index++)
@@ -49,35 +49,35 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         }
     }
 
-    [c_D0B(c_R0B = "Shading", c_T0B = "ShadingType", c_V0B = "3")]
-    internal class RadialShading : c_F0B
+    [c_D0B(PdfTypeName = "Shading", SubtypeEntryKey = "ShadingType", SubtypeEntryValue = "3")]
+    internal class RadialShading : PdfShading
     {
         public RadialShading(PdfDocumentFile document) : base(document) { }
 
-        public override c_DG BuildPaint(TransformMatrix context, object[] components)
+        public override GradientPaint BuildPaint(TransformMatrix context, object[] components)
         {
             double startX;
-            c_A1B.c_H0B(0, out startX);
+            CoordsArray.GetRealAt(0, out startX);
             double startY;
-            c_A1B.c_H0B(1, out startY);
+            CoordsArray.GetRealAt(1, out startY);
             double startRadius;
-            c_A1B.c_H0B(2, out startRadius);
+            CoordsArray.GetRealAt(2, out startRadius);
             double endX;
-            c_A1B.c_H0B(3, out endX);
+            CoordsArray.GetRealAt(3, out endX);
             double endY;
-            c_A1B.c_H0B(4, out endY);
+            CoordsArray.GetRealAt(4, out endY);
             double endRadius;
-            c_A1B.c_H0B(5, out endRadius);
+            CoordsArray.GetRealAt(5, out endRadius);
 
             double domainStart;
-            c_F1B.c_H0B(0, out domainStart);
+            DomainArray.GetRealAt(0, out domainStart);
             double domainEnd;
-            c_F1B.c_H0B(1, out domainEnd);
+            DomainArray.GetRealAt(1, out domainEnd);
 
             bool extendStart;
-            c_DEB.c_J0B(0, out extendStart);
+            ExtendArray.GetBooleanAt(0, out extendStart);
             bool extendEnd;
-            c_DEB.c_J0B(1, out extendEnd);
+            ExtendArray.GetBooleanAt(1, out extendEnd);
 
             double distance = c_N0B.c_O0B(
                 new ComponentPro.Drawing.Point(startX, startY),
@@ -89,7 +89,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
 
             System.Nullable<ComponentPro.Drawing.Rect> bounds = null;
             if (c_MH != null)
-                bounds = c_MH.c_K0B();
+                bounds = c_MH.ToRect();
 
             return new c_HG(
                 ComputeColor(domainStart),

@@ -2,7 +2,7 @@ using System;
 
 namespace ComponentPro.Documents.PdfModel.Basic2
 {
-    internal abstract class PdfColorSpace : c_K2B
+    internal abstract class PdfColorSpace : PdfModelObject
     {
         private const string DeviceGrayName = "DeviceGray";
         private const string GrayShortName = "G";
@@ -39,7 +39,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        public static c_R1B GetDecode(c_ATD image)
+        public static PdfArray GetDecode(ImageXObject image)
         {
             if (image.c_BEB != null)
                 return image.c_BEB;
@@ -89,16 +89,16 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             {
                 case DeviceGrayName:
                     {
-                        return new c_GTD(document);
+                        return new DeviceGrayColorSpace(document);
                     }
                 case DeviceRgbName:
                     {
-                        return new c_HTD(document);
+                        return new DeviceRgbColorSpace(document);
                     }
                 case DeviceCmykName:
                 case CalCmykName:
                     {
-                        return new c_JTD(document);
+                        return new DeviceCmykColorSpace(document);
                     }
                 case CalGrayName:
                     {
@@ -106,15 +106,15 @@ namespace ComponentPro.Documents.PdfModel.Basic2
                     }
                 case CalRgbName:
                     {
-                        return new c_CTD(document);
+                        return new CalRgbColorSpace(document);
                     }
                 case IccBasedName:
                     {
-                        return new c_KTD(document);
+                        return new IccBasedColorSpace(document);
                     }
                 case IndexedName:
                     {
-                        return new c_MTD(document);
+                        return new IndexedColorSpace(document);
                     }
                 case PatternName:
                     {
@@ -129,21 +129,21 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             throw new NotSupportedException("Color space is not supported.");
         }
 
-        public static PdfColorSpace Create(PdfDocumentFile document, c_R1B definition)
+        public static PdfColorSpace Create(PdfDocumentFile document, PdfArray definition)
         {
-            var familyName = definition.c_U3B<c_K3B>(0);
-            var colorSpace = Create(document, familyName.c_YQB);
+            var familyName = definition.GetValueAs<c_K3B>(0);
+            var colorSpace = Create(document, familyName.PrimitiveValue);
 
-            var iccBased = colorSpace as c_KTD;
+            var iccBased = colorSpace as IccBasedColorSpace;
             if (iccBased != null)
             {
-                iccBased.c_GUD = definition.c_U3B<c_LTD>(1);
+                iccBased.ProfileStream = definition.GetValueAs<c_LTD>(1);
 
                 return iccBased;
             }
 
-            var indexed = colorSpace as c_MTD;
-            if (colorSpace is c_MTD)
+            var indexed = colorSpace as IndexedColorSpace;
+            if (colorSpace is IndexedColorSpace)
             {
                 indexed.c_W3B(definition);
 
@@ -161,7 +161,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             var pattern = colorSpace as PatternColorSpace;
             if (pattern != null && definition.ItemCount > 1)
             {
-                pattern.UnderlyingSpace = definition.c_U3B<PdfColorSpace>(1, c_V1B.c_Z3B);
+                pattern.UnderlyingSpace = definition.GetValueAs<PdfColorSpace>(1, EntryValueConverters.ColorSpaceValueConverter);
 
                 return pattern;
             }
@@ -169,7 +169,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return colorSpace;
         }
 
-        public virtual c_WF[] GetImageColors(c_ATD image, byte[] data)
+        public virtual c_WF[] GetImageColors(ImageXObject image, byte[] data)
         {
             throw new InvalidOperationException("This method is not supported.");
         }
@@ -179,35 +179,35 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return GetType().Name;
         }
 
-        protected static c_WF[] DecodeRgbImage(c_ATD image, byte[] data)
+        protected static c_WF[] DecodeRgbImage(ImageXObject image, byte[] data)
         {
-            var bitsPerComponent = image.c_BMD.c_YQB;
+            var bitsPerComponent = image.BitsPerComponentEntry.PrimitiveValue;
             var reader = new SampleReader(data, bitsPerComponent);
-            var colors = new c_WF[image.VerticalExtent.c_YQB * image.HorizontalExtent.c_YQB];
+            var colors = new c_WF[image.VerticalExtent.PrimitiveValue * image.HorizontalExtent.PrimitiveValue];
             var decode = GetDecode(image);
 
             double redMin;
-            decode.c_H0B(0, out redMin);
+            decode.GetRealAt(0, out redMin);
             double redMax;
-            decode.c_H0B(1, out redMax);
+            decode.GetRealAt(1, out redMax);
             double greenMin;
-            decode.c_H0B(2, out greenMin);
+            decode.GetRealAt(2, out greenMin);
             double greenMax;
-            decode.c_H0B(3, out greenMax);
+            decode.GetRealAt(3, out greenMax);
             double blueMin;
-            decode.c_H0B(4, out blueMin);
+            decode.GetRealAt(4, out blueMin);
             double blueMax;
-            decode.c_H0B(5, out blueMax);
+            decode.GetRealAt(5, out blueMax);
 
             double sampleMin = 0;
             double sampleMax = Math.Pow(2, bitsPerComponent) - 1;
 
             var index = 0;
-            for (var row = 0; row < image.VerticalExtent.c_YQB; row++)
+            for (var row = 0; row < image.VerticalExtent.PrimitiveValue; row++)
             {
-                for (var column = 0; column < image.HorizontalExtent.c_YQB; column++)
+                for (var column = 0; column < image.HorizontalExtent.PrimitiveValue; column++)
                 {
-                    colors[index++] = c_WF.c_DCB(
+                    colors[index++] = c_WF.FromArgbComponents(
                         1,
                         PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, redMin, redMax),
                         PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, greenMin, greenMax),
@@ -220,27 +220,27 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return colors;
         }
 
-        protected static c_WF[] DecodeGrayImage(c_ATD image, byte[] data)
+        protected static c_WF[] DecodeGrayImage(ImageXObject image, byte[] data)
         {
-            var bitsPerComponent = image.c_BMD.c_YQB;
+            var bitsPerComponent = image.BitsPerComponentEntry.PrimitiveValue;
             var reader = new SampleReader(data, bitsPerComponent);
-            var colors = new c_WF[image.VerticalExtent.c_YQB * image.HorizontalExtent.c_YQB];
+            var colors = new c_WF[image.VerticalExtent.PrimitiveValue * image.HorizontalExtent.PrimitiveValue];
             var decode = GetDecode(image);
 
             double grayMin;
-            decode.c_H0B(0, out grayMin);
+            decode.GetRealAt(0, out grayMin);
             double grayMax;
-            decode.c_H0B(1, out grayMax);
+            decode.GetRealAt(1, out grayMax);
 
             double sampleMin = 0;
             double sampleMax = Math.Pow(2, bitsPerComponent) - 1;
 
             int index = 0;
-            for (int row = 0; row < image.VerticalExtent.c_YQB; row++)
+            for (int row = 0; row < image.VerticalExtent.PrimitiveValue; row++)
             {
-                for (int column = 0; column < image.HorizontalExtent.c_YQB; column++)
+                for (int column = 0; column < image.HorizontalExtent.PrimitiveValue; column++)
                 {
-                    colors[index++] = c_WF.c_FCB(PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, grayMin, grayMax));
+                    colors[index++] = c_WF.FromGray(PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, grayMin, grayMax));
                 }
                 reader.AlignToByte();
             }
@@ -248,36 +248,36 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return colors;
         }
 
-        protected static c_WF[] DecodeCmykImage(c_ATD image, byte[] data)
+        protected static c_WF[] DecodeCmykImage(ImageXObject image, byte[] data)
         {
-            var bitsPerComponent = image.c_BMD.c_YQB;
+            var bitsPerComponent = image.BitsPerComponentEntry.PrimitiveValue;
             var reader = new SampleReader(data, bitsPerComponent);
-            var colors = new System.Collections.Generic.List<c_WF>(image.VerticalExtent.c_YQB * image.HorizontalExtent.c_YQB);
+            var colors = new System.Collections.Generic.List<c_WF>(image.VerticalExtent.PrimitiveValue * image.HorizontalExtent.PrimitiveValue);
             var decode = GetDecode(image);
 
             double cyanMin;
-            decode.c_H0B(0, out cyanMin);
+            decode.GetRealAt(0, out cyanMin);
             double cyanMax;
-            decode.c_H0B(1, out cyanMax);
+            decode.GetRealAt(1, out cyanMax);
             double magentaMin;
-            decode.c_H0B(2, out magentaMin);
+            decode.GetRealAt(2, out magentaMin);
             double magentaMax;
-            decode.c_H0B(3, out magentaMax);
+            decode.GetRealAt(3, out magentaMax);
             double yellowMin;
-            decode.c_H0B(4, out yellowMin);
+            decode.GetRealAt(4, out yellowMin);
             double yellowMax;
-            decode.c_H0B(5, out yellowMax);
+            decode.GetRealAt(5, out yellowMax);
             double blackMin;
-            decode.c_H0B(6, out blackMin);
+            decode.GetRealAt(6, out blackMin);
             double blackMax;
-            decode.c_H0B(7, out blackMax);
+            decode.GetRealAt(7, out blackMax);
 
             double sampleMin = 0;
             double sampleMax = Math.Pow(2, bitsPerComponent) - 1;
 
-            for (int row = 0; row < image.VerticalExtent.c_YQB; row++)
+            for (int row = 0; row < image.VerticalExtent.PrimitiveValue; row++)
             {
-                for (int column = 0; column < image.HorizontalExtent.c_YQB; column++)
+                for (int column = 0; column < image.HorizontalExtent.PrimitiveValue; column++)
                 {
                     colors.Add(c_WF.ConvertFromCmyk(
                         PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, cyanMin, cyanMax),
@@ -292,24 +292,24 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return colors.ToArray();
         }
 
-        protected static c_WF[] DecodeIndexedImage(c_ATD image, c_MTD colorSpace, byte[] data)
+        protected static c_WF[] DecodeIndexedImage(ImageXObject image, IndexedColorSpace colorSpace, byte[] data)
         {
-            var bitsPerComponent = image.c_BMD.c_YQB;
+            var bitsPerComponent = image.BitsPerComponentEntry.PrimitiveValue;
             var reader = new SampleReader(data, bitsPerComponent);
-            var colors = new System.Collections.Generic.List<c_WF>(image.VerticalExtent.c_YQB * image.HorizontalExtent.c_YQB);
+            var colors = new System.Collections.Generic.List<c_WF>(image.VerticalExtent.PrimitiveValue * image.HorizontalExtent.PrimitiveValue);
             var decode = GetDecode(image);
 
             double indexMin;
-            decode.c_H0B(0, out indexMin);
+            decode.GetRealAt(0, out indexMin);
             double indexMax;
-            decode.c_H0B(1, out indexMax);
+            decode.GetRealAt(1, out indexMax);
 
             double sampleMin = 0;
             double sampleMax = Math.Pow(2, bitsPerComponent) - 1;
 
-            for (int row = 0; row < image.VerticalExtent.c_YQB; row++)
+            for (int row = 0; row < image.VerticalExtent.PrimitiveValue; row++)
             {
-                for (int column = 0; column < image.HorizontalExtent.c_YQB; column++)
+                for (int column = 0; column < image.HorizontalExtent.PrimitiveValue; column++)
                 {
                     colors.Add(colorSpace.ComputeColor(
                         (int)PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, indexMin, indexMax)
@@ -324,47 +324,47 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         protected static c_WF GrayFromComponents(object[] components)
         {
             double gray;
-            c_N0B.c_V3B(components[components.Length - 1], out gray);
+            c_N0B.ConvertToDouble(components[components.Length - 1], out gray);
 
-            return c_WF.c_FCB(gray);
+            return c_WF.FromGray(gray);
         }
 
         protected static c_WF RgbFromComponents(object[] components)
         {
             int length = components.Length;
             double red;
-            c_N0B.c_V3B(components[length - 3], out red);
+            c_N0B.ConvertToDouble(components[length - 3], out red);
             double green;
-            c_N0B.c_V3B(components[length - 2], out green);
+            c_N0B.ConvertToDouble(components[length - 2], out green);
             double blue;
-            c_N0B.c_V3B(components[length - 1], out blue);
+            c_N0B.ConvertToDouble(components[length - 1], out blue);
 
-            return c_WF.c_DCB(1, red, green, blue);
+            return c_WF.FromArgbComponents(1, red, green, blue);
         }
 
         protected static c_WF CmykFromComponents(object[] components)
         {
             int length = components.Length;
             double cyan;
-            c_N0B.c_V3B(components[length - 4], out cyan);
+            c_N0B.ConvertToDouble(components[length - 4], out cyan);
             double magenta;
-            c_N0B.c_V3B(components[length - 3], out magenta);
+            c_N0B.ConvertToDouble(components[length - 3], out magenta);
             double yellow;
-            c_N0B.c_V3B(components[length - 2], out yellow);
+            c_N0B.ConvertToDouble(components[length - 2], out yellow);
             double black;
-            c_N0B.c_V3B(components[length - 1], out black);
+            c_N0B.ConvertToDouble(components[length - 1], out black);
 
             return c_WF.ConvertFromCmyk(cyan, magenta, yellow, black);
         }
 
         protected static c_WF GrayFromComponents(byte[] data, int offset)
         {
-            return c_WF.c_FCB(data[offset]);
+            return c_WF.FromGray(data[offset]);
         }
 
         protected static c_WF RgbFromComponents(byte[] data, int offset)
         {
-            return c_WF.c_DCB(255, data[offset], data[offset + 1], data[offset + 2]);
+            return c_WF.FromArgbComponents(255, data[offset], data[offset + 1], data[offset + 2]);
         }
 
         protected static c_WF CmykFromComponents(byte[] data, int offset)
@@ -385,30 +385,30 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return name;
         }
 
-        private static c_R1B CreateDefaultDecode(PdfDocumentFile document, PdfColorSpace colorSpace, int bitsPerComponent)
+        private static PdfArray CreateDefaultDecode(PdfDocumentFile document, PdfColorSpace colorSpace, int bitsPerComponent)
         {
             switch (colorSpace.Kind)
             {
                 case Documents.Filters.ColorSpace.Gray:
                     {
-                        return new c_R1B(document, (System.Collections.Generic.IEnumerable<object>)new object[] { 0d, 1d });
+                        return new PdfArray(document, (System.Collections.Generic.IEnumerable<object>)new object[] { 0d, 1d });
                     }
                 case Documents.Filters.ColorSpace.RGB:
                     {
-                        return new c_R1B(document, (System.Collections.Generic.IEnumerable<object>)new object[] { 0d, 1d, 0d, 1d, 0d, 1d });
+                        return new PdfArray(document, (System.Collections.Generic.IEnumerable<object>)new object[] { 0d, 1d, 0d, 1d, 0d, 1d });
                     }
                 case Documents.Filters.ColorSpace.CMYK:
                     {
-                        return new c_R1B(document, (System.Collections.Generic.IEnumerable<object>)new object[] { 0d, 1d, 0d, 1d, 0d, 1d, 0d, 1d });
+                        return new PdfArray(document, (System.Collections.Generic.IEnumerable<object>)new object[] { 0d, 1d, 0d, 1d, 0d, 1d, 0d, 1d });
                     }
                 case Documents.Filters.ColorSpace.Indexed:
                     {
-                        return new c_R1B(document, (System.Collections.Generic.IEnumerable<object>)new object[] { 0, Math.Pow(2, bitsPerComponent) - 1 });
+                        return new PdfArray(document, (System.Collections.Generic.IEnumerable<object>)new object[] { 0, Math.Pow(2, bitsPerComponent) - 1 });
                     }
                 case Documents.Filters.ColorSpace.ICCBased:
                     {
-                        var iccBased = (c_KTD)colorSpace;
-                        return CreateDefaultDecode(document, iccBased.c_GUD.c_SOA, bitsPerComponent);
+                        var iccBased = (IccBasedColorSpace)colorSpace;
+                        return CreateDefaultDecode(document, iccBased.ProfileStream.c_SOA, bitsPerComponent);
                     }
                 case Documents.Filters.ColorSpace.Separation:
                     {
@@ -420,9 +420,9 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return null;
         }
 
-        private static c_R1B CreateDefaultDecode(c_ATD image)
+        private static PdfArray CreateDefaultDecode(ImageXObject image)
         {
-            return CreateDefaultDecode(image.c_D2B, image.ImageColorSpace, image.c_BMD == null ? 0 : image.c_BMD.c_YQB);
+            return CreateDefaultDecode(image.OwnerDocument, image.ImageColorSpace, image.BitsPerComponentEntry == null ? 0 : image.BitsPerComponentEntry.PrimitiveValue);
         }
     }
 }

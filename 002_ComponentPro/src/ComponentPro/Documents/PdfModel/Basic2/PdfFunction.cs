@@ -1,17 +1,17 @@
 namespace ComponentPro.Documents.PdfModel.Basic2
 {
-    internal abstract class PdfFunction : c_K2B
+    internal abstract class PdfFunction : PdfModelObject
     {
-        private readonly c_X1B<c_R1B> domain;
-        private readonly c_X1B<c_R1B> range;
+        private readonly c_X1B<PdfArray> domain;
+        private readonly c_X1B<PdfArray> range;
 
         public PdfFunction(PdfDocumentFile document) : base(document)
         {
-            this.domain = this.c_T1B<c_R1B>(new c_S1B("Domain", true));
-            this.range = this.c_T1B<c_R1B>(new c_S1B("Range"));
+            this.domain = this.CreateEagerProperty<PdfArray>(new PdfEntryDescriptor("Domain", true));
+            this.range = this.CreateEagerProperty<PdfArray>(new PdfEntryDescriptor("Range"));
         }
 
-        public c_R1B Domain
+        public PdfArray Domain
         {
             get
             {
@@ -23,7 +23,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        public c_R1B Range
+        public PdfArray Range
         {
             get
             {
@@ -42,15 +42,15 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return targetMin + (value - sourceMin) * ((targetMax - targetMin) / (sourceMax - sourceMin));
         }
 
-        public static PdfFunction Create(PdfDocumentFile document, c_M2B stream)
+        public static PdfFunction Create(PdfDocumentFile document, PdfStream stream)
         {
-            var function = CreateByType(document, stream.c_C3B);
+            var function = CreateByType(document, stream.StreamDictionary);
             function.Load(stream);
 
             return function;
         }
 
-        public static PdfFunction Create(PdfDocumentFile document, c_R2B dictionary)
+        public static PdfFunction Create(PdfDocumentFile document, PdfDictionary dictionary)
         {
             var function = CreateByType(document, dictionary);
             function.Populate(dictionary);
@@ -74,15 +74,15 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return ClipToRange(Evaluate(ClipToDomain(inputs)));
         }
 
-        public virtual void Load(c_M2B stream)
+        public virtual void Load(PdfStream stream)
         {
-            this.Populate(stream.c_C3B);
+            this.Populate(stream.StreamDictionary);
         }
 
-        private static PdfFunction CreateByType(PdfDocumentFile document, c_R2B dictionary)
+        private static PdfFunction CreateByType(PdfDocumentFile document, PdfDictionary dictionary)
         {
             int functionType;
-            dictionary.c_V2B("FunctionType", out functionType);
+            dictionary.GetIntValue("FunctionType", out functionType);
 
             switch (functionType)
             {
@@ -91,7 +91,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
                 case 2:
                     return new ExponentialFunction(document);
                 case 3:
-                    return new c_A6B(document);
+                    return new StitchingFunction(document);
             }
 
             throw new System.NotSupportedException("Function type is not supported");
@@ -103,9 +103,9 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             for (var index = 0; index < inputs.Length; index++)
             {
                 double min;
-                Domain.c_H0B(2 * index, out min);
+                Domain.GetRealAt(2 * index, out min);
                 double max;
-                Domain.c_H0B(2 * index + 1, out max);
+                Domain.GetRealAt(2 * index + 1, out max);
 
                 clipped[index] = Clip(inputs[index], min, max);
             }
@@ -121,9 +121,9 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             for (var index = 0; index < outputs.Length; index++)
             {
                 double min;
-                Range.c_H0B(2 * index, out min);
+                Range.GetRealAt(2 * index, out min);
                 double max;
-                Range.c_H0B(2 * index + 1, out max);
+                Range.GetRealAt(2 * index + 1, out max);
 
                 clipped[index] = Clip(outputs[index], min, max);
             }

@@ -2,26 +2,26 @@ using System;
 
 namespace ComponentPro.Documents.PdfModel.Basic2
 {
-    [c_D0B(c_R0B = "Function", c_T0B = "FunctionType", c_V0B = "0")]
+    [c_D0B(PdfTypeName = "Function", SubtypeEntryKey = "FunctionType", SubtypeEntryValue = "0")]
     internal class SampledFunction : PdfFunction
     {
-        private readonly c_X1B<c_R1B> size;
-        private readonly c_X1B<c_R4B> bitsPerSample;
-        private readonly c_X1B<c_R1B> encode;
-        private readonly c_X1B<c_R1B> decode;
+        private readonly c_X1B<PdfArray> size;
+        private readonly c_X1B<PdfInteger> bitsPerSample;
+        private readonly c_X1B<PdfArray> encode;
+        private readonly c_X1B<PdfArray> decode;
 
         private int outputCount;
         private int[][] samples;
 
         public SampledFunction(PdfDocumentFile document) : base(document)
         {
-            this.size = this.c_T1B<c_R1B>(new c_S1B("Size", true));
-            this.bitsPerSample = this.c_T1B<c_R4B>(new c_S1B("BitsPerSample", true), c_V1B.c_Y4B);
-            this.encode = this.c_T1B<c_R1B>(new c_S1B("Encode"));
-            this.decode = this.c_T1B<c_R1B>(new c_S1B("Decode"));
+            this.size = this.CreateEagerProperty<PdfArray>(new PdfEntryDescriptor("Size", true));
+            this.bitsPerSample = this.CreateEagerProperty<PdfInteger>(new PdfEntryDescriptor("BitsPerSample", true), EntryValueConverters.IntegerValueConverter);
+            this.encode = this.CreateEagerProperty<PdfArray>(new PdfEntryDescriptor("Encode"));
+            this.decode = this.CreateEagerProperty<PdfArray>(new PdfEntryDescriptor("Decode"));
         }
 
-        public c_R1B Size
+        public PdfArray Size
         {
             get
             {
@@ -33,7 +33,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        public c_R4B BitsPerSample
+        public PdfInteger BitsPerSample
         {
             get
             {
@@ -45,17 +45,17 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        public c_R1B Encode
+        public PdfArray Encode
         {
             get
             {
                 if (this.encode.GetEntryValue() == null)
                 {
-                    var defaultEncode = new c_R1B(this.c_D2B);
+                    var defaultEncode = new PdfArray(this.OwnerDocument);
                     for (var index = 0; index < this.Size.ItemCount; index++)
                     {
                         int dimension;
-                        this.Size.c_V2B(index, out dimension);
+                        this.Size.GetIntValue(index, out dimension);
                         defaultEncode.AddElement(0);
                         defaultEncode.AddElement(dimension - 1);
                     }
@@ -71,7 +71,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        public c_R1B Decode
+        public PdfArray Decode
         {
             get
             {
@@ -86,18 +86,18 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        public override void Load(c_M2B stream)
+        public override void Load(PdfStream stream)
         {
             base.Load(stream);
 
             var data = stream.c_FS;
-            var reader = new SampleReader(data, BitsPerSample.c_YQB);
+            var reader = new SampleReader(data, BitsPerSample.PrimitiveValue);
 
             long sampleCount = 1;
             for (var index = 0; index < Size.ItemCount; index++)
             {
                 int dimension;
-                Size.c_V2B(index, out dimension);
+                Size.GetIntValue(index, out dimension);
                 if (dimension < 0)
                     throw new FormatException("Sample size is invalid.");
                 sampleCount *= dimension;
@@ -107,7 +107,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
 
             outputCount = Range.ItemCount / 2;
 
-            long bitsPerEntry = (long)outputCount * BitsPerSample.c_YQB;
+            long bitsPerEntry = (long)outputCount * BitsPerSample.PrimitiveValue;
             if (bitsPerEntry > 0)
             {
                 long availableBits = (data == null ? 0L : (long)data.Length) * 8;
@@ -134,15 +134,15 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             for (int index = 0; index < inputs.Length; index++)
             {
                 double domainMin;
-                Domain.c_H0B(2 * index, out domainMin);
+                Domain.GetRealAt(2 * index, out domainMin);
                 double domainMax;
-                Domain.c_H0B(2 * index + 1, out domainMax);
+                Domain.GetRealAt(2 * index + 1, out domainMax);
                 double encodeMin;
-                Encode.c_H0B(2 * index, out encodeMin);
+                Encode.GetRealAt(2 * index, out encodeMin);
                 double encodeMax;
-                Encode.c_H0B(2 * index + 1, out encodeMax);
+                Encode.GetRealAt(2 * index + 1, out encodeMax);
                 int dimension;
-                Size.c_V2B(index, out dimension);
+                Size.GetIntValue(index, out dimension);
 
                 positions[index] = EncodeInput(inputs[index], domainMin, domainMax, encodeMin, encodeMax, dimension);
             }
@@ -153,13 +153,13 @@ namespace ComponentPro.Documents.PdfModel.Basic2
 
             var outputs = new double[sample.Length];
 
-            var maxSampleValue = (1 << BitsPerSample.c_YQB) - 1;
+            var maxSampleValue = (1 << BitsPerSample.PrimitiveValue) - 1;
             for (var index = 0; index < sample.Length; index++)
             {
                 double decodeMin;
-                Decode.c_H0B(2 * index, out decodeMin);
+                Decode.GetRealAt(2 * index, out decodeMin);
                 double decodeMax;
-                Decode.c_H0B(2 * index + 1, out decodeMax);
+                Decode.GetRealAt(2 * index + 1, out decodeMax);
 
                 outputs[index] = DecodeSample(sample[index], maxSampleValue, decodeMin, decodeMax);
             }
@@ -186,7 +186,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             for (var index = 1; index < positions.Length; index++)
             {
                 int dimension;
-                Size.c_V2B(index - 1, out dimension);
+                Size.GetIntValue(index - 1, out dimension);
 
                 stride *= dimension;
                 sampleIndex += stride * positions[index];

@@ -1,18 +1,18 @@
 namespace ComponentPro.Documents.PdfModel.Basic2
 {
-    [c_D0B(c_R0B = "Pattern", c_T0B = "PatternType", c_V0B = "2")]
-    internal class ShadingPattern : c_P2B
+    [c_D0B(PdfTypeName = "Pattern", SubtypeEntryKey = "PatternType", SubtypeEntryValue = "2")]
+    internal class ShadingPattern : PdfPattern
     {
-        private readonly c_Y1B<c_Q1B> shading;
-        private readonly c_X1B<c_R2B> extGState;
+        private readonly c_Y1B<PdfShadingObject> shading;
+        private readonly c_X1B<PdfDictionary> extGState;
 
         public ShadingPattern(PdfDocumentFile document) : base(document)
         {
-            this.shading = this.c_W1B<c_Q1B>(new c_S1B("Shading", true), c_V1B.c_O4B);
-            this.extGState = this.c_T1B<c_R2B>(new c_S1B("ExtGState"));
+            this.shading = this.c_W1B<PdfShadingObject>(new PdfEntryDescriptor("Shading", true), EntryValueConverters.ShadingObjectConverter);
+            this.extGState = this.CreateEagerProperty<PdfDictionary>(new PdfEntryDescriptor("ExtGState"));
         }
 
-        public c_Q1B Shading
+        public PdfShadingObject Shading
         {
             get
             {
@@ -24,7 +24,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        public c_R2B ExtGState
+        public PdfDictionary ExtGState
         {
             get
             {

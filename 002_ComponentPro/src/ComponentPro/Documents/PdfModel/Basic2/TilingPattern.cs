@@ -2,27 +2,27 @@ using System;
 
 namespace ComponentPro.Documents.PdfModel.Basic2
 {
-    [c_D0B(c_R0B = "Pattern", c_T0B = "PatternType", c_V0B = "1")]
-    internal class TilingPattern : c_P2B
+    [c_D0B(PdfTypeName = "Pattern", SubtypeEntryKey = "PatternType", SubtypeEntryValue = "1")]
+    internal class TilingPattern : PdfPattern
     {
-        private readonly c_X1B<c_R4B> paintType;
-        private readonly c_X1B<c_R4B> tilingType;
-        private readonly c_X1B<c_R1B> bbox;
-        private readonly c_X1B<c_S4B> xStep;
-        private readonly c_X1B<c_S4B> yStep;
+        private readonly c_X1B<PdfInteger> paintType;
+        private readonly c_X1B<PdfInteger> tilingType;
+        private readonly c_X1B<PdfArray> bbox;
+        private readonly c_X1B<PdfReal> xStep;
+        private readonly c_X1B<PdfReal> yStep;
         private readonly c_X1B<c_J3B> resources;
 
         public TilingPattern(PdfDocumentFile document) : base(document)
         {
-            this.paintType = this.c_T1B<c_R4B>(new c_S1B("PaintType", true), c_V1B.c_Y4B);
-            this.tilingType = this.c_T1B<c_R4B>(new c_S1B("TilingType", true), c_V1B.c_Y4B);
-            this.bbox = this.c_T1B<c_R1B>(new c_S1B("BBox", true));
-            this.xStep = this.c_T1B<c_S4B>(new c_S1B("XStep", true), c_V1B.c_B5B);
-            this.yStep = this.c_T1B<c_S4B>(new c_S1B("YStep", true), c_V1B.c_B5B);
-            this.resources = this.c_T1B<c_J3B>(new c_S1B("Resources", true), c_V1B.c_D5B);
+            this.paintType = this.CreateEagerProperty<PdfInteger>(new PdfEntryDescriptor("PaintType", true), EntryValueConverters.IntegerValueConverter);
+            this.tilingType = this.CreateEagerProperty<PdfInteger>(new PdfEntryDescriptor("TilingType", true), EntryValueConverters.IntegerValueConverter);
+            this.bbox = this.CreateEagerProperty<PdfArray>(new PdfEntryDescriptor("BBox", true));
+            this.xStep = this.CreateEagerProperty<PdfReal>(new PdfEntryDescriptor("XStep", true), EntryValueConverters.c_B5B);
+            this.yStep = this.CreateEagerProperty<PdfReal>(new PdfEntryDescriptor("YStep", true), EntryValueConverters.c_B5B);
+            this.resources = this.CreateEagerProperty<c_J3B>(new PdfEntryDescriptor("Resources", true), EntryValueConverters.c_D5B);
         }
 
-        public c_R4B PaintType
+        public PdfInteger PaintType
         {
             get
             {
@@ -34,7 +34,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        public c_R4B TilingType
+        public PdfInteger TilingType
         {
             get
             {
@@ -46,7 +46,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        public c_R1B BBox
+        public PdfArray BBox
         {
             get
             {
@@ -58,7 +58,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        public c_S4B XStep
+        public PdfReal XStep
         {
             get
             {
@@ -70,7 +70,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        public c_S4B YStep
+        public PdfReal YStep
         {
             get
             {
@@ -100,29 +100,29 @@ namespace ComponentPro.Documents.PdfModel.Basic2
         {
             get
             {
-                return BBox.c_K0B();
+                return BBox.ToRect();
             }
         }
 
-        public override void Populate(c_M2B stream)
+        public override void Populate(PdfStream stream)
         {
-            this.Populate(stream.c_C3B);
+            this.Populate(stream.StreamDictionary);
         }
 
         protected override c_U2B CreatePatternPaint(TransformMatrix context, object[] components)
         {
             c_T4B renderer;
-            var data = this.c_D2B.ExtractStreamBytes(this.c_F5B);
-            switch (PaintType.c_YQB)
+            var data = this.OwnerDocument.ExtractStreamBytes(this.IndirectReference);
+            switch (PaintType.PrimitiveValue)
             {
                 case 1:
                     {
-                        renderer = new c_T4B(this.c_D2B, data, this.Bounds, Resources);
+                        renderer = new c_T4B(this.OwnerDocument, data, this.Bounds, Resources);
                         break;
                     }
                 case 2:
                     {
-                        renderer = new c_T4B(this.c_D2B, data, this.Bounds, Resources, c_G3B.GetPaint(null, components));
+                        renderer = new c_T4B(this.OwnerDocument, data, this.Bounds, Resources, UnderlyingColorSpace.GetPaint(null, components));
                         break;
                     }
                 default:
@@ -130,9 +130,9 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
 
             var page = new c_UJ();
-            page.c_QU.AddElements(renderer.c_U4B());
+            page.c_QU.AddElements(renderer.ReadContentElements());
             c_V4B.c_W4B(page);
-            return new c_BG(page, BBox.c_K0B(), context);
+            return new TilingPaint(page, BBox.ToRect(), context);
         }
     }
 }

@@ -31,10 +31,10 @@ namespace ComponentPro.Windows.UI.Internal
 			if(!viewer.GetLocationFromViewPoint((System.Drawing.Point) point, out page, out location))
 				return false;
 
-			if(page == null || page.c_NA == null)
+			if(page == null || page.PageAnnotations == null)
 				return false;
 			
-			annotation = page.c_NA.c_J((Point) location);
+			annotation = page.PageAnnotations.c_J((Point) location);
 			return (annotation != null);
 		}
 
