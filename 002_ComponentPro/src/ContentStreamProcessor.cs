@@ -13,8 +13,8 @@ internal class ContentStreamProcessor {
 	/// Saved graphic and text states are pushed and popped together, so both stacks stay the same
 	/// depth.
 	/// </summary>
-	private readonly Stack<c_M4D> objectStates;
-	private readonly Stack<c_J7D> textStates;
+	private readonly Stack<PdfGraphicsState> objectStates;
+	private readonly Stack<TextState> textStates;
 	/// <summary>
 	/// A reference to the owning object.
 	/// </summary>
@@ -28,22 +28,22 @@ internal class ContentStreamProcessor {
 		this.owner = owner;
 		// Both colour spaces start as DeviceGrayColorSpace, the same type that ApplyFillGray and ApplyStrokeGray install for
 		// DeviceGray.
-		CurrentGraphicsState = new c_M4D(targetRect);
+		CurrentGraphicsState = new PdfGraphicsState(targetRect);
 		CurrentGraphicsState.ImageColorSpace = new DeviceGrayColorSpace(owner);
 		CurrentGraphicsState.c_X4D = new DeviceGrayColorSpace(owner);
-		CurrentTextState = new c_J7D();
+		CurrentTextState = new TextState();
 		// The path starts empty and ActiveSubpath stays null until the first BeginSubpath. Line, curve and
 		// rectangle calls depend on that move having happened.
 		ActivePath = new c_PR();
-		objectStates = new Stack<c_M4D>();
-		textStates = new Stack<c_J7D>();
+		objectStates = new Stack<PdfGraphicsState>();
+		textStates = new Stack<TextState>();
 	}
 
 	/// <summary>
 	/// Gets or sets the current text state.
 	/// </summary>
 	/// <value>The current text state.</value>
-	public c_J7D CurrentTextState {
+	public TextState CurrentTextState {
 		get; set;
 	}
 
@@ -51,7 +51,7 @@ internal class ContentStreamProcessor {
 	/// Gets or sets the current graphic object state.
 	/// </summary>
 	/// <value>The current graphic object state.</value>
-	public c_M4D CurrentGraphicsState {
+	public PdfGraphicsState CurrentGraphicsState {
 		get; set;
 	}
 
@@ -93,8 +93,8 @@ internal class ContentStreamProcessor {
 	public void SaveGraphicsState() {
 		// Pushes new instances built from the current states rather than the current objects
 		// themselves.
-		objectStates.Push(new c_M4D(CurrentGraphicsState));
-		textStates.Push(new c_J7D(CurrentTextState));
+		objectStates.Push(new PdfGraphicsState(CurrentGraphicsState));
+		textStates.Push(new TextState(CurrentTextState));
 	}
 
 	/// <summary>
@@ -197,7 +197,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="intent">Specifies the color rendering intent.</param>
 	public void ApplyRenderingIntent(ExtGStateDictionary intent) {
-		CurrentGraphicsState.c_M5D(intent);
+		CurrentGraphicsState.UpdateRenderingIntent(intent);
 	}
 
 	/// <summary>
@@ -214,7 +214,7 @@ internal class ContentStreamProcessor {
 		}
 		ActiveSubpath = new c_QR();
 		ActivePoint = new Point(x, y);
-		ActiveSubpath.c_GH = ActivePoint;
+		ActiveSubpath.StartingPoint = ActivePoint;
 		ActivePath.c_JS.Add(ActiveSubpath);
 	}
 
@@ -436,10 +436,10 @@ internal class ContentStreamProcessor {
 		ApplyFill(clippingPath.c_YM, fillRule);
 		// The clip keeps the transformation in force when it was set, not the one in force when it
 		// is later used.
-		clippingPath.c_YM.c_KM = CurrentGraphicsState.c_S4D;
+		clippingPath.c_YM.TransformationMatrix = CurrentGraphicsState.c_S4D;
 		// The new clip is added under the current clipping object and then becomes current, so
 		// each clip nests inside the previous one until a restore.
-		CurrentGraphicsState.c_R4D.c_QU.c_J9D(clippingPath);
+		CurrentGraphicsState.c_R4D.c_QU.AddChild(clippingPath);
 		CurrentGraphicsState.c_R4D = clippingPath;
 	}
 
@@ -541,12 +541,12 @@ internal class ContentStreamProcessor {
 	/// <returns>The newly created object.</returns>
 	public ImageElement CreateImageObject(ImageXObject image) {
 		var obj = new ImageElement();
-		obj.c_JBE = owner.ResourceCache.RegisterResourceDictionary(image);
-		obj.c_KM = CurrentGraphicsState.c_S4D;
+		obj.ResourceKey = owner.ResourceCache.RegisterResourceDictionary(image);
+		obj.TransformationMatrix = CurrentGraphicsState.c_S4D;
 		// Only when image.ImageMaskEntry.PrimitiveValue is set does the image take the value of c_O1D, the same
 		// value ApplyFill stores for filled paths.
 		if (image.ImageMaskEntry.PrimitiveValue) {
-			obj.c_KBE = ((CurrentGraphicsState.c_O1D() as c_XF).c_NG);
+			obj.MaskColor = ((CurrentGraphicsState.c_O1D() as c_XF).c_NG);
 		}
 		return obj;
 	}
@@ -558,8 +558,8 @@ internal class ContentStreamProcessor {
 	/// <returns>The requested image.</returns>
 	public ImageElement GetMaskImage(PdfResource mask) {
 		return new ImageElement {
-			c_JBE = owner.ResourceCache.RegisterResource(mask),
-			c_KM = CurrentGraphicsState.c_S4D
+			ResourceKey = owner.ResourceCache.RegisterResource(mask),
+			TransformationMatrix = CurrentGraphicsState.c_S4D
 		};
 	}
 
@@ -575,9 +575,9 @@ internal class ContentStreamProcessor {
 		SaveGraphicsState();
 		TransformMatrix patternMatrix = form.FormMatrix.c_V0A();
 		var obj = new c_UJ();
-		obj.c_KM = patternMatrix * CurrentGraphicsState.c_S4D;
+		obj.TransformationMatrix = patternMatrix * CurrentGraphicsState.c_S4D;
 		foreach (ContentElement item in OwnerResourceCache.GetContentOperations(resources, form)) {
-			obj.c_QU.c_J9D(item.MakeCopy());
+			obj.c_QU.AddChild(item.MakeCopy());
 		}
 		RestoreGraphicsState();
 		return obj;
@@ -732,10 +732,10 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	public void BeginTextObject() {
 		// Nested text objects are rejected. Ending a text object performs no matching check.
-		if (CurrentTextState.c_M7D) {
+		if (CurrentTextState.InTextObject) {
 			throw new InvalidOperationException("Already in text mode.");
 		}
-		CurrentTextState.c_M7D = true;
+		CurrentTextState.InTextObject = true;
 		// Both text matrices restart from TransformMatrix.Identity for every text object.
 		CurrentTextState.c_O7D = CurrentTextState.c_N7D = TransformMatrix.Identity;
 	}
@@ -744,7 +744,7 @@ internal class ContentStreamProcessor {
 	/// Ends a text object.
 	/// </summary>
 	public void EndTextObject() {
-		CurrentTextState.c_M7D = false;
+		CurrentTextState.InTextObject = false;
 	}
 
 	/// <summary>
@@ -870,7 +870,7 @@ internal class ContentStreamProcessor {
 	private c_XJ CreatePathObject() {
 		return new c_XJ {
 			c_FS = ActivePath,
-			c_KM = CurrentGraphicsState.c_S4D
+			TransformationMatrix = CurrentGraphicsState.c_S4D
 		};
 	}
 
@@ -892,15 +892,15 @@ internal class ContentStreamProcessor {
 	/// <param name="pathObject">The path object being processed.</param>
 	private void ApplyStroke(c_XJ pathObject) {
 		pathObject.c_TM = CurrentGraphicsState.LineWidth;
-		pathObject.c_GCE = CurrentGraphicsState.c_J5D();
-		pathObject.c_HCE = CurrentGraphicsState.c_J5D();
-		pathObject.c_JCE = CurrentGraphicsState.c_K5D();
-		pathObject.c_KCE = CurrentGraphicsState.c_T4D;
-		pathObject.c_MCE = CurrentGraphicsState.c_U4D;
+		pathObject.StartLineCap = CurrentGraphicsState.GetLineCap();
+		pathObject.EndLineCap = CurrentGraphicsState.GetLineCap();
+		pathObject.LineJoin = CurrentGraphicsState.GetLineJoin();
+		pathObject.StrokeMiterLimit = CurrentGraphicsState.c_T4D;
+		pathObject.DashPhase = CurrentGraphicsState.c_U4D;
 		// Dash lengths are expressed in multiples of the line width; for example, a dash of 6 at
 		// width 2 gives 3. Select is deferred, so the division uses pathObject.c_TM as it stands
 		// when the sequence is enumerated.
-		pathObject.c_LCE = CurrentGraphicsState.DashPattern.Select(pat => pat / pathObject.c_TM);
+		pathObject.DashArray = CurrentGraphicsState.DashPattern.Select(pat => pat / pathObject.c_TM);
 		pathObject.c_SM = CurrentGraphicsState.c_P1D();
 	}
 }

@@ -17,7 +17,7 @@ internal class GeometryPath
     internal static GeometryPath FromRect(ComponentPro.Drawing.Rect rect) {
         GeometryPath path = new GeometryPath();
         c_QR figure = new c_QR();
-        figure.c_GH = new Point(rect.Left, rect.Top);
+        figure.StartingPoint = new Point(rect.Left, rect.Top);
         figure.c_TS = true;
         figure.c_UM = true;
         figure.c_MS.Add(new c_SR() { c_SS = new Point(rect.Right, rect.Top) });
@@ -71,7 +71,7 @@ internal class GeometryPath
         double maxX = double.NegativeInfinity;
         double maxY = double.NegativeInfinity;
         foreach (c_QR figure in Figures) {
-            ExpandBounds(figure.c_GH, ref minX, ref maxX, ref minY, ref maxY);
+            ExpandBounds(figure.StartingPoint, ref minX, ref maxX, ref minY, ref maxY);
             foreach (c_RR segment in figure.c_MS) {
                 if (segment is c_SR)
                     ExpandBounds((segment as c_SR).c_SS, ref minX, ref maxX, ref minY, ref maxY);

@@ -59,9 +59,9 @@ static class InterpreterUtil
 
     private static void FixBeginText(ImageElement command)
     {
-        TransformMatrix matrix = command.c_KM;
+        TransformMatrix matrix = command.TransformationMatrix;
         matrix.c_JK(1, -1, 0, 1);
-        command.c_KM = matrix;
+        command.TransformationMatrix = matrix;
     }
 
     private static void FixDrawForm(c_UJ form)
@@ -74,9 +74,9 @@ static class InterpreterUtil
 
     private static void FixDrawStringLine(CharacterGlyph line)
     {
-        TransformMatrix matrix = line.c_KM;
+        TransformMatrix matrix = line.TransformationMatrix;
         matrix.c_KK(0, -line.FontAscent / 1000d);
-        line.c_KM = matrix;
+        line.TransformationMatrix = matrix;
     }
 
     private static void SetPageTransform(ComponentPro.Documents.PdfViewPage page, double pageWidth, double pageHeight, int rotation)
@@ -125,8 +125,8 @@ static class InterpreterUtil
 
         m.c_JK(1.3333333333333333, -1.3333333333333333, 0, 0);
         page.c_U6B = new Size(pageWidth, pageHeight);
-        page.c_KM = m;
-        page.c_ULA = c_N0B.c_CXB(new Rect(new Point(0, 0), page.c_U6B), page.c_KM);
+        page.TransformationMatrix = m;
+        page.c_ULA = c_N0B.c_CXB(new Rect(new Point(0, 0), page.c_U6B), page.TransformationMatrix);
     }
 
     private static ComponentPro.Documents.Actions.UriAction CreateUriAction(UriActionDictionary action)
@@ -169,7 +169,7 @@ static class InterpreterUtil
     private static ComponentPro.Documents.Navigation.Destination CreateDestination(PdfDestinationObject destination, ComponentPro.Documents.FormatProviders.PdfFormatProvider provider)
     {
         var result = new ComponentPro.Documents.Navigation.Destination();
-        result.Page = provider.GetViewPage(destination.c_MB);
+        result.Page = provider.GetViewPage(destination.DestinationPage);
         result.c_FM = (c_KGE)destination.c_FM;
         result.c_K6D = destination.c_K6D;
         result.c_M6D = destination.c_M6D;

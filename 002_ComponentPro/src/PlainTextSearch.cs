@@ -43,13 +43,13 @@ internal static class PlainTextSearch
     /// that matches anywhere wins, even if a later string matches earlier in the text. An
     /// out-of-range startIndex returns an empty list.
     /// </summary>
-    private static IList<SearchResult> SearchPage(c_DD page,
+    private static IList<SearchResult> SearchPage(PageTextData page,
         string[] searchTexts, int startIndex, bool caseSensitive, bool wholeWordsOnly, bool stopAtFirst)
     {
-        string text = page.c_BOE(TextSearchOptions.c_DGG);
+        string text = page.ExtractText(TextSearchOptions.DefaultOptions);
         // startIndex arrives as a page-text offset. It is shifted here into the separator-joined
         // text that is searched.
-        startIndex += TextSearcher.ToSearchTextOffset(startIndex, page, TextSearchOptions.c_DGG);
+        startIndex += TextSearcher.ToSearchTextOffset(startIndex, page, TextSearchOptions.DefaultOptions);
 
         List<SearchResult> list = new List<SearchResult>();
 
@@ -116,7 +116,7 @@ internal static class PlainTextSearch
                     {
                         // Converts back to a page-text offset for TextPosition.
                         int matchStart = q - text2.Length + 1;
-                        matchStart -= TextSearcher.ToPageTextOffset(matchStart, page, TextSearchOptions.c_DGG);
+                        matchStart -= TextSearcher.ToPageTextOffset(matchStart, page, TextSearchOptions.DefaultOptions);
 
                         TextPosition start = new TextPosition(page, matchStart);
                         TextPosition end = new TextPosition(page, matchStart + text2.Length);
@@ -147,7 +147,7 @@ internal static class PlainTextSearch
         List<SearchResult> list = new List<SearchResult>();
         for (int i = 0; i < document.NumberOfPages; i++)
         {
-            list.AddRange(SearchPage(document.c_CD(i), searchTexts, 0, caseSensitive, wholeWordsOnly, false));
+            list.AddRange(SearchPage(document.GetPageTextData(i), searchTexts, 0, caseSensitive, wholeWordsOnly, false));
         }
 
         return list;
@@ -164,7 +164,7 @@ internal static class PlainTextSearch
 
         for (int i = pageIndex; i < document.NumberOfPages; i++)
         {
-            IList<SearchResult> list = SearchPage(document.c_CD(i), searchTexts, index,
+            IList<SearchResult> list = SearchPage(document.GetPageTextData(i), searchTexts, index,
                 caseSensitive, wholeWordsOnly, true);
 
             if (list.Count > 0)
@@ -198,7 +198,7 @@ internal static class PlainTextSearch
         IList<SearchResult> results = new List<SearchResult>();
 
         int pageIndex = document.c_WCD(position.c_TV);
-        results = SearchPage(document.c_CD(pageIndex), searchTexts, 0, caseSensitive, wholeWordsOnly, false);
+        results = SearchPage(document.GetPageTextData(pageIndex), searchTexts, 0, caseSensitive, wholeWordsOnly, false);
 
         // LastByPosition gives null when no match on this page ends at or before position.
         SearchResult found =
@@ -212,7 +212,7 @@ internal static class PlainTextSearch
 
         for (int i = pageIndex - 1; i >= 0; i--)
         {
-            IList<SearchResult> list = SearchPage(document.c_CD(i), searchTexts, 0,
+            IList<SearchResult> list = SearchPage(document.GetPageTextData(i), searchTexts, 0,
                 caseSensitive, wholeWordsOnly, false);
 
             if (list.Count > 0)

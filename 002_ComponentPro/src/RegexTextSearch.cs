@@ -15,7 +15,7 @@ internal static class RegexTextSearch
     /// </summary>
     private static string BuildWholeWordPattern(string pattern)
     {
-        string separator = c_UCC.c_ADC();
+        string separator = c_UCC.GetWordSeparatorPattern();
         pattern = "(" + pattern + ")";
 
         return separator + pattern + separator + "|^" + pattern + separator + "|" +
@@ -42,10 +42,10 @@ internal static class RegexTextSearch
     /// <summary>
     /// Results are grouped by search string, then by position within the page.
     /// </summary>
-    private static IList<SearchResult> FindAll(c_DD page,
+    private static IList<SearchResult> FindAll(PageTextData page,
         string[] searchTexts, bool caseSensitive, bool wholeWordsOnly)
     {
-        string text = page.c_BOE(TextSearchOptions.c_DGG);
+        string text = page.ExtractText(TextSearchOptions.DefaultOptions);
         RegexOptions regexOptions = caseSensitive ? RegexOptions.None : RegexOptions.IgnoreCase;
 
         if (wholeWordsOnly)
@@ -74,7 +74,7 @@ internal static class RegexTextSearch
                 // back to page-text offsets.
                 int matchStart = match.Groups[groupIndex].Index -
                     TextSearcher.ToPageTextOffset(match.Groups[groupIndex].Index,
-                        page, TextSearchOptions.c_DGG);
+                        page, TextSearchOptions.DefaultOptions);
 
                 TextPosition start = new TextPosition(page, matchStart);
                 TextPosition end = new TextPosition(page,
@@ -91,13 +91,13 @@ internal static class RegexTextSearch
     /// relative to the substring. The offset correction is therefore looked up at startIndex +
     /// Index, and startIndex is added back when the positions are built.
     /// </summary>
-    private static SearchResult FindInPage(c_DD page, string pattern,
+    private static SearchResult FindInPage(PageTextData page, string pattern,
                                       int startIndex, bool caseSensitive,
                                       bool wholeWordsOnly, int searchTextIndex)
     {
-        startIndex += TextSearcher.ToSearchTextOffset(startIndex, page, TextSearchOptions.c_DGG);
+        startIndex += TextSearcher.ToSearchTextOffset(startIndex, page, TextSearchOptions.DefaultOptions);
 
-        string text = page.c_BOE(TextSearchOptions.c_DGG).Substring(startIndex);
+        string text = page.ExtractText(TextSearchOptions.DefaultOptions).Substring(startIndex);
 
         RegexOptions regexOptions = caseSensitive ? RegexOptions.None : RegexOptions.IgnoreCase;
 
@@ -112,7 +112,7 @@ internal static class RegexTextSearch
             int groupIndex = wholeWordsOnly ? RegexTextSearch.GetMatchedGroupIndex(match) : 0;
             int matchStart = match.Groups[groupIndex].Index -
                 TextSearcher.ToPageTextOffset(startIndex + match.Groups[groupIndex].Index,
-                    page, TextSearchOptions.c_DGG);
+                    page, TextSearchOptions.DefaultOptions);
             TextPosition end = new TextPosition(page,
                                                   startIndex + matchStart + match.Groups[groupIndex].Length);
             TextPosition start = new TextPosition(page, startIndex + matchStart);
@@ -129,7 +129,7 @@ internal static class RegexTextSearch
         List<SearchResult> list = new List<SearchResult>();
         for (int i = 0; i < document.NumberOfPages; i++)
         {
-            list.AddRange(FindAll(document.c_CD(i), searchTexts, caseSensitive, wholeWordsOnly));
+            list.AddRange(FindAll(document.GetPageTextData(i), searchTexts, caseSensitive, wholeWordsOnly));
         }
 
         return list;
@@ -153,7 +153,7 @@ internal static class RegexTextSearch
             for (int k = pageIndex; k < document.NumberOfPages; k++)
             {
                 SearchResult result =
-                    RegexTextSearch.FindInPage(document.c_CD(k), pattern, index, caseSensitive, wholeWordsOnly, i);
+                    RegexTextSearch.FindInPage(document.GetPageTextData(k), pattern, index, caseSensitive, wholeWordsOnly, i);
 
                 // Compared by reference to the shared NotFound instance.
                 if (result != SearchResult.NotFound)
@@ -174,7 +174,7 @@ internal static class RegexTextSearch
         IList<SearchResult> results;
 
         int pageIndex = document.c_WCD(position.c_TV);
-        results = RegexTextSearch.FindAll(document.c_CD(pageIndex), searchTexts, caseSensitive, wholeWordsOnly);
+        results = RegexTextSearch.FindAll(document.GetPageTextData(pageIndex), searchTexts, caseSensitive, wholeWordsOnly);
 
         SearchResult found =
         Enumerable.LastOrDefault(
@@ -188,7 +188,7 @@ internal static class RegexTextSearch
 
         for (int i = pageIndex - 1; i >= 0; i--)
         {
-            results = RegexTextSearch.FindAll(document.c_CD(i), searchTexts, caseSensitive, wholeWordsOnly);
+            results = RegexTextSearch.FindAll(document.GetPageTextData(i), searchTexts, caseSensitive, wholeWordsOnly);
 
             if (results.Count > 0)
             {

@@ -100,11 +100,11 @@ internal class TextSearcher
     /// c_NHG set adds separator.Length; others add separator.Length - 1. With a separator of length
     /// 2 and one preceding line of each kind, the result is 3.
     /// </summary>
-    internal static int ToSearchTextOffset(int index, c_DD page,
+    internal static int ToSearchTextOffset(int index, PageTextData page,
         string separator)
     {
         int i = 0;
-        foreach (c_COE line in page.c_JHG)
+        foreach (PageTextLine line in page.TextLines)
         {
             if (line.c_KHG <= index && index < line.c_MHG)
             {
@@ -127,11 +127,11 @@ internal class TextSearcher
     /// <summary>
     /// Inverse of ToSearchTextOffset, for indices into the separator-joined text.
     /// </summary>
-    internal static int ToPageTextOffset(int index, c_DD page,
+    internal static int ToPageTextOffset(int index, PageTextData page,
         string separator)
     {
         int i = 0;
-        foreach (c_COE line in page.c_JHG)
+        foreach (PageTextLine line in page.TextLines)
         {
             if (i + line.c_MHG + separator.Length > index)
             {

@@ -39,7 +39,7 @@ internal abstract class Type2Operator {
         interpreter.CurrentPath.c_TS = true;
         interpreter.CurrentPath.c_UM = true;
 
-        interpreter.CurrentPath.c_GH = MoveBy(interpreter, dx, dy);
+        interpreter.CurrentPath.StartingPoint = MoveBy(interpreter, dx, dy);
         interpreter.Paths.Add(interpreter.CurrentPath);
     }
 

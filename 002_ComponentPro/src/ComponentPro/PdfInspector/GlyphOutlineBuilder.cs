@@ -78,7 +78,7 @@ namespace ComponentPro.PdfInspector
     private c_QR BuildFigure(GlyphOutlinePoint[] points, double fontSize)
     {
       c_QR figure = new c_QR();
-      figure.c_GH = this.ToOutlinePoint(points[0].c_SS, fontSize);
+      figure.StartingPoint = this.ToOutlinePoint(points[0].c_SS, fontSize);
       for (int index = 1; index < points.Length; ++index)
       {
         if (points[index].IsOnCurve)

@@ -172,7 +172,7 @@ namespace ComponentPro.PdfInspector
       character.c_RM = (m == c_GZD.c_HZD || m == c_GZD.c_MZD ||
         m == c_GZD.c_SM || m == c_GZD.c_KZD);
       character.c_TM = state.CurrentGraphicsState.LineWidth;
-      character.c_KM = state.GetGlyphMatrix(this is Type3FontDictionary);
+      character.TransformationMatrix = state.GetGlyphMatrix(this is Type3FontDictionary);
 
       // Glyph lookup runs before the width calculation, and the state is advanced last, after the
       // width is known.

@@ -10,9 +10,9 @@ namespace ComponentPro.PdfInspector
 
         private readonly c_NFG    _context;
 
-        private c_DD  _result;
-        private c_COE _currentLine;
-        private c_MJG _currentWord;
+        private PageTextData  _result;
+        private PageTextLine _currentLine;
+        private TextWord _currentWord;
         private CharacterGlyph  _currentChar;
         
         private int        _charIndex;
@@ -22,12 +22,12 @@ namespace ComponentPro.PdfInspector
             this._context = context;
         }
 
-        public c_DD Build(CoreDocuments.PdfViewPage page)
+        public PageTextData Build(CoreDocuments.PdfViewPage page)
         {
             page.c_YT();
             BeginPage(page);
 
-            var chars = page.c_QU.c_BFG();
+            var chars = page.c_QU.CollectGlyphs();
             
             foreach (var glyph in chars)
             {
@@ -46,7 +46,7 @@ namespace ComponentPro.PdfInspector
 
         private bool IsPrintable(string text)
         {
-            return !c_Z1B.c_MOD(text);
+            return !c_Z1B.ContainsNonPrintable(text);
         }
 
         /// <summary>
@@ -76,13 +76,13 @@ namespace ComponentPro.PdfInspector
         private bool IsWordBreak(CharacterGlyph glyph)
         {
             // Characters that fail IsPrintable always break a word, and AddChar then drops them.
-            if (c_Z1B.c_MOD(glyph.ToUnicode)) return true;
+            if (c_Z1B.ContainsNonPrintable(glyph.ToUnicode)) return true;
 
             var lastChar = GetLastChar();
-            if (lastChar == null || lastChar.c_FK == null) return false;
+            if (lastChar == null || lastChar.TextItemGlyph == null) return false;
 
             var dist = glyph.c_ULA.Left - lastChar.c_ULA.Right;
-            dist -= lastChar.c_FK.c_QOD;
+            dist -= lastChar.TextItemGlyph.c_QOD;
 
             // Example: previous Right 100, c_QOD 0.5, next Left 102 gives dist 1.5, which is above
             // MaxCharGap, so a new word starts.
@@ -103,11 +103,11 @@ namespace ComponentPro.PdfInspector
         private bool IsPunctuationBoundary(CharacterGlyph glyph)
         {
             var lastChar = GetLastChar();
-            if (lastChar == null || lastChar.c_FK == null) return false;
+            if (lastChar == null || lastChar.TextItemGlyph == null) return false;
 
             // A boundary exists only when exactly one side is punctuation, so runs of punctuation
             // stay together. Multi-character text never counts as punctuation.
-            return IsPunctuation(glyph.ToUnicode) ^ IsPunctuation(lastChar.c_FK.ToUnicode);
+            return IsPunctuation(glyph.ToUnicode) ^ IsPunctuation(lastChar.TextItemGlyph.ToUnicode);
         }
 
         private bool IsNewLine(CharacterGlyph glyph)
@@ -140,7 +140,7 @@ namespace ComponentPro.PdfInspector
                 EndWord();
             }
 
-            _currentWord = new c_MJG();
+            _currentWord = new TextWord();
         }
 
         private void EndWord()
@@ -180,7 +180,7 @@ namespace ComponentPro.PdfInspector
             if (_currentLine != null) EndLine();
 
             StartWord();
-            _currentLine = new c_COE();
+            _currentLine = new PageTextLine();
         }
 
         private void EndLine()
@@ -190,19 +190,19 @@ namespace ComponentPro.PdfInspector
             if (!_currentLine.c_O0)
             {
                 _currentLine.c_VJG();
-                _result.c_EMG(_currentLine);
+                _result.AddTextLine(_currentLine);
                 _currentLine = null;
             }
         }
 
         private void BeginPage(CoreDocuments.PdfViewPage page)
         {
-            _result = new c_DD(_context, page);
+            _result = new PageTextData(_context, page);
             StartLine();
             _charIndex = 0;
         }
 
-        private c_DD Finish()
+        private PageTextData Finish()
         {
             EndLine();
             _result.c_VJG();

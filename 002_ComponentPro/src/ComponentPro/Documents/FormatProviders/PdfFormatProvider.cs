@@ -51,12 +51,12 @@ namespace ComponentPro.Documents.FormatProviders
 
         internal PdfResource GetResource(ImageElement command)
         {
-            if (command.c_KBE != null)
+            if (command.MaskColor != null)
             {
-                return GetResource(command.c_JBE, (c_WF)command.c_KBE);
+                return GetResource(command.ResourceKey, (c_WF)command.MaskColor);
             }
 
-            return GetResource(command.c_JBE);
+            return GetResource(command.ResourceKey);
         }
 
         #region PdfFormatProvider related
@@ -76,9 +76,9 @@ namespace ComponentPro.Documents.FormatProviders
                 drawForm.c_QU = CreateDrawingManager(pdfPage);
                 var transform = TransformMatrix.Identity;
                 transform.c_KK(-page.c_TKD.X, -page.c_TKD.Y);
-                drawForm.c_KM = transform;
+                drawForm.TransformationMatrix = transform;
                 page.c_QU = new c_OJ();
-                page.c_QU.c_J9D(drawForm);
+                page.c_QU.AddChild(drawForm);
                 page.c_WND();
             }
         }

@@ -152,7 +152,7 @@ namespace ComponentPro.Pdf.Inspector
             Point point;
             if (items[index] is c_PH)
             {
-                CharacterGlyph letter = ((c_PH)items[index]).c_FK;
+                CharacterGlyph letter = ((c_PH)items[index]).TextItemGlyph;
                 point = new Point(letter.c_ULA.X, letter.c_ULA.Y);
             }
             else
@@ -176,7 +176,7 @@ namespace ComponentPro.Pdf.Inspector
             Point point;
             if (items[index] is c_PH)
             {
-                CharacterGlyph letter = ((c_PH)items[index]).c_FK;
+                CharacterGlyph letter = ((c_PH)items[index]).TextItemGlyph;
                 point = new Point(letter.c_ULA.Right, letter.c_ULA.Y);
             }
             else

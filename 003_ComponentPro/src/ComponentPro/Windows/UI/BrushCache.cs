@@ -84,7 +84,7 @@ namespace ComponentPro.Windows.UI
                 return CreateLinearGradientBrush(linearGradient);
             }
 
-            var radialGradient = gradientBrush as c_HG;
+            var radialGradient = gradientBrush as RadialGradient;
             if (radialGradient != null)
             {
                 return CreateRadialGradientBrush(radialGradient, context);
@@ -98,7 +98,7 @@ namespace ComponentPro.Windows.UI
             return Brushes.Transparent;
         }
 
-        private static Brush CreateRadialGradientBrush(c_HG radialGradient, BrushCreationContext context)
+        private static Brush CreateRadialGradientBrush(RadialGradient radialGradient, BrushCreationContext context)
         {
             return Brushes.Transparent;
         }
@@ -106,7 +106,7 @@ namespace ComponentPro.Windows.UI
         private static Brush CreateLinearGradientBrush(LinearGradientPaint linearGradient)
         {
             // The gradient runs between the two points from the first colour to the second.
-            var brush = new LinearGradientBrush((Point)linearGradient.c_GH, (Point)linearGradient.c_HH, ToColor(linearGradient.c_JH), ToColor(linearGradient.c_KH));
+            var brush = new LinearGradientBrush((Point)linearGradient.StartingPoint, (Point)linearGradient.EndingPoint, ToColor(linearGradient.StartingColor), ToColor(linearGradient.EndingColor));
             return brush;
         }
 

@@ -102,7 +102,7 @@ namespace ComponentPro.Windows.UI
             spanTransform.c_KK(0, 1);
             // Matched by c_RK at the end of the method, and the graphics transform is restored, so
             // sibling elements render with the parent state.
-            transformState.c_MK(spanTransform * span.c_KM);
+            transformState.PushTransform(spanTransform * span.TransformationMatrix);
             Matrix oldTransform = graphics.Transform;
             // The combined transform is multiplied onto a clone, so the caller's matrix can be put
             // back unchanged.
@@ -134,7 +134,7 @@ namespace ComponentPro.Windows.UI
         private void RenderContainer(c_UJ container, Graphics graphics)
         {
             // Matched by c_RK after the children have rendered.
-            transformState.c_MK(container.c_KM);
+            transformState.PushTransform(container.TransformationMatrix);
             var oldClip = graphics.Clip;
 
             if (container.c_YM != null)
@@ -142,7 +142,7 @@ namespace ComponentPro.Windows.UI
                 // Intersects with any clip already in effect, so nested containers only narrow it.
                 // The clip geometry is built with the combined transform rather than through
                 // graphics.Transform.
-                graphics.SetClip(GeometryHelper.c_SK(container.c_YM, container.c_YM.c_KM * transformState.c_NM), CombineMode.Intersect);
+                graphics.SetClip(GeometryHelper.c_SK(container.c_YM, container.c_YM.TransformationMatrix * transformState.c_NM), CombineMode.Intersect);
             }
 
             foreach (var child in container.ChildItems)
@@ -161,7 +161,7 @@ namespace ComponentPro.Windows.UI
 
         private void RenderShape(c_XJ shape, Graphics graphics)
         {
-            transformState.c_MK(shape.c_KM);
+            transformState.PushTransform(shape.TransformationMatrix);
             Matrix oldTransform = graphics.Transform;
             Matrix newTransform = oldTransform.Clone();
             newTransform.Multiply(c_LK.c_NK(transformState.c_NM));
@@ -206,7 +206,7 @@ namespace ComponentPro.Windows.UI
 
             var bitmap = GeometryHelper.c_VK(imageData);
             Matrix oldTransform = graphics.Transform;
-            transformState.c_MK(image.c_KM);
+            transformState.PushTransform(image.TransformationMatrix);
             Matrix newTransform = oldTransform.Clone();
             newTransform.Multiply(c_LK.c_NK(transformState.c_NM));
             graphics.Transform = newTransform;

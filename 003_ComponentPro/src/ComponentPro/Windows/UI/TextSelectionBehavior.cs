@@ -14,7 +14,7 @@ namespace ComponentPro.Windows.UI
     /// Mouse-driven text selection: a press places the caret, a drag past DragThreshold extends a
     /// selection, and quick repeated presses alternate between word and line selection.
     /// </summary>
-    internal class TextSelectionBehavior : c_D
+    internal class TextSelectionBehavior : MouseHandlerBase
     {
         /// <summary>
         /// The x and y distance in pixels the mouse cursor must be moved while dragging to initiate selection.
@@ -31,7 +31,7 @@ namespace ComponentPro.Windows.UI
         /// </summary>
         private static readonly double ScrollEdgeSize = 32;
 
-        public TextSelectionBehavior(c_E owner, c_F context)
+        public TextSelectionBehavior(c_E owner, PdfViewerContext context)
             : base(owner, context)
         {
             scrollTimer = new Timer();
@@ -155,7 +155,7 @@ namespace ComponentPro.Windows.UI
             // is returned.
             if (c_OA.GetLocationFromViewPoint((System.Drawing.Point)location, out page, out pagePoint))
             {
-                c_DD textData = page.Document.c_RE.c_CD(page);
+                PageTextData textData = page.Document.c_RE.GetPageTextData(page);
                 return position.c_ED(textData, (Point)pagePoint);
             }
 
@@ -208,7 +208,7 @@ namespace ComponentPro.Windows.UI
             MoveToLocation(position, location);
             // A press inside the selection keeps it, so that releasing without dragging can
             // collapse it at the release point (see EndSelection).
-            if (c_VB.Selection.c_JD(position))
+            if (c_VB.Selection.ContainsPosition(position))
             {
                 isMouseDownInSelection = true;
                 return;
@@ -555,11 +555,11 @@ namespace ComponentPro.Windows.UI
             // that HandleMultiClick uses to choose word or line.
             if (!DetectMultiClick())
             {
-                HandleSingleClick(args.c_DB, args.c_EB, location);
+                HandleSingleClick(args.IsShiftPressed, args.IsControlPressed, location);
             }
             else
             {
-                HandleMultiClick(args.c_DB, args.c_EB, location);
+                HandleMultiClick(args.IsShiftPressed, args.IsControlPressed, location);
             }
 
             // Single presses move the caret to the press point. A multi-click keeps the caret from
@@ -586,7 +586,7 @@ namespace ComponentPro.Windows.UI
             // Uses the click count carried by the event instead of the local timing.
             clickCount = args.ItemCount;
             Point location = c_K(args.CurrentPosition);
-            HandleMultiClick(args.c_DB, args.c_EB, location);
+            HandleMultiClick(args.IsShiftPressed, args.IsControlPressed, location);
 
             args.c_TA = true;
         }
@@ -645,7 +645,7 @@ namespace ComponentPro.Windows.UI
 
                     // Dragging from inside the existing selection starts no new selection, and the
                     // selection is left as it is.
-                    if (!c_VB.Selection.c_JD(dragStartPosition))
+                    if (!c_VB.Selection.ContainsPosition(dragStartPosition))
                     {
                         isDragging = true;
                         // With Control the selection end follows the mouse at once; without it the

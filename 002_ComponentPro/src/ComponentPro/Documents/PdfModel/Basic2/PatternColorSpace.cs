@@ -91,7 +91,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             if (c_MH != null)
                 bounds = c_MH.ToRect();
 
-            return new c_HG(
+            return new RadialGradient(
                 ComputeColor(domainStart),
                 ComputeColor(domainEnd),
                 new ComponentPro.Drawing.Point(startX, startY),

@@ -13,7 +13,7 @@ namespace ComponentPro.Windows.UI.Internal
 	/// </summary>
 	class AnnotationsHandler : InteractionHandler
 	{
-		public AnnotationsHandler(InteractionRouter router, c_F viewer, c_G annotationsService) : base(router, viewer)
+		public AnnotationsHandler(InteractionRouter router, PdfViewerContext viewer, AnnotationInteractionService annotationsService) : base(router, viewer)
 		{
 			annotationsInteractionService = annotationsService;
 		}
@@ -22,7 +22,7 @@ namespace ComponentPro.Windows.UI.Internal
 		/// Point must already be in content coordinates; false when no page is there, the page has
 		/// no annotation layer, or nothing is hit.
 		/// </summary>
-		internal static bool TryGetAnnotationAt(c_F viewer, Point point, out PdfViewPage page, out Annotation annotation)
+		internal static bool TryGetAnnotationAt(PdfViewerContext viewer, Point point, out PdfViewPage page, out Annotation annotation)
 		{
 			page = null;
 			annotation = null;
@@ -34,7 +34,7 @@ namespace ComponentPro.Windows.UI.Internal
 			if(page == null || page.PageAnnotations == null)
 				return false;
 			
-			annotation = page.PageAnnotations.c_J((Point) location);
+			annotation = page.PageAnnotations.GetAnnotationAt((Point) location);
 			return (annotation != null);
 		}
 
@@ -152,7 +152,7 @@ namespace ComponentPro.Windows.UI.Internal
 
 		#region fields
 
-		private readonly c_G annotationsInteractionService;
+		private readonly AnnotationInteractionService annotationsInteractionService;
 
 		private PointerDownEventArgs eventSource;
 		private PdfViewPage page;

@@ -11,11 +11,11 @@ namespace ComponentPro.Windows.UI.Internal
 	/// </summary>
 	abstract class InteractionHandler : c_NB
 	{
-		private readonly c_F viewer;
+		private readonly PdfViewerContext viewer;
 		private readonly InteractionRouter router;
 		private PdfViewDocument doc;
 
-		public InteractionHandler(InteractionRouter router, c_F viewer)
+		public InteractionHandler(InteractionRouter router, PdfViewerContext viewer)
 		{
 			this.viewer = viewer;
 			this.router = router;
@@ -29,7 +29,7 @@ namespace ComponentPro.Windows.UI.Internal
 		public abstract string c_YA { get; }
 		protected bool IsCaptured { get; set; }
 		protected InteractionRouter Router { get { return router; } }
-		protected c_F Viewer { get { return viewer; } }
+		protected PdfViewerContext Viewer { get { return viewer; } }
 		protected PdfViewDocument Document { get { return doc; } }
 
 		/// <summary>

@@ -11,11 +11,11 @@ namespace ComponentPro.Windows.UI.Internal
 	/// </summary>
 	class InteractionRouter
 	{
-		private c_F viewer;
+		private PdfViewerContext viewer;
 		private readonly InteractionHandlerStack handlers;
 		private c_NB capturedHandler;
 
-		internal InteractionRouter(c_F viewer)
+		internal InteractionRouter(PdfViewerContext viewer)
 		{
 			handlers = new InteractionHandlerStack();
 
@@ -23,9 +23,9 @@ namespace ComponentPro.Windows.UI.Internal
 			InitializeHandlers(this.viewer);
 		}
 
-		private void InitializeHandlers(c_F viewer)
+		private void InitializeHandlers(PdfViewerContext viewer)
 		{
-			var AnnotationsInteractionService = new c_G(this, viewer);
+			var AnnotationsInteractionService = new AnnotationInteractionService(this, viewer);
 
 			// Pushed in reverse priority: the stack yields the annotations handler first, then the
 			// service, and pan last.

@@ -15,7 +15,7 @@ namespace ComponentPro.Windows.UI.Internal
 		private Point currentLocation;
 		private bool isDragging;
 
-		public PanHandler(InteractionRouter router, c_F viewer) : base(router, viewer)
+		public PanHandler(InteractionRouter router, PdfViewerContext viewer) : base(router, viewer)
 		{
 			Initialize();
 
