@@ -66,10 +66,10 @@ internal class CMapParser
                 case PdfTokenType.OpenBracket:
                     stack.Push(ReadArray());
                     continue;
-                case PdfTokenType.c_BPB:
+                case PdfTokenType.BooleanValue:
                     stack.Push(ReadBoolean());
                     continue;
-                case PdfTokenType.c_DRB:
+                case PdfTokenType.RealNumber:
                     stack.Push(ReadReal());
                     continue;
                 case PdfTokenType.DictionaryOpen:
@@ -78,7 +78,7 @@ internal class CMapParser
                 case PdfTokenType.c_ERB:
                     stack.Push(ReadHexString());
                     continue;
-                case PdfTokenType.c_CRB:
+                case PdfTokenType.IntegerNumber:
                     stack.Push(ReadInteger());
                     continue;
                 case PdfTokenType.c_YA:
@@ -130,7 +130,7 @@ internal class CMapParser
                 PdfString destination = ReadHexString();
                 cmap.AddUnicodeMapping(code, destination.ToUnicodeString());
             }
-            else if (tokenType == PdfTokenType.c_CRB)
+            else if (tokenType == PdfTokenType.IntegerNumber)
             {
                 cmap.AddUnicodeMapping(code, c_TJD.CodeToChar(ReadInteger()) + "");
             }
@@ -150,7 +150,7 @@ internal class CMapParser
                 PdfString destination = ReadHexString();
                 AddBfRange(low, high, destination);
             }
-            else if (tokenType == PdfTokenType.c_CRB)
+            else if (tokenType == PdfTokenType.IntegerNumber)
             {
                 AddBfRange(low, high, ReadInteger());
             }
@@ -169,7 +169,7 @@ internal class CMapParser
         {
             CharacterCode code = ReadCharCode();
             PdfTokenType tokenType = Tokenizer.ReadToken();
-            if (tokenType == PdfTokenType.c_CRB)
+            if (tokenType == PdfTokenType.IntegerNumber)
             {
                 cmap.AddCidMapping(code, ReadInteger());
             }
@@ -184,7 +184,7 @@ internal class CMapParser
             CharacterCode low = ReadCharCode();
             CharacterCode high = ReadCharCode();
             PdfTokenType tokenType = Tokenizer.ReadToken();
-            if (tokenType == PdfTokenType.c_CRB)
+            if (tokenType == PdfTokenType.IntegerNumber)
             {
                 AddCidRange(low, high, ReadInteger());
             }
@@ -198,7 +198,7 @@ internal class CMapParser
         {
             CharacterCode code = ReadCharCode();
             PdfTokenType tokenType = Tokenizer.ReadToken();
-            if (tokenType == PdfTokenType.c_CRB)
+            if (tokenType == PdfTokenType.IntegerNumber)
             {
                 cmap.AddCidRangeMapping(code, code, ReadInteger());
             }
@@ -213,7 +213,7 @@ internal class CMapParser
             CharacterCode low = ReadCharCode();
             CharacterCode high = ReadCharCode();
             PdfTokenType tokenType = Tokenizer.ReadToken();
-            if (tokenType == PdfTokenType.c_CRB)
+            if (tokenType == PdfTokenType.IntegerNumber)
             {
                 cmap.AddCidRangeMapping(low, high, ReadInteger());
             }

@@ -1,4 +1,4 @@
-internal class DefineOperator : c_CSB {
+internal class DefineOperator : PostScriptOperator {
 
     public static bool Matches(string token){
         return token == DefineKeyword || token == c_GUB;

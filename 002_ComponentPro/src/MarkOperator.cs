@@ -1,4 +1,4 @@
-internal class MarkOperator : c_CSB {
+internal class MarkOperator : PostScriptOperator {
 
     public override void ExecuteWith( PostScriptInterpreter interpreter ) {
         // Pushes the operator itself as a mark on the stack.

@@ -1,4 +1,4 @@
-internal class NoAccessPutOperator : c_CSB {
+internal class NoAccessPutOperator : PostScriptOperator {
 
     public static bool Matches(string token){
         return token == NoAccessPutKeyword || token == "|";

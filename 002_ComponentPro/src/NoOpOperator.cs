@@ -1,4 +1,4 @@
-internal class NoOpOperator : c_CSB {
+internal class NoOpOperator : PostScriptOperator {
     /// <summary>
     /// Accepted and ignored, leaving the stack unchanged.
     /// </summary>

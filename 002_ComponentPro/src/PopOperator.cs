@@ -1,4 +1,4 @@
-internal class PopOperator : c_CSB {
+internal class PopOperator : PostScriptOperator {
 
     public override void ExecuteWith (PostScriptInterpreter interpreter) {
 			// Drops the top of the stack and discards it.

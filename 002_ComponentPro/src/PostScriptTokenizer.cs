@@ -99,10 +99,10 @@ internal class PostScriptTokenizer : SeekableByteReader, IByteSource
     private PdfTokenType ReadWord()
     {
         TokenText = TokenReader.ReadKeywordText(this);
-        // "true" and "false" are matched before the PdfKeywords and c_CSB lookups.
+        // "true" and "false" are matched before the PdfKeywords and PostScriptOperator lookups.
         if (TokenText != null && TokenText == "true" || TokenText == "false")
         {
-            return PdfTokenType.c_BPB;
+            return PdfTokenType.BooleanValue;
         }
 
         if (PdfKeywords.c_SPB(TokenText))
@@ -110,7 +110,7 @@ internal class PostScriptTokenizer : SeekableByteReader, IByteSource
             return PdfTokenType.c_CPB;
         }
 
-        if (c_CSB.IsKnownOperator(TokenText))
+        if (PostScriptOperator.IsKnownOperator(TokenText))
         {
             return PdfTokenType.c_BRB;
         }
@@ -125,17 +125,17 @@ internal class PostScriptTokenizer : SeekableByteReader, IByteSource
     }
 
     /// <summary>
-    /// A number without a '.' gives c_CRB; one with a '.' gives c_DRB.
+    /// A number without a '.' gives IntegerNumber; one with a '.' gives RealNumber.
     /// </summary>
     private PdfTokenType ReadNumber()
     {
         TokenText = TokenReader.ReadNumberToken(this);
         if (TokenText.IndexOf('.') == -1)
         {
-            return PdfTokenType.c_CRB;
+            return PdfTokenType.IntegerNumber;
         }
 
-        return PdfTokenType.c_DRB;
+        return PdfTokenType.RealNumber;
     }
 
     private PdfTokenType ReadBracketedString()

@@ -1,6 +1,6 @@
 using System;
 
-internal class PutOperator : c_CSB {
+internal class PutOperator : PostScriptOperator {
 
     public override void ExecuteWith (PostScriptInterpreter interpreter) {
         // Operands come off in reverse: the value was pushed last, so it pops first, then the key,

@@ -1,6 +1,6 @@
-internal class ReadDataOperator : c_CSB {
+internal class ReadDataOperator : PostScriptOperator {
     public static bool Matches(string token){
-        return token == ReadDataKeyword || token == c_FVB;
+        return token == ReadDataKeyword || token == ReadDataAlternateKeyword;
     }
 
     public override void ExecuteWith(PostScriptInterpreter interpreter) {

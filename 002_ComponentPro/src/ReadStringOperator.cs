@@ -1,7 +1,7 @@
-internal class ReadStringOperator : c_CSB {
+internal class ReadStringOperator : PostScriptOperator {
 
     public override void ExecuteWith (PostScriptInterpreter interpreter) {
-        PostScriptString string_Renamed = interpreter.c_J5A.c_CQB<PostScriptString>();
+        PostScriptString string_Renamed = interpreter.c_J5A.PeekOperand<PostScriptString>();
         interpreter.c_J5A.PopValue();
 
         int index = 0;

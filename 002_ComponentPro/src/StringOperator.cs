@@ -1,4 +1,4 @@
-internal class StringOperator : c_CSB {
+internal class StringOperator : PostScriptOperator {
 
     public override void ExecuteWith (PostScriptInterpreter interpreter) {
         // The string is sized from the current stack depth.

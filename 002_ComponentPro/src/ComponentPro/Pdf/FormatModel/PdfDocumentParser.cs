@@ -173,10 +173,10 @@ namespace ComponentPro.Pdf.FormatModel
 					case PdfTokenType.OpenBracket: // [
 						stack.Push(ReadArrayObject(referenceObject));
 						break;
-					case PdfTokenType.c_BPB:
+					case PdfTokenType.BooleanValue:
 						stack.Push(c_LHE());
 						break;
-					case PdfTokenType.c_DRB:
+					case PdfTokenType.RealNumber:
 						stack.Push(c_NHE());
 						break;
 					case PdfTokenType.DictionaryOpen: // <<
@@ -185,7 +185,7 @@ namespace ComponentPro.Pdf.FormatModel
 					case PdfTokenType.c_ERB: // string
 						stack.Push(ReadStringObject(referenceObject));
 						break;
-					case PdfTokenType.c_CRB: // number
+					case PdfTokenType.IntegerNumber: // number
 						stack.Push(c_QHE());
 						break;
 					case PdfTokenType.c_YA: // name
@@ -194,11 +194,11 @@ namespace ComponentPro.Pdf.FormatModel
 					case PdfTokenType.c_PNB:
 						stack.Push(null);
 						break;
-					case PdfTokenType.c_EPB:
+					case PdfTokenType.ReferenceKeyword:
 						{
 							int second = (stack.Pop() as PdfInteger).PrimitiveValue;
 							int first = (stack.Pop() as PdfInteger).PrimitiveValue;
-							stack.Push(c_DKE(first, second));
+							stack.Push(MakeIndirectReference(first, second));
 							break;
 						}
 					case PdfTokenType.StreamKeyword: // stream
@@ -222,7 +222,7 @@ namespace ComponentPro.Pdf.FormatModel
 
 		long ReadLongNumber()
 		{
-			if (InputReader.ReadToken() == PdfTokenType.c_CRB)
+			if (InputReader.ReadToken() == PdfTokenType.IntegerNumber)
 			{
 				long result;
 				long.TryParse(InputReader.TokenText, out result);
@@ -253,7 +253,7 @@ namespace ComponentPro.Pdf.FormatModel
 			try
 			{
 				InputReader.SeekTo(objectOffset + length, SeekOrigin.Begin);
-				if (InputReader.ReadToken() == PdfTokenType.c_APB) // "endstream"
+				if (InputReader.ReadToken() == PdfTokenType.EndStreamKeyword) // "endstream"
 					view = new StreamSegment(InputReader.UnderlyingStream, objectOffset, length);
 				else
 					view = new StreamSegment(InputReader.UnderlyingStream, objectOffset, "endstream");
@@ -389,7 +389,7 @@ namespace ComponentPro.Pdf.FormatModel
 
 			if ((token = InputReader.ReadToken()) == PdfTokenType.XrefKeyword) // "xref"
 			{
-				while ((token = InputReader.ReadToken()) == PdfTokenType.c_CRB)
+				while ((token = InputReader.ReadToken()) == PdfTokenType.IntegerNumber)
 				{
 					int offset = (int)c_QHE().PrimitiveValue;
 					int length = ReadIntegerToken();

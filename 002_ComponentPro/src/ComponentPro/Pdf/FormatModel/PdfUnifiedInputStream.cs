@@ -152,7 +152,7 @@ namespace ComponentPro.Pdf.FormatModel
 			bool isReal = !(number.IndexOf('.') == -1);
 
 			SetTokenText(number);
-			CurrentTokenType = isReal ? PdfTokenType.c_DRB : PdfTokenType.c_CRB;
+			CurrentTokenType = isReal ? PdfTokenType.RealNumber : PdfTokenType.IntegerNumber;
 
 			return CurrentTokenType;
 		}
@@ -352,7 +352,7 @@ namespace ComponentPro.Pdf.FormatModel
             SetTokenText(keyword);
             if (keyword == "true" || keyword == "false")
             {
-                CurrentTokenType = PdfTokenType.c_BPB;
+                CurrentTokenType = PdfTokenType.BooleanValue;
                 return CurrentTokenType;
             }
             if (keyword == "null")
@@ -386,7 +386,7 @@ namespace ComponentPro.Pdf.FormatModel
             }
             if (keyword == "true" || keyword == "false")
             {
-                CurrentTokenType = PdfTokenType.c_BPB;
+                CurrentTokenType = PdfTokenType.BooleanValue;
                 return CurrentTokenType;
             }
             if (keyword == "null")
