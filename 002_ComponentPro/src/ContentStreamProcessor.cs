@@ -30,11 +30,11 @@ internal class ContentStreamProcessor {
 		// DeviceGray.
 		CurrentGraphicsState = new PdfGraphicsState(targetRect);
 		CurrentGraphicsState.ImageColorSpace = new DeviceGrayColorSpace(owner);
-		CurrentGraphicsState.c_X4D = new DeviceGrayColorSpace(owner);
+		CurrentGraphicsState.FillColorSpace = new DeviceGrayColorSpace(owner);
 		CurrentTextState = new TextState();
 		// The path starts empty and ActiveSubpath stays null until the first BeginSubpath. Line, curve and
 		// rectangle calls depend on that move having happened.
-		ActivePath = new c_PR();
+		ActivePath = new ContentPath();
 		objectStates = new Stack<PdfGraphicsState>();
 		textStates = new Stack<TextState>();
 	}
@@ -59,7 +59,7 @@ internal class ContentStreamProcessor {
 	/// Gets or sets the current path.
 	/// </summary>
 	/// <value>The current path.</value>
-	public c_PR ActivePath {
+	public ContentPath ActivePath {
 		get; set;
 	}
 
@@ -67,7 +67,7 @@ internal class ContentStreamProcessor {
 	/// Gets the current subpath.
 	/// </summary>
 	/// <value>The current subpath.</value>
-	public c_QR ActiveSubpath {
+	public GeometryFigure ActiveSubpath {
 		get; set;
 	}
 
@@ -124,8 +124,8 @@ internal class ContentStreamProcessor {
 		double m22, double offsetX, double offsetY) {
 		// The new matrix is multiplied on the left of the current one, so it acts in the current
 		// user space before the existing transform.
-		CurrentGraphicsState.c_S4D = new TransformMatrix(
-			m11, m12, m21, m22, offsetX, offsetY) * CurrentGraphicsState.c_S4D;
+		CurrentGraphicsState.CurrentTransformMatrix = new TransformMatrix(
+			m11, m12, m21, m22, offsetX, offsetY) * CurrentGraphicsState.CurrentTransformMatrix;
 	}
 
 	/// <summary>
@@ -163,7 +163,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="miterLimit">Specifies the miter limit.</param>
 	public void ApplyMiterLimit(double miterLimit) {
-		CurrentGraphicsState.c_T4D = miterLimit;
+		CurrentGraphicsState.LineMiterLimit = miterLimit;
 	}
 
 	/// <summary>
@@ -173,7 +173,7 @@ internal class ContentStreamProcessor {
 	/// <param name="dashPhase">Specifies the line dash phase.</param>
 	public void ApplyDashPattern(PdfArray dashPattern, double dashPhase) {
 		CurrentGraphicsState.DashPattern = dashPattern.c_N4D();
-		CurrentGraphicsState.c_U4D = dashPhase;
+		CurrentGraphicsState.LineDashPhase = dashPhase;
 	}
 
 	/// <summary>
@@ -189,7 +189,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="flatness">Specifies the flatness tolerance.</param>
 	public void ApplyFlatness(double flatness) {
-		CurrentGraphicsState.c_Y4D = flatness;
+		CurrentGraphicsState.Flatness = flatness;
 	}
 
 	/// <summary>
@@ -212,7 +212,7 @@ internal class ContentStreamProcessor {
 		if (ActiveSubpath != null && ActiveSubpath.c_MS.Count == 0) {
 			ActivePath.c_JS.Remove(ActiveSubpath);
 		}
-		ActiveSubpath = new c_QR();
+		ActiveSubpath = new GeometryFigure();
 		ActivePoint = new Point(x, y);
 		ActiveSubpath.StartingPoint = ActivePoint;
 		ActivePath.c_JS.Add(ActiveSubpath);
@@ -227,7 +227,7 @@ internal class ContentStreamProcessor {
 	public void AppendLineSegment(double x, double y) {
 		ActivePoint = new Point(x, y);
 		// Needs a current subpath, so a move must come first.
-		ActiveSubpath.c_MS.Add(new c_SR { c_SS = ActivePoint });
+		ActiveSubpath.c_MS.Add(new GeometryLineSegment { c_SS = ActivePoint });
 	}
 
 	/// <summary>
@@ -242,12 +242,12 @@ internal class ContentStreamProcessor {
 	/// <param name="y3">The third y-coordinate.</param>
 	public void AppendCurve(double x1, double y1,
 		double x2, double y2, double x3, double y3) {
-		var bez = new c_TR();
-		bez.c_OS = new Point(x1, y1);
-		bez.c_PS = new Point(x2, y2);
-		bez.c_QS = new Point(x3, y3);
+		var bez = new CubicCurveSegment();
+		bez.SegmentPoint1 = new Point(x1, y1);
+		bez.SegmentPoint2 = new Point(x2, y2);
+		bez.SegmentPoint3 = new Point(x3, y3);
 		ActiveSubpath.c_MS.Add(bez);
-		ActivePoint = bez.c_QS;
+		ActivePoint = bez.SegmentPoint3;
 	}
 
 	/// <summary>
@@ -260,13 +260,13 @@ internal class ContentStreamProcessor {
 	/// <param name="x3">The x-coordinate of the final point.</param>
 	/// <param name="y3">The y-coordinate of the final point.</param>
 	public void AppendCurveFromCurrentPoint(double x2, double y2, double x3, double y3) {
-		var segment = new c_TR();
+		var segment = new CubicCurveSegment();
 		// The first control point is the current point.
-		segment.c_OS = ActivePoint;
-		segment.c_PS = new Point(x2, y2);
-		segment.c_QS = new Point(x3, y3);
+		segment.SegmentPoint1 = ActivePoint;
+		segment.SegmentPoint2 = new Point(x2, y2);
+		segment.SegmentPoint3 = new Point(x3, y3);
 		ActiveSubpath.c_MS.Add(segment);
-		ActivePoint = segment.c_QS;
+		ActivePoint = segment.SegmentPoint3;
 	}
 
 	/// <summary>
@@ -279,13 +279,13 @@ internal class ContentStreamProcessor {
 	/// <param name="y3">The y-coordinate of the second control/final point.</param>
 	public void AppendCurveToEndPoint(double x1, double y1,
 		double x3, double y3) {
-		var segment = new c_TR();
-		segment.c_OS = new Point(x1, y1);
+		var segment = new CubicCurveSegment();
+		segment.SegmentPoint1 = new Point(x1, y1);
 		// The second control point coincides with the end point.
-		segment.c_PS = new Point(x3, y3);
-		segment.c_QS = new Point(x3, y3);
+		segment.SegmentPoint2 = new Point(x3, y3);
+		segment.SegmentPoint3 = new Point(x3, y3);
 		ActiveSubpath.c_MS.Add(segment);
-		ActivePoint = segment.c_QS;
+		ActivePoint = segment.SegmentPoint3;
 	}
 
 	/// <summary>
@@ -294,7 +294,7 @@ internal class ContentStreamProcessor {
 	public void c_DDD() {
 		// Closing with no current subpath does nothing.
 		if (ActiveSubpath == null) return;
-		ActiveSubpath.c_TS = true;
+		ActiveSubpath.IsSubpathClosed = true;
 	}
 
 	/// <summary>
@@ -321,12 +321,12 @@ internal class ContentStreamProcessor {
 	/// Creates the object which holds the stroked path object's information and resets the current path.
 	/// </summary>
 	/// <returns>The newly created object.</returns>
-	public c_XJ c_SM() {
+	public PathObject c_SM() {
 		// The path object takes the current path instance itself. The current path is replaced
 		// right after so later operators cannot change the stored path.
-		c_XJ obj = CreatePathObject();
+		PathObject obj = CreatePathObject();
 		ApplyStroke(obj);
-		ActivePath = new c_PR();
+		ActivePath = new ContentPath();
 		ActiveSubpath = null;
 		return obj;
 	}
@@ -335,7 +335,7 @@ internal class ContentStreamProcessor {
 	/// Closes the current subpath, then creates the object which holds the stroked path object's information and resets the current path.
 	/// </summary>
 	/// <returns>The newly created object.</returns>
-	public c_XJ CloseAndStrokeActivePath() {
+	public PathObject CloseAndStrokeActivePath() {
 		c_DDD();
 		return c_SM();
 	}
@@ -344,9 +344,9 @@ internal class ContentStreamProcessor {
 	/// Creates the object which holds the filled path object's information and resets the current path.
 	/// </summary>
 	/// <returns>The newly created object.</returns>
-	public c_XJ c_VM() {
-		// c_RWB.c_TWB is the fill rule used when none is given.
-		return c_VM(c_RWB.c_TWB);
+	public PathObject c_VM() {
+		// PathFillRule.NonZeroWinding is the fill rule used when none is given.
+		return c_VM(PathFillRule.NonZeroWinding);
 	}
 
 	/// <summary>
@@ -354,10 +354,10 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="fillRule">The fill rule.</param>
 	/// <returns>The newly created object.</returns>
-	public c_XJ c_VM(c_RWB fillRule) {
-		c_XJ obj = CreatePathObject();
+	public PathObject c_VM(PathFillRule fillRule) {
+		PathObject obj = CreatePathObject();
 		ApplyFill(obj, fillRule);
-		ActivePath = new c_PR();
+		ActivePath = new ContentPath();
 		ActiveSubpath = null;
 		return obj;
 	}
@@ -366,8 +366,8 @@ internal class ContentStreamProcessor {
 	/// Creates the object which holds the filled and stroked path object's information and resets the current path.
 	/// </summary>
 	/// <returns>The newly created object.</returns>
-	public c_XJ FillAndStrokePath() {
-		return FillAndStrokePath(c_RWB.c_TWB);
+	public PathObject FillAndStrokePath() {
+		return FillAndStrokePath(PathFillRule.NonZeroWinding);
 	}
 
 	/// <summary>
@@ -375,11 +375,11 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="fillRule">The fill rule.</param>
 	/// <returns>The newly created object.</returns>
-	public c_XJ FillAndStrokePath(c_RWB fillRule) {
-		c_XJ obj = CreatePathObject();
+	public PathObject FillAndStrokePath(PathFillRule fillRule) {
+		PathObject obj = CreatePathObject();
 		ApplyFill(obj, fillRule);
 		ApplyStroke(obj);
-		ActivePath = new c_PR();
+		ActivePath = new ContentPath();
 		ActiveSubpath = null;
 		return obj;
 	}
@@ -388,8 +388,8 @@ internal class ContentStreamProcessor {
 	/// Closes the current subpath, then creates the object which holds the filled and stroked path object's information and resets the current path.
 	/// </summary>
 	/// <returns>The newly created object.</returns>
-	public c_XJ CloseFillAndStrokePath() {
-		return CloseFillAndStrokePath(c_RWB.c_TWB);
+	public PathObject CloseFillAndStrokePath() {
+		return CloseFillAndStrokePath(PathFillRule.NonZeroWinding);
 	}
 
 	/// <summary>
@@ -397,10 +397,10 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="fillRule">The fill rule.</param>
 	/// <returns>The newly created object.</returns>
-	public c_XJ CloseFillAndStrokePath(c_RWB fillRule) {
+	public PathObject CloseFillAndStrokePath(PathFillRule fillRule) {
 		c_DDD();
-		c_XJ obj = FillAndStrokePath(fillRule);
-		ActivePath = new c_PR();
+		PathObject obj = FillAndStrokePath(fillRule);
+		ActivePath = new ContentPath();
 		ActiveSubpath = null;
 		return obj;
 	}
@@ -409,7 +409,7 @@ internal class ContentStreamProcessor {
 	/// Resets the current path.
 	/// </summary>
 	public void EndPathWithoutPainting() {
-		ActivePath = new c_PR();
+		ActivePath = new ContentPath();
 		ActiveSubpath = null;
 	}
 
@@ -417,65 +417,65 @@ internal class ContentStreamProcessor {
 	/// Stores the current path as the clipping object of the current graphic object state.
 	/// </summary>
 	public void ClipToActivePath() {
-		ClipToActivePath(c_RWB.c_TWB);
+		ClipToActivePath(PathFillRule.NonZeroWinding);
 	}
 
 	/// <summary>
 	/// Stores the current path as the clipping object of the current graphic object state.
 	/// </summary>
 	/// <param name="fillRule">The fill rule.</param>
-	public void ClipToActivePath(c_RWB fillRule) {
+	public void ClipToActivePath(PathFillRule fillRule) {
 		// When ActivePath.c_O0 is set, the clipping object is left as it was.
 		if (ActivePath.c_O0) {
 			return;
 		}
 		// The current path is not reset here, so a following paint or reset operator still sees
 		// it.
-		var clippingPath = new c_UJ();
+		var clippingPath = new ContentContainer();
 		clippingPath.c_YM = ActivePath.MakeCopy();
 		ApplyFill(clippingPath.c_YM, fillRule);
 		// The clip keeps the transformation in force when it was set, not the one in force when it
 		// is later used.
-		clippingPath.c_YM.TransformationMatrix = CurrentGraphicsState.c_S4D;
+		clippingPath.c_YM.TransformationMatrix = CurrentGraphicsState.CurrentTransformMatrix;
 		// The new clip is added under the current clipping object and then becomes current, so
 		// each clip nests inside the previous one until a restore.
-		CurrentGraphicsState.c_R4D.c_QU.AddChild(clippingPath);
-		CurrentGraphicsState.c_R4D = clippingPath;
+		CurrentGraphicsState.CurrentClip.ContentElements.AddChild(clippingPath);
+		CurrentGraphicsState.CurrentClip = clippingPath;
 	}
 
 	/// <summary>
 	/// Sets the specified colorspace object for non-outline painting operations.
 	/// </summary>
 	/// <param name="colorSpace">The new value.</param>
-	public void ApplyFillColorSpace(c_Y2B colorSpace) {
-		CurrentGraphicsState.c_X4D = colorSpace;
+	public void ApplyFillColorSpace(ColorSpaceBase colorSpace) {
+		CurrentGraphicsState.FillColorSpace = colorSpace;
 		// Setting a colour space also resets the colour to that space's InitialPaint value.
-		CurrentGraphicsState.c_Q4D = colorSpace.InitialPaint;
+		CurrentGraphicsState.FillPaint = colorSpace.InitialPaint;
 	}
 
 	/// <summary>
 	/// Sets the specified colorspace object for outline painting operations.
 	/// </summary>
 	/// <param name="colorSpace">The new value.</param>
-	public void ApplyStrokeColorSpace(c_Y2B colorSpace) {
+	public void ApplyStrokeColorSpace(ColorSpaceBase colorSpace) {
 		CurrentGraphicsState.ImageColorSpace = colorSpace;
-		CurrentGraphicsState.c_P4D = colorSpace.InitialPaint;
+		CurrentGraphicsState.StrokePaint = colorSpace.InitialPaint;
 	}
 
 	/// <summary>
 	/// Sets the specified color for non-outline painting operations.
 	/// </summary>
 	/// <param name="color">The new value.</param>
-	public void ApplyFillColor(c_VF color) {
-		CurrentGraphicsState.c_Q4D = color;
+	public void ApplyFillColor(PdfPaint color) {
+		CurrentGraphicsState.FillPaint = color;
 	}
 
 	/// <summary>
 	/// Sets the specified color for outline painting operations.
 	/// </summary>
 	/// <param name="color">The new value.</param>
-	public void ApplyStrokeColor(c_VF color) {
-		CurrentGraphicsState.c_P4D = color;
+	public void ApplyStrokeColor(PdfPaint color) {
+		CurrentGraphicsState.StrokePaint = color;
 	}
 
 	/// <summary>
@@ -486,7 +486,7 @@ internal class ContentStreamProcessor {
 		// The colour space must be set before the colour, because ApplyFillColorSpace overwrites the colour with
 		// the space's InitialPaint value.
 		ApplyFillColorSpace(new DeviceGrayColorSpace(owner));
-		ApplyFillColor(new c_XF(c_WF.FromGray(gray)));
+		ApplyFillColor(new SolidColorPaint(ArgbColor.FromGray(gray)));
 	}
 
 	/// <summary>
@@ -495,43 +495,43 @@ internal class ContentStreamProcessor {
 	/// <param name="gray">The new value.</param>
 	public void ApplyStrokeGray(double gray) {
 		ApplyStrokeColorSpace(new DeviceGrayColorSpace(owner));
-		ApplyStrokeColor(new c_XF(c_WF.FromGray(gray)));
+		ApplyStrokeColor(new SolidColorPaint(ArgbColor.FromGray(gray)));
 	}
 
 	/// <summary>
 	/// Sets the non-outline color to the specified value in the DeviceRGB color space.
 	/// </summary>
 	/// <param name="color">The new value.</param>
-	public void ApplyFillRgb(c_WF color) {
+	public void ApplyFillRgb(ArgbColor color) {
 		ApplyFillColorSpace(new DeviceRgbColorSpace(owner));
-		ApplyFillColor(new c_XF(color));
+		ApplyFillColor(new SolidColorPaint(color));
 	}
 
 	/// <summary>
 	/// Sets the outline color to the specified value in the DeviceRGB color space.
 	/// </summary>
 	/// <param name="color">The new value.</param>
-	public void ApplyStrokeRgb(c_WF color) {
+	public void ApplyStrokeRgb(ArgbColor color) {
 		ApplyStrokeColorSpace(new DeviceRgbColorSpace(owner));
-		ApplyStrokeColor(new c_XF(color));
+		ApplyStrokeColor(new SolidColorPaint(color));
 	}
 
 	/// <summary>
 	/// Sets the non-outline color to the specified value in the DeviceCMYK color space.
 	/// </summary>
 	/// <param name="color">The new value.</param>
-	public void ApplyFillCmyk(c_WF color) {
+	public void ApplyFillCmyk(ArgbColor color) {
 		ApplyFillColorSpace(new DeviceCmykColorSpace(owner));
-		ApplyFillColor(new c_XF(color));
+		ApplyFillColor(new SolidColorPaint(color));
 	}
 
 	/// <summary>
 	/// Sets the outline color to the specified value in the DeviceCMYK color space.
 	/// </summary>
 	/// <param name="color">The new value.</param>
-	public void ApplyStrokeCmyk(c_WF color) {
+	public void ApplyStrokeCmyk(ArgbColor color) {
 		ApplyStrokeColorSpace(new DeviceCmykColorSpace(owner));
-		ApplyStrokeColor(new c_XF(color));
+		ApplyStrokeColor(new SolidColorPaint(color));
 	}
 
 	/// <summary>
@@ -542,11 +542,11 @@ internal class ContentStreamProcessor {
 	public ImageElement CreateImageObject(ImageXObject image) {
 		var obj = new ImageElement();
 		obj.ResourceKey = owner.ResourceCache.RegisterResourceDictionary(image);
-		obj.TransformationMatrix = CurrentGraphicsState.c_S4D;
-		// Only when image.ImageMaskEntry.PrimitiveValue is set does the image take the value of c_O1D, the same
+		obj.TransformationMatrix = CurrentGraphicsState.CurrentTransformMatrix;
+		// Only when image.ImageMaskEntry.PrimitiveValue is set does the image take the value of GetFillPaint, the same
 		// value ApplyFill stores for filled paths.
 		if (image.ImageMaskEntry.PrimitiveValue) {
-			obj.MaskColor = ((CurrentGraphicsState.c_O1D() as c_XF).c_NG);
+			obj.MaskColor = ((CurrentGraphicsState.GetFillPaint() as SolidColorPaint).SolidPaintColor);
 		}
 		return obj;
 	}
@@ -559,7 +559,7 @@ internal class ContentStreamProcessor {
 	public ImageElement GetMaskImage(PdfResource mask) {
 		return new ImageElement {
 			ResourceKey = owner.ResourceCache.RegisterResource(mask),
-			TransformationMatrix = CurrentGraphicsState.c_S4D
+			TransformationMatrix = CurrentGraphicsState.CurrentTransformMatrix
 		};
 	}
 
@@ -569,15 +569,15 @@ internal class ContentStreamProcessor {
 	/// <param name="resources">The resources being processed.</param>
 	/// <param name="form">The form XObject.</param>
 	/// <returns>The resulting object.</returns>
-	public c_UJ ProcessForm(c_J3B resources, PdfFormXObject form) {
+	public ContentContainer ProcessForm(c_J3B resources, PdfFormXObject form) {
 		// The save and restore around the form discard any state changes made by its content. The
 		// form matrix is applied on the left of the current transform.
 		SaveGraphicsState();
-		TransformMatrix patternMatrix = form.FormMatrix.c_V0A();
-		var obj = new c_UJ();
-		obj.TransformationMatrix = patternMatrix * CurrentGraphicsState.c_S4D;
+		TransformMatrix patternMatrix = form.FormMatrix.ToTransformMatrix();
+		var obj = new ContentContainer();
+		obj.TransformationMatrix = patternMatrix * CurrentGraphicsState.CurrentTransformMatrix;
 		foreach (ContentElement item in OwnerResourceCache.GetContentOperations(resources, form)) {
-			obj.c_QU.AddChild(item.MakeCopy());
+			obj.ContentElements.AddChild(item.MakeCopy());
 		}
 		RestoreGraphicsState();
 		return obj;
@@ -607,7 +607,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="characterSpacing">The new value.</param>
 	public void ApplyCharacterSpacing(double characterSpacing) {
-		CurrentTextState.c_QOD = characterSpacing;
+		CurrentTextState.TextCharSpacing = characterSpacing;
 	}
 
 	/// <summary>
@@ -615,7 +615,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="wordSpacing">The new value.</param>
 	public void ApplyWordSpacing(double wordSpacing) {
-		CurrentTextState.c_ROD = wordSpacing;
+		CurrentTextState.TextWordSpacing = wordSpacing;
 	}
 
 	/// <summary>
@@ -623,7 +623,7 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="horizontalScaling">The new value.</param>
 	public void ApplyHorizontalScaling(double horizontalScaling) {
-		CurrentTextState.c_SOD = horizontalScaling;
+		CurrentTextState.TextHorizontalScaling = horizontalScaling;
 	}
 
 	/// <summary>
@@ -681,7 +681,7 @@ internal class ContentStreamProcessor {
 		};
 		// The translation is applied on the left of the line matrix, and both the text matrix and
 		// the line matrix take the result.
-		CurrentTextState.c_O7D = CurrentTextState.c_N7D = Tdm * CurrentTextState.c_N7D;
+		CurrentTextState.CurrentTextMatrix = CurrentTextState.TextLineMatrix = Tdm * CurrentTextState.TextLineMatrix;
 	}
 
 	/// <summary>
@@ -710,7 +710,7 @@ internal class ContentStreamProcessor {
 	/// <param name="offsetY">Specifies the vertical move in text matrix.</param>
 	public void ApplyTextMatrix(double m11, double m12,
 		double m21, double m22, double offsetX, double offsetY) {
-		CurrentTextState.c_O7D = CurrentTextState.c_N7D = new TransformMatrix {
+		CurrentTextState.CurrentTextMatrix = CurrentTextState.TextLineMatrix = new TransformMatrix {
 			c_ZR = m11,
 			c_AS = m12,
 			c_BS = m21,
@@ -737,7 +737,7 @@ internal class ContentStreamProcessor {
 		}
 		CurrentTextState.InTextObject = true;
 		// Both text matrices restart from TransformMatrix.Identity for every text object.
-		CurrentTextState.c_O7D = CurrentTextState.c_N7D = TransformMatrix.Identity;
+		CurrentTextState.CurrentTextMatrix = CurrentTextState.TextLineMatrix = TransformMatrix.Identity;
 	}
 
 	/// <summary>
@@ -817,10 +817,10 @@ internal class ContentStreamProcessor {
 		// c_CS -12 and c_ES 14. The result is then multiplied by the text matrix and the
 		// transform.
 		return new TransformMatrix {
-			c_ZR = CurrentTextState.EmSize * (CurrentTextState.c_SOD / 100.0),
+			c_ZR = CurrentTextState.EmSize * (CurrentTextState.TextHorizontalScaling / 100.0),
 			c_CS = upright ? CurrentTextState.EmSize : -CurrentTextState.EmSize,
 			c_ES = upright ? CurrentTextState.TextRise : CurrentTextState.EmSize + CurrentTextState.TextRise
-		} * CurrentTextState.c_O7D * CurrentGraphicsState.c_S4D;
+		} * CurrentTextState.CurrentTextMatrix * CurrentGraphicsState.CurrentTransformMatrix;
 	}
 
 	/// <summary>
@@ -829,7 +829,7 @@ internal class ContentStreamProcessor {
 	/// <param name="displacement">Specifies the displacement.</param>
 	public void AdvanceTextMatrixBy(CharacterGlyph displacement) {
 		// Only the text matrix moves. The line matrix keeps the start of the current line.
-		CurrentTextState.c_O7D = c_N0B.c_OOD(CurrentTextState.c_O7D, displacement);
+		CurrentTextState.CurrentTextMatrix = c_N0B.TranslateByDisplacement(CurrentTextState.CurrentTextMatrix, displacement);
 	}
 
 	/// <summary>
@@ -837,12 +837,12 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="path">The path being processed.</param>
 	/// <param name="fillRule">The fill rule.</param>
-	private static void ApplyFill(c_PR path, c_RWB fillRule) {
+	private static void ApplyFill(ContentPath path, PathFillRule fillRule) {
 		// Every subpath of a filled or clipping path is marked closed, whether or not the content
 		// closed it.
 		foreach (var subpath in path.c_JS) {
-			subpath.c_TS = true;
-			subpath.c_UM = true;
+			subpath.IsSubpathClosed = true;
+			subpath.ShouldFill = true;
 		}
 		path.c_BXB = fillRule;
 	}
@@ -854,23 +854,23 @@ internal class ContentStreamProcessor {
 	private void MoveTextPosition(double adjustment) {
 		// The adjustment is in thousandths of text space. Example: 500 at size 10 and scaling 100
 		// gives 5.
-		double distance = adjustment * 0.001 * CurrentTextState.EmSize * CurrentTextState.c_SOD / 100.0;
+		double distance = adjustment * 0.001 * CurrentTextState.EmSize * CurrentTextState.TextHorizontalScaling / 100.0;
 		// Both points are mapped through the text matrix, so the shift follows its rotation and
 		// scaling. The difference is then negated, so positive adjustments move the position
 		// backwards.
-		Point origin = CurrentTextState.c_O7D.c_FZ(new Point(0.0, 0.0));
-		Point shifted = CurrentTextState.c_O7D.c_FZ(new Point(distance, 0.0));
-		CurrentTextState.c_O7D = CurrentTextState.c_O7D.c_KK(-(shifted.X - origin.X), -(shifted.Y - origin.Y));
+		Point origin = CurrentTextState.CurrentTextMatrix.c_FZ(new Point(0.0, 0.0));
+		Point shifted = CurrentTextState.CurrentTextMatrix.c_FZ(new Point(distance, 0.0));
+		CurrentTextState.CurrentTextMatrix = CurrentTextState.CurrentTextMatrix.c_KK(-(shifted.X - origin.X), -(shifted.Y - origin.Y));
 	}
 
 	/// <summary>
 	/// Creates the object which holds the path object's information.
 	/// </summary>
 	/// <returns>The newly created object.</returns>
-	private c_XJ CreatePathObject() {
-		return new c_XJ {
+	private PathObject CreatePathObject() {
+		return new PathObject {
 			c_FS = ActivePath,
-			TransformationMatrix = CurrentGraphicsState.c_S4D
+			TransformationMatrix = CurrentGraphicsState.CurrentTransformMatrix
 		};
 	}
 
@@ -879,28 +879,28 @@ internal class ContentStreamProcessor {
 	/// </summary>
 	/// <param name="pathObject">The path object being processed.</param>
 	/// <param name="fillRule">The fill rule.</param>
-	private void ApplyFill(c_XJ pathObject, c_RWB fillRule) {
+	private void ApplyFill(PathObject pathObject, PathFillRule fillRule) {
 		ApplyFill(pathObject.c_FS, fillRule);
 		// The fill colour is captured at paint time, so later colour changes do not affect this
 		// object.
-		pathObject.c_VM = CurrentGraphicsState.c_O1D();
+		pathObject.c_VM = CurrentGraphicsState.GetFillPaint();
 	}
 
 	/// <summary>
 	/// Stores the stroke settings in the path object.
 	/// </summary>
 	/// <param name="pathObject">The path object being processed.</param>
-	private void ApplyStroke(c_XJ pathObject) {
-		pathObject.c_TM = CurrentGraphicsState.LineWidth;
+	private void ApplyStroke(PathObject pathObject) {
+		pathObject.StrokeWidth = CurrentGraphicsState.LineWidth;
 		pathObject.StartLineCap = CurrentGraphicsState.GetLineCap();
 		pathObject.EndLineCap = CurrentGraphicsState.GetLineCap();
 		pathObject.LineJoin = CurrentGraphicsState.GetLineJoin();
-		pathObject.StrokeMiterLimit = CurrentGraphicsState.c_T4D;
-		pathObject.DashPhase = CurrentGraphicsState.c_U4D;
+		pathObject.StrokeMiterLimit = CurrentGraphicsState.LineMiterLimit;
+		pathObject.DashPhase = CurrentGraphicsState.LineDashPhase;
 		// Dash lengths are expressed in multiples of the line width; for example, a dash of 6 at
-		// width 2 gives 3. Select is deferred, so the division uses pathObject.c_TM as it stands
+		// width 2 gives 3. Select is deferred, so the division uses pathObject.StrokeWidth as it stands
 		// when the sequence is enumerated.
-		pathObject.DashArray = CurrentGraphicsState.DashPattern.Select(pat => pat / pathObject.c_TM);
-		pathObject.c_SM = CurrentGraphicsState.c_P1D();
+		pathObject.DashArray = CurrentGraphicsState.DashPattern.Select(pat => pat / pathObject.StrokeWidth);
+		pathObject.c_SM = CurrentGraphicsState.GetStrokePaint();
 	}
 }

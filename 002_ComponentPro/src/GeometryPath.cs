@@ -16,13 +16,13 @@ internal class GeometryPath
     /// </summary>
     internal static GeometryPath FromRect(ComponentPro.Drawing.Rect rect) {
         GeometryPath path = new GeometryPath();
-        c_QR figure = new c_QR();
+        GeometryFigure figure = new GeometryFigure();
         figure.StartingPoint = new Point(rect.Left, rect.Top);
-        figure.c_TS = true;
-        figure.c_UM = true;
-        figure.c_MS.Add(new c_SR() { c_SS = new Point(rect.Right, rect.Top) });
-        figure.c_MS.Add(new c_SR() { c_SS = new Point(rect.Right, rect.Bottom) });
-        figure.c_MS.Add(new c_SR() { c_SS = new Point(rect.Left, rect.Bottom) });
+        figure.IsSubpathClosed = true;
+        figure.ShouldFill = true;
+        figure.c_MS.Add(new GeometryLineSegment() { c_SS = new Point(rect.Right, rect.Top) });
+        figure.c_MS.Add(new GeometryLineSegment() { c_SS = new Point(rect.Right, rect.Bottom) });
+        figure.c_MS.Add(new GeometryLineSegment() { c_SS = new Point(rect.Left, rect.Bottom) });
         path.Figures.Add(figure);
         return path;
     }
@@ -36,18 +36,18 @@ internal class GeometryPath
     }
 
     public GeometryPath() {
-        Figures = new List<c_QR>();
+        Figures = new List<GeometryFigure>();
         Transform = TransformMatrix.Identity;
     }
 
-    public List<c_QR> Figures { get; set; }
-    public c_RWB FillRule { get; set; }
+    public List<GeometryFigure> Figures { get; set; }
+    public PathFillRule FillRule { get; set; }
 
     public GeometryPath Clone() {
         GeometryPath path = new GeometryPath();
         path.FillRule = this.FillRule;
         path.Transform = this.Transform;
-        foreach (c_QR figure in Figures)
+        foreach (GeometryFigure figure in Figures)
             path.Figures.Add(figure.MakeCopy());
         return path;
     }
@@ -70,16 +70,16 @@ internal class GeometryPath
         double minY = double.PositiveInfinity;
         double maxX = double.NegativeInfinity;
         double maxY = double.NegativeInfinity;
-        foreach (c_QR figure in Figures) {
+        foreach (GeometryFigure figure in Figures) {
             ExpandBounds(figure.StartingPoint, ref minX, ref maxX, ref minY, ref maxY);
-            foreach (c_RR segment in figure.c_MS) {
-                if (segment is c_SR)
-                    ExpandBounds((segment as c_SR).c_SS, ref minX, ref maxX, ref minY, ref maxY);
-                else if (segment is c_TR) {
-                    c_TR bezier = (c_TR)segment;
-                    ExpandBounds(bezier.c_OS, ref minX, ref maxX, ref minY, ref maxY);
-                    ExpandBounds(bezier.c_PS, ref minX, ref maxX, ref minY, ref maxY);
-                    ExpandBounds(bezier.c_QS, ref minX, ref maxX, ref minY, ref maxY);
+            foreach (GeometrySegment segment in figure.c_MS) {
+                if (segment is GeometryLineSegment)
+                    ExpandBounds((segment as GeometryLineSegment).c_SS, ref minX, ref maxX, ref minY, ref maxY);
+                else if (segment is CubicCurveSegment) {
+                    CubicCurveSegment bezier = (CubicCurveSegment)segment;
+                    ExpandBounds(bezier.SegmentPoint1, ref minX, ref maxX, ref minY, ref maxY);
+                    ExpandBounds(bezier.SegmentPoint2, ref minX, ref maxX, ref minY, ref maxY);
+                    ExpandBounds(bezier.SegmentPoint3, ref minX, ref maxX, ref minY, ref maxY);
                 }
                 else if (segment is QuadraticBezierSegment) {
                     QuadraticBezierSegment quad = (QuadraticBezierSegment)segment;
@@ -94,7 +94,7 @@ internal class GeometryPath
 
 }
 
-internal class QuadraticBezierSegment : c_RR
+internal class QuadraticBezierSegment : GeometrySegment
 {
     public Point ControlPoint { get; set; }
     public Point EndPoint { get; set; }
@@ -102,7 +102,7 @@ internal class QuadraticBezierSegment : c_RR
     /// <summary>
     /// Returns an independent segment with the same two points.
     /// </summary>
-    public override c_RR MakeCopy() {
+    public override GeometrySegment MakeCopy() {
         return new QuadraticBezierSegment() { ControlPoint = this.ControlPoint, EndPoint = this.EndPoint };
     }
 

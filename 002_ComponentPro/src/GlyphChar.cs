@@ -43,7 +43,7 @@ internal class GlyphChar
                 return Rect.Empty;
             }
 
-            return glyph.c_ULA;
+            return glyph.BoundsRect;
         }
     }
 
@@ -61,7 +61,7 @@ internal class GlyphChar
                 return 0D;
             }
 
-            return glyph.c_ULA.Height;
+            return glyph.BoundsRect.Height;
         }
     }
 }

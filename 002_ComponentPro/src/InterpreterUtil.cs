@@ -13,7 +13,7 @@ static class InterpreterUtil
             return;
         }
 
-        c_UJ drawForm = command as c_UJ;
+        ContentContainer drawForm = command as ContentContainer;
         if (drawForm != null)
         {
             FixDrawForm(drawForm);
@@ -34,10 +34,10 @@ static class InterpreterUtil
     public static ComponentPro.Documents.PdfViewPage CreatePdfViewPage(ComponentPro.Documents.PdfViewDocument document, PdfPageObject page)
     {
         var viewPage = new ComponentPro.Documents.PdfViewPage(document);
-        viewPage.c_TKD = page.c_TKD.ToRect();
+        viewPage.CropRect = page.CropRect.ToRect();
 
         var rotation = page.c_SZ == null ? 0 : page.c_SZ.PrimitiveValue % 360;
-        SetPageTransform(viewPage, viewPage.c_TKD.Width, viewPage.c_TKD.Height, rotation);
+        SetPageTransform(viewPage, viewPage.CropRect.Width, viewPage.CropRect.Height, rotation);
         return viewPage;
     }
 
@@ -64,9 +64,9 @@ static class InterpreterUtil
         command.TransformationMatrix = matrix;
     }
 
-    private static void FixDrawForm(c_UJ form)
+    private static void FixDrawForm(ContentContainer form)
     {
-        foreach (ContentElement child in form.c_QU)
+        foreach (ContentElement child in form.ContentElements)
         {
             FixCommand(child);
         }
@@ -124,9 +124,9 @@ static class InterpreterUtil
         }
 
         m.c_JK(1.3333333333333333, -1.3333333333333333, 0, 0);
-        page.c_U6B = new Size(pageWidth, pageHeight);
+        page.ViewPageSize = new Size(pageWidth, pageHeight);
         page.TransformationMatrix = m;
-        page.c_ULA = c_N0B.c_CXB(new Rect(new Point(0, 0), page.c_U6B), page.TransformationMatrix);
+        page.BoundsRect = c_N0B.c_CXB(new Rect(new Point(0, 0), page.ViewPageSize), page.TransformationMatrix);
     }
 
     private static ComponentPro.Documents.Actions.UriAction CreateUriAction(UriActionDictionary action)

@@ -86,8 +86,8 @@ internal class JpegImage
         {
             for (int x = 0; x < this.width; x++)
             {
-                result[index++] = c_WF.FromGray(
-                    (byte)this.planes[0][y, x]).c_WCB();
+                result[index++] = ArgbColor.FromGray(
+                    (byte)this.planes[0][y, x]).ToArgbValue();
             }
         }
 
@@ -109,7 +109,7 @@ internal class JpegImage
 
                 YcckConverter.ConvertToCmyk(ref channel0, ref channel1, ref channel2, ref channel3);
 
-                result[index++] = c_WF.ConvertFromCmyk(channel0, channel1, channel2, channel3).c_WCB();
+                result[index++] = ArgbColor.ConvertFromCmyk(channel0, channel1, channel2, channel3).ToArgbValue();
             }
 
         return result;
@@ -128,7 +128,7 @@ internal class JpegImage
                 byte channel2 = (byte)this.planes[2][y, x];
 
                 YCbCrConverter.YCbCrToRgb(ref channel0, ref channel1, ref channel2);
-                result[index++] = c_WF.FromArgbComponents((byte)0xFF, channel0, channel1, channel2).c_WCB();
+                result[index++] = ArgbColor.FromArgbComponents((byte)0xFF, channel0, channel1, channel2).ToArgbValue();
             }
         return result;
     }

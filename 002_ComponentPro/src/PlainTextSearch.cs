@@ -159,7 +159,7 @@ internal static class PlainTextSearch
     public static SearchResult FindNext(c_NFG document, TextPosition position, string[] searchTexts,
                                      bool caseSensitive, bool wholeWordsOnly)
     {
-        int pageIndex = document.c_WCD(position.c_TV);
+        int pageIndex = document.c_WCD(position.ContainingPage);
         int index = position.Index;
 
         for (int i = pageIndex; i < document.NumberOfPages; i++)
@@ -197,7 +197,7 @@ internal static class PlainTextSearch
     {
         IList<SearchResult> results = new List<SearchResult>();
 
-        int pageIndex = document.c_WCD(position.c_TV);
+        int pageIndex = document.c_WCD(position.ContainingPage);
         results = SearchPage(document.GetPageTextData(pageIndex), searchTexts, 0, caseSensitive, wholeWordsOnly, false);
 
         // LastByPosition gives null when no match on this page ends at or before position.

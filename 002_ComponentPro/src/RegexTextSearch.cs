@@ -142,7 +142,7 @@ internal static class RegexTextSearch
     public static SearchResult FindNext(c_NFG document, TextPosition position,
                                      string[] searchTexts, bool caseSensitive, bool wholeWordsOnly)
     {
-        int pageIndex = document.c_WCD(position.c_TV);
+        int pageIndex = document.c_WCD(position.ContainingPage);
         int index = position.Index;
 
         for (int i = 0; i < searchTexts.Length; i++)
@@ -173,7 +173,7 @@ internal static class RegexTextSearch
     {
         IList<SearchResult> results;
 
-        int pageIndex = document.c_WCD(position.c_TV);
+        int pageIndex = document.c_WCD(position.ContainingPage);
         results = RegexTextSearch.FindAll(document.GetPageTextData(pageIndex), searchTexts, caseSensitive, wholeWordsOnly);
 
         SearchResult found =

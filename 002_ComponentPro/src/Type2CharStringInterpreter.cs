@@ -89,7 +89,7 @@ internal class Type2CharStringInterpreter {
         }
     }
 
-    internal c_QR CurrentPath {
+    internal GeometryFigure CurrentPath {
         get;
         set;
     }

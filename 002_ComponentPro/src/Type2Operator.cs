@@ -21,23 +21,23 @@ internal abstract class Type2Operator {
     }
 
     internal static void LineTo(Type2CharStringInterpreter interpreter, int dx, int dy) {
-        c_SR segment = new c_SR();
+        GeometryLineSegment segment = new GeometryLineSegment();
         segment.c_SS = MoveBy(interpreter, dx, dy);
         interpreter.CurrentPath.c_MS.Add(segment);
     }
 
     internal static void CurveTo(Type2CharStringInterpreter interpreter, int dx1, int dy1, int dx2, int dy2, int dx3, int dy3) {
-        c_TR curve = new c_TR();
-        curve.c_OS = MoveBy(interpreter, dx1, dy1);
-        curve.c_PS = MoveBy(interpreter, dx2, dy2);
-        curve.c_QS = MoveBy(interpreter, dx3, dy3);
-        interpreter.CurrentPath.c_MS.Add((c_RR)curve);
+        CubicCurveSegment curve = new CubicCurveSegment();
+        curve.SegmentPoint1 = MoveBy(interpreter, dx1, dy1);
+        curve.SegmentPoint2 = MoveBy(interpreter, dx2, dy2);
+        curve.SegmentPoint3 = MoveBy(interpreter, dx3, dy3);
+        interpreter.CurrentPath.c_MS.Add((GeometrySegment)curve);
     }
 
     internal static void MoveTo(Type2CharStringInterpreter interpreter, int dx, int dy) {
-        interpreter.CurrentPath = new c_QR();
-        interpreter.CurrentPath.c_TS = true;
-        interpreter.CurrentPath.c_UM = true;
+        interpreter.CurrentPath = new GeometryFigure();
+        interpreter.CurrentPath.IsSubpathClosed = true;
+        interpreter.CurrentPath.ShouldFill = true;
 
         interpreter.CurrentPath.StartingPoint = MoveBy(interpreter, dx, dy);
         interpreter.Paths.Add(interpreter.CurrentPath);
@@ -96,7 +96,7 @@ internal class CallSubroutineOperator : Type2Operator {
 
 internal class ClosePathOperator : Type2Operator {
     public override void Execute(Type2CharStringInterpreter interpreter) {
-        interpreter.CurrentPath.c_TS = true;
+        interpreter.CurrentPath.IsSubpathClosed = true;
     }
 }
 

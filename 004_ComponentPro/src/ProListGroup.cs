@@ -44,11 +44,11 @@ class ProListGroup : ComponentPro.Windows.Data.DataItemGroup<ProListDataItem> {
     }
 
     public void AddItems(System.Collections.Generic.IEnumerable<ProListDataItem> items) {
-        owner.c_UPO();
+        owner.BeginItemsUpdate();
         foreach (ProListDataItem item in items) {
             this.AddItem(item);
         }
-        owner.c_XPO(true);
+        owner.EndItemsUpdate(true);
     }
 
     public void RemoveItem(ProListDataItem item) {

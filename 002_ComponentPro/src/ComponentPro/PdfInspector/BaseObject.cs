@@ -214,11 +214,11 @@ namespace ComponentPro.PdfInspector {
 
     class ColorSpaceConverter : c_N8B {
         protected override object ConvertFromName(Type type, PdfDocumentFile document, c_K3B name) {
-            return c_Y2B.c_VPD(document, name.PrimitiveValue);
+            return ColorSpaceBase.CreateColorSpaceObject(document, name.PrimitiveValue);
         }
 
         protected override object ConvertFromArray(Type type, PdfDocumentFile document, PdfArray array) {
-            return c_Y2B.c_VPD(document, array);
+            return ColorSpaceBase.CreateColorSpaceObject(document, array);
         }
     }
 
@@ -566,7 +566,7 @@ namespace ComponentPro.PdfInspector {
         }
     }
 
-    abstract class CieBasedColorSpace : c_Y2B {
+    abstract class CieBasedColorSpace : ColorSpaceBase {
         public CieBasedColorSpace(PdfDocumentFile document) : base(document) { }
     }
 
@@ -581,20 +581,20 @@ namespace ComponentPro.PdfInspector {
             get { return 1; }
         }
 
-        public override c_WF ComputeColor(object[] components) {
+        public override ArgbColor ComputeColor(object[] components) {
             return c_ZSD(components);
         }
 
-        public override c_WF ComputeColor(byte[] data, int offset) {
+        public override ArgbColor ComputeColor(byte[] data, int offset) {
             return c_ZSD(data, offset);
         }
 
-        public override c_WF[] ConvertToColors(ImageXObject info, byte[] buffer) {
+        public override ArgbColor[] ConvertToColors(ImageXObject info, byte[] buffer) {
             return c_BTD(info, buffer);
         }
 
-        public override c_VF CreatePaint(c_J3B resources, object[] components) {
-            return new c_XF(ComputeColor(components));
+        public override PdfPaint CreatePaint(c_J3B resources, object[] components) {
+            return new SolidColorPaint(ComputeColor(components));
         }
     }
 
@@ -609,28 +609,28 @@ namespace ComponentPro.PdfInspector {
             get { return ColorSpace.RGB; }
         }
 
-        public override c_WF ComputeColor(object[] components) {
+        public override ArgbColor ComputeColor(object[] components) {
             return c_DTD(components);
         }
 
-        public override c_WF ComputeColor(byte[] data, int offset) {
+        public override ArgbColor ComputeColor(byte[] data, int offset) {
             return c_DTD(data, offset);
         }
 
-        public override c_WF[] ConvertToColors(ImageXObject info, byte[] buffer) {
+        public override ArgbColor[] ConvertToColors(ImageXObject info, byte[] buffer) {
             return c_TJB(info, buffer);
         }
 
-        public override c_VF CreatePaint(c_J3B resources, object[] components) {
-            return new c_XF(ComputeColor(components));
+        public override PdfPaint CreatePaint(c_J3B resources, object[] components) {
+            return new SolidColorPaint(ComputeColor(components));
         }
     }
 
-    class DeviceCmyk : c_Y2B {
+    class DeviceCmyk : ColorSpaceBase {
         public DeviceCmyk(PdfDocumentFile document) : base(document) { }
 
-        public override c_VF InitialPaint {
-            get { return new c_XF(c_WF.c_YCB); }
+        public override PdfPaint InitialPaint {
+            get { return new SolidColorPaint(ArgbColor.BlackColor); }
         }
 
         public override int c_EHB {
@@ -641,24 +641,24 @@ namespace ComponentPro.PdfInspector {
             get { return ColorSpace.CMYK; }
         }
 
-        public override c_WF ComputeColor(object[] components) {
+        public override ArgbColor ComputeColor(object[] components) {
             return c_XUD(components);
         }
 
-        public override c_WF ComputeColor(byte[] data, int offset) {
+        public override ArgbColor ComputeColor(byte[] data, int offset) {
             return c_XUD(data, offset);
         }
 
-        public override c_WF[] ConvertToColors(ImageXObject info, byte[] buffer) {
+        public override ArgbColor[] ConvertToColors(ImageXObject info, byte[] buffer) {
             return c_UJB(info, buffer);
         }
 
-        public override c_VF CreatePaint(c_J3B resources, object[] components) {
-            return new c_XF(ComputeColor(components));
+        public override PdfPaint CreatePaint(c_J3B resources, object[] components) {
+            return new SolidColorPaint(ComputeColor(components));
         }
     }
 
-    class DeviceGray : c_Y2B {
+    class DeviceGray : ColorSpaceBase {
         public DeviceGray(PdfDocumentFile document) : base(document) { }
 
         public override int c_EHB {
@@ -669,24 +669,24 @@ namespace ComponentPro.PdfInspector {
             get { return ColorSpace.Gray; }
         }
 
-        public override c_WF ComputeColor(object[] components) {
+        public override ArgbColor ComputeColor(object[] components) {
             return c_ZSD(components);
         }
 
-        public override c_WF ComputeColor(byte[] data, int offset) {
+        public override ArgbColor ComputeColor(byte[] data, int offset) {
             return c_ZSD(data, offset);
         }
 
-        public override c_WF[] ConvertToColors(ImageXObject info, byte[] buffer) {
+        public override ArgbColor[] ConvertToColors(ImageXObject info, byte[] buffer) {
             return c_BTD(info, buffer);
         }
 
-        public override c_VF CreatePaint(c_J3B resources, object[] components) {
-            return new c_XF(ComputeColor(components));
+        public override PdfPaint CreatePaint(c_J3B resources, object[] components) {
+            return new SolidColorPaint(ComputeColor(components));
         }
     }
 
-    class DeviceRgb : c_Y2B {
+    class DeviceRgb : ColorSpaceBase {
         public DeviceRgb(PdfDocumentFile document) : base(document) { }
 
         public override int c_EHB {
@@ -697,24 +697,24 @@ namespace ComponentPro.PdfInspector {
             get { return ColorSpace.RGB; }
         }
 
-        public override c_WF ComputeColor(object[] components) {
+        public override ArgbColor ComputeColor(object[] components) {
             return c_DTD(components);
         }
 
-        public override c_WF ComputeColor(byte[] data, int offset) {
+        public override ArgbColor ComputeColor(byte[] data, int offset) {
             return c_DTD(data, offset);
         }
 
-        public override c_WF[] ConvertToColors(ImageXObject info, byte[] buffer) {
+        public override ArgbColor[] ConvertToColors(ImageXObject info, byte[] buffer) {
             return c_TJB(info, buffer);
         }
 
-        public override c_VF CreatePaint(c_J3B resources, object[] components) {
-            return new c_XF(ComputeColor(components));
+        public override PdfPaint CreatePaint(c_J3B resources, object[] components) {
+            return new SolidColorPaint(ComputeColor(components));
         }
     }
 
-    class IccBased : c_Y2B {
+    class IccBased : ColorSpaceBase {
         readonly LazyProperty<IccProfile> profile;
 
         public IccBased(PdfDocumentFile document) : base(document) {
@@ -736,32 +736,32 @@ namespace ComponentPro.PdfInspector {
             get { return Profile.Alternate.c_FM; }
         }
 
-        public override c_WF ComputeColor(object[] components) {
+        public override ArgbColor ComputeColor(object[] components) {
             return Profile.Alternate.ComputeColor(components);
         }
 
-        public override c_WF ComputeColor(byte[] data, int offset) {
+        public override ArgbColor ComputeColor(byte[] data, int offset) {
             return Profile.Alternate.ComputeColor(data, offset);
         }
 
-        public override c_WF[] ConvertToColors(ImageXObject info, byte[] buffer) {
+        public override ArgbColor[] ConvertToColors(ImageXObject info, byte[] buffer) {
             return Profile.Alternate.ConvertToColors(info, buffer);
         }
 
-        public override c_VF CreatePaint(c_J3B resources, object[] components) {
+        public override PdfPaint CreatePaint(c_J3B resources, object[] components) {
             return Profile.Alternate.CreatePaint(resources, components);
         }
     }
 
     class IccProfile : PdfStreamObject {
         readonly EagerProperty<PdfInteger> componentCount;
-        c_Y2B alternate;
+        ColorSpaceBase alternate;
 
         public IccProfile(PdfDocumentFile document) : base(document) {
             componentCount = this.CreateEagerProperty<PdfInteger>(new PdfPropertyInfo() { Key = "N", IsRequired = true });
         }
 
-        public c_Y2B Alternate {
+        public ColorSpaceBase Alternate {
             get
             {
                 // The alternate is built once and kept, so later changes to ComponentCount do not
@@ -777,7 +777,7 @@ namespace ComponentPro.PdfInspector {
             set { componentCount.SetValue(value); }
         }
 
-        c_Y2B CreateAlternate() {
+        ColorSpaceBase CreateAlternate() {
             // N of 1, 3 or 4 maps to gray, RGB or CMYK; any other count throws
             // NotSupportedException.
             switch (ComponentCount.PrimitiveValue) {

@@ -11,7 +11,7 @@ namespace ComponentPro.PdfInspector
             // The horizontal advance is the font size times the width term plus the two spacing
             // terms, scaled by a percentage; with a size of 10, a width of 0.5, spacings summing
             // to 1 and a scale of 100, the advance is 6.
-            double size = graphicsState.HorizontalExtent, matrixTz = (size * graphicsState.EmSize + graphicsState.c_QOD + graphicsState.c_ROD) * (graphicsState.c_SOD / 100.0);
+            double size = graphicsState.HorizontalExtent, matrixTz = (size * graphicsState.EmSize + graphicsState.TextCharSpacing + graphicsState.TextWordSpacing) * (graphicsState.TextHorizontalScaling / 100.0);
             // The translation is premultiplied, so the offset is applied in text space before the
             // existing matrix.
             return new TransformMatrix(1, 0, 0, 1, matrixTz, 0)*matrix;
@@ -138,7 +138,7 @@ namespace ComponentPro.PdfInspector
         {
             // When this check holds, the rectangle is returned unchanged and no corners are
             // computed.
-            if (matrix.c_OZ())
+            if (matrix.IsIdentityMatrix())
             { 
                 return rect;
             }

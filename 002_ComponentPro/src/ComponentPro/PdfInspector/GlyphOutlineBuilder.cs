@@ -65,19 +65,19 @@ namespace ComponentPro.PdfInspector
       return new ComponentPro.Drawing.Point((first.X + second.X) / 2.0, (first.Y + second.Y) / 2.0);
     }
 
-    private static c_SR CreateLineSegment(ComponentPro.Drawing.Point point)
+    private static GeometryLineSegment CreateLineSegment(ComponentPro.Drawing.Point point)
     {
-      return new c_SR() { c_SS = point };
+      return new GeometryLineSegment() { c_SS = point };
     }
 
     private static QuadraticCurveSegment CreateCurveSegment(ComponentPro.Drawing.Point control, ComponentPro.Drawing.Point end)
     {
-      return new QuadraticCurveSegment() { c_OS = control, c_PS = end };
+      return new QuadraticCurveSegment() { SegmentPoint1 = control, SegmentPoint2 = end };
     }
 
-    private c_QR BuildFigure(GlyphOutlinePoint[] points, double fontSize)
+    private GeometryFigure BuildFigure(GlyphOutlinePoint[] points, double fontSize)
     {
-      c_QR figure = new c_QR();
+      GeometryFigure figure = new GeometryFigure();
       figure.StartingPoint = this.ToOutlinePoint(points[0].c_SS, fontSize);
       for (int index = 1; index < points.Length; ++index)
       {
@@ -91,8 +91,8 @@ namespace ComponentPro.PdfInspector
         else
           figure.c_MS.Add(GlyphOutlineBuilder.CreateCurveSegment(this.ToOutlinePoint(points[index].c_SS, fontSize), this.ToOutlinePoint(GlyphOutlineBuilder.MidPoint(points[index].c_SS, points[(index + 1) % points.Length].c_SS), fontSize)));
       }
-      figure.c_TS = true;
-      figure.c_UM = true;
+      figure.IsSubpathClosed = true;
+      figure.ShouldFill = true;
       return figure;
     }
 

@@ -6,17 +6,17 @@ namespace ComponentPro.PdfInspector
     /// </summary>
     internal class ImageInspectItem : SourcedInspectItem
     {
-        private readonly c_UJ image;
+        private readonly ContentContainer image;
         private readonly Rect bounds;
 
-        public ImageInspectItem(c_UJ imageData, Rect bounds, TransformMatrix source)
+        public ImageInspectItem(ContentContainer imageData, Rect bounds, TransformMatrix source)
             : base(source)
         {
             image = imageData;
             this.bounds = bounds;
         }
 
-        public c_UJ Image {
+        public ContentContainer Image {
             get { return image; }
         }
 

@@ -16,7 +16,7 @@ namespace ComponentPro.PdfInspector
         /// Parameter order differs from the base: the spacing values come before hasFill, and
         /// leading comes last. Keep CreateCopy in step.
         /// </summary>
-        public NextLineTextInspectItem(c_WF textMatrix, c_WF transformMatrix, Point startPoint, Point endPoint, double wordSpacing, double characterSpacing, bool hasFill, bool hasStroke, c_WF? lineMatrix,
+        public NextLineTextInspectItem(ArgbColor textMatrix, ArgbColor transformMatrix, Point startPoint, Point endPoint, double wordSpacing, double characterSpacing, bool hasFill, bool hasStroke, ArgbColor? lineMatrix,
                           TransformMatrix source, Rect? bounds, double leading)
             : base(textMatrix, transformMatrix, startPoint, endPoint, hasFill, hasStroke, lineMatrix, source, bounds)
         {

@@ -158,20 +158,20 @@ namespace ComponentPro.PdfInspector
     {
       character.FontObjectNumber = IndirectReference.ObjNumber;
       character.EmSize = state.CurrentTextState.EmSize;
-      character.c_QOD = state.CurrentTextState.c_QOD;
+      character.TextCharSpacing = state.CurrentTextState.TextCharSpacing;
       // Word spacing applies only when AppliesWordSpacing is set on the character; otherwise it is 0.
-      character.c_ROD = (character.AppliesWordSpacing ? state.CurrentTextState.c_ROD : 0);
+      character.TextWordSpacing = (character.AppliesWordSpacing ? state.CurrentTextState.TextWordSpacing : 0);
       character.TextRise = state.CurrentTextState.TextRise;
-      character.c_VM = state.CurrentGraphicsState.c_O1D();
-      character.c_SM = state.CurrentGraphicsState.c_P1D();
-      character.c_SOD = state.CurrentTextState.c_SOD;
+      character.c_VM = state.CurrentGraphicsState.GetFillPaint();
+      character.c_SM = state.CurrentGraphicsState.GetStrokePaint();
+      character.TextHorizontalScaling = state.CurrentTextState.TextHorizontalScaling;
       c_GZD m = state.CurrentTextState.RenderingMode;
       // Two flags are derived from the render mode, and the two sets of modes overlap.
-      character.c_UM = (m == c_GZD.c_VM || m == c_GZD.c_JZD ||
+      character.ShouldFill = (m == c_GZD.c_VM || m == c_GZD.c_JZD ||
         m == c_GZD.c_HZD || m == c_GZD.c_MZD);
       character.c_RM = (m == c_GZD.c_HZD || m == c_GZD.c_MZD ||
         m == c_GZD.c_SM || m == c_GZD.c_KZD);
-      character.c_TM = state.CurrentGraphicsState.LineWidth;
+      character.StrokeWidth = state.CurrentGraphicsState.LineWidth;
       character.TransformationMatrix = state.GetGlyphMatrix(this is Type3FontDictionary);
 
       // Glyph lookup runs before the width calculation, and the state is advanced last, after the

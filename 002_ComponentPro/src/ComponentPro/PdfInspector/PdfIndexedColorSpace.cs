@@ -4,18 +4,18 @@ using ComponentPro.Documents.Filters;
 
 namespace ComponentPro.PdfInspector
 {
-    internal class PdfIndexedColorSpace : c_Y2B
+    internal class PdfIndexedColorSpace : ColorSpaceBase
     {
         public PdfIndexedColorSpace(PdfDocumentFile document)
             : base(document)
         {
         }
 
-        public c_Y2B BaseColorSpace { get; set; }
+        public ColorSpaceBase BaseColorSpace { get; set; }
         public int HighValue { get; set; }
         public c_J2B Lookup { get; set; }
 
-        public override c_VF InitialPaint
+        public override PdfPaint InitialPaint
         {
             get { return BaseColorSpace.InitialPaint; }
         }
@@ -31,14 +31,14 @@ namespace ComponentPro.PdfInspector
         }
 
         /// <summary>
-        /// Clamps the index to 0..HighValue and returns c_WF.c_BH when the base or lookup is
+        /// Clamps the index to 0..HighValue and returns ArgbColor.c_BH when the base or lookup is
         /// missing. Each lookup entry spans c_EHB bytes of the base space, so index 3 with a
         /// three-component base reads from byte 9.
         /// </summary>
-        public c_WF GetColor(int index)
+        public ArgbColor GetColor(int index)
         {
             if (BaseColorSpace == null || Lookup == null)
-                return c_WF.c_BH;
+                return ArgbColor.c_BH;
             if (index < 0)
                 index = 0;
             if (index > HighValue)
@@ -53,7 +53,7 @@ namespace ComponentPro.PdfInspector
         /// </summary>
         public void Load(PdfArray array)
         {
-            BaseColorSpace = array.GetValueAs<c_Y2B>(1, (PdfObjectConverter) EntryValueConverters.ColorSpaceValueConverter);
+            BaseColorSpace = array.GetValueAs<ColorSpaceBase>(1, (PdfObjectConverter) EntryValueConverters.ColorSpaceValueConverter);
             int highValue;
             array.GetIntValue(2, out highValue);
             HighValue = highValue;
@@ -64,33 +64,33 @@ namespace ComponentPro.PdfInspector
         /// <summary>
         /// Only the last component is used, as the palette index.
         /// </summary>
-        public override c_WF ComputeColor(object[] components)
+        public override ArgbColor ComputeColor(object[] components)
         {
             int index;
             c_N0B.ConvertToInt(components[components.Length - 1], out index);
             return GetColor(index);
         }
 
-        public override c_WF ComputeColor(byte[] data, int offset)
+        public override ArgbColor ComputeColor(byte[] data, int offset)
         {
             throw new NotSupportedException("This method is not supported.");
         }
 
-        public override c_WF[] ConvertToColors(ImageXObject source, byte[] bytes)
+        public override ArgbColor[] ConvertToColors(ImageXObject source, byte[] bytes)
         {
-            return c_Y2B.c_WUD(source, this, bytes);
+            return ColorSpaceBase.c_WUD(source, this, bytes);
         }
 
-        public override c_VF CreatePaint(c_J3B context, object[] components)
+        public override PdfPaint CreatePaint(c_J3B context, object[] components)
         {
-            return new c_XF(ComputeColor(components));
+            return new SolidColorPaint(ComputeColor(components));
         }
 
         /// <summary>
         /// When the base is a IccBasedColorSpace, the space in its ProfileStream.c_SOA sets the stride and decodes the
         /// lookup bytes.
         /// </summary>
-        private c_Y2B ResolveBaseColorSpace()
+        private ColorSpaceBase ResolveBaseColorSpace()
         {
             var colorSpace = BaseColorSpace;
             var iccColorSpace = colorSpace as IccBasedColorSpace;

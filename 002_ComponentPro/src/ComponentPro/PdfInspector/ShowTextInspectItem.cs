@@ -8,7 +8,7 @@ namespace ComponentPro.PdfInspector
     /// </summary>
     internal class ShowTextInspectItem : TextInspectItem
     {
-        public ShowTextInspectItem(c_WF textMatrix, c_WF transformMatrix, Point startPoint, Point endPoint, bool hasFill, bool hasStroke, c_WF? lineMatrix, TransformMatrix source, Rect? bounds)
+        public ShowTextInspectItem(ArgbColor textMatrix, ArgbColor transformMatrix, Point startPoint, Point endPoint, bool hasFill, bool hasStroke, ArgbColor? lineMatrix, TransformMatrix source, Rect? bounds)
             : base(textMatrix, transformMatrix, startPoint, endPoint, hasFill, hasStroke, lineMatrix, source, bounds)
         {
         }

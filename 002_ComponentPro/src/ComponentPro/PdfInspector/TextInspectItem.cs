@@ -7,13 +7,13 @@ namespace ComponentPro.PdfInspector
     /// </summary>
     internal abstract class TextInspectItem : SourcedInspectItem
     {
-        private readonly c_WF textMatrix;
-        private readonly c_WF transformMatrix;
+        private readonly ArgbColor textMatrix;
+        private readonly ArgbColor transformMatrix;
         private readonly Point startPoint;
         private readonly Point endPoint;
         private readonly bool hasFill;
         private readonly bool hasStroke;
-        private readonly c_WF? lineMatrix;
+        private readonly ArgbColor? lineMatrix;
         private readonly Rect? bounds;
 
         /// <summary>
@@ -22,7 +22,7 @@ namespace ComponentPro.PdfInspector
         /// </summary>
         protected abstract TextInspectItem CreateCopy();
 
-        public TextInspectItem(c_WF textMatrix, c_WF transformMatrix, Point startPoint, Point endPoint, bool hasFill, bool hasStroke, c_WF? lineMatrix,
+        public TextInspectItem(ArgbColor textMatrix, ArgbColor transformMatrix, Point startPoint, Point endPoint, bool hasFill, bool hasStroke, ArgbColor? lineMatrix,
             TransformMatrix source, Rect? bounds)
             : base(source)
         {
@@ -56,7 +56,7 @@ namespace ComponentPro.PdfInspector
         /// </summary>
         public GlyphInfo[] Glyphs { get; set; }
 
-        public c_WF? LineMatrix
+        public ArgbColor? LineMatrix
         {
             get { return lineMatrix; }
         }
@@ -71,12 +71,12 @@ namespace ComponentPro.PdfInspector
             get { return hasFill; }
         }
 
-        public c_WF TransformMatrix
+        public ArgbColor TransformMatrix
         {
             get { return transformMatrix; }
         }
 
-        public c_WF TextMatrix
+        public ArgbColor TextMatrix
         {
             get { return textMatrix; }
         }
@@ -96,16 +96,16 @@ namespace ComponentPro.PdfInspector
     /// </summary>
     internal struct GlyphInfo
     {
-        private readonly c_WF matrix;
+        private readonly ArgbColor matrix;
         private readonly double width;
 
-        public GlyphInfo(c_WF matrix, double width)
+        public GlyphInfo(ArgbColor matrix, double width)
         {
             this.matrix = matrix;
             this.width = width;
         }
 
-        public c_WF Matrix
+        public ArgbColor Matrix
         {
             get { return matrix; }
         }

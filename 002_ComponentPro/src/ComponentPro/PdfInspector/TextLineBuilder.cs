@@ -27,7 +27,7 @@ namespace ComponentPro.PdfInspector
             page.c_YT();
             BeginPage(page);
 
-            var chars = page.c_QU.CollectGlyphs();
+            var chars = page.ContentElements.CollectGlyphs();
             
             foreach (var glyph in chars)
             {
@@ -81,14 +81,14 @@ namespace ComponentPro.PdfInspector
             var lastChar = GetLastChar();
             if (lastChar == null || lastChar.TextItemGlyph == null) return false;
 
-            var dist = glyph.c_ULA.Left - lastChar.c_ULA.Right;
-            dist -= lastChar.TextItemGlyph.c_QOD;
+            var dist = glyph.BoundsRect.Left - lastChar.BoundsRect.Right;
+            dist -= lastChar.TextItemGlyph.TextCharSpacing;
 
-            // Example: previous Right 100, c_QOD 0.5, next Left 102 gives dist 1.5, which is above
+            // Example: previous Right 100, TextCharSpacing 0.5, next Left 102 gives dist 1.5, which is above
             // MaxCharGap, so a new word starts.
             if (dist > MaxCharGap)                return true;
             // A step back of more than half the previous glyph's width also splits the word.
-            if (dist < -lastChar.c_ULA.Width/2)  return true;
+            if (dist < -lastChar.BoundsRect.Width/2)  return true;
 
             return false;
         }
@@ -117,8 +117,8 @@ namespace ComponentPro.PdfInspector
             if (lastChar == null) return false;                 
             // A glyph stays on the current line only when one glyph's vertical extent lies wholly
             // inside the other's. Partial overlap or no overlap starts a new line.
-            if (lastChar.c_ULA.Top >= glyph.c_ULA.Top && lastChar.c_ULA.Bottom <= glyph.c_ULA.Bottom) return false; 
-            if (glyph.c_ULA.Top >= lastChar.c_ULA.Top && glyph.c_ULA.Bottom <= lastChar.c_ULA.Bottom) return false; 
+            if (lastChar.BoundsRect.Top >= glyph.BoundsRect.Top && lastChar.BoundsRect.Bottom <= glyph.BoundsRect.Bottom) return false; 
+            if (glyph.BoundsRect.Top >= lastChar.BoundsRect.Top && glyph.BoundsRect.Bottom <= lastChar.BoundsRect.Bottom) return false; 
             
             return true;
         }

@@ -6,20 +6,20 @@ namespace ComponentPro.PdfInspector
     /// </summary>
     internal class TextLineInspectItem : InspectItem
     {
-        private readonly c_WF matrix;
+        private readonly ArgbColor matrix;
 
-        public TextLineInspectItem(c_WF matrix)
+        public TextLineInspectItem(ArgbColor matrix)
         {
             this.matrix = matrix;
         }
 
-        public c_WF Matrix
+        public ArgbColor Matrix
         {
             get { return matrix; }
         }
 
         /// <summary>
-        /// c_WF is a value type (it is used as c_WF?), so the clone holds its own copy of the
+        /// ArgbColor is a value type (it is used as ArgbColor?), so the clone holds its own copy of the
         /// matrix.
         /// </summary>
         public override InspectItem Clone()

@@ -53,7 +53,7 @@ namespace ComponentPro.Documents.FormatProviders
         {
             if (command.MaskColor != null)
             {
-                return GetResource(command.ResourceKey, (c_WF)command.MaskColor);
+                return GetResource(command.ResourceKey, (ArgbColor)command.MaskColor);
             }
 
             return GetResource(command.ResourceKey);
@@ -68,17 +68,17 @@ namespace ComponentPro.Documents.FormatProviders
 
         internal void LoadPageContent(PdfViewPage page)
         {
-            if (page.c_QU == null)
+            if (page.ContentElements == null)
             {
                 var pdfPage = GetPdfPage(page);
-                var drawForm = new c_UJ();
-                drawForm.c_YM = c_PR.c_VWB(page.c_TKD);
-                drawForm.c_QU = CreateDrawingManager(pdfPage);
+                var drawForm = new ContentContainer();
+                drawForm.c_YM = ContentPath.CreateFromRect(page.CropRect);
+                drawForm.ContentElements = CreateDrawingManager(pdfPage);
                 var transform = TransformMatrix.Identity;
-                transform.c_KK(-page.c_TKD.X, -page.c_TKD.Y);
+                transform.c_KK(-page.CropRect.X, -page.CropRect.Y);
                 drawForm.TransformationMatrix = transform;
-                page.c_QU = new c_OJ();
-                page.c_QU.AddChild(drawForm);
+                page.ContentElements = new ContentElementCollection();
+                page.ContentElements.AddChild(drawForm);
                 page.c_WND();
             }
         }
@@ -123,16 +123,16 @@ namespace ComponentPro.Documents.FormatProviders
             return annotations;
         }
 
-        private c_OJ CreateDrawingManager(PdfPageObject pdfPage)
+        private ContentElementCollection CreateDrawingManager(PdfPageObject pdfPage)
         {
-            var commands = new c_OJ();
+            var commands = new ContentElementCollection();
             if (pdfPage.c_J4D != null)
             {
-                var interpreter = new c_T4B(reader, pdfPage.c_J4D.c_FS, pdfPage.c_YM, pdfPage.ContentResources);
+                var interpreter = new ContentStreamReader(reader, pdfPage.c_J4D.c_FS, pdfPage.c_YM, pdfPage.ContentResources);
                 foreach (ContentElement command in interpreter.ReadContentElements())
                 {
                     InterpreterUtil.FixCommand(command);
-                    commands.Add((c_QJ)command);
+                    commands.Add((DrawableContentElement)command);
                 }
             }
             return commands;
@@ -181,7 +181,7 @@ namespace ComponentPro.Documents.FormatProviders
             return reader.ResourceCache.GetResourceByKey(name);
         }
 
-        private PdfResource GetResource(PdfResourceKey name, c_WF style)
+        private PdfResource GetResource(PdfResourceKey name, ArgbColor style)
         {
             return reader.ResourceCache.LoadResourceWithInfo(name, style);
         }

@@ -56,7 +56,7 @@ namespace ComponentPro.Pdf.FormatModel
 		/// <param name="key">The key whose resource to get.</param>
 		/// <param name="resourceInfo">A resource information describes the resource.</param>
 		/// <returns>A resource.</returns>
-		public PdfResource LoadResourceWithInfo(PdfResourceKey key, c_WF resourceInfo)
+		public PdfResource LoadResourceWithInfo(PdfResourceKey key, ArgbColor resourceInfo)
 		{
 			if (key.c_FM == ResourceKeyKind.InMemoryResource)
 				throw new System.ArgumentException("key");
@@ -101,7 +101,7 @@ namespace ComponentPro.Pdf.FormatModel
 
 				var encoding = (content.ContentResources == null) ? defaultEncoding : content.ContentResources;
 
-				c_T4B contentReader = new c_T4B(document, bytes, content.c_YM, encoding);
+				ContentStreamReader contentReader = new ContentStreamReader(document, bytes, content.c_YM, encoding);
 				operations = contentReader.ReadContentElements();
 
 				contentCache[content] = operations;
@@ -127,7 +127,7 @@ namespace ComponentPro.Pdf.FormatModel
 				return dictionary.c_F8D();
 		}
 
-		PdfResource LoadResource(PdfResourceKey key, c_WF resourceInfo)
+		PdfResource LoadResource(PdfResourceKey key, ArgbColor resourceInfo)
 		{
 			ImageXObject dictionary;
 			if (!resourceDictionaries.TryGetValue(key, out dictionary))

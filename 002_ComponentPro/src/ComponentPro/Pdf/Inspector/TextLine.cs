@@ -153,7 +153,7 @@ namespace ComponentPro.Pdf.Inspector
             if (items[index] is c_PH)
             {
                 CharacterGlyph letter = ((c_PH)items[index]).TextItemGlyph;
-                point = new Point(letter.c_ULA.X, letter.c_ULA.Y);
+                point = new Point(letter.BoundsRect.X, letter.BoundsRect.Y);
             }
             else
             {
@@ -177,7 +177,7 @@ namespace ComponentPro.Pdf.Inspector
             if (items[index] is c_PH)
             {
                 CharacterGlyph letter = ((c_PH)items[index]).TextItemGlyph;
-                point = new Point(letter.c_ULA.Right, letter.c_ULA.Y);
+                point = new Point(letter.BoundsRect.Right, letter.BoundsRect.Y);
             }
             else
             {
@@ -240,7 +240,7 @@ namespace ComponentPro.Pdf.Inspector
                     continue;
                 }
 
-                rect = ((c_PH)items[i]).c_ULA;
+                rect = ((c_PH)items[i]).BoundsRect;
                 left = Math.Min(rect.Left, left);
                 top = Math.Min(rect.Top, top);
                 right = Math.Max(rect.Right, right);

@@ -19,20 +19,20 @@ namespace ComponentPro.Windows.UI
             }
         }
 
-        public static Color ToColor(c_WF color)
+        public static Color ToColor(ArgbColor color)
         {
             // Arguments go to FromArgb in alpha, red, green, blue order. Each must lie in 0..255,
             // or FromArgb throws.
-            return Color.FromArgb((int)color.c_OG, (int)color.c_PG, (int)color.c_QG, (int)color.c_RG);
+            return Color.FromArgb((int)color.AlphaComponent, (int)color.RedComponent, (int)color.GreenComponent, (int)color.BlueComponent);
         }
 
-        public static Brush CreateSolidBrush(c_XF solidBrush)
+        public static Brush CreateSolidBrush(SolidColorPaint solidBrush)
         {
-            var color = solidBrush.c_NG;
-            return new SolidBrush(Color.FromArgb((int)color.c_OG, (int)color.c_PG, (int)color.c_QG, (int)color.c_RG));
+            var color = solidBrush.SolidPaintColor;
+            return new SolidBrush(Color.FromArgb((int)color.AlphaComponent, (int)color.RedComponent, (int)color.GreenComponent, (int)color.BlueComponent));
         }
 
-        public Brush GetBrush(c_VF brush, BrushCreationContext context)
+        public Brush GetBrush(PdfPaint brush, BrushCreationContext context)
         {
             Brush result;
             // A brush is built once per key; later calls return the cached one whatever context is
@@ -52,9 +52,9 @@ namespace ComponentPro.Windows.UI
             brushes.Clear();
         }
 
-        private static Brush CreateBrush(c_VF brush, BrushCreationContext context)
+        private static Brush CreateBrush(PdfPaint brush, BrushCreationContext context)
         {
-            var solidBrush = brush as c_XF;
+            var solidBrush = brush as SolidColorPaint;
             if (solidBrush != null)
             {
                 return CreateSolidBrush(solidBrush);
@@ -110,11 +110,11 @@ namespace ComponentPro.Windows.UI
             return brush;
         }
 
-        private readonly Dictionary<c_VF, Brush> brushes;
+        private readonly Dictionary<PdfPaint, Brush> brushes;
 
         public BrushCache()
         {
-            brushes = new Dictionary<c_VF, Brush>();
+            brushes = new Dictionary<PdfPaint, Brush>();
         }
     }
 }

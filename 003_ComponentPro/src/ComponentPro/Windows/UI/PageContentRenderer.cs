@@ -22,19 +22,19 @@ namespace ComponentPro.Windows.UI
         /// </summary>
         private ComponentPro.Windows.UI.PdfViewerElement viewer;
 
-        private c_NJ transformState;
+        private RenderTransformStack transformState;
 
         public PageContentRenderer(ComponentPro.Windows.UI.PdfViewerElement viewer)
         {
             this.viewer = viewer;
-            transformState = new c_NJ();
+            transformState = new RenderTransformStack();
             brushCache = new BrushCache();
         }
 
         /// <summary>
         /// Contains the transformation parameters.
         /// </summary>
-        public c_NJ TransformState
+        public RenderTransformStack TransformState
         {
             get
             {
@@ -53,14 +53,14 @@ namespace ComponentPro.Windows.UI
             }
         }
 
-        public void Render(c_OJ elements, Graphics graphics, TransformMatrix transform)
+        public void Render(ContentElementCollection elements, Graphics graphics, TransformMatrix transform)
         {
             if (transformState != null)
             {
                 transformState.c_XG();
             }
             // Each render starts from a new transform state built from the given transform.
-            transformState = new c_NJ(transform);
+            transformState = new RenderTransformStack(transform);
 
             foreach (var element in elements)
             {
@@ -68,28 +68,28 @@ namespace ComponentPro.Windows.UI
             }
         }
 
-        private void RenderElement(c_QJ element, Graphics graphics)
+        private void RenderElement(DrawableContentElement element, Graphics graphics)
         {
             // Element kinds with no case here are skipped.
             switch (element.c_FM)
             {
-                case c_SJ.COL_RICH_SPAN:
+                case ContentElementKind.COL_RICH_SPAN:
                     RenderRichSpan(element as CharacterGlyph, graphics);
                     break;
 
-                case c_SJ.COL_PATH_C:
-                    RenderContainer(element as c_UJ, graphics);
+                case ContentElementKind.COL_PATH_C:
+                    RenderContainer(element as ContentContainer, graphics);
                     break;
 
-                case c_SJ.COL_CLIP_PATH:
-                    RenderShape(element as c_XJ, graphics);
+                case ContentElementKind.COL_CLIP_PATH:
+                    RenderShape(element as PathObject, graphics);
                     break;
 
-                case c_SJ.COL_IMAGE:
+                case ContentElementKind.COL_IMAGE:
                     RenderImage(element as ImageElement, graphics);
                     break;
 
-                case c_SJ.COL_GROUP:
+                case ContentElementKind.COL_GROUP:
                     RenderGroup(element as TextGroupElement, graphics);
                     break;
             }
@@ -100,14 +100,14 @@ namespace ComponentPro.Windows.UI
             TransformMatrix spanTransform = TransformMatrix.Identity;
             spanTransform.c_JK(SpanScale, SpanScale, 0, 0);
             spanTransform.c_KK(0, 1);
-            // Matched by c_RK at the end of the method, and the graphics transform is restored, so
+            // Matched by PopRenderTransform at the end of the method, and the graphics transform is restored, so
             // sibling elements render with the parent state.
             transformState.PushTransform(spanTransform * span.TransformationMatrix);
             Matrix oldTransform = graphics.Transform;
             // The combined transform is multiplied onto a clone, so the caller's matrix can be put
             // back unchanged.
             Matrix newTransform = oldTransform.Clone();
-            newTransform.Multiply(c_LK.c_NK(transformState.c_NM));
+            newTransform.Multiply(c_LK.ToGdiMatrix(transformState.CurrentRenderTransform));
             graphics.Transform = newTransform;
             GraphicsPath path = GeometryHelper.c_OK(span);
             var oldSmoothingMode = graphics.SmoothingMode;
@@ -118,22 +118,22 @@ namespace ComponentPro.Windows.UI
             // centred stroke.
             if (span.c_RM)
             {
-                StrokePath(path, brushCache.GetBrush(span.c_SM, context), PenAlignment.Center, (float)span.c_TM, graphics);
+                StrokePath(path, brushCache.GetBrush(span.c_SM, context), PenAlignment.Center, (float)span.StrokeWidth, graphics);
             }
 
-            if (span.c_UM)
+            if (span.ShouldFill)
             {
                 FillPath(brushCache.GetBrush(span.c_VM, context), path, graphics);
             }
 
             graphics.SmoothingMode = oldSmoothingMode;
             graphics.Transform = oldTransform;
-            transformState.c_RK();
+            transformState.PopRenderTransform();
         }
 
-        private void RenderContainer(c_UJ container, Graphics graphics)
+        private void RenderContainer(ContentContainer container, Graphics graphics)
         {
-            // Matched by c_RK after the children have rendered.
+            // Matched by PopRenderTransform after the children have rendered.
             transformState.PushTransform(container.TransformationMatrix);
             var oldClip = graphics.Clip;
 
@@ -142,7 +142,7 @@ namespace ComponentPro.Windows.UI
                 // Intersects with any clip already in effect, so nested containers only narrow it.
                 // The clip geometry is built with the combined transform rather than through
                 // graphics.Transform.
-                graphics.SetClip(GeometryHelper.c_SK(container.c_YM, container.c_YM.TransformationMatrix * transformState.c_NM), CombineMode.Intersect);
+                graphics.SetClip(GeometryHelper.CreateGraphicsPath(container.c_YM, container.c_YM.TransformationMatrix * transformState.CurrentRenderTransform), CombineMode.Intersect);
             }
 
             foreach (var child in container.ChildItems)
@@ -156,24 +156,24 @@ namespace ComponentPro.Windows.UI
                 graphics.Clip = oldClip;
             }
 
-            transformState.c_RK();
+            transformState.PopRenderTransform();
         }
 
-        private void RenderShape(c_XJ shape, Graphics graphics)
+        private void RenderShape(PathObject shape, Graphics graphics)
         {
             transformState.PushTransform(shape.TransformationMatrix);
             Matrix oldTransform = graphics.Transform;
             Matrix newTransform = oldTransform.Clone();
-            newTransform.Multiply(c_LK.c_NK(transformState.c_NM));
+            newTransform.Multiply(c_LK.ToGdiMatrix(transformState.CurrentRenderTransform));
             graphics.Transform = newTransform;
             var context = new BrushCreationContext();
-            GraphicsPath path = GeometryHelper.c_SK(shape);
+            GraphicsPath path = GeometryHelper.CreateGraphicsPath(shape);
 
             // Stroke and fill are drawn only when the matching brush is set; the fill goes over
             // the stroke.
             if (shape.c_SM != null)
             {
-                StrokePath(path, brushCache.GetBrush(shape.c_SM, context), PenAlignment.Center, (float)shape.c_TM, graphics);
+                StrokePath(path, brushCache.GetBrush(shape.c_SM, context), PenAlignment.Center, (float)shape.StrokeWidth, graphics);
             }
 
             if (shape.c_VM != null)
@@ -181,7 +181,7 @@ namespace ComponentPro.Windows.UI
                 FillPath(brushCache.GetBrush(shape.c_VM, context), path, graphics);
             }
 
-            transformState.c_RK();
+            transformState.PopRenderTransform();
             graphics.Transform = oldTransform;
         }
 
@@ -204,11 +204,11 @@ namespace ComponentPro.Windows.UI
                 return;
             }
 
-            var bitmap = GeometryHelper.c_VK(imageData);
+            var bitmap = GeometryHelper.CreateBitmap(imageData);
             Matrix oldTransform = graphics.Transform;
             transformState.PushTransform(image.TransformationMatrix);
             Matrix newTransform = oldTransform.Clone();
-            newTransform.Multiply(c_LK.c_NK(transformState.c_NM));
+            newTransform.Multiply(c_LK.ToGdiMatrix(transformState.CurrentRenderTransform));
             graphics.Transform = newTransform;
             // Drawn into a 1x1 unit square; the element transform alone sets the image's size and
             // placement.
@@ -216,7 +216,7 @@ namespace ComponentPro.Windows.UI
             graphics.Transform = oldTransform;
             // The bitmap is created for this draw and disposed right after it.
             bitmap.Dispose();
-            transformState.c_RK();
+            transformState.PopRenderTransform();
         }
 
         private static void StrokePath(GraphicsPath path, Brush brush, PenAlignment alignment, float width, Graphics graphics)

@@ -22,17 +22,17 @@ namespace ComponentPro.Documents.PdfModel.Basic2
 
         public PdfColorSpace UnderlyingSpace { get; set; }
 
-        public override c_WF GetColor(object[] components)
+        public override ArgbColor GetColor(object[] components)
         {
             throw new System.NotSupportedException("This method is not supported.");
         }
 
-        public override c_WF GetColor(byte[] data, int offset)
+        public override ArgbColor GetColor(byte[] data, int offset)
         {
             throw new System.NotSupportedException("This method is not supported.");
         }
 
-        public override c_VF GetPaint(c_J3B resources, object[] components)
+        public override PdfPaint GetPaint(c_J3B resources, object[] components)
         {
             var nameIndex = components.Length - 1;
             var patternName = (c_K3B)components[nameIndex];
@@ -79,7 +79,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             bool extendEnd;
             ExtendArray.GetBooleanAt(1, out extendEnd);
 
-            double distance = c_N0B.c_O0B(
+            double distance = c_N0B.DistanceBetween(
                 new ComponentPro.Drawing.Point(startX, startY),
                 new ComponentPro.Drawing.Point(endX, endY)
             );
@@ -105,7 +105,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
                 bounds,
                 step
             ) {
-                c_O1B = CreateStops(
+                GradientStops = CreateStops(
                     domainStart,
                     domainEnd,
                     step
@@ -113,13 +113,13 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             };
         }
 
-        private c_Q0B[] CreateStops(double start, double end, double step)
+        private GradientStop[] CreateStops(double start, double end, double step)
         {
-            var stops = new System.Collections.Generic.List<c_Q0B>();
+            var stops = new System.Collections.Generic.List<GradientStop>();
 
             for (var position = start + step; position < end; position += step)
             {
-                stops.Add(new c_Q0B(
+                stops.Add(new GradientStop(
                     ComputeColor(position),
                     position
                 ));

@@ -23,19 +23,19 @@ namespace ComponentPro.Documents.PdfModel.Basic2
 
         public abstract Documents.Filters.ColorSpace Kind { get; }
 
-        public abstract c_VF GetPaint(c_J3B resources, object[] components);
+        public abstract PdfPaint GetPaint(c_J3B resources, object[] components);
 
-        public abstract c_WF GetColor(object[] components);
+        public abstract ArgbColor GetColor(object[] components);
 
-        public abstract c_WF GetColor(byte[] data, int offset);
+        public abstract ArgbColor GetColor(byte[] data, int offset);
 
         public PdfColorSpace(PdfDocumentFile document) : base(document) { }
 
-        public virtual c_VF DefaultPaint
+        public virtual PdfPaint DefaultPaint
         {
             get
             {
-                return new c_XF(c_WF.c_YCB);
+                return new SolidColorPaint(ArgbColor.BlackColor);
             }
         }
 
@@ -102,7 +102,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
                     }
                 case CalGrayName:
                     {
-                        return new c_XSD(document);
+                        return new CalGrayColorSpace(document);
                     }
                 case CalRgbName:
                     {
@@ -145,7 +145,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             var indexed = colorSpace as IndexedColorSpace;
             if (colorSpace is IndexedColorSpace)
             {
-                indexed.c_W3B(definition);
+                indexed.LoadDefinition(definition);
 
                 return indexed;
             }
@@ -169,7 +169,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return colorSpace;
         }
 
-        public virtual c_WF[] GetImageColors(ImageXObject image, byte[] data)
+        public virtual ArgbColor[] GetImageColors(ImageXObject image, byte[] data)
         {
             throw new InvalidOperationException("This method is not supported.");
         }
@@ -179,11 +179,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return GetType().Name;
         }
 
-        protected static c_WF[] DecodeRgbImage(ImageXObject image, byte[] data)
+        protected static ArgbColor[] DecodeRgbImage(ImageXObject image, byte[] data)
         {
             var bitsPerComponent = image.BitsPerComponentEntry.PrimitiveValue;
             var reader = new SampleReader(data, bitsPerComponent);
-            var colors = new c_WF[image.VerticalExtent.PrimitiveValue * image.HorizontalExtent.PrimitiveValue];
+            var colors = new ArgbColor[image.VerticalExtent.PrimitiveValue * image.HorizontalExtent.PrimitiveValue];
             var decode = GetDecode(image);
 
             double redMin;
@@ -207,7 +207,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             {
                 for (var column = 0; column < image.HorizontalExtent.PrimitiveValue; column++)
                 {
-                    colors[index++] = c_WF.FromArgbComponents(
+                    colors[index++] = ArgbColor.FromArgbComponents(
                         1,
                         PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, redMin, redMax),
                         PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, greenMin, greenMax),
@@ -220,11 +220,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return colors;
         }
 
-        protected static c_WF[] DecodeGrayImage(ImageXObject image, byte[] data)
+        protected static ArgbColor[] DecodeGrayImage(ImageXObject image, byte[] data)
         {
             var bitsPerComponent = image.BitsPerComponentEntry.PrimitiveValue;
             var reader = new SampleReader(data, bitsPerComponent);
-            var colors = new c_WF[image.VerticalExtent.PrimitiveValue * image.HorizontalExtent.PrimitiveValue];
+            var colors = new ArgbColor[image.VerticalExtent.PrimitiveValue * image.HorizontalExtent.PrimitiveValue];
             var decode = GetDecode(image);
 
             double grayMin;
@@ -240,7 +240,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             {
                 for (int column = 0; column < image.HorizontalExtent.PrimitiveValue; column++)
                 {
-                    colors[index++] = c_WF.FromGray(PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, grayMin, grayMax));
+                    colors[index++] = ArgbColor.FromGray(PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, grayMin, grayMax));
                 }
                 reader.AlignToByte();
             }
@@ -248,11 +248,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return colors;
         }
 
-        protected static c_WF[] DecodeCmykImage(ImageXObject image, byte[] data)
+        protected static ArgbColor[] DecodeCmykImage(ImageXObject image, byte[] data)
         {
             var bitsPerComponent = image.BitsPerComponentEntry.PrimitiveValue;
             var reader = new SampleReader(data, bitsPerComponent);
-            var colors = new System.Collections.Generic.List<c_WF>(image.VerticalExtent.PrimitiveValue * image.HorizontalExtent.PrimitiveValue);
+            var colors = new System.Collections.Generic.List<ArgbColor>(image.VerticalExtent.PrimitiveValue * image.HorizontalExtent.PrimitiveValue);
             var decode = GetDecode(image);
 
             double cyanMin;
@@ -279,7 +279,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             {
                 for (int column = 0; column < image.HorizontalExtent.PrimitiveValue; column++)
                 {
-                    colors.Add(c_WF.ConvertFromCmyk(
+                    colors.Add(ArgbColor.ConvertFromCmyk(
                         PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, cyanMin, cyanMax),
                         PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, magentaMin, magentaMax),
                         PdfFunction.Interpolate(reader.ReadData(), sampleMin, sampleMax, yellowMin, yellowMax),
@@ -292,11 +292,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return colors.ToArray();
         }
 
-        protected static c_WF[] DecodeIndexedImage(ImageXObject image, IndexedColorSpace colorSpace, byte[] data)
+        protected static ArgbColor[] DecodeIndexedImage(ImageXObject image, IndexedColorSpace colorSpace, byte[] data)
         {
             var bitsPerComponent = image.BitsPerComponentEntry.PrimitiveValue;
             var reader = new SampleReader(data, bitsPerComponent);
-            var colors = new System.Collections.Generic.List<c_WF>(image.VerticalExtent.PrimitiveValue * image.HorizontalExtent.PrimitiveValue);
+            var colors = new System.Collections.Generic.List<ArgbColor>(image.VerticalExtent.PrimitiveValue * image.HorizontalExtent.PrimitiveValue);
             var decode = GetDecode(image);
 
             double indexMin;
@@ -321,15 +321,15 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             return colors.ToArray();
         }
 
-        protected static c_WF GrayFromComponents(object[] components)
+        protected static ArgbColor GrayFromComponents(object[] components)
         {
             double gray;
             c_N0B.ConvertToDouble(components[components.Length - 1], out gray);
 
-            return c_WF.FromGray(gray);
+            return ArgbColor.FromGray(gray);
         }
 
-        protected static c_WF RgbFromComponents(object[] components)
+        protected static ArgbColor RgbFromComponents(object[] components)
         {
             int length = components.Length;
             double red;
@@ -339,10 +339,10 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             double blue;
             c_N0B.ConvertToDouble(components[length - 1], out blue);
 
-            return c_WF.FromArgbComponents(1, red, green, blue);
+            return ArgbColor.FromArgbComponents(1, red, green, blue);
         }
 
-        protected static c_WF CmykFromComponents(object[] components)
+        protected static ArgbColor CmykFromComponents(object[] components)
         {
             int length = components.Length;
             double cyan;
@@ -354,22 +354,22 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             double black;
             c_N0B.ConvertToDouble(components[length - 1], out black);
 
-            return c_WF.ConvertFromCmyk(cyan, magenta, yellow, black);
+            return ArgbColor.ConvertFromCmyk(cyan, magenta, yellow, black);
         }
 
-        protected static c_WF GrayFromComponents(byte[] data, int offset)
+        protected static ArgbColor GrayFromComponents(byte[] data, int offset)
         {
-            return c_WF.FromGray(data[offset]);
+            return ArgbColor.FromGray(data[offset]);
         }
 
-        protected static c_WF RgbFromComponents(byte[] data, int offset)
+        protected static ArgbColor RgbFromComponents(byte[] data, int offset)
         {
-            return c_WF.FromArgbComponents(255, data[offset], data[offset + 1], data[offset + 2]);
+            return ArgbColor.FromArgbComponents(255, data[offset], data[offset + 1], data[offset + 2]);
         }
 
-        protected static c_WF CmykFromComponents(byte[] data, int offset)
+        protected static ArgbColor CmykFromComponents(byte[] data, int offset)
         {
-            return c_WF.ConvertFromCmyk(data[offset], data[offset + 1], data[offset + 2], data[offset + 3]);
+            return ArgbColor.ConvertFromCmyk(data[offset], data[offset + 1], data[offset + 2], data[offset + 3]);
         }
 
         private static string NormalizeName(string name)

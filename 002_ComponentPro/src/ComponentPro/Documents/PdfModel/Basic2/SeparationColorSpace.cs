@@ -9,11 +9,11 @@ namespace ComponentPro.Documents.PdfModel.Basic2
 
         public PdfFunction TintTransform { get; private set; }
 
-        public override c_VF DefaultPaint
+        public override PdfPaint DefaultPaint
         {
             get
             {
-                return new c_XF(c_WF.c_BH);
+                return new SolidColorPaint(ArgbColor.c_BH);
             }
         }
 
@@ -40,17 +40,17 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             c_B4B = true;
         }
 
-        public override c_WF GetColor(object[] components)
+        public override ArgbColor GetColor(object[] components)
         {
             return AlternateSpace.GetColor(c_Z1B.ToObjectArray<double>(TintTransform.Calculate(ToDoubles(components))));
         }
 
-        public override c_WF GetColor(byte[] data, int offset)
+        public override ArgbColor GetColor(byte[] data, int offset)
         {
             return AlternateSpace.GetColor(c_Z1B.ToObjectArray<double>(TintTransform.Calculate(new double[] { data[offset] / 255.0 })));
         }
 
-        public override c_VF GetPaint(c_J3B resources, object[] components)
+        public override PdfPaint GetPaint(c_J3B resources, object[] components)
         {
             return AlternateSpace.GetPaint(resources, c_Z1B.ToObjectArray<double>(TintTransform.Calculate(ToDoubles(components))));
         }

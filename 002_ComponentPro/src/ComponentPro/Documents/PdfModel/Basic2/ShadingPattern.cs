@@ -36,7 +36,7 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             }
         }
 
-        protected override c_U2B CreatePatternPaint(TransformMatrix context, object[] components)
+        protected override PatternPaintBase CreatePatternPaint(TransformMatrix context, object[] components)
         {
             return Shading.BuildPaint(context, components);
         }

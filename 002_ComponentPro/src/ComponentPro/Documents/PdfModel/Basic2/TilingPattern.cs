@@ -109,28 +109,28 @@ namespace ComponentPro.Documents.PdfModel.Basic2
             this.Populate(stream.StreamDictionary);
         }
 
-        protected override c_U2B CreatePatternPaint(TransformMatrix context, object[] components)
+        protected override PatternPaintBase CreatePatternPaint(TransformMatrix context, object[] components)
         {
-            c_T4B renderer;
+            ContentStreamReader renderer;
             var data = this.OwnerDocument.ExtractStreamBytes(this.IndirectReference);
             switch (PaintType.PrimitiveValue)
             {
                 case 1:
                     {
-                        renderer = new c_T4B(this.OwnerDocument, data, this.Bounds, Resources);
+                        renderer = new ContentStreamReader(this.OwnerDocument, data, this.Bounds, Resources);
                         break;
                     }
                 case 2:
                     {
-                        renderer = new c_T4B(this.OwnerDocument, data, this.Bounds, Resources, UnderlyingColorSpace.GetPaint(null, components));
+                        renderer = new ContentStreamReader(this.OwnerDocument, data, this.Bounds, Resources, UnderlyingColorSpace.GetPaint(null, components));
                         break;
                     }
                 default:
                     throw new NotSupportedException("Paint type is not supported.");
             }
 
-            var page = new c_UJ();
-            page.c_QU.AddElements(renderer.ReadContentElements());
+            var page = new ContentContainer();
+            page.ContentElements.AddElements(renderer.ReadContentElements());
             c_V4B.c_W4B(page);
             return new TilingPaint(page, BBox.ToRect(), context);
         }
