@@ -28,7 +28,7 @@ internal class DeflaterOutputStream : System.IO.Stream {
 	private bool isArchiveEntry;
 
 	/// <summary>The archive the entry is written to.</summary>
-	private c_PCD archive;
+	private ZipArchiveFile archive;
 
 	/// <summary>True if the underlying stream is closed together with this stream.</summary>
 	private bool closeUnderlying;
@@ -49,7 +49,7 @@ internal class DeflaterOutputStream : System.IO.Stream {
 	private ZlibDeflater deflater;
 
 	/// <summary>The compression method.</summary>
-	private c_OEC compressionMethod;
+	private ZipCompressionMethod compressionMethod;
 
 
 	/// <summary>
@@ -59,13 +59,13 @@ internal class DeflaterOutputStream : System.IO.Stream {
 	/// <param name="stream">
 	/// The output stream where deflated output should be written.
 	/// </param>
-	public DeflaterOutputStream(System.IO.Stream stream) : this(stream, c_GBD.c_PEC) {
+	public DeflaterOutputStream(System.IO.Stream stream) : this(stream, DeflateCompressionLevel.c_PEC) {
 	}
 
 	/// <summary>Create a DeflaterOutputStream with the given compression level</summary>
 	/// <param name="stream">the output stream where deflated output should be written</param>
 	/// <param name="level">the desired deflater compression level</param>
-	public DeflaterOutputStream(System.IO.Stream stream, c_GBD level) {
+	public DeflaterOutputStream(System.IO.Stream stream, DeflateCompressionLevel level) {
 		singleByte = new byte[1];
 		// Public streams use a zlib header; archive entries pass false instead.
 		Initialize(stream, level, true, false);
@@ -76,7 +76,7 @@ internal class DeflaterOutputStream : System.IO.Stream {
 	/// the boolean indicating if this stream buffers an archive entry.
 	/// </param>
 	/// <param name="compressionMethod">the compression method</param>
-	internal DeflaterOutputStream(bool isArchiveEntry, c_OEC compressionMethod) {
+	internal DeflaterOutputStream(bool isArchiveEntry, ZipCompressionMethod compressionMethod) {
 		// Leaves the buffer and deflater unset; only CreateEntryStream finishes the setup by
 		// calling Initialize, and writing before that fails.
 		singleByte = new byte[1];
@@ -270,14 +270,14 @@ internal class DeflaterOutputStream : System.IO.Stream {
 
 
 	/// <summary>Creates a stream that buffers one entry of the given archive.</summary>
-	internal static System.IO.Stream CreateEntryStream(c_GBD level, c_PCD archive, string fileName, string entryOption, System.DateTime modified, bool inMemory, c_OEC compressionMethod) {
+	internal static System.IO.Stream CreateEntryStream(DeflateCompressionLevel level, ZipArchiveFile archive, string fileName, string entryOption, System.DateTime modified, bool inMemory, ZipCompressionMethod compressionMethod) {
 		DeflaterOutputStream entry = new DeflaterOutputStream(true, compressionMethod);
 		System.IO.Stream data;
 		if (inMemory) {
 			entry.tempFilePath = null;
 			data = new System.IO.MemoryStream();
 		} else {
-			entry.tempFilePath = archive.c_TDD;
+			entry.tempFilePath = archive.TempFilePath;
 			if (entry.tempFilePath == null || entry.tempFilePath.Length == 0) {
 				entry.tempFilePath = System.IO.Path.GetTempFileName();
 			}
@@ -302,7 +302,7 @@ internal class DeflaterOutputStream : System.IO.Stream {
 	/// <exception cref="System.Exception"/>
 	private void WriteFileRecord() {
 		// create  the record to be written.
-		c_TCD record = new c_TCD(archive, compressionMethod);
+		ZipFileRecord record = new ZipFileRecord(archive, compressionMethod);
 		entryOption = record.c_UCD(entryOption);
 		record.SetNameAndModified(fileName, modified);
 		int index = archive.c_WCD(record.RecordFileName);
@@ -311,7 +311,7 @@ internal class DeflaterOutputStream : System.IO.Stream {
 			// any existing file by that name.
 			archive.RemoveRecordAt(index);
 		}
-		System.Collections.Generic.List<c_TCD> records = (object)archive.RecordList as System.Collections.Generic.List<c_TCD>;
+		System.Collections.Generic.List<ZipFileRecord> records = (object)archive.RecordList as System.Collections.Generic.List<ZipFileRecord>;
 		// Counted after any same-named record is removed, so replacing an entry is allowed even
 		// when 65535 records exist.
 		if (records.Count >= 65535) {
@@ -389,7 +389,7 @@ internal class DeflaterOutputStream : System.IO.Stream {
 	/// and decompress( ) methods otherwise no header and checksum is written or expected.
 	/// </summary>
 	/// <exception cref="System.Exception"/>
-	private void Initialize(System.IO.Stream stream, c_GBD level, bool zlibHeader, bool forArchive) {
+	private void Initialize(System.IO.Stream stream, DeflateCompressionLevel level, bool zlibHeader, bool forArchive) {
 		if (stream == null || !stream.CanWrite) {
 			throw new System.ArgumentException("Non-writeable stream!");
 		}
@@ -414,7 +414,7 @@ internal class DeflaterOutputStream : System.IO.Stream {
 	/// </summary>
 	/// <param name="record">entry record to be recorded into file record dictionary in the archive</param>
 	/// <exception cref="System.Exception"/>
-	private void AppendRecord(c_TCD record) {
+	private void AppendRecord(ZipFileRecord record) {
 		System.IO.Stream output = null;
 		try {
 			output = archive.c_ZCD(archive.c_BED, false, true);
@@ -435,7 +435,7 @@ internal class DeflaterOutputStream : System.IO.Stream {
 			// are stored in the record.
 			record.RecordCompressedSize = CompressedSize;
 			record.RecordUncompressedSize = UncompressedSize;
-			record.c_GED = Crc32;
+			record.CrcValue = Crc32;
 			output.Position = record.StartOffset;
 			// go back to the start of the file record,
 			// and write out the file record again

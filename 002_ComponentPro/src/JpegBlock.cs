@@ -135,7 +135,7 @@ using System.Text;
 
         public Byte TableId { get; private set; }
 
-        public c_JFB TableClass { get; private set; }
+        public HuffmanTableClass TableClass { get; private set; }
 
         public HuffmanTable()
         {
@@ -269,7 +269,7 @@ using System.Text;
         public override void ReadData(JpegReader reader)
         {
             //DHT
-            TableClass = (c_JFB)reader.ReadNibble();//Tc
+            TableClass = (HuffmanTableClass)reader.ReadNibble();//Tc
             TableId = reader.ReadNibble();//Th
 
             counts = new Byte[MaxCodeLength];

@@ -68,7 +68,7 @@ internal class JpegDecoder
             this.huffmanTables[(int)table.TableClass, table.TableId] = table;
         }
 
-        public HuffmanTable GetHuffmanTable(c_JFB tableClass, int tableId) 
+        public HuffmanTable GetHuffmanTable(HuffmanTableClass tableClass, int tableId) 
         {
             return this.huffmanTables[(int)tableClass, tableId];
         }
@@ -80,9 +80,9 @@ internal class JpegDecoder
             JpegFrame frame = new JpegFrame(this.FrameHeader.HorizontalExtent, this.FrameHeader.VerticalExtent);
             JpegMarker marker;
 
-            while ((marker=reader.ReadMarker()).MarkerKind != JpegMarkerKind.c_KFB)
+            while ((marker=reader.ReadMarker()).MarkerKind != JpegMarkerKind.EndOfImage)
             {
-                if (marker.MarkerKind == JpegMarkerKind.c_MFB)
+                if (marker.MarkerKind == JpegMarkerKind.StartOfScan)
                 {
                     var codes = this.ReadScan((StartOfScanMarker)marker);
                     frame.Scan = codes;
@@ -180,8 +180,8 @@ internal class JpegDecoder
         {
             JpegFrameComponent frameComponent = this.FrameHeader.GetFrameComponent(scanComponent.ComponentIdentifier);
             JpegComponent component = new JpegComponent(scanComponent.ComponentIdentifier, frameComponent.HorizontalSamplingFactor, frameComponent.VerticalSamplingFactor,
-                                                this.GetHuffmanTable(c_JFB.AcTable, scanComponent.AcTableId),
-                                                this.GetHuffmanTable(c_JFB.c_GGB, scanComponent.DcTableId), frameComponent.QuantizationTableId);
+                                                this.GetHuffmanTable(HuffmanTableClass.AcTable, scanComponent.AcTableId),
+                                                this.GetHuffmanTable(HuffmanTableClass.c_GGB, scanComponent.DcTableId), frameComponent.QuantizationTableId);
             return component;
         }
     }

@@ -93,7 +93,7 @@ internal class DefineHuffmanTableMarker : JpegMarker
     // B.2.4.2
     public override JpegMarkerKind MarkerKind
     {
-        get { return JpegMarkerKind.c_GKB; }
+        get { return JpegMarkerKind.DefineHuffmanTable; }
     }
 
     public override void ReadSegment(JpegDecoder decoder)
@@ -108,7 +108,7 @@ internal class DefineQuantizationTableMarker : JpegMarker
     // B.2.4.1
     public override JpegMarkerKind MarkerKind
     {
-        get { return JpegMarkerKind.c_JKB; }
+        get { return JpegMarkerKind.DefineQuantizationTable; }
     }
 
     public override void ReadSegment(JpegDecoder decoder)
@@ -123,7 +123,7 @@ internal class DefineRestartIntervalMarker : JpegMarker
     // B.2.4.4
     public override JpegMarkerKind MarkerKind
     {
-        get { return JpegMarkerKind.c_MKB; }
+        get { return JpegMarkerKind.DefineRestartInterval; }
     }
 
     public override void ReadSegment(JpegDecoder decoder)
@@ -138,7 +138,7 @@ internal class EndOfImageMarker : JpegMarker
     // B.2.1 
     public override JpegMarkerKind MarkerKind
     {
-        get { return JpegMarkerKind.c_KFB; }
+        get { return JpegMarkerKind.EndOfImage; }
     }
 
     public override void ReadSegment(JpegDecoder decoder)
@@ -221,7 +221,7 @@ internal class StartOfScanMarker : JpegMarker
     // B.2.3
     public override JpegMarkerKind MarkerKind
     {
-        get { return JpegMarkerKind.c_MFB; }
+        get { return JpegMarkerKind.StartOfScan; }
     }
 
     public override void ReadSegment(JpegDecoder decoder)

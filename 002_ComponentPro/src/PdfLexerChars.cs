@@ -56,7 +56,7 @@ internal static class PdfLexerChars
 
 	public const char VerticalBarChar = '|';
 
-	public static readonly char[] c_NOB = new char[2] { ',', '-' };
+	public static readonly char[] CommaOrMinusChars = new char[2] { ',', '-' };
 
 	public static bool IsWhiteSpaceChar(int value)
 	{

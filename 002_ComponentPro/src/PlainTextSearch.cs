@@ -141,7 +141,7 @@ internal static class PlainTextSearch
         return list;
     }
 
-    public static IList<SearchResult> FindAll(c_NFG document, string[] searchTexts, bool caseSensitive,
+    public static IList<SearchResult> FindAll(PdfTextDocument document, string[] searchTexts, bool caseSensitive,
                                             bool wholeWordsOnly)
     {
         List<SearchResult> list = new List<SearchResult>();
@@ -156,7 +156,7 @@ internal static class PlainTextSearch
     /// <summary>
     /// Starts at the position's index on its page, then searches each later page from 0.
     /// </summary>
-    public static SearchResult FindNext(c_NFG document, TextPosition position, string[] searchTexts,
+    public static SearchResult FindNext(PdfTextDocument document, TextPosition position, string[] searchTexts,
                                      bool caseSensitive, bool wholeWordsOnly)
     {
         int pageIndex = document.c_WCD(position.ContainingPage);
@@ -192,7 +192,7 @@ internal static class PlainTextSearch
         return last;
     }
 
-    public static SearchResult FindPrevious(c_NFG document, TextPosition position,
+    public static SearchResult FindPrevious(PdfTextDocument document, TextPosition position,
         string[] searchTexts, bool caseSensitive, bool wholeWordsOnly)
     {
         IList<SearchResult> results = new List<SearchResult>();

@@ -123,7 +123,7 @@ internal static class RegexTextSearch
         return SearchResult.NotFound;
     }
 
-    public static IList<SearchResult> FindAll(c_NFG document, string[] searchTexts, bool caseSensitive,
+    public static IList<SearchResult> FindAll(PdfTextDocument document, string[] searchTexts, bool caseSensitive,
                                             bool wholeWordsOnly)
     {
         List<SearchResult> list = new List<SearchResult>();
@@ -139,7 +139,7 @@ internal static class RegexTextSearch
     /// Each search string is tried through all remaining pages before the next string is tried. A
     /// hit for an earlier string is returned even if a later string matches sooner.
     /// </summary>
-    public static SearchResult FindNext(c_NFG document, TextPosition position,
+    public static SearchResult FindNext(PdfTextDocument document, TextPosition position,
                                      string[] searchTexts, bool caseSensitive, bool wholeWordsOnly)
     {
         int pageIndex = document.c_WCD(position.ContainingPage);
@@ -168,7 +168,7 @@ internal static class RegexTextSearch
         return SearchResult.NotFound;
     }
 
-    public static SearchResult FindPrevious(c_NFG document, TextPosition position, string[] searchTexts,
+    public static SearchResult FindPrevious(PdfTextDocument document, TextPosition position, string[] searchTexts,
         bool caseSensitive, bool wholeWordsOnly)
     {
         IList<SearchResult> results;

@@ -9,13 +9,13 @@ using ComponentPro.Documents;
 /// </summary>
 internal class TextSearcher
 {
-    private readonly c_NFG document;
+    private readonly PdfTextDocument document;
     private readonly TextPosition position;
 
     private TextSearchOptions options;
     private string[] searchTexts;
 
-    public TextSearcher(c_NFG document)
+    public TextSearcher(PdfTextDocument document)
     {
         this.document = document;
         position = new TextPosition(this.document);

@@ -28,7 +28,7 @@ class ThumbnailListElement : StackLayoutElement
     StretchHorizontally = true;
     collapseButton = CreateButtonElement();
     collapseButton.StretchHorizontally = false;
-    collapseButton.Image = c_JF.c_SF;
+    collapseButton.Image = c_JF.ExpandedButtonImage;
     collapseButton.Click += OnCollapseButtonClick;
     collapseButton.MouseEnter += OnCollapseButtonMouseEnter;
     collapseButton.MouseLeave += OnCollapseButtonMouseLeave;
@@ -79,45 +79,45 @@ class ThumbnailListElement : StackLayoutElement
   {
     // Requires a c_PL ancestor.
     c_PL panel = FindAncestor<c_PL>();
-    if (panel.c_RN)
+    if (panel.IsCollapsed)
     {
-      // Each branch sets the image that MouseEnter shows for the opposite c_RN value, because the
+      // Each branch sets the image that MouseEnter shows for the opposite IsCollapsed value, because the
       // pointer is still over the button after a click.
       panel.c_XL(true);
-      collapseButton.Image = c_JF.c_TF;
+      collapseButton.Image = c_JF.ExpandedButtonHoverImage;
     }
     else
     {
       panel.c_WL();
-      collapseButton.Image = c_JF.c_RF;
+      collapseButton.Image = c_JF.CollapsedButtonHoverImage;
     }
   }
 
   private void OnCollapseButtonMouseEnter(object sender, EventArgs e)
   {
     c_PL panel = FindAncestor<c_PL>();
-    if (panel.c_RN)
+    if (panel.IsCollapsed)
     {
-      collapseButton.Image = c_JF.c_RF;
+      collapseButton.Image = c_JF.CollapsedButtonHoverImage;
     }
     else
     {
-      collapseButton.Image = c_JF.c_TF;
+      collapseButton.Image = c_JF.ExpandedButtonHoverImage;
     }
   }
 
   private void OnCollapseButtonMouseLeave(object sender, EventArgs e)
   {
     c_PL panel = FindAncestor<c_PL>();
-    if (panel.c_RN)
+    if (panel.IsCollapsed)
     {
-      // c_PF and c_SF are the images that Collapse and Expand set, so leaving the button shows the
+      // CollapsedButtonImage and ExpandedButtonImage are the images that Collapse and Expand set, so leaving the button shows the
       // same image those calls do.
-      collapseButton.Image = c_JF.c_PF;
+      collapseButton.Image = c_JF.CollapsedButtonImage;
     }
     else
     {
-      collapseButton.Image = c_JF.c_SF;
+      collapseButton.Image = c_JF.ExpandedButtonImage;
     }
   }
 
@@ -148,7 +148,7 @@ class ThumbnailListElement : StackLayoutElement
   internal void Expand()
   {
     viewerElement.Visibility = ComponentPro.Windows.ElementVisibility.Visible;
-    collapseButton.Image = c_JF.c_SF;
+    collapseButton.Image = c_JF.ExpandedButtonImage;
     headerLabel.Visibility = ComponentPro.Windows.ElementVisibility.Visible;
   }
 
@@ -156,7 +156,7 @@ class ThumbnailListElement : StackLayoutElement
   {
     // Hides the viewer and the label so only the button remains; Expand reverses all three.
     viewerElement.Visibility = ComponentPro.Windows.ElementVisibility.Collapsed;
-    collapseButton.Image = c_JF.c_PF;
+    collapseButton.Image = c_JF.CollapsedButtonImage;
     headerLabel.Visibility = ComponentPro.Windows.ElementVisibility.Collapsed;
   }
 }

@@ -36,10 +36,10 @@ class ProListGroup : ComponentPro.Windows.Data.DataItemGroup<ProListDataItem> {
         // Duplicates are ignored; an item leaves its previous group first, so it belongs to at
         // most one.
         if (!Items.Contains(item)) {
-            if (item.c_NQO != null)
-                item.c_NQO.RemoveItem(item);
+            if (item.OwnerGroup != null)
+                item.OwnerGroup.RemoveItem(item);
             this.Items.Add(item);
-            item.c_NQO = this;
+            item.OwnerGroup = this;
         }
     }
 
@@ -53,13 +53,13 @@ class ProListGroup : ComponentPro.Windows.Data.DataItemGroup<ProListDataItem> {
 
     public void RemoveItem(ProListDataItem item) {
         Items.Remove(item);
-        item.c_NQO = null;
+        item.OwnerGroup = null;
     }
 
     public void ClearItems() {
         // Detaches back-references before the list is emptied.
         foreach (ProListDataItem item in Items) {
-            item.c_NQO = null;
+            item.OwnerGroup = null;
         }
 
         Items.Clear();

@@ -33,7 +33,7 @@ public class SearchResult
     internal SearchResult(TextPosition start, TextPosition end, int searchTextIndex)
     {
         range = new TextRange(start, end);
-        result = c_NFG.GetTextBetween(start, end, " ");
+        result = PdfTextDocument.GetTextBetween(start, end, " ");
         this.searchTextIndex = searchTextIndex;
     }
 

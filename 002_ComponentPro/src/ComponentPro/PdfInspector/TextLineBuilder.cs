@@ -8,7 +8,7 @@ namespace ComponentPro.PdfInspector
     {
         internal const double MaxCharGap = 1;
 
-        private readonly c_NFG    _context;
+        private readonly PdfTextDocument    _context;
 
         private PageTextData  _result;
         private PageTextLine _currentLine;
@@ -17,7 +17,7 @@ namespace ComponentPro.PdfInspector
         
         private int        _charIndex;
 
-        public TextLineBuilder(c_NFG context)
+        public TextLineBuilder(PdfTextDocument context)
         {
             this._context = context;
         }
@@ -53,13 +53,13 @@ namespace ComponentPro.PdfInspector
         /// Falls back to the current line's last word, then the previous line's last word, so gaps
         /// are measured across boundaries. Returns null when nothing earlier exists.
         /// </summary>
-        private c_PH GetLastChar()
+        private TextLetter GetLastChar()
         {
             if (_currentWord.c_O0)
             {
                 if (_currentLine.c_O0)
                 {
-                    var lastLine = _result.c_NMG;
+                    var lastLine = _result.LastTextLine;
                     return (lastLine == null) ? null : lastLine.c_LHG.c_VLG;
                 }
                 else
@@ -127,9 +127,9 @@ namespace ComponentPro.PdfInspector
         {
             if (!IsPrintable(glyph.ToUnicode)) return;
 
-            _currentWord.c_NLG(_charIndex++);
+            _currentWord.AppendCharIndex(_charIndex++);
 
-            _currentWord.c_OLG(new c_PH(glyph));
+            _currentWord.AppendLetter(new TextLetter(glyph));
         }
 
         private void StartWord()
@@ -155,13 +155,13 @@ namespace ComponentPro.PdfInspector
                 if (endOfLine)
                 {
                     // Every closed word takes one extra index after its characters.
-                    _currentWord.c_NLG(_charIndex++);
+                    _currentWord.AppendCharIndex(_charIndex++);
                     
                     _currentWord.c_VJG(false);
                 }
                 else if (IsWordBreak(_currentChar))
                 {
-                    _currentWord.c_NLG(_charIndex++);
+                    _currentWord.AppendCharIndex(_charIndex++);
 
                     _currentWord.c_VJG(true);
                 }

@@ -22,7 +22,7 @@ namespace ComponentPro.Pdf.Inspector
         /// <summary>
         /// Letters in the order added; GetLetter, Length and ToString read this list only.
         /// </summary>
-        private readonly List<c_PH> letters;
+        private readonly List<TextLetter> letters;
 
         private readonly List<TextPosition> positions;
 
@@ -92,7 +92,7 @@ namespace ComponentPro.Pdf.Inspector
 
         public TextLine()
         {
-            letters = new List<c_PH>();
+            letters = new List<TextLetter>();
             positions = new List<TextPosition>();
             items = new List<object>();
         }
@@ -116,7 +116,7 @@ namespace ComponentPro.Pdf.Inspector
 
         internal Rect Bounds { get; private set; }
 
-        internal c_PH LastLetter => letters.LastOrDefault();
+        internal TextLetter LastLetter => letters.LastOrDefault();
 
         public int LetterCount => this.letters.Count; 
 
@@ -150,9 +150,9 @@ namespace ComponentPro.Pdf.Inspector
             }
 
             Point point;
-            if (items[index] is c_PH)
+            if (items[index] is TextLetter)
             {
-                CharacterGlyph letter = ((c_PH)items[index]).TextItemGlyph;
+                CharacterGlyph letter = ((TextLetter)items[index]).TextItemGlyph;
                 point = new Point(letter.BoundsRect.X, letter.BoundsRect.Y);
             }
             else
@@ -174,9 +174,9 @@ namespace ComponentPro.Pdf.Inspector
             }
 
             Point point;
-            if (items[index] is c_PH)
+            if (items[index] is TextLetter)
             {
-                CharacterGlyph letter = ((c_PH)items[index]).TextItemGlyph;
+                CharacterGlyph letter = ((TextLetter)items[index]).TextItemGlyph;
                 point = new Point(letter.BoundsRect.Right, letter.BoundsRect.Y);
             }
             else
@@ -240,7 +240,7 @@ namespace ComponentPro.Pdf.Inspector
                     continue;
                 }
 
-                rect = ((c_PH)items[i]).BoundsRect;
+                rect = ((TextLetter)items[i]).BoundsRect;
                 left = Math.Min(rect.Left, left);
                 top = Math.Min(rect.Top, top);
                 right = Math.Max(rect.Right, right);
@@ -250,7 +250,7 @@ namespace ComponentPro.Pdf.Inspector
             Bounds = new Rect(new Point(left, top), new Point(right, bottom));
         }
 
-        internal void AddLetter(c_PH letter)
+        internal void AddLetter(TextLetter letter)
         {
             letters.Add(letter);
             items.Add(letter);
@@ -281,7 +281,7 @@ namespace ComponentPro.Pdf.Inspector
             return positions[offset];
         }
 
-        public c_PH GetLetter(int index)
+        public TextLetter GetLetter(int index)
         {
             return letters[index];
         }
@@ -290,7 +290,7 @@ namespace ComponentPro.Pdf.Inspector
         /// Returns the letter after the position, or the letter before it when the position is the
         /// last item.
         /// </summary>
-        internal c_PH GetNearestLetter(int index)
+        internal TextLetter GetNearestLetter(int index)
         {
             TextPosition position = GetPosition(index);
             if (position == null)
@@ -314,9 +314,9 @@ namespace ComponentPro.Pdf.Inspector
             {
                 offset += step;
             }
-            while (offset >= 0 && offset < items.Count && !(items[offset] is c_PH));
+            while (offset >= 0 && offset < items.Count && !(items[offset] is TextLetter));
 
-            return offset >= 0 && offset < items.Count ? (c_PH)items[offset] : null;
+            return offset >= 0 && offset < items.Count ? (TextLetter)items[offset] : null;
         }
 
         internal void Close()
@@ -372,7 +372,7 @@ namespace ComponentPro.Pdf.Inspector
         public override string ToString()
         {
             StringBuilder builder = new StringBuilder();
-            foreach (c_PH letter in letters)
+            foreach (TextLetter letter in letters)
             {
                 if (letter.c_KJG == 0)
                 {

@@ -81,7 +81,7 @@ namespace ComponentPro.Windows.UI
         {
             SetLocation((System.Drawing.Point)position.c_BJ);
             // Without line information the caret stops blinking and is hidden.
-            var lineInfo = position.c_OH();
+            var lineInfo = position.FindLineInfo();
             if (lineInfo != null)
             {
                 SetHeight(lineInfo.VerticalExtent);

@@ -100,7 +100,7 @@ namespace ComponentPro.Windows.UI
         {
             get
             {
-                return c_OA.Mode == PdfDocumentViewerMode.TextSelection;
+                return OwnerViewer.Mode == PdfDocumentViewerMode.TextSelection;
             }
         }
 
@@ -153,7 +153,7 @@ namespace ComponentPro.Windows.UI
             System.Drawing.Point pagePoint;
             // Fails when the point lies on no page; the position is then left unchanged and false
             // is returned.
-            if (c_OA.GetLocationFromViewPoint((System.Drawing.Point)location, out page, out pagePoint))
+            if (OwnerViewer.GetLocationFromViewPoint((System.Drawing.Point)location, out page, out pagePoint))
             {
                 PageTextData textData = page.Document.c_RE.GetPageTextData(page);
                 return position.c_ED(textData, (Point)pagePoint);
@@ -360,7 +360,7 @@ namespace ComponentPro.Windows.UI
         /// </summary>
         private void UpdateAutoScroll(Point location)
         {
-            ProElement element = c_OA as ProElement;
+            ProElement element = OwnerViewer as ProElement;
             if (element == null)
             {
                 return;
@@ -569,7 +569,7 @@ namespace ComponentPro.Windows.UI
                 MoveToLocation(c_VB.CaretPosition, location);
             }
 
-            args.c_TA = true;
+            args.IsHandled = true;
         }
 
         public override void HandlePointerClick(c_BB args)
@@ -588,7 +588,7 @@ namespace ComponentPro.Windows.UI
             Point location = c_K(args.CurrentPosition);
             HandleMultiClick(args.IsShiftPressed, args.IsControlPressed, location);
 
-            args.c_TA = true;
+            args.IsHandled = true;
         }
 
         public override void HandlePointerUp(c_T args)
@@ -600,7 +600,7 @@ namespace ComponentPro.Windows.UI
 
             EndSelection();
 
-            args.c_TA = true;
+            args.IsHandled = true;
         }
 
         public override void HandlePointerMove(c_Y args)
@@ -675,7 +675,7 @@ namespace ComponentPro.Windows.UI
                 ExtendSelectionToMouse();
             }
 
-            args.c_TA = true;
+            args.IsHandled = true;
         }
 
         /// <summary>
@@ -709,9 +709,9 @@ namespace ComponentPro.Windows.UI
                 return;
             }
 
-            if (c_OA != null)
+            if (OwnerViewer != null)
             {
-                c_OA.Scroll(scrollAmount.X, scrollAmount.Y);
+                OwnerViewer.Scroll(scrollAmount.X, scrollAmount.Y);
             }
         }
     }

@@ -31,7 +31,7 @@ namespace ComponentPro.Data.Expressions
 		[System.ComponentModel.Description("Returns a sum of the values of the specified expression.")]
 		public static object Sum(c_RWG context, System.Collections.IEnumerable items, ExpressionNode expression)
 		{
-			c_QSG type;
+			StorageKind type;
 			int count;
 			return Sum(items, expression, context.c_BXG, "Sum", out count, out type);
 		}
@@ -39,7 +39,7 @@ namespace ComponentPro.Data.Expressions
 		[System.ComponentModel.Description("Returns the average of all non-null values from the specified expression.")]
 		public static object Avg(c_RWG context, System.Collections.IEnumerable items, ExpressionNode expression)
 		{
-			c_QSG type;
+			StorageKind type;
 			int count;
 			return Average(items, expression, context.c_BXG, "Avg", out count, out type);
 		}
@@ -132,16 +132,16 @@ namespace ComponentPro.Data.Expressions
 			decimal total = 0;
 			foreach (object value in GetNonNullValues(items, expression, context.c_BXG))
 			{
-				c_QSG type = StorageTypeHelper.GetStorageType(value.GetType());
+				StorageKind type = StorageTypeHelper.GetStorageType(value.GetType());
 				// Numeric kinds convert directly; the two string kinds count only when they parse
 				// as decimal, and values of any other kind are silently left out.
-				if (ExpressionNode.c_PTG(type))
+				if (ExpressionNode.IsNumericKind(type))
 				{
 					decimal dl = System.Convert.ToDecimal(value);
 					total += dl;
 					collection.Add(dl);
 				}
-				else if (type == c_QSG.c_ERB || type == c_QSG.SqlStringType)
+				else if (type == StorageKind.c_ERB || type == StorageKind.SqlStringType)
 				{
 					decimal d; bool result = decimal.TryParse(value.ToString(), out d);
 					if (result)
@@ -193,14 +193,14 @@ namespace ComponentPro.Data.Expressions
 			decimal total2 = 0;
 			foreach (object value in GetNonNullValues(items, expression, context.c_BXG))
 			{
-				c_QSG type = StorageTypeHelper.GetStorageType(value.GetType());
-				if (ExpressionNode.c_PTG(type))
+				StorageKind type = StorageTypeHelper.GetStorageType(value.GetType());
+				if (ExpressionNode.IsNumericKind(type))
 				{
 					decimal dl = System.Convert.ToDecimal(value);
 					collection.Add(dl);
 					total2 += dl;
 				}
-				else if (type == c_QSG.c_ERB || type == c_QSG.SqlStringType)
+				else if (type == StorageKind.c_ERB || type == StorageKind.SqlStringType)
 				{
 					decimal d; bool result = decimal.TryParse(value.ToString(), out d);
 					if (result)
@@ -232,24 +232,24 @@ namespace ComponentPro.Data.Expressions
 		{
 			Type leftType = left.GetType();
 			Type rightType = right.GetType();
-			c_QSG leftStorage = StorageTypeHelper.GetStorageType(leftType);
-			c_QSG rightStorage = StorageTypeHelper.GetStorageType(rightType);
-			bool leftIsSql = StorageTypeHelper.c_OUG(leftStorage);
-			bool rightIsSql = StorageTypeHelper.c_OUG(rightStorage);
-			if (leftIsSql && StorageTypeHelper.c_PUG(left) || left == System.DBNull.Value)
+			StorageKind leftStorage = StorageTypeHelper.GetStorageType(leftType);
+			StorageKind rightStorage = StorageTypeHelper.GetStorageType(rightType);
+			bool leftIsSql = StorageTypeHelper.IsSqlKind(leftStorage);
+			bool rightIsSql = StorageTypeHelper.IsSqlKind(rightStorage);
+			if (leftIsSql && StorageTypeHelper.IsSqlNullValue(left) || left == System.DBNull.Value)
 			{
 				return -1;
 			}
-			if (rightIsSql && StorageTypeHelper.c_PUG(right) || right == System.DBNull.Value)
+			if (rightIsSql && StorageTypeHelper.IsSqlNullValue(right) || right == System.DBNull.Value)
 			{
 				return 1;
 			}
-			c_QSG resultType = c_QSG.c_SSG;
+			StorageKind resultType = StorageKind.EmptyStorage;
 			if (leftIsSql || rightIsSql)
-				resultType = StorageTypeHelper.c_PVG(leftStorage, rightStorage, false, false, Operator.LessThen);
+				resultType = StorageTypeHelper.GetSqlResultKind(leftStorage, rightStorage, false, false, Operator.LessThen);
 			else
 				resultType = StorageTypeHelper.GetResultStorageType(leftStorage, rightStorage, false, false, Operator.LessThen);
-			if (resultType == c_QSG.c_SSG)
+			if (resultType == StorageKind.EmptyStorage)
 			{
 				throw InvalidExpressionException.TypeMismatch(functionName);
 			}
@@ -260,87 +260,87 @@ namespace ComponentPro.Data.Expressions
 		/// The result kind is fixed by the first non-null value, and every later value is converted
 		/// to that kind in Add. With no values the result is the integer 0 and count is 0.
 		/// </summary>
-		private static object Sum(System.Collections.IEnumerable items, ExpressionNode expression, object context, string functionName, out int count, out c_QSG type)
+		private static object Sum(System.Collections.IEnumerable items, ExpressionNode expression, object context, string functionName, out int count, out StorageKind type)
 		{
 			count = 0;
-			type = c_QSG.c_SSG;
+			type = StorageKind.EmptyStorage;
 			object sum = 0;
 			foreach (object value in GetNonNullValues(items, expression, context))
 			{
 				count++;
-				if (c_QSG.c_SSG == type)
+				if (StorageKind.EmptyStorage == type)
 				{
 					type = StorageTypeHelper.GetStorageType(value.GetType());
 					// A first value of kind c_ERB starts the sum as decimal, matching the decimal
 					// that Add returns for that kind.
-					if (count == 1 && type == c_QSG.c_ERB)
+					if (count == 1 && type == StorageKind.c_ERB)
 					{
 						sum = 0m;
 					}
 					// The SqlDecimal, SqlMoney, decimal and float kinds are kept as they are; the
 					// kinds matched below are remapped to those Add handles as ulong, long,
 					// SqlInt64, double and SqlDouble.
-					if (type != c_QSG.c_JTG
-						&& type != c_QSG.c_HTG
-						&& type != c_QSG.DecimalType
-						&& type != c_QSG.c_OHA)
+					if (type != StorageKind.c_JTG
+						&& type != StorageKind.c_HTG
+						&& type != StorageKind.DecimalType
+						&& type != StorageKind.c_OHA)
 					{
-						if (ExpressionNode.c_MTG(type))
+						if (ExpressionNode.IsUnsignedInteger(type))
 						{
-							type = c_QSG.c_LTG;
+							type = StorageKind.c_LTG;
 						}
-						if (ExpressionNode.c_QTG(type))
+						if (ExpressionNode.IsSignedIntegerKind(type))
 						{
-							type = c_QSG.Int64Type;
+							type = StorageKind.Int64Type;
 						}
 						else if (ExpressionNode.IsSqlIntegerStorage(type))
 						{
-							type = c_QSG.SqlInt64Storage;
+							type = StorageKind.SqlInt64Storage;
 						}
 						else if (ExpressionNode.c_HUG(type))
 						{
-							type = c_QSG.c_RTG;
+							type = StorageKind.DoubleStorage;
 						}
 						else if (ExpressionNode.c_JUG(type))
 						{
-							type = c_QSG.c_GTG;
+							type = StorageKind.c_GTG;
 						}
 					}
 				}
-				sum = (count == 1 && (StorageTypeHelper.c_OUG(type) || type == c_QSG.TimeSpanType)) ? value : Add(sum, value, type);
+				sum = (count == 1 && (StorageTypeHelper.IsSqlKind(type) || type == StorageKind.TimeSpanType)) ? value : Add(sum, value, type);
 			}
 			return sum;
 		}
 
-		private static object Add(object left, object right, c_QSG type)
+		private static object Add(object left, object right, StorageKind type)
 		{
 			switch (type)
 			{
-				case c_QSG.c_KJG:
+				case StorageKind.c_KJG:
 					return System.Convert.ToChar(left) + System.Convert.ToChar(right);
-				case c_QSG.SByteStorage:
+				case StorageKind.SByteStorage:
 					return System.Convert.ToSByte(left) + System.Convert.ToSByte(right);
-				case c_QSG.ByteStorage:
+				case StorageKind.ByteStorage:
 					return System.Convert.ToByte(left) + System.Convert.ToByte(right);
-				case c_QSG.Int16Type:
+				case StorageKind.Int16Type:
 					return System.Convert.ToInt16(left) + System.Convert.ToInt16(right);
-				case c_QSG.UInt16Type:
+				case StorageKind.UInt16Type:
 					return System.Convert.ToUInt16(left) + System.Convert.ToUInt16(right);
-				case c_QSG.Int32Type:
+				case StorageKind.Int32Type:
 					return System.Convert.ToInt32(left) + System.Convert.ToInt32(right);
-				case c_QSG.UInt32Storage:
+				case StorageKind.UInt32Storage:
 					return System.Convert.ToUInt32(left) + System.Convert.ToUInt32(right);
-				case c_QSG.Int64Type:
+				case StorageKind.Int64Type:
 					return System.Convert.ToInt64(left) + System.Convert.ToInt64(right);
-				case c_QSG.c_LTG:
+				case StorageKind.c_LTG:
 					return System.Convert.ToUInt64(left) + System.Convert.ToUInt64(right);
-				case c_QSG.c_OHA:
+				case StorageKind.c_OHA:
 					return System.Convert.ToSingle(left) + System.Convert.ToSingle(right);
-				case c_QSG.c_RTG:
+				case StorageKind.DoubleStorage:
 					return System.Convert.ToDouble(left) + System.Convert.ToDouble(right);
-				case c_QSG.DecimalType:
+				case StorageKind.DecimalType:
 					return System.Convert.ToDecimal(left) + System.Convert.ToDecimal(right);
-				case c_QSG.c_ERB:
+				case StorageKind.c_ERB:
 				{
 					decimal result;
 					decimal num;
@@ -350,26 +350,26 @@ namespace ComponentPro.Data.Expressions
 					decimal.TryParse(System.Convert.ToString(right), out num);
 					return result + num;
 				}
-				case c_QSG.TimeSpanType:
+				case StorageKind.TimeSpanType:
 					return (TimeSpan)left + (TimeSpan)right;
 
-				case c_QSG.c_GUG:
+				case StorageKind.c_GUG:
 					return (System.Data.SqlTypes.SqlByte)left + (System.Data.SqlTypes.SqlByte)right;
-				case c_QSG.c_JTG:
+				case StorageKind.c_JTG:
 					return (System.Data.SqlTypes.SqlDecimal)left + (System.Data.SqlTypes.SqlDecimal)right;
-				case c_QSG.c_GTG:
+				case StorageKind.c_GTG:
 					return (System.Data.SqlTypes.SqlDouble)left + (System.Data.SqlTypes.SqlDouble)right;
-				case c_QSG.SqlInt16Storage:
+				case StorageKind.SqlInt16Storage:
 					return (System.Data.SqlTypes.SqlInt16)left + (System.Data.SqlTypes.SqlInt16)right;
-				case c_QSG.SqlInt32Storage:
+				case StorageKind.SqlInt32Storage:
 					return (System.Data.SqlTypes.SqlInt32)left + (System.Data.SqlTypes.SqlInt32)right;
-				case c_QSG.SqlInt64Storage:
+				case StorageKind.SqlInt64Storage:
 					return (System.Data.SqlTypes.SqlInt64)left + (System.Data.SqlTypes.SqlInt64)right;
-				case c_QSG.c_HTG:
+				case StorageKind.c_HTG:
 					return (System.Data.SqlTypes.SqlMoney)left + (System.Data.SqlTypes.SqlMoney)right;
-				case c_QSG.SqlSingleType:
+				case StorageKind.SqlSingleType:
 					return (System.Data.SqlTypes.SqlSingle)left + (System.Data.SqlTypes.SqlSingle)right;
-				case c_QSG.SqlStringType:
+				case StorageKind.SqlStringType:
 					return (System.Data.SqlTypes.SqlString)left + (System.Data.SqlTypes.SqlString)right;
 				default:
 					throw InvalidExpressionException.TypeMismatch("Add");
@@ -380,10 +380,10 @@ namespace ComponentPro.Data.Expressions
 		/// Integer kinds divide with truncation: a sum of 7 over 2 values gives 3. An unsigned
 		/// 32-bit sum is widened to long first. No values give the integer 0.
 		/// </summary>
-		private static object Average(System.Collections.IEnumerable items, ExpressionNode expression, object context, string functionName, out int count, out c_QSG type)
+		private static object Average(System.Collections.IEnumerable items, ExpressionNode expression, object context, string functionName, out int count, out StorageKind type)
 		{
 			count = 0;
-			type = c_QSG.c_SSG;
+			type = StorageKind.EmptyStorage;
 			object sum = Sum(items, expression, context, functionName, out count, out type);
 			if (count == 0)
 			{
@@ -391,48 +391,48 @@ namespace ComponentPro.Data.Expressions
 			}
 			switch (type)
 			{
-				case c_QSG.c_KJG:
+				case StorageKind.c_KJG:
 					return (char)sum / count;
-				case c_QSG.SByteStorage:
+				case StorageKind.SByteStorage:
 					return (sbyte)sum / count;
-				case c_QSG.ByteStorage:
+				case StorageKind.ByteStorage:
 					return (byte)sum / count;
-				case c_QSG.Int16Type:
+				case StorageKind.Int16Type:
 					return (short)sum / count;
-				case c_QSG.UInt16Type:
+				case StorageKind.UInt16Type:
 					return (ushort)sum / count;
-				case c_QSG.Int32Type:
+				case StorageKind.Int32Type:
 					return (int)sum / count;
-				case c_QSG.UInt32Storage:
+				case StorageKind.UInt32Storage:
 					return (long)(uint)sum / count;
-				case c_QSG.Int64Type:
+				case StorageKind.Int64Type:
 					return (long)sum / count;
-				case c_QSG.c_LTG:
+				case StorageKind.c_LTG:
 					return (ulong)sum / (ulong)count;
-				case c_QSG.c_OHA:
+				case StorageKind.c_OHA:
 					return (float)sum / count;
-				case c_QSG.c_RTG:
+				case StorageKind.DoubleStorage:
 					return (double)sum / count;
-				case c_QSG.DecimalType:
+				case StorageKind.DecimalType:
 					return (decimal)sum / count;
-				case c_QSG.c_ERB:
+				case StorageKind.c_ERB:
 					return (decimal)sum / count;
 
-				case c_QSG.c_GUG:
+				case StorageKind.c_GUG:
 					return (System.Data.SqlTypes.SqlByte)sum / (System.Data.SqlTypes.SqlByte)(byte)count;
-				case c_QSG.c_JTG:
+				case StorageKind.c_JTG:
 					return (System.Data.SqlTypes.SqlDecimal)sum / (System.Data.SqlTypes.SqlDecimal)count;
-				case c_QSG.c_GTG:
+				case StorageKind.c_GTG:
 					return (System.Data.SqlTypes.SqlDouble)sum / (System.Data.SqlTypes.SqlDouble)count;
-				case c_QSG.SqlInt16Storage:
+				case StorageKind.SqlInt16Storage:
 					return (System.Data.SqlTypes.SqlInt16)sum / (System.Data.SqlTypes.SqlInt16)(short)count;
-				case c_QSG.SqlInt32Storage:
+				case StorageKind.SqlInt32Storage:
 					return (System.Data.SqlTypes.SqlInt32)sum / (System.Data.SqlTypes.SqlInt32)count;
-				case c_QSG.SqlInt64Storage:
+				case StorageKind.SqlInt64Storage:
 					return (System.Data.SqlTypes.SqlInt64)sum / (System.Data.SqlTypes.SqlInt64)count;
-				case c_QSG.c_HTG:
+				case StorageKind.c_HTG:
 					return (System.Data.SqlTypes.SqlMoney)sum / (System.Data.SqlTypes.SqlMoney)count;
-				case c_QSG.SqlSingleType:
+				case StorageKind.SqlSingleType:
 					return (System.Data.SqlTypes.SqlSingle)sum / (System.Data.SqlTypes.SqlSingle)(float)count;
 				default:
 					throw InvalidExpressionException.TypeMismatch(functionName);

@@ -9,7 +9,7 @@ namespace ComponentPro.Windows.UI.Internal
 	/// Base for pointer handlers held by an InteractionRouter; a handler that takes capture
 	/// receives every event until it releases it.
 	/// </summary>
-	abstract class InteractionHandler : c_NB
+	abstract class InteractionHandler : IInteractionHandler
 	{
 		private readonly PdfViewerContext viewer;
 		private readonly InteractionRouter router;

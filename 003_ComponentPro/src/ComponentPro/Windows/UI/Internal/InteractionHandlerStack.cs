@@ -5,7 +5,7 @@ namespace ComponentPro.Windows.UI.Internal
 	/// <summary>
 	/// Enumeration goes from the last pushed item to the first, which gives handler priority.
 	/// </summary>
-	class InteractionHandlerStack : Stack<c_NB>
+	class InteractionHandlerStack : Stack<IInteractionHandler>
 	{
 		internal AnnotationsHandler FindByName(string name)
 		{

@@ -13,7 +13,7 @@ namespace ComponentPro.Windows.UI.Internal
 	{
 		private PdfViewerContext viewer;
 		private readonly InteractionHandlerStack handlers;
-		private c_NB capturedHandler;
+		private IInteractionHandler capturedHandler;
 
 		internal InteractionRouter(PdfViewerContext viewer)
 		{
@@ -37,9 +37,9 @@ namespace ComponentPro.Windows.UI.Internal
 		/// <summary>
 		/// The first handler, top first, that claims the point; null when none do.
 		/// </summary>
-		private c_NB FindHandler(Point location)
+		private IInteractionHandler FindHandler(Point location)
 		{
-			foreach (c_NB item in handlers)
+			foreach (IInteractionHandler item in handlers)
 			{
 				if (item.CanHandleAt(location))
 				{
@@ -53,14 +53,14 @@ namespace ComponentPro.Windows.UI.Internal
 		{
 		}
 
-		internal c_NB GetHandler(string name)
+		internal IInteractionHandler GetHandler(string name)
 		{
 			return handlers.FindByName(name);
 		}
 
 		internal void SetDocument(PdfViewDocument document)
 		{
-			foreach (c_NB item in handlers)
+			foreach (IInteractionHandler item in handlers)
 			{
 				if (item is InteractionHandler)
 					((InteractionHandler) item).SetDocument(document);
@@ -69,7 +69,7 @@ namespace ComponentPro.Windows.UI.Internal
 
 		#region Events
 
-		internal void SetCapturedHandler(c_NB handler)
+		internal void SetCapturedHandler(IInteractionHandler handler)
 		{
 			capturedHandler = handler;
 		}
@@ -84,7 +84,7 @@ namespace ComponentPro.Windows.UI.Internal
 			// While a handler holds capture it sets the cursor whatever lies under the pointer.
 			if (capturedHandler != null) return capturedHandler.GetCursorAt(location);
 
-			c_NB item = FindHandler(location);
+			IInteractionHandler item = FindHandler(location);
 			if (item != null)
 				return item.GetCursorAt(location);
 
@@ -105,7 +105,7 @@ namespace ComponentPro.Windows.UI.Internal
 				return;
 			}
 
-			foreach (c_NB item in handlers)
+			foreach (IInteractionHandler item in handlers)
 			{
 				item.HandlePointerDown(e);
 				if (e.Handled) return;
@@ -122,7 +122,7 @@ namespace ComponentPro.Windows.UI.Internal
 				return;
 			}
 
-			foreach (c_NB item in handlers)
+			foreach (IInteractionHandler item in handlers)
 			{
 				item.HandlePointerClick(e);
 				if (e.Handled) return;
@@ -144,7 +144,7 @@ namespace ComponentPro.Windows.UI.Internal
 				return;
 			}
 
-			foreach (c_NB item in handlers)
+			foreach (IInteractionHandler item in handlers)
 			{
 				item.HandlePointerUp(e);
 				if (e.Handled) return;
@@ -161,7 +161,7 @@ namespace ComponentPro.Windows.UI.Internal
 				capturedHandler.HandlePointerMove(e);
 			}
 
-			foreach (c_NB item in handlers)
+			foreach (IInteractionHandler item in handlers)
 			{
 				item.HandlePointerMove(e);
 				if (e.Handled) return;
@@ -177,7 +177,7 @@ namespace ComponentPro.Windows.UI.Internal
 				return;
 			}
 
-			foreach (c_NB item in handlers)
+			foreach (IInteractionHandler item in handlers)
 			{
 				item.HandleCaptureLost(e);
 				if (e.Handled) return;
