@@ -672,12 +672,12 @@ internal class ContentStreamProcessor {
 	/// <param name="offsetY">The vertical translation.</param>
 	public void MoveTextLine(double offsetX, double offsetY) {
 		var Tdm = new TransformMatrix {
-			c_ZR = 1.0,
-			c_AS = 0.0,
-			c_DS = offsetX,
-			c_BS = 0.0,
-			c_CS = 1.0,
-			c_ES = offsetY
+			M11 = 1.0,
+			M12 = 0.0,
+			OffsetX = offsetX,
+			M21 = 0.0,
+			M22 = 1.0,
+			OffsetY = offsetY
 		};
 		// The translation is applied on the left of the line matrix, and both the text matrix and
 		// the line matrix take the result.
@@ -711,12 +711,12 @@ internal class ContentStreamProcessor {
 	public void ApplyTextMatrix(double m11, double m12,
 		double m21, double m22, double offsetX, double offsetY) {
 		CurrentTextState.CurrentTextMatrix = CurrentTextState.TextLineMatrix = new TransformMatrix {
-			c_ZR = m11,
-			c_AS = m12,
-			c_BS = m21,
-			c_CS = m22,
-			c_DS = offsetX,
-			c_ES = offsetY
+			M11 = m11,
+			M12 = m12,
+			M21 = m21,
+			M22 = m22,
+			OffsetX = offsetX,
+			OffsetY = offsetY
 		};
 	}
 
@@ -813,13 +813,13 @@ internal class ContentStreamProcessor {
 	/// <param name="upright">Specifies whether the vertical axis is kept as is or flipped.</param>
 	/// <returns>The calculated glyph transformation matrix.</returns>
 	public TransformMatrix GetGlyphMatrix(bool upright) {
-		// Example: size 12, scaling 50, rise 2. Upright gives c_ZR 6, c_CS 12, c_ES 2; otherwise
-		// c_CS -12 and c_ES 14. The result is then multiplied by the text matrix and the
+		// Example: size 12, scaling 50, rise 2. Upright gives M11 6, M22 12, OffsetY 2; otherwise
+		// M22 -12 and OffsetY 14. The result is then multiplied by the text matrix and the
 		// transform.
 		return new TransformMatrix {
-			c_ZR = CurrentTextState.EmSize * (CurrentTextState.TextHorizontalScaling / 100.0),
-			c_CS = upright ? CurrentTextState.EmSize : -CurrentTextState.EmSize,
-			c_ES = upright ? CurrentTextState.TextRise : CurrentTextState.EmSize + CurrentTextState.TextRise
+			M11 = CurrentTextState.EmSize * (CurrentTextState.TextHorizontalScaling / 100.0),
+			M22 = upright ? CurrentTextState.EmSize : -CurrentTextState.EmSize,
+			OffsetY = upright ? CurrentTextState.TextRise : CurrentTextState.EmSize + CurrentTextState.TextRise
 		} * CurrentTextState.CurrentTextMatrix * CurrentGraphicsState.CurrentTransformMatrix;
 	}
 
