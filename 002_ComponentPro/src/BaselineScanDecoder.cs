@@ -36,7 +36,7 @@ internal class BaselineScanDecoder : ScanDecoder
 
     private static bool DecodeCoefficients(JpegReader reader, HuffmanTable table, JpegBlock block)
     {
-        for (int i = 1; i < 64; i++)
+        for (int i = 1; i < JpegConstants.DctSize2; i++)
         {
             int value;
             if (!table.c_BEB(reader, out value))

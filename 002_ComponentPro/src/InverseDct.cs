@@ -21,30 +21,30 @@ using System;
             JpegBlock result = new JpegBlock();
 
             float sum;
-            float[] temp = new float[64];
+            float[] temp = new float[JpegConstants.DctSize2];
     	
             int index = 0;
-            for (int row = 0; row < 8; row++) 
+            for (int row = 0; row < JpegConstants.DctSize; row++) 
             {
-                for (int column = 0; column < 8; column++) 
+                for (int column = 0; column < JpegConstants.DctSize; column++) 
                 {
                     sum = 0.0f;
-                    for (int k = 0; k < 8; k++) 
+                    for (int k = 0; k < JpegConstants.DctSize; k++) 
 		            {
-                        sum += coefficients[row * 8 + k] * cosineTable[k, column];
+                        sum += coefficients[row * JpegConstants.DctSize + k] * cosineTable[k, column];
 		            }
                     temp[index++] = sum;
                 }
     	    }
     	
-    	    for (int row = 0; row < 8; row++) 
+    	    for (int row = 0; row < JpegConstants.DctSize; row++) 
     	    {
-    		    for (int column = 0; column < 8; column++) 
+    		    for (int column = 0; column < JpegConstants.DctSize; column++) 
     		    {
                     sum = 128.0f;
-    		        for (int k = 0; k < 8; k++) 
+    		        for (int k = 0; k < JpegConstants.DctSize; k++) 
     		        {
-                        sum += transposedTable[row, k] * temp[k * 8 + column];
+                        sum += transposedTable[row, k] * temp[k * JpegConstants.DctSize + column];
     		        }
     		        result[row, column] = (int)Clamp(sum);
     	        }
@@ -67,10 +67,10 @@ using System;
         // Equation A-11
         private static float[,] BuildCosineTable()
         {
-            float[,] table = new float[8, 8];
+            float[,] table = new float[JpegConstants.DctSize, JpegConstants.DctSize];
 
-            for (int u = 0; u < 8; u++)
-                for (int x = 0; x < 8; x++)
+            for (int u = 0; u < JpegConstants.DctSize; u++)
+                for (int x = 0; x < JpegConstants.DctSize; x++)
                     table[u, x] = (u == 0 ? (float)(1.0 / Math.Sqrt(2.0)) : (float)1.0) *
                                          (float)Math.Cos((2 * x + 1) * u * Math.PI / 16.0) * 0.5f;
             return table;
@@ -79,9 +79,9 @@ using System;
         // transpose
         private static float[,] Transpose(float[,] source)
         {
-            float[,] transposed = new float[8, 8];
-            for (int row = 0; row < 8; row++)
-                for (int column = 0; column < 8; column++)
+            float[,] transposed = new float[JpegConstants.DctSize, JpegConstants.DctSize];
+            for (int row = 0; row < JpegConstants.DctSize; row++)
+                for (int column = 0; column < JpegConstants.DctSize; column++)
                     transposed[column, row] = source[row, column];
 
             return transposed;

@@ -21,12 +21,12 @@ using System.Text;
 
         public JpegBlock()
         {
-            values = new Int32[64];
+            values = new Int32[JpegConstants.DctSize2];
         }
 
         public JpegBlock(Byte[,] block)
         {
-            this.values = new Int32[64];
+            this.values = new Int32[JpegConstants.DctSize2];
             var rows = block.GetLength(0);
             var columns = block.GetLength(1);
             Int32 index = 0;
@@ -41,7 +41,7 @@ using System.Text;
 
         private static Int32 IndexOf(Int32 row, Int32 column)
         {
-            return (row * 8) + column;
+            return (row * JpegConstants.DctSize) + column;
         }
 
         public Single[] ToFloatArray()
@@ -387,10 +387,10 @@ using System.Text;
             if (scaleX == 2 && scaleY == 2 &&
                 columns == blockWidth && rows == blockHeight)
             {
-                for (var row = 0; row < 8; row++)
+                for (var row = 0; row < JpegConstants.DctSize; row++)
                 {
                     var targetRow = row * 2 + top;
-                    for (var column = 0; column < 8; column++)
+                    for (var column = 0; column < JpegConstants.DctSize; column++)
                     {
                         var value = (Byte)block[row, column];
                         var targetColumn = column * 2 + left;
@@ -419,7 +419,7 @@ using System.Text;
         {
             foreach (var block in blocks)
             {
-                for (Int32 index = 0; index < 64; index++)
+                for (Int32 index = 0; index < JpegConstants.DctSize2; index++)
                     block[index] *= table[index];
             }
         }
@@ -444,8 +444,8 @@ using System.Text;
             var scaleX = scan.MaxHorizontalSampling / HSampleFactor;
             var scaleY = scan.MaxVerticalSampling / VSampleFactor;
 
-            var blockWidth = 8 * scaleX;
-            var blockHeight = 8 * scaleY;
+            var blockWidth = JpegConstants.DctSize * scaleX;
+            var blockHeight = JpegConstants.DctSize * scaleY;
             while (blockIndex < blocks.Count)
             {
                 Int32 unitWidth = 0;

@@ -30,7 +30,7 @@ internal class JpegDecoder
         {
             this.reader = new JpegReader(data);
 
-            this.quantizationTables = new QuantizationTable[4];
+            this.quantizationTables = new QuantizationTable[JpegConstants.QuantTableCount];
             this.huffmanTables = new HuffmanTable[2,4];
             this.ImageColorSpace = JpegColorSpace.Undetermined;
         }

@@ -1,6 +1,6 @@
 internal class ZigZagReorder
 {
-    private static readonly int[] ZigZagOrder = new int[64]
+    private static readonly int[] ZigZagOrder = new int[JpegConstants.DctSize2]
     {
         0, 1, 8, 16, 9, 2, 3, 10,
         17, 24, 32, 25, 18, 11, 4, 5,
