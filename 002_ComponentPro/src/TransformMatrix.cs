@@ -252,7 +252,6 @@ internal struct TransformMatrix
 
 	private MatrixTypes type;
 
-	// The names the TransformMatrix callers use (see Joins.cs).
-
+	// The scrambled name some callers use for Transform.
 	public Point c_FZ(Point point) { return this.Transform(point); }
 }
