@@ -210,13 +210,15 @@ namespace Capa_Negocio
         }
 
         /// <summary>
-        /// Accepts only letters, digits, underscore, dot, brackets, comma and space, so a value
-        /// like "NOMBRE, COD_ASISTENTE" passes but any quote or dash is rejected. A rejected or
-        /// empty value becomes "1", ordering by the first selected column.
+        /// Accepts only column names or numbers separated by commas, so a value like
+        /// "NOMBRE, COD_ASISTENTE" passes but any other word, quote or dash is rejected. A rejected
+        /// or empty value becomes "1", ordering by the first selected column.
         /// </summary>
         private static string ColumnaOrden(string OrderColumn)
         {
-            if (OrderColumn != null && OrderColumn.Trim().Length > 0 && Regex.IsMatch(OrderColumn, @"^[A-Za-z0-9_\.\[\], ]+$")) return OrderColumn;
+            // One name: a column number, or a plain or [bracketed] name, dotted after a table alias.
+            string nombre = @"([0-9]+|(\[[A-Za-z0-9_]+\]|[A-Za-z_][A-Za-z0-9_]*)(\.(\[[A-Za-z0-9_]+\]|[A-Za-z_][A-Za-z0-9_]*))*)";
+            if (OrderColumn != null && Regex.IsMatch(OrderColumn, "^ *" + nombre + "( *, *" + nombre + ")* *$")) return OrderColumn;
             return "1";
         }
 
