@@ -79,8 +79,12 @@ namespace Capa_Negocio
 
             // Strips every character outside letters, digits, underscore, dot, square brackets and
             // comma before the column text is spliced into ORDER BY, because identifiers cannot be
-            // passed as SQL parameters. A comma is kept so several columns can be listed.
+            // passed as SQL parameters. A comma is kept so several columns can be listed. What is
+            // left must be column names or numbers (plain, [bracketed], dotted) between commas, or
+            // it becomes empty: a word written straight after a bracket would start another statement.
             string ordenColumna = Regex.Replace(OrderColumn ?? string.Empty, @"[^A-Za-z0-9_\.\[\],]", string.Empty);
+            string nombre = @"([0-9]+|(\[[A-Za-z0-9_]+\]|[A-Za-z_][A-Za-z0-9_]*)(\.(\[[A-Za-z0-9_]+\]|[A-Za-z_][A-Za-z0-9_]*))*)";
+            if (!Regex.IsMatch(ordenColumna, "^" + nombre + "(," + nombre + ")*$")) ordenColumna = string.Empty;
             string ordenDir = string.Empty;
             // Only ASC or DESC, in any case and with surrounding spaces trimmed, reaches the
             // query. Any other value, or null, leaves the direction empty so the database default
@@ -91,7 +95,7 @@ namespace Capa_Negocio
                 ordenDir = "ASC";
 
             v_sql = v_sql.Replace("{FILTROS}", filtrosSQL);
-            // An empty or null OrderColumn leaves "ORDER BY" with nothing after it, so callers
+            // An empty, null or rejected OrderColumn leaves "ORDER BY" with nothing after it, so callers
             // must always supply a column.
             v_sql = v_sql.Replace("{ORDER}", ordenColumna);
             v_sql = v_sql.Replace("{ORDERDIR}", ordenDir);
