@@ -385,6 +385,18 @@ namespace Tests
         }
 
         [Fact]
+        public void RegistroHorario_ImpresionConUnaSolaFecha()
+        {
+            // ConsultaGrid_Impresion with one date left at DateTime.MinValue filters by the other alone (the query failed: its clauses named the missing date)
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR UNA FECHA", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var dia = new DateTime(2026, 4, 6);
+            Assert.Equal(1, new ConductorJornada { COD_CONDUCTOR = conductor.COD_CONDUCTOR, FECHA_JORNADA = dia, TURNO_1_INI = dia.AddHours(8), TURNO_1_FIN = dia.AddHours(16) }.Insert());
+            Assert.Single(new ConsultaConductorJornada().ConsultaGrid_Impresion(conductor.COD_CONDUCTOR, 0, dia, DateTime.MinValue).Rows);
+            Assert.Empty(new ConsultaConductorJornada().ConsultaGrid_Impresion(conductor.COD_CONDUCTOR, 0, DateTime.MinValue, dia.AddDays(-1)).Rows);
+        }
+
+        [Fact]
         public void RegistroHorario_VerificarUnaJornadaConservaSusHorasTotales()
         {
             // Frm_Conductor_Jornadas' ChkVerificado saves the day again (ConductorJornada.Update): its total and split time keep their hours

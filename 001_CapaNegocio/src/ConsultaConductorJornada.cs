@@ -356,8 +356,6 @@ namespace Capa_Negocio {
                 "WHERE " +
                 "	CJ.ID_COMPANY = @ID_COMPANY " +
                 "	AND C.TIPO = 'P' " +
-                "	AND CJ.FECHA_JORNADA >= @FECHA_INI " +
-                "	AND CJ.FECHA_JORNADA <= @FECHA_FIN  " +
                 " {FILTRO} " +
                 "ORDER BY " +
                 "	C.COD_CONDUCTOR, " +
@@ -379,11 +377,11 @@ namespace Capa_Negocio {
             }
             if (FECHA_INI != DateTime.MinValue) {
                 Param.Add("FECHA_INI", SqlDbType.Date, FECHA_INI);
-                sFiltro += "AND CJ.FECHA_JORNADA <= @FECHA_FIN  ";
+                sFiltro += "AND CJ.FECHA_JORNADA >= @FECHA_INI ";
             }
             if (FECHA_FIN != DateTime.MinValue) {
                 Param.Add("FECHA_FIN", SqlDbType.Date, FECHA_FIN);
-                sFiltro += "AND CJ.FECHA_JORNADA >= @FECHA_INI ";
+                sFiltro += "AND CJ.FECHA_JORNADA <= @FECHA_FIN  ";
             }
             // The placeholder must be replaced before execution, because the literal text {FILTRO}
             // is not valid SQL.
