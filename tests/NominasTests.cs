@@ -52,6 +52,24 @@ namespace Tests
         }
 
         [Fact]
+        public void Nomina_ConDosDocumentosSeListaUnaVez()
+        {
+            // Frm_Nomina_Grid: a payslip with two documents of the same description is one row of the grid, its cost counted once
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR DOCUMENTOS", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var concepto = new NominaConceptoMaestro { COD_NOMINA_CONCEPTO = new ConsultaNominaConceptoMaestro().RecuperaId() + 1, DESCRIPCION = "SALARIO DOCUMENTOS", PERMITIR_MODIFICAR = false };
+            Assert.Equal(1, concepto.Insert());
+            var n = new Nomina { COD_EMPRESA = Globals.Empresa_Activa, COD_CONDUCTOR = conductor.COD_CONDUCTOR, ANO = 2099, MES = 1, DESCRIPCION = "NOMINA ENERO" };
+            Assert.Equal(1, n.Insert());
+            Assert.Equal(1, new NominaConcepto { COD_EMPRESA = n.COD_EMPRESA, COD_NOMINA = n.COD_NOMINA, COD_NOMINA_CONCEPTO = concepto.COD_NOMINA_CONCEPTO, IMPORTE = 1500m }.Insert());
+            for (int i = 0; i < 2; i++)
+                Assert.Equal(1, new NominaDocumento { COD_EMPRESA = n.COD_EMPRESA, COD_NOMINA = n.COD_NOMINA, DESCRIPCION = "NOMINA ENERO" }.Insert());
+            using (var grid = Pantallas.Abrir(new Frm_Nomina_Grid()))
+                Assert.Equal(new object[] { 1500m }, ((DataTable)grid.gridControlConsulta.DataSource).Rows.Cast<DataRow>()
+                    .Where(r => Convert.ToInt32(r["COD_NOMINA"]) == n.COD_NOMINA).Select(r => r["COSTE_EMPRESA"]));
+        }
+
+        [Fact]
         public void Nomina_UnImporteNegativoActualizaElConceptoGuardado()
         {
             // Frm_Nomina: a stored concept given a negative amount is updated when its cell is left (EditorImporte_Leave), where a second amount was inserted beside it

@@ -140,7 +140,7 @@ namespace Capa_Negocio
 		                ) AS TIENE_DOCUMENTOS,
 		                NCM.DESCRIPCION AS DESCRIPCION_NOMINA_CONCEPTO, 
 		                NC.IMPORTE, 
-		                ND.DESCRIPCION 
+		                N.DESCRIPCION 
 	                FROM 
 		                NOMINA N
 		                LEFT JOIN CONDUCTOR C ON (
@@ -160,11 +160,6 @@ namespace Capa_Negocio
 			                N.ID_COMPANY = NL.ID_COMPANY
                             AND N.COD_EMPRESA = NL.COD_EMPRESA 
                             AND N.COD_NOMINA = NL.COD_NOMINA
-		                )
-		                LEFT JOIN NOMINA_DOCUMENTO ND ON (
-			                N.ID_COMPANY = ND.ID_COMPANY
-                            AND N.COD_EMPRESA = ND.COD_EMPRESA 
-                            AND N.COD_NOMINA = ND.COD_NOMINA
 		                )
 	                WHERE 
 		                N.ID_COMPANY = @ID_COMPANY
