@@ -33,6 +33,22 @@ namespace Tests
         }
 
         [Fact]
+        public void Discrecional_UnaListaDeReferenciasSirveParaContarYListar()
+        {
+            // Counted, then listed with the same filters (as Frm_Discrecional_Grid.CargarDatos does), then counted again: a list of references, or of barcodes as the services' imports give, finds the service each time
+            var consulta = new ConsultaServicioDiscrecional();
+            var servicio = new ServicioDiscrecional { COD_SERV_DISCRE = consulta.RecuperaId() + 1, SERIE_FACT = "A", DESCRIPCION = "RESERVA", REFERENCIA = "BG-77/1", FECHA_SALIDA = Dia, HORA_SALIDA = Dia.AddHours(9), FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia.AddHours(10), COD_CLIENTE = Entorno.Cliente() };
+            Assert.Equal(1, servicio.Insert());
+            foreach (string lista in new[] { "ListaReferencias", "ListaBarCode" })
+            {
+                var filtros = new Dictionary<string, object> { { "SerieFact", "A" }, { lista, new List<string> { "BG-77/1" } } };
+                Assert.Equal(1, consulta.ContarServicios(filtros));
+                Assert.Equal(1, consulta.CargarGrid(filtros).Rows.Count);
+                Assert.Equal(1, consulta.ContarServicios(filtros));
+            }
+        }
+
+        [Fact]
         public void Discrecional_DuplicarMasivoUnaCopiaPorDia()
         {
             // Frm_Discre_DuplicarMasivo: the same service object is duplicated once for each chosen day; it still deletes afterwards

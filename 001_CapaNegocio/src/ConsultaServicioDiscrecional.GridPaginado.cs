@@ -229,9 +229,9 @@ CONVERT(
                 {
                     // These values are inlined into the SQL as literals rather than parameters.
                     // Each single quote is doubled, so O'Neil becomes 'O''Neil'. The quoted
-                    // strings are written back into the caller's list, so the list changes after
-                    // the call. An empty list produces "IN ()", which SQL Server rejects.
-                    List<string> lstReferencias = Filtros["ListaReferencias"] as List<string>;
+                    // strings go into a copy, so the caller's list is left as it was. An empty
+                    // list produces "IN ()", which SQL Server rejects.
+                    List<string> lstReferencias = new List<string>(Filtros["ListaReferencias"] as List<string>);
 
                     for (int i = 0; i < lstReferencias.Count; i++)
                     {
@@ -251,7 +251,7 @@ CONVERT(
                     // Barcodes are matched against REFERENCIA, with the same quoting and
                     // empty-list behaviour as ListaReferencias. If both lists are given, both IN
                     // clauses apply.
-                    List<string> lstBarCode = Filtros["ListaBarCode"] as List<string>;
+                    List<string> lstBarCode = new List<string>(Filtros["ListaBarCode"] as List<string>);
 
                     for (int i = 0; i < lstBarCode.Count; i++)
                     {

@@ -189,9 +189,9 @@ namespace Capa_Negocio
                 }
                 if (Filtros.ContainsKey("ListaReferencias"))
                 {
-                    // The list items are rewritten in place, so the caller's list comes back
-                    // already quoted.
-                    var lista = Filtros["ListaReferencias"] as List<string>;
+                    // The list items are quoted in a copy, so the caller's list comes back as it
+                    // was given.
+                    var lista = new List<string>(Filtros["ListaReferencias"] as List<string>);
 
                     //Para que la lista vaya encerrada entre comillas las referencias
                     for (int i = 0; i < lista.Count; i++)
@@ -208,7 +208,7 @@ namespace Capa_Negocio
 
                 if (Filtros.ContainsKey("ListaBarCode"))
                 {
-                    var lista = Filtros["ListaBarCode"] as List<string>;
+                    var lista = new List<string>(Filtros["ListaBarCode"] as List<string>);
 
                     //Para que la lista vaya encerrada entre comillas las referencias
                     for (int i = 0; i < lista.Count; i++)
