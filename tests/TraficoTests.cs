@@ -49,6 +49,18 @@ namespace Tests
         }
 
         [Fact]
+        public void Discrecional_EstadisticaPorTipoDeClienteConUnClienteSinGrupo()
+        {
+            // PanelEstadisticas_TipoDeCliente: the services of a client with no group are counted in a row with a blank code and description
+            var fecha = new DateTime(2033, 10, 13);
+            var cliente = new Capa_Negocio.Cliente { COD_CLIENTE = new ConsultaCliente().RecuperaId() + 1, NIF = "B12345674", NOMBRE = "CLIENTE SIN GRUPO", COD_EMPRESA_FACT = Globals.Empresa_Activa };
+            Assert.Equal(1, cliente.Insert());
+            Assert.Equal(1, new ServicioDiscrecional { SERIE_FACT = "A", DESCRIPCION = "SIN GRUPO", COD_CLIENTE = cliente.COD_CLIENTE, FECHA_SALIDA = fecha, HORA_SALIDA = fecha, FECHA_LLEGADA = fecha, HORA_LLEGADA = fecha }.Insert());
+            DataRow fila = new ConsultaServicioDiscrecional().PanelEstadisticas_TipoDeCliente(fecha, fecha, new Dictionary<string, object>()).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { 1, "", "" }, new[] { Convert.ToInt32(fila["NUM_SERVICIOS"]), fila["COD_CLIENTE_GRUPO"], fila["DESCRIPCION"] });
+        }
+
+        [Fact]
         public void Discrecional_DuplicarMasivoUnaCopiaPorDia()
         {
             // Frm_Discre_DuplicarMasivo: the same service object is duplicated once for each chosen day; it still deletes afterwards

@@ -31,7 +31,7 @@ namespace Capa_Negocio
 
             string strSQL = "SELECT " +
                           "   COUNT(*) AS NUM_SERVICIOS, " +
-                          "   CG.COD_CLIENTE_GRUPO, " +
+                          "   CAST(CG.COD_CLIENTE_GRUPO AS VARCHAR(10)) AS COD_CLIENTE_GRUPO, " +
                           "   CG.DESCRIPCION " +
                           "FROM " +
                           "   SERV_DISCRE S " +
@@ -377,8 +377,8 @@ namespace Capa_Negocio
                 throw new Exception(ex.Message);
             }
 
-            // A NULL group code becomes an empty string, so the group with no customer shows a
-            // blank label instead of DBNull.
+            // A NULL group code becomes an empty string (the query reads the code as text), so the
+            // group with no customer shows a blank label instead of DBNull.
             foreach (var item in dt.Rows)
             {
                 if (((DataRow)item)["COD_CLIENTE_GRUPO"] == DBNull.Value)
