@@ -343,6 +343,29 @@ namespace Tests
         }
 
         [Fact]
+        public void CobroOnline_ElQueSeGuardaMientrasOtroTomaElSiguienteCodigo()
+        {
+            // Frm_CobroOnline's BtAceptar while another user's request holds the next code uncommitted: it takes the code after it
+            int codigo = new ConsultaCobroOnline().RecuperaId() + 1;
+            var otro = new System.Data.SqlClient.SqlConnection(Globals.tmpconnstring);
+            var trans = InterfaceSQL.AbrirTransaccion(otro);
+            var p = new ListaParamsProc();
+            p.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
+            p.Add("COD", SqlDbType.Int, codigo);
+            Assert.Equal(1, InterfaceSQL.EjecutarComandoSQL("INSERT INTO COBRO_ONLINE (ID_COMPANY, COD_COBRO_ONLINE, NOMBRE) VALUES (@ID_COMPANY, @COD, 'OTRO USUARIO')", p, otro, true, trans));
+            Capa_Presentacion.UserControls.Uc_MessageBox aviso;
+            using (var frm = Pantallas.Abrir(new Capa_Presentacion.Modulos.Facturacion.CobroOnline.Frm_CobroOnline()))
+            {
+                frm.TxtNombre.Text = "PASAJERO A LA VEZ"; frm.TxtConcepto.Text = "BILLETE"; frm.TxtImporte.Text = "25"; frm.TxtEmail.Text = "pasajero@example.com";
+                var commit = System.Threading.Tasks.Task.Delay(1000).ContinueWith(t => InterfaceSQL.CommitTransaccion(trans, otro));
+                aviso = Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_EnvioMail_MailBee>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(frm, "BtAceptar"))));
+                Assert.True(commit.Result);
+            }
+            Assert.Null(aviso);
+            Assert.Equal(codigo + 1, new ConsultaCobroOnline().ConsultaGrid(new Dictionary<string, object> { { "NOMBRE", "pasajero a la vez" } }, "FECHA_HORA", "DESC", 0, 50).Rows[0]["COD_COBRO_ONLINE"]);
+        }
+
+        [Fact]
         public void FacturasTrimestrales_SoloLasDelTrimestre()
         {
             // Frm_FacturasTrimestrales (BtExportarFacturas): the invoices of a quarter, 1 April to 30 June for the second

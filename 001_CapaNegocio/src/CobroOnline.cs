@@ -1,5 +1,6 @@
 using System.Data;
 using System;
+using System.Data.SqlClient;
 
 namespace Capa_Negocio
 {
@@ -125,8 +126,11 @@ namespace Capa_Negocio
                     "VALUES(@ID_COMPANY, @COD_COBRO_ONLINE, @FECHA_HORA, @NOMBRE, @CONCEPTO, @IMPORTE, @E_MAIL, @COD_IDIOMA_COMUNICACION, @TIPO, @USUARIO, @FECHA_HORA_COBRO);";
 
             // The key is set on this object before the INSERT runs, so the caller can read it
-            // afterwards.
-            COD_COBRO_ONLINE = new ConsultaCobroOnline().RecuperaId() + 1;
+            // afterwards. The key is read and the row inserted in one transaction.
+            SqlTransaction trans = InterfaceSQL.AbrirTransaccion();
+            ConsultaCobroOnline consulta = new ConsultaCobroOnline();
+            consulta.TRANS = trans;
+            COD_COBRO_ONLINE = consulta.RecuperaId() + 1;
             lstParms.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             lstParms.Add("COD_COBRO_ONLINE", SqlDbType.Int, COD_COBRO_ONLINE);
             // MinValue is sent as DBNull so that the column stays NULL.
@@ -147,7 +151,8 @@ namespace Capa_Negocio
                 lstParms.Add("FECHA_HORA_COBRO", SqlDbType.DateTime, DBNull.Value);
             else
                 lstParms.Add("FECHA_HORA_COBRO", SqlDbType.DateTime, FECHA_HORA_COBRO);
-            iRes = InterfaceSQL.EjecutarComandoSQL(cSQL, lstParms);
+            iRes = InterfaceSQL.EjecutarComandoSQL(cSQL, lstParms, trans);
+            if (iRes == 1) InterfaceSQL.CommitTransaccion(trans); else InterfaceSQL.RollbackTransaccion(trans);
 
             return iRes;
         }

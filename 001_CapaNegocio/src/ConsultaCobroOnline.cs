@@ -8,7 +8,7 @@ namespace Capa_Negocio
     /// Read queries on COBRO_ONLINE, always limited to Globals.ID_COMPANY. Database errors are
     /// rethrown as a new Exception whose message starts with this type's name.
     /// </summary>
-    public class ConsultaCobroOnline
+    public class ConsultaCobroOnline : ObjetoTransaccional
     {
         #region "Variables"
         private string _sOrigenError;
@@ -271,7 +271,7 @@ namespace Capa_Negocio
             cSQL = "SELECT MAX(COD_COBRO_ONLINE) AS MAX_REG FROM COBRO_ONLINE WHERE ID_COMPANY=@ID_COMPANY";
             try
             {
-                dtb_Res = InterfaceSQL.EjecutarConsultaSQL(cSQL, lstParms);
+                dtb_Res = InterfaceSQL.EjecutarConsultaSQL(cSQL, lstParms, TRANS);
             }
             catch (Exception ex)
             {
