@@ -269,6 +269,16 @@ namespace Tests
         }
 
         [Fact]
+        public void RevisionVisual_SusDocumentosConSuVehiculoYRevision()
+        {
+            // the documents of a visual check (Frm_Documento from Frm_TallerRevisionVisual), loaded by CargarGrid with the vehicle and check they belong to
+            var documento = new VehiculoRevisionVisualDocumento { COD_VEHICULO = 7701, ID_REV_VISUAL = 7702, DESCRIPCION = "FOTO LUNA", NOMBRE = "luna.jpg", FECHA = Dia, ID_GUID = Guid.NewGuid().ToString() };
+            Assert.Equal(1, documento.Insert());
+            object cargado = Assert.Single(new ConsultaVehiculoRevisionVisualDocumento().CargarGrid(7701, 7702));
+            Assert.Equal(7702, Assert.IsType<VehiculoRevisionVisualDocumento>(cargado).ID_REV_VISUAL);
+        }
+
+        [Fact]
         public void DietarioTaller_ServiciosDeCadaVehiculoEnLosDiasQueDuran()
         {
             // Frm_Taller_Dietario: the day's discretionary services (Dietario.ObtenerServiciosDiscrecionales) on their vehicle's row, from their presentation time; anulled ones left out

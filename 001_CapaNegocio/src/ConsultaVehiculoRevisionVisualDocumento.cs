@@ -72,16 +72,16 @@ namespace Capa_Negocio
         /// <summary>
         /// grid de la tabla VEHICULO_REVISION_VISUAL_DOCUMENTO
         /// </summary>
-        public List<SiniestroDocumento> CargarGrid(int COD_VEHICULO, int ID_REV_VISUAL)
+        public List<VehiculoRevisionVisualDocumento> CargarGrid(int COD_VEHICULO, int ID_REV_VISUAL)
         {
-            SiniestroDocumento oSiniestroDocumento;
-            List<SiniestroDocumento> lista = new List<SiniestroDocumento>();
+            VehiculoRevisionVisualDocumento oVehiculoRevisionVisualDocumento;
+            List<VehiculoRevisionVisualDocumento> lista = new List<VehiculoRevisionVisualDocumento>();
 
             foreach (DataRow row in ConsultaGrid(COD_VEHICULO, ID_REV_VISUAL).Rows)
             {
-                oSiniestroDocumento = new SiniestroDocumento();
-                oSiniestroDocumento.LlenaDatos(row);
-                lista.Add(oSiniestroDocumento);
+                oVehiculoRevisionVisualDocumento = new VehiculoRevisionVisualDocumento();
+                oVehiculoRevisionVisualDocumento.LlenaDatos(row);
+                lista.Add(oVehiculoRevisionVisualDocumento);
             }
             return lista;
         }
