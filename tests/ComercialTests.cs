@@ -141,6 +141,20 @@ namespace Tests
         }
 
         [Fact]
+        public void EncuestaTipo_SeGuardaEnLaTransaccionDeQuienLaDa()
+        {
+            // EncuestaTipo.Insert with the caller's TRANS: numbered and saved in it, so its rollback leaves the survey without the block
+            var encuesta = new Encuesta { NOMBRE = "OPINION", COD_IDIOMA = "es" };
+            Assert.Equal(1, encuesta.Insert());
+            var trans = InterfaceSQL.AbrirTransaccion();
+            var bloque = new EncuestaTipo { COD_ENCUESTA = encuesta.COD_ENCUESTA, DESCRIPCION = "VEHICULO", TRANS = trans };
+            Assert.Equal(1, bloque.Insert());
+            Assert.Equal(1, bloque.COD_ENCUESTA_TIPO);
+            InterfaceSQL.RollbackTransaccion(trans);
+            Assert.Empty(new ConsultaEncuestaTipo().ConsultaGrid(encuesta.COD_ENCUESTA).Rows);
+        }
+
+        [Fact]
         public void Presupuesto_ConfirmarItinerariosGeneraServiciosTodosONinguno()
         {
             // Frm_PresupuestoConfirmarServicios: Presupuesto.ConfirmarServicios turns itineraries into discretionary services in one transaction; the budget's state follows

@@ -132,7 +132,7 @@ namespace Capa_Negocio
 
             try
             {
-                dt = InterfaceSQL.EjecutarConsultaSQL(sSQL, listaParams);
+                dt = InterfaceSQL.EjecutarConsultaSQL(sSQL, listaParams, TRANS);
             }
             catch (Exception e)
             {

@@ -112,7 +112,7 @@ namespace Capa_Negocio
             else                 
                 listaParams.Add("RELACIONADO_CON", SqlDbType.VarChar, RELACIONADO_CON);
 
-            iRet = InterfaceSQL.EjecutarComandoSQL(sSQL, listaParams);
+            iRet = InterfaceSQL.EjecutarComandoSQL(sSQL, listaParams, TRANS);
             return iRet;
         }
 
