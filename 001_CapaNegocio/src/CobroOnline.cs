@@ -126,7 +126,8 @@ namespace Capa_Negocio
                     "VALUES(@ID_COMPANY, @COD_COBRO_ONLINE, @FECHA_HORA, @NOMBRE, @CONCEPTO, @IMPORTE, @E_MAIL, @COD_IDIOMA_COMUNICACION, @TIPO, @USUARIO, @FECHA_HORA_COBRO);";
 
             // The key is set on this object before the INSERT runs, so the caller can read it
-            // afterwards. The key is read and the row inserted in one transaction.
+            // afterwards. The key is read and the row inserted in one transaction, which holds the
+            // read's update lock, so a second request waits and takes the following key.
             SqlTransaction trans = InterfaceSQL.AbrirTransaccion();
             ConsultaCobroOnline consulta = new ConsultaCobroOnline();
             consulta.TRANS = trans;

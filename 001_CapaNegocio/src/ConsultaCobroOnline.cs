@@ -268,7 +268,7 @@ namespace Capa_Negocio
             ListaParamsProc lstParms = new ListaParamsProc();
             lstParms.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
 
-            cSQL = "SELECT MAX(COD_COBRO_ONLINE) AS MAX_REG FROM COBRO_ONLINE WHERE ID_COMPANY=@ID_COMPANY";
+            cSQL = "SELECT MAX(COD_COBRO_ONLINE) AS MAX_REG FROM COBRO_ONLINE WITH (UPDLOCK, HOLDLOCK) WHERE ID_COMPANY=@ID_COMPANY";
             try
             {
                 dtb_Res = InterfaceSQL.EjecutarConsultaSQL(cSQL, lstParms, TRANS);
