@@ -131,7 +131,8 @@ namespace Capa_Negocio
             SqlTransaction trans = InterfaceSQL.AbrirTransaccion();
             ConsultaCobroOnline consulta = new ConsultaCobroOnline();
             consulta.TRANS = trans;
-            COD_COBRO_ONLINE = consulta.RecuperaId() + 1;
+            try { COD_COBRO_ONLINE = consulta.RecuperaId() + 1; }
+            catch (Exception) { InterfaceSQL.RollbackTransaccion(trans); throw; }
             lstParms.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
             lstParms.Add("COD_COBRO_ONLINE", SqlDbType.Int, COD_COBRO_ONLINE);
             // MinValue is sent as DBNull so that the column stays NULL.
