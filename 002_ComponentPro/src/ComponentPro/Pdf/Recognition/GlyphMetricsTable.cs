@@ -51,14 +51,18 @@ namespace ComponentPro.Pdf.Recognition
             }
         }
         /// <summary>
-        /// Only the long metrics are written, so after ReadCompactForm the trailing short array stays null and
-        /// GetLeftSideBearing fails for glyphs past it.
+        /// The long metrics are written first, then the trailing short array, which ReadCompactForm reads back in
+        /// the same order.
         /// </summary>
         override internal void WriteData(c_N3 writer)
         {
             for (int i = 0; i < longMetrics.Length; i++)
             {
                 longMetrics[i].WriteData(writer);
+            }
+            for (int i = 0; i < leftSideBearings.Length; i++)
+            {
+                writer.WriteInt16Value(leftSideBearings[i]);
             }
         }
         override internal void ReadCompactForm(FontFileReader reader)
@@ -69,6 +73,11 @@ namespace ComponentPro.Pdf.Recognition
                 LongHorizontalMetric metric = new LongHorizontalMetric();
                 metric.ReadData(reader);
                 longMetrics[i] = metric;
+            }
+            leftSideBearings = new short[SourceFont.NumGlyphs - SourceFont.HorizontalMetricCount];
+            for (int i = 0; i < leftSideBearings.Length; i++)
+            {
+                leftSideBearings[i] = reader.ReadSignedShort();
             }
         }
     }
