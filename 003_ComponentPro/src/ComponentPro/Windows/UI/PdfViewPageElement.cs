@@ -158,7 +158,7 @@ namespace ComponentPro.Windows.UI
                         {
                             g.ScaleTransform(m_owner.ScaleFactor, m_owner.ScaleFactor);
                             if (m_owner.IsThumbnailList)
-                                graphics.TranslateTransform(PdfViewerSettings.ThumbnailListPagePadding.Left, PdfViewerSettings.ThumbnailListPagePadding.Top);
+                                g.TranslateTransform(PdfViewerSettings.ThumbnailListPagePadding.Left, PdfViewerSettings.ThumbnailListPagePadding.Top);
                             m_renderer.RenderPage(m_page.ParsedContent, g, m_page.Resources);
                         }
                         // The cached image is shared with the viewer so that other elements can
