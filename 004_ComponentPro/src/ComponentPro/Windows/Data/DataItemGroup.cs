@@ -39,8 +39,8 @@ namespace ComponentPro.Windows.Data
                 }
 
 				// Rebuild only when the builder's version differs from the one cached; version
-				// starts at -1, so the first access always builds. Replacing GroupBuilder with
-				// another builder at the same version reuses the old cache.
+				// starts at -1, and setting GroupBuilder puts it back to -1, so the first access
+				// after either always builds.
 				if (groupBuilder.Version != version)
                 {
 					groups = groupBuilder.Perform(this, Level + 1, this);
@@ -78,7 +78,7 @@ namespace ComponentPro.Windows.Data
 		public GroupBuilder<TDataItem> GroupBuilder
 		{
 			get { return groupBuilder; }
-			set { groupBuilder = value; }
+			set { groupBuilder = value; version = -1; }
 		}
 	}
 }
