@@ -205,6 +205,40 @@ namespace Tests
         }
 
         [Fact]
+        public void Documento_FotoDelVehiculoCambiadaSubeElFicheroNuevo()
+        {
+            // Frm_Vehiculo's photo (BtImagen) on a vehicle that has one: a new file picked (BtFichero sets Ruta and NombreOriginal) and tAceptar;
+            // only the row's name changed, the file was never uploaded and the row kept pointing at the old one
+            string contenedor = Path.Combine(Path.GetTempPath(), "contenedor" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            string nueva = Path.Combine(Path.GetTempPath(), "nueva" + Guid.NewGuid().ToString("N") + ".jpg");
+            Directory.CreateDirectory(contenedor);
+            File.WriteAllText(nueva, "FOTO NUEVA");
+            var foto = new VehiculoFoto { COD_VEHICULO = 7731, NOMBRE = "vieja.jpg", AUTOR = "PRUEBAS", FECHA = DateTime.Today, ID_GUID = Guid.NewGuid().ToString() };
+            foto.Delete();
+            try
+            {
+                Almacenamiento("LOCAL", Crypt.Encrypt(contenedor, Globals.CryptPass));
+                File.WriteAllText(contenedor + "VEF_" + foto.ID_GUID, "FOTO VIEJA");
+                Assert.Equal(1, foto.Insert(null));
+                using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Comunes.Frm_Documento("VEHICULO_FOTO", 1, "VEF_") { iCod1 = 7731, CodDocumento = 1 }))
+                {
+                    ficha.Ruta = nueva;
+                    ficha.NombreOriginal = Path.GetFileName(nueva);
+                    Pantallas.Pulsar(ficha.BtAceptar);
+                }
+                var guardada = new VehiculoFoto.ConsultaVehiculoFoto().CargarFicha(7731);
+                Assert.Equal(Path.GetFileName(nueva), guardada.NOMBRE);
+                Assert.Equal("FOTO NUEVA", File.ReadAllText(contenedor + "VEF_" + guardada.ID_GUID));
+            }
+            finally
+            {
+                foto.Delete();
+                Almacenamiento("LOCAL", "");
+                Directory.Delete(contenedor, true);
+            }
+        }
+
+        [Fact]
         public void Documento_ElCodigoDeCategoriaNoTomaTextoPegado()
         {
             // tDocumentacion → tNuevo: a text pasted in the numeric category code is refused, as its mask does; it stayed, and each leaving of the box failed on Convert.ToInt32

@@ -1538,13 +1538,21 @@ namespace Capa_Presentacion.Comunes
                     }
                 }
                 // Photo types are keyed by COD_FOTO and all others by COD_DOCUMENTO. The GUID is
-                // reused, so the row keeps pointing at the same stored file.
+                // reused, so the row keeps pointing at the same stored file, unless a photo file was
+                // picked or scanned here: that file is uploaded under a new GUID, which the row takes.
                 if (Tabla == "CONDUCTOR_FOTO" || Tabla == "VEHICULO_FOTO" || Tabla == "ASISTENTE_FOTO")
                     o.GetType().GetProperty("COD_FOTO").SetValue(o, CodDocumento, null);
                 else
                     o.GetType().GetProperty("COD_DOCUMENTO").SetValue(o, CodDocumento, null);
 
-                o.GetType().GetProperty("ID_GUID").SetValue(o, GUID, null);
+                string guid = Ruta == null ? GUID : GestionArchivos.CrearGUID();
+                if (Ruta != null && !GestionArchivos.Upload(Ruta, Prefijo, guid))
+                {
+                    Utilidades.CerrarWaitingForm();
+                    Uc_MessageBox.Alert("tError", "MErrorAlSubirArchivo", Uc_MessageBox.Tipo.Error);
+                    return;
+                }
+                o.GetType().GetProperty("ID_GUID").SetValue(o, guid, null);
 
                 int res1 = (int)o.GetType().GetMethod("Update").Invoke(o, null);
 
