@@ -541,6 +541,34 @@ namespace Tests
         }
 
         [Fact]
+        public void Traducciones_LasImpresionesSeComparanConLaCarpetaES()
+        {
+            // Frm_Traducciones' prints tab (Reports\Etiquetas\<language>\*.resx) in an installation folder whose path holds "ES": the Spanish reference is
+            // the ES folder's file; any folder's path held "ES", so the last file listed (here EN's own) became the reference and its CSV came out empty
+            string raiz = Path.Combine(Path.GetTempPath(), "TRADUCCIONES"), etiquetas = Path.Combine(raiz, "Reports", "Etiquetas");
+            if (Directory.Exists(raiz)) Directory.Delete(raiz, true);
+            Directory.CreateDirectory(Path.Combine(raiz, "Resources", "Etiquetas"));
+            foreach (var (idioma, textos) in new[] { ("ES", new[] { "tA", "Hola", "tB", "Adios" }), ("EN", new[] { "tA", "Hello", "tC", "Extra" }) })
+                using (var resx = new System.Resources.ResXResourceWriter(Path.Combine(Directory.CreateDirectory(Path.Combine(etiquetas, idioma)).FullName, "Resource.resx")))
+                    for (int i = 0; i < textos.Length; i += 2) resx.AddResource(textos[i], textos[i + 1]);
+            string actual = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(raiz);
+            try
+            {
+                using (var pantalla = Pantallas.Abrir(new Capa_Presentacion.Administracion.Frm_Traducciones()))
+                {
+                    Campo<TabControl>(pantalla, "tabControl1").SelectedTab = Campo<TabPage>(pantalla, "TabImpresiones");
+                    var idiomas = (DataTable)Campo<DevExpress.XtraGrid.GridControl>(pantalla, "GridIdiomasImpresiones").DataSource;
+                    idiomas.Rows.Cast<DataRow>().Single(r => (string)r["ARCHIVO"] == "EN")["SELECCIONADO"] = 1;
+                    Campo<TextEdit>(pantalla, "TxtRutaArchivoXML").Text = raiz;
+                    Assert.IsType<System.ComponentModel.Win32Exception>(Record.Exception(() => Pulsar(pantalla, "BtAceptar")).InnerException);
+                }
+            }
+            finally { Directory.SetCurrentDirectory(actual); }
+            Assert.Equal(new[] { "tB;;Adios", "tC;;" }, File.ReadAllLines(Path.Combine(raiz, "EN.csv")).OrderBy(l => l));
+        }
+
+        [Fact]
         public void EstadoVersiones_CadaUsuarioConLaUltimaVersionConQueEntro()
         {
             // Frm_Main_Load records each entry with the program's version (Login.RegistrarSesion); Frm_Actualizacion_Estado lists the

@@ -109,10 +109,8 @@ namespace Capa_Presentacion.Administracion
                         rowImpresion["ARCHIVO"] = split[split.Length - 1];
                         dataTableImpresiones.Rows.Add(rowImpresion);
                     }
-                    // This tests the folder path, not the file, and the test is case-sensitive.
-                    // Every file in any folder whose full path contains "ES" overwrites the
-                    // reference, so the last file listed there wins, whatever its extension.
-                    if (item.Contains("ES"))
+                    // The reference is the .resx file of the folder named "ES" (case-sensitive).
+                    if (Path.GetFileName(item) == "ES" && imp.EndsWith(".resx"))
                         RutaEspanolImpresiones = imp;
                 }
                 
