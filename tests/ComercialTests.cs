@@ -333,6 +333,24 @@ namespace Tests
         }
 
         [Fact]
+        public void Encuesta_MediaPorGrupoDeLaEncuestaElegida()
+        {
+            // Frm_Encuesta_Grid (DropDownEncuestas' surveys), a survey's row and the tMediaPorGrupo utility: the averages' form opens with that survey in its
+            // filter; the grid read the survey's code and never passed it, so the form opened with no survey
+            var encuesta = new Encuesta { NOMBRE = "MEDIA POR GRUPO", COD_IDIOMA = "es" };
+            Assert.Equal(1, encuesta.Insert());
+            using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Encuestas.Frm_Encuesta_Grid()))
+            {
+                grid.gvConsulta.FocusedRowHandle = grid.gvConsulta.LocateByValue("COD_ENCUESTA", encuesta.COD_ENCUESTA);
+                string codigo = null, nombre = null;
+                Pantallas.Dialogo<Capa_Presentacion.Modulos.Comercial.Encuestas.Frm_Encuesta_MediaEncuesta>(grid.MediaPorGrupo,
+                    m => { codigo = Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(m, "TxtCodEncuesta").Text; nombre = Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(m, "TxtEncuestaDesc").Text; });
+                Assert.Equal(encuesta.COD_ENCUESTA.ToString(), codigo);
+                Assert.Equal("MEDIA POR GRUPO", nombre);
+            }
+        }
+
+        [Fact]
         public void EncuestaCliente_ImpresaConLasObservacionesComoLasEscribio()
         {
             // Frm_Encuesta_Resultado's BtImprimir (Impresion.Encuesta): the client's remarks print as text

@@ -134,7 +134,7 @@ namespace Capa_Presentacion.Modulos.Comercial.Encuestas
             if (Seleccion[0] == GridControl.AutoFilterRowHandle) return;
             int CodEncuesta = Convert.ToInt32(gvConsulta.GetRowCellValue(Seleccion[0], "COD_ENCUESTA"));
             this._RegistroActual = CodEncuesta;
-            Frm_Encuesta_MediaEncuesta frm = new Frm_Encuesta_MediaEncuesta();
+            Frm_Encuesta_MediaEncuesta frm = new Frm_Encuesta_MediaEncuesta(CodEncuesta);
             frm.ShowDialog();
             Refrescar();
         }

@@ -75,6 +75,15 @@ namespace Capa_Presentacion.Modulos.Comercial.Encuestas
         }
 
         /// <summary>
+        /// Opens with the survey chosen in the surveys' grid already in the filter.
+        /// </summary>
+        public Frm_Encuesta_MediaEncuesta(int CodEncuesta) : this()
+        {
+            TxtCodEncuesta.Text = CodEncuesta.ToString();
+            TxtEncuestaDesc.Text = new ConsultaEncuesta().CargarFicha(CodEncuesta).NOMBRE;
+        }
+
+        /// <summary>
         /// Reloads the grid from the current filters and replaces dtPreguntas. An empty customer or
         /// survey box is passed as 0.
         /// </summary>
