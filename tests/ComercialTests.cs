@@ -182,6 +182,31 @@ namespace Tests
             Assert.Equal(2, new ConsultaServicioDiscrecional().ContarServicios(new Dictionary<string, object> { { "CodPresupuesto", presupuesto.COD_PRESUPUESTO } }));
         }
 
+        [Fact]
+        public void Itinerario_TarifaConLaPreguntaRechazadaNoCambiaLosImportes()
+        {
+            // Frm_Presupuesto's service (Frm_PresupuestoItinerario, UPDATE), BtTarifa_1: a tariff picked in Frm_Tarifa_Seleccion, then its question on the
+            // fields it overwrites answered no: the service's amount lines stay as they were (they were already replaced by the tariff's before the question)
+            var tipo = new TarifaTipoServicio { COD_TARIFA_TIPO_SERVICIO = new ConsultaTarifaTipoServicio().RecuperaId() + 1, DESCRIPCION = "PREGUNTA" };
+            Assert.Equal(1, tipo.Insert());
+            Assert.Equal(1, new TarifaServicio { COD_TARIFA_TIPO_SERVICIO = tipo.COD_TARIFA_TIPO_SERVICIO, COD_TARIFA_SERVICIO = 1, DESCRIPCION = "TRASLADO DE LA TARIFA", DURACION = DateTime.Today }.Insert());
+            var tarifa = new Tarifa { COD_TARIFA = new ConsultaTarifa().RecuperaId() + 1, DESCRIPCION = "TARIFA PREGUNTA", ESTADO = "A" };
+            Assert.Equal(1, tarifa.Insert());
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA PREGUNTA", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            Assert.Equal(1, new TarifaImporte { COD_TARIFA = tarifa.COD_TARIFA, COD_TARIFA_TIPO_SERVICIO = tipo.COD_TARIFA_TIPO_SERVICIO, COD_TARIFA_SERVICIO = 1, COD_VEHICULO_TIPO = 1, COD_CONCEPTO = 1, CONCEPTO = "TRASLADO", IMPORTE = 150m, COD_IVA = iva.COD_IVA }.Insert());
+            Presupuesto presupuesto = NuevoPresupuesto("N", "TARIFA NO", new DateTime(2026, 6, 1, 9, 0, 0));
+            Assert.Equal(1, new PresupuestoServicioImporte { COD_PRESUPUESTO = presupuesto.COD_PRESUPUESTO, COD_SERVICIO = 1, CONCEPTO = "EXCURSION", IMPORTE = 300m, COD_IVA = iva.COD_IVA }.Insert());
+            string pregunta = null;
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Frm_PresupuestoItinerario(presupuesto.COD_PRESUPUESTO, 1)))
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Dialogo<Capa_Presentacion.Modulos.Comercial.Tarifas.Frm_Tarifa_Seleccion>(
+                    () => Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtTarifa_1")),
+                    s => { s.CodTarifa = tarifa.COD_TARIFA; s.CodTarifaTipoServicio = tipo.COD_TARIFA_TIPO_SERVICIO; s.CodTarifaServicio = 1; s.CodVehiculoTipo = 1; }),
+                    m => pregunta = m.Controls.Find("LblMensaje", true)[0].Text);
+            Assert.StartsWith("MSeVanASobreescribir", pregunta);
+            Assert.Equal("EXCURSION", new ConsultaPresupuestoServicioImporte().ConsultaGrid(presupuesto.COD_PRESUPUESTO, 1).Rows.Cast<DataRow>().Single()["CONCEPTO"]);
+        }
+
         static Presupuesto NuevoPresupuesto(string estado, string cliente, DateTime salida)
         {
             var presupuesto = new Presupuesto { ESTADO = estado, CLI_NOMBRE = cliente, COD_CLIENTE = Entorno.Cliente(), FECHA_ALTA = new DateTime(2026, 5, 4), VER_TOTAL = "S", SEGUIMIENTO = "N", COD_EMPRESA = Globals.Empresa_Activa, COD_USUARIO = Globals.LoggedUserID };

@@ -143,34 +143,6 @@ namespace Capa_Presentacion.Modulos.Comercial
             {
                 Utilidades.MostrarWaitingForm();
 
-                // Eliminar importes relacionados con servicio
-                DataTable dtServicioImportes = new ConsultaPresupuestoServicioImporte().ConsultaGrid(codPresupuesto, codServicio);
-                // In update mode the service's price lines are replaced before the overwrite
-                // confirmation further down. Declining there keeps the new lines and leaves only
-                // the text fields unchanged.
-                foreach(DataRow r in dtServicioImportes.Rows)
-                {
-                    PresupuestoServicioImporte psi = new PresupuestoServicioImporte();
-                    psi.COD_PRESUPUESTO = codPresupuesto;
-                    psi.COD_SERVICIO = codServicio;
-                    psi.COD_CONCEPTO = Convert.ToInt32(r["COD_CONCEPTO"]);
-                    psi.Delete();
-                }
-
-                // Crear nuevamente los importes
-                foreach (DataRow r in dt.Rows)
-                {
-                    PresupuestoServicioImporte psi = new PresupuestoServicioImporte();
-                    psi.COD_PRESUPUESTO = codPresupuesto;
-                    psi.COD_SERVICIO = codServicio;
-                    psi.CONCEPTO = Convert.ToString(r["CONCEPTO"]);
-                    psi.IMPORTE = Convert.ToDecimal(r["IMPORTE"]);
-                    psi.COD_IVA = Convert.ToInt32(r["COD_IVA"]);
-                    psi.Insert();
-                }
-
-                GridImportes_CargarDatos();
-
                 // Actualizar datos presupuesto con la seleccion
                 TarifaServicio tarifaServicio = new ConsultaTarifaServicio().CargarFicha(codTarifaTipoServicio, codTarifaServicio);
 
@@ -198,14 +170,39 @@ namespace Capa_Presentacion.Modulos.Comercial
                             camposDesc = camposDesc + ", " + campoEsSeraBorrado;
                     }
                     avisoMsg = avisoMsg.Replace("%CAMPOS%", camposDesc);
-                    // Declining returns before any field is written, so place icons and focus are
-                    // not refreshed.
+                    // Declining returns before any price line or field is written, so place icons
+                    // and focus are not refreshed.
                     if (!UserControls.Uc_MessageBox.Confirm("tAtencion", avisoMsg))
                     {
                         Utilidades.CerrarWaitingForm();
                         return;
                     }
                 }
+
+                // Eliminar importes relacionados con servicio
+                DataTable dtServicioImportes = new ConsultaPresupuestoServicioImporte().ConsultaGrid(codPresupuesto, codServicio);
+                foreach(DataRow r in dtServicioImportes.Rows)
+                {
+                    PresupuestoServicioImporte psi = new PresupuestoServicioImporte();
+                    psi.COD_PRESUPUESTO = codPresupuesto;
+                    psi.COD_SERVICIO = codServicio;
+                    psi.COD_CONCEPTO = Convert.ToInt32(r["COD_CONCEPTO"]);
+                    psi.Delete();
+                }
+
+                // Crear nuevamente los importes
+                foreach (DataRow r in dt.Rows)
+                {
+                    PresupuestoServicioImporte psi = new PresupuestoServicioImporte();
+                    psi.COD_PRESUPUESTO = codPresupuesto;
+                    psi.COD_SERVICIO = codServicio;
+                    psi.CONCEPTO = Convert.ToString(r["CONCEPTO"]);
+                    psi.IMPORTE = Convert.ToDecimal(r["IMPORTE"]);
+                    psi.COD_IVA = Convert.ToInt32(r["COD_IVA"]);
+                    psi.Insert();
+                }
+
+                GridImportes_CargarDatos();
 
                 // Aplicar cambios sobre el presupuesto/servicio de la selección de la tarifa
 
