@@ -186,6 +186,27 @@ namespace Tests
         }
 
         [Fact]
+        public void CobrosAnulados_LaListaSoloMuestraLosDeLaEmpresaActiva()
+        {
+            // Frm_FacturaCobroAnulado_Grid (tLeyAntifraude, Visor cobros anulados): its query and count took the active company (@COD_EMPRESA) but left it
+            // out of their condition, so the list held every company's cancelled payments
+            const string alta = "INSERT INTO FACTURA_CABECERA_COBRO_BORRADO (ID_COMPANY, COD_FACTURA, COD_EMPRESA, SERIE, ID_COBRO, ID_REGISTRO, FECHA, IMPORTE, LOG_BORRADO_USUARIO, MOTIVO, LOG_BORRADO_FECHA_HORA_UTC_BORRADO) "
+                + "VALUES (@ID_COMPANY, @P0, @P1, 'A', 1, 1, @P2, 10, 'PRUEBAS', 'EMPRESA', @P2)";
+            Entorno.Sql(alta, "COBRO-EMPRESA-ACTIVA", Globals.Empresa_Activa, DateTime.Today);
+            Entorno.Sql(alta, "COBRO-OTRA-EMPRESA", Globals.Empresa_Activa + 1, DateTime.Today);
+            try
+            {
+                using (var grid = Pantallas.Abrir(new Frm_FacturaCobroAnulado_Grid()))
+                {
+                    var facturas = ((DataTable)grid.gridControlConsulta.DataSource).Rows.Cast<DataRow>().Select(r => Convert.ToString(r["COD_FACTURA"])).ToList();
+                    Assert.Contains("COBRO-EMPRESA-ACTIVA", facturas);
+                    Assert.DoesNotContain("COBRO-OTRA-EMPRESA", facturas);
+                }
+            }
+            finally { Entorno.Sql("DELETE FROM FACTURA_CABECERA_COBRO_BORRADO WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA IN ('COBRO-EMPRESA-ACTIVA', 'COBRO-OTRA-EMPRESA')"); }
+        }
+
+        [Fact]
         public void PendienteDeFacturar_ServiciosSinFacturaSalvoLosNoFacturables()
         {
             // Frm_Pendiente_Facturar (BtPendienteDeFacturar): clients with services of the period and serie not yet invoiced
