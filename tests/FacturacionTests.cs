@@ -207,6 +207,22 @@ namespace Tests
         }
 
         [Fact]
+        public void ExportacionFacturasDesglosadas_ElDialogoDeExportarSinLaEspera()
+        {
+            // Frm_Factura_Grid's ExportacionFacturasDesglosadas: with both dates, Aceptar loads the lines and opens Frm_Exportar; the "tCargando" box
+            // stayed over that dialog until the user closed it
+            using (var f = Pantallas.Abrir(new Frm_ExportacionFacturasDesglosadas()))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaIni").DateTime = new DateTime(2026, 1, 1);
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaFin").DateTime = new DateTime(2026, 12, 31);
+                bool espera = true;
+                Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Exportar>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtAceptar")),
+                    d => espera = Application.OpenForms.OfType<Capa_Presentacion.Frm_Wait>().Any(w => w.Visible)));
+                Assert.False(espera);
+            }
+        }
+
+        [Fact]
         public void PendienteDeFacturar_ServiciosSinFacturaSalvoLosNoFacturables()
         {
             // Frm_Pendiente_Facturar (BtPendienteDeFacturar): clients with services of the period and serie not yet invoiced

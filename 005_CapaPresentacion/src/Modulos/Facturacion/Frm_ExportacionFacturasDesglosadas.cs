@@ -96,12 +96,12 @@ namespace Capa_Presentacion.Modulos.Facturacion
             // An empty customer field is passed as 0, and the invoice number goes as typed, empty
             // included. Only the dates are always set.
             GridConceptos.DataSource = new ConsultaFacturaCabecera().ConsultaExportarFacturasConcepto(this.TxtFechaIni.DateTime, this.TxtFechaFin.DateTime, CodCli, this.TxtCodFactura.Text);
+            Utilidades.CerrarWaitingForm();
 
             // The grid is hidden in the designer. It only holds the rows and columns for the
             // export dialog, which receives the grid itself.
             Comunes.Frm_Exportar frm = new Comunes.Frm_Exportar(this.GridConceptos, this.Text, true);
             frm.ShowDialog();
-            Utilidades.CerrarWaitingForm();
         }
     }
 }
