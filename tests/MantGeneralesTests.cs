@@ -47,6 +47,25 @@ namespace Tests
             "COD_COMISIONISTA", () => new ConsultaComisionista().CargarGrid(), "POBLACION", "SORIA", k => new ConsultaComisionista().CargarFicha((int)k));
 
         [Fact]
+        public void Comisionista_VisionGlobalMarcaLosPresupuestosEnSeguimiento()
+        {
+            // Frm_Comisionista's BtVisionGlobal: a budget of the agent in follow-up (SEGUIMIENTO "S") shows the follow-up icon in the budgets' grid, as
+            // Frm_Cliente_VisionGlobal's does; its IMGSEGUIMIENTO column was never filled
+            var comisionista = new Comisionista { COD_COMISIONISTA = new ConsultaComisionista().RecuperaId() + 1, NOMBRE = "AGENTE CON SEGUIMIENTO" };
+            Assert.Equal(1, comisionista.Insert());
+            var presupuesto = new Presupuesto { ESTADO = "P", CLI_NOMBRE = "EN SEGUIMIENTO", COD_CLIENTE = Entorno.Cliente(), FECHA_ALTA = DateTime.Today, VER_TOTAL = "S", SEGUIMIENTO = "S",
+                COD_EMPRESA = Globals.Empresa_Activa, COD_COMISIONISTA = comisionista.COD_COMISIONISTA };
+            Assert.Equal(1, presupuesto.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantGenerales.Frm_Comisionista_VisionGlobal(comisionista.COD_COMISIONISTA)))
+            {
+                var vista = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvPresupuestos");
+                Assert.IsAssignableFrom<System.Drawing.Image>(vista.GetRowCellValue(vista.LocateByValue("COD_PRESUPUESTO", presupuesto.COD_PRESUPUESTO), "IMGSEGUIMIENTO"));
+            }
+            Assert.NotEqual(-1, presupuesto.Delete());
+            Assert.Equal(1, comisionista.Delete());
+        }
+
+        [Fact]
         public void DestinoHabitual() => Entorno.Mantenimiento(new ServicioOrigenDestino { LITERAL = "AEROPUERTO", DESCRIPCION = "TERMINAL 1", POBLACION = "MADRID" },
             "ID_REGISTRO", () => new ConsultaServicioOrigenDestino().CargarGrid(), "DESCRIPCION", "TERMINAL 4", k => new ConsultaServicioOrigenDestino().CargarFicha((int)k));
 

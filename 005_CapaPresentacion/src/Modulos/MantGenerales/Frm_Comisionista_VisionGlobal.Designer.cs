@@ -33,6 +33,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             this.repositoryItemPictureEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
             this.ImgColumnas = new DevExpress.Utils.ImageCollection();
             this.ImgEstados = new DevExpress.Utils.ImageCollection();
+            this.ImgSeguimiento = new DevExpress.Utils.ImageCollection();
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).BeginInit();
             this.xtraTabControl1.SuspendLayout();
             this.TabServicios.SuspendLayout();
@@ -47,6 +48,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPictureEdit2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ImgColumnas)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ImgEstados)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ImgSeguimiento)).BeginInit();
             this.SuspendLayout();
             // 
             // xtraTabControl1
@@ -191,6 +193,11 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             this.ImgEstados.InsertGalleryImage("status_16x16.png", "images/tasks/status_16x16.png", DevExpress.Images.ImageResourceCache.Default.GetImage("images/tasks/status_16x16.png"), 5);
             this.ImgEstados.Images.SetKeyName(5, "status_16x16.png");
             // 
+            // ImgSeguimiento
+            // 
+            this.ImgSeguimiento.InsertGalleryImage("feature_16x16.png", "images/support/feature_16x16.png", DevExpress.Images.ImageResourceCache.Default.GetImage("images/support/feature_16x16.png"), 0);
+            this.ImgSeguimiento.Images.SetKeyName(0, "feature_16x16.png");
+            // 
             // Frm_Comisionista_VisionGlobal
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -219,6 +226,7 @@ namespace Capa_Presentacion.Modulos.MantGenerales
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPictureEdit2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ImgColumnas)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ImgEstados)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ImgSeguimiento)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -238,5 +246,6 @@ namespace Capa_Presentacion.Modulos.MantGenerales
         private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit repositoryItemPictureEdit2;
         public DevExpress.Utils.ImageCollection ImgColumnas;
         internal DevExpress.Utils.ImageCollection ImgEstados;
+        internal DevExpress.Utils.ImageCollection ImgSeguimiento;
     }
 }

@@ -126,6 +126,14 @@ namespace Capa_Presentacion.Modulos.MantGenerales
                     e.Value = ImgEstados.Images[5];
                 }
             }
+            else if (e.Column.Name == "colIMGSEGUIMIENTO")
+            {
+                // Only "S" shows the follow-up icon.
+                if ((gvPresupuestos).GetListSourceRowCellValue(e.ListSourceRowIndex, "SEGUIMIENTO").ToString() == "S")
+                {
+                    e.Value = ImgSeguimiento.Images[0];
+                }
+            }
         }
 
         private void gvServicios_MouseDown(object sender, MouseEventArgs e)
