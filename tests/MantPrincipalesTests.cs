@@ -780,6 +780,25 @@ namespace Tests
         }
 
         [Fact]
+        public void Cliente_UnCodigoNuevoMasLargoQueUnEnteroNoRompeLaFicha()
+        {
+            // Frm_Cliente_Grid's tNuevo: leaving the code box with eleven digits (it took twenty) threw OverflowException in TxtCodigo_Leave; it
+            // takes the nine digits a client code has, as Frm_Cliente_CambioCodigo's new code does
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.CLIENTES))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.CLIENTES }.Insert();
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Cliente.Frm_Cliente()))
+            {
+                var caja = ficha.TxtCodigo.MaskBox;
+                caja.Text = string.Empty;
+                foreach (char tecla in "99999999999")
+                    typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(caja, new object[] { Message.Create(caja.Handle, 0x0102, (IntPtr)tecla, IntPtr.Zero) });
+                ficha.GetType().GetMethod("TxtCodigo_Leave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(ficha, new object[] { ficha.TxtCodigo, EventArgs.Empty });
+                Assert.Equal("999999999", ficha.TxtCodigo.Text);
+            }
+        }
+
+        [Fact]
         public void Bancos_SinRespuestaDelBancoLaListaTerminaDeCargarConLaCuentaCaducada()
         {
             // btBancos: the bank's API gives no answer here (its host is not reached), which GetProductosConProblemas counts as a problem, so

@@ -239,7 +239,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
             Utilidades.MostrarWaitingForm();
             Utilidades.AplicarIdiomaFormulario(this);
             Utilidades.EstiloFocus(this);
-            Utilidades.AplicarMascaraNumerico(TxtCodigo, 20);
+            Utilidades.AplicarMascaraNumerico(TxtCodigo, 9);
             Utilidades.AplicarMascaraFecha(TxtFechaAlta);
             Utilidades.AplicarMascaraImporte(TxtLimiteCredito);
             Utilidades.MaxLengthNumDigitosContable(TxtCuentaContable);
@@ -1101,8 +1101,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Cliente
             if (TxtCodigo.Text.Length > 0)
             {
                 ConsultaCliente cCliente = new ConsultaCliente();
-                // The text must parse as an integer here. An existing code shows an error and
-                // returns focus to the field.
+                // The nine-digit mask keeps the text an integer. An existing code shows an error
+                // and returns focus to the field.
                 if (cCliente.Existe(Convert.ToInt32(TxtCodigo.Text)))
                 {
                     Uc_MessageBox.Alert("tError", "MElCodigoElegidoYaExiste", Uc_MessageBox.Tipo.Error);
