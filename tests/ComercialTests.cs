@@ -578,6 +578,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Presupuesto_ImporteBorradoEnLaTransaccionDeQuienLaDa()
+        {
+            // PresupuestoServicioImporte.Delete with the caller's TRANS (as Frm_Calculadora_Andorra deletes the service's lines): the transaction is left to the caller,
+            // so its rollback keeps the line (Delete committed it, and the rollback failed)
+            Presupuesto presupuesto = NuevoPresupuesto("P", "TRANSACCION", new DateTime(2026, 10, 16));
+            var linea = new PresupuestoServicioImporte { COD_PRESUPUESTO = presupuesto.COD_PRESUPUESTO, COD_SERVICIO = 1, CONCEPTO = "VIAJE", IMPORTE = 100m, COD_IVA = -1 };
+            Assert.Equal(1, linea.Insert());
+            var trans = InterfaceSQL.AbrirTransaccion();
+            linea.TRANS = trans;
+            Assert.Equal(1, linea.Delete());
+            InterfaceSQL.RollbackTransaccion(trans);
+            Assert.True(new ConsultaPresupuestoServicioImporte().Existe(presupuesto.COD_PRESUPUESTO, 1, linea.COD_CONCEPTO));
+        }
+
+        [Fact]
         public void Tarifa_DuplicarYDuplicarConIncremento()
         {
             // Frm_Tarifa_Grid's utilities: Duplicar copies a tariff with its amounts under the next code; Frm_DuplicarTarifa_SubirPorcentaje's copy raises them by the percentage

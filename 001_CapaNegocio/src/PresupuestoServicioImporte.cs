@@ -143,9 +143,9 @@ namespace Capa_Negocio
                 return -1;
             }
 
-            // Commit depends only on NO_CERRAR_TRANSACCION_CALCULADORA_ANDORRA, not on whether
-            // TRANS was supplied, so with the flag false a caller's transaction is committed here.
-            if (!NO_CERRAR_TRANSACCION_CALCULADORA_ANDORRA) oTrans.Commit();
+            // Commits only the transaction it opened itself, and not even that one while
+            // NO_CERRAR_TRANSACCION_CALCULADORA_ANDORRA is set; a caller's TRANS is left open.
+            if (TRANS == null && !NO_CERRAR_TRANSACCION_CALCULADORA_ANDORRA) oTrans.Commit();
 
             return resul;
         }
@@ -191,7 +191,7 @@ namespace Capa_Negocio
                 return -1;
             }
 
-            // Unlike Insert and Delete, Update commits only when it opened the transaction itself.
+            // Update commits only when it opened the transaction itself.
             if (TRANS == null) oTrans.Commit();
 
             return resul;
@@ -231,8 +231,8 @@ namespace Capa_Negocio
                 return -1;
             }
 
-            // Same commit rule as Insert: governed by the flag, not by who owns the transaction.
-            if (!NO_CERRAR_TRANSACCION_CALCULADORA_ANDORRA) oTrans.Commit();
+            // Same commit rule as Insert.
+            if (TRANS == null && !NO_CERRAR_TRANSACCION_CALCULADORA_ANDORRA) oTrans.Commit();
 
             return resul;
         }
