@@ -650,6 +650,35 @@ namespace Tests
         }
 
         [Fact]
+        public void Vehiculo_AltaEnLaFichaGuardaSuConsumoYSusTolerancias()
+        {
+            // Frm_Vehiculo, BtAceptar on a new vehicle: the consumption average and its tolerances typed in its first tab are saved with it (Insert left them out)
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.MANT_VEHICULOS))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.MANT_VEHICULOS }.Insert();
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR CONSUMO", TIPO = "P", ESTADO = "A" };
+            Assert.Equal(1, conductor.Insert());
+            if (new ConsultaVehiculoTipo().ConsultaGrid().Rows.Count == 0) new VehiculoTipo { COD_VEHICULO_TIPO = 1, DESCRIPCION = "AUTOCAR" }.Insert();
+            int codigo;
+            using (var ficha = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Vehiculo.Frm_Vehiculo()))
+            {
+                codigo = Convert.ToInt32(ficha.TxtCodigo.Text);
+                ficha.TxtMatricula.Text = "7701CONSUMO";
+                Pantallas.Campo<Control>(ficha, "TxtPlazas").Text = "55";
+                Pantallas.Campo<Control>(ficha, "TxtCodConductor").Text = conductor.COD_CONDUCTOR.ToString();
+                Pantallas.Campo<Control>(ficha, "TxtDesConductor").Text = conductor.NOMBRE;
+                Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(ficha, "CboTipoVehiculo").SelectedIndex = 0;
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(ficha, "TxtProximaITV").DateTime = DateTime.Today.AddYears(1);
+                Pantallas.Campo<DevExpress.XtraEditors.CheckEdit>(ficha, "ChkInhabilitarTrafico").Checked = true;
+                Pantallas.Campo<Control>(ficha, "TxtMediaConsumo").Text = "32";
+                Pantallas.Campo<Control>(ficha, "TxtToleranciaMinima").Text = "10";
+                Pantallas.Campo<Control>(ficha, "TxtToleranciaMaxima").Text = "15";
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(ficha, "BtAceptar")));
+            }
+            var vehiculo = new ConsultaVehiculo().CargarFicha(codigo);
+            Assert.Equal(new[] { 32m, 10m, 15m }, new[] { vehiculo.MEDIA_CONSUMO, vehiculo.TOLERANCIA_INFERIOR, vehiculo.TOLERANCIA_SUPERIOR });
+        }
+
+        [Fact]
         public void PermisosDriver_DobleClicEnUnPermisoDesplazadoYPersonalConSuFila()
         {
             // Frm_Conductor_PermisosMasivo shows the drivers' code, name and permission images; a double-click on a permission cell, the grid scrolled to it,
