@@ -117,6 +117,18 @@ namespace Tests
         }
 
         [Fact]
+        public void Vehiculo_ModificarUnaCaracteristicaNoPisaLasOtras()
+        {
+            // VehiculoCaracteristica.Update of one of a vehicle's two characteristics touches that row only (it set every row of the vehicle to its code)
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701CARAC", TIPO = "P", ESTADO = "A" };
+            Assert.Equal(1, vehiculo.Insert());
+            foreach (int caracteristica in new[] { 1, 2 })
+                Assert.Equal(1, new VehiculoCaracteristica { COD_VEHICULO = vehiculo.COD_VEHICULO, COD_CARACTERISTICA = caracteristica }.Insert());
+            Assert.Equal(1, new VehiculoCaracteristica { COD_VEHICULO = vehiculo.COD_VEHICULO, COD_CARACTERISTICA = 2 }.Update());
+            Assert.True(new ConsultaVehiculoCaracteristica().ExisteRelacion(vehiculo.COD_VEHICULO, 1));
+        }
+
+        [Fact]
         public void Proveedor_AltaListadoModificacionYBaja()
         {
             // Frm_Proveedor: next code, Insert, Update; Frm_Proveedor_Grid.CargarDatos and Base_Eliminar

@@ -72,7 +72,7 @@ namespace Capa_Negocio
 		}
 
 		/// <summary>
-		/// Método para actualizar los registros del vehículo en BD.
+		/// Método para actualizar el registro del vehículo y la característica en BD.
 		/// </summary>
 		/// <returns>Número de registros afectados.</returns>
 		public int Update()
@@ -82,7 +82,7 @@ namespace Capa_Negocio
 			ListaParamsProc _Params = new ListaParamsProc();
 
 			SQL = "UPDATE VEHICULO_CARACTERISTICA SET COD_VEHICULO=@COD_VEHICULO, COD_CARACTERISTICA=@COD_CARACTERISTICA " +
-			      "WHERE ID_COMPANY = @ID_COMPANY AND COD_VEHICULO=@COD_VEHICULO;";
+			      "WHERE ID_COMPANY = @ID_COMPANY AND COD_VEHICULO=@COD_VEHICULO AND COD_CARACTERISTICA=@COD_CARACTERISTICA;";
 
 			_Params.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
 			_Params.Add("COD_VEHICULO", SqlDbType.Int, COD_VEHICULO);
