@@ -129,6 +129,20 @@ namespace Tests
         }
 
         [Fact]
+        public void Vehiculo_DotacionSeGuardaEnLaTransaccionDeQuienLaDa()
+        {
+            // VehiculoMaterial.Insert with the caller's TRANS: numbered and saved in it, so two in a row take 1 and 2 and its rollback leaves the vehicle without them
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701DOTA", TIPO = "P", ESTADO = "A" };
+            Assert.Equal(1, vehiculo.Insert());
+            var trans = InterfaceSQL.AbrirTransaccion();
+            var materiales = new[] { "EXTINTOR", "BOTIQUIN" }.Select(d => new VehiculoMaterial { COD_VEHICULO = vehiculo.COD_VEHICULO, DESCRIPCION = d, FECHA = DateTime.Today, TRANS = trans }).ToList();
+            foreach (var material in materiales) Assert.Equal(1, material.Insert());
+            Assert.Equal(new[] { 1, 2 }, materiales.Select(m => m.ID_MATERIAL));
+            InterfaceSQL.RollbackTransaccion(trans);
+            Assert.Empty(new ConsultaVehiculoMaterial().CargarGrid(vehiculo.COD_VEHICULO));
+        }
+
+        [Fact]
         public void Proveedor_AltaListadoModificacionYBaja()
         {
             // Frm_Proveedor: next code, Insert, Update; Frm_Proveedor_Grid.CargarDatos and Base_Eliminar

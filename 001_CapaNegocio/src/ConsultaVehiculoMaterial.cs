@@ -136,7 +136,7 @@ namespace Capa_Negocio
 
             try
             {
-                dt = InterfaceSQL.EjecutarConsultaSQL(sSql, lstParams);
+                dt = InterfaceSQL.EjecutarConsultaSQL(sSql, lstParams, TRANS);
             }
             catch (Exception)
             {

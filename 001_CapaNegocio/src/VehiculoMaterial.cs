@@ -95,7 +95,7 @@ namespace Capa_Negocio
 			if (FECHA_RETORNO==DateTime.MinValue) sqlParametros.Add("FECHA_RETORNO", SqlDbType.Date, DBNull.Value);
 			else sqlParametros.Add("FECHA_RETORNO", SqlDbType.Date, FECHA_RETORNO);
 			
-			rowAffected=InterfaceSQL.EjecutarComandoSQL(cQuery, sqlParametros);
+			rowAffected=InterfaceSQL.EjecutarComandoSQL(cQuery, sqlParametros, TRANS);
 			return (rowAffected);
 		}
 		#endregion	
