@@ -345,6 +345,16 @@ namespace Tests
         }
 
         [Fact]
+        public void Documentacion_DeUnContratoGuardaSuTipo()
+        {
+            // _Contratos_NorteRel_Documento.Insert stores the document's TIPO, which ConsultaNorteRelDocumento.CargarFicha reads back (the INSERT left the column out)
+            var documento = new _Contratos_NorteRel_Documento { COD_CONTRATO = 7701, TIPO_CONTRATO = "RENTING", DESCRIPCION = "CONTRATO FIRMADO", NOMBRE = "contrato.pdf", TIPO = "PDF", FECHA = DateTime.Today, ID_GUID = Guid.NewGuid().ToString() };
+            Assert.Equal(1, documento.Insert());
+            int codigo = new ConsultaNorteRelDocumento().RecuperaId(7701, "RENTING");
+            Assert.Equal("PDF", new ConsultaNorteRelDocumento().CargarFicha(7701, "RENTING", codigo).TIPO);
+        }
+
+        [Fact]
         public void PermisosDriver_DeUnConductorYDeTodosALaVez()
         {
             // Frm_Conductor_PanelExterior creates a driver's app permissions (ConductorPermisosMobile.Insert); Frm_Conductor_PermisosMasivo lists the active drivers with
