@@ -616,6 +616,24 @@ namespace Tests
         }
 
         [Fact]
+        public void Bancos_LosMovimientosSincronizadosGuardanSusCentimos()
+        {
+            // Frm_Afterbanks_Conexiones, linking an account: the bank's answer is read into Transaction and PSD2Transactions.Sincronizar stores each movement's
+            // amount and balance to the cent (read as float, 123456.78 was stored as 123456.8)
+            var conexion = new EmpresaConexionBancaria { COD_EMPRESA = Globals.Empresa_Activa, SERVICIO = "banco" + Guid.NewGuid().ToString("N"), TOKEN = "t", FECHA_CONSENTIMIENTO = DateTime.Today };
+            Assert.Equal(1, conexion.Insert());
+            var producto = new EmpresaConexionBancariaProducto { COD_EMPRESA = Globals.Empresa_Activa, COD_EMPRESA_CONEXION_BANCARIA = conexion.COD_EMPRESA_CONEXION_BANCARIA, PRODUCTO = "ES" + Guid.NewGuid().ToString("N"), DESCRIPCION = "CUENTA", ENLAZADO = true };
+            Assert.Equal(1, producto.Insert());
+            var respuesta = Newtonsoft.Json.JsonConvert.DeserializeObject<Newtonsoft.Json.Linq.JObject>("{\"enhancedResponse\":[{\"product\":\"" + producto.PRODUCTO
+                + "\",\"transactions\":[{\"date\":\"04-05-2026\",\"date2\":\"04-05-2026\",\"amount\":123456.78,\"balance\":2345678.91,\"transactionId\":\"T1\"}]}]}");
+            var transacciones = respuesta["enhancedResponse"].SelectMany(j => j["transactions"]).Select(t => t.ToObject<Capa_Negocio.afterbanks.Transaction>()).ToList();
+            new Capa_Negocio.afterbanks.PSD2Transactions().Sincronizar(transacciones, Globals.Empresa_Activa, conexion.SERVICIO, producto);
+            DataRow movimiento = new ConsultaBancoMovimiento().ConsultaGrid(new Dictionary<ConsultaBancoMovimiento.Filtros, object> { { ConsultaBancoMovimiento.Filtros.Producto, producto.PRODUCTO } }).Rows.Cast<DataRow>().Single();
+            Assert.Equal(123456.78m, Convert.ToDecimal(movimiento["IMPORTE"]));
+            Assert.Equal(2345678.91m, Convert.ToDecimal(movimiento["BALANCE"]));
+        }
+
+        [Fact]
         public void Alarmas_ConSoloLaFechaDesdeDelFiltro()
         {
             // Frm_Alarmas_Caducidades with only the filter's start date (the end left unset, DateTime.MinValue): an ITV that expires after it is listed

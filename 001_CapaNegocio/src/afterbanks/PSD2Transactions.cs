@@ -82,8 +82,7 @@ namespace Capa_Negocio.afterbanks
                 // DateTime.MinValue.
                 bancoMovimiento.FECHA_MOVIMIENTO = t.Date == null ? DateTime.MinValue : DateTime.ParseExact(t.Date, "dd-MM-yyyy", CultureInfo.InvariantCulture);
                 bancoMovimiento.FECHA_VALOR = t.Date2 == null ? DateTime.MinValue : DateTime.ParseExact(t.Date2, "dd-MM-yyyy", CultureInfo.InvariantCulture);
-                // A null Amount converts to 0; going from float to decimal can add rounding, for
-                // example 0.1f giving 0.100000001.
+                // A null Amount converts to 0.
                 bancoMovimiento.IMPORTE = Convert.ToDecimal(t.Amount);
                 // A missing balance is stored as 0, which reads the same as a real zero balance.
                 bancoMovimiento.BALANCE = !t.Balance.HasValue ? 0 : Convert.ToDecimal(t.Balance);
@@ -166,9 +165,9 @@ namespace Capa_Negocio.afterbanks
         [JsonProperty("date2")]
         public string Date2 { get; set; }
         [JsonProperty("amount")]
-        public float? Amount { get; set; }
+        public decimal? Amount { get; set; }
         [JsonProperty("balance")]
-        public float? Balance { get; set; }
+        public decimal? Balance { get; set; }
         [JsonProperty("description")]
         public string Description { get; set; }
         [JsonProperty("categoryId")]
