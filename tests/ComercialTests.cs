@@ -94,6 +94,27 @@ namespace Tests
         }
 
         [Fact]
+        public void Reclamacion_FiltroConElTipoBorradoCuentaSinTipo()
+        {
+            // Frm_Reclamacion_Filtro: a claim type counted, then cleared from its box and left, drops from the filters and the count (the old type stayed)
+            var tipo = new ReclamacionTipo { COD_RECLAMACION_TIPO = new ConsultaReclamacionTipo().RecuperaId() + 1, DESCRIPCION = "EQUIPAJE" };
+            Assert.Equal(1, tipo.Insert());
+            Assert.Equal(1, new Reclamacion { COD_RECLAMACION = new ConsultaReclamacion().RecuperaId() + 1, FECHA = new DateTime(2026, 5, 6), ESTADO = "A", RECLAMANTE_NOMBRE = "SIN TIPO", COD_EMPRESA = Globals.Empresa_Activa }.Insert());
+            using (var filtro = Pantallas.Abrir(new Capa_Presentacion.Modulos.Reclamaciones.Frm_Reclamacion_Filtro()))
+            {
+                var codigo = Pantallas.Campo<System.Windows.Forms.Control>(filtro, "TxtCodReclamacionTipo");
+                Action salir = () => typeof(System.Windows.Forms.Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(codigo, new object[] { EventArgs.Empty });
+                codigo.Text = tipo.COD_RECLAMACION_TIPO.ToString();
+                salir();
+                Assert.Equal("0", Pantallas.Campo<System.Windows.Forms.Control>(filtro, "lbNumRegistros").Text);
+                codigo.Text = string.Empty;
+                salir();
+                Assert.False(filtro.Filtros.ContainsKey("COD_RECLAMACION_TIPO"));
+                Assert.Equal(new ConsultaReclamacion().Contar(new Dictionary<string, object>()).ToString(), Pantallas.Campo<System.Windows.Forms.Control>(filtro, "lbNumRegistros").Text);
+            }
+        }
+
+        [Fact]
         public void TipoDeServicioDeTarifa() => Entorno.Mantenimiento(new TarifaTipoServicio { COD_TARIFA_TIPO_SERVICIO = new ConsultaTarifaTipoServicio().RecuperaId() + 1, DESCRIPCION = "TRASLADOS" },
             "COD_TARIFA_TIPO_SERVICIO", () => new ConsultaTarifaTipoServicio().CargarGrid(), "DESCRIPCION", "EXCURSIONES", k => new ConsultaTarifaTipoServicio().CargarFicha((int)k));
 

@@ -184,7 +184,6 @@ namespace Capa_Presentacion.Modulos.Reclamaciones
                 {
                     ReclamacionTipo f = consulta.CargarFicha(id);
                     TxtDesReclamacionTipo.Text = f.DESCRIPCION;
-                    ContarRegistros();
                 }
                 else
                 {
@@ -197,6 +196,7 @@ namespace Capa_Presentacion.Modulos.Reclamaciones
                 }
             }
             else TxtDesReclamacionTipo.Text = string.Empty;
+            ContarRegistros();
         }
         private void TxtCodReclamacionTipo_KeyDown(object sender, KeyEventArgs e)
         {
