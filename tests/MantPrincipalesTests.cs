@@ -499,6 +499,26 @@ namespace Tests
         }
 
         [Fact]
+        public void ImprimirIncidencias_ElCodigoBorradoDejaDeFiltrarPorConductor()
+        {
+            // Frm_Conductor_ImprimirIncidencia: accepted with a driver and the notes cancelled, then accepted again with the code cleared: no driver filters the report (the cleared one stayed)
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR INCIDENCIAS", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_Conductor_ImprimirIncidencia()))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaIni").DateTime = new DateTime(2026, 1, 1);
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFechaFin").DateTime = new DateTime(2026, 1, 31);
+                Action aceptar = () => Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.Reports.Frm_AnotacionesImpDatatables>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtAceptar"))));
+                f.TxtCodConductor.Text = conductor.COD_CONDUCTOR.ToString();
+                aceptar();
+                Assert.Equal(conductor.COD_CONDUCTOR, f.codConductor);
+                f.TxtCodConductor.Text = string.Empty;
+                aceptar();
+                Assert.Equal(0, f.codConductor);
+            }
+        }
+
+        [Fact]
         public void Material_CerrarLasPlantillasSinElegirConservaLoEscrito()
         {
             // Frm_ConductorMaterial: the template picker closed without choosing one leaves the typed description and notes (it blanked them)

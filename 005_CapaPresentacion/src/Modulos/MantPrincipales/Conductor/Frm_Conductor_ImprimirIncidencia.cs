@@ -131,8 +131,7 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
             if (!ValidarFormularios.ValidarForm(this, Campos.ToArray()))
                 return;
 
-            // With an empty code box, codConductor keeps its current value, 0 unless a caller set
-            // it first.
+            // With an empty code box, codConductor goes back to 0, so no driver filters the report.
             if (TxtCodConductor.Text != string.Empty)
             {
                 int codigo;
@@ -143,6 +142,8 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Conductor
                 }
                 codConductor = codigo;
             }
+            else
+                codConductor = 0;
             fechaIni = TxtFechaIni.DateTime;
             fechaFin = TxtFechaFin.DateTime;
 
