@@ -467,6 +467,30 @@ namespace Tests
         }
 
         [Fact]
+        public void RegistroHorario_LaAgendaSinJornadaElegidaSeRepintaAlBuscarOtroConductor()
+        {
+            // Frm_Conductor_RegistroHorario: the scheduler reloaded (BtExpandirMinimizar) while no working day is selected, as with a code that lists no driver,
+            // is repainted when another driver is then searched (its storage stayed in update mode)
+            var baja = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR DE BAJA", TIPO = "P", ESTADO = "B", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, baja.Insert());
+            var alta = new Conductor { COD_CONDUCTOR = baja.COD_CONDUCTOR + 1, NOMBRE = "CONDUCTOR DE ALTA", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, alta.Insert());
+            var form = new Capa_Presentacion.Modulos.MantPrincipales.Conductor.Frm_Conductor_RegistroHorario();
+            var codigo = Pantallas.Campo<Control>(form, "TxtCodConductor");
+            codigo.Text = baja.COD_CONDUCTOR.ToString();
+            using (var f = Pantallas.Abrir(form))
+            {
+                Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtExpandirMinimizar"));
+                var agenda = Pantallas.Campo<DevExpress.XtraScheduler.SchedulerControl>(f, "SchedulerJornadas");
+                bool repintada = false;
+                agenda.Invalidated += (s, e) => repintada = true;
+                codigo.Text = alta.COD_CONDUCTOR.ToString();
+                Pantallas.Pulsar(Pantallas.Campo<Control>(f, "BtBuscar"));
+                Assert.True(repintada);
+            }
+        }
+
+        [Fact]
         public void Chequeo_ModificarConOtroCodigoEscritoGuardaElChequeoAbierto()
         {
             // Frm_Conductor_Chequeo opened on a check type: a code typed over the code box does not send the save to another type (it overwrote that one and left this one as it was)

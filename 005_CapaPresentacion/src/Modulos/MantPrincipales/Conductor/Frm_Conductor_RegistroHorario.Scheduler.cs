@@ -296,9 +296,9 @@
 						for (int j = 0; j < SchedulerJornadas.DataStorage.Resources.Count; j++)
 							SchedulerJornadas.DataStorage.Resources[j].Visible = true;
 					}
-
-					SchedulerJornadas.DataStorage.EndUpdate();
 				}
+
+				SchedulerJornadas.DataStorage.EndUpdate();
 			}
 
 			private void LoadAppointments()
