@@ -196,6 +196,40 @@ namespace Tests
     
 
         [Fact]
+        public void ImportacionDeNominas_NifConGuionBajoUnaCabeceraConEspacio()
+        {
+            // Frm_Nomina_Importacion: a NIF written "12345678-Z" under the header "NIF TRABAJADOR" still gives its driver's amounts (the header was looked up without its space, and the raw cell never matched)
+            if (!new ConsultaConductorTipo().Existe(1)) Assert.Equal(1, new ConductorTipo { COD_CONDUCTOR_TIPO = 1, DESCRIPCION = "CONDUCTOR" }.Insert());
+            if (!new ConsultaNominaConceptoMaestro().Existe(1)) Assert.Equal(1, new NominaConceptoMaestro { COD_NOMINA_CONCEPTO = 1, DESCRIPCION = "CONCEPTO 1", PERMITIR_MODIFICAR = true }.Insert());
+            int dni = new Random().Next(10000000, 99999999);
+            string letra = "TRWAGMYFPDXBNJZSQVHLCKE"[dni % 23].ToString();
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR NIF CON GUION", NIF = dni + letra, TIPO = "P", ESTADO = "A", COD_CONDUCTOR_TIPO = 1, COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            string excel = Path.Combine(Path.GetTempPath(), "guion" + dni + ".xlsx");
+            using (var libro = new ClosedXML.Excel.XLWorkbook())
+            {
+                var hoja = libro.AddWorksheet("Hoja1");
+                hoja.Cell(1, 1).Value = "NIF TRABAJADOR";
+                hoja.Cell(2, 1).Value = dni + "-" + letra;
+                hoja.Cell(1, 2).Value = "C1";
+                hoja.Cell(2, 2).Value = 1000;
+                libro.SaveAs(excel);
+            }
+            using (var form = Pantallas.Abrir(new Frm_Nomina_Importacion()))
+            {
+                Action<string> llamar = n => typeof(Frm_Nomina_Importacion).GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                form.TxtExcelImputacionCostes.Text = excel;
+                llamar("CargarVistaPreviaExcel");
+                foreach (DataRow r in ((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(form, "GridColumnas").DataSource).Rows)
+                    r["INDICE_COLUMNA"] = (string)r["COD_ELEMENTO"] == "NIF" ? "NIF TRABAJADOR" : (string)r["COD_ELEMENTO"] == "COD_NOMINA_CONCEPTO_1" ? "C1" : (object)DBNull.Value;
+                llamar("CargarVistaPreviaNominas");
+                DataRow previa = ((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(form, "GridVistaPreviaNominas").DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal(conductor.COD_CONDUCTOR, previa["COD_CONDUCTOR"]);
+                Assert.Equal(1000m, previa["COD_NOMINA_CONCEPTO_1"]);
+            }
+        }
+
+        [Fact]
         public void ImportacionDeNominas_UnaColumnaArrastradaSeRelaciona()
         {
             // Frm_Nomina_Importacion: a workbook column's header dragged onto the NIF row links it (GvVistaPreviaExcel_DragObjectDrop) with the first row as its example

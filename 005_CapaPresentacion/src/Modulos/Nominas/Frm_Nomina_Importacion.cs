@@ -500,9 +500,9 @@ namespace Capa_Presentacion.Modulos.Nominas
             if (dtExcel == null || dtExcel.Rows.Count == 0) return null;
             else
             {
-                string columnaRelacionadaNif = GetIndiceColumnaRelacionada("NIF", true);
+                string columnaRelacionadaNif = GetIndiceColumnaRelacionada("NIF");
 
-                DataRow[] drs = dtExcel.Select("[" + columnaRelacionadaNif + "] = '" + nifConductor + "'");
+                DataRow[] drs = dtExcel.Rows.Cast<DataRow>().Where(dr => Capa_Negocio.Utiles.QuitarCaracteresEspecialesParaCifNifNie(Convert.ToString(dr[columnaRelacionadaNif])) == nifConductor).ToArray();
                 if (drs.Length != 1) return null;
                 else
                 {
