@@ -148,7 +148,7 @@ namespace Capa_Presentacion.Modulos.Sistema
 
             bool blnErrorClientes = false;
 
-            SqlTransaction tr = null;
+            SqlTransaction tr = InterfaceSQL.AbrirTransaccion();
             ConsultaCliente cc_clientes = new ConsultaCliente();
             cc_clientes.TRANS = tr;
             Cliente cl_clientes = new Cliente();
