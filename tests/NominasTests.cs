@@ -206,13 +206,17 @@ namespace Tests
             var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR NIF CON GUION", NIF = dni + letra, TIPO = "P", ESTADO = "A", COD_CONDUCTOR_TIPO = 1, COD_EMPRESA = Globals.Empresa_Activa };
             Assert.Equal(1, conductor.Insert());
             string excel = Path.Combine(Path.GetTempPath(), "guion" + dni + ".xlsx");
+            var conceptos = new ConsultaNominaConceptoMaestro().ConsultaGrid().Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["COD_NOMINA_CONCEPTO"])).ToList();
             using (var libro = new ClosedXML.Excel.XLWorkbook())
             {
                 var hoja = libro.AddWorksheet("Hoja1");
                 hoja.Cell(1, 1).Value = "NIF TRABAJADOR";
                 hoja.Cell(2, 1).Value = dni + "-" + letra;
-                hoja.Cell(1, 2).Value = "C1";
-                hoja.Cell(2, 2).Value = 1000;
+                for (int i = 0; i < conceptos.Count; i++)
+                {
+                    hoja.Cell(1, i + 2).Value = "C" + conceptos[i];
+                    hoja.Cell(2, i + 2).Value = conceptos[i] == 1 ? 1000 : 0;
+                }
                 libro.SaveAs(excel);
             }
             using (var form = Pantallas.Abrir(new Frm_Nomina_Importacion()))
@@ -221,7 +225,7 @@ namespace Tests
                 form.TxtExcelImputacionCostes.Text = excel;
                 llamar("CargarVistaPreviaExcel");
                 foreach (DataRow r in ((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(form, "GridColumnas").DataSource).Rows)
-                    r["INDICE_COLUMNA"] = (string)r["COD_ELEMENTO"] == "NIF" ? "NIF TRABAJADOR" : (string)r["COD_ELEMENTO"] == "COD_NOMINA_CONCEPTO_1" ? "C1" : (object)DBNull.Value;
+                    r["INDICE_COLUMNA"] = (string)r["COD_ELEMENTO"] == "NIF" ? "NIF TRABAJADOR" : "C" + ((string)r["COD_ELEMENTO"]).Replace("COD_NOMINA_CONCEPTO_", "");
                 llamar("CargarVistaPreviaNominas");
                 DataRow previa = ((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(form, "GridVistaPreviaNominas").DataSource).Rows.Cast<DataRow>().Single();
                 Assert.Equal(conductor.COD_CONDUCTOR, previa["COD_CONDUCTOR"]);
