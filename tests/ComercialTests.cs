@@ -650,6 +650,34 @@ namespace Tests
         }
 
         [Fact]
+        public void Tarifa_EnSeleccionOfreceElTipoDeVehiculoConSuTotal()
+        {
+            // Frm_Tarifa as Frm_Tarifa_Seleccion opens it (a service's tariff button): only the vehicle types with a total are offered; an amount of 100 at 10%
+            // saved as Frm_Tarifa_Importe saves it gives the type its total, and its client tab base 100, VAT 10, total 110
+            var tipo = new TarifaTipoServicio { COD_TARIFA_TIPO_SERVICIO = new ConsultaTarifaTipoServicio().RecuperaId() + 1, DESCRIPCION = "TOTALES" };
+            Assert.Equal(1, tipo.Insert());
+            Assert.Equal(1, new TarifaServicio { COD_TARIFA_TIPO_SERVICIO = tipo.COD_TARIFA_TIPO_SERVICIO, COD_TARIFA_SERVICIO = 1, DESCRIPCION = "PUERTO - HOTEL", DURACION = DateTime.Today }.Insert());
+            var tarifa = new Tarifa { COD_TARIFA = new ConsultaTarifa().RecuperaId() + 1, DESCRIPCION = "TARIFA TOTALES", ESTADO = "A" };
+            Assert.Equal(1, tarifa.Insert());
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA TOTALES", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            var vehiculo = new VehiculoTipo { COD_VEHICULO_TIPO = new ConsultaVehiculoTipo().RecuperaId() + 1, DESCRIPCION = "MINIBUS TOTALES" };
+            Assert.Equal(1, vehiculo.Insert());
+            Assert.Equal(1, new TarifaImporte { COD_TARIFA = tarifa.COD_TARIFA, COD_TARIFA_TIPO_SERVICIO = tipo.COD_TARIFA_TIPO_SERVICIO, COD_TARIFA_SERVICIO = 1, COD_VEHICULO_TIPO = vehiculo.COD_VEHICULO_TIPO, COD_CONCEPTO = 1, CONCEPTO = "TRASLADO", IMPORTE = 100m, COD_IVA = iva.COD_IVA }.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Tarifas.Frm_Tarifa(tarifa.COD_TARIFA) { ModoSoloSeleccion = true }))
+            {
+                var arbol = Pantallas.Campo<System.Windows.Forms.TreeView>(f, "TreeCategoriasTarifa");
+                arbol.SelectedNode = arbol.Nodes[tipo.COD_TARIFA_TIPO_SERVICIO.ToString()].Nodes["1"];
+                var vista = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvTipoVehiculo");
+                Assert.Equal(1, vista.RowCount);
+                Assert.Equal(vehiculo.COD_VEHICULO_TIPO, Convert.ToInt32(vista.GetRowCellValue(0, "COD_VEHICULO_TIPO")));
+                Assert.Equal(100m, Convert.ToDecimal(vista.GetRowCellValue(0, "TOTAL_IMPORTE")));
+                vista.FocusedRowHandle = 0;
+                Assert.Equal(110m, Convert.ToDecimal(Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtTotalCliente").Text));
+            }
+        }
+
+        [Fact]
         public void Encuesta_ElCorreoLlevaSuEnlaceYLaPrivacidadDelIdiomaElegido()
         {
             // Frm_Encuesta: a survey saved in the language picked in its combo (the communication languages); its mail (Impresion.EmailEnvioEncuesta)

@@ -56,7 +56,9 @@ EXTRA = {"SERVIDORES": [("FECHA_CREACION", "DATETIME")],
          "COMPANY_CONFIG": [("COGER_KMS_DESDE", "VARCHAR(MAX)")],
          # DESCRIPCION_{language} (ES, GB, FR); DATOS: a value's colour "R,G,B" (high-demand calendar legend)
          "GALLANEX_VALORES_FIJOS": [("DESCRIPCION_FR", "NVARCHAR(MAX)"), ("DATOS", "VARCHAR(MAX)")],
-         "_BOOKINGS_DT_SERVICES": [("TIPO", "VARCHAR(MAX)"), ("HOTEL", "VARCHAR(MAX)"), ("JSON_DATA", "VARCHAR(MAX)")]}
+         "_BOOKINGS_DT_SERVICES": [("TIPO", "VARCHAR(MAX)"), ("HOTEL", "VARCHAR(MAX)"), ("JSON_DATA", "VARCHAR(MAX)")],
+         # a rate's totals a VAT rate (Frm_Tarifa reads TTI.*), made from its amounts by company_objects.sql's triggers
+         **{t: [("IMPORTE_BASE", "DECIMAL(18,4)"), ("IMPORTE_IVA", "DECIMAL(18,4)")] for t in ("TARIFA_TOTALES_IVA", "TARIFA_TOTALES_IVA_PRO")}}
 # Views, written by hand in database/company_objects.sql.
 VIEWS = {"V_SERV_UNIFICADA", "V_DIETA_UNIFICADA", "V_INCIDENCIA_UNIFICADA", "V_USUARIOS_OFICINA_VIRTUAL",
          "GASTO_TOTALES", "GASTO_TOTALES_IVA",  # an expense's totals: read only, summed from its lines (GASTO_IMPORTE)
@@ -554,8 +556,8 @@ def procedures(comp, info):
     copy("SERV_DISCRE_DIETA", {"COD_SERV_DISCRE": "@NUEVO", "NUM_LIQUIDACION": "NULL"}, w)
     out.append("    SET @RETORNO = CAST(@NUEVO AS NVARCHAR(10));\nEND\nGO\n")
     # rates: a copy under the next code (amounts raised by a percentage), or a backup put back
-    tar = [t for t in ("TARIFA_IMPORTE", "TARIFA_IMPORTE_EXTRA", "TARIFA_TOTALES", "TARIFA_TOTALES_IVA", "TARIFA_IMPORTE_PRO", "TARIFA_IMPORTE_EXTRA_PRO",
-                       "TARIFA_TOTALES_PRO", "TARIFA_TOTALES_IVA_PRO") if t in tables]
+    # (their totals, TARIFA_TOTALES*, are made from the copied amounts by company_objects.sql's triggers)
+    tar = [t for t in ("TARIFA_IMPORTE", "TARIFA_IMPORTE_EXTRA", "TARIFA_IMPORTE_PRO", "TARIFA_IMPORTE_EXTRA_PRO") if t in tables]
     for name, extra in (("STORED_DUPLICAR_TARIFA", ""), ("STORED_DUPLICAR_TARIFA_INCREMENTO", ", @NUEVA_DESCRIPCION_TARIFA NVARCHAR(255), @PORCENTAJE DECIMAL(18,4)")):
         head(name, "@ID_COMPANY INT, @COD_TARIFA INT%s, @PROCESO_CORRECTO NVARCHAR(1) OUTPUT" % extra,
              "A rate copied under the next code with its amounts%s; @PROCESO_CORRECTO 'S'." % (" raised by @PORCENTAJE %" if extra else ""))
@@ -625,7 +627,7 @@ def procedures(comp, info):
     out.append("END\nGO\n")
     head("CLONAR_DATOS_DEMO", "@ID_COMPANY_PLANTILLA INT, @ID_COMPANY_COPIA INT, @PROCESO_CORRECTO BIT OUTPUT",
          "A new company gets a copy of every row of the template company (its settings, companies, taxes and payment\n-- and collection methods in place of those its registration gave it, where the template has them).")
-    for t in tabs("ID_COMPANY"):
+    for t in [t for t in tabs("ID_COMPANY") if not t.startswith("TARIFA_TOTALES")]:  # made from the copied amounts by triggers
         if t in ("COMPANY_CONFIG", "EMPRESA", "IVA", "FORMA_PAGO", "FORMA_COBRO"):  # STORED_ALTA_COMPANY's rows give way to the template's
             out.append("    DELETE FROM [%s] WHERE ID_COMPANY = @ID_COMPANY_COPIA AND EXISTS (SELECT 1 FROM [%s] WHERE ID_COMPANY = @ID_COMPANY_PLANTILLA);" % (t, t))
         copy(t, {"ID_COMPANY": "@ID_COMPANY_COPIA"}, "ID_COMPANY = @ID_COMPANY_PLANTILLA")
