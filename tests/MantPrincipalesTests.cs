@@ -433,6 +433,23 @@ namespace Tests
         }
 
         [Fact]
+        public void RegistroHorario_LiquidacionDeHorasEnBDDeTodosLosConductores()
+        {
+            // ConsultaGrid_LiquidacionDeHoras_BD with -1: every driver with a working day in the range gets his own run of days
+            // (the driver code's parameter was added again for each driver, so the second query failed or read the first driver)
+            var primero = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR BD UNO", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, primero.Insert());
+            var segundo = new Conductor { COD_CONDUCTOR = primero.COD_CONDUCTOR + 1, NOMBRE = "CONDUCTOR BD DOS", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, segundo.Insert());
+            var dia = new DateTime(2031, 5, 5);
+            foreach (Conductor c in new[] { primero, segundo })
+                Assert.Equal(1, new ConductorJornada { COD_CONDUCTOR = c.COD_CONDUCTOR, FECHA_JORNADA = dia, TURNO_1_INI = dia.AddHours(8), TURNO_1_FIN = dia.AddHours(16) }.Insert());
+            DataTable dias = new ConsultaConductorJornada().ConsultaGrid_LiquidacionDeHoras_BD(-1, dia, dia.AddDays(1));
+            Assert.Equal(new[] { primero.COD_CONDUCTOR, primero.COD_CONDUCTOR, segundo.COD_CONDUCTOR, segundo.COD_CONDUCTOR },
+                dias.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["COD_CONDUCTOR"])).OrderBy(c => c));
+        }
+
+        [Fact]
         public void RegistroHorario_VerificarUnaJornadaConservaSusHorasTotales()
         {
             // Frm_Conductor_Jornadas' ChkVerificado saves the day again (ConductorJornada.Update): its total and split time keep their hours

@@ -526,7 +526,7 @@ namespace Capa_Negocio {
                 foreach (DataRow Dc in Cons.Rows) {
                     int cod_conductor = Convert.ToInt32(Dc["COD_CONDUCTOR"]);
 
-                    Param.Add("COD_CONDUCTOR", SqlDbType.Int, cod_conductor);
+                    Utiles.AddOrUpdateParam(ref Param, "COD_CONDUCTOR", SqlDbType.Int, cod_conductor);
                     DataTable TablaAux = InterfaceSQL.EjecutarConsultaSQL(strSQL, Param, TRANS);
 
                     /* Una vez montado lo que hay en bd para este conductor lo volcamos en uno jornada  */
