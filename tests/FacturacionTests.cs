@@ -302,6 +302,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Abono_SuEnvioTicketBaiLlevaLosImportesDeLaFacturaRectificada()
+        {
+            // KubiBAIApiHelper's message for a credit note (KubiBaiFactura.GetJsonFactura): a corrective invoice by substitution whose
+            // rectified base and quota are the replaced invoice's (they were the credit note's own, negated)
+            string codFactura = NuevaFactura(new DateTime(2026, 4, 6), 250m);
+            Entorno.Sql("UPDATE FACTURA_CABECERA_TOTALES SET TOTAL_IVA=25, TOTAL=275 WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@P0", codFactura);
+            string codAbono = new FacturaCabecera { COD_FACTURA = codFactura, COD_EMPRESA = Globals.Empresa_Activa, SERIE = "A" }.CrearAbono(new DateTime(2026, 4, 30), 1, 2026, string.Empty);
+            var datos = Newtonsoft.Json.Linq.JObject.Parse(new Capa_Negocio.TicketBAI.KubiBaiFactura().GetJsonFactura(codAbono, Globals.Empresa_Activa, "A"))["invoice_data"];
+            Assert.Equal("S", (string)datos["rectificative_type_code"]);
+            Assert.Equal(25000, (int)datos["rectified_base_amount"]);
+            Assert.Equal(2500, (int)datos["rectified_quota"]);
+            Assert.Equal(-27500, (int)datos["total_amount"]);
+        }
+
+        [Fact]
         public void Cobro_PendienteHastaCobrarYAnulacionListada()
         {
             // Frm_Cobro: a collection (FacturaCabeceraCobro.Insert); Frm_RepartoCobros shows what is pending; anulled with a reason it goes to BtCobrosAnulados

@@ -95,17 +95,18 @@ namespace Capa_Negocio.TicketBAI
             invoice_data.total_amount = ImporteToCentimos(facturaCabeceraTotales.TOTAL);
 
             // A non-empty related invoice code turns this into a corrective invoice by
-            // substitution ("S"). The rectified amounts are this invoice's own base and VAT
+            // substitution ("S"). The rectified amounts are the replaced invoice's base and VAT
             // totals.
             if (facturaCabecera.COD_FACTURA_RELACIONADA.Length>0)
             {
                 // The related invoice is looked up by code alone, without the company or series.
                 var facturaRelacionada = new ConsultaFacturaCabecera().CargarFicha(facturaCabecera.COD_FACTURA_RELACIONADA);
+                FacturaCabeceraTotales totalesRelacionada = new ConsultaFacturaCabeceraTotales().CargarFicha(facturaRelacionada.COD_FACTURA, facturaRelacionada.COD_EMPRESA, facturaRelacionada.SERIE);
 
                 invoice_data.rectificative_reason_code = "R4";
                 invoice_data.rectificative_type_code = "S";
-                invoice_data.rectified_base_amount = ImporteToCentimos(facturaCabeceraTotales.TOTAL_BASE);
-                invoice_data.rectified_quota = ImporteToCentimos(facturaCabeceraTotales.TOTAL_IVA);
+                invoice_data.rectified_base_amount = ImporteToCentimos(totalesRelacionada.TOTAL_BASE);
+                invoice_data.rectified_quota = ImporteToCentimos(totalesRelacionada.TOTAL_IVA);
                 // Set to null so that NullValueHandling.Ignore leaves it out of the JSON.
                 invoice_data.rectified_equalization_tax_quota = null;
 
