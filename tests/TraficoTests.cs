@@ -49,6 +49,24 @@ namespace Tests
         }
 
         [Fact]
+        public void Discrecional_RendimientoConRepostajesDeUnExpediente()
+        {
+            // Frm_Rendimiento_Servicios reads the services' performance, then their refuelling cost, with the same filters; here a case file's number: 180 km at 30 L/100 km and 2 a litre cost 108
+            var expediente = new ServicioDiscrecionalExpediente { NUM_EXPEDIENTE = "EXP-REPOSTAJE", DESCRIPCION = "GIRA", COD_CLIENTE = Entorno.Cliente() };
+            Assert.Equal(1, expediente.Insert());
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7703REP", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa, MEDIA_CONSUMO = 30m };
+            Assert.Equal(1, vehiculo.Insert());
+            Assert.Equal(1, new VehiculoRepostaje { COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA = Dia.AddDays(-1), HORA = Dia.AddDays(-1).AddHours(7), KMS = 1000, LITROS = 100m, IMPORTE = 200m }.Insert());
+            var servicio = new ServicioDiscrecional { COD_SERV_DISCRE = new ConsultaServicioDiscrecional().RecuperaId() + 1, SERIE_FACT = "A", COD_EXPEDIENTE = expediente.COD_EXPEDIENTE, DESCRIPCION = "GIRA", COD_CLIENTE = Entorno.Cliente(), COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA_SALIDA = Dia, HORA_SALIDA = Dia.AddHours(9), FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia.AddHours(12) };
+            Assert.Equal(1, servicio.Insert());
+            Assert.Equal(1, new ServicioDiscrecionalCierre { FECHA_INI = Dia, FECHA_FIN = Dia, HORA_PRESENTA = Dia.AddHours(8), HORA_SALIDA = Dia.AddHours(9), HORA_LLEGADA = Dia.AddHours(12), KMS_INICIO = 1000m, KMS_FIN = 1180m }.Insert(servicio.COD_SERV_DISCRE, servicio.SERIE_FACT));
+            var consulta = new ConsultaServicioDiscrecional();
+            var filtros = new Dictionary<string, object> { { "PeriodoIni", Dia }, { "PeriodoFin", Dia }, { "NumExpediente", "EXP-REPOSTAJE" } };
+            Assert.Equal(servicio.COD_SERV_DISCRE, Convert.ToInt32(consulta.CargarGrid_Rendimientos(filtros).Rows.Cast<DataRow>().Single()["COD_SERV_DISCRE"]));
+            Assert.Equal(108m, Convert.ToDecimal(consulta.CargarGrid_Rendimientos_Repostajes(filtros).Rows.Cast<DataRow>().Single()["SUMA_REPOSTAJE"]));
+        }
+
+        [Fact]
         public void Discrecional_EstadisticaPorTipoDeClienteConUnClienteSinGrupo()
         {
             // PanelEstadisticas_TipoDeCliente: the services of a client with no group are counted in a row with a blank code and description

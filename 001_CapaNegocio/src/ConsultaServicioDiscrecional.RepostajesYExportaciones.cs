@@ -61,6 +61,10 @@ namespace Capa_Negocio
                            "				S.ID_COMPANY = C.ID_COMPANY " +
                            "				AND S.COD_CLIENTE = C.COD_CLIENTE " +
                            "			) " +
+                           "			LEFT JOIN SERV_DISCRE_EXPEDIENTE SDE ON ( " +
+                           "				S.ID_COMPANY = SDE.ID_COMPANY " +
+                           "				AND S.COD_EXPEDIENTE = SDE.COD_EXPEDIENTE " +
+                           "			) " +
                            "		WHERE " +
                            "			S.ID_COMPANY = @ID_COMPANY {FILTROS} " +
                            "			AND V.MEDIA_CONSUMO > 0 " +
