@@ -64,6 +64,10 @@ namespace Tests
             var filtros = new Dictionary<string, object> { { "PeriodoIni", Dia }, { "PeriodoFin", Dia }, { "NumExpediente", "EXP-REPOSTAJE" } };
             Assert.Equal(servicio.COD_SERV_DISCRE, Convert.ToInt32(consulta.CargarGrid_Rendimientos(filtros).Rows.Cast<DataRow>().Single()["COD_SERV_DISCRE"]));
             Assert.Equal(108m, Convert.ToDecimal(consulta.CargarGrid_Rendimientos_Repostajes(filtros).Rows.Cast<DataRow>().Single()["SUMA_REPOSTAJE"]));
+            // and, the same, the services with no amount
+            filtros["BImporte"] = 0;
+            Assert.Equal(servicio.COD_SERV_DISCRE, Convert.ToInt32(consulta.CargarGrid_Rendimientos(filtros).Rows.Cast<DataRow>().Single()["COD_SERV_DISCRE"]));
+            Assert.Equal(108m, Convert.ToDecimal(consulta.CargarGrid_Rendimientos_Repostajes(filtros).Rows.Cast<DataRow>().Single()["SUMA_REPOSTAJE"]));
         }
 
         [Fact]

@@ -61,6 +61,11 @@ namespace Capa_Negocio
                            "				S.ID_COMPANY = C.ID_COMPANY " +
                            "				AND S.COD_CLIENTE = C.COD_CLIENTE " +
                            "			) " +
+                           "			LEFT JOIN SERV_DISCRE_TOTALES T ON ( " +
+                           "				S.ID_COMPANY = T.ID_COMPANY " +
+                           "				AND S.COD_SERV_DISCRE = T.COD_SERV_DISCRE " +
+                           "				AND S.SERIE_FACT = T.SERIE_FACT " +
+                           "			) " +
                            "			LEFT JOIN SERV_DISCRE_EXPEDIENTE SDE ON ( " +
                            "				S.ID_COMPANY = SDE.ID_COMPANY " +
                            "				AND S.COD_EXPEDIENTE = SDE.COD_EXPEDIENTE " +
