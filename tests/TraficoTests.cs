@@ -1327,6 +1327,20 @@ namespace Tests
         }
 
         [Fact]
+        public void GmapsInfoDirecciones_UnaDistanciaIlegibleNoSeUsaTrasCancelar()
+        {
+            // Frm_Discre_GmapsInfoDirecciones (a service's BtGoogleDirecciones; its Load asks the directions service, which no setting names here, so it is not
+            // shown): Aceptar with a distance "12.5" it cannot read, then Cancelar: the caller is not told to use the kms (it was, with 0 kms)
+            using (var f = new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discre_GmapsInfoDirecciones("28.1", "-15.4", "28.2", "-15.5"))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtDistanciaKms").Text = "12.5";
+                Assert.Throws<System.Reflection.TargetInvocationException>(() => Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAceptar")));
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtCancelar"));
+                Assert.False(f.UsarKms);
+            }
+        }
+
+        [Fact]
         public void Coordenadas_AceptarAntesDeCargarElMapa()
         {
             // Frm_Discre_Coordenadas (a service's BtGeolocalizacionSalida): Aceptar pressed before the map page has loaded leaves the point as it was

@@ -57,12 +57,11 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
         private void BtAceptar_Click(object sender, EventArgs e)
         {
-            // This is set before parsing, so the caller sees true even when the distance stays 0
-            // or parsing fails.
-            UsarKms = true;
             // The text is parsed with a comma as the decimal separator, so "12,5" gives 12.5. An
             // empty box leaves DistanciaKms at 0, and text that isn't a number throws.
             if (TxtDistanciaKms.Text.Length > 0) DistanciaKms = Decimal.Parse(TxtDistanciaKms.Text, new NumberFormatInfo() { NumberDecimalSeparator = "," });
+            // Set after parsing, so a distance that fails to parse leaves the caller's flag false.
+            UsarKms = true;
             this.Close();
         }
 
