@@ -232,6 +232,27 @@ namespace Tests
         }
 
         [Fact]
+        public void Expediente_LosServiciosQueNoSePudieronEliminarSeVenCadaUnoConSuSalida()
+        {
+            // Frm_DiscrecionalExpediente_DuplicarCalendario's list of the case files it could not delete: a case file of two services shows each
+            // with its own departure day and hour (every service was written over one row, which showed the last one's)
+            var dia = new DateTime(2026, 5, 11);
+            var expediente = new ServicioDiscrecionalExpediente { NUM_EXPEDIENTE = "EXP-NO-ELIMINADO", DESCRIPCION = "EXCURSION", COD_CLIENTE = Entorno.Cliente() };
+            Assert.Equal(1, expediente.Insert());
+            foreach (var salida in new[] { dia.AddHours(9), dia.AddDays(1).AddHours(17) })
+                Assert.Equal(1, new ServicioDiscrecional { COD_EXPEDIENTE = expediente.COD_EXPEDIENTE, DESCRIPCION = "EXCURSION", COD_CLIENTE = expediente.COD_CLIENTE, FECHA_SALIDA = salida.Date, HORA_SALIDA = salida, FECHA_LLEGADA = salida.Date, HORA_LLEGADA = salida.AddHours(1) }.Insert());
+            var lista = new List<ServicioDiscrecionalExpediente> { new ConsultaServicioDiscrecionalExpediente().CargarFicha(expediente.COD_EXPEDIENTE) };
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_DiscrecionalExpediente_DuplicarCalendario_ServiciosQueNoSeHanPodidoEliminar(lista)))
+            {
+                var filas = ((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "GridServicios").DataSource).Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { dia, dia.AddDays(1) }, filas.Select(r => (DateTime)r["FECHA_SALIDA"]));
+                Assert.Equal(new[] { 9, 17 }, filas.Select(r => ((DateTime)r["HORA_SALIDA"]).Hour));
+                Assert.All(filas, r => Assert.Equal("EXP-NO-ELIMINADO", r["NUM_EXPEDIENTE"]));
+            }
+            Assert.NotEqual(-1, expediente.Delete(true));
+        }
+
+        [Fact]
         public void Dietario_CreaLosServiciosDeLasRutasDelDia()
         {
             // Frm_Dietario_Grid: each day's services are created from the routes that run that weekday (STORED_DIETARIO_SERV_REITERACION), once

@@ -98,16 +98,14 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
             foreach (Capa_Negocio.ServicioDiscrecionalExpediente item in ServiciosQueNoSePuedenEliminar)
             {
-                dr = dt.NewRow();
-
-                // This runs one query per listed service, all before the grid is bound.
+                // This runs one query per listed file, all before the grid is bound.
                 DataTable dtServiciosDelExpediente = _ConsultaServicioDiscrecionalExpediente.ConsultaServiciosEnExpediente(item.COD_EXPEDIENTE);
 
-                // Each pass writes into the same row, so the row ends up with the last service's
-                // values. With no services, the row is still added with every column left as
-                // DBNull.
+                // Each service of the file gets a row of its own, with the file's number,
+                // description and reference.
                 foreach (DataRow servicioExp in dtServiciosDelExpediente.Rows)
                 {
+                    dr = dt.NewRow();
                     dr["NUM_EXPEDIENTE"] = item.NUM_EXPEDIENTE;
                     dr["DESCRIPCION"] = item.DESCRIPCION;
                     dr["REFERENCIA"] = item.REFERENCIA;
@@ -115,9 +113,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
                     dr["COD_PRESUPUESTO"] = servicioExp["COD_PRESUPUESTO"];
                     dr["FECHA_SALIDA"] = servicioExp["FECHA_SALIDA"];
                     dr["HORA_SALIDA"] = servicioExp["HORA_SALIDA"];
+                    dt.Rows.Add(dr);
                 }
-
-                dt.Rows.Add(dr);
             }
 
             GridServicios.DataSource = dt;
