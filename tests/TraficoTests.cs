@@ -435,6 +435,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Calendario_ElGeneralSeCierraTrasImportarALasRutas()
+        {
+            // Frm_Calendario of a new general calendar (Frm_GeneralFestivo_Grid's tNuevo) → tImportar: when the import to the routes is closed,
+            // the calendar closes too, as it means to (its close was cancelled, the flag that lets it close unset)
+            var f = Pantallas.Abrir(new Capa_Presentacion.Comunes.Frm_Calendario { Ano = 2032 });
+            try
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, "TxtDescripcion").Text = "FESTIVOS PARA LAS RUTAS";
+                Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Calendario_ImportarCalendarioALasRutas>(() => Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtImportarCalendarioALasRutas"))));
+                Assert.True(f.IsDisposed);
+            }
+            finally { f.Dispose(); }
+        }
+
+        [Fact]
         public void Calendario_UnFestivoDeOtroAnoNoBorraLosServiciosDeLaRuta()
         {
             // Frm_Calendario of a route: tFestivo on a day of another year is refused before anything is done; the route's service that day

@@ -3789,6 +3789,7 @@ namespace Capa_Presentacion.Comunes
             {
                 Frm_Calendario_ImportarCalendarioALasRutas d = new Frm_Calendario_ImportarCalendarioALasRutas(lista, Ano.ToString());
                 d.ShowDialog();
+                PermitirCerrar = true;
                 this.Close();
             }
             else
@@ -3818,8 +3819,8 @@ namespace Capa_Presentacion.Comunes
         #region EVENTO FORMCLOSING PARA EVITAR UTILIZAR LA X
 
         /// <summary>
-        /// Every close is cancelled until PermitirCerrar is set, and in this form only Aceptar and
-        /// Cancelar set it.
+        /// Every close is cancelled until PermitirCerrar is set, and in this form only Aceptar,
+        /// Cancelar and a general calendar's import set it.
         /// </summary>
         private void Frm_Calendario_FormClosing(object sender, FormClosingEventArgs e)
         {
