@@ -32,6 +32,21 @@ namespace Tests
         }
 
         [Fact]
+        public void PresupuestoFiltro_UnCodigoDeDiezCifrasNoRompeElFiltro()
+        {
+            // Frm_Presupuesto_Filtro (Frm_Presupuesto_Grid's filter): eleven digits pasted in the client, company or budget code box (its mask took twenty)
+            // threw OverflowException on leaving it; the boxes take the nine digits a code has, as the client's code box does, and refuse the paste
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Comercial.Frm_Presupuesto_Filtro()))
+                foreach (string nombre in new[] { "TxtCodCliente", "TxtCodEmpresa", "TxtCodigo" })
+                {
+                    var caja = Pantallas.Campo<DevExpress.XtraEditors.TextEdit>(f, nombre);
+                    caja.MaskBox.Text = "12345678901";
+                    typeof(System.Windows.Forms.Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(caja, new object[] { EventArgs.Empty });
+                    Assert.Equal(string.Empty, caja.Text);
+                }
+        }
+
+        [Fact]
         public void PlantillaComercial_ListadaConSuCategoriaYAbiertaSiElUsuarioTienePermiso()
         {
             // Frm_EmailDocumento_Grid (BtPlantillasComerciales): the templates Frm_Documento saves as Documento (numbered in the company), listed with their category;

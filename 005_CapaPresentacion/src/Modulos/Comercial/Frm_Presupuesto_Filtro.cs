@@ -42,9 +42,9 @@ namespace Capa_Presentacion.Modulos.Comercial
             Utilidades.AplicarIdiomaFormulario(this);
             Utilidades.EstiloFocus(this);
 
-            Utilidades.AplicarMascaraNumerico(TxtCodCliente, 20);
-            Utilidades.AplicarMascaraNumerico(TxtCodigo, 20);
-            Utilidades.AplicarMascaraNumerico(TxtCodEmpresa, 20);
+            Utilidades.AplicarMascaraNumerico(TxtCodCliente, 9);
+            Utilidades.AplicarMascaraNumerico(TxtCodigo, 9);
+            Utilidades.AplicarMascaraNumerico(TxtCodEmpresa, 9);
             
             Utilidades.BloquearTxt(TxtDescCliente);
             Utilidades.BloquearTxt(TxtDescEmpresa);
@@ -78,9 +78,9 @@ namespace Capa_Presentacion.Modulos.Comercial
             Utilidades.AplicarIdiomaFormulario(this);
             Utilidades.EstiloFocus(this);
 
-            Utilidades.AplicarMascaraNumerico(TxtCodCliente, 20);
-            Utilidades.AplicarMascaraNumerico(TxtCodigo, 20);
-            Utilidades.AplicarMascaraNumerico(TxtCodEmpresa, 20);
+            Utilidades.AplicarMascaraNumerico(TxtCodCliente, 9);
+            Utilidades.AplicarMascaraNumerico(TxtCodigo, 9);
+            Utilidades.AplicarMascaraNumerico(TxtCodEmpresa, 9);
 
             Utilidades.BloquearTxt(TxtDescCliente);
             Utilidades.BloquearTxt(TxtDescEmpresa);
@@ -233,8 +233,8 @@ namespace Capa_Presentacion.Modulos.Comercial
 
             if (TxtCodCliente.Text.Length > 0)
             {
-                // The numeric mask and MaxLength 9 keep the text within int range: 999999999 is
-                // below 2147483647.
+                // The nine-digit mask keeps the text within int range: 999999999 is below
+                // 2147483647.
                 int Codigo = Convert.ToInt32(TxtCodCliente.Text);
                 ConsultaCliente Consulta = new ConsultaCliente();
                 if (Consulta.Existe(Codigo))
