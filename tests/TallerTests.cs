@@ -38,6 +38,25 @@ namespace Tests
         }
 
         [Fact]
+        public void OrdenTaller_ElCierreQueNoSeGuardaSeAvisa()
+        {
+            // Frm_TallerOrdenTrabajo (BtCerrarParte → accept) with the leaving kms typed as 9999999999 (the ten digits its box takes, beyond a whole number): the close is rolled back, and the form closed saying nothing
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "7701CRR", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            var orden = new TallerOrdenTrabajo { COD_TALLER_ORDEN_TRABAJO = new ConsultaTallerOrdenTrabajo().RecuperaId() + 1, COD_VEHICULO = vehiculo.COD_VEHICULO, FECHA_ENTRADA = Dia, ESTADO = "A", TIPO_TALLER = "I", PRIORIDAD = "N", OBSERVACIONES = "EMBRAGUE" };
+            Assert.Equal(1, orden.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Taller.Frm_TallerOrdenTrabajo(orden.COD_TALLER_ORDEN_TRABAJO)))
+            {
+                Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtCerrarParte"));
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(f, "TxtFehcaCerrarParte").DateTime = Dia.AddDays(1);
+                Pantallas.Campo<System.Windows.Forms.Control>(f, "TxtHoraCerrarParte").Text = "12:00";
+                Pantallas.Campo<System.Windows.Forms.Control>(f, "TxtKmsCerrarParte").Text = "9999999999";
+                Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(f, "BtAceptarCerrarParte"))));
+            }
+            Assert.Equal("A", new ConsultaTallerOrdenTrabajo().CargarFicha(orden.COD_TALLER_ORDEN_TRABAJO).ESTADO);
+        }
+
+        [Fact]
         public void OrdenTaller_ElPrecioTecleadoSeConservaAlVolverAlCodigoDelArticulo()
         {
             // Frm_TallerOrdenTrabajoArticulo (an order's material → new): the article's code taken, the unit price typed; leaving the code again keeps that price

@@ -467,6 +467,9 @@ namespace Capa_Presentacion.Modulos.Taller
 
             Utilidades.CerrarWaitingForm();
 
+            if (!OK)
+                Uc_MessageBox.Alert("tError", "MErrorAlGuardarRegistro", Uc_MessageBox.Tipo.Error);
+
             // Shown once the transaction has ended, so no locks are held while it is open.
             if (CerrarFormRevisiones)
                 Uc_MessageBox.Alert("tInformacion", "MSeHaGeneradoUnaNuevaRevisionPreventiva", Uc_MessageBox.Tipo.Info);
