@@ -179,11 +179,20 @@ namespace Tests
                 using (var unidas = UglyToad.PdfPig.PdfDocument.Open((string)final["NOMINA"]))
                     Assert.Equal(new[] { "NOMINA DE " + nif, "HOJA 2 DE " + nif }, unidas.GetPages().Select(pagina => pagina.Text));
 
-                Pantallas.Dialogo<Uc_MessageBox>(() =>
+                // the documents' storage: a folder of the run's own
+                string tipo = Globals.TipoContenedor, contenedor = Globals.ContenedorDocumentos;
+                Globals.TipoContenedor = "LOCAL";
+                Globals.ContenedorDocumentos = Crypt.Encrypt(dir + Path.DirectorySeparatorChar, Globals.CryptPass);
+                try
                 {
-                    Pantallas.Campo<Button>(form, "BtImportar").PerformClick();
-                    for (var fin = DateTime.Now.AddSeconds(30); !form.IsDisposed && DateTime.Now < fin; System.Threading.Thread.Sleep(20)) Application.DoEvents();
-                });
+                    Pantallas.Dialogo<Uc_MessageBox>(() =>
+                    {
+                        Pantallas.Campo<Button>(form, "BtImportar").PerformClick();
+                        for (var fin = DateTime.Now.AddSeconds(30); !form.IsDisposed && DateTime.Now < fin; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                    });
+                }
+                finally { Globals.TipoContenedor = tipo; Globals.ContenedorDocumentos = contenedor; }
+                Assert.True(form.IsDisposed);
             }
             var filtros = new Dictionary<ConsultaNomina.Filtros, object> { { ConsultaNomina.Filtros.CodEmpresa, Globals.Empresa_Activa }, { ConsultaNomina.Filtros.CodConductor, conductor.COD_CONDUCTOR } };
             DataRow nomina = new ConsultaNomina().ConsultaGrid(filtros).Rows.Cast<DataRow>().Single();
@@ -194,6 +203,71 @@ namespace Tests
             Assert.Equal("nomina_1_union.pdf", new ConsultaNominaDocumento().ConsultaGrid(Globals.Empresa_Activa, codNomina).Rows.Cast<DataRow>().Single()["NOMBRE"]);
         }
     
+
+        [Fact]
+        public void ImportacionDeNominas_ElPdfQueNoSeSubeSeAvisa()
+        {
+            // Frm_Nomina_Importacion with the documents' storage folder missing: the payslip's PDF is not uploaded, and the import said it had finished
+            // correctly and closed; it tells of the error and stays open
+            if (!new ConsultaConductorTipo().Existe(1)) Assert.Equal(1, new ConductorTipo { COD_CONDUCTOR_TIPO = 1, DESCRIPCION = "CONDUCTOR" }.Insert());
+            if (!new ConsultaNominaConceptoMaestro().Existe(1)) Assert.Equal(1, new NominaConceptoMaestro { COD_NOMINA_CONCEPTO = 1, DESCRIPCION = "CONCEPTO 1", PERMITIR_MODIFICAR = true }.Insert());
+            int dni = new Random().Next(10000000, 99999999);
+            string nif = dni + "TRWAGMYFPDXBNJZSQVHLCKE"[dni % 23].ToString();
+            Assert.Equal(1, new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR SIN SUBIDA", NIF = nif, TIPO = "P", ESTADO = "A", COD_CONDUCTOR_TIPO = 1, COD_EMPRESA = Globals.Empresa_Activa }.Insert());
+            var categoria = new DocumentoCategoria { COD_CATEGORIA = new ConsultaDocumentoCategoria().RecuperaId() + 1, DESCRIPCION = "NOMINAS" };
+            Assert.Equal(1, categoria.Insert());
+            string dir = Path.Combine(Path.GetTempPath(), "subida" + dni), excel = Path.Combine(dir, "costes.xlsx"), pdf = Path.Combine(dir, "nominas.pdf");
+            Directory.CreateDirectory(dir);
+            var conceptos = new ConsultaNominaConceptoMaestro().ConsultaGrid().Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["COD_NOMINA_CONCEPTO"])).ToList();
+            using (var libro = new ClosedXML.Excel.XLWorkbook())
+            {
+                var hoja = libro.AddWorksheet("Hoja1");
+                hoja.Cell(1, 1).Value = "DNI";
+                hoja.Cell(2, 1).Value = nif;
+                for (int i = 0; i < conceptos.Count; i++)
+                {
+                    hoja.Cell(1, i + 2).Value = "C" + conceptos[i];
+                    hoja.Cell(2, i + 2).Value = conceptos[i] == 1 ? 1000 : 0;
+                }
+                libro.SaveAs(excel);
+            }
+            var builder = new PdfDocumentBuilder();
+            builder.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText("NOMINA DE " + nif, 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700), builder.AddStandard14Font(UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font.Helvetica));
+            File.WriteAllBytes(pdf, builder.Build());
+
+            string tipo = Globals.TipoContenedor, contenedor = Globals.ContenedorDocumentos;
+            Globals.TipoContenedor = "LOCAL";
+            Globals.ContenedorDocumentos = Crypt.Encrypt(Path.Combine(dir, "almacen") + Path.DirectorySeparatorChar, Globals.CryptPass);
+            try
+            {
+                using (var form = Pantallas.Abrir(new Frm_Nomina_Importacion()))
+                {
+                    Action<string> llamar = n => typeof(Frm_Nomina_Importacion).GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                    form.TxtExcelImputacionCostes.Text = excel;
+                    form.TxtPdfNominas.Text = pdf;
+                    llamar("CargarVistaPreviaExcel");
+                    foreach (DataRow r in ((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(form, "GridColumnas").DataSource).Rows)
+                        r["INDICE_COLUMNA"] = (string)r["COD_ELEMENTO"] == "NIF" ? "DNI" : "C" + ((string)r["COD_ELEMENTO"]).Replace("COD_NOMINA_CONCEPTO_", "");
+                    llamar("CargarVistaPreviaNominas");
+                    var pasos = Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
+                    pasos.SelectedTabPage = Pantallas.Campo<DevExpress.XtraTab.XtraTabPage>(form, "TabPaso2");
+                    Pantallas.Campo<Control>(form, "TxtDescripcion").Text = "NOMINA SIN SUBIR";
+                    Pantallas.Campo<Control>(form, "TxtCodCategoria").Text = categoria.COD_CATEGORIA.ToString();
+                    Pantallas.Campo<Control>(form, "TxtDesCategoria").Text = categoria.DESCRIPCION;
+                    Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(form, "TxtFechaPublicacion").DateTime = DateTime.Today;
+                    pasos.SelectedTabPage = Pantallas.Campo<DevExpress.XtraTab.XtraTabPage>(form, "TabPaso3");
+                    string mensaje = null;
+                    Pantallas.Dialogo<Uc_MessageBox>(() =>
+                    {
+                        Pantallas.Campo<Button>(form, "BtImportar").PerformClick();
+                        for (var fin = DateTime.Now.AddSeconds(30); mensaje == null && DateTime.Now < fin; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                    }, d => mensaje = d.Controls.Find("LblMensaje", true).Single().Text);
+                    Assert.StartsWith(Capa_Presentacion.Utiles.Utilidades.Traducir("MErrorEnElProceso"), mensaje);
+                    Assert.False(form.IsDisposed);
+                }
+            }
+            finally { Globals.TipoContenedor = tipo; Globals.ContenedorDocumentos = contenedor; }
+        }
 
         [Fact]
         public void ImportacionDeNominas_NifConGuionBajoUnaCabeceraConEspacio()

@@ -1341,12 +1341,14 @@ namespace Capa_Presentacion.Modulos.Nominas
         private void Bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Only a run that finished without error or cancellation closes the form; otherwise it
-            // stays open.
+            // stays open, and an error is shown.
             if (e.Cancelled == false && e.Error == null)
             {
                 Uc_MessageBox.Alert("tAtencion", "MProcesoFinalizadoCorrectamente", Uc_MessageBox.Tipo.Info);
                 this.Close();
             }
+            else if (e.Error != null)
+                Uc_MessageBox.Alert("tError", "MErrorEnElProceso", Uc_MessageBox.Tipo.Error, e.Error.Message);
         }
 
         private void Bw_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -1382,7 +1384,7 @@ namespace Capa_Presentacion.Modulos.Nominas
                 cNomina.FECHA_PUBLICACION = TxtFechaPublicacion.DateTime;
                 // The concepts and the document below use cNomina.COD_NOMINA, so they are created
                 // after this insert.
-                cNomina.Insert();
+                if (cNomina.Insert() != 1) throw new Exception(Utilidades.Traducir("MErrorAlInsertatRegistro"));
 
                 // Identificamos y agrupamos todos los conceptos que empiezan por 'COD_NOMINA_CONCEPTO_' 
                 // para preparar correctamente la inserción en la tabla correspondiente
@@ -1403,7 +1405,7 @@ namespace Capa_Presentacion.Modulos.Nominas
                         object importe = dr[nominaConcepto];
                         // Every concept gets a record. Unlinked or empty ones are stored as 0.
                         cNominaConcepto.IMPORTE = importe == DBNull.Value ? decimal.Zero : Convert.ToDecimal(importe);
-                        cNominaConcepto.Insert();
+                        if (cNominaConcepto.Insert() != 1) throw new Exception(Utilidades.Traducir("MErrorAlInsertatRegistro"));
                     }
                 }
 
@@ -1424,8 +1426,8 @@ namespace Capa_Presentacion.Modulos.Nominas
                     // The same GUID is stored on the record and passed to the upload, which ties
                     // the uploaded file to it.
                     nominaDocumento.ID_GUID = GestionArchivos.CrearGUID();
-                    nominaDocumento.Insert();
-                    GestionArchivos.Upload(filePath, "NOM_", nominaDocumento.ID_GUID);
+                    if (nominaDocumento.Insert() != 1) throw new Exception(Utilidades.Traducir("MErrorAlInsertatRegistro"));
+                    if (!GestionArchivos.Upload(filePath, "NOM_", nominaDocumento.ID_GUID)) throw new Exception(Utilidades.Traducir("MErrorAlSubirArchivo"));
                 }
             }
         }
