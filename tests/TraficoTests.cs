@@ -1146,6 +1146,24 @@ namespace Tests
         }
 
         [Fact]
+        public void Dietario_ElEstadoGuardadoDeUnDiaSinSalidasSeVeSinServicios()
+        {
+            // Frm_Dietario_HistorialEstado (Frm_Dietario_Grid, BTDDietarioHistorial → tHistorial): the saved state of a day from which no service leaves is chosen and shows no services
+            var dia = new DateTime(1990, 1, 14);
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Dietario.Frm_Dietario_Grid(dia)))
+            {
+                var menu = (DevExpress.Utils.Menu.DXPopupMenu)Pantallas.Campo<DevExpress.XtraEditors.DropDownButton>(f, "BTDDietarioHistorial").DropDownControl;
+                typeof(DevExpress.Utils.Menu.DXMenuItem).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(menu.Items.Single(i => (string)i.Tag == "GUARDAR"), null);
+                var filtros = Pantallas.Campo<Capa_Presentacion.Modulos.Trafico.Dietario.Frm_Dietario_Filtro>(f, "FrmFiltro").Filtros;
+                using (var historial = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Dietario.Frm_Dietario_HistorialEstado(dia, filtros)))
+                {
+                    Pantallas.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(historial, "CmbEstadoDietario").SelectedIndex = 0;
+                    Assert.Equal(0, Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(historial, "gvServicios").RowCount);
+                }
+            }
+        }
+
+        [Fact]
         public void Discrecional_LaFechaTecleadaSinBarrasTomaSuFecha()
         {
             // Frm_Discrecional (BtDiscrecional → tNuevo): a date box (short date, dd/MM/yyyy) takes the date typed as its digits, "15122026", as 15/12/2026

@@ -322,10 +322,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 			// Merge appends the reiteration rows to the discretionary ones in a single table.
 			dtServicios.Merge(tempServiciosReiteraciones);
 
-			// Select keeps only rows whose FECHA_SALIDA equals the chosen day. CopyToDataTable
-			// throws InvalidOperationException when no row matches, so a day with no services ends
-			// here before the grid is bound.
-			dtServicios = dtServicios.Select($"FECHA_SALIDA = '{DiaDietario}'").CopyToDataTable();
+			// Select keeps only rows whose FECHA_SALIDA equals the chosen day. When no row
+			// matches, an empty table with the same columns is bound, so the grid shows no services.
+			DataRow[] filasDia = dtServicios.Select($"FECHA_SALIDA = '{DiaDietario}'");
+			dtServicios = filasDia.Length > 0 ? filasDia.CopyToDataTable() : dtServicios.Clone();
 
 			var consultaMetaDataDietario = new ConsultaDietarioHistorial();
 			var MetaDataDietario = consultaMetaDataDietario.CargarFicha(Dietario.FECHA_DIETARIO, Dietario.FECHA_HORA_GUARDADO, Dietario.COD_USUARIO);
