@@ -135,6 +135,21 @@ namespace Tests
         }
 
         [Fact]
+        public void NotasConductores_LaNotaConPorcentajeYDolarSeGuardaIgual()
+        {
+            // Frm_Dietario_ConductorNotas (Frm_Dietario_Grid, BtConductorNotas): Aceptar sends each driver's time and notes (STORED_CONDUCTOR_DIETARIO_NOTAS);
+            // a note with "%", "$" and "&" (saved by Frm_Dietario_ConductorNotas_Individual) is saved as it was
+            var dia = new DateTime(2027, 2, 4);
+            int conductor = Conductor("CONDUCTOR NOTA");
+            Servicio(dia.AddHours(8), dia.AddHours(12), "NOTA", 0, conductor);
+            Assert.Equal(1, new ConductorDietarioNotas { COD_CONDUCTOR = conductor, FECHA = dia, NOTAS = "$5 & DTO 50%", HORA_PRESENTACION = dia.AddHours(7.25) }.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Dietario.Frm_Dietario_ConductorNotas(dia)))
+                Pulsar(f, "BtAceptar");
+            var fila = new ConsultaConductorDietarioNotas().ConsultaGrid(dia).Select("COD_CONDUCTOR = " + conductor).Single();
+            Assert.Equal(new object[] { "07:15", "$5 & DTO 50%" }, new[] { fila["HORA_PRESENTACION"], fila["NOTAS"] });
+        }
+
+        [Fact]
         public void PanelDeControl_ServiciosDelDiaPorClienteHoraYTipoDeVehiculo()
         {
             // Frm_Dashboard_Trafico (BtPanelControl) fills its grids and charts from DashboardTrafico for the day

@@ -233,7 +233,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
         /// Builds one record per row as "code$time$notes%". If the presentation time is empty, the
         /// departure time is sent; if the notes are empty, "NO_INSERTAR" is sent. A row with both
         /// empty is skipped, so "12$07:30$NO_INSERTAR%" stands for driver 12 with a time and no
-        /// notes. An empty result means nothing to save.
+        /// notes. The notes' "&" and "%" are written "&amp;" and "&#37;", so a "%" in them does not end
+        /// the record; the procedure turns them back. An empty result means nothing to save.
         /// </summary>
         private string ObtenerStringProcedure()
         {
@@ -250,7 +251,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                     string s = "";
                     s = s + Dt.Rows[i]["COD_CONDUCTOR"].ToString() + "$";
                     if (Dt.Rows[i]["HORA_PRESENTACION"].ToString().Length > 0) s += Dt.Rows[i]["HORA_PRESENTACION"].ToString() + "$"; else s += Dt.Rows[i]["HORA_SALIDA"].ToString() + "$";
-                    if (Dt.Rows[i]["NOTAS"].ToString().Length > 0) s += Dt.Rows[i]["NOTAS"].ToString(); else s += "NO_INSERTAR";
+                    if (Dt.Rows[i]["NOTAS"].ToString().Length > 0) s += Dt.Rows[i]["NOTAS"].ToString().Replace("&", "&amp;").Replace("%", "&#37;"); else s += "NO_INSERTAR";
 
                     stringProcedure += s + "%";
                 }
