@@ -96,6 +96,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             BtClienteCancelar.Visible = false;
             LblClienteProgreso.Visible = false;
             ClienteProgress.Visible = false;
+            GridCliente.Enabled = true;
             // The reload takes ENVIADO from the stored data and replaces the flags set during
             // progress.
             CargarDatosCliente();
@@ -401,6 +402,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             LblAsistenteProgreso.Visible = true;
             AsistenteProgress.Value = 0;
             AsistenteProgress.Visible = true;
+            // The worker reads the grid by row handle, so the grid is locked until RunWorkerCompleted.
+            GridAsistente.Enabled = false;
             bwAsistente.RunWorkerAsync();
         }
         private void EnviarParteAlAsistente(int CodAsistente, string Mail)
@@ -494,6 +497,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             BtAsistenteCancelar.Visible = false;
             LblAsistenteProgreso.Visible = false;
             AsistenteProgress.Visible = false;
+            GridAsistente.Enabled = true;
             CargarDatosAsistente();
         }
         private void bwAsistente_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)

@@ -360,6 +360,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             ColaboradorProgress.Visible = true;
             // BackgroundWorker throws InvalidOperationException if RunWorkerAsync is called while
             // it is still busy.
+            // The worker reads the grid by row handle, so the grid is locked until RunWorkerCompleted.
+            GridColaborador.Enabled = false;
             bwColaborador.RunWorkerAsync();
         }
 

@@ -90,6 +90,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             BtColaboradorCancelar.Visible = false;
             LblColaboradorProgreso.Visible = false;
             ColaboradorProgress.Visible = false;
+            GridColaborador.Enabled = true;
 
             // Reloads the grid whether the run finished, failed or was cancelled.
             CargarDatosColaborador();
@@ -624,6 +625,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             ColaboradorSierraProgress.Visible = true;
 
             // RunWorkerAsync throws InvalidOperationException if the worker is still busy.
+            // The worker reads the grid by row handle, so the grid is locked until RunWorkerCompleted.
+            GridColaboradorSierra.Enabled = false;
             bwColaboradorSierra.RunWorkerAsync();
         }
         #endregion

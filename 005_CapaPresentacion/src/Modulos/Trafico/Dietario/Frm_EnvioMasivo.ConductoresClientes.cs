@@ -75,6 +75,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             LblConductorProgreso.Visible = true;
             ConductorProgress.Value = 0;
             ConductorProgress.Visible = true;
+            // The worker reads the grid by row handle, so the grid is locked until RunWorkerCompleted.
+            GridConductor.Enabled = false;
             bwConductor.RunWorkerAsync();
         }
 
@@ -207,6 +209,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             BtConductorCancelar.Visible = false;
             LblConductorProgreso.Visible = false;
             ConductorProgress.Visible = false;
+            GridConductor.Enabled = true;
 
             // Runs after success, cancellation and error alike.
             CargarDatosConductor();
@@ -558,6 +561,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             ClienteProgress.Value = 0;
             ClienteProgress.Visible = true;
 
+            // The worker reads the grid by row handle, so the grid is locked until RunWorkerCompleted.
+            GridCliente.Enabled = false;
             bwCliente.RunWorkerAsync();
         }
 

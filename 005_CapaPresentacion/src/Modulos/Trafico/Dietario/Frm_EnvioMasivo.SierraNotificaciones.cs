@@ -200,6 +200,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             BtColaboradorSierraCancelar.Visible = false;
             LblColaboradorSierraProgreso.Visible = false;
             ColaboradorSierraProgress.Visible = false;
+            GridColaboradorSierra.Enabled = true;
             // Reloading replaces the grid, including the ENVIADO marks set while sending.
             CargarDatosColaboradorSierra();
         }
