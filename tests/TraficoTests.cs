@@ -331,6 +331,26 @@ namespace Tests
         }
 
         [Fact]
+        public void EnvioMasivo_ElConductorYaEnviadoSeVeEnviado()
+        {
+            // Frm_EnvioMasivo (Frm_Seleccion_Partes, tNotificarServicios): a driver whose work sheet of the day was sent (LOG_ENVIO_PARTES) shows the sent icon and starts unticked
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR ENVIADO", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var dia = new DateTime(2026, 11, 11);
+            var servicio = new ServicioDiscrecional { COD_SERV_DISCRE = new ConsultaServicioDiscrecional().RecuperaId() + 1, SERIE_FACT = "A", DESCRIPCION = "ENVIADO", COD_CLIENTE = Entorno.Cliente(), COD_CONDUCTOR_1 = conductor.COD_CONDUCTOR, FECHA_SALIDA = dia, HORA_SALIDA = dia.AddHours(8), FECHA_LLEGADA = dia, HORA_LLEGADA = dia.AddHours(14) };
+            Assert.Equal(1, servicio.Insert());
+            Assert.Equal(1, new LogEnvioPartes { FECHA = dia, TIPO = "CONDUCTOR", CODIGO = conductor.COD_CONDUCTOR, COD_USUARIO_ENVIO = Globals.LoggedUserID, FECHA_ENVIO = dia.AddHours(7) }.Insert());
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Dietario.Frm_EnvioMasivo(dia)))
+            {
+                var vista = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvConductor");
+                int fila = Enumerable.Range(0, vista.RowCount).Single(i => Convert.ToInt32(vista.GetRowCellValue(i, "CODIGO")) == conductor.COD_CONDUCTOR);
+                Assert.NotNull(vista.GetRowCellValue(fila, "IMG_ENVIADO"));
+                Assert.Equal(false, vista.GetRowCellValue(fila, "SELECCIONADO"));
+            }
+            Assert.Equal(1, servicio.Delete());
+        }
+
+        [Fact]
         public void Incidencia_AltaListadoYSolucion()
         {
             // Frm_Incidencia: Insert takes the next id; Frm_IncidenciasGrid counts the unified incidents by state; its delete

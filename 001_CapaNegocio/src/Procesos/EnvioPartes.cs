@@ -8,13 +8,14 @@ namespace Capa_Negocio.Procesos
     /// Who gets the day's work sheets (Frm_EnvioMasivo) and the published services: one row per
     /// driver, client, collaborator or assistant with the count of the day's services, taken as
     /// the work sheets take them (STORED_PARTES_DE_TRABAJO: under way that day, not cancelled).
-    /// ENVIADO is the time of the day's send logged in LOG_ENVIO_PARTES, NULL if not sent.
+    /// ENVIADO is 1 when the day's send is logged in LOG_ENVIO_PARTES, NULL if not sent (the screen
+    /// reads it as a number above zero and sets it to 1 as it sends).
     /// </summary>
     public static class EnvioPartes
     {
         private const string SERVICIOS_DEL_DIA = " S.ID_COMPANY = @ID_COMPANY AND S.FECHA_SALIDA <= @DIA AND S.FECHA_LLEGADA >= @DIA AND (S.ESTADO IS NULL OR S.ESTADO <> 'A') ";
 
-        private const string ENVIADO = " (SELECT MAX(L.FECHA_ENVIO) FROM LOG_ENVIO_PARTES L WHERE L.ID_COMPANY = @ID_COMPANY AND L.FECHA = @DIA AND L.TIPO = @TIPO AND L.CODIGO = X.CODIGO) AS ENVIADO ";
+        private const string ENVIADO = " (SELECT TOP 1 1 FROM LOG_ENVIO_PARTES L WHERE L.ID_COMPANY = @ID_COMPANY AND L.FECHA = @DIA AND L.TIPO = @TIPO AND L.CODIGO = X.CODIGO) AS ENVIADO ";
 
         /// <summary>
         /// Drivers of the company's own staff (TIPO 'P') with services that day as first driver;
