@@ -71,6 +71,22 @@ namespace Tests
         }
 
         [Fact]
+        public void Discrecional_RendimientoSeAbreYListaLosServiciosDelPeriodo()
+        {
+            // Frm_Discrecional_Grid's Rendimiento opens Frm_Rendimiento_Servicios, which places its info buttons on each resize; its form autoscales in InitializeComponent, before its columns exist
+            var servicio = new ServicioDiscrecional { COD_SERV_DISCRE = new ConsultaServicioDiscrecional().RecuperaId() + 1, SERIE_FACT = "A", DESCRIPCION = "RENDIMIENTO", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = Dia, HORA_SALIDA = Dia.AddHours(9), FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia.AddHours(12) };
+            Assert.Equal(1, servicio.Insert());
+            using (var frm = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Rendimiento_Servicios()))
+            {
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(frm, "TxtFechaDesde").DateTime = Dia;
+                Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(frm, "TxtFechaHasta").DateTime = Dia;
+                Pantallas.Pulsar(Pantallas.Campo<DevExpress.XtraEditors.SimpleButton>(frm, "BtBuscar"));
+                var vista = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gvServicios");
+                Assert.Contains(Enumerable.Range(0, vista.RowCount), i => Convert.ToInt32(vista.GetRowCellValue(i, "COD_SERV_DISCRE")) == servicio.COD_SERV_DISCRE);
+            }
+        }
+
+        [Fact]
         public void Discrecional_EstadisticaPorTipoDeClienteConUnClienteSinGrupo()
         {
             // PanelEstadisticas_TipoDeCliente: the services of a client with no group are counted in a row with a blank code and description

@@ -405,7 +405,6 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             this.Tag = "tRendimiento";
             this.Text = "tRendimiento";
             this.Shown += new System.EventHandler(this.Frm_Rendimiento_Servicios_Shown);
-            this.SizeChanged += new System.EventHandler(this.Frm_Rendimiento_Servicios_SizeChanged);
             ((System.ComponentModel.ISupportInitialize)(this.TxtFechaDesde.Properties.CalendarTimeProperties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.TxtFechaDesde.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.TxtFechaHasta.Properties.CalendarTimeProperties)).EndInit();

@@ -58,6 +58,10 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             this.gvServicios.Columns["SUMA_DIETAS"].AppearanceCell.BackColor = rojo;
             this.gvServicios.Columns["BENEFICIO"].AppearanceCell.BackColor = amarillo;
             this.gvServicios.Columns["PORCENTAJE"].AppearanceCell.BackColor = amarillo;
+
+            // The size handler places the info buttons against these columns, so it is attached only
+            // now: the form's autoscaling in InitializeComponent may already resize the form.
+            this.SizeChanged += new System.EventHandler(this.Frm_Rendimiento_Servicios_SizeChanged);
         }
 
         private void BtBuscar_Click(object sender, EventArgs e)
