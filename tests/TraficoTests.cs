@@ -523,6 +523,16 @@ namespace Tests
             "COD_SERV_RUTA_LINEA_REGULAR", () => new ConsultaServRutaLineaRegular().CargarGrid(), "VAC", "VAC100", k => new ConsultaServRutaLineaRegular().CargarFicha((int)k));
 
         [Fact]
+        public void LineaRegularImprimir_SinCodigosDeLineaValidosNoSaleNingunaRuta()
+        {
+            // Frm_LineaRegular_Imprimir: COD_LINEAS_IN with no whole number among its entries asks for no line; the query
+            // still runs (a failed one comes back as a table without columns)
+            DataTable dt = new ConsultaServRutaLineaRegular().ObtenerRutasAgrupadoPorLinea(new Dictionary<string, object> { { "COD_LINEAS_IN", "x" } });
+            Assert.True(dt.Columns.Contains("LINEA_REGULAR"));
+            Assert.Empty(dt.Rows);
+        }
+
+        [Fact]
         public void CierreDeJornada_ConductoresYVehiculosDelDia()
         {
             // BtCerrarJornada: the drivers who worked a day and the vehicles each one used, from that day's services

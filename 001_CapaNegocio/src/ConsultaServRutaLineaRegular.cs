@@ -357,14 +357,15 @@ namespace Capa_Negocio
 					string sCodLineaIn = Convert.ToString(Filtros["COD_LINEAS_IN"]);
 					List<string> lCodLineas = new List<string>();
 					// Only entries that parse as integers reach the SQL, written back through
-					// int.ToString. The input "1, 2,x,3" gives IN (1,2,3).
+					// int.ToString. The input "1, 2,x,3" gives IN (1,2,3); with none, IN (NULL)
+					// matches no line.
 					foreach (string sCodLinea in sCodLineaIn.Split(','))
 					{
 						int iCodLinea;
 						if (int.TryParse(sCodLinea.Trim(), out iCodLinea))
 							lCodLineas.Add(iCodLinea.ToString());
 					}
-					sFiltros += @" AND L.COD_SERV_RUTA_LINEA_REGULAR IN (" + string.Join(",", lCodLineas) + ") ";
+					sFiltros += @" AND L.COD_SERV_RUTA_LINEA_REGULAR IN (" + (lCodLineas.Count > 0 ? string.Join(",", lCodLineas) : "NULL") + ") ";
 				}
 
 				sSQL = sSQL.Replace("{FILTROS}", sFiltros);
