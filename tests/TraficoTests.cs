@@ -576,6 +576,19 @@ namespace Tests
             servicio.Delete();
         }
 
+        [Fact]
+        public void MunicipioIne_BorrarUnoDejaLosDemasDeSuProvincia()
+        {
+            // GALLANEX_MunicipioIne (the INE towns of Frm_RegistroComunicacionVTC_AsignarPoblacion): Delete removes that town alone
+            var uno = new GALLANEX_MunicipioIne { COD_MUNICIPIO = 7701, COD_PROVINCIA_INE = 99, COD_MUNICIPIO_INE = 1, DESCRIPCION = "UNO" };
+            var otro = new GALLANEX_MunicipioIne { COD_MUNICIPIO = 7702, COD_PROVINCIA_INE = 99, COD_MUNICIPIO_INE = 2, DESCRIPCION = "OTRO" };
+            Assert.Equal(1, uno.Insert());
+            Assert.Equal(1, otro.Insert());
+            Assert.Equal(1, uno.Delete());
+            Assert.Equal("OTRO", new ConsultaGALLANEX_MunicipioIne().CargarFicha(7702).DESCRIPCION);
+            otro.Delete();
+        }
+
         /// <summary>The vehicles' positions: the GPS feed writes them into VEHICULO_LOCALIZACION of the GPS database
         /// (Globals.sqlConnGPS, the company's database here); the program reads them.</summary>
         static int Vehiculo(string matricula, params DateTime[] posiciones)

@@ -88,9 +88,8 @@ namespace Capa_Negocio
 			int iResult;
 			ListaParamsProc lstParams = new ListaParamsProc();
 			sComandoSQL = "DELETE FROM GALLANEX_MUNICIPIO_INE " +
-								"WHERE COD_PROVINCIA_INE=@COD_PROVINCIA_INE;";
-			// Every row with this province code is removed, not a single municipality.
-			lstParams.Add("COD_PROVINCIA_INE", SqlDbType.Int, COD_PROVINCIA_INE);
+								"WHERE COD_MUNICIPIO=@COD_MUNICIPIO;";
+			lstParams.Add("COD_MUNICIPIO", SqlDbType.Int, COD_MUNICIPIO);
 			iResult = InterfaceSQL.EjecutarComandoSQL(sComandoSQL, lstParams, TRANS);
 			return iResult;
 		}
