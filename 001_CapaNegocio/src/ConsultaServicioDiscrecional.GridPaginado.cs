@@ -669,7 +669,9 @@ CONVERT(
 
                 Sql = Sql.Replace("{ORDER}", strOrder);
 
-                Sql = Sql.Replace("{ORDERDIR}", OrderDir);
+                // The key (S.COD_SERV_DISCRE, S.SERIE_FACT) follows as tie-breaker, so rows that share
+                // the sorted value keep one order across pages and none repeats or is skipped.
+                Sql = Sql.Replace("{ORDERDIR}", OrderDir + (strOrder == "S.COD_SERV_DISCRE" ? ", S.SERIE_FACT" : ", S.COD_SERV_DISCRE, S.SERIE_FACT"));
 
                 // Runs inside the object's current transaction TRANS, if any.
                 dtbResultado = InterfaceSQL.EjecutarConsultaSQL(Sql, lstParams, TRANS);
