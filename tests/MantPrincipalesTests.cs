@@ -355,6 +355,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Documentacion_DeUnContratoCambiadaYBorradaEnLaTransaccionDeQuienLaDa()
+        {
+            // _Contratos_NorteRel_Documento.Update and Delete with the caller's TRANS run in it, so its rollback keeps the document as it was
+            var documento = new _Contratos_NorteRel_Documento { COD_CONTRATO = 7702, TIPO_CONTRATO = "RENTING", DESCRIPCION = "BORRADOR", NOMBRE = "contrato.pdf", ID_GUID = Guid.NewGuid().ToString() };
+            Assert.Equal(1, documento.Insert());
+            documento.COD_DOCUMENTO = new ConsultaNorteRelDocumento().RecuperaId(7702, "RENTING");
+            documento.TRANS = InterfaceSQL.AbrirTransaccion();
+            documento.DESCRIPCION = "FIRMADO";
+            Assert.Equal(1, documento.Update());
+            Assert.Equal(1, documento.Delete());
+            InterfaceSQL.RollbackTransaccion(documento.TRANS);
+            Assert.Equal("BORRADOR", new ConsultaNorteRelDocumento().CargarFicha(7702, "RENTING", documento.COD_DOCUMENTO).DESCRIPCION);
+        }
+
+        [Fact]
         public void PermisosDriver_DeUnConductorYDeTodosALaVez()
         {
             // Frm_Conductor_PanelExterior creates a driver's app permissions (ConductorPermisosMobile.Insert); Frm_Conductor_PermisosMasivo lists the active drivers with

@@ -124,7 +124,7 @@ namespace Capa_Negocio
             pA.Add("CLAVES", SqlDbType.VarChar, CLAVES);
             pA.Add("ID_GUID", SqlDbType.VarChar, ID_GUID);
 
-            iResultado = InterfaceSQL.EjecutarComandoSQL(sSQL, pA);
+            iResultado = InterfaceSQL.EjecutarComandoSQL(sSQL, pA, TRANS);
             return iResultado;
         }
         /// <summary>
@@ -142,7 +142,7 @@ namespace Capa_Negocio
             pA.Add("COD_CONTRATO", SqlDbType.Int, COD_CONTRATO);
             pA.Add("TIPO_CONTRATO", SqlDbType.NVarChar, TIPO_CONTRATO);
             pA.Add("COD_DOCUMENTO", SqlDbType.Int, COD_DOCUMENTO);
-            iResultado = InterfaceSQL.EjecutarComandoSQL(sSQL, pA);
+            iResultado = InterfaceSQL.EjecutarComandoSQL(sSQL, pA, TRANS);
             return iResultado;
         }
         /// <summary>
