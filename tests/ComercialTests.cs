@@ -462,6 +462,32 @@ namespace Tests
         }
 
         [Fact]
+        public void EncuestaUsuario_MesConViajesYRutasEsUnaSolaMedia()
+        {
+            // Frm_EncuestaUsuario_Grid_Resultados' 12-month chart (ConsultaMediasGrid_12Meses): a month with answers for a charter and for a route gives one point
+            var encuesta = new EncuestaUsuario { NOMBRE = "MEDIA DEL MES", IDIOMA_ES = true, PERFIL_DISCRE = true };
+            Assert.Equal(1, encuesta.Insert());
+            Assert.Equal(1, new EncuestaUsuarioTipo { COD_ENCUESTA = encuesta.COD_ENCUESTA, COD_ENCUESTA_TIPO = 1, DESCRIPCION_ES = "CONDUCTOR" }.Insert());
+            Assert.Equal(1, new EncuestaUsuarioTipoPregunta { COD_ENCUESTA = encuesta.COD_ENCUESTA, COD_ENCUESTA_TIPO = 1, COD_ENCUESTA_TIPO_PREGUNTA = 1, PREGUNTA_ES = "PREGUNTA" }.Insert());
+            var hoy = DateTime.Today;
+            var viaje = new ServicioDiscrecional { DESCRIPCION = "VIAJE VALORADO", COD_CLIENTE = Entorno.Cliente(), FECHA_SALIDA = hoy, HORA_SALIDA = hoy, FECHA_LLEGADA = hoy, HORA_LLEGADA = hoy };
+            Assert.Equal(1, viaje.Insert());
+            var ruta = new ServicioRuta { COD_SERV_RUTA = new ConsultaServicioRuta().RecuperaId() + 1, DESCRIPCION = "RUTA VALORADA", FECHA_INICIO = hoy, HORA_SALIDA = hoy, HORA_LLEGADA = hoy, COD_CLIENTE = Entorno.Cliente() };
+            Assert.Equal(1, ruta.Insert());
+            var expedicion = new ServReiteracion { COD_SERV_REITERACION = new ConsultaServReiteracion().RecuperaId() + 1, COD_SERV_RUTA = ruta.COD_SERV_RUTA, FECHA_SALIDA = hoy, HORA_SALIDA = hoy, FECHA_LLEGADA = hoy, HORA_LLEGADA = hoy };
+            Assert.Equal(1, expedicion.Insert());
+            foreach (var (tipo, codigo, serie) in new[] { ("D", viaje.COD_SERV_DISCRE, viaje.SERIE_FACT), ("R", expedicion.COD_SERV_REITERACION, "") })
+            {
+                var respuesta = new EncuestaUsuarioRespuesta { COD_ENCUESTA = encuesta.COD_ENCUESTA, FECHA_HORA = hoy, TIPO_SERVICIO = tipo, COD_SERVICIO = codigo, SERIE_FACT = serie };
+                Assert.Equal(1, respuesta.Insert());
+                Assert.Equal(1, new EncuestaUsuarioRespuestaDetalles { COD_ENCUESTA = encuesta.COD_ENCUESTA, COD_ENCUESTA_RESPUESTA = respuesta.COD_ENCUESTA_RESPUESTA, COD_ENCUESTA_TIPO = 1, COD_ENCUESTA_TIPO_PREGUNTA = 1, VALOR = 8 }.Insert());
+            }
+            DataTable medias = new ConsultaEncuestaUsuarioRespuesta().ConsultaMediasGrid_12Meses();
+            Assert.Equal(12, medias.Rows.Count);
+            Assert.Single(medias.Select("MES = '" + hoy.ToString("MM-yyyy") + "'"));
+        }
+
+        [Fact]
         public void EncuestaUsuario_CartelGuardaSusTextosYLosImprime()
         {
             // Frm_EncuestaUsuario_Cartel (DropDownEncuestas' poster): the company's poster (copied from the template company with the company) loaded,

@@ -829,8 +829,8 @@ namespace Capa_Negocio
 
             // MES is the label. ORDEN is yy-MM, which sorts chronologically as text, and it is
             // used because MM-yyyy would sort by month before year.
-            string s_SQL = @"SELECT FORMAT(EUR.FECHA_HORA, 'MM-yyyy') AS MES, 
-    FORMAT(EUR.FECHA_HORA, 'yy-MM') AS ORDEN, AVG(1.0 * EURD.VALOR) AS MEDIA
+            string s_SQL = @"SELECT MES, ORDEN, AVG(VALOR) AS MEDIA FROM (SELECT FORMAT(EUR.FECHA_HORA, 'MM-yyyy') AS MES, 
+    FORMAT(EUR.FECHA_HORA, 'yy-MM') AS ORDEN, 1.0 * EURD.VALOR AS VALOR
 	FROM ENCUESTA_USUARIO_RESPUESTA EUR
 	JOIN ENCUESTA_USUARIO EU ON (
 		EUR.ID_COMPANY = EU.ID_COMPANY AND 
@@ -868,10 +868,9 @@ namespace Capa_Negocio
 	AND EUR.TIPO_SERVICIO = 'D'
 	AND EUR.FECHA_HORA >= @FECHA_INI
     AND EUR.FECHA_HORA <= @FECHA_FIN
-    GROUP BY FORMAT(EUR.FECHA_HORA, 'MM-yyyy'), FORMAT(EUR.FECHA_HORA, 'yy-MM')
     UNION ALL
     SELECT FORMAT(EUR.FECHA_HORA, 'MM-yyyy') AS MES, 
-    FORMAT(EUR.FECHA_HORA, 'yy-MM') AS ORDEN, AVG(1.0 * EURD.VALOR) AS MEDIA
+    FORMAT(EUR.FECHA_HORA, 'yy-MM') AS ORDEN, 1.0 * EURD.VALOR AS VALOR
 	FROM ENCUESTA_USUARIO_RESPUESTA EUR
 	JOIN ENCUESTA_USUARIO EU ON (
 		EUR.ID_COMPANY = EU.ID_COMPANY AND 
@@ -912,8 +911,8 @@ namespace Capa_Negocio
 	AND EUR.TIPO_SERVICIO = 'R'
 	AND EUR.FECHA_HORA >= @FECHA_INI
     AND EUR.FECHA_HORA <= @FECHA_FIN
-    GROUP BY FORMAT(EUR.FECHA_HORA, 'MM-yyyy'), FORMAT(EUR.FECHA_HORA, 'yy-MM')
-    ORDER BY FORMAT(EUR.FECHA_HORA, 'yy-MM') ASC ";
+    ) T GROUP BY MES, ORDEN
+    ORDER BY ORDEN ASC ";
 
             ListaParamsProc Parametros = new ListaParamsProc();
             Parametros.Add("ID_COMPANY", SqlDbType.Int, Globals.ID_COMPANY);
@@ -930,8 +929,7 @@ namespace Capa_Negocio
             {
                 string s_orden = FechaIni.ToString("yy-MM");
                 string s_mes = FechaIni.ToString("MM-yyyy");
-                // When a month has both trip and route data, dt already holds two rows for it, one
-                // per UNION half, and both are kept.
+                // A month with both trip and route data has one row, averaged over both.
                 DataRow[] drs = dt.Select("MES = '" + s_mes + "'");
                 if (drs.Length == 0)
                 {
