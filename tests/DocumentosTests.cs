@@ -51,6 +51,28 @@ namespace Tests
         }
 
         [Fact]
+        public void Documento_SubidoOtraVezDeUnFicheroQueNoSeAbreConservaElGuardado()
+        {
+            // GestionArchivos.Upload (AZURE) of a name already stored, from a file that can't be opened (gone since it was picked): the stored blob stays
+            var azurite = Azurite();
+            string fichero = Path.Combine(Path.GetTempPath(), "documento" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(fichero, "DOCUMENTO GUARDADO");
+            string guid = Guid.NewGuid().ToString();
+            try
+            {
+                Assert.True(GestionArchivos.CrearContenedor(Entorno.ID_COMPANY, Globals.ContenedorDocumentos));
+                Assert.True(GestionArchivos.Upload(fichero, "COM_", guid));
+                try { Assert.False(GestionArchivos.Upload(fichero + ".movido", "COM_", guid)); } catch (WebException) { }  // its error report has no host to reach here
+                Assert.Equal((new FileInfo(fichero).Length, 1), GestionArchivos.ObtenerTamañoContainer(Globals.ContenedorDocumentos, Entorno.ID_COMPANY));
+            }
+            finally
+            {
+                Almacenamiento("LOCAL", "");
+                azurite.Kill();
+            }
+        }
+
+        [Fact]
         public void BackupPartesTrabajo_ZipDelDiaEnAzureYDiaHecho()
         {
             // Program.Main's BackupPartesTrabajo as build.sh start runs it: the authorisation connection and the company web service

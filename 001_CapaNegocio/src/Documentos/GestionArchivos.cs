@@ -99,16 +99,16 @@ namespace Capa_Negocio.Documentos
 
                 CloudBlockBlob blockblob = container.GetBlockBlobReference(prefijo + GUID);
 
-                // An existing blob with the same name is deleted first, so the upload replaces it.
-                // Delete and upload are two separate calls, so a failure between them leaves no
-                // blob.
-                if (blockblob.Exists())
-                {
-                    blockblob.Delete();
-                }
-
                 using (var fileStream = File.OpenRead(ruta))
                 {
+                    // An existing blob with the same name is deleted once the file is open, so the
+                    // upload replaces it. Delete and upload are two separate calls, so an upload
+                    // failing between them leaves no blob.
+                    if (blockblob.Exists())
+                    {
+                        blockblob.Delete();
+                    }
+
                     blockblob.UploadFromStream(fileStream);
                 }
 
