@@ -899,6 +899,30 @@ namespace Tests
         }
 
         [Fact]
+        public void Factura_SinVencimientoNoSeImprime()
+        {
+            // Frm_Factura's tImprimir saves the screen first: with the due date emptied the save is refused, and no invoice is printed without the screen's edits
+            if (!new ConsultaUsuarioMantenimiento().ExisteRelacion(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.FACTURACION))
+                new UsuarioPermiso { COD_USUARIO = Globals.LoggedUserID, COD_MANTENIMIENTO = (int)UsuarioMantenimiento.PERMISO.FACTURACION }.Insert();
+            string codFactura = NuevaFactura(new DateTime(2026, 5, 9), 300m);
+            try
+            {
+                using (var frm = Pantallas.Abrir(new Frm_Factura(codFactura, Globals.Empresa_Activa, "A")))
+                {
+                    Pantallas.Campo<Control>(frm, "TxtFechaVcto").Text = string.Empty;
+                    var informe = Pantallas.Dialogo<Capa_Presentacion.Reports.Frm_Report>(() =>
+                        Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => Pantallas.Pulsar(Pantallas.Campo<Control>(frm, "BtImprimir")))));
+                    Assert.Null(informe);
+                }
+            }
+            finally
+            {
+                // the invoice goes, so the client's pending amount stays as the other tests expect
+                Entorno.Sql("DELETE FROM FACTURA_CABECERA_TOTALES WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@P0; DELETE FROM FACTURA_CABECERA WHERE ID_COMPANY=@ID_COMPANY AND COD_FACTURA=@P0", codFactura);
+            }
+        }
+
+        [Fact]
         public void FacturaDescuento_ElImporteTecleadoSeQueda()
         {
             // Frm_Factura_Descuento (Frm_Factura's discount) in amount mode: 1 off 300 stays 1 and leaves 299 (the percentage's handler

@@ -172,14 +172,14 @@ namespace Capa_Presentacion.Modulos.Facturacion
             Aceptar(true);
         }
 
-        private void Aceptar(bool CerrarFormularioAlGuardar)
+        private bool Aceptar(bool CerrarFormularioAlGuardar)
         {
 
             List<string> Obligatorios = new List<string>();
             Obligatorios.Add(TxtFechaVcto.Name.ToString());
 
             if (!ValidarFormularios.ValidarForm(this, Obligatorios.ToArray()))
-                return;
+                return false;
 
             ConsultaFacturaCabecera Cfac = new ConsultaFacturaCabecera();
             // The record is reloaded from the database, so fields this screen does not edit keep
@@ -236,6 +236,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                 if (CerrarFormularioAlGuardar)
                     this.Close();
             }
+            return regsAfectados != -1;
         }
 
         private void BtCancelar_Click(object sender, EventArgs e)
@@ -354,8 +355,9 @@ namespace Capa_Presentacion.Modulos.Facturacion
             if (Utilidades.ProteccionImpresionFacturaConTicketBAI(COD_FACTURA, COD_EMPRESA, SERIE))
                 return;
 
-            // Saves the on-screen edits without closing, so the printed invoice reflects them.
-            Aceptar(false);
+            // Saves the on-screen edits without closing, so the printed invoice reflects them. A
+            // save that is refused or fails prints nothing.
+            if (!Aceptar(false)) return;
             ImprimirFactura(COD_FACTURA, COD_EMPRESA, SERIE, true, false, false, false, false);
         }
 

@@ -472,8 +472,9 @@ namespace Capa_Presentacion.Modulos.Facturacion
 
         private void BtSoloTotal_Click(object sender, EventArgs e)
         {
-            // Aceptar(false) runs before printing; keep this order.
-            Aceptar(false);
+            // Aceptar(false) runs before printing; keep this order. A refused or failed save
+            // prints nothing.
+            if (!Aceptar(false)) return;
             ImprimirFactura(COD_FACTURA, COD_EMPRESA, SERIE, true, false, false, true,false); 
         }
         private void BtTPVVirtual_Click(object sender, EventArgs e)

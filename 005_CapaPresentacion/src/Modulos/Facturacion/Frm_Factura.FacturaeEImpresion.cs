@@ -106,8 +106,8 @@ namespace Capa_Presentacion.Modulos.Facturacion
         private void DropDownButtonImprimir_Click(object sender, EventArgs e)
         {
             // Aceptar(false) runs before this print and before the SOLO_TOTAL print. The other
-            // menu prints skip it.
-            Aceptar(false);
+            // menu prints skip it. A refused or failed save prints nothing.
+            if (!Aceptar(false)) return;
             ImprimirFactura(COD_FACTURA, COD_EMPRESA, SERIE, true, false, false);
         }
 
@@ -397,7 +397,7 @@ namespace Capa_Presentacion.Modulos.Facturacion
                     ImprimirRecibo();
                     break;
                 case "SOLO_TOTAL":
-                    Aceptar(false);
+                    if (!Aceptar(false)) break;
                     ImprimirFactura(COD_FACTURA, COD_EMPRESA, SERIE, true, false, false, true);
                     break;
                 case "SIN_DESGLOSE":
