@@ -695,6 +695,37 @@ namespace Tests
         }
 
         [Fact]
+        public void SeleccionServicios_AbrirUnServicioConservaLasMarcas()
+        {
+            // Frm_SeleccionServicios (Frm_Facturacion's discretionary services): one unticked, another opened with its tAbrir button and closed; the reload keeps the tick taken off
+            var iva = new IVA { COD_IVA = new ConsultaIVA().RecuperaId() + 1, NOMBRE = "IVA 10", POR_IVA = 10m };
+            Assert.Equal(1, iva.Insert());
+            var dia = new DateTime(2032, 1, 1).AddDays(new Random().Next(365));
+            var servicios = Enumerable.Range(0, 2).Select(i => new ServicioDiscrecional { DESCRIPCION = "SELECCION " + i, COD_CLIENTE = Entorno.Cliente(), ESTADO = "C", FECHA_SALIDA = dia, HORA_SALIDA = dia, FECHA_LLEGADA = dia, HORA_LLEGADA = dia }).ToList();
+            foreach (var servicio in servicios)
+            {
+                Assert.Equal(1, servicio.Insert());
+                Assert.Equal(1, new ServicioDiscrecionalImporte { COD_SERV_DISCRE = servicio.COD_SERV_DISCRE, SERIE_FACT = servicio.SERIE_FACT, CONCEPTO = "VIAJE", IMPORTE = 100m, COD_IVA = iva.COD_IVA }.Insert());
+            }
+            using (var frm = new Frm_SeleccionServicios("DISCRE", dia, dia, Entorno.Cliente()) { Codigos = "*" })
+            {
+                Pantallas.Abrir(frm);
+                var vista = Pantallas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gvServicios");
+                Func<int, int> fila = cod => Enumerable.Range(0, vista.RowCount).Single(r => Convert.ToInt32(vista.GetRowCellValue(r, "CODIGO")) == cod);
+                vista.SetRowCellValue(fila(servicios[0].COD_SERV_DISCRE), "FACTURAR", 0);
+                vista.FocusedRowHandle = fila(servicios[1].COD_SERV_DISCRE);
+                // the service's screen (or its refusal) is closed as it opens
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && f.Modal).ToList()) f.DialogResult = DialogResult.Cancel; };
+                    timer.Start();
+                    frm.GetType().GetMethod("AbrirDiscrecional_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                }
+                Assert.Equal(new[] { 0, 1 }, servicios.Select(s => Convert.ToInt32(vista.GetRowCellValue(fila(s.COD_SERV_DISCRE), "FACTURAR"))));
+            }
+        }
+
+        [Fact]
         public void Facturacion_PrefacturaFacturaEImprimeUnServicioConVehiculo()
         {
             // Frm_Facturacion: a service with a vehicle pre-invoiced (its list printed), invoiced and printed; the print finds the vehicle

@@ -273,10 +273,14 @@ namespace Capa_Presentacion.Modulos.Facturacion
             }
 
             var str = gvServicios.ActiveFilterString; // hay que cojer el filtro antes xq sino cuando llamemos a LoadDatos() no lo tendra
+            // The user's ticks are kept by code, as the reload ticks the caller's codes again.
+            var marcados = (GridServicios.DataSource as DataTable).Select("FACTURAR = 1").Select(r => r["CODIGO"]).ToList();
             // Reloading rereads the data so changes made in the dialog appear. It also rebuilds
             // the columns and layout.
             LoadDatos();
             gvServicios.ActiveFilterString = str;
+            foreach (DataRow drow in (GridServicios.DataSource as DataTable).Rows)
+                drow["FACTURAR"] = marcados.Contains(drow["CODIGO"]) ? 1 : 0;
 
             // Focus returns to the same row handle, which is a position in the view and not a trip
             // code.
