@@ -776,6 +776,28 @@ namespace Tests
         }
 
         [Fact]
+        public void Geoactio_LoTecleadoSigueTrasCambiarLaInstanciaDeUnVehiculo()
+        {
+            // Frm_Geoactio_Configuracion with its settings saved: a URL typed, then a vehicle's instance code edited (saved as its editor is left);
+            // the grid's reload after that save refilled every text box from the stored settings, losing the URL typed
+            var vehiculo = new Vehiculo { COD_VEHICULO = new ConsultaVehiculo().RecuperaId() + 1, MATRICULA = "GEO-0085", TIPO = "P", ESTADO = "A", COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, vehiculo.Insert());
+            if (!new ConsultaCompanyConfigGeoactio().Existe()) Entorno.Sql("INSERT INTO COMPANY_CONFIG_GEOACTIO (ID_COMPANY, PRE_URL) VALUES (@ID_COMPANY, 'https://guardada')");
+            using (var f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Integraciones.Geoactio.Frm_Geoactio_Configuracion()))
+            {
+                Campo<TextEdit>(f, "TxtPreURL").Text = "https://tecleada";
+                var tabla = Campo<DevExpress.XtraGrid.GridControl>(f, "GridVehiculos").Controls.OfType<DataGridView>().Single();
+                Func<string, int> columna = campo => tabla.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == campo).Index;
+                tabla.CurrentCell = tabla.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[columna("MATRICULA")].Value == "GEO-0085").Cells[columna("GEOACTIO_INSTANCIA")];
+                tabla.BeginEdit(true);
+                tabla.EditingControl.Text = "INSTANCIA85";
+                tabla.EndEdit();
+                Assert.Equal("INSTANCIA85", new ConsultaVehiculo().CargarFicha(vehiculo.COD_VEHICULO).GEOACTIO_INSTANCIA);
+                Assert.Equal("https://tecleada", Campo<TextEdit>(f, "TxtPreURL").Text);
+            }
+        }
+
+        [Fact]
         public void AltaCompany_DesdeUnaPlantillaTomaSusDatos()
         {
             // Frm_Auth.Aceptar (BtAltaCompany) copying a template, as the training companies screen always registers: STORED_ALTA_COMPANY gives the

@@ -62,9 +62,9 @@ namespace Capa_Presentacion.Modulos.Integraciones.Geoactio
         #region MÉTODOS DE LA CLASE
 
         /// <summary>
-        /// Reloads everything from the database: it sets estado again and, when a record exists,
-        /// refills every text box from it. It is called again after each grid edit, so unsaved
-        /// typing on the other tabs is replaced by the stored values.
+        /// Loads everything from the database: it sets estado and, when a record exists, fills
+        /// every text box from it. The grid edits reload only the grid, so unsaved typing on the
+        /// other tabs stays.
         /// </summary>
         private void CargarDatos()
         {
@@ -183,7 +183,7 @@ namespace Capa_Presentacion.Modulos.Integraciones.Geoactio
                 else //Recargamos el grid                
                 {
                     //Cargamos de nuevo los datos consultando la BBDD  (necesario para ordenar bien)                    
-                    CargarDatos();
+                    GridVehiculos.DataSource = new ConsultaVehiculo().ConsultaGridGeoactio();
                     // The handle is a position in the reloaded list, so focus goes back to the
                     // same row index after the reload.
                     PosicionarRegistro(selectedRows[0]);
@@ -229,7 +229,7 @@ namespace Capa_Presentacion.Modulos.Integraciones.Geoactio
                     Utilidades.CerrarWaitingForm();
 
                     //Cargamos de nuevo los datos consultando la BBDD  (necesario para ordenar bien)                    
-                    CargarDatos();
+                    GridVehiculos.DataSource = new ConsultaVehiculo().ConsultaGridGeoactio();
                     gvVehiculos.FocusedRowHandle = selectedRows[0];
                     gvVehiculos.Focus();
                 }
