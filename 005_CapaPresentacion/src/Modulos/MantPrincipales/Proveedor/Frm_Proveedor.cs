@@ -608,7 +608,11 @@ namespace Capa_Presentacion.Modulos.MantPrincipales.Proveedor
                 if (CboFormaPago.SelectedIndex != -1) oCliente.COD_FORMA_PAGO = Convert.ToInt32(CboFormaPago.EditValue);
                 oCliente.COD_PAIS = TxtPaisCod.Text;
 
-                oCliente.Insert();
+                if (oCliente.Insert() == -1)
+                {
+                    UserControls.Uc_MessageBox.Alert("tError", "MErrorAlInsertatRegistro", UserControls.Uc_MessageBox.Tipo.Error);
+                    return;
+                }
                 ConsultaProveedorContacto oConProvCon = new ConsultaProveedorContacto();
                 DataTable dtDatosProvCon = oConProvCon.ConsultaGrid(CodProveedor);
                 // Every contact of this supplier is copied to the new client under the new client
