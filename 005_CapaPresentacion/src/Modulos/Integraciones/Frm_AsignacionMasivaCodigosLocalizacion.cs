@@ -1200,13 +1200,16 @@ namespace Capa_Presentacion.Modulos.Integraciones
                     string csvData = string.Empty;
 
                     bool error = true;
-                    // Downloads again for as long as the response contains "invalid_accessor". The
-                    // loop ends only when a response lacks that text or DownloadString throws.
+                    int intentos = 5;
+                    // Downloads again while the response contains "invalid_accessor", five times at
+                    // most: the fifth such response goes to the catch below, which tells the user.
                     while (error)
                     {
                         csvData = wb.DownloadString(url_vehiculos);
                         if (!csvData.Contains("invalid_accessor"))
                             error = false;
+                        else if (--intentos == 0)
+                            throw new Exception(csvData);
                     }
 
                     using (var stringReader = new System.IO.StringReader(csvData))
