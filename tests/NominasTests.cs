@@ -270,6 +270,75 @@ namespace Tests
         }
 
         [Fact]
+        public void ImportacionDeNominas_UnSegundoClicMientrasImportaNoLaRepite()
+        {
+            // Frm_Nomina_Importacion: Importar clicked again while the import runs started a second import beside it, both writing the same payslips
+            // on the program's one connection (here neither ended); the second click finds the button disabled until the import ends
+            if (!new ConsultaConductorTipo().Existe(1)) Assert.Equal(1, new ConductorTipo { COD_CONDUCTOR_TIPO = 1, DESCRIPCION = "CONDUCTOR" }.Insert());
+            if (!new ConsultaNominaConceptoMaestro().Existe(1)) Assert.Equal(1, new NominaConceptoMaestro { COD_NOMINA_CONCEPTO = 1, DESCRIPCION = "CONCEPTO 1", PERMITIR_MODIFICAR = true }.Insert());
+            int dni = new Random().Next(10000000, 99999999);
+            string nif = dni + "TRWAGMYFPDXBNJZSQVHLCKE"[dni % 23].ToString();
+            var conductor = new Conductor { COD_CONDUCTOR = new ConsultaConductor().RecuperaId() + 1, NOMBRE = "CONDUCTOR DOBLE CLIC", NIF = nif, TIPO = "P", ESTADO = "A", COD_CONDUCTOR_TIPO = 1, COD_EMPRESA = Globals.Empresa_Activa };
+            Assert.Equal(1, conductor.Insert());
+            var categoria = new DocumentoCategoria { COD_CATEGORIA = new ConsultaDocumentoCategoria().RecuperaId() + 1, DESCRIPCION = "NOMINAS" };
+            Assert.Equal(1, categoria.Insert());
+            string dir = Path.Combine(Path.GetTempPath(), "doble" + dni), excel = Path.Combine(dir, "costes.xlsx"), pdf = Path.Combine(dir, "nominas.pdf");
+            Directory.CreateDirectory(dir);
+            var conceptos = new ConsultaNominaConceptoMaestro().ConsultaGrid().Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["COD_NOMINA_CONCEPTO"])).ToList();
+            using (var libro = new ClosedXML.Excel.XLWorkbook())
+            {
+                var hoja = libro.AddWorksheet("Hoja1");
+                hoja.Cell(1, 1).Value = "DNI";
+                hoja.Cell(2, 1).Value = nif;
+                for (int i = 0; i < conceptos.Count; i++)
+                {
+                    hoja.Cell(1, i + 2).Value = "C" + conceptos[i];
+                    hoja.Cell(2, i + 2).Value = conceptos[i] == 1 ? 1000 : 0;
+                }
+                libro.SaveAs(excel);
+            }
+            var builder = new PdfDocumentBuilder();
+            builder.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText("NOMINA DE " + nif, 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700), builder.AddStandard14Font(UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font.Helvetica));
+            File.WriteAllBytes(pdf, builder.Build());
+
+            string tipo = Globals.TipoContenedor, contenedor = Globals.ContenedorDocumentos;
+            Globals.TipoContenedor = "LOCAL";
+            Globals.ContenedorDocumentos = Crypt.Encrypt(dir + Path.DirectorySeparatorChar, Globals.CryptPass);
+            var mensajes = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => Application.OpenForms.OfType<Uc_MessageBox>().Where(m => m.Visible).ToList().ForEach(m => { mensajes.Add(m.Controls.Find("LblMensaje", true).Single().Text); m.Close(); });
+            timer.Start();
+            try
+            {
+                using (var form = Pantallas.Abrir(new Frm_Nomina_Importacion()))
+                {
+                    Action<string> llamar = n => typeof(Frm_Nomina_Importacion).GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                    form.TxtExcelImputacionCostes.Text = excel;
+                    form.TxtPdfNominas.Text = pdf;
+                    llamar("CargarVistaPreviaExcel");
+                    foreach (DataRow r in ((DataTable)Pantallas.Campo<DevExpress.XtraGrid.GridControl>(form, "GridColumnas").DataSource).Rows)
+                        r["INDICE_COLUMNA"] = (string)r["COD_ELEMENTO"] == "NIF" ? "DNI" : "C" + ((string)r["COD_ELEMENTO"]).Replace("COD_NOMINA_CONCEPTO_", "");
+                    llamar("CargarVistaPreviaNominas");
+                    var pasos = Pantallas.Campo<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
+                    pasos.SelectedTabPage = Pantallas.Campo<DevExpress.XtraTab.XtraTabPage>(form, "TabPaso2");
+                    Pantallas.Campo<Control>(form, "TxtDescripcion").Text = "NOMINA DOBLE CLIC";
+                    Pantallas.Campo<Control>(form, "TxtCodCategoria").Text = categoria.COD_CATEGORIA.ToString();
+                    Pantallas.Campo<Control>(form, "TxtDesCategoria").Text = categoria.DESCRIPCION;
+                    Pantallas.Campo<DevExpress.XtraEditors.DateEdit>(form, "TxtFechaPublicacion").DateTime = DateTime.Today;
+                    pasos.SelectedTabPage = Pantallas.Campo<DevExpress.XtraTab.XtraTabPage>(form, "TabPaso3");
+                    Pantallas.Campo<Button>(form, "BtImportar").PerformClick();
+                    Pantallas.Campo<Button>(form, "BtImportar").PerformClick();
+                    // until the form closes, and at least 5 s for what a second import would show
+                    for (var inicio = DateTime.Now; DateTime.Now < inicio.AddSeconds(30) && (!form.IsDisposed || DateTime.Now < inicio.AddSeconds(5)); System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                }
+            }
+            finally { timer.Dispose(); Globals.TipoContenedor = tipo; Globals.ContenedorDocumentos = contenedor; }
+            Assert.Equal(new[] { Capa_Presentacion.Utiles.Utilidades.Traducir("MProcesoFinalizadoCorrectamente") }, mensajes);
+            var filtros = new Dictionary<ConsultaNomina.Filtros, object> { { ConsultaNomina.Filtros.CodEmpresa, Globals.Empresa_Activa }, { ConsultaNomina.Filtros.CodConductor, conductor.COD_CONDUCTOR } };
+            Assert.Single(new ConsultaNomina().ConsultaGrid(filtros).Rows);
+        }
+
+        [Fact]
         public void ImportacionDeNominas_NifConGuionBajoUnaCabeceraConEspacio()
         {
             // Frm_Nomina_Importacion: a NIF written "12345678-Z" under the header "NIF TRABAJADOR" still gives its driver's amounts (the header was looked up without its space, and the raw cell never matched)

@@ -1335,11 +1335,13 @@ namespace Capa_Presentacion.Modulos.Nominas
             bw.ProgressChanged += new ProgressChangedEventHandler(Bw_ProgressChanged);
             bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(Bw_RunWorkerCompleted);
 
+            BtImportar.Enabled = false;
             bw.RunWorkerAsync();
         }
 
         private void Bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            BtImportar.Enabled = true;
             // Only a run that finished without error or cancellation closes the form; otherwise it
             // stays open, and an error is shown.
             if (e.Cancelled == false && e.Error == null)
