@@ -87,6 +87,22 @@ namespace Tests
         }
 
         [Fact]
+        public void Discrecional_ExcelNovatelDevuelveLosCamposDeExportacionDeLaLista()
+        {
+            // Frm_Discrecional_Grid's Excel Novatel (Utilidades) exports its own fields, then gives back the list's export fields for its next export (ExportarDatos)
+            using (var grid = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Discrecional.Frm_Discrecional_Grid()))
+            {
+                string campos = grid.camposExportacion;
+                Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Exportar>(() => Pantallas.Dialogo<Capa_Presentacion.Modulos.Estadisticas.Frm_Estadistica_IndicarPeriodo>(grid.ExcelNovatel, p =>
+                {
+                    p.TxtFechaIni.DateTime = p.TxtFechaFin.DateTime = Dia;
+                    Pantallas.Pulsar(Pantallas.Campo<System.Windows.Forms.Control>(p, "BtAceptar"));
+                }));
+                Assert.Equal(campos, grid.camposExportacion);
+            }
+        }
+
+        [Fact]
         public void Discrecional_EstadisticaPorTipoDeClienteConUnClienteSinGrupo()
         {
             // PanelEstadisticas_TipoDeCliente: the services of a client with no group are counted in a row with a blank code and description

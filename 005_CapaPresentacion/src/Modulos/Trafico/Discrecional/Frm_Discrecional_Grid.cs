@@ -434,8 +434,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
 
         /// <summary>
         /// Exports a customer-specific layout for a period chosen in a dialog. camposExportacion is
-        /// replaced with a fixed list whose captions are literal text, and a field list is rebuilt
-        /// at the end so later exports do not use this layout.
+        /// replaced with a fixed list whose captions are literal text, and the constructor's field
+        /// list is rebuilt at the end so later exports do not use this layout.
         /// </summary>
         public void ExcelNovatel()
         {
@@ -472,7 +472,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Discrecional
             Utilidades.CerrarWaitingForm();
             frmE.ShowDialog();
 
-            camposExportacion = "COD_SERV_DISCRE:tCodigo,FECHA_SALIDA:tFechaSalida,HORA_SALIDA:tHora,FECHA_LLEGADA:tFechaLlegada,HORA_LLEGADA:tHoraLlegada,NOMBRE:tCliente,NUM_PLAZAS:tPlazas,DESCRIPCION:tDescripcion,DESCRIPCION_AMPLIACION:tAmpliacion,LUGAR_SALIDA:tLugarSalida,POBLACION_SALIDA:tPoblacionSalida,LUGAR_LLEGADA:tLugarLlegada,POBLACION_LLEGADA:tPoblacionLlegada,DESC_ITINERARIO:tItinerario,REFERENCIA:tReferencia,NUM_EXPEDIENTE:tExpediente,COD_VEHICULO:tVehiculo,MATRICULA:tMatricula,COD_CONDUCTOR_1:tConductor,CONDUCTOR:tConductor," + (Utilidades.PuedoVerPreciosTrafico() ? "TOTAL:tTotal," : "") + "TOTAL_PROVEEDOR:tTotalProveedor,COD_FACTURA:tNumFactura,CIERRE_HORA_SALIDA:tCierreHoraSalida,CIERRE_HORA_LLEGADA:tCierreHoraLlegada,KMS_INICIO:tKmsInicio,KMS_FIN:tKmsFin,KMS_TOTAL:tKmsTotal,CLIENTE_GRUPO:tGrupoDeClientes,COD_INE:INE,DESCRIPCION_INE:INE";
+            camposExportacion = "COD_SERV_DISCRE:tCodigo,FECHA_SALIDA:tFechaSalida,HORA_PRESENTA:tHoraPresentacion,HORA_SALIDA:tHoraSalida,FECHA_LLEGADA:tFechaLlegada,HORA_LLEGADA:tHoraLlegada,COD_CLIENTE:tCodCliente,NOMBRE:tCliente,NUM_PLAZAS:tPlazas,DESCRIPCION:tDescripcion,DESCRIPCION_AMPLIACION:tAmpliacion,LUGAR_SALIDA:tLugarSalida,POBLACION_SALIDA:tPoblacionSalida,LUGAR_LLEGADA:tLugarLlegada,POBLACION_LLEGADA:tPoblacionLlegada,DESC_ITINERARIO:tItinerario,REFERENCIA:tReferencia,NUM_EXPEDIENTE:tExpediente,DESC_EXPEDIENTE:" + Utilidades.Traducir("tDescripcion") + " " + Utilidades.Traducir("tExpediente") + ",COD_VEHICULO:tVehiculo,MATRICULA:tMatricula,COD_CONDUCTOR_1:tConductor,CONDUCTOR:tConductor,COD_CONDUCTOR_2:tConductor2,CONDUCTOR2:tConductor2," + (Utilidades.PuedoVerPreciosTrafico() ? "TOTAL:tTotal,TOTAL_IMPORTE:tImporte,TOTAL_PROVEEDOR:tTotalProveedor," : "") + "COD_FACTURA:tNumFactura,CIERRE_HORA_PRESENTA:tCierreHoraPresentacion,CIERRE_HORA_SALIDA:tCierreHoraSalida,CIERRE_HORA_LLEGADA:tCierreHoraLlegada,KMS_INICIO:tKmsInicio,KMS_FIN:tKmsFin,KMS_TOTAL:tKmsTotal,CLIENTE_GRUPO:tGrupoDeClientes,COD_INE:INE,DESCRIPCION_INE:INE,VEHICULO_TIPO_SOLICITADO:tTipoVehiculoSolicitado,VEHICULO_TIPO_ASIGNADO:tTipoVehiculoAsignado,GRUPO_RESPONSABLE:tResponsable,NUM_VUELO:tVuelo,NOMBRE_GRUPO:tNombreGrupo,COD_SERVICIO_TIPO:tCodServicioTipo,SERVICIO_TIPO:tServicioTipo,COD_PRESUPUESTO:tCodigoPresupuesto,NOTAS_INTERNAS:tNotasInternas,ANOTACIONES:tNotas,COMISIONISTA:tComisionista,IMPORTE_COMISIONISTA:tImporteComisionista,EXP_ANULADO:tAnulado";
             ConsultaModulosAcceso ConsModulos = new ConsultaModulosAcceso();
             if (ConsModulos.TieneAcceso(Capa_Negocio.Modulos.MODULO.TRAFICO_BASE, Globals.ID_COMPANY))
                 this.camposExportacion += ",BASE:tBase";
