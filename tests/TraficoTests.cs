@@ -1208,6 +1208,36 @@ namespace Tests
         }
 
         [Fact]
+        public void Dietario_LaBusquedaDeAsistenteCanceladaLeDejaElSuyo()
+        {
+            // Frm_Dietario_Grid (with the services' permission): a click on a service's assistant icon opens the assistants' search (Frm_Buscar); closed with none chosen, the service keeps its assistant
+            var asistente = new Asistente { NOMBRE = "MONITORA DIETARIO", ESTADO = "A" };
+            Assert.Equal(1, asistente.Insert());
+            var servicio = new ServicioDiscrecional { COD_SERV_DISCRE = new ConsultaServicioDiscrecional().RecuperaId() + 1, SERIE_FACT = "A", DESCRIPCION = "CON MONITORA", COD_CLIENTE = Entorno.Cliente(), COD_ASISTENTE = asistente.COD_ASISTENTE, FECHA_SALIDA = Dia, HORA_PRESENTACION = Dia.AddHours(8.5), HORA_SALIDA = Dia.AddHours(9), FECHA_LLEGADA = Dia, HORA_LLEGADA = Dia.AddHours(10) };
+            Assert.Equal(1, servicio.Insert());
+            var permisos = new ConsultaUsuarioMantenimiento();
+            bool dado = permisos.InsertarPermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.SERVICIOS) == 1;
+            try
+            {
+                Capa_Presentacion.Modulos.Trafico.Dietario.Frm_Dietario_Grid f = null;
+                Pantallas.Dialogo<Capa_Presentacion.UserControls.Uc_MessageBox>(() => f = Pantallas.Abrir(new Capa_Presentacion.Modulos.Trafico.Dietario.Frm_Dietario_Grid(Dia)));  // the day's incidents: not seen
+                using (f)
+                {
+                    var grid = Pantallas.Campo<DevExpress.XtraGrid.GridControl>(f, "GridServicios");
+                    var vista = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                    vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(i => (string)vista.GetRowCellValue(i, "TABLA") == "DISCRE" && Convert.ToInt32(vista.GetRowCellValue(i, "COD_SERV")) == servicio.COD_SERV_DISCRE);
+                    var tabla = grid.Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                    int columna = tabla.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).Name == "colIMG_ASISTENTE").Index;
+                    var clic = new System.Windows.Forms.DataGridViewCellMouseEventArgs(columna, tabla.CurrentCell.RowIndex, 2, 2, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 2, 2, 0));
+                    Assert.NotNull(Pantallas.Dialogo<Capa_Presentacion.Comunes.Frm_Buscar>(() => typeof(System.Windows.Forms.DataGridView).GetMethod("OnCellMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tabla, new object[] { clic })));
+                }
+            }
+            finally { if (dado) permisos.DeletePermiso(Globals.LoggedUserID, UsuarioMantenimiento.PERMISO.SERVICIOS); }
+            Assert.Equal(asistente.COD_ASISTENTE, new ConsultaServicioDiscrecional().CargarFicha(servicio.COD_SERV_DISCRE, "A").COD_ASISTENTE);
+            Assert.Equal(1, servicio.Delete());
+        }
+
+        [Fact]
         public void Dietario_GuardaElEstadoDeUnDiaSinSalidas()
         {
             // Frm_Dietario_Grid (BTDDietarioHistorial → tGuardar): the state of a day from which no service leaves is saved too, with no services

@@ -379,12 +379,14 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
             }
             else if (e.Column.Name == "colIMG_ASISTENTE")
             {
-                // These editors exist only to receive the search result. The code is written to
-                // the row whatever text comes back.
+                // These editors exist only to receive the search result. A cancelled search
+                // returns no code and leaves the row's assistant as it is.
                 TextEdit TxtCodAsis = new TextEdit();
                 TextEdit TxtNombreAsis = new TextEdit();
 
                 Utilidades.FormBuscar(TxtCodAsis, TxtNombreAsis, "ASISTENTE");
+                if (TxtCodAsis.Text.Length == 0)
+                    return;
                 gvServicios.SetRowCellValue(e.RowHandle, "COD_ASISTENTE", TxtCodAsis.Text);
 
                 // The column editor is passed as sender, matching the argument the Leave handler
