@@ -172,7 +172,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 string serie_fact = string.Empty;
 
                 // If any field is missing or not numeric, the method returns here. Nothing is
-                // written to the database and the appointment is not deleted.
+                // written to the database and the dropped appointment is removed.
                 try
                 {
                     if (ModoVisualizacion == "VEHICULO")
@@ -198,6 +198,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                 }
                 catch (Exception)
                 {
+                    apt.Delete();
                     return;
                 }
 
@@ -216,7 +217,8 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
 
                     CargarDatosSoloGrid();
 
-                    // DragDrop is cleared only after a successful assignment.
+                    // DragDrop is cleared here after a successful assignment, and in
+                    // GridServicios_MouseMove once any drag ends.
                     this.DragDrop = false;
 
                     schedulerControl1.BeginUpdate();

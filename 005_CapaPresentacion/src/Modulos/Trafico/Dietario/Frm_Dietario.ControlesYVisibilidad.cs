@@ -116,6 +116,7 @@ namespace Capa_Presentacion.Modulos.Trafico.Dietario
                     SchedulerDragData data = GetDragData(gvServicios);
                     if (data == null) return;
                     gvServicios.GridControl.DoDragDrop(data, DragDropEffects.All);
+                    DragDrop = false;
                 }
             }
         }
